@@ -1,0 +1,30 @@
+using System.Diagnostics.CodeAnalysis;
+using AutoMapper;
+using JalnoTec.Model;
+using JalnoTec.Model.Attributes.Dependency;
+using JalnoTec.Model.BootStrapper;
+using JalnoTec.Model.Interfaces.Dependency;
+using Jalnotec.Dealers.Services.Dtos;
+using Jalnotec.Dealers.Services.Parameters;
+using Jalnotec.Dealers.WebApi.V1.ApiModels;
+
+namespace Jalnotec.Dealers.WebApi.V1.Mappers
+{
+    /// <summary>
+    /// Runs at bootstrapper order 99 among startup tasks.
+    /// </summary>
+    [BootStrapperOrder(99)]
+    [DependencyName("DealerLocatorStartupTask")]
+    [ExcludeFromCodeCoverage]
+    public class DealersStartupTask : IStartupTask, IDependency
+    {
+        [ExcludeFromCodeCoverage]
+        public void Run()
+        {
+            // Uses the static AutoMapper API, so these maps are global and must be registered
+            // before any Mapper.Map call between these types runs.
+            Mapper.CreateMap<DealerCollectionParameter, GetDealerCollectionParameter>();
+            Mapper.CreateMap<DealerDto, DealerModel>();
+        }
+    }
+}

@@ -1,0 +1,49 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using Jalnotec.Common.Helpers;
+using Jalnotec.Core.Interfaces.Dependency;
+using Jalnotec.Data.Entities;
+using Jalnotec.Invoice.Services.Handlers.Interfaces;
+
+namespace Jalnotec.Invoice.Services.Handlers.Helpers
+{
+	/// <summary>
+	/// Turns real-time invoice XML into invoice records, each with lines taken from the
+	/// "InvoiceHistoryLine" table.
+	/// </summary>
+	public class RealTimeInvoiceCollectionDataSetMapper : IRealTimeInvoiceCollectionDataSetMapper, IDependency
+	{
+		public virtual IList<InvoiceHistory> MapDataSetToInvoiceCollection(string invoiceCollectionData)
+		{
+			// Null input throws. Input that has no "InvoiceHistory" table gives an empty list,
+			// never null.
+			if (invoiceCollectionData == null)
+				throw new ArgumentNullException("invoiceCollectionData");
+			DataSet dataSet = XmlDatasetManager.ConvertXmlToDataset(invoiceCollectionData);
+			List<InvoiceHistory> invoiceHistoryList = new List<InvoiceHistory>();
+			if (!dataSet.Tables.Contains("InvoiceHistory"))
+				return (IList<InvoiceHistory>)invoiceHistoryList;
+			foreach (DataRow row1 in dataSet.Tables["InvoiceHistory"].Rows)
+			{
+				InvoiceHistory invoiceHistory = new InvoiceHistory();
+				ObjectHelper.CopyDataRowToObject(row1, (object)invoiceHistory);
+				// Without a line table, InvoiceHistoryLines keeps whatever the new entity starts
+				// with.
+				if (dataSet.Tables.Contains("InvoiceHistoryLine"))
+				{
+					List<InvoiceHistoryLine> invoiceHistoryLineList = new List<InvoiceHistoryLine>();
+					foreach (DataRow row2 in dataSet.Tables["InvoiceHistoryLine"].Rows)
+					{
+						InvoiceHistoryLine invoiceHistoryLine = new InvoiceHistoryLine();
+						ObjectHelper.CopyDataRowToObject(row2, (object)invoiceHistoryLine);
+						invoiceHistoryLineList.Add(invoiceHistoryLine);
+					}
+					invoiceHistory.InvoiceHistoryLines = (ICollection<InvoiceHistoryLine>)new List<InvoiceHistoryLine>((IEnumerable<InvoiceHistoryLine>)invoiceHistoryLineList);
+				}
+				invoiceHistoryList.Add(invoiceHistory);
+			}
+			return (IList<InvoiceHistory>)invoiceHistoryList;
+		}
+	}
+}

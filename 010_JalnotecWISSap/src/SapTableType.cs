@@ -1,0 +1,13 @@
+namespace Jalnotec.WIS.Sap
+{
+    /// <summary>
+    /// The order sets the enum values, and ParseField starts every name at Table before narrowing
+    /// it.
+    /// </summary>
+    public enum SapTableType
+    {
+        Function,
+        Structure,
+        Table
+    }
+}

@@ -1,0 +1,31 @@
+namespace Jalnotec.Order.Services.Handlers
+{
+    using Jalnotec.Common.DynamicLinq;
+    using Jalnotec.Core.Interfaces.Data;
+    using Jalnotec.Core.Interfaces.Dependency;
+    using Jalnotec.Core.Services.Handlers;
+    using Jalnotec.Data.Entities;
+    using Jalnotec.Order.Services.Parameters;
+    using Jalnotec.Order.Services.Results;
+
+    /// <summary>
+    /// Order 650 places sorting after the query is built (550) and before paging (700), so pages
+    /// follow the requested order.
+    /// </summary>
+    [DependencyName("GetOrderCollectionSortHandler")]
+    public class GetOrderCollectionSortHandler : HandlerBase<GetOrderCollectionParameter, GetOrderCollectionResult>
+    {
+        public override int Order => 650;
+
+        public override GetOrderCollectionResult Execute(IUnitOfWork unitOfWork, GetOrderCollectionParameter parameter, GetOrderCollectionResult result)
+        {
+            // With no sort text the query keeps whatever order it already has.
+            if (!string.IsNullOrWhiteSpace(parameter.Sort))
+            {
+                parameter.OrdersQuery = parameter.OrdersQuery.OrderBy(parameter.Sort);
+            }
+
+            return this.NextHandler.Execute(unitOfWork, parameter, result);
+        }
+    }
+}

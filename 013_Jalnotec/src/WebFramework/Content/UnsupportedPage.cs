@@ -1,0 +1,9 @@
+namespace Jalnotec.WebFramework.Content
+{
+  /// <summary>
+  /// Page type for content that has no matching page class.
+  /// </summary>
+  public class UnsupportedPage : AbstractPage
+  {
+  }
+}

@@ -1,0 +1,16 @@
+using System;
+
+using JalnoTec.Model;
+
+namespace Jalnotec.Websites.Integration.SitemapGeneration
+{
+    using JalnoTec.Model.Interfaces.Dependency;
+
+    public interface ISitemapUrlAggregator : IDependency
+    {
+        /// <summary>
+        /// Writes every sitemap file for the website, then the index file that lists them.
+        /// </summary>
+        void RetrieveSitemapUrls(Uri baseUri, WebSite website, string domain, string microsite);
+    }
+}

@@ -1,0 +1,13 @@
+using System;
+using Jalnotec.Core.Services;
+
+namespace Jalnotec.Websites.Services.Parameters
+{
+    public class GetCurrencyCollectionParameter : PagingParameterBase
+    {
+        /// <summary>
+        /// Nullable, so leaving it unset is distinct from any real id.
+        /// </summary>
+        public Guid? CurrencyId { get; set; }
+    }
+}

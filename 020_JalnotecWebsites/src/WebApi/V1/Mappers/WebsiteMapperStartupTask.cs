@@ -1,0 +1,31 @@
+using System.Diagnostics.CodeAnalysis;
+
+using AutoMapper;
+
+using JalnoTec.Model;
+using JalnoTec.Model.BootStrapper;
+using Jalnotec.Websites.WebApi.V1.ApiModels;
+
+namespace Jalnotec.Websites.WebApi.V1.Mappers
+{
+    /// <summary>
+    /// Order 99 places this among the later startup tasks.
+    /// </summary>
+    [BootStrapperOrder(99)]
+    [ExcludeFromCodeCoverage]
+    public class WebsiteMapperStartupTask : IStartupTask
+    {
+        public void Run()
+        {
+            // Countries, states, languages and currencies are left unmapped and have to be filled
+            // separately.
+            Mapper.CreateMap<WebSite, WebsiteModel>().ForMember(x => x.Countries, y => y.Ignore()).ForMember(x => x.States, y => y.Ignore())
+                .ForMember(x => x.Languages, y => y.Ignore()).ForMember(x => x.Currencies, y => y.Ignore());
+            // States are left for the caller to set on each country.
+            Mapper.CreateMap<Country, CountryModel>().ForMember(x => x.States, y => y.Ignore());
+            Mapper.CreateMap<State, StateModel>();
+            Mapper.CreateMap<Language, LanguageModel>();
+            Mapper.CreateMap<Currency, CurrencyModel>();
+        }
+    }
+}

@@ -1,0 +1,154 @@
+namespace Jalnotec.Admin.Controllers.OData
+{
+    using System;
+    using System.Collections.Generic;
+    using System.Linq;
+    using System.Net;
+    using System.Web.Http;
+
+    using Jalnotec.Admin.Attributes;
+    using Jalnotec.Admin.ODataExtensions;
+    using Jalnotec.Core.ApplicationDictionary;
+    using Jalnotec.Core.Interfaces.Data;
+    using Jalnotec.Data.Entities;
+    using Jalnotec.Data.Entities.Dtos;
+    using Jalnotec.Data.Extensions;
+
+    using IQueryableExtensions = Jalnotec.Data.Extensions.QueryableExtensions;
+    using Microsoft.AspNet.OData.Routing;
+
+    /// <summary>
+    /// OData endpoints for PunchOutSessionItemIn records. Each custom-property step first checks
+    /// the view or edit right on its CustomProperties member.
+    /// </summary>
+    [ODataRoutePrefix("punchoutsessionitemins")]
+    [AdminApiAuthorization(typeof(PunchOutSessionItemIn))]
+    public class PunchOutSessionItemInsController : ODataBaseController<PunchOutSessionItemIn>
+    {
+        public PunchOutSessionItemInsController(IUnitOfWorkFactory unitOfWorkFactory, Lazy<IEntityDefinitionProvider> entityDefinitionProvider)
+            : base(unitOfWorkFactory, entityDefinitionProvider)
+        {
+        }
+
+        /// <summary>
+        /// Bulk delete. Ids come from the query string, and the base Delete performs it.
+        /// </summary>
+        [HttpDelete]
+        [ODataRoute("delete")]
+        public virtual IHttpActionResult DeleteRoute([FromUri] Guid[] ids)
+        {
+            return this.Delete(ids);
+        }
+
+        [SecureEnableQuery]
+        public IHttpActionResult GetCustomProperties([Microsoft.AspNet.OData.FromODataUri] Guid key)
+        {
+            if (!this.GetPropertyDefinition("PunchOutSessionItemIn", "CustomProperties").CanView)
+            {
+                return this.StatusCode(HttpStatusCode.Forbidden);
+            }
+
+            // Left as a query so the OData options compose onto it. A key with no record gives an
+            // empty set, not 404.
+            var records = this.Repository.GetTable().Where(o => o.Id == key).SelectMany(o => o.CustomProperties);
+
+            return this.Ok(records);
+        }
+
+        [SecureEnableQuery]
+        [ODataRoute("({key})/customproperties({custompropertyKey})")]
+        public IHttpActionResult GetCustomProperty(Guid key, Guid custompropertyKey)
+        {
+            if (!this.GetPropertyDefinition("PunchOutSessionItemIn", "CustomProperties").CanView)
+            {
+                return this.StatusCode(HttpStatusCode.Forbidden);
+            }
+
+            // SingleResult marks the reply as one entity. It is empty if the record or the link is
+            // absent.
+            return this.Ok(SingleResult.Create(this.Repository.GetTable().Where(o => o.Id == key).SelectMany(o => o.CustomProperties).Where(p => p.Id == custompropertyKey)));
+        }
+
+        [AcceptVerbs("POST", "PUT")]
+        public IHttpActionResult CreateRef([Microsoft.AspNet.OData.FromODataUri] Guid key, string navigationProperty, [FromBody]IEnumerable<string> relatedKeyStrings)
+        {
+            // Deferred: each enumeration parses again, so a malformed string throws
+            // FormatException then. A null body throws ArgumentNullException here.
+            var relatedKeys = relatedKeyStrings.Select(Guid.Parse);
+
+            this.PreCreateRef(key, navigationProperty, relatedKeys);
+
+            var records = this.Repository.GetTable().Where(x => x.Id.Equals(key));
+            // Case-insensitive match. Any other navigation property answers 501.
+            if (navigationProperty.ToLowerInvariant() == "customproperties")
+            {
+                if (!this.GetPropertyDefinition("PunchOutSessionItemIn", "CustomProperties").CanEdit)
+                {
+                    return this.StatusCode(HttpStatusCode.Forbidden);
+                }
+
+                // Include loads the existing links with the parent, so the duplicate check below
+                // covers all of them.
+                var parent = IQueryableExtensions.Include(records, x => x.CustomProperties).SingleOrDefault();
+                if (parent == null)
+                {
+                    return this.NotFound();
+                }
+
+                // Keys without a matching CustomProperty are silently skipped.
+                foreach (var child in this.UnitOfWork.GetRepository<CustomProperty>().GetTable().Where(x => relatedKeys.Contains(x.Id)))
+                {
+                    // A repeated request never adds a link twice.
+                    if (!parent.CustomProperties.Contains(child))
+                    {
+                        parent.CustomProperties.Add(child);
+                    }
+                }
+            }
+            else
+            {
+                return this.StatusCode(HttpStatusCode.NotImplemented);
+            }
+
+            this.UnitOfWork.Save();
+
+            // Called only once Save has stored the new links.
+            this.PostCreateRef(key, navigationProperty, relatedKeys);
+            return this.StatusCode(HttpStatusCode.NoContent);
+        }
+
+        public IHttpActionResult DeleteRef([Microsoft.AspNet.OData.FromODataUri] Guid key, string navigationProperty, [FromBody] IEnumerable<string> relatedKeyStrings)
+        {
+            var relatedKeys = relatedKeyStrings.Select(Guid.Parse);
+
+            var records = this.Repository.GetTable().Where(x => x.Id.Equals(key));
+            if (navigationProperty.ToLowerInvariant() == "customproperties")
+            {
+                if (!this.GetPropertyDefinition("PunchOutSessionItemIn", "CustomProperties").CanEdit)
+                {
+                    return this.StatusCode(HttpStatusCode.Forbidden);
+                }
+
+                var parent = IQueryableExtensions.Include(records, x => x.CustomProperties).SingleOrDefault();
+                if (parent == null)
+                {
+                    return this.NotFound();
+                }
+
+                // ToList copies the matches first, because removing from the collection during
+                // enumeration would throw. Unattached keys are ignored.
+                foreach (var child in parent.CustomProperties.Where(x => relatedKeys.Contains(x.Id)).ToList())
+                {
+                    parent.CustomProperties.Remove(child);
+                }
+            }
+            else
+            {
+                return this.StatusCode(HttpStatusCode.NotImplemented);
+            }
+
+            this.UnitOfWork.Save();
+            return this.StatusCode(HttpStatusCode.NoContent);
+        }
+    }
+}

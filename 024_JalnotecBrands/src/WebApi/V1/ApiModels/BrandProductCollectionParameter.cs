@@ -1,0 +1,14 @@
+namespace Jalnotec.Brands.WebApi.V1.ApiModels
+{
+    using System;
+    using Jalnotec.Catalog.WebApi.V1.ApiModels;
+    using Jalnotec.Core.WebApi;
+
+    /// <summary>
+    /// The product collection filters with the brand added from the route.
+    /// </summary>
+    public class BrandProductCollectionParameter : ProductCollectionParameter
+    {
+        public Guid BrandId { get; set; }
+    }
+}

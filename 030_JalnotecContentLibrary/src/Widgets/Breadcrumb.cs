@@ -1,0 +1,14 @@
+namespace Jalnotec.ContentLibrary.Widgets
+{
+    /// <summary>
+    /// Holds the breadcrumb data for the current request only.
+    /// </summary>
+    public class Breadcrumb : ContentWidget
+    {
+        public virtual BreadcrumbDrop Drop
+        {
+            get { return this.GetPerRequestValue<BreadcrumbDrop>(); }
+            set { this.SetPerRequestValue(value); }
+        }
+    }
+}

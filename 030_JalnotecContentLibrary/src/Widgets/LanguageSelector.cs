@@ -1,0 +1,11 @@
+using Jalnotec.Core.Plugins.Content;
+
+namespace Jalnotec.ContentLibrary.Widgets
+{
+    /// <summary>
+    /// Has no settings of its own.
+    /// </summary>
+    public class LanguageSelector : ContentWidget
+    {
+    }
+}

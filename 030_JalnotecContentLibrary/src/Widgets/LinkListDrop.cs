@@ -1,0 +1,10 @@
+using System.Collections.Generic;
+using DotLiquid;
+
+namespace Jalnotec.ContentLibrary.Widgets
+{
+    public class LinkListDrop : Drop
+    {
+        public IList<PageLinkDrop> PageLinks { get; set; }
+    }
+}

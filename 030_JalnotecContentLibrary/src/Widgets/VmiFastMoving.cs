@@ -1,0 +1,11 @@
+using Jalnotec.WebFramework.Content;
+
+namespace Jalnotec.ContentLibrary.Widgets
+{
+    /// <summary>
+    /// Widget with no fields of its own; everything comes from ContentWidget.
+    /// </summary>
+    public class VmiFastMoving : ContentWidget
+    {
+    }
+}

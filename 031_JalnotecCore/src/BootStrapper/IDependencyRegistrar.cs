@@ -1,0 +1,10 @@
+namespace Jalnotec.Core.BootStrapper
+{
+    /// <summary>
+    /// Implementations add their type registrations when RegisterDependencies is called.
+    /// </summary>
+    public interface IDependencyRegistrar
+    {
+        void RegisterDependencies();
+    }
+}

@@ -1,0 +1,14 @@
+namespace Jalnotec.Core.BootStrapper
+{
+    /// <summary>
+    /// Lifetime options that are available for container registrations.
+    /// </summary>
+    public enum IocLifetime
+    {
+        Singleton,
+
+        Transient,
+
+        SingletonPerRequest
+    }
+}

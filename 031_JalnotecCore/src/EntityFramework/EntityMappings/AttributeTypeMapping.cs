@@ -1,0 +1,15 @@
+using Jalnotec.Data.Entities;
+using Jalnotec.Data.Providers.EntityFramework.EntityMappings;
+
+namespace Jalnotec.Core.EntityFramework.EntityMappings
+{
+    /// <summary>
+    /// Uses only the base configuration, with no extra rules.
+    /// </summary>
+    public sealed class AttributeTypeMapping : EntityBaseTypeConfiguration<AttributeType>
+    {
+        public AttributeTypeMapping()
+        {
+        }
+    }
+}

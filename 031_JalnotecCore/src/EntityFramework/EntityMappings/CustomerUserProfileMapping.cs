@@ -1,0 +1,15 @@
+using Jalnotec.Data.Entities;
+using Jalnotec.Data.Providers.EntityFramework.EntityMappings;
+
+namespace Jalnotec.Core.EntityFramework.EntityMappings
+{
+    public sealed class CustomerUserProfileMapping : EntityBaseTypeConfiguration<CustomerUserProfile>
+    {
+        /// <summary>
+        /// Empty on purpose; the base configuration's conventions are enough here.
+        /// </summary>
+        public CustomerUserProfileMapping()
+        {
+        }
+    }
+}

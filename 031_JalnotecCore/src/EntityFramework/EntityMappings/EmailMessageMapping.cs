@@ -1,0 +1,15 @@
+using Jalnotec.Data.Entities;
+using Jalnotec.Data.Providers.EntityFramework.EntityMappings;
+
+namespace Jalnotec.Core.EntityFramework.EntityMappings
+{
+    public sealed class EmailMessageMapping : EntityBaseTypeConfiguration<EmailMessage>
+    {
+        /// <summary>
+        /// No overrides; the base configuration's conventions apply unchanged.
+        /// </summary>
+        public EmailMessageMapping()
+        {
+        }
+    }
+}

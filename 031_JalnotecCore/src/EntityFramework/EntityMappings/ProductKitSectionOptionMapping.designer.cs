@@ -1,0 +1,16 @@
+namespace Jalnotec.Core.EntityFramework.EntityMappings
+{
+    using System;
+    using System.Data.Entity.ModelConfiguration;
+    using System.Linq.Expressions;
+    using System.Data.Entity;
+    using Jalnotec.Data.Entities;
+    
+    public sealed class ProductKitSectionOptionMapping : Jalnotec.Data.Providers.EntityFramework.EntityMappings.EntityBaseTypeConfiguration<Jalnotec.Data.Entities.ProductKitSectionOption>
+    {
+        public ProductKitSectionOptionMapping()
+        {
+            this.Property((Expression<Func<Jalnotec.Data.Entities.ProductKitSectionOption, decimal>>)((e) => e.Quantity)).HasPrecision(18, 5);
+        }
+    }
+}

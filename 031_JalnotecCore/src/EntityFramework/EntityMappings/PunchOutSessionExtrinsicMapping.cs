@@ -1,0 +1,17 @@
+using System.Data.Entity;
+using Jalnotec.Data.Entities;
+using Jalnotec.Data.Providers.EntityFramework.EntityMappings;
+
+namespace Jalnotec.Core.EntityFramework.EntityMappings
+{
+	/// <summary>
+	/// Uses only the base conventions for punch-out session extrinsic rows, with no extra rules
+	/// here.
+	/// </summary>
+	public sealed class PunchOutSessionExtrinsicMapping : EntityBaseTypeConfiguration<PunchOutSessionExtrinsic>
+	{
+		public PunchOutSessionExtrinsicMapping()
+		{
+		}
+	}
+}

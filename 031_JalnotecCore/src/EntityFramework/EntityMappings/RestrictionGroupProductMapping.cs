@@ -1,0 +1,16 @@
+using System.Data.Entity;
+using Jalnotec.Data.Entities;
+using Jalnotec.Data.Providers.EntityFramework.EntityMappings;
+
+namespace Jalnotec.Core.EntityFramework.EntityMappings
+{
+	/// <summary>
+	/// Uses only the base conventions for restriction group products, with no extra rules here.
+	/// </summary>
+	public sealed class RestrictionGroupProductMapping : EntityBaseTypeConfiguration<RestrictionGroupProduct>
+	{
+		public RestrictionGroupProductMapping()
+		{
+		}
+	}
+}

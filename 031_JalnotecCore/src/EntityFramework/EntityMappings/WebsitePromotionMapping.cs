@@ -1,0 +1,15 @@
+using Jalnotec.Data.Entities;
+using Jalnotec.Data.Providers.EntityFramework.EntityMappings;
+
+namespace Jalnotec.Core.EntityFramework.EntityMappings
+{
+	/// <summary>
+	/// Adds no rules beyond the base configuration and conventions.
+	/// </summary>
+	public sealed class WebsitePromotionMapping : EntityBaseTypeConfiguration<WebsitePromotion>
+	{
+		public WebsitePromotionMapping()
+		{
+		}
+	}
+}

@@ -1,0 +1,57 @@
+using System;
+using Jalnotec.Core.Plugins.PaymentGateway.Dtos;
+
+namespace Jalnotec.Core.Plugins.PaymentGateway.Parameters
+{
+    /// <summary>
+    /// Request for one card transaction. The text fields start as empty strings rather than null,
+    /// and CreditCard starts as a new instance, so unset values can be read without null checks.
+    /// </summary>
+    public class SubmitTransactionParameter
+    {
+        public SubmitTransactionParameter()
+        {
+            this.CreditCard = new CreditCardDto();
+            this.OriginalRequestNumber = string.Empty;
+            this.OriginalRequestToken = string.Empty;
+            this.CustomerNumber = string.Empty;
+            this.ReferenceNumber = string.Empty;
+            this.CurrencyCode = string.Empty;
+        }
+
+        public TransactionType TransactionType { get; set; }
+
+        public string OriginalRequestNumber { get; set; }
+
+        public string OriginalRequestToken { get; set; }
+
+        public string CustomerNumber { get; set; }
+
+        public string ReferenceNumber { get; set; }
+
+        public string CurrencyCode { get; set; }
+
+        /// <summary>
+        /// The addresses are not initialised, so they stay null unless the caller sets them.
+        /// </summary>
+        public CreditCardAddressDto BillToAddress { get; set; }
+
+        public CreditCardAddressDto ShipToAddress { get; set; }
+
+        /// <summary>
+        /// These profile ids refer to a stored card, as returned by StorePaymentProfileResult.
+        /// </summary>
+        public string CustomerProfileId { get; set; }
+
+        public string PaymentProfileId { get; set; }
+
+        public CreditCardDto CreditCard { get; set; }
+
+        public decimal Amount { get; set; }
+
+        /// <summary>
+        /// Null when the request is not tied to a website.
+        /// </summary>
+        public Guid? WebsiteId { get; set; }
+    }
+}

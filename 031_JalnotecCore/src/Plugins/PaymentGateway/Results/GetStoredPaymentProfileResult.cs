@@ -1,0 +1,23 @@
+using System.Collections.Generic;
+using Jalnotec.Core.Plugins.PaymentGateway.Dtos;
+
+namespace Jalnotec.Core.Plugins.PaymentGateway.Results
+{
+    /// <summary>
+    /// Result of reading one stored card profile. PaymentProfile is null until it is set.
+    /// </summary>
+    public class GetStoredPaymentProfileResult
+    {
+        public GetStoredPaymentProfileResult()
+        {
+            // Starts empty so messages can be appended without a null check.
+            this.ResponseMessages = new List<string>();
+        }
+
+        public PaymentProfileDto PaymentProfile { get; set; }
+
+        public bool Success { get; set; }
+
+        public ICollection<string> ResponseMessages { get; set; }
+    }
+}

@@ -1,0 +1,25 @@
+using System.Collections.Generic;
+
+namespace Jalnotec.Core.Plugins.PaymentGateway.Results
+{
+    /// <summary>
+    /// Result of storing a card profile. On success, the two ids identify the stored customer and
+    /// card.
+    /// </summary>
+    public class StorePaymentProfileResult
+    {
+        public StorePaymentProfileResult()
+        {
+            // Starts empty so messages can be appended without a null check.
+            this.ResponseMessages = new List<string>();
+        }
+
+        public string CustomerProfileId { get; set; }
+
+        public string PaymentProfileId { get; set; }
+
+        public bool Success { get; set; }
+
+        public ICollection<string> ResponseMessages { get; set; }
+    }
+}

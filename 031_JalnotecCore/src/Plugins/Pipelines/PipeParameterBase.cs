@@ -1,0 +1,11 @@
+using Jalnotec.Core.Services;
+
+namespace Jalnotec.Core.Plugins.Pipelines
+{
+    /// <summary>
+    /// Base type for every pipeline parameter.
+    /// </summary>
+    public abstract class PipeParameterBase : ParameterBase
+    {
+    }
+}

@@ -1,0 +1,127 @@
+using System.Collections.Generic;
+using System.IO;
+
+namespace Jalnotec.Core.Plugins.StorageProvider
+{
+    /// <summary>
+    /// Forwards every call to the wrapped provider after passing paths through ModifyPath.
+    /// </summary>
+    public abstract class BaseStorageProvider
+    {
+        protected readonly IStorageProvider StorageProvider;
+
+        protected BaseStorageProvider(IStorageProvider storageProvider)
+        {
+            this.StorageProvider = storageProvider;
+        }
+
+        public virtual bool FileExists(string path)
+        {
+            return this.StorageProvider.FileExists(this.ModifyPath(path));
+        }
+
+        public virtual string GetPublicUrl(string path)
+        {
+            return this.StorageProvider.GetPublicUrl(this.ModifyPath(path));
+        }
+
+        public virtual string GetStoragePath(string url)
+        {
+            // Gets the public URL for the argument, then maps the result back with UnModifyPath.
+            return this.UnModifyPath(this.StorageProvider.GetPublicUrl(url));
+        }
+
+        public virtual IStorageFile GetFile(string path)
+        {
+            return this.StorageProvider.GetFile(this.ModifyPath(path));
+        }
+
+        public virtual IEnumerable<IStorageFile> ListFiles(string path)
+        {
+            return this.StorageProvider.ListFiles(this.ModifyPath(path));
+        }
+
+        public virtual bool FolderExists(string path)
+        {
+            return this.StorageProvider.FolderExists(this.ModifyPath(path));
+        }
+
+        public virtual IEnumerable<IStorageFolder> ListFolders(string path)
+        {
+            return this.StorageProvider.ListFolders(this.ModifyPath(path));
+        }
+
+        public virtual bool TryCreateFolder(string path)
+        {
+            return this.StorageProvider.TryCreateFolder(this.ModifyPath(path));
+        }
+
+        public virtual void CreateFolder(string path)
+        {
+            this.StorageProvider.CreateFolder(this.ModifyPath(path));
+        }
+
+        public virtual void DeleteFolder(string path)
+        {
+            this.StorageProvider.DeleteFolder(this.ModifyPath(path));
+        }
+
+        public virtual void RenameFolder(string oldPath, string newPath)
+        {
+            this.StorageProvider.RenameFolder(this.ModifyPath(oldPath), this.ModifyPath(newPath));
+        }
+
+        public virtual void DeleteFile(string path)
+        {
+            this.StorageProvider.DeleteFile(this.ModifyPath(path));
+        }
+
+        public virtual void RenameFile(string oldPath, string newPath)
+        {
+            this.StorageProvider.RenameFile(this.ModifyPath(oldPath), this.ModifyPath(newPath));
+        }
+
+        public virtual void CopyFile(string oldPath, string newPath, bool overwrite)
+        {
+            this.StorageProvider.CopyFile(this.ModifyPath(oldPath), this.ModifyPath(newPath), overwrite);
+        }
+
+        public virtual bool TrySaveStream(string path, Stream inputStream, bool overwrite = false)
+        {
+            return this.StorageProvider.TrySaveStream(this.ModifyPath(path), inputStream, overwrite);
+        }
+
+        public virtual void SaveStream(string path, Stream inputStream, bool overwrite = false)
+        {
+            this.StorageProvider.SaveStream(this.ModifyPath(path), inputStream, overwrite);
+        }
+
+        public virtual void CompressAndSaveStream(string path)
+        {
+            this.StorageProvider.CompressAndSaveStream(this.ModifyPath(path));
+        }
+
+        public virtual string Combine(string path1, string path2)
+        {
+            // Only the first segment goes through ModifyPath; path2 is passed unchanged.
+            return this.StorageProvider.Combine(this.ModifyPath(path1), path2);
+        }
+
+        /// <summary>
+        /// Identity by default; a subclass overrides it to change paths before they reach the
+        /// provider.
+        /// </summary>
+        protected virtual string ModifyPath(string path)
+        {
+            return path;
+        }
+
+        /// <summary>
+        /// Should undo ModifyPath so GetStoragePath returns paths in the caller's form.
+        /// </summary>
+        protected virtual string UnModifyPath(string path)
+        {
+            return path;
+        }
+    }
+}

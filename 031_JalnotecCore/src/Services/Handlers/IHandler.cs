@@ -1,0 +1,15 @@
+using Jalnotec.Core.Interfaces.Data;
+using Jalnotec.Core.Interfaces.Dependency;
+namespace Jalnotec.Core.Services.Handlers
+{
+    public interface IHandler : IDependency
+    {
+        /// <summary>
+        /// An integer position that a caller can sort handlers by before calling RegisterNext to
+        /// link them.
+        /// </summary>
+        int Order { get; }
+
+        void RegisterNext(IHandler handler);
+    }
+}

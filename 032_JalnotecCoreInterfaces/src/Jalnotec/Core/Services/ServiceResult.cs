@@ -1,0 +1,150 @@
+namespace Jalnotec.Core.Services
+{
+    /// <summary>
+    /// Numbers are explicit, so reordering members does not change the value any member stands for.
+    /// </summary>
+    public enum ResultCode
+    {
+        Success = 0,
+        Error = 100,
+    }
+
+    /// <summary>
+    /// Codes are grouped by number range: below 10000 for general outcomes, 10000s for accounts,
+    /// 10100s for products, 10300s for wish lists, 10400s for carts, 10500 to 11000 for orders,
+    /// invoices, approvals, customers and shipments, 12000 for the dealer locator, 13000s for
+    /// quotes, 14000s for job quotes, 15000s for real-time pricing, jobs and inventory, 16000s for
+    /// pricing, and 17000 up for shipping restrictions and search.
+    /// </summary>
+    public enum SubCode
+    {
+        /// <summary>
+        /// Shares its number, zero, with ResultCode.Success.
+        /// </summary>
+        Success = 0,
+        GeneralFailure = 20,
+        BadRequest = 30,
+        InvalidEmailAddress = 1001,
+        NotFound = 1002,
+        Forbidden = 1003,
+        NotEnabled = 1004,
+        PasswordExpired = 1005,
+        NotSupported = 1006,
+        CreditCardFailed = 1007,
+        StorePaymentProfileFailed = 1008,
+        GetPaymentProfileFailed = 1009,
+        CartAlreadySubmitted = 1010,
+        LockedOut = 1011,
+        Deactivated = 1012,
+
+        /// <summary>
+        /// Add new account codes after 10023 so existing numbers stay unchanged.
+        /// </summary>
+        AccountServiceAccountDoesNotExist = 10000,
+        AccountServicePasswordDoesNotMeetComplexity = 10001,
+        AccountServiceUserNameAlreadyExists = 10002,
+        AccountServiceEmailAlreadyExists = 10003,
+        AccountServiceSecurityQuestionAndAnswerRequired = 10004,
+        AccountServiceInvalidUserNameOrPassword = 10005,
+        AccountServiceUserProfileNotFound = 10006,
+        AccountServiceEmailRequired = 10007,
+        AccountServiceBillToNotFound = 10008,
+        AccountServiceShipToNotFound = 10009,
+        AccountServiceBillToCountZero = 10010,
+        AccountServiceShipToCountZero = 10011,
+        AccountServiceMultipleBillTosOrShipTos = 10012,
+        AccountServiceUnableToChangePassword = 10013,
+        AccountServiceUnableToResetPassword = 10014,
+        AccountServiceOldPasswordCannotMatchNewPassword = 10015,
+        AccountServiceUserPasswordChangeRequired = 10016,
+        AccountServiceUserAdminCostCodesRequired = 10017,
+        AccountServiceUserDefaultShipToInactive = 10018,
+        AccountServiceUserRoleRequiresApprover = 10019,
+        AccountServiceContactCustomerSupport = 10020,
+        AccountServiceUserNotAllowedForWebsite = 10021,
+        AccountServiceUnableToUnsubscribeFromCartReminders = 10022,
+        AccountServiceTextContainsIllegalCharacters = 10023,
+
+        ProductServiceProductNotFound = 10100,
+        ProductServiceProductNotAllowed = 10102,
+
+        WishListServiceMultipleNotAllowed = 10300,
+        WishListServiceNameRequired = 10301,
+        WishListServiceQtyTooSmall = 10302,
+
+        /// <summary>
+        /// Cart codes run from 10400 to 10421; a new cart code goes after the last one.
+        /// </summary>
+        CartServiceProductCantBeAddedToCart = 10400,
+        CartServiceNoInventoryAvailable = 10401,
+        CartServiceNotEnoughInventory = 10402,
+        CartServiceNoOrderLines = 10403,
+        CartServiceInvalidShipVia = 10404,
+        CartServiceCustomerPoRequired = 10405,
+        CartServiceCreditCardFailed = 10406,
+        CartServiceInvalidPromoCode = 10407,
+        CartServiceCartNotFound = 10408,
+        CartServiceCartCantBeModified = 10409,
+        CartServiceCostCodeChangeNotAllowed = 10410,
+        CartServiceOrderLineNotFound = 10411,
+        CartServiceSaveNotAllowed = 10412,
+        CartServiceInvalidStatus = 10413,
+        CartServiceInvalidPropertyName = 10414,
+        CartServiceQtyTooSmall = 10415,
+        CartServiceSignInTimedOut = 10416,
+        CartServiceHasRestrictedOrderLine = 10417,
+        CartServiceCantBeSubmitted = 10418,
+        CartServicePickupWarehouseNotSpecified = 10419,
+        CartServiceHasViewOnlyOrderLine = 10420,
+        CartServiceIsNotInSubmittableStatus = 10421,
+
+        RequisitionOrderLineNotFound = 10500,
+
+        OrderHistoryServiceOrderHistoryNotFound = 10600,
+        InvoiceHistoryServiceInvoiceHistoryNotFound = 10700,
+        OrderApprovalServiceUserCantApproveOrders = 10800,
+        OrderApprovalServiceUserCantApproveThisOrder = 10801,
+        CustomerServiceBillToCountZero = 10900,
+        CustomerServiceShipToCountZero = 10901,
+        CustomerServiceUserNotAuthorizedForBillTo = 10902,
+        CustomerServiceUserNotAuthorizedForShipTo = 10903,
+        ShipmentServiceShipmentNotFound = 11000,
+
+        DealerLocatorSearchRadiusSetToZero = 12000,
+
+        RfqServiceQuoteNotFound = 13000,
+        RfqServiceUnableToChangeQuoteStatus = 13001,
+        RfqServiceInvalidDiscount = 13002,
+        RfqAccessDenied = 13003,
+        RfqServiceUnableToChangeExpirationDate = 13004,
+        RfqServiceQuoteLineNotFound = 13005,
+        RfqServiceQuoteLineQtyGreaterThanMaxQty = 13006,
+        RfqServiceQuoteLineQtyLessThanMinQty = 13007,
+
+        JobQuoteServiceJobQuoteNotFound = 14000,
+        JobQuoteAccessDenied = 14001,
+        JobQuoteServiceJobQuoteLineIncorrectQty = 14002,
+
+        /// <summary>
+        /// Real-time pricing and job codes use 15000 to 15003; inventory codes begin at 15010.
+        /// </summary>
+        RealTimePricingTimedOut = 15000,
+        RealTimePricingNoProductsFound = 15001,
+        RealTimeJobTimedOut = 15002,
+        RealTimePricingGeneralFailure = 15003,
+        RealTimeInventoryTimedOut = 15010,
+        RealTimeInventoryNoInventoriesFound = 15011,
+        RealTimeInventoryGeneralFailure = 15012,
+
+        PricingShippingNotCalculated = 16000,
+        PricingTaxFailureReasonInvalidAddress = 16001,
+
+        CartHasProductsWithShippingRestriction = 17000,
+        SearchFailure = 18000,
+        SearchBrandsFailure = 18001,
+        /// <summary>
+        /// This number is below 10000, so it lies inside the range of the general codes.
+        /// </summary>
+        ThreeDsPending = 1900,
+    }
+}

@@ -1,0 +1,18 @@
+namespace Jalnotec.Core.Interfaces.Plugins.Pricing
+{
+    /// <summary>
+    /// One quantity break; AdjustmentType and PriceBasis are free-form strings.
+    /// </summary>
+    public class PriceBracket
+    {
+        public string AdjustmentType { get; set; }
+
+        public decimal Amount { get; set; }
+
+        public decimal AltAmount { get; set; }
+
+        public decimal BreakQty { get; set; }
+
+        public string PriceBasis { get; set; }
+    }
+}

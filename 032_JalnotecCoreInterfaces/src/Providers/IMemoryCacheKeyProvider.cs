@@ -1,0 +1,14 @@
+using Jalnotec.Core.Interfaces.Dependency;
+
+namespace Jalnotec.Core.Interfaces.Providers
+{
+    /// <summary>
+    /// Memory cache keys come from BuildKey; Reset is there to reset how keys are built.
+    /// </summary>
+    public interface IMemoryCacheKeyProvider : IDependency
+    {
+        string BuildKey(string key);
+        
+        void Reset();
+    }
+}

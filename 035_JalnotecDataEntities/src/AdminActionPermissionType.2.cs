@@ -1,0 +1,13 @@
+using Newtonsoft.Json;
+using Newtonsoft.Json.Converters;
+
+/// <summary>
+/// Serialized by name ("Allowed", "Disallowed"), so renaming a member breaks stored JSON, while the
+/// explicit numbers keep integer storage stable.
+/// </summary>
+[JsonConverter(typeof(StringEnumConverter))]
+public enum AdminActionPermissionType
+{
+  Allowed = 0,
+  Disallowed = 1,
+}

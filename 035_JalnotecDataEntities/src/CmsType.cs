@@ -1,0 +1,17 @@
+using Jalnotec.Common.Attributes;
+
+namespace Jalnotec.Data.Entities
+{
+    public enum CmsType
+    {
+        Classic = 0,
+        Spire = 1,
+        Headless = 2,
+
+        /// <summary>
+        /// Only the named role is allowed to use this value.
+        /// </summary>
+        [EnumAuthorize(AllowedRoles = new[] { "BRARETIA_System" })]
+        Internal = 3,
+    }
+}

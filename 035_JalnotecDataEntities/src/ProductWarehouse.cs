@@ -1,0 +1,32 @@
+using System;
+using System.ComponentModel.DataAnnotations.Schema;
+using Jalnotec.Core.Interfaces.Data;
+
+namespace Jalnotec.Data.Entities
+{
+	/// <summary>
+	/// Stock is keyed by ProductId plus WarehouseId, giving at most one row per product in each
+	/// warehouse.
+	/// </summary>
+	[Table("ProductWarehouse")]
+	public class ProductWarehouse : EntityBase
+	{
+		[NaturalKeyField(Order = 0)]
+		public virtual Guid ProductId { get; set; }
+
+		[NaturalKeyField(Order = 1)]
+		public virtual Guid WarehouseId { get; set; }
+
+		/// <summary>
+		/// Quantities are decimal, so fractional stock can be stored.
+		/// </summary>
+		public virtual decimal ErpQtyAvailable { get; set; }
+		public virtual decimal QtyOnOrder { get; set; }
+		public virtual decimal SafetyStock { get; set; }
+		public virtual decimal UnitCost { get; set; }
+		public virtual bool IsDiscontinued { get; set; }
+		public virtual bool IsStocked { get; set; }
+		public virtual Product Product { get; set; }
+		public virtual Warehouse Warehouse { get; set; }
+	}
+}

@@ -1,0 +1,26 @@
+namespace Jalnotec.Data.Entities
+{
+    using System;
+    using System.Diagnostics.CodeAnalysis;
+    using System.ComponentModel.DataAnnotations.Schema;
+    using Jalnotec.Core.Interfaces.Data;
+
+    /// <summary>
+    /// A product added to a group by hand. The group and product pair is the natural key and must
+    /// be unique.
+    /// </summary>
+    [SuppressMessage("ReSharper", "InconsistentNaming")]
+    [Table("RestrictionGroupProductAddition")]
+    public class RestrictionGroupProductAddition : EntityBase
+    {
+        [NaturalKeyField(Order = 0)]
+        public virtual Guid RestrictionGroupId { get; set; }
+
+        [NaturalKeyField(Order = 1)]
+        public virtual Guid ProductId { get; set; }
+
+        public virtual RestrictionGroup RestrictionGroup { get; set; }
+
+        public virtual Product Product { get; set; }
+    }
+}

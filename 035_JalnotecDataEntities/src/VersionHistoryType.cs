@@ -1,0 +1,13 @@
+namespace Jalnotec.Data.Entities
+{
+    /// <summary>
+    /// Stored by number, so existing values must not be renumbered.
+    /// </summary>
+    public enum VersionHistoryType
+    {
+        Core = 0,
+        Web = 1,
+        Extensions = 2,
+        Themes = 3,
+    }
+}

@@ -1,0 +1,18 @@
+namespace Jalnotec.Data.Providers.EntityFramework.EntityMappings
+{
+    using Jalnotec.Data.Entities;
+    using Jalnotec.Data.Providers.EntityFramework.EntityMappings.Base;
+    using Microsoft.EntityFrameworkCore.Metadata.Builders;
+
+    public sealed class OrderLineRequisitionMapping : EntityBaseTypeConfiguration<OrderLineRequisition>
+    {
+        public override void Configure(EntityTypeBuilder<OrderLineRequisition> builder)
+        {
+            base.Configure(builder);
+
+            // Scale 0 stores whole numbers only, so a fractional requested quantity such as 2.5 is
+            // rounded when saved.
+            builder.Property(e => e.QtyOrdered).HasPrecision(18, 0);
+        }
+    }
+}

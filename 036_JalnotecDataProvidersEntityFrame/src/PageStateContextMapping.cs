@@ -1,0 +1,13 @@
+using Jalnotec.Data.Providers.EntityFramework.EntityMappings.Base;
+
+namespace Jalnotec.Data.Providers.EntityFramework.EntityMappings
+{
+    using Jalnotec.Data.Entities;
+
+    /// <summary>
+    /// Adds nothing of its own, so PageStateContext uses only base rules.
+    /// </summary>
+    public sealed class PageStateContextMapping : EntityBaseTypeConfiguration<PageStateContext>
+    {
+    }
+}

@@ -1,0 +1,13 @@
+using Jalnotec.Data.Providers.EntityFramework.EntityMappings.Base;
+
+namespace Jalnotec.Data.Providers.EntityFramework.EntityMappings
+{
+    using Jalnotec.Data.Entities;
+
+    /// <summary>
+    /// Adds nothing of its own, so PageState is stored only by the base configuration's rules.
+    /// </summary>
+    public sealed class PageStateMapping : EntityBaseTypeConfiguration<PageState>
+    {
+    }
+}

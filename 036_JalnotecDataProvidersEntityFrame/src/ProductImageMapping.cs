@@ -1,0 +1,11 @@
+using Jalnotec.Data.Entities;
+
+namespace Jalnotec.Data.Providers.EntityFramework.EntityMappings
+{
+    /// <summary>
+    /// Relies entirely on the shared base configuration.
+    /// </summary>
+    public sealed class ProductImageMapping : EntityBaseTypeConfiguration<ProductImage>
+    {
+    }
+}

@@ -1,0 +1,12 @@
+namespace Jalnotec.Data.Providers.EntityFramework.EntityMappings
+{
+    using Jalnotec.Data.Entities;
+    using Microsoft.EntityFrameworkCore;
+
+    /// <summary>
+    /// Uses only the shared base configuration.
+    /// </summary>
+    public sealed class PunchOutCustomerUserProfileMapMapping : EntityBaseTypeConfiguration<PunchOutCustomerUserProfileMap>
+    {
+    }
+}

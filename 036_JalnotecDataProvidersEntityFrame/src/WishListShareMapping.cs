@@ -1,0 +1,11 @@
+using Jalnotec.Data.Entities;
+
+namespace Jalnotec.Data.Providers.EntityFramework.EntityMappings
+{
+    /// <summary>
+    /// Only the shared base configuration applies; entity-specific rules belong here.
+    /// </summary>
+    public sealed class WishListShareMapping : EntityBaseTypeConfiguration<WishListShare>
+    {
+    }
+}

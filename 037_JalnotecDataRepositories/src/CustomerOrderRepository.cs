@@ -1,0 +1,33 @@
+using System;
+using System.Collections.ObjectModel;
+using System.Data;
+using System.Data.SqlClient;
+using Jalnotec.Core.Interfaces.Data;
+using Jalnotec.Core.Interfaces.Providers;
+using Jalnotec.Core.Plugins.Dependency;
+using Jalnotec.Data.Entities;
+using Jalnotec.Data.Entities.Dtos.Interfaces;
+using Jalnotec.Data.Repositories.Interfaces;
+
+namespace Jalnotec.Data.Repositories
+{
+    public class CustomerOrderRepository : Repository<CustomerOrder>, ICustomerOrderRepository
+    {
+        public string GetNextOrderNumber(string orderNumberPrefix, string orderNumberFormat)
+        {
+            var parameterList = new Collection<IDbDataParameter>
+            {
+                new SqlParameter("orderNumberPrefix", orderNumberPrefix)
+            };
+
+            // The table is emptied before each insert, so it holds at most one row, and the
+            // identity value read back becomes the next order number. The command has a 90-second
+            // timeout.
+            var num = this.DataProvider.SqlExecuteScalar<decimal>("DELETE FROM SeqOrderNumber; INSERT INTO SeqOrderNumber (Prefix) VALUES (@orderNumberPrefix); SELECT @@IDENTITY AS Count;", parameterList, 90);
+            var prefix = SequencePrefixProvider.Current.AddPrefixIfNeeded(Convert.ToInt32(num));
+            // The format string pads or shapes the number, e.g. format "000000" turns 42 into
+            // "000042" before the prefix is prepended.
+            return orderNumberPrefix + prefix.ToString(orderNumberFormat);
+        }
+    }
+}

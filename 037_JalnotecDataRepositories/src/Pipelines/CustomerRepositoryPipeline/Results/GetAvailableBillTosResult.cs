@@ -1,0 +1,14 @@
+namespace Jalnotec.Data.Repositories.Pipelines.CustomerRepositoryPipeline.Results
+{
+    using System.Linq;
+    using Jalnotec.Core.Plugins.Pipelines;
+    using Jalnotec.Data.Entities;
+
+    /// <summary>
+    /// Holds a deferred query that later pipes can narrow.
+    /// </summary>
+    public class GetAvailableBillTosResult : PipeResultBase
+    {
+        public IQueryable<Customer> AvailableBillTos { get; set; }
+    }
+}

@@ -1,0 +1,68 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Net;
+using Jalnotec.Common.Logging;
+using Jalnotec.Common.Providers;
+using Jalnotec.Core.Interfaces.Plugins.Caching;
+using Newtonsoft.Json;
+
+namespace Jalnotec.HelpLinks
+{
+    /// <summary>
+    /// Builds a help-service query from the screen context and returns the menu links it lists,
+    /// caching non-empty answers under the full request URL.
+    /// </summary>
+    public class HelpLinkService : IHelpLinkService
+    {
+        protected readonly ICacheManager CacheManager;
+        /// <summary>
+        /// Static, so every constructor call overwrites the base address for all instances.
+        /// </summary>
+        protected static string HelpLinksUrl { get; set; }
+
+        public HelpLinkService(ICacheManager cacheManager)
+        {
+            this.CacheManager = cacheManager;
+            HelpLinksUrl = AppSettingProvider.Current["HelpLinksUrl"] ?? "http://helplinks.example/";
+        }
+
+        public IEnumerable<HelpMenuLink> GetHelpLinks(string entity = null, string form = null, string url = null, ViewTypeEnum? viewType = null, string activeTab = null, string version = null)
+        {
+            if (HelpLinksUrl == null)
+            {
+                return new List<HelpMenuLink>();
+            }
+
+            // The whole URL is the cache key. A null argument leaves an empty value ("form="), and
+            // viewType is written as its name, e.g. "viewType=Detail".
+            var helpLinkUrl = $"{HelpLinksUrl}?entity={entity}&form={form}&url={url}&viewType={viewType}&activeTab={activeTab}&version={version}";
+
+            if (CacheManager.Contains(helpLinkUrl))
+            {
+                return CacheManager.Get<List<HelpMenuLink>>(helpLinkUrl);
+            }
+
+            try
+            {
+                using (var webClient = new WebClient())
+                {
+                    var result = JsonConvert.DeserializeObject<List<HelpMenuLink>>(webClient.DownloadString(helpLinkUrl));
+                    // Empty lists are left uncached so later calls ask the service again.
+                    if (result.Any())
+                    {
+                        CacheManager.Add(helpLinkUrl, result);
+                    }
+
+                    return result;
+                }
+            }
+            catch (WebException exception)
+            {
+                LogHelper.For(this).Error("Can't get help links for " + helpLinkUrl, exception);
+            }
+
+            return new List<HelpMenuLink>();
+        }
+    }
+}

@@ -1,0 +1,33 @@
+using System.Data;
+using JalnoTec.Model;
+using JalnoTec.Model.Attributes.Dependency;
+using JalnoTec.Model.Integration.Interfaces;
+using JalnoTec.Model.Interfaces.Dependency;
+
+namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor
+{
+    /// <summary>
+    /// Registered under this dependency name so a job can select this postprocessor by name.
+    /// </summary>
+    [DependencyName("RebuildProductSearchIndex")]
+    public class JobPostprocessorRebuildProductSearchIndex : IJobPostprocessor, IDependency
+    {
+        protected readonly IProductSearchIndexer ProductSearchIndexer;
+
+        public JobPostprocessorRebuildProductSearchIndex(IProductSearchIndexer productSearchIndexer)
+        {
+            ProductSearchIndexer = productSearchIndexer;
+        }
+
+        public IJobLogger JobLogger { get; set; }
+        public IntegrationJob IntegrationJob { get; set; }
+
+        public virtual void Execute(DataSet dataSet)
+        {
+            // JobLogger must be assigned before Execute runs; its Info method is passed as the
+            // progress callback. The dataSet argument is not used, so the index is rebuilt
+            // regardless of the imported rows.
+            ProductSearchIndexer.BuildProductSearchIndex(JobLogger.Info, false);
+        }
+    }
+}

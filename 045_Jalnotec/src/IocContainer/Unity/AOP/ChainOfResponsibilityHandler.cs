@@ -1,0 +1,45 @@
+using Jalnotec.Common.Providers;
+using Jalnotec.Core.Interfaces.Dependency;
+using Jalnotec.Core.Services.Exceptions;
+using Microsoft.Practices.Unity.InterceptionExtension;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace Jalnotec.IocContainer.Unity.AOP
+{
+  public class ChainOfResponsibilityHandler : ICallHandler
+  {
+    public IMethodReturn Invoke(IMethodInvocation input, GetNextHandlerDelegate getNext)
+    {
+      try
+      {
+        return getNext()(input, getNext);
+      }
+      catch (Exception ex)
+      {
+        // Defaults stay 0 and empty when the type is null or carries neither attribute.
+        int order = 0;
+        string handlerName = string.Empty;
+        Type type = input.MethodBase.DeclaringType;
+        if (type != null)
+        {
+          // Scans the declaring type's own and inherited attributes; if several DependencyOrder or
+          // DependencyName attributes match, the last one enumerated wins.
+          foreach (object obj in Enumerable.Select<object, object>(Enumerable.Where<object>((IEnumerable<object>)type.GetCustomAttributes(true), (Func<object, bool>)(x => x is DependencyName || x is DependencyOrder)), x => x))
+          {
+            if (obj != null && obj is DependencyOrder)
+              order = ((DependencyOrder)obj).Order;
+            else if (obj != null && obj is DependencyName)
+              handlerName = ((DependencyName)obj).Name;
+          }
+        }
+        // The original exception is kept as inner exception so its stack trace survives the
+        // rethrow.
+        throw new HandlerException(handlerName, order, ex.Message, ex);
+      }
+    }
+
+    public int Order { get; set; }
+  }
+}

@@ -1,0 +1,14 @@
+using Jalnotec.ContentLibrary.Pages;
+using Jalnotec.WebFramework.Content;
+using Jalnotec.WebFramework.Content.Interfaces;
+
+namespace Jalnotec.Account.Content
+{
+    /// <summary>
+    /// Notice page shown when a password reset link no longer verifies.
+    /// </summary>
+    public class ExpiredResetPasswordLinkPage : ContentPage, ICreatableContent
+    {
+        protected override string DefaultCssClass => "expired-link";
+    }
+}

@@ -1,0 +1,58 @@
+namespace Jalnotec.Account.Content
+{
+    using System.Collections.Generic;
+
+    using Jalnotec.ContentLibrary.Filters;
+    using Jalnotec.ContentLibrary.Pages;
+    using Jalnotec.Core.Interfaces.Plugins.Security;
+    using Jalnotec.Core.Plugins.EntityUtilities;
+    using Jalnotec.WebFramework.Mvc;
+
+    /// <summary>
+    /// Role gate for the dashboard; unlike VmiPage types, only this filter's roles are shown to
+    /// apply.
+    /// </summary>
+    public class VmiDashboardIsAuthorizedFilter : IsAuthorizedFilter<VmiDashboardPage>
+    {
+        public VmiDashboardIsAuthorizedFilter(
+            IActionResultFactory actionResultFactory,
+            IAuthenticationService authenticationService,
+            IUserProfileUtilities userProfileUtilities)
+            : base(actionResultFactory, authenticationService, userProfileUtilities)
+        {
+        }
+
+        public override IList<string> RolesAllowed
+        {
+            get
+            {
+                // Either role is enough; a new list is returned on each read.
+                return new List<string>
+                {
+                    "VMI_Admin",
+                    "VMI_User"
+                };
+            }
+        }
+
+        public override IList<string> RolesDisallowed
+        {
+            get
+            {
+                // Empty list means no role blocks access.
+                return new List<string>();
+            }
+        }
+
+        /// <summary>
+        /// A remembered but not signed-in user still gets a link to the dashboard.
+        /// </summary>
+        public override bool DisplayLinkForRememberedUser
+        {
+            get
+            {
+                return true;
+            }
+        }
+    }
+}

@@ -1,0 +1,25 @@
+namespace Jalnotec.Brands.WebApi.V1.ApiModels
+{
+    using System;
+
+    /// <summary>
+    /// A parameter class to find a Brand's ProductLine
+    /// </summary>
+    public class BrandProductLineParameter : Core.WebApi.BaseParameter
+    {
+        /// <summary>
+        /// Unique identifier of the Brand
+        /// </summary>
+        public Guid BrandId { get; set; }
+
+        /// <summary>
+        /// Unique identifier of the Product Line
+        /// </summary>
+        public Guid ProductLineId { get; set; }
+
+        /// <summary>
+        /// Object(s) in the response that may be expanded
+        /// </summary>
+        public string? Expand { get; set; }
+    }
+}

@@ -1,0 +1,14 @@
+using Jalnotec.ContentLibrary.Widgets;
+using Jalnotec.WebFramework.Content.Interfaces;
+using Jalnotec.WebFramework.Content.Attributes;
+
+namespace Jalnotec.Cart.Content
+{
+	/// <summary>
+	/// Displays the <c>Details</c> for a <see cref="CheckoutAddressPage"/>.
+	/// </summary>
+	[AllowedParents(typeof(CheckoutAddressPage))]
+	public class CheckoutAddressView : ContentWidget
+	{
+	}
+}

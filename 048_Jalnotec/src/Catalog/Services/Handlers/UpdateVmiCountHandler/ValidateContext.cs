@@ -1,0 +1,45 @@
+namespace Jalnotec.Catalog.Services.Handlers.UpdateVmiCountHandler
+{
+    using Jalnotec.Catalog.Services.Parameters;
+    using Jalnotec.Catalog.Services.Results;
+    using Jalnotec.Core.Interfaces.Data;
+    using Jalnotec.Core.Interfaces.Dependency;
+    using Jalnotec.Core.Plugins.EntityUtilities;
+    using Jalnotec.Core.Providers;
+    using Jalnotec.Core.Services;
+    using Jalnotec.Core.Services.Handlers;
+    using Jalnotec.Core.SystemSetting.Groups.OrderManagement;
+    using Jalnotec.Data.Entities;
+
+    [DependencyName(nameof(ValidateContext))]
+    public sealed class ValidateContext : HandlerBase<UpdateVmiCountParameter, UpdateVmiCountResult>
+    {
+        private readonly OrderManagementGeneralSettings orderManagementSettings;
+
+        public ValidateContext(OrderManagementGeneralSettings orderManagementSettings)
+        {
+            this.orderManagementSettings = orderManagementSettings;
+        }
+
+        public override int Order
+        {
+            get
+            {
+                return 500;
+            }
+        }
+
+        /// <summary>
+        /// Checks the feature before any lookup; with VMI off the chain stops here.
+        /// </summary>
+        public override UpdateVmiCountResult Execute(IUnitOfWork unitOfWork, UpdateVmiCountParameter parameter, UpdateVmiCountResult result)
+        {
+            if (!orderManagementSettings.EnableVmi)
+            {
+                return CreateErrorServiceResult(result, SubCode.VmiNotEnabled, MessageProvider.Current.Vmi_VmiNotEnabled_BadRequest);
+            }
+
+            return NextHandler.Execute(unitOfWork, parameter, result);
+        }
+    }
+}

@@ -1,0 +1,13 @@
+namespace Jalnotec.Catalog.Services.V2.Results
+{
+    using Jalnotec.Catalog.Services.V2.Dtos.Product;
+    using Jalnotec.Core.Services;
+
+    /// <summary>
+    /// Holds a single variant child.
+    /// </summary>
+    public class GetVariantChildResult : ResultBase
+    {
+        public ProductDto ProductDto { get; set; }
+    }
+}

@@ -1,0 +1,59 @@
+using System.Net.Http;
+using System.Threading.Tasks;
+using Jalnotec.Core.Plugins.Utilities;
+using Jalnotec.Core.WebApi;
+using Jalnotec.Order.Services;
+using Jalnotec.Order.Services.Parameters;
+using Jalnotec.Order.Services.Results;
+using Jalnotec.Order.WebApi.V1.ApiModels;
+using Jalnotec.Order.WebApi.V1.Mappers.Interfaces;
+using Microsoft.AspNetCore.Mvc;
+using Route = Microsoft.AspNetCore.Mvc.RouteAttribute;
+
+namespace Jalnotec.Order.WebApi.V1
+{
+    /// <summary>
+    /// Serves the order feed as a raw XML stream rather than as serialized JSON.
+    /// </summary>
+    [@Route("api/v1/orderfeed")]
+    public class ProductRecommendationOrderFeedV1Controller : BaseApiController
+    {
+        private readonly IGetProductRecommendationsOrderFeedMapper getProductRecommendationsOrderFeedMapper;
+        private readonly IProductRecommendationsOrderFeedService productRecommendationsOrderFeedService;
+
+        public ProductRecommendationOrderFeedV1Controller(
+            ICookieManager cookieManager,
+            IGetProductRecommendationsOrderFeedMapper getProductRecommendationsOrderFeedMapper,
+            IProductRecommendationsOrderFeedService productRecommendationsOrderFeedService)
+            : base(cookieManager)
+        {
+            this.getProductRecommendationsOrderFeedMapper = getProductRecommendationsOrderFeedMapper;
+            this.productRecommendationsOrderFeedService = productRecommendationsOrderFeedService;
+        }
+
+        /// <summary>
+        /// Get an xml list of orders and the products that exist in each order
+        /// </summary>
+        /// <returns>Orders and Products in separate 'orderItems' and 'productItems' tags respectively</returns>
+        /// <remarks>Results cannot be paginated. Only Invoiced orders and products that are not disabled will be returned.</remarks>
+        [@Route("")]
+        [HttpGet]
+        public Task<IActionResult> GetAsync()
+        {
+            // Takes no input, so an empty string fills the API-parameter slot.
+            return ExecuteAsync<IGetProductRecommendationsOrderFeedMapper, string, GetProductRecommendationsOrderFeedParameter, GetProductRecommendationsOrderFeedResult, ProductRecommendationsOrderFeedModel>(getProductRecommendationsOrderFeedMapper, productRecommendationsOrderFeedService.GetProductRecommendationsOrderFeed, string.Empty);
+        }
+
+        /// <summary>
+        /// Overridden to swap a successful JSON result for the feed's XML content.
+        /// </summary>
+        public override IActionResult Execute<TMapper, TApiParameter, TServiceParameter, TServiceResult, TApiResult>(TMapper mapper, System.Func<TServiceParameter, TServiceResult> serviceMethod, TApiParameter apiParameter)
+        {
+            var result = base.Execute<TMapper, TApiParameter, TServiceParameter, TServiceResult, TApiResult>(mapper, serviceMethod, apiParameter);
+
+            // Non-OK results such as errors pass through unchanged; an OK value is assumed to be a
+            // ProductRecommendationsOrderFeedModel and its Content is streamed as application/xml.
+            return result is not OkObjectResult okResult ? result : new FileStreamResult((okResult.Value as ProductRecommendationsOrderFeedModel).Content.ReadAsStream(), "application/xml");
+        }
+    }
+}

@@ -1,0 +1,13 @@
+using Jalnotec.Core.Plugins.Pipelines;
+using Jalnotec.Data.Entities;
+
+namespace Jalnotec.PunchOut.Services.Pipelines.Results
+{
+    /// <summary>
+    /// Pipe output holding the currency resolved for an order request.
+    /// </summary>
+    public class GetOrderRequestCurrencyResult : PipeResultBase
+    {
+        public Currency Currency { get; set; }
+    }
+}

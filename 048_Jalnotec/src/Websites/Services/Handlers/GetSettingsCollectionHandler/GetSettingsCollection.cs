@@ -1,0 +1,62 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Jalnotec.Common.Dependencies;
+using Jalnotec.Core.Context;
+using Jalnotec.Core.Interfaces.Data;
+using Jalnotec.Core.Interfaces.Dependency;
+using Jalnotec.Core.Services;
+using Jalnotec.Core.Services.Handlers;
+using Jalnotec.Websites.Services.Parameters;
+using Jalnotec.Websites.Services.Results;
+
+namespace Jalnotec.Websites.Services.Handlers.GetSettingsCollectionHandler
+{
+    [DependencyName("GetSettingsCollection")]
+    public sealed class GetSettingsCollection : HandlerBase<GetSettingsCollectionParameter, GetSettingsCollectionResult>
+    {
+        private readonly IDependencyLocator dependencyLocator;
+
+        public GetSettingsCollection(IDependencyLocator dependencyLocator)
+        {
+            this.dependencyLocator = dependencyLocator;
+        }
+
+        public override int Order
+        {
+            get
+            {
+                return 500;
+            }
+        }
+
+        public override GetSettingsCollectionResult Execute(IUnitOfWork unitOfWork, GetSettingsCollectionParameter parameter, GetSettingsCollectionResult result)
+        {
+            // A request counts as signed in when the site context holds a user profile.
+            bool authenticated = SiteContext.Current.UserProfileDto != null;
+            bool? authenticatedSettings = parameter.ClientRequestedAuthenticatedSettings;
+            // The check runs only if the client states whether it expects signed-in settings. A
+            // mismatch returns an error before any provider is asked for settings.
+            if (authenticatedSettings.HasValue && authenticatedSettings.GetValueOrDefault() != authenticated)
+                return this.CreateErrorServiceResult<GetSettingsCollectionResult>(result, SubCode.ServerClientAuthenticationMismatch, "Jalnotec.Websites.Services.Handlers.GetSettingsCollectionHandler.ServerClientAuthenticationMismatch");
+            
+            // Only services that also implement ISettingsService<ResultBase> are kept. Other
+            // registered settings services are silently skipped.
+            List<ISettingsService<ResultBase>> list = dependencyLocator.GetAllInstances<ISettingsService>().Select(x => (object)x as ISettingsService<ResultBase>).Where(x => x != null).ToList();
+            foreach (ISettingsService<ResultBase> settingsService in list)
+            {
+                string name1 = settingsService.GetType().Name;
+                // The key is the type name with a trailing "Service" removed (case-insensitive)
+                // plus "Settings", so CartSettingsService becomes "CartSettingsSettings". Two
+                // providers giving the same key depend on how SettingsCollection.Add treats
+                // duplicates.
+                string name2 = name1.EndsWith("Service", true, System.Globalization.CultureInfo.InvariantCulture) ? name1.Substring(0, name1.LastIndexOf("Service", StringComparison.Ordinal)) : name1;
+                ResultBase settings = settingsService.GetSettings(new GetSettingsParameter());
+                result.SettingsCollection.Add(name2 + "Settings", settings);
+            }
+
+            // This returns without calling NextHandler, so no later handlers in this chain run.
+            return result;
+        }
+    }
+}

@@ -1,0 +1,26 @@
+using System.Runtime.Serialization;
+
+namespace Jalnotec.PaymentGateway.Bambora.Models
+{
+	/// <summary>
+	/// Default card of a stored profile. The expiry comes back as strings.
+	/// </summary>
+	[DataContract]
+    public class GetProfileDefaultCard
+    {
+        [DataMember(Name = "name")] 
+        public string Name { get; set; }
+
+        [DataMember(Name = "number")] 
+        public string Number { get; set; }
+
+        [DataMember(Name = "expiry_month")] 
+        public string ExpirationMonth { get; set; }
+
+        [DataMember(Name = "expiry_year")] 
+        public string ExpirationYear { get; set; }
+
+        [DataMember(Name = "card_type")] 
+        public string CardType { get; set; }
+    }
+}

@@ -1,0 +1,32 @@
+namespace Calmelor.ABI.CenPOS.Client.Tokens.v6.v8.Common.Requests {
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Tools.ServiceModel.Svcutil", "2.0.3")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="AddAchTokenRequest", Namespace="http://schemas.datacontract.org/2004/07/Calmelor.ABI.CenPOS.Client.Tokens.v6.v8.Co" +
+        "mmon.Requests")]
+    public class AddAchTokenRequest : Calmelor.ABI.CenPOS.Client.Tokens.v6.v8.Common.Requests.SecureVirtualTerminalWebServiceRequest {
+        
+        private string ReferenceNumberField;
+        
+        private Calmelor.ABI.CenPOS.Client.Tokens.v6.v8.Common.AchToken TokenField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string ReferenceNumber {
+            get {
+                return this.ReferenceNumberField;
+            }
+            set {
+                this.ReferenceNumberField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public Calmelor.ABI.CenPOS.Client.Tokens.v6.v8.Common.AchToken Token {
+            get {
+                return this.TokenField;
+            }
+            set {
+                this.TokenField = value;
+            }
+        }
+    }
+}

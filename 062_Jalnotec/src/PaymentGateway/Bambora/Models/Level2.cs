@@ -1,0 +1,18 @@
+using System.Runtime.Serialization;
+
+namespace Jalnotec.PaymentGateway.Bambora.Models
+{
+    /// <summary>
+    /// Level 2 data for a payment. Tax amounts are strings as sent on the wire.
+    /// </summary>
+    [DataContract]
+    public class Level2
+    {
+        [DataMember(Name = "customer_code")]
+        public string CustomerCode { get; set; }
+        [DataMember(Name = "order_tax1_price")]
+        public string OrderTax1Price { get; set; }
+        [DataMember(Name = "order_tax2_price")]
+        public string OrderTax2Price { get; set; }
+    }
+}

@@ -1,0 +1,20 @@
+using System.Runtime.Serialization;
+
+namespace Jalnotec.PaymentGateway.Bambora.Models
+{
+    /// <summary>
+    /// Charges a stored profile, picking the card by CardId.
+    /// </summary>
+    [DataContract]
+    public class ProfilePurchase
+    {
+        [DataMember]
+        public bool Complete { get; set; }
+
+        [DataMember(Name = "customer_code")]
+        public string CustomerCode { get; set; }
+
+        [DataMember(Name = "card_id")]
+        public int CardId { get; set; }
+    }
+}

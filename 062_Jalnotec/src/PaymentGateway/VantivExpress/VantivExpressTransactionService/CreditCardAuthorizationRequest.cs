@@ -1,0 +1,48 @@
+namespace Jalnotec.PaymentGateway.VantivExpress.VantivExpressTransactionService
+{
+    using System.Xml.Serialization;
+
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Tools.ServiceModel.Svcutil", "2.0.3")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.ServiceModel.MessageContractAttribute(WrapperName = "CreditCardAuthorization", WrapperNamespace = "https://transaction.elementexpress.com", IsWrapped = true)]
+    public partial class CreditCardAuthorizationRequest
+    {
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "https://transaction.elementexpress.com", Order = 0)]
+        public Credentials credentials;
+
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "https://transaction.elementexpress.com", Order = 1)]
+        public Application application;
+
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "https://transaction.elementexpress.com", Order = 2)]
+        public Terminal terminal;
+
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "https://transaction.elementexpress.com", Order = 3)]
+        public Card card;
+
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "https://transaction.elementexpress.com", Order = 4)]
+        public Transaction transaction;
+
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "https://transaction.elementexpress.com", Order = 5)]
+        public Address address;
+
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "https://transaction.elementexpress.com", Order = 6)]
+        [XmlArrayItemAttribute(IsNullable = false)]
+        public ExtendedParameters[] extendedParameters;
+
+        public CreditCardAuthorizationRequest()
+        {
+        }
+
+        public CreditCardAuthorizationRequest(Credentials credentials, Application application, Terminal terminal, Card card, Transaction transaction, Address address, ExtendedParameters[] extendedParameters)
+        {
+            this.credentials = credentials;
+            this.application = application;
+            this.terminal = terminal;
+            this.card = card;
+            this.transaction = transaction;
+            this.address = address;
+            this.extendedParameters = extendedParameters;
+        }
+    }
+}

@@ -1,0 +1,37 @@
+namespace Jalnotec.PaymentGateway.VantivExpress.VantivExpressTransactionService
+{
+  [System.Diagnostics.DebuggerStepThroughAttribute()]
+  [System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Tools.ServiceModel.Svcutil", "2.0.3")]
+  [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+  [System.ServiceModel.MessageContractAttribute(WrapperName="DebitCardPinlessReturn", WrapperNamespace="https://transaction.elementexpress.com", IsWrapped=true)]
+  public partial class DebitCardPinlessReturnRequest
+  {
+    [System.ServiceModel.MessageBodyMemberAttribute(Namespace="https://transaction.elementexpress.com", Order=0)]
+    public Credentials credentials;
+    [System.ServiceModel.MessageBodyMemberAttribute(Namespace="https://transaction.elementexpress.com", Order=1)]
+    public Application application;
+    [System.ServiceModel.MessageBodyMemberAttribute(Namespace="https://transaction.elementexpress.com", Order=2)]
+    public Terminal terminal;
+    [System.ServiceModel.MessageBodyMemberAttribute(Namespace="https://transaction.elementexpress.com", Order=3)]
+    public Card card;
+    [System.ServiceModel.MessageBodyMemberAttribute(Namespace="https://transaction.elementexpress.com", Order=4)]
+    public Transaction transaction;
+    [System.ServiceModel.MessageBodyMemberAttribute(Namespace="https://transaction.elementexpress.com", Order=5)]
+    [System.Xml.Serialization.XmlArrayItemAttribute(IsNullable=false)]
+    public ExtendedParameters[] extendedParameters;
+    
+    public DebitCardPinlessReturnRequest()
+    {
+    }
+
+    public DebitCardPinlessReturnRequest(Credentials credentials, Application application, Terminal terminal, Card card, Transaction transaction, ExtendedParameters[] extendedParameters)
+    {
+      this.credentials = credentials;
+      this.application = application;
+      this.terminal = terminal;
+      this.card = card;
+      this.transaction = transaction;
+      this.extendedParameters = extendedParameters;
+    }
+  }
+}

@@ -1,0 +1,21 @@
+namespace Jalnotec.PaymentGateway.VantivExpress.VantivExpressTransactionService
+{
+  [System.Diagnostics.DebuggerStepThroughAttribute()]
+  [System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Tools.ServiceModel.Svcutil", "2.0.3")]
+  [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+  [System.ServiceModel.MessageContractAttribute(WrapperName="DebitCardPinlessSaleResponse", WrapperNamespace="https://transaction.elementexpress.com", IsWrapped=true)]
+  public partial class DebitCardPinlessSaleResponse
+  {
+    [System.ServiceModel.MessageBodyMemberAttribute(Namespace="https://transaction.elementexpress.com", Order=0)]
+    public Response response;
+    
+    public DebitCardPinlessSaleResponse()
+    {
+    }
+
+    public DebitCardPinlessSaleResponse(Response response)
+    {
+      this.response = response;
+    }
+  }
+}

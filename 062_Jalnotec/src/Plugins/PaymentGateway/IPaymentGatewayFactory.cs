@@ -1,0 +1,12 @@
+using JalnoTec.Model.Interfaces.Dependency;
+
+namespace Jalnotec.Plugins.PaymentGateway
+{
+    public interface IPaymentGatewayFactory : ISingletonLifetime
+    {
+        /// <summary>
+        /// Gateways are resolved by name from a singleton-lifetime factory.
+        /// </summary>
+        IPaymentGateway GetPaymentGateway(string name);
+    }
+}

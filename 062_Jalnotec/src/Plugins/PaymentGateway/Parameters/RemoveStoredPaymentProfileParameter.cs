@@ -1,0 +1,14 @@
+namespace Jalnotec.Plugins.PaymentGateway.Parameters
+{
+    /// <summary>
+    /// Identifies the stored payment profile to remove for a customer.
+    /// </summary>
+    public class RemoveStoredPaymentProfileParameter
+    {
+        public string CustomerNumber { get; set; }
+
+        public string CustomerProfileId { get; set; }
+
+        public string PaymentProfileId { get; set; }
+    }
+}

@@ -1,0 +1,13 @@
+using JalnoTec.Model;
+using JalnoTec.Model.Interfaces.Dependency;
+
+namespace Jalnotec.Plugins.ShippingEngine
+{
+    /// <summary>
+    /// Like the rating factory, it is selected by carrier, not by name string.
+    /// </summary>
+    public interface IOrderPackagerFactory : ISingletonLifetime
+    {
+        IOrderPackager GetOrderPackager(Carrier carrier);
+    }
+}

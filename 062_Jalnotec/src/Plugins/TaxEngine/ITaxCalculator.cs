@@ -1,0 +1,16 @@
+using JalnoTec.Model.Interfaces.Dependency;
+
+namespace Jalnotec.Plugins.TaxEngine
+{
+    using JalnoTec.Model;
+
+    public interface ITaxCalculator : IDependency
+    {
+        /// <summary>
+        /// Same calls as ITaxEngine, plus the origin address.
+        /// </summary>
+        void CalculateTax(OriginAddress originAddress, CustomerOrder customerOrder);
+
+        void PostTax(OriginAddress originAddress, CustomerOrder customerOrder);
+    }
+}

@@ -1,0 +1,16 @@
+using JalnoTec.Model.Interfaces.Dependency;
+
+namespace Jalnotec.Plugins.TaxEngine
+{
+    using JalnoTec.Model;
+
+    public interface ITaxEngine : IDependency
+    {
+        /// <summary>
+        /// Both methods return void, so any tax results land on the passed order.
+        /// </summary>
+        void CalculateTax(CustomerOrder customerOrder);
+
+        void PostTax(CustomerOrder customerOrder);
+    }
+}

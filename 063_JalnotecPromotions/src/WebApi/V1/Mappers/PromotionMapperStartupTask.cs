@@ -1,0 +1,29 @@
+using System.Diagnostics.CodeAnalysis;
+using AutoMapper;
+using JalnoTec.Model;
+using JalnoTec.Model.Attributes.Dependency;
+using JalnoTec.Model.BootStrapper;
+using JalnoTec.Model.Interfaces.Dependency;
+using Jalnotec.Promotions.Services.Dtos;
+using Jalnotec.Promotions.WebApi.V1.ApiModels;
+
+namespace Jalnotec.Promotions.WebApi.V1.Mappers
+{
+    /// <summary>
+    /// Order 99 sets where this task runs among the other bootstrapper tasks.
+    /// </summary>
+    [BootStrapperOrder(99)]
+    [DependencyName("PromotionMapperStartupTask")]
+    public class PromotionMapperStartupTask : IStartupTask, IDependency
+    {
+        [ExcludeFromCodeCoverage]
+        public void Run()
+        {
+            // Registers on AutoMapper's static Mapper, so the map exists for the whole app;
+            // PromotionId is copied into Id because the two names differ and convention alone
+            // would miss it.
+            Mapper.CreateMap<PromotionDto, PromotionModel>()
+                .ForMember(x => x.Id, y => y.MapFrom(x => x.PromotionId));
+        }
+    }
+}

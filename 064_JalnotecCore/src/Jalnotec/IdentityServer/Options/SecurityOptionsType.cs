@@ -1,0 +1,21 @@
+using System.ComponentModel.DataAnnotations;
+using Jalnotec.Common.Helpers;
+using Jalnotec.Core.Translation;
+using Jalnotec.IdentityServer.Models;
+using Jalnotec.IdentityServer.Models.OptionsInterfaces;
+using Jalnotec.Plugins.Authentication.SecurityOptions;
+using Jalnotec.Plugins.Authentication.SecurityOptions.Interfaces;
+using Microsoft.AspNetCore.Http;
+
+namespace Jalnotec.IdentityServer.Options
+{
+    /// <summary>
+    /// No explicit values are given: Console is 0 and StoreFront is 1, so reordering the members
+    /// changes them.
+    /// </summary>
+    public enum SecurityOptionsType
+    {
+        Console,
+        StoreFront,
+    }
+}

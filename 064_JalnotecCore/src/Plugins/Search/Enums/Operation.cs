@@ -1,0 +1,12 @@
+namespace Jalnotec.Core.Plugins.Search.Enums
+{
+    /// <summary>
+    /// Combines clauses with And or Or.
+    /// </summary>
+    public enum Operation
+    {
+        And,
+
+        Or,
+    }
+}

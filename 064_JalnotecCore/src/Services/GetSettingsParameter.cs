@@ -1,0 +1,9 @@
+namespace Jalnotec.Core.Services
+{
+    /// <summary>
+    /// Carries no members beyond those of ParameterBase.
+    /// </summary>
+    public class GetSettingsParameter : ParameterBase
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace Jalnotec.Core.WebApi
+{
+    public abstract class BaseParameter
+    {
+        protected BaseParameter()
+        {
+        }
+    }
+}

@@ -1,0 +1,8 @@
+using System;
+
+namespace Jalnotec.Core.WebApi
+{
+    public class NeverNullAttribute : Attribute
+    {
+    }
+}

@@ -1,0 +1,13 @@
+namespace JalnoTec.PunchOut.HttpHandlers.Interfaces
+{
+    using JalnoTec.Model;
+    using JalnoTec.Model.PunchOut;
+
+    /// <summary>
+    /// Sets the order's currency from the order request.
+    /// </summary>
+    public interface IPunchOutCurrencyResolver
+    {
+        void ResolveCurrency(PunchOutOrderRequest punchOutOrderRequest, CustomerOrder customerOrder);
+    }
+}

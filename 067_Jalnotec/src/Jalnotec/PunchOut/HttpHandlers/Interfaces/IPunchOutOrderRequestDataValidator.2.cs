@@ -1,0 +1,16 @@
+namespace JalnoTec.PunchOut.HttpHandlers.Interfaces
+{
+    using JalnoTec.Model;
+    using JalnoTec.Model.PunchOut;
+
+    /// <summary>
+    /// Checks order request data against the order and its lines; the unit-of-measure check returns
+    /// a string result.
+    /// </summary>
+    public interface IPunchOutOrderRequestDataValidator
+    {
+        void Validate(PunchOutOrderRequest punchOutOrderRequest, CustomerOrder customerOrder);
+        void Validate(PunchOutOrderRequestItemOut punchOutOrderRequestItemOut, OrderLine orderLine, PunchOutProductFinderResult productFinderResult);
+        string ValidateUnitOfMeasure(PunchOutOrderRequestItemOut punchOutOrderRequestItemOut, OrderLine orderLine, PunchOutProductFinderResult productFinderResult);
+    }
+}

@@ -1,0 +1,12 @@
+namespace JalnoTec.PunchOut.HttpHandlers.Interfaces
+{
+    using JalnoTec.Model.PunchOut;
+
+    /// <summary>
+    /// Fills the given order request from the message XML.
+    /// </summary>
+    public interface IPunchOutOrderRequestParser
+    {
+        PunchOutOrderRequest CreatePunchOutOrderMessageFromXml(PunchOutOrderRequest orderRequest, string punchOutOrderMessage, string currentDomain);
+    }
+}

@@ -1,0 +1,13 @@
+using System.Xml;
+using JalnoTec.Model.PunchOut;
+
+namespace JalnoTec.PunchOut.HttpHandlers.Interfaces
+{
+    public interface IPunchOutSetupRequestItemInParser
+    {
+        /// <summary>
+        /// Reads ItemIn entries from the XML into the given session and returns that session.
+        /// </summary>
+        PunchOutSession ParseItemsIns(PunchOutSession punchOutSession, XmlDocument xml);
+    }
+}

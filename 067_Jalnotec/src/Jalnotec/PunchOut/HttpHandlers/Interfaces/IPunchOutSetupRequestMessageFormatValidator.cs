@@ -1,0 +1,10 @@
+namespace Jalnotec.PunchOut.HttpHandlers.Interfaces
+{
+    public interface IPunchOutSetupRequestMessageFormatValidator
+    {
+        /// <summary>
+        /// Checks format only, ahead of parsing.
+        /// </summary>
+        bool IsValidRequest(string xml);
+    }
+}

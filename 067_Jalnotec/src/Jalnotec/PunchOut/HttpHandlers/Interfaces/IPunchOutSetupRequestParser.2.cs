@@ -1,0 +1,12 @@
+using JalnoTec.Model.PunchOut;
+
+namespace JalnoTec.PunchOut.HttpHandlers.Interfaces
+{
+    public interface IPunchOutSetupRequestParser
+    {
+        /// <summary>
+        /// Builds a session from setup request XML, tied to the current domain.
+        /// </summary>
+        PunchOutSession CreatePunchOutSessionFromXml(string punchOutSetupRequest, string currentDomain);
+    }
+}

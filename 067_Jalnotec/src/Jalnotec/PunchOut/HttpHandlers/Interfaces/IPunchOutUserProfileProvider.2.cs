@@ -1,0 +1,16 @@
+using JalnoTec.Model;
+using JalnoTec.Model.PunchOut;
+
+namespace JalnoTec.PunchOut.HttpHandlers.Interfaces
+{
+    /// <summary>
+    /// Provides a UserProfile
+    /// </summary>
+    public interface IPunchOutUserProfileProvider
+    {
+        /// <summary>
+        /// Finds the store user that the given PunchOut session belongs to.
+        /// </summary>
+        UserProfile GetUserProfile(PunchOutSession punchOutSession);
+    }
+}

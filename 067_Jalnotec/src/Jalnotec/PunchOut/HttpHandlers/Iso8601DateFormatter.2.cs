@@ -1,0 +1,17 @@
+using System;
+
+using JalnoTec.Model.Interfaces.Dependency;
+using JalnoTec.PunchOut.HttpHandlers.Interfaces;
+
+namespace JalnoTec.PunchOut.HttpHandlers
+{
+	public class Iso8601DateFormatter : IDateFormatter, IDependency
+	{
+		public virtual string FormatDate(DateTime dateTime)
+		{
+			// The clock part always comes from UtcNow; only the offset suffix comes from dateTime,
+			// through "%K".
+			return DateTime.UtcNow.ToString("yyyy-MM-ddTHH:mm:ss") + dateTime.ToString("%K");
+		}
+	}
+}

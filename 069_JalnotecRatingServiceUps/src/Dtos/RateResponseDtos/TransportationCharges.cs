@@ -1,0 +1,17 @@
+using ProtoBuf;
+
+namespace Jalnotec.RatingService.Ups.Dtos.RateResponseDtos
+{
+    /// <summary>
+    /// Transport cost, with the amount kept as text.
+    /// </summary>
+    [ProtoContract]
+	public class TransportationCharges
+	{
+        [ProtoMember(1)]
+        public string CurrencyCode { get; set; }
+
+        [ProtoMember(2)]
+        public string MonetaryValue { get; set; }
+	}
+}

@@ -1,0 +1,15 @@
+global using global::Jalnotec.RatingService.Ups.Dtos.RateRequestDtos.UpsRateRequestDtos.ShipmentDtos;
+global using global::Jalnotec.RatingService.Ups.Dtos.RateRequestDtos.UpsRateRequestDtos.ShipmentDtos.PackageDtos;
+global using global::Jalnotec.RatingService.Ups;
+global using global::System;
+global using global::System.Collections.Generic;
+global using global::System.Linq;
+global using global::System.Runtime.CompilerServices;
+global using global::System.Security.Cryptography;
+global using global::Newtonsoft.Json;
+global using global::Jalnotec.Core.Interfaces.Dependency;
+global using global::System.Net.Http;
+global using global::System.Text;
+global using global::Jalnotec.RatingService.Ups.Pipelines;
+global using global::Jalnotec.RatingService.Ups.Pipelines.Parameters;
+global using global::Jalnotec.RatingService.Ups.Pipelines.Results;

@@ -1,0 +1,13 @@
+using Jalnotec.Core.Plugins.Pipelines;
+using Nest7;
+
+namespace Jalnotec.Search.ElasticsearchNext.DocumentTypes.Product.Index.Pipelines.Results
+{
+    public class MapElasticSearchProductPropertyResult : PipeResultBase
+    {
+        /// <summary>
+        /// Stays null when no pipe maps the property.
+        /// </summary>
+        public IProperty Property { get; set; }
+    }
+}

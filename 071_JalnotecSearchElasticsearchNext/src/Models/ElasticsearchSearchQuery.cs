@@ -1,0 +1,13 @@
+using Jalnotec.Search.Shared;
+using Nest7;
+
+namespace Jalnotec.Search.ElasticsearchNext.Models
+{
+	/// <summary>
+	/// Adds a NEST query container on top of the shared search query.
+	/// </summary>
+	public class ElasticsearchSearchQuery : SearchQuery
+	{
+		public QueryContainer QueryContainer { get; set; }
+	}
+}

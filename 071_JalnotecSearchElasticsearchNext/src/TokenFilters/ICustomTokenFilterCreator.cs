@@ -1,0 +1,15 @@
+using Jalnotec.Core.Interfaces.Dependency;
+using Nest7;
+
+namespace Jalnotec.Search.ElasticsearchNext.TokenFilters
+{
+    /// <summary>
+    /// Name is the key analyzers use to reference the created filter.
+    /// </summary>
+    public interface ICustomTokenFilterCreator : IDependency, IExtension
+    {
+        string Name { get; }
+
+        ITokenFilter Create();
+    }
+}

@@ -1,0 +1,29 @@
+namespace Jalnotec.Search.ElasticsearchV7.Analyzers
+{
+	using System.Collections.Generic;
+
+	using Jalnotec.Core.Interfaces.Dependency;
+
+	using Nest7;
+
+	[DependencyName("BraretiaLowercaseAnalyzer")]
+	public sealed class BraretiaLowercaseAnalyzer : ICustomAnalyzerCreator
+	{
+		public string Name { get; } = CustomAnalyzers.BraretiaLowercaseAnalyzer;
+
+		/// <summary>
+		/// Keeps whole whitespace-separated tokens, punctuation included, differing only in case.
+		/// </summary>
+		public ICustomAnalyzer Create()
+		{
+			var filters = new List<string>
+			{
+				"lowercase"
+			};
+
+			return new CustomAnalyzerDescriptor()
+				.Tokenizer("whitespace")
+				.Filters(filters);
+		}
+	}
+}

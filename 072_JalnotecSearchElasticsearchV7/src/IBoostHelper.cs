@@ -1,0 +1,24 @@
+namespace Jalnotec.Search.ElasticsearchV7
+{
+	using System;
+	using System.Collections.Generic;
+
+	using Jalnotec.Core.Interfaces.Dependency;
+	using Jalnotec.Data.Entities.Dtos.Interfaces;
+
+	public interface IBoostHelper : IDependency
+	{
+		string GetFieldPrefix();
+
+		List<ISearchBoost> GetSearchBoosts(string entityType);
+
+		ISearchBoost GetSearchBoost(string entityType, string query);
+
+		/// <summary>
+		/// Null means no boost applies for that entity type and query.
+		/// </summary>
+		float? GetBoostValue(string entityType, string query);
+
+		string FixFieldCase(Type type, string field);
+	}
+}

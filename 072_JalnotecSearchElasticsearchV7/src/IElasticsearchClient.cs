@@ -1,0 +1,14 @@
+namespace Jalnotec.Search.ElasticsearchV7
+{
+	using Jalnotec.Search.Shared;
+
+	using Nest7;
+
+	public interface IElasticsearchClient : ISearchClient
+	{
+		/// <summary>
+		/// One NEST client per index type.
+		/// </summary>
+		IElasticClient NestElasticClient(string indexType);
+	}
+}

@@ -1,0 +1,12 @@
+using Google.Cloud.Retail.V2;
+
+namespace Jalnotec.Search.GoogleCloudRetailSearch.Client.Models
+{
+    public class RetailSearchContentRequest
+    {
+        /// <summary>
+        /// Wraps a retail SearchRequest with no site, language or project keys.
+        /// </summary>
+        public SearchRequest SearchRequest { get; set; }
+    }
+}

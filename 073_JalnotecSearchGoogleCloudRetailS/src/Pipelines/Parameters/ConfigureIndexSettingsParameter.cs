@@ -1,0 +1,11 @@
+namespace Jalnotec.Search.GoogleCloudRetailSearch.Pipelines.Parameters
+{
+    using Jalnotec.Core.Plugins.Pipelines;
+
+    /// <summary>
+    /// Carries no data of its own beyond the pipeline base.
+    /// </summary>
+    public class ConfigureIndexSettingsParameter : PipeParameterBase
+    {
+    }
+}

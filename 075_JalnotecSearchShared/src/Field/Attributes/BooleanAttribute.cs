@@ -1,0 +1,12 @@
+namespace Jalnotec.Search.Shared.Field.Attributes
+{
+    using System;
+
+    /// <summary>
+    /// Marks a property as a boolean index field; one per property.
+    /// </summary>
+    [AttributeUsage(AttributeTargets.Property, Inherited = true, AllowMultiple = false)]
+    public class BooleanAttribute : SearchFieldAttribute
+    {
+    }
+}

@@ -1,0 +1,7 @@
+namespace Jalnotec.Search.Shared.Model.Query
+{
+    public class TermQuery : SearchQuery
+    {
+        public string Value { get; set; }
+    }
+}

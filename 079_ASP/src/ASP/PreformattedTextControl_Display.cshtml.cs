@@ -1,0 +1,28 @@
+#pragma warning disable 1591
+
+namespace ASP
+{
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("RazorGenerator", "2.0.0.0")]
+    [System.Web.WebPages.PageVirtualPathAttribute("~/Areas/Admin/Views/Data/ControlTypes/PreformattedTextControl_Display.cshtml")]
+    public class _Areas_Admin_Views_Data_ControlTypes_PreformattedTextControl_Display_cshtml : Jalnotec.WebFramework.Mvc.WebViewPage<Jalnotec.Admin.Models.ControlTypeViewModel>
+    {
+        public _Areas_Admin_Views_Data_ControlTypes_PreformattedTextControl_Display_cshtml()
+        {
+        }
+        public override void Execute()
+        {
+WriteLiteral("<span>{{::");
+
+            
+            #line 1 "..\..\Areas\Admin\Views\Data\ControlTypes\PreformattedTextControl_Display.cshtml"
+             Write(Model.ListPageModelBinding);
+
+            
+            #line default
+            #line hidden
+WriteLiteral("}}</span>");
+
+        }
+    }
+}
+#pragma warning restore 1591

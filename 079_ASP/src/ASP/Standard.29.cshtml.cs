@@ -1,0 +1,58 @@
+namespace ASP
+{
+    using Jalnotec.Core.Interfaces.Plugins.Caching;
+    using Jalnotec.Core.Interfaces.Plugins.Data;
+    using Jalnotec.Core.Interfaces.Plugins.Localization;
+    using Jalnotec.Core.Plugins.Utilities;
+    using Jalnotec.Core.WebFramework;
+    using Jalnotec.Core.Providers;
+    using Jalnotec.Core.SystemSetting.Groups.SiteConfiguration;
+    using Jalnotec.WebFramework.Widgets.EntityParentLocation;
+    using System.Net.Mail;
+    using System.Runtime.Caching;
+    using System.Security.Cryptography.X509Certificates;
+    using System.Web;
+    using System.Web.Helpers;
+    using System.Web.Mvc;
+    using System.Web.Mvc.Ajax;
+    using System.Web.Mvc.Html;
+    using System.Web.Optimization;
+    using System.Web.Routing;
+    using System.Web.Security;
+    using System.Web.UI;
+    using Jalnotec.WebFramework.Mvc;
+    using Jalnotec.Core.WebFramework;
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("RazorGenerator", "2.0.0.0")]
+    [System.Web.WebPages.PageVirtualPathAttribute("~/Themes/Responsive/Views/Widgets/VmiSlowMoving/Standard.cshtml")]
+    public class _Themes_Responsive_Views_Widgets_VmiSlowMoving_Standard_cshtml : Jalnotec.WebFramework.Mvc.WebViewPage<object>
+    {
+public _Themes_Responsive_Views_Widgets_VmiSlowMoving_Standard_cshtml()
+        {
+        }
+        public override void Execute()
+        {
+WriteLiteral("<div");
+
+WriteLiteral(" ng-controller=\"VmiSlowMovingController as vm\"");
+
+WriteLiteral(" ng-cloak");
+
+WriteLiteral(" class=\"vmi-slow-moving\"");
+
+WriteLiteral(" ng-click=\"vm.goToReportingPage(\'[% urlForPage \'VmiReportingPage\' %]?metric=slowmo" +
+"ving\')\"");
+
+WriteLiteral(">\r\n    <div");
+
+WriteLiteral(" class=\"items-count\"");
+
+WriteLiteral(" ng-bind=\"vm.count\"");
+
+WriteLiteral("></div>\r\n    <div>\r\n        [% translate \'Slow Moving Items\' %]\r\n    </div>\r\n</" +
+"div>");
+
+        } 
+    } 
+}
+#pragma warning restore 1591

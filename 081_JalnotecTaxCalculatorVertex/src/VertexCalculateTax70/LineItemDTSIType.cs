@@ -1,0 +1,924 @@
+#pragma warning disable 1591
+
+namespace Jalnotec.TaxCalculator.Vertex.VertexCalculateTax70 {
+    using System.Xml.Serialization;
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Tools.ServiceModel.Svcutil", "2.0.3")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="urn:vertexinc:o-series:tps:7:0")]
+    public class LineItemDTSIType {
+        
+        private SellerType sellerField;
+        
+        private CustomerType customerField;
+        
+        private TaxOverride taxOverrideField;
+        
+        private ImpositionToProcess[] impositionToProcessField;
+        
+        private JurisdictionOverride[] jurisdictionOverrideField;
+        
+        private SitusOverride situsOverrideField;
+        
+        private Product productField;
+        
+        private CommodityCode commodityCodeField;
+        
+        private MeasureType quantityField;
+        
+        private MeasureType weightField;
+        
+        private MeasureType volumeField;
+        
+        private SupplementaryUnitType supplementaryUnitField;
+        
+        private CurrencyAmountType statisticalValueField;
+        
+        private decimal previousTaxPaidField;
+        
+        private bool previousTaxPaidFieldSpecified;
+        
+        private decimal freightField;
+        
+        private bool freightFieldSpecified;
+        
+        private decimal fairMarketValueField;
+        
+        private bool fairMarketValueFieldSpecified;
+        
+        private decimal costField;
+        
+        private bool costFieldSpecified;
+        
+        private decimal unitPriceField;
+        
+        private bool unitPriceFieldSpecified;
+        
+        private decimal extendedPriceField;
+        
+        private bool extendedPriceFieldSpecified;
+        
+        private decimal landedCostField;
+        
+        private bool landedCostFieldSpecified;
+        
+        private decimal inputTotalTaxField;
+        
+        private bool inputTotalTaxFieldSpecified;
+        
+        private Discount discountField;
+        
+        private decimal amountBilledToDateField;
+        
+        private bool amountBilledToDateFieldSpecified;
+        
+        private FlexibleFields flexibleFieldsField;
+        
+        private ReturnsFields returnsFieldsField;
+        
+        private LineItemDTSIType[] lineItemField;
+        
+        private string lineItemNumberField;
+        
+        private System.DateTime taxDateField;
+        
+        private bool taxDateFieldSpecified;
+        
+        private bool isMulticomponentField;
+        
+        private bool isMulticomponentFieldSpecified;
+        
+        private string locationCodeField;
+        
+        private DeliveryTermCodeType deliveryTermField;
+        
+        private bool deliveryTermFieldSpecified;
+        
+        private System.DateTime postingDateField;
+        
+        private bool postingDateFieldSpecified;
+        
+        private string costCenterField;
+        
+        private string departmentCodeField;
+        
+        private string generalLedgerAccountField;
+        
+        private string materialCodeField;
+        
+        private string projectNumberField;
+        
+        private string usageField;
+        
+        private string usageClassField;
+        
+        private string vendorSKUField;
+        
+        private string countryOfOriginISOCodeField;
+        
+        private string modeOfTransportField;
+        
+        private string natureOfTransactionField;
+        
+        private string intrastatCommodityCodeField;
+        
+        private string netMassKilogramsField;
+        
+        private string lineItemIdField;
+        
+        private bool taxIncludedIndicatorField;
+        
+        private bool taxIncludedIndicatorFieldSpecified;
+        
+        private SaleTransactionType transactionTypeField;
+        
+        private bool transactionTypeFieldSpecified;
+        
+        private SimplificationCodeType simplificationCodeField;
+        
+        private bool simplificationCodeFieldSpecified;
+        
+        private PointOfTitleTransferCodeType titleTransferField;
+        
+        private bool titleTransferFieldSpecified;
+        
+        private ChainTransactionPhaseCodeType chainTransactionPhaseField;
+        
+        private bool chainTransactionPhaseFieldSpecified;
+        
+        private string exportProcedureField;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public SellerType Seller {
+            get {
+                return this.sellerField;
+            }
+            set {
+                this.sellerField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public CustomerType Customer {
+            get {
+                return this.customerField;
+            }
+            set {
+                this.customerField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        public TaxOverride TaxOverride {
+            get {
+                return this.taxOverrideField;
+            }
+            set {
+                this.taxOverrideField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("ImpositionToProcess", Order=3)]
+        public ImpositionToProcess[] ImpositionToProcess {
+            get {
+                return this.impositionToProcessField;
+            }
+            set {
+                this.impositionToProcessField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("JurisdictionOverride", Order=4)]
+        public JurisdictionOverride[] JurisdictionOverride {
+            get {
+                return this.jurisdictionOverrideField;
+            }
+            set {
+                this.jurisdictionOverrideField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order=5)]
+        public SitusOverride SitusOverride {
+            get {
+                return this.situsOverrideField;
+            }
+            set {
+                this.situsOverrideField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order=6)]
+        public Product Product {
+            get {
+                return this.productField;
+            }
+            set {
+                this.productField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order=7)]
+        public CommodityCode CommodityCode {
+            get {
+                return this.commodityCodeField;
+            }
+            set {
+                this.commodityCodeField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order=8)]
+        public MeasureType Quantity {
+            get {
+                return this.quantityField;
+            }
+            set {
+                this.quantityField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order=9)]
+        public MeasureType Weight {
+            get {
+                return this.weightField;
+            }
+            set {
+                this.weightField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order=10)]
+        public MeasureType Volume {
+            get {
+                return this.volumeField;
+            }
+            set {
+                this.volumeField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order=11)]
+        public SupplementaryUnitType SupplementaryUnit {
+            get {
+                return this.supplementaryUnitField;
+            }
+            set {
+                this.supplementaryUnitField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order=12)]
+        public CurrencyAmountType StatisticalValue {
+            get {
+                return this.statisticalValueField;
+            }
+            set {
+                this.statisticalValueField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order=13)]
+        public decimal PreviousTaxPaid {
+            get {
+                return this.previousTaxPaidField;
+            }
+            set {
+                this.previousTaxPaidField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool PreviousTaxPaidSpecified {
+            get {
+                return this.previousTaxPaidFieldSpecified;
+            }
+            set {
+                this.previousTaxPaidFieldSpecified = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order=14)]
+        public decimal Freight {
+            get {
+                return this.freightField;
+            }
+            set {
+                this.freightField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool FreightSpecified {
+            get {
+                return this.freightFieldSpecified;
+            }
+            set {
+                this.freightFieldSpecified = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order=15)]
+        public decimal FairMarketValue {
+            get {
+                return this.fairMarketValueField;
+            }
+            set {
+                this.fairMarketValueField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool FairMarketValueSpecified {
+            get {
+                return this.fairMarketValueFieldSpecified;
+            }
+            set {
+                this.fairMarketValueFieldSpecified = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order=16)]
+        public decimal Cost {
+            get {
+                return this.costField;
+            }
+            set {
+                this.costField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool CostSpecified {
+            get {
+                return this.costFieldSpecified;
+            }
+            set {
+                this.costFieldSpecified = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order=17)]
+        public decimal UnitPrice {
+            get {
+                return this.unitPriceField;
+            }
+            set {
+                this.unitPriceField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool UnitPriceSpecified {
+            get {
+                return this.unitPriceFieldSpecified;
+            }
+            set {
+                this.unitPriceFieldSpecified = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order=18)]
+        public decimal ExtendedPrice {
+            get {
+                return this.extendedPriceField;
+            }
+            set {
+                this.extendedPriceField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool ExtendedPriceSpecified {
+            get {
+                return this.extendedPriceFieldSpecified;
+            }
+            set {
+                this.extendedPriceFieldSpecified = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order=19)]
+        public decimal LandedCost {
+            get {
+                return this.landedCostField;
+            }
+            set {
+                this.landedCostField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool LandedCostSpecified {
+            get {
+                return this.landedCostFieldSpecified;
+            }
+            set {
+                this.landedCostFieldSpecified = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order=20)]
+        public decimal InputTotalTax {
+            get {
+                return this.inputTotalTaxField;
+            }
+            set {
+                this.inputTotalTaxField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool InputTotalTaxSpecified {
+            get {
+                return this.inputTotalTaxFieldSpecified;
+            }
+            set {
+                this.inputTotalTaxFieldSpecified = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order=21)]
+        public Discount Discount {
+            get {
+                return this.discountField;
+            }
+            set {
+                this.discountField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order=22)]
+        public decimal AmountBilledToDate {
+            get {
+                return this.amountBilledToDateField;
+            }
+            set {
+                this.amountBilledToDateField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool AmountBilledToDateSpecified {
+            get {
+                return this.amountBilledToDateFieldSpecified;
+            }
+            set {
+                this.amountBilledToDateFieldSpecified = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order=23)]
+        public FlexibleFields FlexibleFields {
+            get {
+                return this.flexibleFieldsField;
+            }
+            set {
+                this.flexibleFieldsField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order=24)]
+        public ReturnsFields ReturnsFields {
+            get {
+                return this.returnsFieldsField;
+            }
+            set {
+                this.returnsFieldsField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("LineItem", Order=25)]
+        public LineItemDTSIType[] LineItem {
+            get {
+                return this.lineItemField;
+            }
+            set {
+                this.lineItemField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute(DataType="integer")]
+        public string lineItemNumber {
+            get {
+                return this.lineItemNumberField;
+            }
+            set {
+                this.lineItemNumberField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute(DataType="date")]
+        public System.DateTime taxDate {
+            get {
+                return this.taxDateField;
+            }
+            set {
+                this.taxDateField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool taxDateSpecified {
+            get {
+                return this.taxDateFieldSpecified;
+            }
+            set {
+                this.taxDateFieldSpecified = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public bool isMulticomponent {
+            get {
+                return this.isMulticomponentField;
+            }
+            set {
+                this.isMulticomponentField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool isMulticomponentSpecified {
+            get {
+                return this.isMulticomponentFieldSpecified;
+            }
+            set {
+                this.isMulticomponentFieldSpecified = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string locationCode {
+            get {
+                return this.locationCodeField;
+            }
+            set {
+                this.locationCodeField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public DeliveryTermCodeType deliveryTerm {
+            get {
+                return this.deliveryTermField;
+            }
+            set {
+                this.deliveryTermField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool deliveryTermSpecified {
+            get {
+                return this.deliveryTermFieldSpecified;
+            }
+            set {
+                this.deliveryTermFieldSpecified = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute(DataType="date")]
+        public System.DateTime postingDate {
+            get {
+                return this.postingDateField;
+            }
+            set {
+                this.postingDateField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool postingDateSpecified {
+            get {
+                return this.postingDateFieldSpecified;
+            }
+            set {
+                this.postingDateFieldSpecified = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string costCenter {
+            get {
+                return this.costCenterField;
+            }
+            set {
+                this.costCenterField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string departmentCode {
+            get {
+                return this.departmentCodeField;
+            }
+            set {
+                this.departmentCodeField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string generalLedgerAccount {
+            get {
+                return this.generalLedgerAccountField;
+            }
+            set {
+                this.generalLedgerAccountField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string materialCode {
+            get {
+                return this.materialCodeField;
+            }
+            set {
+                this.materialCodeField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string projectNumber {
+            get {
+                return this.projectNumberField;
+            }
+            set {
+                this.projectNumberField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string usage {
+            get {
+                return this.usageField;
+            }
+            set {
+                this.usageField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string usageClass {
+            get {
+                return this.usageClassField;
+            }
+            set {
+                this.usageClassField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string vendorSKU {
+            get {
+                return this.vendorSKUField;
+            }
+            set {
+                this.vendorSKUField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string countryOfOriginISOCode {
+            get {
+                return this.countryOfOriginISOCodeField;
+            }
+            set {
+                this.countryOfOriginISOCodeField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute(DataType="positiveInteger")]
+        public string modeOfTransport {
+            get {
+                return this.modeOfTransportField;
+            }
+            set {
+                this.modeOfTransportField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute(DataType="positiveInteger")]
+        public string natureOfTransaction {
+            get {
+                return this.natureOfTransactionField;
+            }
+            set {
+                this.natureOfTransactionField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string intrastatCommodityCode {
+            get {
+                return this.intrastatCommodityCodeField;
+            }
+            set {
+                this.intrastatCommodityCodeField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute(DataType="integer")]
+        public string netMassKilograms {
+            get {
+                return this.netMassKilogramsField;
+            }
+            set {
+                this.netMassKilogramsField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string lineItemId {
+            get {
+                return this.lineItemIdField;
+            }
+            set {
+                this.lineItemIdField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public bool taxIncludedIndicator {
+            get {
+                return this.taxIncludedIndicatorField;
+            }
+            set {
+                this.taxIncludedIndicatorField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool taxIncludedIndicatorSpecified {
+            get {
+                return this.taxIncludedIndicatorFieldSpecified;
+            }
+            set {
+                this.taxIncludedIndicatorFieldSpecified = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public SaleTransactionType transactionType {
+            get {
+                return this.transactionTypeField;
+            }
+            set {
+                this.transactionTypeField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool transactionTypeSpecified {
+            get {
+                return this.transactionTypeFieldSpecified;
+            }
+            set {
+                this.transactionTypeFieldSpecified = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public SimplificationCodeType simplificationCode {
+            get {
+                return this.simplificationCodeField;
+            }
+            set {
+                this.simplificationCodeField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool simplificationCodeSpecified {
+            get {
+                return this.simplificationCodeFieldSpecified;
+            }
+            set {
+                this.simplificationCodeFieldSpecified = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public PointOfTitleTransferCodeType titleTransfer {
+            get {
+                return this.titleTransferField;
+            }
+            set {
+                this.titleTransferField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool titleTransferSpecified {
+            get {
+                return this.titleTransferFieldSpecified;
+            }
+            set {
+                this.titleTransferFieldSpecified = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public ChainTransactionPhaseCodeType chainTransactionPhase {
+            get {
+                return this.chainTransactionPhaseField;
+            }
+            set {
+                this.chainTransactionPhaseField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool chainTransactionPhaseSpecified {
+            get {
+                return this.chainTransactionPhaseFieldSpecified;
+            }
+            set {
+                this.chainTransactionPhaseFieldSpecified = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string exportProcedure {
+            get {
+                return this.exportProcedureField;
+            }
+            set {
+                this.exportProcedureField = value;
+            }
+        }
+    }
+}
+
+#pragma warning restore 1591

@@ -1,0 +1,24 @@
+namespace Jalnotec.TaxCalculator.Vertex.VertexCalculateTax70
+{
+    using System.ServiceModel;
+    using System.Xml.Serialization;
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Tools.ServiceModel.Svcutil", "2.0.3")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="urn:vertexinc:o-series:tps:7:0")]
+    public enum TaxResultCodeType
+    {
+        
+        TAXABLE,
+        
+        NONTAXABLE,
+        
+        EXEMPT,
+        
+        DPPAPPLIED,
+        
+        NO_TAX,
+        
+        DEFERRED,
+    }
+}

@@ -1,0 +1,24 @@
+namespace Jalnotec.TaxCalculator.Vertex.VertexCalculateTax70
+{
+    using System.ServiceModel;
+    using System.Xml.Serialization;
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Tools.ServiceModel.Svcutil", "2.0.3")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="urn:vertexinc:o-series:tps:7:0")]
+    public enum TaxingType
+    {
+        
+        SALES,
+        
+        SELLER_USE,
+        
+        CONSUMERS_USE,
+        
+        VAT,
+        
+        IMPORT_VAT,
+        
+        NONE,
+    }
+}

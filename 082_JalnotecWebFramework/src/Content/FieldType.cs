@@ -1,0 +1,11 @@
+namespace Jalnotec.WebFramework.Content
+{
+    /// <summary>
+    /// Distinguishes general fields from variant-specific fields.
+    /// </summary>
+    public enum FieldType
+    {
+        General,
+        Variant
+    }
+}

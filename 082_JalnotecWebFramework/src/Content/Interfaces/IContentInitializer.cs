@@ -1,0 +1,13 @@
+using System;
+using Jalnotec.Core.Interfaces.Dependency;
+
+namespace Jalnotec.WebFramework.Content.Interfaces
+{
+    /// <summary>
+    /// Sets up content for one website.
+    /// </summary>
+    public interface IContentInitializer : IDependency
+    {
+        void Run(Guid websiteId);
+    }
+}

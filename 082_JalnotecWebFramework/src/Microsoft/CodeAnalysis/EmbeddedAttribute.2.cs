@@ -1,0 +1,12 @@
+using System;
+
+namespace Microsoft.CodeAnalysis
+{
+    /// <summary>
+    /// Marker attribute kept internal to this assembly so the compiler can tag its own generated
+    /// types.
+    /// </summary>
+    internal sealed class EmbeddedAttribute : Attribute
+    {
+    }
+}

@@ -1,0 +1,33 @@
+using System;
+
+namespace System.Runtime.CompilerServices
+{
+    [AttributeUsage(AttributeTargets.Class |
+        AttributeTargets.Property |
+        AttributeTargets.Field |
+        AttributeTargets.Event |
+        AttributeTargets.Parameter |
+        AttributeTargets.ReturnValue |
+        AttributeTargets.GenericParameter, AllowMultiple = false,
+        Inherited = false)]
+    internal sealed class NullableAttribute : Attribute
+    {
+        /// <summary>
+        /// A single byte applies one nullability state to the whole type.
+        /// </summary>
+        public NullableAttribute(byte c)
+        {
+            NullableFlags = new byte[] { c };
+        }
+
+        /// <summary>
+        /// An array gives one state per type position, for generic or nested types.
+        /// </summary>
+        public NullableAttribute(byte[] c)
+        {
+            NullableFlags = c;
+        }
+
+        public readonly byte[] NullableFlags;
+    }
+}

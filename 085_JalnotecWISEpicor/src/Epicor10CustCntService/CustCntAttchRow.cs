@@ -1,0 +1,184 @@
+namespace Jalnotec.WIS.Epicor.Epicor10CustCntService {
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Serializable()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="CustCntAttchRow", Namespace="http://schemas.datacontract.org/2004/07/Erp.Tablesets")]
+    public class CustCntAttchRow : IceRow {
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string CompanyField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private int ConNumField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private int CustNumField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string DocTypeIDField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string DrawDescField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private int DrawingSeqField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string FileNameField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string PDMDocIDField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string ShipToNumField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private long SysRevIDField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private int XFileRefNumField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string Company {
+            get {
+                return this.CompanyField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.CompanyField, value) != true)) {
+                    this.CompanyField = value;
+                    this.RaisePropertyChanged("Company");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public int ConNum {
+            get {
+                return this.ConNumField;
+            }
+            set {
+                if ((this.ConNumField.Equals(value) != true)) {
+                    this.ConNumField = value;
+                    this.RaisePropertyChanged("ConNum");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public int CustNum {
+            get {
+                return this.CustNumField;
+            }
+            set {
+                if ((this.CustNumField.Equals(value) != true)) {
+                    this.CustNumField = value;
+                    this.RaisePropertyChanged("CustNum");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string DocTypeID {
+            get {
+                return this.DocTypeIDField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.DocTypeIDField, value) != true)) {
+                    this.DocTypeIDField = value;
+                    this.RaisePropertyChanged("DocTypeID");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string DrawDesc {
+            get {
+                return this.DrawDescField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.DrawDescField, value) != true)) {
+                    this.DrawDescField = value;
+                    this.RaisePropertyChanged("DrawDesc");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public int DrawingSeq {
+            get {
+                return this.DrawingSeqField;
+            }
+            set {
+                if ((this.DrawingSeqField.Equals(value) != true)) {
+                    this.DrawingSeqField = value;
+                    this.RaisePropertyChanged("DrawingSeq");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string FileName {
+            get {
+                return this.FileNameField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.FileNameField, value) != true)) {
+                    this.FileNameField = value;
+                    this.RaisePropertyChanged("FileName");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string PDMDocID {
+            get {
+                return this.PDMDocIDField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.PDMDocIDField, value) != true)) {
+                    this.PDMDocIDField = value;
+                    this.RaisePropertyChanged("PDMDocID");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string ShipToNum {
+            get {
+                return this.ShipToNumField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.ShipToNumField, value) != true)) {
+                    this.ShipToNumField = value;
+                    this.RaisePropertyChanged("ShipToNum");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public long SysRevID {
+            get {
+                return this.SysRevIDField;
+            }
+            set {
+                if ((this.SysRevIDField.Equals(value) != true)) {
+                    this.SysRevIDField = value;
+                    this.RaisePropertyChanged("SysRevID");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public int XFileRefNum {
+            get {
+                return this.XFileRefNumField;
+            }
+            set {
+                if ((this.XFileRefNumField.Equals(value) != true)) {
+                    this.XFileRefNumField = value;
+                    this.RaisePropertyChanged("XFileRefNum");
+                }
+            }
+        }
+    }
+}

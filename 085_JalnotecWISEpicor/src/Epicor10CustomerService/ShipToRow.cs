@@ -1,0 +1,2809 @@
+namespace Jalnotec.WIS.Epicor.Epicor10CustomerService {
+
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="ShipToRow", Namespace="http://schemas.datacontract.org/2004/07/Erp.Tablesets")]
+    [System.SerializableAttribute()]
+    public class ShipToRow : IceRow {
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private bool AddlHdlgFlagField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string AddrListField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string Address1Field;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string Address2Field;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string Address3Field;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private bool AddressValField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private bool ApplyChrgField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private int BitFlagField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string BorderCrossingField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string COASegReferencesField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private bool CODField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private decimal CODAmountField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private bool CODCheckField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private bool CODFreightField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private bool CertOfOriginField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private System.Nullable<System.DateTime> ChangeDateField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private int ChangeTimeField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string ChangedByField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private bool CheckConfirmCapPromiseField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private bool CheckDateCapPromiseField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private bool CheckUpdateCapPromiseField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private decimal ChrgAmountField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string CityField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private bool CommercialInvoiceField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string CompanyField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string ContactNameField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string CountryField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private int CountryNumField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private bool CreatedByEDIField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private int CustNumField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string CustNumBTNameField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string CustNumCustIDField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string CustNumNameField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private decimal DeclaredAmtField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private bool DeclaredInsField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private int DeliveryConfField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string DeliveryTypeField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string DeliveryTypeDescriptionField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string DemandAddActionField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private int DemandAddLeadTimeField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string DemandCancelActionField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private int DemandCancelLeadTimeField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string DemandCapPromiseActionField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string DemandCapPromiseDateField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string DemandCapPromiseUpdateField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string DemandChangeActionField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string DemandChangeDateActionField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private int DemandChangeDateLeadTimeField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private int DemandChangeLeadTimeField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string DemandCheckCfgActionField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private bool DemandCheckConfigField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private bool DemandCheckForPartField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string DemandCheckForPartActionField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private bool DemandCheckForRevField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string DemandCheckForRevActionField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private bool DemandCheckPartialShipField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string DemandCheckShipActionField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private bool DemandCloseRejSkdField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string DemandDateTypeField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private int DemandDeliveryDaysField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string DemandNewLineActionField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private int DemandNewLineLeadTimeField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string DemandPricingField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string DemandQtyChangeActionField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private int DemandQtyChangeLeadTimeField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private bool DemandUnitPriceDiffField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string DemandUnitPriceDiffActionField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private bool DemandUseCustomerValuesField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private bool DocOnlyField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string DspFormatStrField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string EDICodeField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string EDIShipNumField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string EMailAddressField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private bool ETCAddrChgField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private int EarlyBufferField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string EntityUseCodeField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private bool ExcFromValField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string ExciseRegNumberField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string ExternalIDField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string FFAddress1Field;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string FFAddress2Field;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string FFAddress3Field;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string FFCityField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string FFCompNameField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string FFContactField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string FFCountryField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private int FFCountryNumField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string FFIDField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string FFPhoneNumField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string FFStateField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string FFZipField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string FaxNumField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string FormatStrField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private bool GlbFlagField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string GlbLinkField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private bool GlobalLockField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string GroundTypeField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private bool HazardousShipmentField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private bool HazmatField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private bool IndividualPackIDsField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private bool IntegrationFlagField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private bool IntrntlShipField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private bool IsAlternateField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string LangNameIDField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string LanguageDescriptionField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private int LateBufferField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string LegalNameField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private bool LetterOfInstrField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string MasterCustIDBTNameField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string MasterCustIDCustIDField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string MasterCustIDNameField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private int MasterCustNumField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string MasterShipToNumField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string NameField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private bool NonStdPkgField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string NotifyEMailField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private bool NotifyFlagField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private bool OTSmartStringField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string OrgRegCodeField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private bool OverrideCarrierField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private bool OverrideServiceField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string PendingTerritoryIDField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private int PeriodicityCodeField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string PeriodicityDescField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string PeriodicityListField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string PhoneNumField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private decimal PriceToleranceField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private int PrimSConField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private bool PrimaryShipToField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string RefNotesField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private bool ResDeliveryField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string ResaleIDField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string STRegistrationField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string SalesRepCodeField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string SalesRepNameField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private bool SatDeliveryField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private bool SatPickupField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private bool ServAlertField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string ServAuthNumField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private System.Nullable<System.DateTime> ServDeliveryDateField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private bool ServHomeDelField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string ServInstructField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string ServPhoneField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string ServRef1Field;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string ServRef2Field;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string ServRef3Field;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string ServRef4Field;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string ServRef5Field;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private bool ServReleaseField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private bool ServSignatureField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private bool ShipExprtDeclartnField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string ShipToNumField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string ShipViaCodeField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string ShipViaDescriptionField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string ShipViaWebDescField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string StateField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private long SysRevIDField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string TATaxAuthorityDescriptionField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string TaxAuthorityCodeField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string TaxExemptField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string TaxRegReasonField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string TaxRegionCodeField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string TaxRegionDescriptionField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string TerrSelectFlagField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string TerritoryIDField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string TerritorySelectField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string TerritorySelectDescriptionField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string TerritoryTerritoryDescField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string TradingPartnerNameField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string UPSQVMemoField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string UPSQVShipFromNameField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private bool UPSQuantumViewField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string VATNumberField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private bool WIWebShipToField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string ZIPField;
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public bool AddlHdlgFlag {
+            get {
+                return this.AddlHdlgFlagField;
+            }
+            set {
+                if ((this.AddlHdlgFlagField.Equals(value) != true)) {
+                    this.AddlHdlgFlagField = value;
+                    this.RaisePropertyChanged("AddlHdlgFlag");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string AddrList {
+            get {
+                return this.AddrListField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.AddrListField, value) != true)) {
+                    this.AddrListField = value;
+                    this.RaisePropertyChanged("AddrList");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string Address1 {
+            get {
+                return this.Address1Field;
+            }
+            set {
+                if ((object.ReferenceEquals(this.Address1Field, value) != true)) {
+                    this.Address1Field = value;
+                    this.RaisePropertyChanged("Address1");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string Address2 {
+            get {
+                return this.Address2Field;
+            }
+            set {
+                if ((object.ReferenceEquals(this.Address2Field, value) != true)) {
+                    this.Address2Field = value;
+                    this.RaisePropertyChanged("Address2");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string Address3 {
+            get {
+                return this.Address3Field;
+            }
+            set {
+                if ((object.ReferenceEquals(this.Address3Field, value) != true)) {
+                    this.Address3Field = value;
+                    this.RaisePropertyChanged("Address3");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public bool AddressVal {
+            get {
+                return this.AddressValField;
+            }
+            set {
+                if ((this.AddressValField.Equals(value) != true)) {
+                    this.AddressValField = value;
+                    this.RaisePropertyChanged("AddressVal");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public bool ApplyChrg {
+            get {
+                return this.ApplyChrgField;
+            }
+            set {
+                if ((this.ApplyChrgField.Equals(value) != true)) {
+                    this.ApplyChrgField = value;
+                    this.RaisePropertyChanged("ApplyChrg");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public int BitFlag {
+            get {
+                return this.BitFlagField;
+            }
+            set {
+                if ((this.BitFlagField.Equals(value) != true)) {
+                    this.BitFlagField = value;
+                    this.RaisePropertyChanged("BitFlag");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string BorderCrossing {
+            get {
+                return this.BorderCrossingField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.BorderCrossingField, value) != true)) {
+                    this.BorderCrossingField = value;
+                    this.RaisePropertyChanged("BorderCrossing");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string COASegReferences {
+            get {
+                return this.COASegReferencesField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.COASegReferencesField, value) != true)) {
+                    this.COASegReferencesField = value;
+                    this.RaisePropertyChanged("COASegReferences");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public bool COD {
+            get {
+                return this.CODField;
+            }
+            set {
+                if ((this.CODField.Equals(value) != true)) {
+                    this.CODField = value;
+                    this.RaisePropertyChanged("COD");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public decimal CODAmount {
+            get {
+                return this.CODAmountField;
+            }
+            set {
+                if ((this.CODAmountField.Equals(value) != true)) {
+                    this.CODAmountField = value;
+                    this.RaisePropertyChanged("CODAmount");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public bool CODCheck {
+            get {
+                return this.CODCheckField;
+            }
+            set {
+                if ((this.CODCheckField.Equals(value) != true)) {
+                    this.CODCheckField = value;
+                    this.RaisePropertyChanged("CODCheck");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public bool CODFreight {
+            get {
+                return this.CODFreightField;
+            }
+            set {
+                if ((this.CODFreightField.Equals(value) != true)) {
+                    this.CODFreightField = value;
+                    this.RaisePropertyChanged("CODFreight");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public bool CertOfOrigin {
+            get {
+                return this.CertOfOriginField;
+            }
+            set {
+                if ((this.CertOfOriginField.Equals(value) != true)) {
+                    this.CertOfOriginField = value;
+                    this.RaisePropertyChanged("CertOfOrigin");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public System.Nullable<System.DateTime> ChangeDate {
+            get {
+                return this.ChangeDateField;
+            }
+            set {
+                if ((this.ChangeDateField.Equals(value) != true)) {
+                    this.ChangeDateField = value;
+                    this.RaisePropertyChanged("ChangeDate");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public int ChangeTime {
+            get {
+                return this.ChangeTimeField;
+            }
+            set {
+                if ((this.ChangeTimeField.Equals(value) != true)) {
+                    this.ChangeTimeField = value;
+                    this.RaisePropertyChanged("ChangeTime");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string ChangedBy {
+            get {
+                return this.ChangedByField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.ChangedByField, value) != true)) {
+                    this.ChangedByField = value;
+                    this.RaisePropertyChanged("ChangedBy");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public bool CheckConfirmCapPromise {
+            get {
+                return this.CheckConfirmCapPromiseField;
+            }
+            set {
+                if ((this.CheckConfirmCapPromiseField.Equals(value) != true)) {
+                    this.CheckConfirmCapPromiseField = value;
+                    this.RaisePropertyChanged("CheckConfirmCapPromise");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public bool CheckDateCapPromise {
+            get {
+                return this.CheckDateCapPromiseField;
+            }
+            set {
+                if ((this.CheckDateCapPromiseField.Equals(value) != true)) {
+                    this.CheckDateCapPromiseField = value;
+                    this.RaisePropertyChanged("CheckDateCapPromise");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public bool CheckUpdateCapPromise {
+            get {
+                return this.CheckUpdateCapPromiseField;
+            }
+            set {
+                if ((this.CheckUpdateCapPromiseField.Equals(value) != true)) {
+                    this.CheckUpdateCapPromiseField = value;
+                    this.RaisePropertyChanged("CheckUpdateCapPromise");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public decimal ChrgAmount {
+            get {
+                return this.ChrgAmountField;
+            }
+            set {
+                if ((this.ChrgAmountField.Equals(value) != true)) {
+                    this.ChrgAmountField = value;
+                    this.RaisePropertyChanged("ChrgAmount");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string City {
+            get {
+                return this.CityField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.CityField, value) != true)) {
+                    this.CityField = value;
+                    this.RaisePropertyChanged("City");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public bool CommercialInvoice {
+            get {
+                return this.CommercialInvoiceField;
+            }
+            set {
+                if ((this.CommercialInvoiceField.Equals(value) != true)) {
+                    this.CommercialInvoiceField = value;
+                    this.RaisePropertyChanged("CommercialInvoice");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string Company {
+            get {
+                return this.CompanyField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.CompanyField, value) != true)) {
+                    this.CompanyField = value;
+                    this.RaisePropertyChanged("Company");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string ContactName {
+            get {
+                return this.ContactNameField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.ContactNameField, value) != true)) {
+                    this.ContactNameField = value;
+                    this.RaisePropertyChanged("ContactName");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string Country {
+            get {
+                return this.CountryField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.CountryField, value) != true)) {
+                    this.CountryField = value;
+                    this.RaisePropertyChanged("Country");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public int CountryNum {
+            get {
+                return this.CountryNumField;
+            }
+            set {
+                if ((this.CountryNumField.Equals(value) != true)) {
+                    this.CountryNumField = value;
+                    this.RaisePropertyChanged("CountryNum");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public bool CreatedByEDI {
+            get {
+                return this.CreatedByEDIField;
+            }
+            set {
+                if ((this.CreatedByEDIField.Equals(value) != true)) {
+                    this.CreatedByEDIField = value;
+                    this.RaisePropertyChanged("CreatedByEDI");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public int CustNum {
+            get {
+                return this.CustNumField;
+            }
+            set {
+                if ((this.CustNumField.Equals(value) != true)) {
+                    this.CustNumField = value;
+                    this.RaisePropertyChanged("CustNum");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string CustNumBTName {
+            get {
+                return this.CustNumBTNameField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.CustNumBTNameField, value) != true)) {
+                    this.CustNumBTNameField = value;
+                    this.RaisePropertyChanged("CustNumBTName");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string CustNumCustID {
+            get {
+                return this.CustNumCustIDField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.CustNumCustIDField, value) != true)) {
+                    this.CustNumCustIDField = value;
+                    this.RaisePropertyChanged("CustNumCustID");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string CustNumName {
+            get {
+                return this.CustNumNameField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.CustNumNameField, value) != true)) {
+                    this.CustNumNameField = value;
+                    this.RaisePropertyChanged("CustNumName");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public decimal DeclaredAmt {
+            get {
+                return this.DeclaredAmtField;
+            }
+            set {
+                if ((this.DeclaredAmtField.Equals(value) != true)) {
+                    this.DeclaredAmtField = value;
+                    this.RaisePropertyChanged("DeclaredAmt");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public bool DeclaredIns {
+            get {
+                return this.DeclaredInsField;
+            }
+            set {
+                if ((this.DeclaredInsField.Equals(value) != true)) {
+                    this.DeclaredInsField = value;
+                    this.RaisePropertyChanged("DeclaredIns");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public int DeliveryConf {
+            get {
+                return this.DeliveryConfField;
+            }
+            set {
+                if ((this.DeliveryConfField.Equals(value) != true)) {
+                    this.DeliveryConfField = value;
+                    this.RaisePropertyChanged("DeliveryConf");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string DeliveryType {
+            get {
+                return this.DeliveryTypeField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.DeliveryTypeField, value) != true)) {
+                    this.DeliveryTypeField = value;
+                    this.RaisePropertyChanged("DeliveryType");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string DeliveryTypeDescription {
+            get {
+                return this.DeliveryTypeDescriptionField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.DeliveryTypeDescriptionField, value) != true)) {
+                    this.DeliveryTypeDescriptionField = value;
+                    this.RaisePropertyChanged("DeliveryTypeDescription");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string DemandAddAction {
+            get {
+                return this.DemandAddActionField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.DemandAddActionField, value) != true)) {
+                    this.DemandAddActionField = value;
+                    this.RaisePropertyChanged("DemandAddAction");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public int DemandAddLeadTime {
+            get {
+                return this.DemandAddLeadTimeField;
+            }
+            set {
+                if ((this.DemandAddLeadTimeField.Equals(value) != true)) {
+                    this.DemandAddLeadTimeField = value;
+                    this.RaisePropertyChanged("DemandAddLeadTime");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string DemandCancelAction {
+            get {
+                return this.DemandCancelActionField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.DemandCancelActionField, value) != true)) {
+                    this.DemandCancelActionField = value;
+                    this.RaisePropertyChanged("DemandCancelAction");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public int DemandCancelLeadTime {
+            get {
+                return this.DemandCancelLeadTimeField;
+            }
+            set {
+                if ((this.DemandCancelLeadTimeField.Equals(value) != true)) {
+                    this.DemandCancelLeadTimeField = value;
+                    this.RaisePropertyChanged("DemandCancelLeadTime");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string DemandCapPromiseAction {
+            get {
+                return this.DemandCapPromiseActionField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.DemandCapPromiseActionField, value) != true)) {
+                    this.DemandCapPromiseActionField = value;
+                    this.RaisePropertyChanged("DemandCapPromiseAction");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string DemandCapPromiseDate {
+            get {
+                return this.DemandCapPromiseDateField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.DemandCapPromiseDateField, value) != true)) {
+                    this.DemandCapPromiseDateField = value;
+                    this.RaisePropertyChanged("DemandCapPromiseDate");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string DemandCapPromiseUpdate {
+            get {
+                return this.DemandCapPromiseUpdateField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.DemandCapPromiseUpdateField, value) != true)) {
+                    this.DemandCapPromiseUpdateField = value;
+                    this.RaisePropertyChanged("DemandCapPromiseUpdate");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string DemandChangeAction {
+            get {
+                return this.DemandChangeActionField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.DemandChangeActionField, value) != true)) {
+                    this.DemandChangeActionField = value;
+                    this.RaisePropertyChanged("DemandChangeAction");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string DemandChangeDateAction {
+            get {
+                return this.DemandChangeDateActionField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.DemandChangeDateActionField, value) != true)) {
+                    this.DemandChangeDateActionField = value;
+                    this.RaisePropertyChanged("DemandChangeDateAction");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public int DemandChangeDateLeadTime {
+            get {
+                return this.DemandChangeDateLeadTimeField;
+            }
+            set {
+                if ((this.DemandChangeDateLeadTimeField.Equals(value) != true)) {
+                    this.DemandChangeDateLeadTimeField = value;
+                    this.RaisePropertyChanged("DemandChangeDateLeadTime");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public int DemandChangeLeadTime {
+            get {
+                return this.DemandChangeLeadTimeField;
+            }
+            set {
+                if ((this.DemandChangeLeadTimeField.Equals(value) != true)) {
+                    this.DemandChangeLeadTimeField = value;
+                    this.RaisePropertyChanged("DemandChangeLeadTime");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string DemandCheckCfgAction {
+            get {
+                return this.DemandCheckCfgActionField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.DemandCheckCfgActionField, value) != true)) {
+                    this.DemandCheckCfgActionField = value;
+                    this.RaisePropertyChanged("DemandCheckCfgAction");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public bool DemandCheckConfig {
+            get {
+                return this.DemandCheckConfigField;
+            }
+            set {
+                if ((this.DemandCheckConfigField.Equals(value) != true)) {
+                    this.DemandCheckConfigField = value;
+                    this.RaisePropertyChanged("DemandCheckConfig");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public bool DemandCheckForPart {
+            get {
+                return this.DemandCheckForPartField;
+            }
+            set {
+                if ((this.DemandCheckForPartField.Equals(value) != true)) {
+                    this.DemandCheckForPartField = value;
+                    this.RaisePropertyChanged("DemandCheckForPart");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string DemandCheckForPartAction {
+            get {
+                return this.DemandCheckForPartActionField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.DemandCheckForPartActionField, value) != true)) {
+                    this.DemandCheckForPartActionField = value;
+                    this.RaisePropertyChanged("DemandCheckForPartAction");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public bool DemandCheckForRev {
+            get {
+                return this.DemandCheckForRevField;
+            }
+            set {
+                if ((this.DemandCheckForRevField.Equals(value) != true)) {
+                    this.DemandCheckForRevField = value;
+                    this.RaisePropertyChanged("DemandCheckForRev");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string DemandCheckForRevAction {
+            get {
+                return this.DemandCheckForRevActionField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.DemandCheckForRevActionField, value) != true)) {
+                    this.DemandCheckForRevActionField = value;
+                    this.RaisePropertyChanged("DemandCheckForRevAction");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public bool DemandCheckPartialShip {
+            get {
+                return this.DemandCheckPartialShipField;
+            }
+            set {
+                if ((this.DemandCheckPartialShipField.Equals(value) != true)) {
+                    this.DemandCheckPartialShipField = value;
+                    this.RaisePropertyChanged("DemandCheckPartialShip");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string DemandCheckShipAction {
+            get {
+                return this.DemandCheckShipActionField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.DemandCheckShipActionField, value) != true)) {
+                    this.DemandCheckShipActionField = value;
+                    this.RaisePropertyChanged("DemandCheckShipAction");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public bool DemandCloseRejSkd {
+            get {
+                return this.DemandCloseRejSkdField;
+            }
+            set {
+                if ((this.DemandCloseRejSkdField.Equals(value) != true)) {
+                    this.DemandCloseRejSkdField = value;
+                    this.RaisePropertyChanged("DemandCloseRejSkd");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string DemandDateType {
+            get {
+                return this.DemandDateTypeField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.DemandDateTypeField, value) != true)) {
+                    this.DemandDateTypeField = value;
+                    this.RaisePropertyChanged("DemandDateType");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public int DemandDeliveryDays {
+            get {
+                return this.DemandDeliveryDaysField;
+            }
+            set {
+                if ((this.DemandDeliveryDaysField.Equals(value) != true)) {
+                    this.DemandDeliveryDaysField = value;
+                    this.RaisePropertyChanged("DemandDeliveryDays");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string DemandNewLineAction {
+            get {
+                return this.DemandNewLineActionField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.DemandNewLineActionField, value) != true)) {
+                    this.DemandNewLineActionField = value;
+                    this.RaisePropertyChanged("DemandNewLineAction");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public int DemandNewLineLeadTime {
+            get {
+                return this.DemandNewLineLeadTimeField;
+            }
+            set {
+                if ((this.DemandNewLineLeadTimeField.Equals(value) != true)) {
+                    this.DemandNewLineLeadTimeField = value;
+                    this.RaisePropertyChanged("DemandNewLineLeadTime");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string DemandPricing {
+            get {
+                return this.DemandPricingField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.DemandPricingField, value) != true)) {
+                    this.DemandPricingField = value;
+                    this.RaisePropertyChanged("DemandPricing");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string DemandQtyChangeAction {
+            get {
+                return this.DemandQtyChangeActionField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.DemandQtyChangeActionField, value) != true)) {
+                    this.DemandQtyChangeActionField = value;
+                    this.RaisePropertyChanged("DemandQtyChangeAction");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public int DemandQtyChangeLeadTime {
+            get {
+                return this.DemandQtyChangeLeadTimeField;
+            }
+            set {
+                if ((this.DemandQtyChangeLeadTimeField.Equals(value) != true)) {
+                    this.DemandQtyChangeLeadTimeField = value;
+                    this.RaisePropertyChanged("DemandQtyChangeLeadTime");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public bool DemandUnitPriceDiff {
+            get {
+                return this.DemandUnitPriceDiffField;
+            }
+            set {
+                if ((this.DemandUnitPriceDiffField.Equals(value) != true)) {
+                    this.DemandUnitPriceDiffField = value;
+                    this.RaisePropertyChanged("DemandUnitPriceDiff");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string DemandUnitPriceDiffAction {
+            get {
+                return this.DemandUnitPriceDiffActionField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.DemandUnitPriceDiffActionField, value) != true)) {
+                    this.DemandUnitPriceDiffActionField = value;
+                    this.RaisePropertyChanged("DemandUnitPriceDiffAction");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public bool DemandUseCustomerValues {
+            get {
+                return this.DemandUseCustomerValuesField;
+            }
+            set {
+                if ((this.DemandUseCustomerValuesField.Equals(value) != true)) {
+                    this.DemandUseCustomerValuesField = value;
+                    this.RaisePropertyChanged("DemandUseCustomerValues");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public bool DocOnly {
+            get {
+                return this.DocOnlyField;
+            }
+            set {
+                if ((this.DocOnlyField.Equals(value) != true)) {
+                    this.DocOnlyField = value;
+                    this.RaisePropertyChanged("DocOnly");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string DspFormatStr {
+            get {
+                return this.DspFormatStrField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.DspFormatStrField, value) != true)) {
+                    this.DspFormatStrField = value;
+                    this.RaisePropertyChanged("DspFormatStr");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string EDICode {
+            get {
+                return this.EDICodeField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.EDICodeField, value) != true)) {
+                    this.EDICodeField = value;
+                    this.RaisePropertyChanged("EDICode");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string EDIShipNum {
+            get {
+                return this.EDIShipNumField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.EDIShipNumField, value) != true)) {
+                    this.EDIShipNumField = value;
+                    this.RaisePropertyChanged("EDIShipNum");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string EMailAddress {
+            get {
+                return this.EMailAddressField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.EMailAddressField, value) != true)) {
+                    this.EMailAddressField = value;
+                    this.RaisePropertyChanged("EMailAddress");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public bool ETCAddrChg {
+            get {
+                return this.ETCAddrChgField;
+            }
+            set {
+                if ((this.ETCAddrChgField.Equals(value) != true)) {
+                    this.ETCAddrChgField = value;
+                    this.RaisePropertyChanged("ETCAddrChg");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public int EarlyBuffer {
+            get {
+                return this.EarlyBufferField;
+            }
+            set {
+                if ((this.EarlyBufferField.Equals(value) != true)) {
+                    this.EarlyBufferField = value;
+                    this.RaisePropertyChanged("EarlyBuffer");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string EntityUseCode {
+            get {
+                return this.EntityUseCodeField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.EntityUseCodeField, value) != true)) {
+                    this.EntityUseCodeField = value;
+                    this.RaisePropertyChanged("EntityUseCode");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public bool ExcFromVal {
+            get {
+                return this.ExcFromValField;
+            }
+            set {
+                if ((this.ExcFromValField.Equals(value) != true)) {
+                    this.ExcFromValField = value;
+                    this.RaisePropertyChanged("ExcFromVal");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string ExciseRegNumber {
+            get {
+                return this.ExciseRegNumberField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.ExciseRegNumberField, value) != true)) {
+                    this.ExciseRegNumberField = value;
+                    this.RaisePropertyChanged("ExciseRegNumber");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string ExternalID {
+            get {
+                return this.ExternalIDField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.ExternalIDField, value) != true)) {
+                    this.ExternalIDField = value;
+                    this.RaisePropertyChanged("ExternalID");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string FFAddress1 {
+            get {
+                return this.FFAddress1Field;
+            }
+            set {
+                if ((object.ReferenceEquals(this.FFAddress1Field, value) != true)) {
+                    this.FFAddress1Field = value;
+                    this.RaisePropertyChanged("FFAddress1");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string FFAddress2 {
+            get {
+                return this.FFAddress2Field;
+            }
+            set {
+                if ((object.ReferenceEquals(this.FFAddress2Field, value) != true)) {
+                    this.FFAddress2Field = value;
+                    this.RaisePropertyChanged("FFAddress2");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string FFAddress3 {
+            get {
+                return this.FFAddress3Field;
+            }
+            set {
+                if ((object.ReferenceEquals(this.FFAddress3Field, value) != true)) {
+                    this.FFAddress3Field = value;
+                    this.RaisePropertyChanged("FFAddress3");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string FFCity {
+            get {
+                return this.FFCityField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.FFCityField, value) != true)) {
+                    this.FFCityField = value;
+                    this.RaisePropertyChanged("FFCity");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string FFCompName {
+            get {
+                return this.FFCompNameField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.FFCompNameField, value) != true)) {
+                    this.FFCompNameField = value;
+                    this.RaisePropertyChanged("FFCompName");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string FFContact {
+            get {
+                return this.FFContactField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.FFContactField, value) != true)) {
+                    this.FFContactField = value;
+                    this.RaisePropertyChanged("FFContact");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string FFCountry {
+            get {
+                return this.FFCountryField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.FFCountryField, value) != true)) {
+                    this.FFCountryField = value;
+                    this.RaisePropertyChanged("FFCountry");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public int FFCountryNum {
+            get {
+                return this.FFCountryNumField;
+            }
+            set {
+                if ((this.FFCountryNumField.Equals(value) != true)) {
+                    this.FFCountryNumField = value;
+                    this.RaisePropertyChanged("FFCountryNum");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string FFID {
+            get {
+                return this.FFIDField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.FFIDField, value) != true)) {
+                    this.FFIDField = value;
+                    this.RaisePropertyChanged("FFID");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string FFPhoneNum {
+            get {
+                return this.FFPhoneNumField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.FFPhoneNumField, value) != true)) {
+                    this.FFPhoneNumField = value;
+                    this.RaisePropertyChanged("FFPhoneNum");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string FFState {
+            get {
+                return this.FFStateField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.FFStateField, value) != true)) {
+                    this.FFStateField = value;
+                    this.RaisePropertyChanged("FFState");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string FFZip {
+            get {
+                return this.FFZipField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.FFZipField, value) != true)) {
+                    this.FFZipField = value;
+                    this.RaisePropertyChanged("FFZip");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string FaxNum {
+            get {
+                return this.FaxNumField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.FaxNumField, value) != true)) {
+                    this.FaxNumField = value;
+                    this.RaisePropertyChanged("FaxNum");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string FormatStr {
+            get {
+                return this.FormatStrField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.FormatStrField, value) != true)) {
+                    this.FormatStrField = value;
+                    this.RaisePropertyChanged("FormatStr");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public bool GlbFlag {
+            get {
+                return this.GlbFlagField;
+            }
+            set {
+                if ((this.GlbFlagField.Equals(value) != true)) {
+                    this.GlbFlagField = value;
+                    this.RaisePropertyChanged("GlbFlag");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string GlbLink {
+            get {
+                return this.GlbLinkField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.GlbLinkField, value) != true)) {
+                    this.GlbLinkField = value;
+                    this.RaisePropertyChanged("GlbLink");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public bool GlobalLock {
+            get {
+                return this.GlobalLockField;
+            }
+            set {
+                if ((this.GlobalLockField.Equals(value) != true)) {
+                    this.GlobalLockField = value;
+                    this.RaisePropertyChanged("GlobalLock");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string GroundType {
+            get {
+                return this.GroundTypeField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.GroundTypeField, value) != true)) {
+                    this.GroundTypeField = value;
+                    this.RaisePropertyChanged("GroundType");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public bool HazardousShipment {
+            get {
+                return this.HazardousShipmentField;
+            }
+            set {
+                if ((this.HazardousShipmentField.Equals(value) != true)) {
+                    this.HazardousShipmentField = value;
+                    this.RaisePropertyChanged("HazardousShipment");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public bool Hazmat {
+            get {
+                return this.HazmatField;
+            }
+            set {
+                if ((this.HazmatField.Equals(value) != true)) {
+                    this.HazmatField = value;
+                    this.RaisePropertyChanged("Hazmat");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public bool IndividualPackIDs {
+            get {
+                return this.IndividualPackIDsField;
+            }
+            set {
+                if ((this.IndividualPackIDsField.Equals(value) != true)) {
+                    this.IndividualPackIDsField = value;
+                    this.RaisePropertyChanged("IndividualPackIDs");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public bool IntegrationFlag {
+            get {
+                return this.IntegrationFlagField;
+            }
+            set {
+                if ((this.IntegrationFlagField.Equals(value) != true)) {
+                    this.IntegrationFlagField = value;
+                    this.RaisePropertyChanged("IntegrationFlag");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public bool IntrntlShip {
+            get {
+                return this.IntrntlShipField;
+            }
+            set {
+                if ((this.IntrntlShipField.Equals(value) != true)) {
+                    this.IntrntlShipField = value;
+                    this.RaisePropertyChanged("IntrntlShip");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public bool IsAlternate {
+            get {
+                return this.IsAlternateField;
+            }
+            set {
+                if ((this.IsAlternateField.Equals(value) != true)) {
+                    this.IsAlternateField = value;
+                    this.RaisePropertyChanged("IsAlternate");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string LangNameID {
+            get {
+                return this.LangNameIDField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.LangNameIDField, value) != true)) {
+                    this.LangNameIDField = value;
+                    this.RaisePropertyChanged("LangNameID");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string LanguageDescription {
+            get {
+                return this.LanguageDescriptionField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.LanguageDescriptionField, value) != true)) {
+                    this.LanguageDescriptionField = value;
+                    this.RaisePropertyChanged("LanguageDescription");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public int LateBuffer {
+            get {
+                return this.LateBufferField;
+            }
+            set {
+                if ((this.LateBufferField.Equals(value) != true)) {
+                    this.LateBufferField = value;
+                    this.RaisePropertyChanged("LateBuffer");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string LegalName {
+            get {
+                return this.LegalNameField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.LegalNameField, value) != true)) {
+                    this.LegalNameField = value;
+                    this.RaisePropertyChanged("LegalName");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public bool LetterOfInstr {
+            get {
+                return this.LetterOfInstrField;
+            }
+            set {
+                if ((this.LetterOfInstrField.Equals(value) != true)) {
+                    this.LetterOfInstrField = value;
+                    this.RaisePropertyChanged("LetterOfInstr");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string MasterCustIDBTName {
+            get {
+                return this.MasterCustIDBTNameField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.MasterCustIDBTNameField, value) != true)) {
+                    this.MasterCustIDBTNameField = value;
+                    this.RaisePropertyChanged("MasterCustIDBTName");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string MasterCustIDCustID {
+            get {
+                return this.MasterCustIDCustIDField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.MasterCustIDCustIDField, value) != true)) {
+                    this.MasterCustIDCustIDField = value;
+                    this.RaisePropertyChanged("MasterCustIDCustID");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string MasterCustIDName {
+            get {
+                return this.MasterCustIDNameField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.MasterCustIDNameField, value) != true)) {
+                    this.MasterCustIDNameField = value;
+                    this.RaisePropertyChanged("MasterCustIDName");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public int MasterCustNum {
+            get {
+                return this.MasterCustNumField;
+            }
+            set {
+                if ((this.MasterCustNumField.Equals(value) != true)) {
+                    this.MasterCustNumField = value;
+                    this.RaisePropertyChanged("MasterCustNum");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string MasterShipToNum {
+            get {
+                return this.MasterShipToNumField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.MasterShipToNumField, value) != true)) {
+                    this.MasterShipToNumField = value;
+                    this.RaisePropertyChanged("MasterShipToNum");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string Name {
+            get {
+                return this.NameField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.NameField, value) != true)) {
+                    this.NameField = value;
+                    this.RaisePropertyChanged("Name");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public bool NonStdPkg {
+            get {
+                return this.NonStdPkgField;
+            }
+            set {
+                if ((this.NonStdPkgField.Equals(value) != true)) {
+                    this.NonStdPkgField = value;
+                    this.RaisePropertyChanged("NonStdPkg");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string NotifyEMail {
+            get {
+                return this.NotifyEMailField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.NotifyEMailField, value) != true)) {
+                    this.NotifyEMailField = value;
+                    this.RaisePropertyChanged("NotifyEMail");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public bool NotifyFlag {
+            get {
+                return this.NotifyFlagField;
+            }
+            set {
+                if ((this.NotifyFlagField.Equals(value) != true)) {
+                    this.NotifyFlagField = value;
+                    this.RaisePropertyChanged("NotifyFlag");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public bool OTSmartString {
+            get {
+                return this.OTSmartStringField;
+            }
+            set {
+                if ((this.OTSmartStringField.Equals(value) != true)) {
+                    this.OTSmartStringField = value;
+                    this.RaisePropertyChanged("OTSmartString");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string OrgRegCode {
+            get {
+                return this.OrgRegCodeField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.OrgRegCodeField, value) != true)) {
+                    this.OrgRegCodeField = value;
+                    this.RaisePropertyChanged("OrgRegCode");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public bool OverrideCarrier {
+            get {
+                return this.OverrideCarrierField;
+            }
+            set {
+                if ((this.OverrideCarrierField.Equals(value) != true)) {
+                    this.OverrideCarrierField = value;
+                    this.RaisePropertyChanged("OverrideCarrier");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public bool OverrideService {
+            get {
+                return this.OverrideServiceField;
+            }
+            set {
+                if ((this.OverrideServiceField.Equals(value) != true)) {
+                    this.OverrideServiceField = value;
+                    this.RaisePropertyChanged("OverrideService");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string PendingTerritoryID {
+            get {
+                return this.PendingTerritoryIDField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.PendingTerritoryIDField, value) != true)) {
+                    this.PendingTerritoryIDField = value;
+                    this.RaisePropertyChanged("PendingTerritoryID");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public int PeriodicityCode {
+            get {
+                return this.PeriodicityCodeField;
+            }
+            set {
+                if ((this.PeriodicityCodeField.Equals(value) != true)) {
+                    this.PeriodicityCodeField = value;
+                    this.RaisePropertyChanged("PeriodicityCode");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string PeriodicityDesc {
+            get {
+                return this.PeriodicityDescField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.PeriodicityDescField, value) != true)) {
+                    this.PeriodicityDescField = value;
+                    this.RaisePropertyChanged("PeriodicityDesc");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string PeriodicityList {
+            get {
+                return this.PeriodicityListField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.PeriodicityListField, value) != true)) {
+                    this.PeriodicityListField = value;
+                    this.RaisePropertyChanged("PeriodicityList");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string PhoneNum {
+            get {
+                return this.PhoneNumField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.PhoneNumField, value) != true)) {
+                    this.PhoneNumField = value;
+                    this.RaisePropertyChanged("PhoneNum");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public decimal PriceTolerance {
+            get {
+                return this.PriceToleranceField;
+            }
+            set {
+                if ((this.PriceToleranceField.Equals(value) != true)) {
+                    this.PriceToleranceField = value;
+                    this.RaisePropertyChanged("PriceTolerance");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public int PrimSCon {
+            get {
+                return this.PrimSConField;
+            }
+            set {
+                if ((this.PrimSConField.Equals(value) != true)) {
+                    this.PrimSConField = value;
+                    this.RaisePropertyChanged("PrimSCon");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public bool PrimaryShipTo {
+            get {
+                return this.PrimaryShipToField;
+            }
+            set {
+                if ((this.PrimaryShipToField.Equals(value) != true)) {
+                    this.PrimaryShipToField = value;
+                    this.RaisePropertyChanged("PrimaryShipTo");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string RefNotes {
+            get {
+                return this.RefNotesField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.RefNotesField, value) != true)) {
+                    this.RefNotesField = value;
+                    this.RaisePropertyChanged("RefNotes");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public bool ResDelivery {
+            get {
+                return this.ResDeliveryField;
+            }
+            set {
+                if ((this.ResDeliveryField.Equals(value) != true)) {
+                    this.ResDeliveryField = value;
+                    this.RaisePropertyChanged("ResDelivery");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string ResaleID {
+            get {
+                return this.ResaleIDField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.ResaleIDField, value) != true)) {
+                    this.ResaleIDField = value;
+                    this.RaisePropertyChanged("ResaleID");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string STRegistration {
+            get {
+                return this.STRegistrationField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.STRegistrationField, value) != true)) {
+                    this.STRegistrationField = value;
+                    this.RaisePropertyChanged("STRegistration");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string SalesRepCode {
+            get {
+                return this.SalesRepCodeField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.SalesRepCodeField, value) != true)) {
+                    this.SalesRepCodeField = value;
+                    this.RaisePropertyChanged("SalesRepCode");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string SalesRepName {
+            get {
+                return this.SalesRepNameField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.SalesRepNameField, value) != true)) {
+                    this.SalesRepNameField = value;
+                    this.RaisePropertyChanged("SalesRepName");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public bool SatDelivery {
+            get {
+                return this.SatDeliveryField;
+            }
+            set {
+                if ((this.SatDeliveryField.Equals(value) != true)) {
+                    this.SatDeliveryField = value;
+                    this.RaisePropertyChanged("SatDelivery");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public bool SatPickup {
+            get {
+                return this.SatPickupField;
+            }
+            set {
+                if ((this.SatPickupField.Equals(value) != true)) {
+                    this.SatPickupField = value;
+                    this.RaisePropertyChanged("SatPickup");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public bool ServAlert {
+            get {
+                return this.ServAlertField;
+            }
+            set {
+                if ((this.ServAlertField.Equals(value) != true)) {
+                    this.ServAlertField = value;
+                    this.RaisePropertyChanged("ServAlert");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string ServAuthNum {
+            get {
+                return this.ServAuthNumField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.ServAuthNumField, value) != true)) {
+                    this.ServAuthNumField = value;
+                    this.RaisePropertyChanged("ServAuthNum");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public System.Nullable<System.DateTime> ServDeliveryDate {
+            get {
+                return this.ServDeliveryDateField;
+            }
+            set {
+                if ((this.ServDeliveryDateField.Equals(value) != true)) {
+                    this.ServDeliveryDateField = value;
+                    this.RaisePropertyChanged("ServDeliveryDate");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public bool ServHomeDel {
+            get {
+                return this.ServHomeDelField;
+            }
+            set {
+                if ((this.ServHomeDelField.Equals(value) != true)) {
+                    this.ServHomeDelField = value;
+                    this.RaisePropertyChanged("ServHomeDel");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string ServInstruct {
+            get {
+                return this.ServInstructField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.ServInstructField, value) != true)) {
+                    this.ServInstructField = value;
+                    this.RaisePropertyChanged("ServInstruct");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string ServPhone {
+            get {
+                return this.ServPhoneField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.ServPhoneField, value) != true)) {
+                    this.ServPhoneField = value;
+                    this.RaisePropertyChanged("ServPhone");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string ServRef1 {
+            get {
+                return this.ServRef1Field;
+            }
+            set {
+                if ((object.ReferenceEquals(this.ServRef1Field, value) != true)) {
+                    this.ServRef1Field = value;
+                    this.RaisePropertyChanged("ServRef1");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string ServRef2 {
+            get {
+                return this.ServRef2Field;
+            }
+            set {
+                if ((object.ReferenceEquals(this.ServRef2Field, value) != true)) {
+                    this.ServRef2Field = value;
+                    this.RaisePropertyChanged("ServRef2");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string ServRef3 {
+            get {
+                return this.ServRef3Field;
+            }
+            set {
+                if ((object.ReferenceEquals(this.ServRef3Field, value) != true)) {
+                    this.ServRef3Field = value;
+                    this.RaisePropertyChanged("ServRef3");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string ServRef4 {
+            get {
+                return this.ServRef4Field;
+            }
+            set {
+                if ((object.ReferenceEquals(this.ServRef4Field, value) != true)) {
+                    this.ServRef4Field = value;
+                    this.RaisePropertyChanged("ServRef4");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string ServRef5 {
+            get {
+                return this.ServRef5Field;
+            }
+            set {
+                if ((object.ReferenceEquals(this.ServRef5Field, value) != true)) {
+                    this.ServRef5Field = value;
+                    this.RaisePropertyChanged("ServRef5");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public bool ServRelease {
+            get {
+                return this.ServReleaseField;
+            }
+            set {
+                if ((this.ServReleaseField.Equals(value) != true)) {
+                    this.ServReleaseField = value;
+                    this.RaisePropertyChanged("ServRelease");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public bool ServSignature {
+            get {
+                return this.ServSignatureField;
+            }
+            set {
+                if ((this.ServSignatureField.Equals(value) != true)) {
+                    this.ServSignatureField = value;
+                    this.RaisePropertyChanged("ServSignature");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public bool ShipExprtDeclartn {
+            get {
+                return this.ShipExprtDeclartnField;
+            }
+            set {
+                if ((this.ShipExprtDeclartnField.Equals(value) != true)) {
+                    this.ShipExprtDeclartnField = value;
+                    this.RaisePropertyChanged("ShipExprtDeclartn");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string ShipToNum {
+            get {
+                return this.ShipToNumField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.ShipToNumField, value) != true)) {
+                    this.ShipToNumField = value;
+                    this.RaisePropertyChanged("ShipToNum");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string ShipViaCode {
+            get {
+                return this.ShipViaCodeField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.ShipViaCodeField, value) != true)) {
+                    this.ShipViaCodeField = value;
+                    this.RaisePropertyChanged("ShipViaCode");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string ShipViaDescription {
+            get {
+                return this.ShipViaDescriptionField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.ShipViaDescriptionField, value) != true)) {
+                    this.ShipViaDescriptionField = value;
+                    this.RaisePropertyChanged("ShipViaDescription");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string ShipViaWebDesc {
+            get {
+                return this.ShipViaWebDescField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.ShipViaWebDescField, value) != true)) {
+                    this.ShipViaWebDescField = value;
+                    this.RaisePropertyChanged("ShipViaWebDesc");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string State {
+            get {
+                return this.StateField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.StateField, value) != true)) {
+                    this.StateField = value;
+                    this.RaisePropertyChanged("State");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public long SysRevID {
+            get {
+                return this.SysRevIDField;
+            }
+            set {
+                if ((this.SysRevIDField.Equals(value) != true)) {
+                    this.SysRevIDField = value;
+                    this.RaisePropertyChanged("SysRevID");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string TATaxAuthorityDescription {
+            get {
+                return this.TATaxAuthorityDescriptionField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.TATaxAuthorityDescriptionField, value) != true)) {
+                    this.TATaxAuthorityDescriptionField = value;
+                    this.RaisePropertyChanged("TATaxAuthorityDescription");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string TaxAuthorityCode {
+            get {
+                return this.TaxAuthorityCodeField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.TaxAuthorityCodeField, value) != true)) {
+                    this.TaxAuthorityCodeField = value;
+                    this.RaisePropertyChanged("TaxAuthorityCode");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string TaxExempt {
+            get {
+                return this.TaxExemptField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.TaxExemptField, value) != true)) {
+                    this.TaxExemptField = value;
+                    this.RaisePropertyChanged("TaxExempt");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string TaxRegReason {
+            get {
+                return this.TaxRegReasonField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.TaxRegReasonField, value) != true)) {
+                    this.TaxRegReasonField = value;
+                    this.RaisePropertyChanged("TaxRegReason");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string TaxRegionCode {
+            get {
+                return this.TaxRegionCodeField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.TaxRegionCodeField, value) != true)) {
+                    this.TaxRegionCodeField = value;
+                    this.RaisePropertyChanged("TaxRegionCode");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string TaxRegionDescription {
+            get {
+                return this.TaxRegionDescriptionField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.TaxRegionDescriptionField, value) != true)) {
+                    this.TaxRegionDescriptionField = value;
+                    this.RaisePropertyChanged("TaxRegionDescription");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string TerrSelectFlag {
+            get {
+                return this.TerrSelectFlagField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.TerrSelectFlagField, value) != true)) {
+                    this.TerrSelectFlagField = value;
+                    this.RaisePropertyChanged("TerrSelectFlag");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string TerritoryID {
+            get {
+                return this.TerritoryIDField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.TerritoryIDField, value) != true)) {
+                    this.TerritoryIDField = value;
+                    this.RaisePropertyChanged("TerritoryID");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string TerritorySelect {
+            get {
+                return this.TerritorySelectField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.TerritorySelectField, value) != true)) {
+                    this.TerritorySelectField = value;
+                    this.RaisePropertyChanged("TerritorySelect");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string TerritorySelectDescription {
+            get {
+                return this.TerritorySelectDescriptionField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.TerritorySelectDescriptionField, value) != true)) {
+                    this.TerritorySelectDescriptionField = value;
+                    this.RaisePropertyChanged("TerritorySelectDescription");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string TerritoryTerritoryDesc {
+            get {
+                return this.TerritoryTerritoryDescField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.TerritoryTerritoryDescField, value) != true)) {
+                    this.TerritoryTerritoryDescField = value;
+                    this.RaisePropertyChanged("TerritoryTerritoryDesc");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string TradingPartnerName {
+            get {
+                return this.TradingPartnerNameField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.TradingPartnerNameField, value) != true)) {
+                    this.TradingPartnerNameField = value;
+                    this.RaisePropertyChanged("TradingPartnerName");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string UPSQVMemo {
+            get {
+                return this.UPSQVMemoField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.UPSQVMemoField, value) != true)) {
+                    this.UPSQVMemoField = value;
+                    this.RaisePropertyChanged("UPSQVMemo");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string UPSQVShipFromName {
+            get {
+                return this.UPSQVShipFromNameField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.UPSQVShipFromNameField, value) != true)) {
+                    this.UPSQVShipFromNameField = value;
+                    this.RaisePropertyChanged("UPSQVShipFromName");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public bool UPSQuantumView {
+            get {
+                return this.UPSQuantumViewField;
+            }
+            set {
+                if ((this.UPSQuantumViewField.Equals(value) != true)) {
+                    this.UPSQuantumViewField = value;
+                    this.RaisePropertyChanged("UPSQuantumView");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string VATNumber {
+            get {
+                return this.VATNumberField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.VATNumberField, value) != true)) {
+                    this.VATNumberField = value;
+                    this.RaisePropertyChanged("VATNumber");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public bool WIWebShipTo {
+            get {
+                return this.WIWebShipToField;
+            }
+            set {
+                if ((this.WIWebShipToField.Equals(value) != true)) {
+                    this.WIWebShipToField = value;
+                    this.RaisePropertyChanged("WIWebShipTo");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string ZIP {
+            get {
+                return this.ZIPField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.ZIPField, value) != true)) {
+                    this.ZIPField = value;
+                    this.RaisePropertyChanged("ZIP");
+                }
+            }
+        }
+    }
+}

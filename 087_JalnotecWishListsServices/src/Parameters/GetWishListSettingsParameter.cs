@@ -1,0 +1,15 @@
+using Jalnotec.Core.Services;
+using JalnoTec.Model.Core;
+
+namespace Jalnotec.WishLists.Services.Parameters
+{
+	/// <summary>
+	/// Carries only the current context; the settings request needs no further input.
+	/// </summary>
+	public class GetWishListSettingsParameter : ParameterBase
+	{
+		public GetWishListSettingsParameter(CurrentContext currentContext) : base(currentContext)
+		{
+		}
+	}
+}
