@@ -3,7 +3,8 @@
 
 Compiles the named parts whole (-p:TryPart), then puts each file that has a compile error into its
 part's list (build/exclude/<part>.props), and builds again until the build is clean. A part's list is
-made anew from its errors, so a file that compiles now leaves the list by itself."""
+made anew from its errors, so a file that compiles now leaves the list by itself. The hand-kept lists
+build/exclude/<part>.keep.props (second copies of a type, which always stay out) are left alone."""
 import os, re, subprocess, sys
 
 here = os.path.dirname(os.path.abspath(__file__))

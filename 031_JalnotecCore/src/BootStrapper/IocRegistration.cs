@@ -16,6 +16,11 @@ namespace Jalnotec.Core.BootStrapper
 
         public string Name { get; set; }
 
+        /// <summary>
+        /// The registration name under the name the other copy of this class gave it: the same
+        /// value as Name.
+        /// </summary>
+        public string RegistrationName { get => this.Name; set => this.Name = value; }
 
         public IocLifetime Lifetime { get; set; }
 

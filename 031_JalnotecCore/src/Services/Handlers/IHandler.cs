@@ -12,4 +12,13 @@ namespace Jalnotec.Core.Services.Handlers
 
         void RegisterNext(IHandler handler);
     }
+
+    public interface IHandler<TIn, TOut> : IHandler, IDependency
+    {
+        /// <summary>
+        /// The result is both an input and the return value, so a handler receives the current
+        /// result and hands one on.
+        /// </summary>
+        TOut Execute(IUnitOfWork unitOfWork, TIn parameter, TOut result);
+    }
 }

@@ -12,4 +12,14 @@ namespace Jalnotec.Core.Services.Handlers
 
         void RegisterNext(IHandler handler);
     }
+
+    [DependencyInterceptable]
+    public interface IHandler<TIn, TOut> : IDependency, IHandler
+    {
+        /// <summary>
+        /// Receives the current result and returns it, possibly changed, so the next handler gets
+        /// the output.
+        /// </summary>
+        TOut Execute(IUnitOfWork unitOfWork, TIn parameter, TOut result);
+    }
 }
