@@ -1,6 +1,6 @@
 namespace Jalnotec.Core.SystemSetting.Groups.Catalog
 {
-	[SettingsGroup(PrimaryGroupName = CatalogSettingsGroup.Name,
+	[SettingsGroup(PrimaryGroupName = "Catalog",
 		Label = "Product Restrictions", 
 		Description = "", 
 		SortOrder = 5)]

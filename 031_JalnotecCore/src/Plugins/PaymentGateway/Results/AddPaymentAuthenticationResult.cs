@@ -1,0 +1,37 @@
+using Jalnotec.Core.Plugins.PaymentGateway.Dtos;
+using Jalnotec.Core.Services;
+
+namespace Jalnotec.Core.Plugins.PaymentGateway.Results
+{
+    /// <summary>
+    /// Outcome of starting a payment authentication; Url starts as the gateway's endpoint and
+    /// Overridden marks a failed check that the settings let proceed.
+    /// </summary>
+    public class AddPaymentAuthenticationResult : ResultBase
+    {
+        public AddPaymentAuthenticationResult(string transactionId, string webOrderNumber, string url)
+        {
+            this.TransactionId = transactionId;
+            this.WebOrderNumber = webOrderNumber;
+            this.Url = url;
+        }
+
+        public string TransactionId { get; set; }
+
+        public string WebOrderNumber { get; set; }
+
+        public string Url { get; set; }
+
+        public string CorrelationId { get; set; }
+
+        public bool Overridden { get; set; }
+
+        public ThreeDsDto ThreeDs { get; set; }
+
+        public string SessionData { get; set; }
+
+        public string Action { get; set; }
+
+        public string Region { get; set; }
+    }
+}
