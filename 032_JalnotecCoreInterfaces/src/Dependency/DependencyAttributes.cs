@@ -3,6 +3,19 @@ using System;
 namespace Jalnotec.Core.Interfaces.Dependency
 {
     [AttributeUsage(AttributeTargets.Class)]
+    public sealed class DependencyDefault : Attribute
+    {
+        public DependencyDefault(Type serviceType)
+        {
+            ServiceType = serviceType;
+        }
+
+        public Type ServiceType { get; }
+
+        public bool Fallback { get; set; }
+    }
+
+    [AttributeUsage(AttributeTargets.Class)]
     public sealed class DependencyExclude : Attribute
     {
         public DependencyExclude()

@@ -13,4 +13,11 @@ namespace Jalnotec.Core.Interfaces.Data.IncludableQueryable
         /// </summary>
         IQueryable<TEntity> Queryable { get; }
     }
+
+    /// <summary>
+    /// A query whose last include reached TProperty, so ThenInclude can continue from it.
+    /// </summary>
+    public interface IIncludableQueryable<TEntity, out TProperty> : IIncludableQueryable<TEntity>
+    {
+    }
 }
