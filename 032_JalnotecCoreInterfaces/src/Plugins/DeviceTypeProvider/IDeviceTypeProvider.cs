@@ -10,7 +10,8 @@ namespace Jalnotec.Core.Interfaces.Plugins.DeviceTypeProvider
         Desktop = 0,
         Tablet = 1,
         Phone = 2,
-        MobileApp = 3
+        MobileApp = 3,
+        Default = 4
     }
 
     /// <summary>
