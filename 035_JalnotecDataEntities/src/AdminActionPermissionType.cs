@@ -4,7 +4,8 @@ using Newtonsoft.Json.Converters;
 namespace Jalnotec.Data.Entities
 {
     /// <summary>
-    /// Written to JSON as the names "Allowed" and "Disallowed", not as numbers.
+    /// Serialized by name ("Allowed", "Disallowed"), so renaming a member breaks stored JSON, while
+    /// the explicit numbers keep integer storage stable.
     /// </summary>
     [JsonConverter(typeof(StringEnumConverter))]
     public enum AdminActionPermissionType

@@ -36,7 +36,7 @@ namespace Jalnotec.Search.Elasticsearch.DocumentTypes.Product.Query.Pipelines.Pi
 
             var boost = result.BoostHelper.GetBoostValue(nameof(Jalnotec.Data.Entities.Product), "Query_CustomerName");
 
-            var customerName = nameof(Jalnotec.Data.Entities.Product.CustomerNames).ToCamelCase();
+            var customerName = nameof(ElasticsearchProduct.CustomerNames).ToCamelCase();
 
             if (parameter.SiteContext.BillTo != null)
             {

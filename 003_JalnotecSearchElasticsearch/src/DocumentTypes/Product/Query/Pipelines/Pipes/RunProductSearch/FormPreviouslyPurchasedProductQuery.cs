@@ -40,12 +40,12 @@ namespace Jalnotec.Search.Elasticsearch.DocumentTypes.Product.Query.Pipelines.Pi
             {
                 new MatchQuery
                 {
-                    Field = nameof(Jalnotec.Data.Entities.Product.CustomersFrequentlyPurchased).ToCamelCase(),
+                    Field = nameof(ElasticsearchProduct.CustomersFrequentlyPurchased).ToCamelCase(),
                     Query = billToId,
                 },
                 new MatchQuery
                 {
-                    Field = nameof(Jalnotec.Data.Entities.Product.CustomersLessFrequentlyPurchased).ToCamelCase(),
+                    Field = nameof(ElasticsearchProduct.CustomersLessFrequentlyPurchased).ToCamelCase(),
                     Query = billToId,
                 },
             };

@@ -57,7 +57,7 @@ namespace Jalnotec.Search.Elasticsearch.DocumentTypes.Product.Query.Pipelines.Pi
                 : parameter.SiteContext.PickUpWarehouseDto.Id;
 
             var stockedAtWarehouseLevelProperty = $"{nameof(Jalnotec.Data.Entities.Product.IsStockedAtWarehouseLevel).ToCamelCase()}";
-            var stockedWarehousesProperty = $"{nameof(Jalnotec.Data.Entities.Product.StockedWarehouses).ToCamelCase()}";
+            var stockedWarehousesProperty = $"{nameof(ElasticsearchProduct.StockedWarehouses).ToCamelCase()}";
 
             var stockedAtWarehouseLevel = result.ElasticsearchQueryBuilder.MakeBooleanQuery(
                     new List<QueryContainer>

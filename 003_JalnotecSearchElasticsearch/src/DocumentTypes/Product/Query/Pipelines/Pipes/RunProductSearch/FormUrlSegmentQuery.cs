@@ -24,7 +24,7 @@ namespace Jalnotec.Search.Elasticsearch.DocumentTypes.Product.Query.Pipelines.Pi
                 return result;
             }
 
-            var productUrlSegment = nameof(Jalnotec.Data.Entities.Product.ProductUrlSegment).ToCamelCase();
+            var productUrlSegment = nameof(ElasticsearchProduct.ProductUrlSegment).ToCamelCase();
 
             // This query is not added to AllQueries. CombineQueries ANDs it in, so it restricts
             // results instead of widening them.
