@@ -8,7 +8,7 @@ namespace Jalnotec.Common.Dependencies
 	[AttributeUsage(AttributeTargets.Assembly)]
 	public class DependencyLocatorFactoryAttribute : Attribute
 	{
-		private readonly IDependencyLocatorFactory factory;
+		private IDependencyLocatorFactory factory;
 
         /// <summary>
         /// Ranks this declaration against those of other assemblies when choosing a factory.
@@ -29,7 +29,23 @@ namespace Jalnotec.Common.Dependencies
                 return this.factory;
             }
 
+            if (this.DependencyLocatorFactoryType != null)
+            {
+                return this.factory = (IDependencyLocatorFactory)Activator.CreateInstance(this.DependencyLocatorFactoryType);
+            }
+
             throw new NotImplementedException();
+        }
+    }
+
+	[AttributeUsage(AttributeTargets.Assembly)]
+	public class DependencyLocatorFactoryAttribute<TLocatorFactory> : DependencyLocatorFactoryAttribute
+		where TLocatorFactory : class, IDependencyLocatorFactory, new()
+	{
+        public override IDependencyLocatorFactory Factory
+        {
+            // Each read builds a fresh factory, so callers never share an instance.
+            get { return new TLocatorFactory(); }
         }
     }
 }
