@@ -1,0 +1,46 @@
+namespace Jalnotec.Common.Extensions
+{
+    using System.Collections.Generic;
+    using System.Data;
+    using System.Data.SqlClient;
+
+    public static class DataExtensions
+    {
+        /// <summary>
+        /// The rows of the reader's current result set, read as they are enumerated; each row is
+        /// the reader itself, valid until the next one is read.
+        /// </summary>
+        public static IEnumerable<IDataRecord> EnumerateResults(this IDataReader reader)
+        {
+            while (reader.Read())
+            {
+                yield return reader;
+            }
+        }
+
+        /// <summary>
+        /// Copies the rows, each holding the values of columnNames in order, into tableName over
+        /// the open connection, and returns how many rows were sent. The rows are read once.
+        /// </summary>
+        public static int BulkUpload(this SqlConnection connection, string tableName, IEnumerable<object[]> rows, string[] columnNames)
+        {
+            using (var table = new DataTable(tableName))
+            using (var bulkCopy = new SqlBulkCopy(connection) { DestinationTableName = tableName, BulkCopyTimeout = 0 })
+            {
+                foreach (var columnName in columnNames)
+                {
+                    table.Columns.Add(columnName, typeof(object));
+                    bulkCopy.ColumnMappings.Add(columnName, columnName);
+                }
+
+                foreach (var row in rows)
+                {
+                    table.Rows.Add(row);
+                }
+
+                bulkCopy.WriteToServer(table);
+                return table.Rows.Count;
+            }
+        }
+    }
+}

@@ -1,0 +1,30 @@
+namespace Jalnotec.Common.Extensions
+{
+    using System.Collections.Generic;
+
+    public static class DictionaryExtensions
+    {
+        /// <summary>
+        /// The value stored under key, or defaultValue when the key is null or absent.
+        /// </summary>
+        public static TValue NullableGetValueOrDefault<TKey, TValue>(this IDictionary<TKey, TValue> dictionary, TKey? key, TValue defaultValue = default(TValue))
+            where TKey : struct
+        {
+            return key.HasValue && dictionary.TryGetValue(key.Value, out var value) ? value : defaultValue;
+        }
+
+        /// <summary>
+        /// A pool of shared instances: returns the one stored for an equal value, or stores and
+        /// returns this one.
+        /// </summary>
+        public static T GetOrAdd<T>(this IDictionary<T, T> pool, T value)
+        {
+            if (!pool.TryGetValue(value, out var pooled))
+            {
+                pool[value] = pooled = value;
+            }
+
+            return pooled;
+        }
+    }
+}
