@@ -1,0 +1,9 @@
+namespace Jalnotec.Common.HttpUtilities
+{
+	using System.Web;
+
+	public class HttpContextAccessor : IHttpContextAccessor
+	{
+		public HttpContextBase HttpContext => HttpContextProvider.Current.HttpContext;
+	}
+}

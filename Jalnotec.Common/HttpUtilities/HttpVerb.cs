@@ -1,0 +1,8 @@
+namespace Jalnotec.Common.HttpUtilities
+{
+	public enum HttpVerb
+	{
+		GET,
+		POST
+	}
+}

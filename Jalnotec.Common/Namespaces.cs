@@ -1,0 +1,22 @@
+// Namespaces that files of the parts import but take no type from. They are declared here so
+// those using directives resolve.
+namespace Jalnotec.Common.Vpc { }
+namespace Jalnotec.Common.Exceptions { }
+namespace Jalnotec.Common.Dates { }
+namespace Jalnotec.Common.Routing { }
+namespace Jalnotec.Common.Localization { }
+namespace Jalnotec.Common.Localization.Dictionary { }
+namespace Jalnotec.Common.Globalization { }
+namespace Jalnotec.Common.GlobalizationProviders { }
+namespace Jalnotec.Common.Authorization { }
+namespace Jalnotec.Common.WebApi { }
+namespace Jalnotec.Common.Transactions { }
+namespace Jalnotec.Common.Services { }
+namespace Jalnotec.Common.Services.Dtos { }
+namespace Jalnotec.Common.Services.Parameters { }
+namespace Jalnotec.Common.Services.ResultModels { }
+namespace Jalnotec.Common.Services.Results { }
+namespace Jalnotec.Common.ThirdPartyAdapters.Ektron { }
+namespace Jalnotec.Common.ThirdPartyAdapters.Sitefinity { }
+namespace Jalnotec.Common.ThirdPartyAdapters.Vue { }
+namespace Jalnotec.Common.Helpers.NewtonsoftJson { }
