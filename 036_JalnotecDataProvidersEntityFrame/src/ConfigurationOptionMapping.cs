@@ -1,6 +1,5 @@
 namespace Jalnotec.Data.Providers.EntityFramework.EntityMappings
 {
-    using Jalnotec.Data.Common.EntityConfigurations;
     using Jalnotec.Data.Entities;
 
     public sealed class ConfigurationOptionMapping : EntityBaseTypeConfiguration<ConfigurationOption>
