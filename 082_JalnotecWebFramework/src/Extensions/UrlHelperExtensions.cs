@@ -9,7 +9,7 @@ using Jalnotec.WebFramework.Theming;
 
 namespace Jalnotec.WebFramework.Extensions
 {
-    public static class UrlHelperExtensions
+    public static partial class UrlHelperExtensions
     {
         [Obsolete("This does not work when a theme is loaded from a theme source.")]
         public static string ThemedContent(this UrlHelper urlHelper, string webPath)

@@ -9,7 +9,7 @@ namespace Jalnotec.WebFramework.Extensions
     /// <summary>
     /// UrlHelper shortcuts for content pages.
     /// </summary>
-    public static class UrlHelperExtensions
+    public static partial class UrlHelperExtensions
     {
         /// <summary>
         /// The UrlHelper instance is not used; the URL comes from the registered IUrlProvider for

@@ -102,4 +102,14 @@ namespace Jalnotec.WebFramework.Content.Filters
             return true;
         }
     }
+
+    /// <summary>
+    /// Selects which filter implementation Build creates.
+    /// </summary>
+    public enum Filter
+    {
+        BaseFilter,
+        AuthorizeFilter,
+        PunchoutFilter
+    }
 }

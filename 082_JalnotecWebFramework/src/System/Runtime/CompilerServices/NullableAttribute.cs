@@ -10,11 +10,17 @@ namespace System.Runtime.CompilerServices
     {
         public readonly byte[] NullableFlags;
 
+        /// <summary>
+        /// A single byte applies one nullability state to the whole type.
+        /// </summary>
         public NullableAttribute(byte c)
         {
             NullableFlags = new[] { c };
         }
 
+        /// <summary>
+        /// An array gives one state per type position, for generic or nested types.
+        /// </summary>
         public NullableAttribute(byte[] c)
         {
             NullableFlags = c;

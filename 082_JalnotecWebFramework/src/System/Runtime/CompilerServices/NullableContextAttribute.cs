@@ -10,6 +10,9 @@ namespace System.Runtime.CompilerServices
     {
         public readonly byte Flag;
 
+        /// <summary>
+        /// Sets the default nullability for members inside the annotated scope.
+        /// </summary>
         public NullableContextAttribute(byte c)
         {
             Flag = c;

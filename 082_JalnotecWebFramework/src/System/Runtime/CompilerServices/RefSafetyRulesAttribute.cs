@@ -12,6 +12,9 @@ namespace System.Runtime.CompilerServices
     {
         public readonly int Version;
 
+        /// <summary>
+        /// Records which set of ref safety rules the module was built under.
+        /// </summary>
         public RefSafetyRulesAttribute(int version)
         {
             Version = version;
