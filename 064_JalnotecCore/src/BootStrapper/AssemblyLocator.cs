@@ -97,6 +97,15 @@ namespace Jalnotec.Core.BootStrapper
         }
 
         /// <summary>
+        /// The assembly already loaded in the application domain whose short name matches, case
+        /// ignored, or null; lets a load that asked for another version use the loaded one.
+        /// </summary>
+        public static Assembly GetAssemblyByShortName(string shortName)
+        {
+            return AppDomain.CurrentDomain.GetAssemblies().FirstOrDefault(o => string.Equals(o.GetName().Name, shortName, StringComparison.OrdinalIgnoreCase));
+        }
+
+        /// <summary>
         /// Before loading finishes this hands out empty collections and a null extensions assembly.
         /// </summary>
         internal static AssemblyProvider GetAssemblyProvider()

@@ -1,0 +1,12 @@
+namespace Jalnotec.WebFramework.Routing
+{
+    using System.Web.Routing;
+
+    /// <summary>
+    /// Matches product URL segments that are valid.
+    /// A dependency, so the route provider gets it from the container.
+    /// </summary>
+    public interface IProductValidUrlSegmentConstraint : IRouteConstraint, Jalnotec.Core.Interfaces.Dependency.IDependency
+    {
+    }
+}
