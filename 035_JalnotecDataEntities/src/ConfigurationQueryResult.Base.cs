@@ -1,5 +1,4 @@
 using Jalnotec.Core.Interfaces.MultiTenant;
-using Jalnotec.Data.Entities.File;
 using Jalnotec.Data.Entities;
 using Jalnotec.Data.Entities.Dtos.Interfaces;
 

@@ -1,7 +1,6 @@
 using System;
 
 using Jalnotec.Core.Interfaces.MultiTenant;
-using Jalnotec.Data.Entities.File;
 using Jalnotec.Data.Entities;
 using Jalnotec.Data.Entities.Dtos.Interfaces;
 

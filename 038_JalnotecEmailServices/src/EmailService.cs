@@ -12,10 +12,10 @@ using Jalnotec.Core.Exceptions;
 using Jalnotec.Email.Services.Parameters;
 using Jalnotec.Email.Services.Results;
 using JalnoTec.Library;
-using JalnoTec.Model;
-using JalnoTec.Model.Interfaces;
-using JalnoTec.Model.Interfaces.Repositories;
-using JalnoTec.Model.Services;
+using Jalnotec.Core.Interfaces.Data;
+using Jalnotec.Core.Interfaces.Plugins.Emails;
+using Jalnotec.Data.Entities;
+using Jalnotec.Data.Repositories.Interfaces;
 using RazorEngine;
 
 

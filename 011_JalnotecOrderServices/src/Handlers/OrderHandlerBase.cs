@@ -8,10 +8,8 @@ using Jalnotec.Core.Plugins.Pipelines;
 using Jalnotec.Core.Services;
 using Jalnotec.Order.Services.Parameters;
 using Jalnotec.Order.Services.Results;
-using JalnoTec.Model;
-using JalnoTec.Model.Core;
-using JalnoTec.Model.Interfaces;
-using JalnoTec.Model.Interfaces.Repositories;
+using Jalnotec.Core.Interfaces.Data;
+using Jalnotec.Data.Entities;
 
 namespace Jalnotec.Order.Services.Handlers
 {

@@ -1,4 +1,3 @@
-using JalnoTec.Model.Core;
 
 namespace Jalnotec.Order.Services.Parameters
 {

@@ -2,10 +2,10 @@ namespace Jalnotec.Rfq.Content
 {
     using System.Web;
 
-    using JalnoTec.Model;
-    using JalnoTec.Model.Attributes.Dependency;
-    using JalnoTec.Model.Interfaces;
-    using JalnoTec.Model.Interfaces.Repositories;
+    using Jalnotec.Core.Interfaces.Data;
+    using Jalnotec.Core.Interfaces.Dependency;
+    using Jalnotec.Core.Interfaces.Localization;
+    using Jalnotec.Data.Entities;
     using Jalnotec.WebFramework.Content;
 
     /// <summary>

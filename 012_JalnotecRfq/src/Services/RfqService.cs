@@ -1,7 +1,8 @@
 namespace Jalnotec.Rfq.Services
 {
-  using JalnoTec.Model.Attributes;
-  using JalnoTec.Model.Interfaces;
+  using Jalnotec.Core.Interfaces.Data;
+  using Jalnotec.Core.Interfaces.Dependency;
+  using Jalnotec.Core.Interfaces.Localization;
   using Jalnotec.Core.Attributes;
   using Jalnotec.Core.Services;
   using Jalnotec.Core.Services.Handlers;

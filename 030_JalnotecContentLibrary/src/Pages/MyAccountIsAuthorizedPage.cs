@@ -1,4 +1,4 @@
-using JalnoTec.Model.Interfaces;
+using Jalnotec.Data.Entities;
 using Jalnotec.WebFramework.Content;
 using Jalnotec.WebFramework.Content.Interfaces;
 using Jalnotec.WebFramework.Mvc;

@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
-using JalnoTec.Model.Interfaces;
+using Jalnotec.Core.Interfaces.Localization;
+using Jalnotec.Data.Entities;
 using Jalnotec.WebFramework;
 using Jalnotec.WebFramework.Content;
 using Jalnotec.WebFramework.Content.Interfaces;

@@ -1,4 +1,4 @@
-using JalnoTec.Model.Services;
+using Jalnotec.Data.Entities;
 using Jalnotec.ContentLibrary.Services;
 using Jalnotec.WebFramework.Content;
 

@@ -4,10 +4,9 @@ using System.Collections.ObjectModel;
 using System.Linq;
 using System.Web;
 using Jalnotec.WebFramework.Routing;
-using JalnoTec.Model;
-using JalnoTec.Model.Interfaces;
-using JalnoTec.Model.Interfaces.Repositories;
-using JalnoTec.Model.Services;
+using Jalnotec.Core.Interfaces.Data;
+using Jalnotec.Core.Interfaces.Localization;
+using Jalnotec.Data.Entities;
 using Jalnotec.WebFramework.Content;
 using Jalnotec.WebFramework.Content.Interfaces;
 

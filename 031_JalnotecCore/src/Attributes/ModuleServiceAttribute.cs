@@ -1,4 +1,3 @@
-using JalnoTec.Model.Attributes;
 
 namespace Jalnotec.Core.Attributes
 {

@@ -1,6 +1,5 @@
-using JalnoTec.Model.Interfaces;
-using JalnoTec.Model.Interfaces.Dependency;
-using JalnoTec.Model.Interfaces.Repositories;
+using Jalnotec.Core.Interfaces.Data;
+using Jalnotec.Core.Interfaces.Dependency;
 
 namespace Jalnotec.Core.Providers
 {

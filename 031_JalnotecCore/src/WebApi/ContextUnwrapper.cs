@@ -4,10 +4,9 @@ using System.Net.Http;
 using Jalnotec.Core.Extensions;
 using Jalnotec.Core.WebApi.Extensions;
 using Jalnotec.Core.WebApi.Interfaces;
-using JalnoTec.Model;
-using JalnoTec.Model.Core;
-using JalnoTec.Model.Interfaces;
-using JalnoTec.Model.Interfaces.Repositories;
+using Jalnotec.Core.Interfaces.Data;
+using Jalnotec.Data.Entities;
+using Jalnotec.Data.Repositories.Interfaces;
 
 namespace Jalnotec.Core.WebApi
 {

@@ -2,9 +2,9 @@ using System.Collections.ObjectModel;
 using System.Linq;
 using System.Reflection;
 
-using JalnoTec.Model.Attributes.Dependency;
-using JalnoTec.Model.BootStrapper;
-using JalnoTec.Model.Interfaces;
+using Jalnotec.Core.BootStrapper;
+using Jalnotec.Core.Interfaces.Dependency;
+using Jalnotec.Data.Entities;
 
 namespace Jalnotec.WebFramework.Content
 {

@@ -1,5 +1,4 @@
 using Jalnotec.Core.Services;
-using JalnoTec.Model.Core;
 
 namespace Jalnotec.WishLists.Services.Parameters
 {

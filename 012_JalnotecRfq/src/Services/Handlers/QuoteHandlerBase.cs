@@ -8,10 +8,10 @@ namespace Jalnotec.Rfq.Services.Handlers
   using Jalnotec.Cart.Services.Results;
   using Jalnotec.Catalog.Services.Dtos;
   using Jalnotec.Core.Services.Handlers;
-  using JalnoTec.Model;
-  using JalnoTec.Model.Interfaces;
-  using JalnoTec.Model.Interfaces.Repositories;
-  using JalnoTec.Model.Services.PricingService;
+  using Jalnotec.Core.Interfaces.Data;
+  using Jalnotec.Core.Interfaces.Localization;
+  using Jalnotec.Core.Interfaces.Plugins.Pricing;
+  using Jalnotec.Data.Entities;
   using Jalnotec.Rfq.Services.Dtos;
   using Jalnotec.Rfq.Services.Results;
 

@@ -1,10 +1,9 @@
 using System;
 
-using JalnoTec.Model;
+using Jalnotec.Core.Interfaces.Dependency;
 
 namespace Jalnotec.Websites.Integration.SitemapGeneration
 {
-    using JalnoTec.Model.Interfaces.Dependency;
 
     public interface ISitemapUrlAggregator : IDependency
     {

@@ -1,12 +1,12 @@
 using System;
 using System.Collections.Generic;
 
-using JalnoTec.Model;
+using Jalnotec.Core.Interfaces.Dependency;
+using Jalnotec.Data.Entities;
 using Jalnotec.Websites.Integration.SitemapGeneration.Models;
 
 namespace Jalnotec.Websites.Integration.SitemapGeneration
 {
-    using JalnoTec.Model.Interfaces.Dependency;
 
     public interface ISitemapUrlRetrievalService : IDependency
     {

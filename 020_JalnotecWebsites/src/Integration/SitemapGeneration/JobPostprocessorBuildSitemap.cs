@@ -4,10 +4,9 @@ namespace Jalnotec.Websites.Integration.SitemapGeneration
     using System.Collections.Generic;
     using System.Linq;
 
-    using JalnoTec.Model.Attributes.Dependency;
-    using JalnoTec.Model.Integration.Interfaces;
-    using JalnoTec.Model.Interfaces;
-    using JalnoTec.Model.Interfaces.Dependency;
+    using Jalnotec.Core.Interfaces.Data;
+    using Jalnotec.Core.Interfaces.Dependency;
+    using Jalnotec.Data.Entities;
 
     [DependencyName("BuildSitemap")]
     public class JobPostprocessorBuildSitemap : IJobPostprocessor, IDependency

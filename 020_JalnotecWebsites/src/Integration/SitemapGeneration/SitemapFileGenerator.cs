@@ -4,8 +4,9 @@ namespace Jalnotec.Websites.Integration.SitemapGeneration
     using System.Text;
     using System.Xml;
     using System.Xml.Serialization;
-    using JalnoTec.Model.Interfaces;
-    using JalnoTec.Model.Interfaces.Dependency;
+    using Jalnotec.Core.Interfaces.Data;
+    using Jalnotec.Core.Interfaces.Dependency;
+    using Jalnotec.Data.Entities;
     using Jalnotec.Websites.Integration.SitemapGeneration.Models;
 
     public class SitemapFileGenerator : ISitemapFileGenerator, IDependency

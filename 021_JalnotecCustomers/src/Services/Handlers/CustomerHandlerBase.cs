@@ -6,9 +6,10 @@ using Jalnotec.Core.Services;
 using Jalnotec.Core.Services.Handlers;
 using Jalnotec.Customers.Services.Dtos;
 using Jalnotec.Customers.Services.Results;
-using JalnoTec.Model;
-using JalnoTec.Model.Interfaces;
-using JalnoTec.Model.Interfaces.Repositories;
+using Jalnotec.Core.Interfaces.Data;
+using Jalnotec.Core.Interfaces.Localization;
+using Jalnotec.Core.Plugins.Customer;
+using Jalnotec.Data.Entities;
 
 namespace Jalnotec.Customers.Services.Handlers
 {

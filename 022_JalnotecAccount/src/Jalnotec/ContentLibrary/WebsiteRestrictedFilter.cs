@@ -4,8 +4,8 @@ namespace Jalnotec.ContentLibrary
 
     using Jalnotec.ContentLibrary.Filters;
     using Jalnotec.ContentLibrary.Pages;
-    using JalnoTec.Model.Attributes.Dependency;
-    using JalnoTec.Model.Interfaces;
+    using Jalnotec.Core.Interfaces.Dependency;
+    using Jalnotec.Data.Entities;
     using Jalnotec.WebFramework.Content;
     using Jalnotec.WebFramework.Mvc;
 

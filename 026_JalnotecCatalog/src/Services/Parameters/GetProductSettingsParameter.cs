@@ -2,7 +2,6 @@ namespace Jalnotec.Catalog.Services.Parameters
 {
     using Jalnotec.Core.Services;
 
-    using JalnoTec.Model.Core;
 
     /// <summary>
     /// Carries only the current context, since catalog settings need no other input.

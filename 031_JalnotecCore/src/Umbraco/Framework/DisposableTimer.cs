@@ -1,7 +1,7 @@
 #define DEBUG
 using System;
 using System.Diagnostics;
-using JalnoTec.Model;
+using Jalnotec.Data.Entities;
 using Jalnotec.Core.Common;
 
 namespace Umbraco.Framework

@@ -1,6 +1,5 @@
 using System.Net.Http;
-using JalnoTec.Model.Core;
-using JalnoTec.Model.Interfaces.Dependency;
+using Jalnotec.Core.Interfaces.Dependency;
 
 namespace Jalnotec.Core.WebApi.Interfaces
 {

@@ -1,8 +1,7 @@
 using System.Data;
-using JalnoTec.Model;
-using JalnoTec.Model.Attributes.Dependency;
-using JalnoTec.Model.Integration.Interfaces;
-using JalnoTec.Model.Interfaces.Dependency;
+using Jalnotec.Core.Interfaces.Dependency;
+using Jalnotec.Core.Plugins.Search;
+using Jalnotec.Data.Entities;
 
 namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor
 {

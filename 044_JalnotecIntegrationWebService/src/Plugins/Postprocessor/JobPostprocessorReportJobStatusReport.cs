@@ -4,14 +4,10 @@ using System.Dynamic;
 using System.Linq;
 using JalnoTec.Library;
 using JalnoTec.Library.Messages;
-using JalnoTec.Model;
-using JalnoTec.Model.Attributes.Dependency;
-using JalnoTec.Model.Integration.Enums;
-using JalnoTec.Model.Interfaces;
-using JalnoTec.Model.Interfaces.Dependency;
-using JalnoTec.Model.Interfaces.Repositories;
-using JalnoTec.Model.Integration.Interfaces;
-using JalnoTec.Model.Services;
+using Jalnotec.Core.Interfaces.Data;
+using Jalnotec.Core.Interfaces.Dependency;
+using Jalnotec.Core.Interfaces.Plugins.Emails;
+using Jalnotec.Data.Entities;
 
 namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor
 {

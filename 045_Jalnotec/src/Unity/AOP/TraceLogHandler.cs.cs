@@ -1,4 +1,4 @@
-using JalnoTec.Model;
+using Jalnotec.Data.Entities;
 using Microsoft.Practices.Unity.InterceptionExtension;
 
 namespace Jalnotec.Unity.AOP

@@ -1,8 +1,8 @@
-using JalnoTec.Model.Interfaces.Dependency;
+using Jalnotec.Core.Interfaces.Dependency;
+using Jalnotec.Data.Entities;
 
 namespace Jalnotec.Plugins.PaymentGateway
 {
-    using JalnoTec.Model;
 
     public interface IPaymentGatewayOld : IDependency
     {

@@ -1,9 +1,8 @@
 using System;
 using System.Data.SqlClient;
-using JalnoTec.Model;
-using JalnoTec.Model.Attributes.Dependency;
-using JalnoTec.Model.Interfaces;
-using JalnoTec.Model.Services;
+using Jalnotec.Core.Interfaces.Dependency;
+using Jalnotec.Core.Plugins.Search;
+using Jalnotec.Data.Entities;
 using Microsoft.Practices.ServiceLocation;
 
        

@@ -11,11 +11,12 @@ using System.Web;
 
 using Microsoft.Practices.ServiceLocation;
 
-using JalnoTec.Model;
-using JalnoTec.Model.Attributes.Dependency;
-using JalnoTec.Model.Interfaces;
-using JalnoTec.Model.Interfaces.Repositories;
-using JalnoTec.Model.Services;
+using Jalnotec.Core.Interfaces.Data;
+using Jalnotec.Core.Interfaces.Dependency;
+using Jalnotec.Core.Interfaces.Plugins.Caching;
+using Jalnotec.Core.Plugins.Search;
+using Jalnotec.Core.Plugins.Search.Dtos;
+using Jalnotec.Data.Entities;
 
 namespace Jalnotec.Plugins.ProductSearch
 {

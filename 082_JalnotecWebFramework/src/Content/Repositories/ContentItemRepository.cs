@@ -1,9 +1,8 @@
 using System;
 using System.Linq;
-using JalnoTec.Model.Interfaces;
-using JalnoTec.Model.Interfaces.Repositories;
-using JalnoTec.Model.Services;
-using JalnoTec.Model.Services.Repositories;
+using Jalnotec.Core.Interfaces.Data;
+using Jalnotec.Data.Entities;
+using Jalnotec.Data.Repositories;
 
 namespace Jalnotec.WebFramework.Content.Repositories
 {

@@ -5,9 +5,10 @@ using Jalnotec.Message.WebApi.V1.ApiModels;
 using System.Diagnostics.CodeAnalysis;
 using System.Collections.Generic;
 using AutoMapper;
-using JalnoTec.Model;
-using JalnoTec.Model.BootStrapper;
-using JalnoTec.Model.Interfaces.Dependency;
+using Jalnotec.Core.BootStrapper;
+using Jalnotec.Core.Interfaces.BootStrapper;
+using Jalnotec.Core.Interfaces.Dependency;
+using Jalnotec.Data.Entities;
 
 namespace Jalnotec.Message.WebApi.V1.Mappers
 {

@@ -4,9 +4,10 @@ using Jalnotec.Cart.Services.Parameters;
 using Jalnotec.Cart.Services.Results;
 using Jalnotec.Cart.WebApi.V1.ApiModels;
 using Jalnotec.OrderApproval.WebApi.V1.ApiModels;
-using JalnoTec.Model;
-using JalnoTec.Model.BootStrapper;
-using JalnoTec.Model.Interfaces.Dependency;
+using Jalnotec.Core.BootStrapper;
+using Jalnotec.Core.Interfaces.BootStrapper;
+using Jalnotec.Core.Interfaces.Dependency;
+using Jalnotec.Data.Entities;
 
 namespace Jalnotec.OrderApproval.WebApi.V1.Mappers
 {

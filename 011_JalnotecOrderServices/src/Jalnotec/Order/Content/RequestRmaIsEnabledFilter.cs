@@ -1,6 +1,7 @@
 using Jalnotec.WebFramework.Content;
 using Jalnotec.WebFramework.Mvc;
-using JalnoTec.Model.Interfaces;
+using Jalnotec.Core.Interfaces.Data;
+using Jalnotec.Data.Entities;
 
 namespace Jalnotec.Order.Content
 {

@@ -10,8 +10,9 @@ namespace Jalnotec.JobQuote.WebApi.V1.Mappers
     using Jalnotec.JobQuote.Services.Parameters;
     using Jalnotec.JobQuote.Services.Results;
     using Jalnotec.JobQuote.WebApi.V1.ApiModels;
-    using JalnoTec.Model;
-    using JalnoTec.Model.BootStrapper;
+    using Jalnotec.Core.BootStrapper;
+    using Jalnotec.Core.Interfaces.BootStrapper;
+    using Jalnotec.Data.Entities;
     using WebApiModel = Jalnotec.Cart.WebApi.V1.ApiModels;
 
     /// <summary>

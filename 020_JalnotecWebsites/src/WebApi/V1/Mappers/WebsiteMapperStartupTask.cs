@@ -2,8 +2,9 @@ using System.Diagnostics.CodeAnalysis;
 
 using AutoMapper;
 
-using JalnoTec.Model;
-using JalnoTec.Model.BootStrapper;
+using Jalnotec.Core.BootStrapper;
+using Jalnotec.Core.Interfaces.BootStrapper;
+using Jalnotec.Data.Entities;
 using Jalnotec.Websites.WebApi.V1.ApiModels;
 
 namespace Jalnotec.Websites.WebApi.V1.Mappers

@@ -2,9 +2,10 @@ using System.Diagnostics.CodeAnalysis;
 using AutoMapper;
 using Jalnotec.Customers.Services.Parameters;
 using Jalnotec.Customers.WebApi.V1.ApiModels;
-using JalnoTec.Model;
-using JalnoTec.Model.BootStrapper;
-using JalnoTec.Model.Interfaces.Dependency;
+using Jalnotec.Core.BootStrapper;
+using Jalnotec.Core.Interfaces.BootStrapper;
+using Jalnotec.Core.Interfaces.Dependency;
+using Jalnotec.Data.Entities;
 
 namespace Jalnotec.Customers.WebApi.V1.Mappers
 {

@@ -6,8 +6,9 @@ using Jalnotec.Account.Services.Parameters;
 using Jalnotec.Account.Services.Results;
 using Jalnotec.Account.WebApi.V1.ApiModels;
 using Jalnotec.Core.Extensions;
-using JalnoTec.Model;
-using JalnoTec.Model.BootStrapper;
+using Jalnotec.Core.BootStrapper;
+using Jalnotec.Core.Interfaces.BootStrapper;
+using Jalnotec.Data.Entities;
 
 namespace Jalnotec.Account.WebApi.V1.Mappers
 {

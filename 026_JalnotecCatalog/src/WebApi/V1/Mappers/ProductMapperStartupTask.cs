@@ -5,10 +5,11 @@ namespace Jalnotec.Catalog.WebApi.V1.Mappers
     using Jalnotec.Catalog.Services.Parameters;
     using Jalnotec.Catalog.WebApi.V1.ApiModels;
     using Jalnotec.Core.WebApi.Extensions;
-    using JalnoTec.Model;
-    using JalnoTec.Model.BootStrapper;
-    using JalnoTec.Model.Interfaces.Dependency;
-    using JalnoTec.Model.Services.PricingService;
+    using Jalnotec.Core.BootStrapper;
+    using Jalnotec.Core.Interfaces.BootStrapper;
+    using Jalnotec.Core.Interfaces.Dependency;
+    using Jalnotec.Core.Interfaces.Plugins.Pricing;
+    using Jalnotec.Data.Entities;
 
     /// <summary>
     /// Runs at order 99 among startup tasks, so maps exist before the API handles requests.

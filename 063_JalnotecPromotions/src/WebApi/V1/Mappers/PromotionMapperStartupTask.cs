@@ -1,9 +1,8 @@
 using System.Diagnostics.CodeAnalysis;
 using AutoMapper;
-using JalnoTec.Model;
-using JalnoTec.Model.Attributes.Dependency;
-using JalnoTec.Model.BootStrapper;
-using JalnoTec.Model.Interfaces.Dependency;
+using Jalnotec.Core.BootStrapper;
+using Jalnotec.Core.Interfaces.BootStrapper;
+using Jalnotec.Core.Interfaces.Dependency;
 using Jalnotec.Promotions.Services.Dtos;
 using Jalnotec.Promotions.WebApi.V1.ApiModels;
 

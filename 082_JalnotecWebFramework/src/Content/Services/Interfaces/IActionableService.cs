@@ -1,7 +1,8 @@
 using System;
 using System.Collections.Generic;
 using Jalnotec.WebFramework.Content.Interfaces;
-using JalnoTec.Model.Interfaces.Dependency;
+using Jalnotec.Core.Interfaces.Dependency;
+using Jalnotec.Data.Entities;
 
 namespace Jalnotec.WebFramework.Content.Services.Interfaces
 {

@@ -1,4 +1,3 @@
-using JalnoTec.Model;
 
 namespace Jalnotec.Cart.Services.Dtos
 {

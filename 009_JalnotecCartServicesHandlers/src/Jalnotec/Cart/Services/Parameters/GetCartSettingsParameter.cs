@@ -1,4 +1,3 @@
-using JalnoTec.Model.Core;
 using Jalnotec.Core.Services;
 
 namespace Jalnotec.Cart.Services.Parameters

@@ -1,6 +1,5 @@
 namespace Jalnotec.Quote.Services.Parameters
 {
-  using JalnoTec.Model.Core;
   using Jalnotec.Core.Services;
 
   /// <summary>

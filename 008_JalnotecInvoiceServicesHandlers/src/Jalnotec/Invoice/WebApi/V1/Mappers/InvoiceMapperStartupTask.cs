@@ -5,9 +5,10 @@ namespace Jalnotec.Invoice.WebApi.V1.Mappers
     using Jalnotec.Invoice.Services.Parameters;
     using Jalnotec.Invoice.WebApi.V1.ApiModels;
 
-    using JalnoTec.Model;
-    using JalnoTec.Model.Attributes.Dependency;
-    using JalnoTec.Model.BootStrapper;
+    using Jalnotec.Core.BootStrapper;
+    using Jalnotec.Core.Interfaces.BootStrapper;
+    using Jalnotec.Core.Interfaces.Dependency;
+    using Jalnotec.Data.Entities;
 
     using System.Diagnostics.CodeAnalysis;
 

@@ -6,9 +6,10 @@ using Jalnotec.Cart.Services.Results;
 using Jalnotec.Cart.WebApi.V1.ApiModels;
 using Jalnotec.Catalog.Services.Dtos;
 using Jalnotec.Customers.Services.Dtos;
-using JalnoTec.Model;
-using JalnoTec.Model.BootStrapper;
-using JalnoTec.Model.Interfaces.Dependency;
+using Jalnotec.Core.BootStrapper;
+using Jalnotec.Core.Interfaces.BootStrapper;
+using Jalnotec.Core.Interfaces.Dependency;
+using Jalnotec.Data.Entities;
 using AutoMapper;
 
 namespace Jalnotec.Cart.WebApi.V1.Mappers

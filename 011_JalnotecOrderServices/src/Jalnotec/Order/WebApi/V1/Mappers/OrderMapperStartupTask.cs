@@ -4,10 +4,10 @@ using Jalnotec.Catalog.Services.Dtos;
 using Jalnotec.Order.Services.Parameters;
 using Jalnotec.Order.Services.Dtos;
 using Jalnotec.Order.WebApi.V1.ApiModels;
-using JalnoTec.Model;
-using JalnoTec.Model.Attributes.Dependency;
-using JalnoTec.Model.BootStrapper;
-using JalnoTec.Model.Interfaces.Dependency;
+using Jalnotec.Core.BootStrapper;
+using Jalnotec.Core.Interfaces.BootStrapper;
+using Jalnotec.Core.Interfaces.Dependency;
+using Jalnotec.Data.Entities;
 
 namespace Jalnotec.Order.WebApi.V1.Mappers
 {

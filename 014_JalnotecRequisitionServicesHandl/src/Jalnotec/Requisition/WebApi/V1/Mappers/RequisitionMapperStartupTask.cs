@@ -1,9 +1,9 @@
 using System.Diagnostics.CodeAnalysis;
 using AutoMapper;
-using JalnoTec.Model;
-using JalnoTec.Model.Attributes.Dependency;
-using JalnoTec.Model.BootStrapper;
-using JalnoTec.Model.Interfaces.Dependency;
+using Jalnotec.Core.BootStrapper;
+using Jalnotec.Core.Interfaces.BootStrapper;
+using Jalnotec.Core.Interfaces.Dependency;
+using Jalnotec.Data.Entities;
 using Jalnotec.Cart.WebApi.V1.ApiModels;
 using Jalnotec.Core.Extensions;
 using Jalnotec.Requisition.Services.Parameters;

@@ -6,9 +6,9 @@ namespace Jalnotec.Budget.WebApi.V1.Mappers
     using Jalnotec.Budget.Services.Parameters;
     using Jalnotec.Budget.Services.Results;
     using Jalnotec.Budget.WebApi.V1.ApiModels;
-    using JalnoTec.Model;
-    using JalnoTec.Model.BootStrapper;
-    using JalnoTec.Model.Interfaces.Dependency;
+    using Jalnotec.Core.BootStrapper;
+    using Jalnotec.Core.Interfaces.BootStrapper;
+    using Jalnotec.Core.Interfaces.Dependency;
 
     /// <summary>
     /// Runs at startup with order 99 among bootstrapper tasks; maps must exist before any request

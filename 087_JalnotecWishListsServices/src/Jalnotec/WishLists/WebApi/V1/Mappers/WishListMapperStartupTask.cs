@@ -1,9 +1,10 @@
 using Jalnotec.WishLists.Services.Parameters;
 using Jalnotec.WishLists.Services.Results;
 using Jalnotec.WishLists.WebApi.V1.ApiModels;
-using JalnoTec.Model;
-using JalnoTec.Model.BootStrapper;
-using JalnoTec.Model.Interfaces.Dependency;
+using Jalnotec.Core.BootStrapper;
+using Jalnotec.Core.Interfaces.BootStrapper;
+using Jalnotec.Core.Interfaces.Dependency;
+using Jalnotec.Data.Entities;
 using System.Web.Http;
 
 namespace Jalnotec.WishLists.WebApi.V1.Mappers
