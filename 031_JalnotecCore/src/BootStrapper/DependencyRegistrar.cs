@@ -1,7 +1,6 @@
 namespace Jalnotec.Core.BootStrapper
 {
     using Jalnotec.Common.Dependencies;
-    using Jalnotec.Core.Data;
     using Jalnotec.Core.Extensions;
     using Jalnotec.Core.Interfaces.Controllers;
     using Jalnotec.Core.Interfaces.Data;

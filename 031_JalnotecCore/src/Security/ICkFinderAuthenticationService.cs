@@ -2,8 +2,6 @@ using System.Collections.Generic;
 using Jalnotec.Common.Extensions;
 using Jalnotec.Core.Interfaces.Dependency;
 using Jalnotec.Core.Providers;
-using Jalnotec.Core.WebFramework;
-using Jalnotec.Core.WebFramework.Security;
 
 namespace Jalnotec.Core.Security
 {

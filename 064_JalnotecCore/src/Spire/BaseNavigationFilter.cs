@@ -5,7 +5,6 @@ namespace Jalnotec.Core.Spire
     using System.Web;
     using Jalnotec.Core.Context;
     using Jalnotec.Core.Interfaces.Dependency;
-    using Jalnotec.Core.Web;
     using Jalnotec.Data.Entities;
 
     /// <summary>

@@ -11,7 +11,6 @@ using Jalnotec.Core.Plugins.PaymentGateway;
 using Jalnotec.Core.Plugins.PaymentGateway.Dtos;
 using Jalnotec.Core.Plugins.PaymentGateway.Results;
 using Jalnotec.Core.SystemSetting;
-using Jalnotec.Core.SystemSetting.Groups.ECommerce;
 using Jalnotec.Core.WebApi.Interfaces;
 using Jalnotec.Data.Entities;
 using Jalnotec.Data.Repositories.Interfaces;

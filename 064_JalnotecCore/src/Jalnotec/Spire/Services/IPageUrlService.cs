@@ -1,5 +1,4 @@
 using System;
-using Jalnotec.Core.Context.Providers;
 using Jalnotec.Core.Interfaces.Data;
 using Jalnotec.Core.Interfaces.Dependency;
 

@@ -1,7 +1,5 @@
 using System;
 using System.ComponentModel.DataAnnotations;
-using Jalnotec.Core.SystemSetting.Attributes;
-using Jalnotec.Core.SystemSetting.Enums;
 
 namespace Jalnotec.Core.SystemSetting.Groups.Catalog
 {

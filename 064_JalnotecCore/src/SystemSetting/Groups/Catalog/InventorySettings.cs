@@ -1,7 +1,5 @@
 using System.ComponentModel;
 using Jalnotec.Core.Plugins.Inventory;
-using Jalnotec.Core.SystemSetting.Attributes;
-using Jalnotec.Core.SystemSetting.Enums;
 using Jalnotec.Core.SystemSetting.Groups.SystemSettings;
 
 namespace Jalnotec.Core.SystemSetting.Groups.Catalog

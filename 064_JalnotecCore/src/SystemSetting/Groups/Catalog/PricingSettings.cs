@@ -1,7 +1,5 @@
 using Jalnotec.Core.Interfaces.Data;
 using Jalnotec.Core.Interfaces.Plugins.Pricing;
-using Jalnotec.Core.SystemSetting.Attributes;
-using Jalnotec.Core.SystemSetting.Enums;
 using Jalnotec.Core.SystemSetting.Groups.Integration;
 using Jalnotec.Core.SystemSetting.Groups.SystemSettings;
 using Jalnotec.Data.Entities;

@@ -2,7 +2,6 @@ using System;
 
 using Jalnotec.Common.Dependencies;
 using Jalnotec.Core.Plugins.Utilities;
-using Jalnotec.Core.SystemSetting.Enum;
 using Jalnotec.Core.SystemSetting.Groups.Catalog;
 
 namespace Jalnotec.Core.SystemSetting.Groups.Integration

@@ -1,6 +1,4 @@
 using System.ComponentModel.DataAnnotations;
-using Jalnotec.Core.SystemSetting.Attributes;
-using Jalnotec.Core.SystemSetting.Enums;
 using Jalnotec.Core.SystemSetting.Groups.Integration;
 
 namespace Jalnotec.Core.SystemSetting.Groups.Integration

@@ -1,6 +1,4 @@
 using Jalnotec.Core.Plugins.Cart;
-using Jalnotec.Core.SystemSetting.Attributes;
-using Jalnotec.Core.SystemSetting.Enums;
 
 namespace Jalnotec.Core.SystemSetting.Groups.Integration
 {

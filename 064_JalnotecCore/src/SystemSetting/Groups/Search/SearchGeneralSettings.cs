@@ -3,7 +3,6 @@ namespace Jalnotec.Core.SystemSetting.Groups.Search
     using System;
 
     using Jalnotec.Core.Plugins.Search;
-    using Jalnotec.Core.SystemSetting.Groups.Indexes;
     using Jalnotec.Core.SystemSetting.Groups.SystemSettings;
 
     [SettingsGroup(PrimaryGroupName = "Search", Label = "General", SortOrder = 0)]

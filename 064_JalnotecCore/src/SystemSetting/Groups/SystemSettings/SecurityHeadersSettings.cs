@@ -1,4 +1,3 @@
-using Jalnotec.Core.ContentSecurityPolicy;
 using System;
 using System.Collections.Generic;
 
