@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using Jalnotec.Core.Plugins.Dependency;
 using Jalnotec.Data.Entities;
 using Jalnotec.Data.Repositories.Interfaces;
 

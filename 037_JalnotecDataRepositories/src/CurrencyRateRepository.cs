@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using Jalnotec.Common.Providers;
-using Jalnotec.Core.Plugins.Dependency;
 using Jalnotec.Data.Entities;
 using Jalnotec.Data.Repositories.Interfaces;
 

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Jalnotec.Core.Interfaces.Data;
 using Jalnotec.Core.Interfaces.Plugins.Caching;
-using Jalnotec.Core.Plugins.Dependency;
 using Jalnotec.Data.Entities;
 using Jalnotec.Data.Entities.Dtos;
 using Jalnotec.Data.Repositories.Interfaces;

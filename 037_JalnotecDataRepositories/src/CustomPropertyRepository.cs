@@ -6,7 +6,6 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
 using Jalnotec.Core.Interfaces.Data;
-using Jalnotec.Core.Plugins.Dependency;
 using Jalnotec.Data.Entities;
 using Jalnotec.Data.Repositories.Interfaces;
 

@@ -4,7 +4,6 @@ using System.Data;
 using System.Data.SqlClient;
 using Jalnotec.Core.Interfaces.Data;
 using Jalnotec.Core.Interfaces.Providers;
-using Jalnotec.Core.Plugins.Dependency;
 using Jalnotec.Data.Entities;
 using Jalnotec.Data.Entities.Dtos.Interfaces;
 using Jalnotec.Data.Repositories.Interfaces;

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Jalnotec.Core.Plugins.Dependency;
 using Jalnotec.Core.Plugins.Pipelines;
 using Jalnotec.Data.Entities;
 using Jalnotec.Data.Entities.Dtos.Interfaces;

@@ -6,7 +6,6 @@ using System.Data.SqlClient;
 using System.Linq;
 using Jalnotec.Data.Entities.Dtos;
 using Jalnotec.Core.Interfaces.Data;
-using Jalnotec.Core.Plugins.Dependency;
 using Jalnotec.Data.Entities;
 using Jalnotec.Data.Repositories.Interfaces;
 

@@ -1,5 +1,4 @@
 using System.Linq;
-using Jalnotec.Core.Plugins.Dependency;
 using Jalnotec.Data.Entities;
 using Jalnotec.Data.Extensions;
 using Jalnotec.Data.Repositories.Interfaces;

@@ -1,33 +1,23 @@
 namespace Jalnotec.Tests.Data
 {
     using System.Collections.Generic;
-    using System.ComponentModel.DataAnnotations;
+    using Jalnotec.Data.Entities;
     using Jalnotec.Data.Providers.EntityFramework;
     using Xunit;
 
     public class EntityValidatorTests
     {
-        public class Sample
-        {
-            [Required]
-            [StringLength(5)]
-            public string Name { get; set; }
-
-            [Required]
-            public string Code { get; set; }
-        }
-
         [Fact]
-        public void Validate_ChecksAnnotationsOfTheValuesGiven_ByNameWithoutCase()
+        public void Validate_ChecksTheAnnotationsOfTheValuesGiven_ByNameWithoutCase()
         {
             var validator = new EntityValidator();
 
             // The context hands the values in with lower-cased names; errors carry the property's name.
-            var errors = validator.Validate(typeof(Sample), new Dictionary<string, object> { ["name"] = "toolong" }, true);
+            var errors = validator.Validate(typeof(Affiliate), new Dictionary<string, object> { ["name"] = new string('x', 257) }, true);
             Assert.Equal("Name", Assert.Single(errors).Key);
 
-            Assert.Empty(validator.Validate(typeof(Sample), new Dictionary<string, object> { ["name"] = "short", ["code"] = "c" }, false));
-            Assert.Equal("Code", Assert.Single(validator.Validate(typeof(Sample), new Dictionary<string, object> { ["Code"] = null }, false)).Key);
+            Assert.Empty(validator.Validate(typeof(Affiliate), new Dictionary<string, object> { ["name"] = string.Empty, ["url"] = "u" }, false));
+            Assert.Equal("Url", Assert.Single(validator.Validate(typeof(Affiliate), new Dictionary<string, object> { ["Url"] = null }, false)).Key);
         }
     }
 }
