@@ -4,7 +4,7 @@ using System.IO;
 using System.Web.Caching;
 using Jalnotec.Core.Interfaces.Dependency;
 
-namespace Jalnotec.WebFramework.Mvc
+namespace Jalnotec.Plugins.SystemResources
 {
     /// <summary>
     /// Singleton-lifetime contract for reading built-in system resources either as embedded
