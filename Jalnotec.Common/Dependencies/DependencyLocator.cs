@@ -1,7 +1,9 @@
 namespace Jalnotec.Common.Dependencies
 {
 	using System;
+	using System.IO;
 	using System.Linq;
+	using System.Reflection;
 
 	/// <summary>
 	/// The process-wide locator. It is made once, by the factory that a loaded assembly names in
@@ -18,11 +20,26 @@ namespace Jalnotec.Common.Dependencies
 		{
 			var attribute = AppDomain.CurrentDomain.GetAssemblies()
 				.Where(o => !o.IsDynamic)
-				.SelectMany(o => o.GetCustomAttributes(typeof(DependencyLocatorFactoryAttribute), false).Cast<DependencyLocatorFactoryAttribute>())
+				.SelectMany(GetFactoryAttributes)
 				.OrderBy(o => o.SortOrder)
 				.FirstOrDefault();
 
 			return attribute?.Factory.CreateDependencyLocator() ?? new DefaultDependencyLocator();
+		}
+
+		/// <summary>
+		/// An assembly whose attributes name types that cannot be loaded declares no factory.
+		/// </summary>
+		private static DependencyLocatorFactoryAttribute[] GetFactoryAttributes(Assembly assembly)
+		{
+			try
+			{
+				return assembly.GetCustomAttributes(typeof(DependencyLocatorFactoryAttribute), false).Cast<DependencyLocatorFactoryAttribute>().ToArray();
+			}
+			catch (Exception ex) when (ex is FileNotFoundException || ex is FileLoadException || ex is TypeLoadException)
+			{
+				return new DependencyLocatorFactoryAttribute[0];
+			}
 		}
 	}
 }
