@@ -62,6 +62,15 @@ namespace Jalnotec.Common.Extensions
         }
 
         /// <summary>
+        /// The query string value as a number, or defaultValue when it is missing or not a whole
+        /// number.
+        /// </summary>
+        public static int ParseIntFromQueryString(this HttpRequestBase request, string key, int defaultValue)
+        {
+            return int.TryParse(request.QueryString[key], out var value) ? value : defaultValue;
+        }
+
+        /// <summary>
         /// The caller's address. When the named header (such as X-Forwarded-For) is present it
         /// is used instead of the connection's address, so a proxy's address is not taken for
         /// the client's; firstAddressOnly keeps only its first entry, the original client.
