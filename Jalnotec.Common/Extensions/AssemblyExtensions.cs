@@ -1,6 +1,7 @@
 namespace Jalnotec.Common.Extensions
 {
     using System;
+    using System.IO;
     using System.Linq;
     using System.Reflection;
 
@@ -19,6 +20,15 @@ namespace Jalnotec.Common.Extensions
             {
                 return exception.Types.Where(o => o != null).ToArray();
             }
+        }
+
+        /// <summary>
+        /// When the assembly's file was last written, or defaultValue when it has no file on disk.
+        /// </summary>
+        public static DateTime GetLastWriteTimeUtc(this Assembly assembly, DateTime defaultValue)
+        {
+            var location = assembly.IsDynamic ? null : assembly.Location;
+            return location.IsBlank() || !File.Exists(location) ? defaultValue : File.GetLastWriteTimeUtc(location);
         }
     }
 }

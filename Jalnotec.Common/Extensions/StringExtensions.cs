@@ -145,6 +145,73 @@ namespace Jalnotec.Common.Extensions
         }
 
         /// <summary>
+        /// Tags and &amp;nbsp; become spaces, then runs of white space collapse to one; blank text
+        /// is returned as it is.
+        /// </summary>
+        public static string StripHtmlTags(this string content)
+        {
+            if (content.IsBlank())
+            {
+                return content;
+            }
+
+            return Regex.Replace(Regex.Replace(content, "<[^>]+>|&nbsp;", " ").Trim(), "\\s{2,}", " ");
+        }
+
+        /// <summary>
+        /// Trims a string that may be null.
+        /// </summary>
+        public static string SafeTrim(this string value)
+        {
+            return value?.Trim();
+        }
+
+        /// <summary>
+        /// Escapes each single quote with a backslash, for text placed inside a single-quoted
+        /// script string.
+        /// </summary>
+        public static string EscapeSingleQuotes(this string value)
+        {
+            return value?.Replace("'", "\\'");
+        }
+
+        /// <summary>
+        /// Fills the placeholders of format: "{0}" takes the first argument, and "{name}" the
+        /// property of that name on the single argument, as in
+        /// "'{email}' is not valid".FormatWith(new { email }). A format part such as "{0:N2}" is
+        /// kept, and a placeholder with no value stays as written.
+        /// </summary>
+        public static string FormatWith(this string format, params object[] args)
+        {
+            return Regex.Replace(format, @"\{(\w+)(:[^}]*)?\}", match =>
+            {
+                var name = match.Groups[1].Value;
+                object value;
+                if (int.TryParse(name, out var index))
+                {
+                    if (index >= args.Length)
+                    {
+                        return match.Value;
+                    }
+
+                    value = args[index];
+                }
+                else
+                {
+                    var property = args.Length == 1 ? args[0]?.GetType().GetProperty(name) : null;
+                    if (property == null)
+                    {
+                        return match.Value;
+                    }
+
+                    value = property.GetValue(args[0]);
+                }
+
+                return string.Format("{0" + match.Groups[2].Value + "}", value);
+            });
+        }
+
+        /// <summary>
         /// A JSON object becomes an ExpandoObject, so its members can be read through dynamic.
         /// </summary>
         public static ExpandoObject ToExpando(this string json)

@@ -86,6 +86,23 @@ namespace Jalnotec.Tests.Common
         }
 
         [Fact]
+        public void FormatWith_FillsNumberedAndNamedPlaceholders()
+        {
+            Assert.Equal("Found 3 categories", "Found {0} categories".FormatWith(3));
+            Assert.Equal("The value 'a@b' of type To is not valid", "The value '{email}' of type {type} is not valid".FormatWith(new { email = "a@b", type = "To" }));
+            Assert.Equal("1.50% of {missing}", "{0:0.00}% of {missing}".FormatWith(1.5m));
+        }
+
+        [Fact]
+        public void HtmlHelpers_StripTagsAndEscapeQuotes()
+        {
+            Assert.Equal("12 Main St Suite 4", "<b>12 Main St</b>&nbsp;<br/>  Suite 4 ".StripHtmlTags());
+            Assert.Equal(" ", " ".StripHtmlTags());
+            Assert.Equal("Bill\\'s", "Bill's".EscapeSingleQuotes());
+            Assert.Null(((string)null).SafeTrim());
+        }
+
+        [Fact]
         public void ReplaceBadHtml_DropsScriptElementsOnly()
         {
             Assert.Equal("<p>a</p><b>b</b>", "<p>a</p><SCRIPT type=\"text/javascript\">alert(1)\n</script ><b>b</b>".ReplaceBadHtml());
