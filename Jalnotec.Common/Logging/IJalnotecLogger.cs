@@ -14,6 +14,8 @@ namespace Jalnotec.Common.Logging
 
 		void Info(object message, Exception exception = null, string source = null, object context = null);
 
+		void Info(object message, string source);
+
 		void Warn(object message, Exception exception = null, string source = null, object context = null);
 
 		void Error(object message, Exception exception = null, string source = null, object context = null);

@@ -34,6 +34,8 @@ namespace Jalnotec.Common.Logging
 
 		public void Info(object message, Exception exception = null, string source = null, object context = null) => this.Write(Level.Info, message, exception, source, context);
 
+		public void Info(object message, string source) => this.Write(Level.Info, message, null, source, null);
+
 		public void Warn(object message, Exception exception = null, string source = null, object context = null) => this.Write(Level.Warn, message, exception, source, context);
 
 		public void Error(object message, Exception exception = null, string source = null, object context = null) => this.Write(Level.Error, message, exception, source, context);
