@@ -17,6 +17,11 @@ namespace Jalnotec.Common.Helpers
 	/// </summary>
 	public static class CertificateHelper
 	{
+		/// <summary>
+		/// Read once, when the helper is first used.
+		/// </summary>
+		private static readonly string CertificatePassword = ConfigurationManager.AppSettings["IdentityServerCertificatePassword"];
+
 		private static X509Certificate2 certificate;
 
 		/// <summary>
@@ -26,7 +31,7 @@ namespace Jalnotec.Common.Helpers
 		{
 			return certificate ?? (certificate = new X509Certificate2(
 				Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "App_Data", "insiteidentity.pfx"),
-				ConfigurationManager.AppSettings["IdentityServerCertificatePassword"],
+				CertificatePassword,
 				X509KeyStorageFlags.MachineKeySet | X509KeyStorageFlags.Exportable));
 		}
 

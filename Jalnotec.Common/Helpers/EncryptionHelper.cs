@@ -16,6 +16,11 @@ namespace Jalnotec.Common.Helpers
 	/// </summary>
 	public static class EncryptionHelper
 	{
+		/// <summary>
+		/// Read once, when the helper is first used.
+		/// </summary>
+		private static readonly string Secret = ConfigurationManager.AppSettings["EncryptionKey"];
+
 		public static string EncryptAes(string plainText)
 		{
 			return Convert.ToBase64String(Protect(plainText, "Aes"));
@@ -73,7 +78,7 @@ namespace Jalnotec.Common.Helpers
 
 		private static Aes CreateAes(string purpose, out byte[] macKey)
 		{
-			var secret = ConfigurationManager.AppSettings["EncryptionKey"];
+			var secret = Secret;
 			if (string.IsNullOrEmpty(secret))
 			{
 				throw new ConfigurationErrorsException("The EncryptionKey app setting is required to encrypt and decrypt values.");

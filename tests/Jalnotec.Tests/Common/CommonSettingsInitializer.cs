@@ -1,0 +1,31 @@
+namespace System.Runtime.CompilerServices
+{
+    /// <summary>
+    /// net48 lacks this attribute; the compiler only needs its name.
+    /// </summary>
+    [AttributeUsage(AttributeTargets.Method, Inherited = false)]
+    internal sealed class ModuleInitializerAttribute : Attribute
+    {
+    }
+}
+
+namespace Jalnotec.Tests.Common
+{
+    using System.Runtime.CompilerServices;
+    using Jalnotec.Common.Helpers;
+
+    internal static class CommonSettingsInitializer
+    {
+        /// <summary>
+        /// Under Mono the first touch of System.Web's hosting (as PathProvider does) swaps the
+        /// configuration system for the web one, which has no appSettings outside a site. The
+        /// helpers that read this assembly's App.config read it before any test runs.
+        /// </summary>
+        [ModuleInitializer]
+        internal static void ReadAppSettings()
+        {
+            RuntimeHelpers.RunClassConstructor(typeof(EncryptionHelper).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof(CertificateHelper).TypeHandle);
+        }
+    }
+}
