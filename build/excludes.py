@@ -26,12 +26,12 @@ def build(try_parts):
     arg = "all" if set(try_parts) == set(parts) else ";".join(try_parts)
     out = subprocess.run(["dotnet", "build", os.path.join(here, "Jalnotec.csproj"), "-p:TryPart=" + arg,
                           "-clp:NoSummary", "-v:q", "-nologo"], capture_output=True, text=True).stdout
-    files, other = set(), set()
+    files, other = {}, set()
     for line in out.splitlines():
         m = err.match(line.strip())
         if m:
             path = mapped.get(m.group(1), m.group(1))
-            files.add(os.path.relpath(os.path.abspath(path), root))
+            files.setdefault(os.path.relpath(os.path.abspath(path), root), set()).add(m.group(2))
         elif ": error " in line:
             other.add(line.strip())
     return files, other
@@ -46,6 +46,8 @@ def write(part, files):
     with open(path, "w") as f:
         f.write("<Project>\n  <ItemGroup>\n" + "\n".join(lines) + "\n  </ItemGroup>\n</Project>\n")
 
+# ambiguous reference or call, missing compiler-required member, member ambiguity, type in two places
+SECONDARY = {"CS0104", "CS0121", "CS0229", "CS0433", "CS0656"}
 out = {p: set() for p in chosen}
 while True:
     for p in chosen:
@@ -54,7 +56,11 @@ while True:
     for line in sorted(other):
         print(line)
     new = {f for f in files if f.split("/")[0] in out and f not in out[f.split("/")[0]]}
-    rest = files - new
+    rest = set(files) - new
+    # Errors that another file may cause (a broken or second definition) wait until no file with a
+    # plain error of its own is left, so the file that causes them goes out first.
+    primary = {f for f in new if files[f] - SECONDARY}
+    new = primary or new
     for f in sorted(rest):
         print("error outside the chosen parts:", f)
     print("excluded %d, new errors in %d files" % (sum(map(len, out.values())), len(new)), flush=True)
