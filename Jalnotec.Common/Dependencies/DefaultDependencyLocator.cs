@@ -55,9 +55,19 @@ namespace Jalnotec.Common.Dependencies
 			}
 		}
 
+		/// <summary>
+		/// As IServiceProvider asks: null, not an exception, when the service cannot be resolved.
+		/// </summary>
 		public object GetService(Type serviceType)
 		{
-			return this.GetInstance(serviceType, null);
+			try
+			{
+				return this.GetInstance(serviceType, null);
+			}
+			catch (ActivationException)
+			{
+				return null;
+			}
 		}
 	}
 }

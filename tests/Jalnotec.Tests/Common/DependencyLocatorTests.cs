@@ -52,6 +52,7 @@ namespace Jalnotec.Tests.Common
 			Assert.Equal("named", locator.GetInstance(typeof(string), "named"));
 			Assert.Equal(new object[] { "default", "named" }, locator.GetAllInstances<string>());
 			Assert.Equal("default", ((IServiceProvider)locator).GetService(typeof(string)));
+			Assert.Null(((IServiceProvider)locator).GetService(typeof(int)));
 
 			// An unregistered key fails with the platform's own ActivationException, which callers catch
 			// to fall back to a default registration.
