@@ -1,6 +1,7 @@
 namespace Jalnotec.Tests.Common
 {
     using Jalnotec.Common.Helpers;
+    using Jalnotec.Core.Security;
     using Xunit;
 
     public class NumberAndNameHelperTests

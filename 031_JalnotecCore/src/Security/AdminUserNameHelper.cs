@@ -1,4 +1,4 @@
-namespace Jalnotec.Common.Helpers
+namespace Jalnotec.Core.Security
 {
 	using System;
 
