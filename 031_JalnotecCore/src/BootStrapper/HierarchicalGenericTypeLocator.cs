@@ -87,6 +87,40 @@ namespace Jalnotec.Core.BootStrapper
             return locateInstanceForType == typeof(NullType) ? null : this.dependencyLocator.GetInstance(locateInstanceForType);
         }
 
+        /// <summary>
+        /// Every implementation of the generic interface closed over the type or one of its base
+        /// types, lowest Order first; between equal orders those for the type itself come before
+        /// those for its base types. Only the types are cached; the instances are resolved on each
+        /// call.
+        /// </summary>
+        public IEnumerable<object> LocateInstancesFor(Type type, Type interfaceType)
+        {
+            var typeKey = new Tuple<Type, Type>(type, interfaceType);
+            var locateInstancesForTypes = LocateInstancesForTypes.GetOrAdd(typeKey, _ =>
+            {
+                var typeInformations = new List<TypeInformation>();
+                for (var currentType = type; currentType != null; currentType = currentType.BaseType)
+                {
+                    Type typeToFind;
+
+                    try
+                    {
+                        typeToFind = interfaceType.MakeGenericType(currentType);
+                    }
+                    catch (ArgumentException)
+                    {
+                        break;
+                    }
+
+                    typeInformations.AddRange(this.GetPossibleTypes(typeToFind));
+                }
+
+                return typeInformations.OrderBy(o => o.Order).Select(o => o.Type).Distinct().ToList();
+            });
+
+            return locateInstancesForTypes.Select(o => this.dependencyLocator.GetInstance(o)).ToList();
+        }
+
         private List<TypeInformation> GetPossibleTypes(Type lookingForType)
         {
             var potentialTypes = new List<TypeInformation>();
@@ -152,6 +186,15 @@ namespace Jalnotec.Core.BootStrapper
 
         private class NullType
         {
+        }
+
+        private class TypeInformation
+        {
+            public Type Type { get; set; }
+
+            public int Order { get; set; }
+
+            public string Name { get; set; }
         }
     }
 }

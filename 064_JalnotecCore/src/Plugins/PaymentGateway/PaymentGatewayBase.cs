@@ -30,6 +30,11 @@ namespace Jalnotec.Core.Plugins.PaymentGateway
             throw new NotSupportedException("Payment Authentication is not supported");
         }
 
+        public virtual GetPaymentAuthenticationResult GetPaymentAuthentication(GetPaymentAuthenticationParameter parameter)
+        {
+            throw new NotSupportedException("Payment Authentication is not supported");
+        }
+
         public virtual GetStoredPaymentProfileResult GetStoredPaymentProfile(GetStoredPaymentProfileParameter parameter)
         {
             throw new NotImplementedException("Retrieving payment profiles is not supported");
