@@ -69,6 +69,19 @@ namespace Jalnotec.Data.Entities
     [StringLength(255)]
     public virtual string AccessKey { get; set; } = string.Empty;
 
+    /// <summary>
+    /// With UseOAuth set, rating calls sign in through OAuth with ClientId and ClientSecret.
+    /// </summary>
+    public virtual bool UseOAuth { get; set; }
+
+    [Required(AllowEmptyStrings = true)]
+    [StringLength(255)]
+    public virtual string ClientId { get; set; } = string.Empty;
+
+    [Required(AllowEmptyStrings = true)]
+    [StringLength(255)]
+    public virtual string ClientSecret { get; set; } = string.Empty;
+
     [Required(AllowEmptyStrings = true)]
     [StringLength(1024)]
     public virtual string LiveUrl { get; set; } = string.Empty;

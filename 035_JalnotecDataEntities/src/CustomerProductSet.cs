@@ -10,7 +10,7 @@ namespace Jalnotec.Data.Entities
     using Common.Extensions;
     using Core.Interfaces.Data;
     using Jalnotec.Common.Providers;
-    using Interfaces.Data;
+    using Jalnotec.Data.Interfaces;
 
     /// <summary>
     /// Named product set per customer, archived by setting DeactivateOn instead of deleting the

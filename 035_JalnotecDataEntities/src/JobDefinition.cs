@@ -45,7 +45,7 @@ namespace Jalnotec.Data.Entities
 
         [Required(AllowEmptyStrings = true)]
         [StringLength(255)]
-        public virtual string NotifyCondition { get; set; } = IntegrationJobNotifyCondition.OnlyOnFail.ToString();
+        public virtual string NotifyCondition { get; set; } = IntegrationJobNotifyCondition.Failure.ToString();
 
         [Required(AllowEmptyStrings = true)]
         [StringLength(510)]
@@ -73,7 +73,7 @@ namespace Jalnotec.Data.Entities
 
         [Required(AllowEmptyStrings = true)]
         [StringLength(50)]
-        public virtual string LinkedJobCondition { get; set; } = IntegrationJobLinkedJobCondition.Always.ToString();
+        public virtual string LinkedJobCondition { get; set; } = IntegrationJobLinkedJobCondition.SuccessWarningErrorOrFailure.ToString();
 
         /// <summary>
         /// Null means no connection is attached; the step-level override can still supply one.

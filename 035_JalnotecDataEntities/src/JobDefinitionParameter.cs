@@ -18,7 +18,7 @@ namespace Jalnotec.Data.Entities
         /// </summary>
         [Required(AllowEmptyStrings = true)]
         [StringLength(255)]
-        public virtual string ValueType { get; set; } = IntegrationParameterValueType.StringFreeForm.ToString();
+        public virtual string ValueType { get; set; } = IntegrationParameterValueType.String.ToString();
 
         /// <summary>
         /// Limit is 512 here but 1024 on the step-level parameter, so a value copied between them
@@ -41,5 +41,25 @@ namespace Jalnotec.Data.Entities
         public virtual int Sequence { get; set; }
 
         public virtual JobDefinition JobDefinition { get; set; }
+
+        /// <summary>
+        /// Names of the parameters that the importers read.
+        /// </summary>
+        public static class Names
+        {
+            public const string IgnoreBlankFields = "IgnoreBlankFields";
+            public const string LocalTimeOffset = "LocalTimeOffset";
+            public const string OverwriteNewerRecords = "OverwriteNewerRecords";
+            public const string UpdateExistingRecords = "UpdateExistingRecords";
+        }
+
+        /// <summary>
+        /// The text values a yes/no parameter holds; compared ignoring case.
+        /// </summary>
+        public static class BooleanValues
+        {
+            public const string True = "true";
+            public const string False = "false";
+        }
     }
 }

@@ -79,6 +79,7 @@ namespace Jalnotec.Data.Entities
         /// Starts empty so promotions can be added without a null check.
         /// </summary>
         public virtual ICollection<CustomerOrderPromotion> CustomerOrderPromotions { get; set; } = new HashSet<CustomerOrderPromotion>();
+        public virtual ICollection<OrderLineConfigurationValue> OrderLineConfigurationValues { get; set; } = new HashSet<OrderLineConfigurationValue>();
         [Required(AllowEmptyStrings = true), StringLength(256)]
         public virtual string SmartPart { get; set; } = string.Empty;
         [Required(AllowEmptyStrings = true)]

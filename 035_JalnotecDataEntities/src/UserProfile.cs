@@ -55,7 +55,7 @@ namespace Jalnotec.Data.Entities
         /// </summary>
         [Required(AllowEmptyStrings = true)]
         [StringLength(50)]
-        public virtual string ActivationStatus { get; set; } = Enum.GetName(typeof(UserActivationStatus), UserActivationStatus.Active);
+        public virtual string ActivationStatus { get; set; } = Enum.GetName(typeof(UserActivationStatus), UserActivationStatus.Activated);
 
         public virtual bool IsGuest { get; set; }
 
