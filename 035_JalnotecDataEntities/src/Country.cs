@@ -42,11 +42,11 @@ namespace Jalnotec.Data.Entities
 
         /// <summary>
         /// Fully qualified because this property shares the enum's name. It is stored as the enum
-        /// name, defaulting to Mile.
+        /// name, defaulting to Imperial (miles).
         /// </summary>
         [Required(AllowEmptyStrings = true)]
         [StringLength(50)]
-        public virtual string DistanceUnitOfMeasure { get; set; } = Jalnotec.Core.Interfaces.EnumTypes.DistanceUnitOfMeasure.Mile.ToString();
+        public virtual string DistanceUnitOfMeasure { get; set; } = Jalnotec.Core.Interfaces.EnumTypes.DistanceUnitOfMeasure.Imperial.ToString();
 
         public virtual bool BlockAnonymousTraffic { get; set; }
 

@@ -37,7 +37,7 @@ namespace Jalnotec.Data.Entities
         /// </summary>
         [Required(AllowEmptyStrings = true)]
         [StringLength(255)]
-        public virtual string JobType { get; set; } = JobDefinitionType.StandardJobDefinition.ToString();
+        public virtual string JobType { get; set; } = JobDefinitionType.Refresh.ToString();
 
         [Required(AllowEmptyStrings = true)]
         [StringLength(255)]
@@ -69,7 +69,7 @@ namespace Jalnotec.Data.Entities
 
         [Required(AllowEmptyStrings = true)]
         [StringLength(50)]
-        public virtual string RecurringType { get; set; } = IntegrationRecurringType.Daily.ToString();
+        public virtual string RecurringType { get; set; } = IntegrationRecurringType.Days.ToString();
 
         [Required(AllowEmptyStrings = true)]
         [StringLength(50)]
