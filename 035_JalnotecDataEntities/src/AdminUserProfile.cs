@@ -72,12 +72,12 @@ namespace Jalnotec.Data.Entities
         public virtual string Position { get; set; } = string.Empty;
         
         /// <summary>
-        /// Stored as the enum member name, starting at Unknown; renaming UserActivationStatus
+        /// Stored as the enum member name, starting at EmailNotSent; renaming UserActivationStatus
         /// members breaks existing rows.
         /// </summary>
         [Required(AllowEmptyStrings = true)]
         [StringLength(50)]
-        public virtual string ActivationStatus { get; set; } = Enum.GetName(typeof(UserActivationStatus), UserActivationStatus.Unknown);
+        public virtual string ActivationStatus { get; set; } = Enum.GetName(typeof(UserActivationStatus), UserActivationStatus.EmailNotSent);
         
         /// <summary>
         /// Set at construction from DateTimeProvider.Current, so a new profile counts as having

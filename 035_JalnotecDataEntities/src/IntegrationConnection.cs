@@ -22,11 +22,11 @@ namespace Jalnotec.Data.Entities
 
         /// <summary>
         /// Holds the enum name as text, so a renamed enum member no longer matches rows already
-        /// saved. New rows default to File.
+        /// saved. New rows default to FlatFile.
         /// </summary>
         [Required(AllowEmptyStrings = true)]
         [StringLength(255)]
-        public virtual string TypeName { get; set; } = IntegrationConnectionType.File.ToString();
+        public virtual string TypeName { get; set; } = IntegrationConnectionType.FlatFile.ToString();
 
         [Required(AllowEmptyStrings = true)]
         [StringLength(255)]

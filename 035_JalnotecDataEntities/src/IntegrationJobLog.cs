@@ -18,11 +18,11 @@ namespace Jalnotec.Data.Entities
         public virtual int Sequence { get; set; }
 
         /// <summary>
-        /// Enum name stored as text, defaulting to Information.
+        /// Enum name stored as text, defaulting to Info.
         /// </summary>
         [Required(AllowEmptyStrings = true)]
         [StringLength(255)]
-        public virtual string TypeName { get; set; } = IntegrationJobLogType.Information.ToString();
+        public virtual string TypeName { get; set; } = IntegrationJobLogType.Info.ToString();
 
         /// <summary>
         /// Set from the provider when the object is built, not when it is saved; a log made early

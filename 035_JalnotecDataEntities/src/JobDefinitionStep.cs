@@ -48,7 +48,7 @@ namespace Jalnotec.Data.Entities
         /// </summary>
         [Required(AllowEmptyStrings = true)]
         [StringLength(255)]
-        public virtual string DeleteAction { get; set; } = Jalnotec.Integration.Enums.DeleteAction.NoAction.ToString();
+        public virtual string DeleteAction { get; set; } = Jalnotec.Integration.Enums.DeleteAction.Ignore.ToString();
 
         [Required(AllowEmptyStrings = true)]
         [StringLength(255)]
@@ -68,7 +68,7 @@ namespace Jalnotec.Data.Entities
         /// Unlike its neighbours this string has no Required or length attribute, so null is
         /// accepted.
         /// </summary>
-        public virtual string FlatFileErrorHandling { get; set; } = LookupErrorHandlingType.EntityFailure.ToString();
+        public virtual string FlatFileErrorHandling { get; set; } = LookupErrorHandlingType.Warning.ToString();
 
         public virtual Guid JobDefinitionId { get; set; }
 

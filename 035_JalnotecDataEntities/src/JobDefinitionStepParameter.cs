@@ -15,7 +15,7 @@ namespace Jalnotec.Data.Entities
     {
         [Required(AllowEmptyStrings = true)]
         [StringLength(255)]
-        public virtual string ValueType { get; set; } = IntegrationParameterValueType.StringFreeForm.ToString();
+        public virtual string ValueType { get; set; } = IntegrationParameterValueType.String.ToString();
 
         /// <summary>
         /// Allows 1024 characters, twice the job-level default value limit.

@@ -253,6 +253,10 @@ namespace Jalnotec.Data.Entities
 
         public virtual Guid? RestrictionGroupId { get; set; }
 
+        public virtual Guid? RuleManagerId { get; set; }
+
+        public virtual RuleManager RuleManager { get; set; }
+
         public virtual Guid? ReplacementProductId { get; set; }
 
         public virtual Product ReplacementProduct { get; set; }

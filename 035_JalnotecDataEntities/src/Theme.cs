@@ -1,6 +1,7 @@
 namespace Jalnotec.Data.Entities
 {
   using System;
+  using System.Collections.Generic;
   using System.ComponentModel.DataAnnotations;
   using System.ComponentModel.DataAnnotations.Schema;
 
@@ -37,5 +38,24 @@ namespace Jalnotec.Data.Entities
 
     [NaturalKeyField(Order = 1)]
     public virtual Guid? ThemeSourceId { get; set; }
+
+    public virtual ThemeSource ThemeSource { get; set; }
+
+    public virtual Guid? ClonedFromId { get; set; }
+
+    /// <summary>
+    /// Set when a style or script of the theme changed and its compiled output is stale.
+    /// </summary>
+    public virtual bool RequiresCompilation { get; set; }
+
+    public virtual int LastEditedVersionNumber { get; set; } = 1;
+
+    public virtual DateTimeOffset? LastEditedOn { get; set; }
+
+    public virtual Guid? LastEditedById { get; set; }
+
+    public virtual AdminUserProfile LastEditedBy { get; set; }
+
+    public virtual ICollection<ThemeVersion> Versions { get; set; } = new HashSet<ThemeVersion>();
   }
 }
