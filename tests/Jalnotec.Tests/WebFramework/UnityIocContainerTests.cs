@@ -1,3 +1,7 @@
+// The container and CommonServiceLocator's locator are process-wide, and other tests set the locator
+// too, so test classes don't run side by side.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Jalnotec.Tests.WebFramework
 {
     using System.Linq;
