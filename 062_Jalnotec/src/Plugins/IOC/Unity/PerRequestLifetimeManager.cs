@@ -10,7 +10,7 @@ namespace Jalnotec.Plugins.IOC.Unity
 	/// Stores one value per HTTP request in HttpContext.Items, keyed by this manager instance;
 	/// outside a request it uses a shared fallback dictionary.
 	/// </summary>
-	public class PerRequestLifetimeManager : LifetimeManager
+	public class PerRequestLifetimeManager : LifetimeManager, ITypeLifetimeManager, IFactoryLifetimeManager
 	{
 		/// <summary>
 		/// A fresh object per manager keeps each registration's slot separate within the same
