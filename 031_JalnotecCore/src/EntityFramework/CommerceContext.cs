@@ -10,6 +10,7 @@ namespace Jalnotec.Core.EntityFramework
     using System.Data.Entity.ModelConfiguration.Configuration;
     using System.Data.Entity.Validation;
     using System.Data.SqlClient;
+    using EntityState = System.Data.Entity.EntityState;
     using System.Linq;
     using System.Linq.Expressions;
     using System.Reflection;

@@ -6,6 +6,7 @@ using System.Data.Entity.Core.Objects;
 using System.Data.Entity.Infrastructure;
 using System.Data.Entity.ModelConfiguration;
 using System.Data.Entity.Validation;
+using EntityState = System.Data.Entity.EntityState;
 using System.Linq;
 using System.Web;
 using Jalnotec.Common.Dependencies;

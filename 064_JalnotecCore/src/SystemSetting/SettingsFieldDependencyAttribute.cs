@@ -10,14 +10,16 @@ namespace Jalnotec.Core.SystemSetting
     {
         /// <summary>
         /// Links this field to another setting in a group. With isEqual true, the dependency holds
-        /// when that setting equals settingValue; with false, when it differs.
+        /// when that setting equals settingValue; with false, when it differs. isEnabled tells
+        /// whether the field is enabled or disabled while the dependency holds.
         /// </summary>
-        public SettingsFieldDependencyAttribute(Type settingGroupType, string settingName, string settingValue, bool isEqual = true)
+        public SettingsFieldDependencyAttribute(Type settingGroupType, string settingName, string settingValue, bool isEqual = true, bool isEnabled = true)
         {
             this.SettingGroupType = settingGroupType;
             this.SettingName = settingName;
             this.SettingValue = settingValue;
             this.IsEqual = isEqual;
+            this.IsEnabled = isEnabled;
         }
 
         public Type SettingGroupType { get; set; }
@@ -30,5 +32,7 @@ namespace Jalnotec.Core.SystemSetting
         public string SettingValue { get; set; }
 
         public bool IsEqual { get; set; }
+
+        public bool IsEnabled { get; set; }
     }
 }

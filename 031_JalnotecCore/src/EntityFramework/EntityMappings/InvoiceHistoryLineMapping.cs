@@ -141,7 +141,7 @@ namespace Jalnotec.Core.EntityFramework.EntityMappings
         }
     }
 
-    public sealed class MessageMapping : EntityBaseTypeConfiguration<Message>
+    public sealed class MessageMapping : EntityBaseTypeConfiguration<Jalnotec.Data.Entities.Message>
     {
         public MessageMapping()
         {

@@ -6,7 +6,7 @@ namespace Jalnotec.Core.EntityFramework.EntityMappings
 	/// <summary>
 	/// Adds no rules beyond the base configuration and conventions.
 	/// </summary>
-	public sealed class SystemSettingMapping : EntityBaseTypeConfiguration<SystemSetting>
+	public sealed class SystemSettingMapping : EntityBaseTypeConfiguration<Jalnotec.Data.Entities.SystemSetting>
 	{
 		public SystemSettingMapping()
 		{

@@ -70,6 +70,12 @@ namespace Jalnotec.Core.EntityFramework.IncludableExtensions
     internal class IncludableQueryable<TEntity, TProperty> :
         IIncludableQueryable<TEntity, TProperty>
     {
+        public IncludableQueryable(IQueryable<TEntity> queryable, string propertyName)
+        {
+            this.Queryable = queryable;
+            this.PropertyName = propertyName;
+        }
+
         public IQueryable<TEntity> Queryable { get; private set; }
 
         public string PropertyName { get; set; }

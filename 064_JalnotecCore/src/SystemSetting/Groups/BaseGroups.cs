@@ -42,7 +42,7 @@ namespace Jalnotec.Core.SystemSetting.Groups
         /// The provider is resolved lazily on first use and then kept for the instance.
         /// </summary>
         protected ISystemSettingProvider SystemSettingProvider =>
-            this.systemSettingProvider ?? (this.systemSettingProvider = Common.Dependencies.DependencyLocator.Current.GetInstance<ISystemSettingProvider>());
+            this.systemSettingProvider ?? (this.systemSettingProvider = Jalnotec.Common.Dependencies.DependencyLocator.Current.GetInstance<ISystemSettingProvider>());
 
         /// <summary>
         /// Makes later reads and writes on this instance target the given website; null uses the
@@ -109,7 +109,7 @@ namespace Jalnotec.Core.SystemSetting.Groups
             var value = defaultValue;
             // When the app setting can't be converted to T, the coded default is returned rather
             // than the stored value.
-            if (Common.Helpers.ObjectHelper.TryConvertValue(appSettingValue, out T appSettingSettingValue))
+            if (Jalnotec.Common.Helpers.ObjectHelper.TryConvertValue(appSettingValue, out T appSettingSettingValue))
             {
                 value = appSettingSettingValue;
             }
