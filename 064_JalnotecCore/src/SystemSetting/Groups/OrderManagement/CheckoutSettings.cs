@@ -147,7 +147,7 @@ namespace Jalnotec.Core.SystemSetting.Groups.OrderManagement
             get { return this.GetValue<IncreaseType>(IncreaseType.Percentage); }
         }
 
-        [SettingsField(IsGlobal = false, DisplayName = "Amount of Increase", Description = "The numeric value entered represents the percentage or static amount added to the order total during checkout. Default: 0.", ControlType = SystemSettingControlType.Decimal, MinValue = 0.0)]
+        [SettingsField(IsGlobal = false, DisplayName = "Amount of Increase", Description = "The numeric value entered represents the percentage or static amount added to the order total during checkout. Default: 0.", ControlType = SystemSettingControlType.Decimal, MinDoubleValue = 0.0)]
         [SettingsFieldDependency(typeof(CheckoutSettings), "IncreaseCreditCardAuthorizationAmount", "true", true)]
         public virtual decimal AmountOfIncrease
         {

@@ -30,9 +30,19 @@ namespace Jalnotec.Core.SystemSetting.Groups.SystemSettings
         public virtual string TimeZoneName => GetValue("UTC");
 
         /// <summary>
-        /// TryFindSystemTimeZoneById returns false instead of throwing for unknown ids, so a
-        /// mistyped name silently yields UTC rather than failing the caller.
+        /// An unknown or invalid id yields UTC instead of throwing, so a mistyped name silently
+        /// yields UTC rather than failing the caller.
         /// </summary>
-        public TimeZoneInfo GetTimeZone() => TimeZoneInfo.TryFindSystemTimeZoneById(TimeZoneName, out var foundTimeZone) ? foundTimeZone : TimeZoneInfo.Utc;
+        public TimeZoneInfo GetTimeZone()
+        {
+            try
+            {
+                return TimeZoneInfo.FindSystemTimeZoneById(TimeZoneName);
+            }
+            catch (Exception ex) when (ex is TimeZoneNotFoundException || ex is InvalidTimeZoneException)
+            {
+                return TimeZoneInfo.Utc;
+            }
+        }
     }
 }
