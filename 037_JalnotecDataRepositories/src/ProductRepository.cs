@@ -15,7 +15,7 @@ using Jalnotec.Data.Repositories.Dtos;
 using Jalnotec.Data.Repositories.Interfaces;
 using Jalnotec.Data.Repositories.Parameters;
 using Jalnotec.Data.Repositories.Results;
-using Microsoft.Data.SqlClient;
+using System.Data.SqlClient;
 
 namespace Jalnotec.Data.Repositories
 {
