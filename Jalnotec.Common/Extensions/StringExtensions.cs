@@ -6,6 +6,7 @@ namespace Jalnotec.Common.Extensions
     using System.Security.Cryptography;
     using System.Text;
     using System.Text.RegularExpressions;
+    using Jalnotec.Common.Helpers;
     using Newtonsoft.Json;
     using Newtonsoft.Json.Converters;
     using Newtonsoft.Json.Serialization;
@@ -156,6 +157,14 @@ namespace Jalnotec.Common.Extensions
             }
 
             return Regex.Replace(Regex.Replace(content, "<[^>]+>|&nbsp;", " ").Trim(), "\\s{2,}", " ");
+        }
+
+        /// <summary>
+        /// The user name without the admin login prefix, as AdminUserNameHelper gives it.
+        /// </summary>
+        public static string RemovePrefix(this string userName)
+        {
+            return AdminUserNameHelper.RemovePrefix(userName);
         }
 
         /// <summary>
