@@ -50,6 +50,15 @@ namespace Jalnotec.Common.Extensions
             return source.Batch(size).Select(resultSelector);
         }
 
+        /// <summary>
+        /// Projects each item in memory; on a query this first reads its rows, so the selector
+        /// may call any code.
+        /// </summary>
+        public static IEnumerable<TResult> Map<TSource, TResult>(this IEnumerable<TSource> source, Func<TSource, TResult> selector)
+        {
+            return source.Select(selector);
+        }
+
         public static bool IsNullOrEmpty<T>(this IEnumerable<T> source)
         {
             return source == null || !source.Any();
