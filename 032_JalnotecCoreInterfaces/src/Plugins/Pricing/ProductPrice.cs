@@ -1,14 +1,7 @@
 namespace Jalnotec.Core.Interfaces.Plugins.Pricing
 {
-    using ProtoBuf;
-
-    /// <summary>
-    /// The ProtoMember numbers are the wire identity of a cached PricingServiceResult.
-    /// </summary>
-    [ProtoContract]
     public class ProductPrice
     {
-        [ProtoMember(1)]
         public virtual decimal BreakQty { get; set; }
 
         /// <summary>
@@ -22,16 +15,8 @@ namespace Jalnotec.Core.Interfaces.Plugins.Pricing
             }
         }
 
-        [ProtoMember(2)]
         public virtual decimal Price { get; set; }
 
-        [ProtoMember(3)]
         public virtual string PriceDisplay { get; set; }
-
-        [ProtoMember(4)]
-        public virtual decimal PriceWithVat { get; set; }
-
-        [ProtoMember(5)]
-        public virtual string PriceWithVatDisplay { get; set; }
     }
 }
