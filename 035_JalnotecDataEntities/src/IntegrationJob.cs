@@ -18,12 +18,12 @@ namespace Jalnotec.Data.Entities
         public virtual Guid JobDefinitionId { get; set; }
 
         /// <summary>
-        /// Enum name stored as text, starting at Pending; renaming an enum member strands existing
+        /// Enum name stored as text, starting at Queued; renaming an enum member strands existing
         /// rows.
         /// </summary>
         [Required(AllowEmptyStrings = true)]
         [StringLength(255)]
-        public virtual string Status { get; set; } = IntegrationJobStatus.Pending.ToString();
+        public virtual string Status { get; set; } = IntegrationJobStatus.Queued.ToString();
 
         public virtual DateTimeOffset? StartDateTime { get; set; }
 

@@ -14,7 +14,7 @@ namespace Jalnotec.Data.Entities
     {
         [Required(AllowEmptyStrings = true)]
         [StringLength(255)]
-        public virtual string FieldType { get; set; } = IntegrationFieldType.StandardField.ToString();
+        public virtual string FieldType { get; set; } = IntegrationFieldType.Field.ToString();
 
         [Required(AllowEmptyStrings = true)]
         [StringLength(255)]
@@ -34,7 +34,7 @@ namespace Jalnotec.Data.Entities
 
         [Required(AllowEmptyStrings = true)]
         [StringLength(100)]
-        public virtual string EmptyValueHandling { get; set; } = EmptyValueHandlingType.SetEmpty.ToString();
+        public virtual string EmptyValueHandling { get; set; } = EmptyValueHandlingType.Clear.ToString();
 
         public virtual Guid JobDefinitionStepId { get; set; }
 

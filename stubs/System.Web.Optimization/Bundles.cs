@@ -1,7 +1,8 @@
 // Stand-in for the unserved Microsoft.AspNet.Web.Optimization package (assembly
 // System.Web.Optimization): bundles of script or style files that are registered under a virtual
 // path, rendered as one tag for the bundle (optimizations on) or one tag for each file, and served
-// joined and transformed by BundleModule. CSS minification is handed to NUglify.
+// joined and transformed by BundleModule; files that don't exist are left out. CSS minification is
+// handed to NUglify.
 [assembly: System.Web.PreApplicationStartMethod(typeof(System.Web.Optimization.BundleModule), nameof(System.Web.Optimization.BundleModule.Start))]
 
 namespace System.Web.Optimization
@@ -109,6 +110,7 @@ namespace System.Web.Optimization
 		public IEnumerable<BundleFile> EnumerateFiles(BundleContext context)
 		{
 			var files = this.includes.SelectMany(o => o()).Distinct(StringComparer.OrdinalIgnoreCase)
+				.Where(o => HostingEnvironment.VirtualPathProvider.FileExists(o))
 				.Select(o => new BundleFile(o, HostingEnvironment.VirtualPathProvider.GetFile(o))).ToList();
 			return this.Orderer == null ? files : this.Orderer.OrderFiles(context, files);
 		}
@@ -157,6 +159,34 @@ namespace System.Web.Optimization
 					}
 				}
 			}
+		}
+	}
+
+	/// <summary>
+	/// Lists what a registered bundle holds.
+	/// </summary>
+	public class BundleResolver
+	{
+		private readonly BundleCollection bundles;
+
+		public BundleResolver(BundleCollection bundles)
+		{
+			this.bundles = bundles;
+		}
+
+		/// <summary>
+		/// The virtual paths of the existing files in the bundle at the path; throws when there are none.
+		/// </summary>
+		public IEnumerable<string> GetBundleContents(string virtualPath)
+		{
+			var context = HttpContext.Current == null ? null : new HttpContextWrapper(HttpContext.Current);
+			var files = this.bundles.GetBundleFor(virtualPath)?.EnumerateFiles(new BundleContext(context, this.bundles, virtualPath)).Select(o => o.IncludedVirtualPath).ToList();
+			if (files == null || files.Count == 0)
+			{
+				throw new InvalidOperationException("There was no content found for the path " + virtualPath + ".");
+			}
+
+			return files;
 		}
 	}
 

@@ -119,7 +119,7 @@ namespace Jalnotec.Plugins.IOC.Unity
 					Lifetime = r.LifetimeManager is ContainerControlledLifetimeManager
 						 ? IocLifetime.Singleton
 						 : r.LifetimeManager is PerRequestLifetimeManager
-							 ? IocLifetime.Request
+							 ? IocLifetime.SingletonPerRequest
 							 : IocLifetime.Transient,
 				}).ToList();
 

@@ -30,10 +30,10 @@ namespace Jalnotec.Search.Elasticsearch.DocumentTypes.Content.Query.Pipelines.Pi
         public RunContentSearchResult Execute(IUnitOfWork unitOfWork, RunContentSearchParameter parameter, RunContentSearchResult result)
         {
             var contentFullTextResultFields = new List<string> {
-                nameof(Jalnotec.Data.Entities.Content.Title),
-                nameof(Jalnotec.Data.Entities.Content.Body),
-                nameof(Jalnotec.Data.Entities.Content.MetaDescription),
-                nameof(Jalnotec.Data.Entities.Content.MetaKeywords)
+                nameof(ElasticsearchContent.Title),
+                nameof(ElasticsearchContent.Body),
+                nameof(ElasticsearchContent.MetaDescription),
+                nameof(ElasticsearchContent.MetaKeywords)
             };
             var contentFullTextExcludeResultFields = new List<string>();
 
