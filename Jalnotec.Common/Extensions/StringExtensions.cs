@@ -164,7 +164,7 @@ namespace Jalnotec.Common.Extensions
         /// </summary>
         public static string RemovePrefix(this string userName)
         {
-            return AdminUserNameHelper.RemovePrefix(userName);
+            return Jalnotec.Core.Security.AdminUserNameHelper.RemovePrefix(userName);
         }
 
         /// <summary>
