@@ -9,5 +9,10 @@ namespace Jalnotec.Data.Entities
         Git = 1,
         SystemResource = 2,
         FileSystem = 3,
+        DatabaseFromFiles = 4,
+        DatabaseFromResources = 5,
+        Admin = 6,
+        Theme = 7,
+        Override = 8,
     }
 }

@@ -71,7 +71,7 @@ namespace Jalnotec.WebFramework.Theming
 
             // Resource-based theme types get their own message so the cause shows up as an
             // unsupported type rather than a missing bundle.
-            if (theme.ThemeType == ThemeType.SystemResources.ToString() || theme.ThemeType == ThemeType.DatabaseFromResources.ToString())
+            if (theme.ThemeType == ThemeType.SystemResource.ToString() || theme.ThemeType == ThemeType.DatabaseFromResources.ToString())
             {
                 throw new Exception("The theme " + theme.Name + " is a " + theme.ThemeType + " theme which is no longer supported.");
             }
