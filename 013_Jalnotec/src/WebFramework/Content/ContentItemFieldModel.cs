@@ -3,7 +3,6 @@ using Jalnotec.Common.Helpers;
 using Jalnotec.Core.Interfaces.Data;
 using Jalnotec.Data.Entities;
 using Jalnotec.Data.Entities.Dtos;
-using Jalnotec.Data.Entities.Interfaces;
 using Newtonsoft.Json;
 using System;
 using System.Linq;
