@@ -7,6 +7,7 @@ namespace Jalnotec.Common.Extensions
     using System.Text;
     using System.Text.RegularExpressions;
     using Jalnotec.Common.Helpers;
+    using Jalnotec.Core.Security;
     using Newtonsoft.Json;
     using Newtonsoft.Json.Converters;
     using Newtonsoft.Json.Serialization;
