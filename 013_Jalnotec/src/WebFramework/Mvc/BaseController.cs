@@ -76,7 +76,7 @@ namespace Jalnotec.WebFramework.Mvc
             // inheriting from a marked class, keep the thread's existing culture.
             if (!this.GetType().GetCustomAttributes(typeof(IgnoresContextLanguageForThreadsCultureAttribute), true).Any())
             {
-                var language = this.GetLanguage(requestContext);
+                var language = this.GetLanguage(o => requestContext.HttpContext.GetQueryStringValue(o));
                 if (language != null)
                 {
                     try
