@@ -9,5 +9,8 @@ namespace Jalnotec.Data.Entities
         Web = 1,
         Extensions = 2,
         Themes = 3,
+        Database = 4,
+        Application = 5,
+        Install = 6,
     }
 }
