@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Data;
 using System.Linq;
-using System.Linq.Dynamic.Core;
 using Jalnotec.Common.Dependencies;
 using Jalnotec.Common.Extensions;
 using Jalnotec.Common.Logging;

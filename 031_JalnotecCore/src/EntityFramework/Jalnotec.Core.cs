@@ -347,7 +347,7 @@ namespace Jalnotec.Core.EntityFramework
                 // tracked entities and their pending changes.
                 foreach (var entry in this.CommerceContext.ChangeTracker.Entries())
                 {
-                    entry.State = EntityState.Detached;
+                    entry.State = System.Data.Entity.EntityState.Detached;
                 }
             }
         }
@@ -745,8 +745,8 @@ namespace Jalnotec.Core.EntityFramework
             // query and keeps earlier includes.
             var includableQueryable = queryable as IIncludableQueryable<TEntity>;
             var query = includableQueryable != null
-                            ? includableQueryable.Queryable.Include(expand)
-                            : queryable.Include(expand);
+                            ? System.Data.Entity.QueryableExtensions.Include(includableQueryable.Queryable, expand)
+                            : System.Data.Entity.QueryableExtensions.Include(queryable, expand);
             var propertyName = expand.GetPropertyName('.', ')');
 
             return new Jalnotec.Core.EntityFramework.IncludableExtensions.IncludableQueryable<TEntity, TProperty>(query, propertyName);
@@ -759,7 +759,7 @@ namespace Jalnotec.Core.EntityFramework
             // when the input is not also an IIncludableQueryable<T, TProperty>.
             try
             {
-                return queryable.ThenInclude(expand);
+                return EntityFrameworkQueryableExtensions.ThenInclude(queryable, expand);
             }
             catch (Exception)
             {
@@ -772,7 +772,7 @@ namespace Jalnotec.Core.EntityFramework
         {
             try
             {
-                return queryable.ThenInclude(expand);
+                return EntityFrameworkQueryableExtensions.ThenInclude(queryable, expand);
             }
             catch (Exception)
             {
