@@ -1,6 +1,5 @@
 using Jalnotec.Core.Interfaces.Dependency;
 using Jalnotec.Data.Entities;
-using Jalnotec.Data.Entities.Dtos.Interfaces.Clients;
 
 namespace Jalnotec.Core.Plugins.Cart
 {

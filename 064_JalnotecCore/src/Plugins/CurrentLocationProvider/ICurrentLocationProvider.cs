@@ -10,6 +10,6 @@ namespace Jalnotec.Core.Plugins.CurrentLocationProvider
     /// </summary>
     public interface ICurrentLocationProvider : IDependency, IExtension
     {
-        LocationDto GetCurrentLocation(IUserProfile userProfile, Customer billTo, Customer shipTo, string ipAddress);
+        LocationDto GetCurrentLocation(IUserProfile userProfile, Jalnotec.Data.Entities.Customer billTo, Jalnotec.Data.Entities.Customer shipTo, string ipAddress);
     }
 }

@@ -52,9 +52,9 @@ namespace Jalnotec.Core.Plugins.EntityUtilities
         /// <summary>
         /// These overloads take restricted-product DTOs instead of Product entities.
         /// </summary>
-        List<Guid> GetRestrictedProductIds(List<GetRestrictedProducts.RestrictedProductDto> restrictedProductDtos, Customer? billTo, Customer? shipTo);
+        List<Guid> GetRestrictedProductIds(List<RestrictedProductDto> restrictedProductDtos, Customer? billTo, Customer? shipTo);
 
-        List<Guid> GetRestrictedProductIds(List<GetRestrictedProducts.RestrictedProductDto> restrictedProductDtos, Customer? billTo, Customer? shipTo, UserProfileDto? userProfile);
+        List<Guid> GetRestrictedProductIds(List<RestrictedProductDto> restrictedProductDtos, Customer? billTo, Customer? shipTo, UserProfileDto? userProfile);
 
         /// <summary>
         /// configuration and orderLine are optional and both default to null.

@@ -14,7 +14,6 @@ using Jalnotec.Core.Interfaces.Localization;
 using Jalnotec.Core.Plugins.PaymentGateway.Dtos;
 using Jalnotec.Core.Plugins.PaymentGateway.Results;
 using Jalnotec.Core.SystemSetting.Groups.OrderManagement;
-using Microsoft.AspNetCore.Http;
 
 namespace Jalnotec.Core.Plugins.PaymentGateway
 {
@@ -34,18 +33,15 @@ namespace Jalnotec.Core.Plugins.PaymentGateway
         public static readonly Uri TestResponsePacketUrl = new Uri("https://cert-xiecomm.paymetric.com/DIeComm/ResponsePacket");
         public static readonly string SystemResourcePaymetricCss = "/SystemResources/Styles/paymetric.css";
         private readonly HttpClientProvider httpClientProvider;
-        private readonly IHttpContextAccessor httpContextAccessor;
         private readonly PaymentSettings paymentSettings;
         private readonly ITranslationLocalizer translationLocalizer;
 
         public PaymetricUtilities(
             PaymentSettings paymentSettings,
             HttpClientProvider httpClientProvider,
-            IHttpContextAccessor httpContextAccessor,
             ITranslationLocalizer translationLocalizer)
         {
             this.httpClientProvider = httpClientProvider;
-            this.httpContextAccessor = httpContextAccessor;
             this.paymentSettings = paymentSettings;
             this.translationLocalizer = translationLocalizer;
         }
@@ -232,7 +228,7 @@ namespace Jalnotec.Core.Plugins.PaymentGateway
             // This needs an active HttpContext. The host is the scheme, host and port of the
             // current request, with the path dropped. The frame's packet declares it as hostUri,
             // and it also forms the default stylesheet location.
-            var hostUrl = this.httpContextAccessor.HttpContext.Request.ActualUrl().GetLeftPart(UriPartial.Authority);
+            var hostUrl = HttpContextProvider.Current.HttpContext.Request.ActualUrl().GetLeftPart(UriPartial.Authority);
 
             if (string.IsNullOrWhiteSpace(cssFileLocation))
             {

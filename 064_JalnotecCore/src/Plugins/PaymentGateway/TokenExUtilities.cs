@@ -22,7 +22,6 @@ namespace Jalnotec.Core.Plugins.PaymentGateway {
   public sealed class TokenExUtilities : ITokenExUtilities, IDependency {
     private readonly PaymentSettings paymentSettings;
     private readonly HttpClientProvider httpClientProvider;
-    private readonly Microsoft.AspNetCore.Http.IHttpContextAccessor httpContextAccessor;
 
     public const string TestTokenExDetokenizeUrl = "https://test-api.tokenex.com/TransparentGatewayAPI/Detokenize";
     public const string ProdTokenExDetokenizeUrl = "https://api.tokenex.com/TransparentGatewayAPI/Detokenize";
@@ -46,11 +45,9 @@ namespace Jalnotec.Core.Plugins.PaymentGateway {
 
     public TokenExUtilities(
       PaymentSettings paymentSettings,
-      HttpClientProvider httpClientProvider,
-      Microsoft.AspNetCore.Http.IHttpContextAccessor httpContextAccessor) {
+      HttpClientProvider httpClientProvider) {
       this.paymentSettings = paymentSettings;
       this.httpClientProvider = httpClientProvider;
-      this.httpContextAccessor = httpContextAccessor;
     }
 
     public bool UseTokenExGateway => paymentSettings.UseTokenExIFrame();
@@ -155,7 +152,7 @@ namespace Jalnotec.Core.Plugins.PaymentGateway {
       var id = paymentSettings.TokenExId;
       // This needs a current HTTP request. Only the scheme, host and port are kept, and the path
       // is dropped.
-      var origin = httpContextAccessor.HttpContext.Request.ActualUrl().GetLeftPart(UriPartial.Authority);
+      var origin = HttpContextProvider.Current.HttpContext.Request.ActualUrl().GetLeftPart(UriPartial.Authority);
       // UTC time in 14 digits, running from the year down to the seconds.
       var timestamp = DateTimeProvider.Current.Now.ToUniversalTime().ToString("yyyyMMddHHmmss");
 
@@ -174,7 +171,7 @@ namespace Jalnotec.Core.Plugins.PaymentGateway {
 
     public Dtos.TokenExDto GetECheckTokenExDto(string token) {
       var id = paymentSettings.TokenExId;
-      var origin = httpContextAccessor.HttpContext.Request.ActualUrl().GetLeftPart(UriPartial.Authority);
+      var origin = HttpContextProvider.Current.HttpContext.Request.ActualUrl().GetLeftPart(UriPartial.Authority);
       var timestamp = DateTimeProvider.Current.Now.ToUniversalTime().ToString("yyyyMMddHHmmss");
 
       return new Dtos.TokenExDto(
@@ -315,7 +312,7 @@ namespace Jalnotec.Core.Plugins.PaymentGateway {
         this.originalUri = originalUri;
       }
 
-      public object BeforeSendRequest(ref Message request, IClientChannel channel) {
+      public object BeforeSendRequest(ref System.ServiceModel.Channels.Message request, IClientChannel channel) {
         // A message may arrive without an HTTP request property, so one is created before the cast
         // below.
         if (!request.Properties.ContainsKey(HttpRequestMessageProperty.Name)) {
@@ -330,7 +327,7 @@ namespace Jalnotec.Core.Plugins.PaymentGateway {
         return null;
       }
 
-      public void AfterReceiveReply(ref Message reply, object correlationState) { }
+      public void AfterReceiveReply(ref System.ServiceModel.Channels.Message reply, object correlationState) { }
     }
 
     /// <summary>

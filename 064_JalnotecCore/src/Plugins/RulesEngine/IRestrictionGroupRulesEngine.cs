@@ -16,6 +16,6 @@ namespace Jalnotec.Core.Plugins.RulesEngine
         /// </summary>
         ProductRestrictionsValidationResult Validate(Guid productId, Guid customerId, Guid websiteId, bool useIndexTables);
 
-        bool RefreshRestrictionGroup(Customer customer);
+        bool RefreshRestrictionGroup(Jalnotec.Data.Entities.Customer customer);
     }
 }

@@ -1,6 +1,6 @@
 namespace Jalnotec.Plugins.PaymentGateway.Parameters
 {
-    using Jalnotec.Plugins.PaymentGateway.Dtos;
+    using Jalnotec.Core.Plugins.PaymentGateway.Dtos;
 
     /// <summary>
     /// Card and billing address to store as a new payment profile, optionally under an existing

@@ -1,6 +1,6 @@
 namespace Jalnotec.Plugins.PaymentGateway.Parameters
 {
-    using Jalnotec.Plugins.PaymentGateway.Dtos;
+    using Jalnotec.Core.Plugins.PaymentGateway.Dtos;
 
     public class SubmitTransactionParameter
     {

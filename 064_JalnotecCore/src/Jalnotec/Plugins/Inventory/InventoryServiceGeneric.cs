@@ -5,7 +5,7 @@ using Jalnotec.Core.Interfaces.Plugins.Caching;
 using Jalnotec.Core.Plugins.EntityUtilities;
 using Jalnotec.Core.Plugins.Inventory;
 using Jalnotec.Data.Entities;
-using Jalnotec.Public.Core.Extensions;
+using Jalnotec.Common.Extensions;
 using Jalnotec.Data.Repositories.Interfaces;
 using Jalnotec.Data.Repositories.Results;
 using Newtonsoft.Json;

@@ -1,4 +1,4 @@
-namespace Jalnotec.Plugins.PaymentGateway.Dtos
+namespace Jalnotec.Core.Plugins.PaymentGateway.Dtos
 {
     /// <summary>
     /// Billing or shipping address passed to a payment gateway together with a card.
