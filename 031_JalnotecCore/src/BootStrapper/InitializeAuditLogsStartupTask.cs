@@ -5,7 +5,6 @@ using Jalnotec.Common.Helpers;
 using Jalnotec.Common.Logging;
 using Jalnotec.Core.Interfaces.BootStrapper;
 using Jalnotec.Core.Interfaces.Providers;
-using Microsoft.Owin;
 using Owin;
 
 namespace Jalnotec.Core.BootStrapper

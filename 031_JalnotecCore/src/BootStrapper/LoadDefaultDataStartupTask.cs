@@ -390,7 +390,7 @@ namespace Jalnotec.Core.BootStrapper
             {
                 RuleTypeOptionId = segmentAuthenticatedOption.Id,
                 Condition = RuleClauseConditionOperator.And.ToString(),
-                ComparisonOperator = RuleClauseComparisonOperator.EqualTo.ToString(),
+                ComparisonOperator = RuleClauseComparisonOperator.Equals.ToString(),
                 CriteriaType = segmentAuthenticatedOption.CriteriaType,
                 CriteriaObject = segmentAuthenticatedOption.CriteriaObject,
                 SimpleValue = simpleValue.ToString()

@@ -80,10 +80,10 @@ namespace Jalnotec.Core.Context
                     }
 
                     // No cookie, no signature, a failed check or an unparseable mode all fall back
-                    // to Current.
+                    // to Viewing.
                     if (this.currentContentMode == null)
                     {
-                        this.currentContentMode = ContentMode.Current;
+                        this.currentContentMode = ContentMode.Viewing;
                     }
                 }
 
@@ -127,15 +127,15 @@ namespace Jalnotec.Core.Context
         }
 
         /// <summary>
-        /// Unpublished content shows whenever the mode in effect is anything other than Current.
+        /// Unpublished content shows whenever the mode in effect is anything other than Viewing.
         /// </summary>
         public virtual bool DisplayUnpublishedContent
         {
             get
             {
                 return this.getPageContextContentMode == null
-                    ? this.CurrentContentMode != ContentMode.Current
-                    : this.getPageContextContentMode.Invoke() != ContentMode.Current;
+                    ? this.CurrentContentMode != ContentMode.Viewing
+                    : this.getPageContextContentMode.Invoke() != ContentMode.Viewing;
             }
         }
 

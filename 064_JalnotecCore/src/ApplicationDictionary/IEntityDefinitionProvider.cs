@@ -11,7 +11,7 @@ namespace Jalnotec.Core.ApplicationDictionary
     {
         IList<EntityDefinitionDto> GetEntities(string username);
 
-        EntityDefinitionDto GetByName(string name, string username);
+        EntityDefinitionDto GetByName(string name, string username = null);
 
         EntityDefinitionDto GetByNameForRoles(string name, List<string> roles);
 

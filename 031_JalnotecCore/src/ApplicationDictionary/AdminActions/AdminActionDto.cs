@@ -1,5 +1,7 @@
 namespace Jalnotec.Core.ApplicationDictionary.AdminActions
 {
+    using Jalnotec.Data.Entities;
+
     public class AdminActionDto
     {
         public string Name { get; set; }
