@@ -1,26 +1,16 @@
+using System.Web.Http;
+using System.Web.Http.Controllers;
 using Jalnotec.Core.Context;
-using Microsoft.AspNetCore.Mvc;
-using Microsoft.AspNetCore.Mvc.Filters;
 
 namespace Jalnotec.Core.Attributes
 {
-    public sealed class RememberUserAuthorizeAttribute : TypeFilterAttribute
+    public sealed class RememberUserAuthorizeAttribute : AuthorizeAttribute
     {
-        public RememberUserAuthorizeAttribute() : base(typeof(RememberUserAuthorizeFilter))
-        {
-        }
-    }
-
-    public class RememberUserAuthorizeFilter : IAuthorizationFilter
-    {
-        public void OnAuthorization(AuthorizationFilterContext context)
+        protected override bool IsAuthorized(HttpActionContext actionContext)
         {
             // Lets a request in when the user is signed in or a remembered user profile exists;
             // otherwise it returns 401.
-            if (context.HttpContext.User.Identity?.IsAuthenticated != true && SiteContext.Current.RememberedUserProfileDto == null)
-            {
-                context.Result = new UnauthorizedResult();
-            }
+            return actionContext.RequestContext.Principal?.Identity?.IsAuthenticated == true || SiteContext.Current.RememberedUserProfileDto != null;
         }
     }
 }

@@ -1,5 +1,5 @@
 using Jalnotec.Core.Interfaces.Dependency;
-using Microsoft.AspNetCore.Builder;
+using Owin;
 
 namespace Jalnotec.Core.Security
 {
@@ -10,6 +10,6 @@ namespace Jalnotec.Core.Security
     {
         string[] AuthenticationTypes { get; }
 
-        void InjectOption(IApplicationBuilder app);
+        void InjectOption(IAppBuilder app);
     }
 }

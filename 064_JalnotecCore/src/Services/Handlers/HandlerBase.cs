@@ -210,7 +210,7 @@ namespace Jalnotec.Core.Services.Handlers
         protected virtual bool IsReviewer()
         {
             var contentMode = DependencyLocator.Current.GetInstance<IContentModeProvider>().CurrentContentMode;
-            return contentMode == ContentMode.Admin || contentMode == ContentMode.Editor;
+            return contentMode == ContentMode.Previewing || contentMode == ContentMode.Editing;
         }
     }
 }

@@ -1,29 +1,25 @@
+using System.Net;
 using System.Net.Http;
+using System.Threading;
 using System.Threading.Tasks;
-
-using Microsoft.AspNetCore.Mvc;
+using System.Web.Http;
 
 namespace Jalnotec.Core.WebApi.Extensions
 {
-    public class ForbiddenWithMessageActionResult : IActionResult
+    public class ForbiddenWithMessageActionResult : IHttpActionResult
     {
-        private readonly string message;
-
         public ForbiddenWithMessageActionResult(string message, HttpRequestMessage request)
         {
             // A null message is stored as an empty string, so the 403 response always carries a
             // string body.
-            this.message = message ?? string.Empty;
+            this.Message = message ?? string.Empty;
         }
 
-        public Task ExecuteResultAsync(ActionContext context)
+        public string Message { get; private set; }
+
+        public Task<HttpResponseMessage> ExecuteAsync(CancellationToken cancellationToken)
         {
-            // ObjectResult negotiates the output format, so registered formatters decide how the
-            // message is written.
-            return new ObjectResult(this.message)
-            {
-                StatusCode = (int)System.Net.HttpStatusCode.Forbidden,
-            }.ExecuteResultAsync(context);
+            return Task.FromResult(new HttpResponseMessage(HttpStatusCode.Forbidden) { Content = new StringContent(this.Message) });
         }
     }
 }

@@ -2,10 +2,6 @@ using System.ComponentModel.DataAnnotations;
 using Jalnotec.Common.Helpers;
 using Jalnotec.Core.Translation;
 using Jalnotec.IdentityServer.Models;
-using Jalnotec.IdentityServer.Models.OptionsInterfaces;
-using Jalnotec.Plugins.Authentication.SecurityOptions;
-using Jalnotec.Plugins.Authentication.SecurityOptions.Interfaces;
-using Microsoft.AspNetCore.Http;
 
 namespace Jalnotec.IdentityServer.Options
 {
