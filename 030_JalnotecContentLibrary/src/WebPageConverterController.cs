@@ -2,7 +2,7 @@ using System.Security;
 using System.Web;
 using System.Web.Mvc;
 using JalnoTec.Model.Helpers;
-using JalnoTec.Model.Interfaces;
+using Jalnotec.Core.Interfaces.Data;
 using Jalnotec.WebFramework.Content;
 using Jalnotec.WebFramework.Extensions;
 using Jalnotec.WebFramework.Mvc;

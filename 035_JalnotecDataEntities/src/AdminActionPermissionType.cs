@@ -12,5 +12,6 @@ namespace Jalnotec.Data.Entities
     {
         Allowed = 0,
         Disallowed = 1,
+        Custom = 2,
     }
 }

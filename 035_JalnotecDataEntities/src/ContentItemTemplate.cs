@@ -9,13 +9,25 @@ namespace Jalnotec.Data.Entities
 	using Jalnotec.Core.Interfaces.Data;
 	using Jalnotec.Data.Interfaces;
 
+	/// <summary>
+	/// Computed for a template, never stored: the admin service and controller name the same three
+	/// states as NeedsToBePublished (Active), Live or Published (Inactive) and NotUsed (None).
+	/// </summary>
 	public enum ContentItemTemplateCmsState
 	{
 		Active,
 
 		Inactive,
 
-		None
+		None,
+
+		NeedsToBePublished = Active,
+
+		Live = Inactive,
+
+		Published = Inactive,
+
+		NotUsed = None
 	}
 
 	/// <summary>

@@ -337,6 +337,8 @@ namespace Jalnotec.Data.Entities
 
         public virtual ICollection<CustomerProductSet> CustomerProductSets { get; set; } = new HashSet<CustomerProductSet>();
 
+        public virtual ICollection<CustomerRestrictionGroup> CustomerRestrictionGroups { get; set; } = new HashSet<CustomerRestrictionGroup>();
+
         public virtual ICollection<Dealer> Dealers { get; set; } = new HashSet<Dealer>();
 
         public virtual ICollection<Website> Websites { get; set; } = new HashSet<Website>();

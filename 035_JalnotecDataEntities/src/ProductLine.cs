@@ -36,6 +36,29 @@ namespace Jalnotec.Data.Entities
 
         public virtual decimal SearchBoost { get; set; }
 
+        public virtual int SortOrder { get; set; }
+
+        public virtual bool IsFeatured { get; set; }
+
+        public virtual bool IsSponsored { get; set; }
+
+        [Required(AllowEmptyStrings = true)]
+        [StringLength(1024)]
+        public virtual string DynamicImagePath { get; set; } = string.Empty;
+
+        [Required(AllowEmptyStrings = true)]
+        [StringLength(2048)]
+        public virtual string DynamicImageAltText { get; set; } = string.Empty;
+
+        [Required(AllowEmptyStrings = true)]
+        [StringLength(1024)]
+        public virtual string ManualImagePath { get; set; } = string.Empty;
+
+        [Required(AllowEmptyStrings = true)]
+        [StringLength(2048)]
+        [AllowTranslation]
+        public virtual string ManualImageAltText { get; set; } = string.Empty;
+
         public virtual ICollection<Product> Products { get; set; } = new HashSet<Product>();
     }
 }

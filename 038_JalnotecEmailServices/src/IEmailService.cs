@@ -3,9 +3,9 @@ using System.Collections.Generic;
 using System.Dynamic;
 using Jalnotec.Email.Services.Parameters;
 using Jalnotec.Email.Services.Results;
-using JalnoTec.Model;
-using JalnoTec.Model.Interfaces;
-using JalnoTec.Model.Interfaces.Dependency;
+using Jalnotec.Data.Entities;
+using Jalnotec.Core.Interfaces.Data;
+using Jalnotec.Core.Interfaces.Dependency;
 
 
 namespace Jalnotec.Email.Services

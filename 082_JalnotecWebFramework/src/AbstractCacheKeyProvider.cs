@@ -2,8 +2,8 @@ using System.Collections.ObjectModel;
 using System.Data;
 using System.Data.SqlClient;
 
-using JalnoTec.Model;
-using JalnoTec.Model.Interfaces;
+using Jalnotec.Data.Entities;
+using Jalnotec.Core.Interfaces.Data;
 using JalnoTec.Model.Managers;
 
 using Jalnotec.WebFramework.Content;

@@ -5,7 +5,7 @@ namespace Jalnotec.Rfq.Services
     /// object and returns one result object, so inputs or outputs can change without changing these
     /// signatures.
     /// </summary>
-    public interface IRfqService : JalnoTec.Model.Interfaces.Dependency.IInterceptable, JalnoTec.Model.Interfaces.Dependency.IDependency
+    public interface IRfqService : Jalnotec.Core.Interfaces.Dependency.IInterceptable, Jalnotec.Core.Interfaces.Dependency.IDependency
     {
         /// <summary>
         /// Settings come from the Quote service namespace, not Rfq, so changing those types affects

@@ -16,7 +16,7 @@ namespace Jalnotec.Rfq.Services
   /// transaction, starting from an empty result.
   /// </summary>
   [ModuleService("RfqService", "Jalnotec.Rfq", null)]
-  public class RfqService : ServiceBase, IRfqService, JalnoTec.Model.Interfaces.Dependency.IInterceptable, JalnoTec.Model.Interfaces.Dependency.IDependency
+  public class RfqService : ServiceBase, IRfqService, Jalnotec.Core.Interfaces.Dependency.IInterceptable, Jalnotec.Core.Interfaces.Dependency.IDependency
   {
     protected readonly IHandlerFactory HandlerFactory;
 

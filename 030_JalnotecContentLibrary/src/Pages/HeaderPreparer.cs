@@ -4,12 +4,12 @@ using System.Linq;
 using System.Web;
 using Jalnotec.WebFramework.Content;
 using Jalnotec.WebFramework.Routing;
-using JalnoTec.Model;
-using JalnoTec.Model.Interfaces;
+using Jalnotec.Data.Entities;
+using Jalnotec.Core.Interfaces.Data;
 using Jalnotec.WebFramework.Content.Attributes;
 using Jalnotec.WebFramework.Content.Interfaces;
 using Jalnotec.WebFramework.Mvc;
-using JalnoTec.Model.Interfaces.Repositories;
+using Jalnotec.Data.Repositories.Interfaces;
 
 namespace Jalnotec.ContentLibrary.Pages
 {

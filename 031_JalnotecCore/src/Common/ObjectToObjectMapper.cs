@@ -1,5 +1,5 @@
 using Jalnotec.Core.Common.Interfaces;
-using JalnoTec.Model.Interfaces.Dependency;
+using Jalnotec.Core.Interfaces.Dependency;
 
 namespace Jalnotec.Core.Common
 {

@@ -22,8 +22,6 @@ namespace ASP
     using Jalnotec.Core.Plugins.Pipelines;
     using Jalnotec.Core.WebPages;
     using Jalnotec.Data.Entities;
-    using Jalnotec.Data.Entities.Constants;
-    using Jalnotec.Data.Entities.Interfaces;
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("RazorGenerator", "2.0.0.0")]
     [System.Web.WebPages.PageVirtualPathAttribute("~/Areas/Admin/Views/Data/ControlTypes/IntegerFieldControl_Display.cshtml")]

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
 using System.Runtime.Serialization;
 
-using JalnoTec.Model;
+using Jalnotec.Data.Entities;
 using JalnoTec.Model.Attributes;
 using JalnoTec.Model.Attributes.Aliases;
 using JalnoTec.Model.Managers;

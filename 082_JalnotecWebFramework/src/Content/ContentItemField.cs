@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 
 using JalnoTec.Library;
-using JalnoTec.Model;
+using Jalnotec.Data.Entities;
 using JalnoTec.Model.Extensions;
 
 namespace Jalnotec.WebFramework.Content

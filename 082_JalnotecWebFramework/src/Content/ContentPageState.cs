@@ -1,6 +1,6 @@
 using System;
 
-using JalnoTec.Model;
+using Jalnotec.Data.Entities;
 
 namespace Jalnotec.WebFramework.Content
 {

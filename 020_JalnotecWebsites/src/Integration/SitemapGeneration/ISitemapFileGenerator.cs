@@ -4,7 +4,7 @@ using Jalnotec.Websites.Integration.SitemapGeneration.Models;
 
 namespace Jalnotec.Websites.Integration.SitemapGeneration
 {
-    using JalnoTec.Model.Interfaces.Dependency;
+    using Jalnotec.Core.Interfaces.Dependency;
 
     public interface ISitemapFileGenerator : IDependency
     {

@@ -22,12 +22,12 @@ namespace Jalnotec.Websites.Integration.SitemapGeneration
 
         public IJobLogger JobLogger { get; set; }
 
-        public JalnoTec.Model.IntegrationJob IntegrationJob { get; set; }
+        public Jalnotec.Data.Entities.IntegrationJob IntegrationJob { get; set; }
 
         public virtual void Execute(System.Data.DataSet dataSet)
         {
             // flush old sitemaps
-            var sitemaps = this.UnitOfWork.GetRepository<JalnoTec.Model.WebsiteSitemap>();
+            var sitemaps = this.UnitOfWork.GetRepository<Jalnotec.Data.Entities.WebsiteSitemap>();
             // Every stored sitemap for every website is deleted, not only this job's. The delete
             // is saved before any rebuild starts, so a failure later in the run leaves no old rows
             // behind.

@@ -24,7 +24,7 @@ namespace Jalnotec.Websites.Integration.SitemapGeneration
             var fileName = string.Format("sitemap{0}.xml", fileNameIdentifier);
             var sitemapXml = ToXml(content);
 
-            var sitemap = new JalnoTec.Model.WebsiteSitemap
+            var sitemap = new Jalnotec.Data.Entities.WebsiteSitemap
             {
                 WebsiteId = websiteId,
                 Filename = fileName,
@@ -34,7 +34,7 @@ namespace Jalnotec.Websites.Integration.SitemapGeneration
             };
 
             // Only queued for insert. The caller's Save writes it.
-            this.UnitOfWork.GetRepository<JalnoTec.Model.WebsiteSitemap>().Insert(sitemap);
+            this.UnitOfWork.GetRepository<Jalnotec.Data.Entities.WebsiteSitemap>().Insert(sitemap);
 
             return fileName;
         }

@@ -2,14 +2,14 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 
-using JalnoTec.Model;
+using Jalnotec.Data.Entities;
 using Jalnotec.Websites.Integration.SitemapGeneration.Models;
 
 namespace Jalnotec.Websites.Integration.SitemapGeneration
 {
-    using JalnoTec.Model.Interfaces;
-    using JalnoTec.Model.Interfaces.Dependency;
-    using JalnoTec.Model.Interfaces.Repositories;
+    using Jalnotec.Core.Interfaces.Data;
+    using Jalnotec.Core.Interfaces.Dependency;
+    using Jalnotec.Data.Repositories.Interfaces;
 
     public class SitemapUrlAggregator : ISitemapUrlAggregator
     {

@@ -7,10 +7,10 @@ using Jalnotec.Core.Extensions;
 using Jalnotec.Websites.Integration.SitemapGeneration.Models;
 using Jalnotec.WebFramework.Content;
 using Jalnotec.WebFramework.Content.Interfaces;
-using JalnoTec.Model;
-using JalnoTec.Model.Interfaces;
-using JalnoTec.Model.Interfaces.Dependency;
-using JalnoTec.Model.Interfaces.Repositories;
+using Jalnotec.Data.Entities;
+using Jalnotec.Core.Interfaces.Data;
+using Jalnotec.Core.Interfaces.Dependency;
+using Jalnotec.Data.Repositories.Interfaces;
 
 using Microsoft.Practices.ServiceLocation;
 

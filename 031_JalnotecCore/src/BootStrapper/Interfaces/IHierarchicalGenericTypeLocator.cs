@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using JalnoTec.Model.Interfaces.Dependency;
+using Jalnotec.Core.Interfaces.Dependency;
 
 namespace Jalnotec.Core.BootStrapper.Interfaces
 {

@@ -23,7 +23,6 @@ using Jalnotec.Core.SystemSetting.Groups.OrderManagement;
 using Jalnotec.Core.WebApi.Interfaces;
 using Jalnotec.Data.Entities;
 using Jalnotec.Data.Entities.Dtos;
-using Jalnotec.Data.Entities.Interfaces;
 using Jalnotec.Data.Extensions;
 using Jalnotec.Data.Repositories.Interfaces;
 using Jalnotec.WebFramework.Mvc;

@@ -1,7 +1,7 @@
 using System.Diagnostics.CodeAnalysis;
 using Jalnotec.Core.Interfaces.Plugins.CurrencyConversion;
 using Jalnotec.Core.Plugins.CurrencyConverter;
-using JalnoTec.Model.Interfaces.Dependency;
+using Jalnotec.Core.Interfaces.Dependency;
 using Microsoft.Practices.ServiceLocation;
 
 namespace Jalnotec.Plugins.CurrencyConversion

@@ -1,6 +1,6 @@
 using System.Diagnostics.CodeAnalysis;
 using Jalnotec.Core.Interfaces.Plugins.PaymentGateway;
-using JalnoTec.Model.Interfaces.Dependency;
+using Jalnotec.Core.Interfaces.Dependency;
 using Microsoft.Practices.ServiceLocation;
 
 namespace Jalnotec.Plugins.PaymentGateway

@@ -1,8 +1,8 @@
-using JalnoTec.Model.Interfaces.Dependency;
+using Jalnotec.Core.Interfaces.Dependency;
 
 namespace Jalnotec.Plugins.PromotionEngine
 {
-    using JalnoTec.Model;
+    using Jalnotec.Data.Entities;
 
     /// <summary>
     /// Every method returns void, so any effect lands on the passed order.

@@ -1,8 +1,8 @@
 using System.Collections.Generic;
 using System.Linq;
 using System.Text.RegularExpressions;
-using JalnoTec.Model;
-using JalnoTec.Model.EnumTypes;
+using Jalnotec.Data.Entities;
+using Jalnotec.Core.Interfaces.EnumTypes;
 
 namespace Jalnotec.Plugins.RulesEngine
 {

@@ -1,5 +1,5 @@
-using JalnoTec.Model;
-using JalnoTec.Model.Interfaces.Dependency;
+using Jalnotec.Data.Entities;
+using Jalnotec.Core.Interfaces.Dependency;
 
 namespace Jalnotec.Plugins.RulesEngine
 {

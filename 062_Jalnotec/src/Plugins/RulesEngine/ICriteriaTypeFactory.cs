@@ -1,4 +1,4 @@
-using JalnoTec.Model.Interfaces.Dependency;
+using Jalnotec.Core.Interfaces.Dependency;
 
 namespace Jalnotec.Plugins.RulesEngine
 {

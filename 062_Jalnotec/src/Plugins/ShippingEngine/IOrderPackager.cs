@@ -1,9 +1,9 @@
 using System.Collections.Generic;
-using JalnoTec.Model.Interfaces.Dependency;
+using Jalnotec.Core.Interfaces.Dependency;
 
 namespace Jalnotec.Plugins.ShippingEngine
 {
-    using JalnoTec.Model;
+    using Jalnotec.Data.Entities;
 
     public interface IOrderPackager : IDependency
     {

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
-using JalnoTec.Model;
-using JalnoTec.Model.Interfaces.Dependency;
+using Jalnotec.Data.Entities;
+using Jalnotec.Core.Interfaces.Dependency;
 
 namespace Jalnotec.Plugins.ShippingEngine
 {

@@ -1,5 +1,5 @@
 using System;
-using JalnoTec.Model;
+using Jalnotec.Data.Entities;
 
 namespace Jalnotec.Plugins.ShippingEngine
 {

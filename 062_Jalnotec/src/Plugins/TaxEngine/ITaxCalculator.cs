@@ -1,8 +1,8 @@
-using JalnoTec.Model.Interfaces.Dependency;
+using Jalnotec.Core.Interfaces.Dependency;
 
 namespace Jalnotec.Plugins.TaxEngine
 {
-    using JalnoTec.Model;
+    using Jalnotec.Data.Entities;
 
     public interface ITaxCalculator : IDependency
     {

@@ -2,8 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 
-using JalnoTec.Model;
-using JalnoTec.Model.Interfaces;
+using Jalnotec.Data.Entities;
+using Jalnotec.Core.Interfaces.Data;
 using JalnoTec.Model.Services.Repositories;
 
 namespace Jalnotec.WebFramework.Content.Repositories

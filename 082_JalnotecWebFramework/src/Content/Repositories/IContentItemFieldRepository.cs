@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
-using JalnoTec.Model.Interfaces;
-using JalnoTec.Model.Interfaces.Repositories;
+using Jalnotec.Core.Interfaces.Data;
+using Jalnotec.Data.Repositories.Interfaces;
 
 namespace Jalnotec.WebFramework.Content.Repositories
 {

@@ -1,6 +1,6 @@
 using System;
-using JalnoTec.Model.Interfaces;
-using JalnoTec.Model.Interfaces.Repositories;
+using Jalnotec.Core.Interfaces.Data;
+using Jalnotec.Data.Repositories.Interfaces;
 
 namespace Jalnotec.WebFramework.Content.Repositories
 {

@@ -1,7 +1,7 @@
 namespace JalnoTec.Model.Interfaces
 {
-    using JalnoTec.Model.Interfaces.Dependency;
-    using JalnoTec.Model.PunchOut;
+    using Jalnotec.Core.Interfaces.Dependency;
+    using Jalnotec.Data.Entities;
 
     /// <summary>
     /// Holds the punch-out session tied to the current request.

@@ -1,11 +1,11 @@
-using JalnoTec.Model.Interfaces;
+using Jalnotec.Core.Interfaces.Data;
 
 using Jalnotec.ContentLibrary.Pages;
 using Jalnotec.WebFramework.Routing;
 
 namespace Jalnotec.Punchout.Content
 {
-	using JalnoTec.Model.Attributes.Dependency;
+	using Jalnotec.Core.Interfaces.Dependency;
 
 	[DependencyOrder(500)]
 	public class HeaderPreparer : Jalnotec.ContentLibrary.Pages.HeaderPreparer

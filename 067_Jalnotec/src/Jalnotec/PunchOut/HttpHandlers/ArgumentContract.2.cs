@@ -1,6 +1,6 @@
 using System;
 
-using JalnoTec.Model.Interfaces.Dependency;
+using Jalnotec.Core.Interfaces.Dependency;
 using JalnoTec.PunchOut.HttpHandlers.Interfaces;
 
 namespace JalnoTec.PunchOut.HttpHandlers

@@ -1,7 +1,7 @@
 using System.Web;
-using JalnoTec.Model.PunchOut;
-using JalnoTec.Model.Interfaces;
-using JalnoTec.Model.Interfaces.Dependency;
+using Jalnotec.Data.Entities;
+using Jalnotec.Core.Interfaces.Data;
+using Jalnotec.Core.Interfaces.Dependency;
 using JalnoTec.Model.Managers;
 
 namespace JalnoTec.PunchOut.HttpHandlers

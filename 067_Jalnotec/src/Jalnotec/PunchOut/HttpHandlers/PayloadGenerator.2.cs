@@ -1,8 +1,8 @@
 using System;
 using System.Globalization;
 
-using JalnoTec.Model.Interfaces.Dependency;
-using JalnoTec.Model.Services;
+using Jalnotec.Core.Interfaces.Dependency;
+using Jalnotec.Core.Services;
 using JalnoTec.PunchOut.HttpHandlers.Interfaces;
 
 namespace JalnoTec.PunchOut.HttpHandlers

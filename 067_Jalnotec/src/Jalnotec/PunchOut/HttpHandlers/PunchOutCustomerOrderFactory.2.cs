@@ -1,10 +1,9 @@
 using System;
 using System.Globalization;
 using System.Linq;
-using JalnoTec.Model;
-using JalnoTec.Model.Interfaces;
-using JalnoTec.Model.Interfaces.Dependency;
-using JalnoTec.Model.PunchOut;
+using Jalnotec.Data.Entities;
+using Jalnotec.Core.Interfaces.Data;
+using Jalnotec.Core.Interfaces.Dependency;
 using JalnoTec.PunchOut.HttpHandlers.Interfaces;
 using Microsoft.Practices.ServiceLocation;
 

@@ -4,13 +4,12 @@ namespace JalnoTec.PunchOut.HttpHandlers
     using System.Globalization;
     using System.Linq;
 
-    using JalnoTec.Model;
+    using Jalnotec.Data.Entities;
     using JalnoTec.Model.Core;
-    using JalnoTec.Model.Interfaces;
-    using JalnoTec.Model.Interfaces.Dependency;
-    using JalnoTec.Model.Interfaces.Repositories;
-    using JalnoTec.Model.PunchOut;
-    using JalnoTec.Model.Services;
+    using Jalnotec.Core.Interfaces.Data;
+    using Jalnotec.Core.Interfaces.Dependency;
+    using Jalnotec.Data.Repositories.Interfaces;
+    using Jalnotec.Core.Services;
     using JalnoTec.Model.Services.PricingService;
     using JalnoTec.PunchOut.HttpHandlers.Interfaces;
     using Jalnotec.Punchout.HttpHandlers.Interfaces;

@@ -1,9 +1,8 @@
 namespace JalnoTec.PunchOut.HttpHandlers
 {
-    using JalnoTec.Model;
-    using JalnoTec.Model.Interfaces;
-    using JalnoTec.Model.Interfaces.Dependency;
-    using JalnoTec.Model.PunchOut;
+    using Jalnotec.Data.Entities;
+    using Jalnotec.Core.Interfaces.Data;
+    using Jalnotec.Core.Interfaces.Dependency;
     using JalnoTec.PunchOut.HttpHandlers.Interfaces;
 
     /// <summary>

@@ -5,11 +5,10 @@ namespace JalnoTec.PunchOut.HttpHandlers
     using System.Linq;
     using System.Reflection;
 
-    using JalnoTec.Model;
-    using JalnoTec.Model.Interfaces;
-    using JalnoTec.Model.Interfaces.Dependency;
-    using JalnoTec.Model.Interfaces.Repositories;
-    using JalnoTec.Model.PunchOut;
+    using Jalnotec.Data.Entities;
+    using Jalnotec.Core.Interfaces.Data;
+    using Jalnotec.Core.Interfaces.Dependency;
+    using Jalnotec.Data.Repositories.Interfaces;
     using JalnoTec.PunchOut.HttpHandlers.Interfaces;
 
     using Jalnotec.Punchout.HttpHandlers.Interfaces;
@@ -44,7 +43,7 @@ namespace JalnoTec.PunchOut.HttpHandlers
         /// Only ShipVia and required fields throw; the other header checks only log. ShipVia runs
         /// before required fields, so a missing ship via stops there.
         /// </summary>
-        public virtual void Validate(JalnoTec.Model.PunchOut.PunchOutOrderRequest punchOutOrderRequest, CustomerOrder customerOrder)
+        public virtual void Validate(Jalnotec.Data.Entities.PunchOutOrderRequest punchOutOrderRequest, CustomerOrder customerOrder)
         {
             this.ValidatePo(punchOutOrderRequest, customerOrder);
             this.ValidateDirectOrder(punchOutOrderRequest, customerOrder);
@@ -70,7 +69,7 @@ namespace JalnoTec.PunchOut.HttpHandlers
         /// Returns the unit of measure to use: the requested one when it matches the product's base
         /// or alternate units, otherwise a synonym, otherwise the requested value unchanged.
         /// </summary>
-        public virtual string ValidateUnitOfMeasure(JalnoTec.Model.PunchOut.PunchOutOrderRequestItemOut punchOutOrderRequestItemOut, OrderLine orderLine, PunchOutProductFinderResult productFinderResult)
+        public virtual string ValidateUnitOfMeasure(Jalnotec.Data.Entities.PunchOutOrderRequestItemOut punchOutOrderRequestItemOut, OrderLine orderLine, PunchOutProductFinderResult productFinderResult)
         {
             // An empty value is returned as is, so callers get null or empty back.
             if (string.IsNullOrEmpty(punchOutOrderRequestItemOut.UnitOfMeasure))
@@ -115,7 +114,7 @@ namespace JalnoTec.PunchOut.HttpHandlers
         /// The setting is a comma list of names, e.g. "CustomerPO,,ShipVia" checks two fields;
         /// empty entries are dropped.
         /// </summary>
-        protected virtual void ValidateRequiredFields(JalnoTec.Model.PunchOut.PunchOutOrderRequest punchOutOrderRequest, CustomerOrder customerOrder)
+        protected virtual void ValidateRequiredFields(Jalnotec.Data.Entities.PunchOutOrderRequest punchOutOrderRequest, CustomerOrder customerOrder)
         {
             var applicationSettingRepository = this.UnitOfWork.GetTypedRepository<IApplicationSettingRepository>();
             var requiredFields = applicationSettingRepository.GetOrCreateByName<string>("Punchout_OrderRequiredFields")
@@ -157,7 +156,7 @@ namespace JalnoTec.PunchOut.HttpHandlers
             }
         }
 
-        protected virtual void ValidatePo(JalnoTec.Model.PunchOut.PunchOutOrderRequest punchOutOrderRequest, CustomerOrder customerOrder)
+        protected virtual void ValidatePo(Jalnotec.Data.Entities.PunchOutOrderRequest punchOutOrderRequest, CustomerOrder customerOrder)
         {
             if (string.IsNullOrEmpty(customerOrder.CustomerPO))
             {
@@ -168,7 +167,7 @@ namespace JalnoTec.PunchOut.HttpHandlers
             }
         }
 
-        protected virtual void ValidateDirectOrder(JalnoTec.Model.PunchOut.PunchOutOrderRequest punchOutOrderRequest, CustomerOrder customerOrder)
+        protected virtual void ValidateDirectOrder(Jalnotec.Data.Entities.PunchOutOrderRequest punchOutOrderRequest, CustomerOrder customerOrder)
         {
             if (punchOutOrderRequest.PunchOutSession == null)
             {
@@ -179,7 +178,7 @@ namespace JalnoTec.PunchOut.HttpHandlers
             }
         }
 
-        protected virtual void ValidateCurrency(JalnoTec.Model.PunchOut.PunchOutOrderRequest punchOutOrderRequest, CustomerOrder customerOrder)
+        protected virtual void ValidateCurrency(Jalnotec.Data.Entities.PunchOutOrderRequest punchOutOrderRequest, CustomerOrder customerOrder)
         {
             // Differing currencies across lines are logged as info only, with each line number and
             // its currency.
@@ -207,7 +206,7 @@ namespace JalnoTec.PunchOut.HttpHandlers
             }
         }
 
-        protected virtual void ValidateShipVia(JalnoTec.Model.PunchOut.PunchOutOrderRequest punchOutOrderRequest, CustomerOrder customerOrder)
+        protected virtual void ValidateShipVia(Jalnotec.Data.Entities.PunchOutOrderRequest punchOutOrderRequest, CustomerOrder customerOrder)
         {
             if (customerOrder.ShipVia == null)
             {

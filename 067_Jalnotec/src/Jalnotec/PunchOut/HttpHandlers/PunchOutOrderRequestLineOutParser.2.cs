@@ -3,9 +3,9 @@ namespace JalnoTec.PunchOut.HttpHandlers
     using System.Linq;
     using System.Xml;
 
-    using JalnoTec.Model.Interfaces;
-    using JalnoTec.Model.Interfaces.Dependency;
-    using JalnoTec.Model.PunchOut;
+    using Jalnotec.Core.Interfaces.Data;
+    using Jalnotec.Core.Interfaces.Dependency;
+    using Jalnotec.Data.Entities;
     using JalnoTec.PunchOut.HttpHandlers.Interfaces;
 
     /// <summary>

@@ -1,10 +1,10 @@
 using System.Xml;
 using JalnoTec.PunchOut.HttpHandlers.Interfaces;
-using JalnoTec.Model.Interfaces.Dependency;
+using Jalnotec.Core.Interfaces.Dependency;
 
 namespace JalnoTec.PunchOut.HttpHandlers
 {
-    public class PunchOutOrderRequestMessageFormatValidator : PunchOutMessageFormatValidator, IPunchOutOrderRequestMessageFormatValidator, JalnoTec.Model.Interfaces.Dependency.IDependency
+    public class PunchOutOrderRequestMessageFormatValidator : PunchOutMessageFormatValidator, IPunchOutOrderRequestMessageFormatValidator, Jalnotec.Core.Interfaces.Dependency.IDependency
     {
         public PunchOutOrderRequestMessageFormatValidator(IXmlHelper xmlHelper, IArgumentContract argumentContract)
             : base(xmlHelper, argumentContract)

@@ -1,9 +1,9 @@
 using System.Linq;
 using System.Xml;
-using JalnoTec.Model.Interfaces;
-using JalnoTec.Model.Interfaces.Repositories;
+using Jalnotec.Core.Interfaces.Data;
+using Jalnotec.Data.Repositories.Interfaces;
 using JalnoTec.PunchOut.HttpHandlers.Interfaces;
-using JalnoTec.Model.PunchOut;
+using Jalnotec.Data.Entities;
 
 namespace JalnoTec.PunchOut.HttpHandlers
 {

@@ -1,8 +1,8 @@
 using System;
 using System.Globalization;
 using System.Linq;
-using JalnoTec.Model.Interfaces;
-using JalnoTec.Model.PunchOut;
+using Jalnotec.Core.Interfaces.Data;
+using Jalnotec.Data.Entities;
 using JalnoTec.PunchOut.HttpHandlers.Interfaces;
 using Jalnotec.Punchout.HttpHandlers.Interfaces;
 using System.Text.RegularExpressions;

@@ -1,6 +1,6 @@
 namespace JalnoTec.PunchOut.HttpHandlers
 {
-    using JalnoTec.Model;
+    using Jalnotec.Data.Entities;
 
     /// <summary>
     /// Carries the matched product and how it was found. One instance is passed through every

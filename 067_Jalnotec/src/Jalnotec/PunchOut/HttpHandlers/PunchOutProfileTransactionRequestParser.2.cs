@@ -1,5 +1,5 @@
-using JalnoTec.Model.Interfaces.Dependency;
-using JalnoTec.Model.PunchOut;
+using Jalnotec.Core.Interfaces.Dependency;
+using Jalnotec.Data.Entities;
 using JalnoTec.PunchOut.HttpHandlers.Interfaces;
 
 namespace JalnoTec.PunchOut.HttpHandlers

@@ -1,6 +1,6 @@
-using JalnoTec.Model.Interfaces;
-using JalnoTec.Model.Interfaces.Dependency;
-using JalnoTec.Model.PunchOut;
+using Jalnotec.Core.Interfaces.Data;
+using Jalnotec.Core.Interfaces.Dependency;
+using Jalnotec.Data.Entities;
 using JalnoTec.PunchOut.HttpHandlers.Interfaces;
 
 namespace JalnoTec.PunchOut.HttpHandlers

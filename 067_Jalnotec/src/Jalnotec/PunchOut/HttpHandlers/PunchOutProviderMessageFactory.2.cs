@@ -1,7 +1,6 @@
-using JalnoTec.Model;
-using JalnoTec.Model.Interfaces.Dependency;
-using JalnoTec.Model.PunchOut;
-using JalnoTec.Model.Services;
+using Jalnotec.Data.Entities;
+using Jalnotec.Core.Interfaces.Dependency;
+using Jalnotec.Core.Services;
 using JalnoTec.PunchOut.HttpHandlers.Interfaces;
 using System;
 using System.Globalization;

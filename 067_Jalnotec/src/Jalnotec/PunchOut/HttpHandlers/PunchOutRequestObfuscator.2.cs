@@ -1,4 +1,4 @@
-using JalnoTec.Model.Interfaces.Dependency;
+using Jalnotec.Core.Interfaces.Dependency;
 using JalnoTec.PunchOut.HttpHandlers.Interfaces;
 using System.Text.RegularExpressions;
 

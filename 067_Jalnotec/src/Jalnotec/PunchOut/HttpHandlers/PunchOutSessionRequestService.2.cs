@@ -2,11 +2,10 @@ namespace JalnoTec.PunchOut.HttpHandlers
 {
     using System;
     using System.Collections.Specialized;
-    using JalnoTec.Model;
-    using JalnoTec.Model.Interfaces;
-    using JalnoTec.Model.Interfaces.Dependency;
-    using JalnoTec.Model.Interfaces.Repositories;
-    using JalnoTec.Model.PunchOut;
+    using Jalnotec.Data.Entities;
+    using Jalnotec.Core.Interfaces.Data;
+    using Jalnotec.Core.Interfaces.Dependency;
+    using Jalnotec.Data.Repositories.Interfaces;
     using JalnoTec.PunchOut.HttpHandlers.Interfaces;
 
     /// <summary>

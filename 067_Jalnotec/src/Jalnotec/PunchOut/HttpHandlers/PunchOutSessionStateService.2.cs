@@ -4,8 +4,8 @@ namespace JalnoTec.PunchOut.HttpHandlers
     using System.Web;
     using System.Xml;
 
-    using JalnoTec.Model.Interfaces;
-    using JalnoTec.Model.Interfaces.Dependency;
+    using Jalnotec.Core.Interfaces.Data;
+    using Jalnotec.Core.Interfaces.Dependency;
     using JalnoTec.PunchOut.HttpHandlers.Interfaces;
 
     /// <summary>

@@ -2,8 +2,8 @@ namespace JalnoTec.PunchOut.HttpHandlers
 {
     using System.Linq;
 
-    using JalnoTec.Model.Interfaces.Dependency;
-    using JalnoTec.Model.PunchOut;
+    using Jalnotec.Core.Interfaces.Dependency;
+    using Jalnotec.Data.Entities;
     using JalnoTec.PunchOut.HttpHandlers.Interfaces;
 
     using System.Xml;

@@ -1,5 +1,5 @@
 using JalnoTec.PunchOut.HttpHandlers.Interfaces;
-using JalnoTec.Model.Interfaces.Dependency;
+using Jalnotec.Core.Interfaces.Dependency;
 using System.Xml;
 
 namespace JalnoTec.PunchOut.HttpHandlers

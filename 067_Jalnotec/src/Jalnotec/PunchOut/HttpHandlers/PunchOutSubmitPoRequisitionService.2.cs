@@ -2,10 +2,9 @@ namespace JalnoTec.PunchOut.HttpHandlers
 {
     using System;
 
-    using JalnoTec.Model;
-    using JalnoTec.Model.Interfaces;
-    using JalnoTec.Model.Interfaces.Dependency;
-    using JalnoTec.Model.PunchOut;
+    using Jalnotec.Data.Entities;
+    using Jalnotec.Core.Interfaces.Data;
+    using Jalnotec.Core.Interfaces.Dependency;
     using JalnoTec.PunchOut.HttpHandlers.Interfaces;
 
     public class PunchOutSubmitPoRequisitionService :

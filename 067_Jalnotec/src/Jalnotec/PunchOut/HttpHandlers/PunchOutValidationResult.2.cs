@@ -1,6 +1,6 @@
 namespace JalnoTec.PunchOut.HttpHandlers
 {
-    using JalnoTec.Model;
+    using Jalnotec.Data.Entities;
 
     /// <summary>
     /// Outcome of request validation; Message is used as the error reply text when IsValid is

@@ -2,7 +2,7 @@ namespace JalnoTec.PunchOut.HttpHandlers
 {
     using System.Text.RegularExpressions;
     using System.Xml;
-    using JalnoTec.Model.Interfaces.Dependency;
+    using Jalnotec.Core.Interfaces.Dependency;
     using JalnoTec.PunchOut.HttpHandlers.Interfaces;
 
     public class XmlHelper :

@@ -1,9 +1,8 @@
 namespace Jalnotec.Quote.Services.Handlers
 {
-  using JalnoTec.Model.Attributes.Dependency;
-  using JalnoTec.Model.Interfaces;
-  using JalnoTec.Model.Interfaces.Dependency;
-  using JalnoTec.Model.Interfaces.Repositories;
+  using Jalnotec.Core.Interfaces.Dependency;
+  using Jalnotec.Core.Interfaces.Data;
+  using Jalnotec.Data.Repositories.Interfaces;
   using Jalnotec.Quote.Services.Parameters;
   using Jalnotec.Quote.Services.Results;
 

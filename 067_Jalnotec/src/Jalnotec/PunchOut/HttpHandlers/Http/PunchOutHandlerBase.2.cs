@@ -3,7 +3,7 @@ using System.Text;
 using System.Web;
 using System.Xml;
 
-using JalnoTec.Model.Services;
+using Jalnotec.Core.Services;
 
 namespace JalnoTec.PunchOut.HttpHandlers.Http
 {

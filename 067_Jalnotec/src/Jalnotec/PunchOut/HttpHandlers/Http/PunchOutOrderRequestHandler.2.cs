@@ -2,7 +2,7 @@ using System;
 using System.Web;
 using System.Web.SessionState;
 
-using JalnoTec.Model.Interfaces;
+using Jalnotec.Core.Interfaces.Data;
 using JalnoTec.PunchOut.HttpHandlers.Interfaces;
 
 using Jalnotec.WebFramework.Extensions;

@@ -2,7 +2,7 @@ using System.Globalization;
 using System.Web;
 using System.Web.SessionState;
 
-using JalnoTec.Model.Interfaces;
+using Jalnotec.Core.Interfaces.Data;
 using JalnoTec.PunchOut.HttpHandlers.Interfaces;
 
 using Microsoft.Practices.ServiceLocation;

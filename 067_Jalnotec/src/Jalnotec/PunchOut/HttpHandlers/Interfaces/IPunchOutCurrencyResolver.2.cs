@@ -1,7 +1,6 @@
 namespace JalnoTec.PunchOut.HttpHandlers.Interfaces
 {
-    using JalnoTec.Model;
-    using JalnoTec.Model.PunchOut;
+    using Jalnotec.Data.Entities;
 
     /// <summary>
     /// Sets the order's currency from the order request.

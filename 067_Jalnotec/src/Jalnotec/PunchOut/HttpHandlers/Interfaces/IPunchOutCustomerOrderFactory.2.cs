@@ -1,7 +1,6 @@
 namespace JalnoTec.PunchOut.HttpHandlers.Interfaces
 {
-    using JalnoTec.Model;
-    using JalnoTec.Model.PunchOut;
+    using Jalnotec.Data.Entities;
 
     /// <summary>
     /// Builds carts and lines; the first overload opens a setup session's cart, the second builds

@@ -1,6 +1,6 @@
 namespace JalnoTec.PunchOut.HttpHandlers.Interfaces
 {
-    using JalnoTec.Model.PunchOut;
+    using Jalnotec.Data.Entities;
 
     /// <summary>
     /// Applies an order request's contents to the session's order.

@@ -1,7 +1,7 @@
 namespace JalnoTec.PunchOut.HttpHandlers.Interfaces
 {
     using System.Xml;
-    using JalnoTec.Model.PunchOut;
+    using Jalnotec.Data.Entities;
 
     /// <summary>
     /// Adds parsed line-outs to the given request and returns it.

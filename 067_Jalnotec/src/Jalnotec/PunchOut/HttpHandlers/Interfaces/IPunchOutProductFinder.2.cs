@@ -1,7 +1,6 @@
 namespace JalnoTec.PunchOut.HttpHandlers.Interfaces
 {
-    using JalnoTec.Model;
-    using JalnoTec.Model.PunchOut;
+    using Jalnotec.Data.Entities;
 
     /// <summary>
     /// Finds a product for one line-out within the given order.

@@ -1,6 +1,6 @@
 namespace JalnoTec.PunchOut.HttpHandlers.Interfaces
 {
-    using JalnoTec.Model.PunchOut;
+    using Jalnotec.Data.Entities;
 
     /// <summary>
     /// Parses a profile transaction request from XML.

@@ -1,4 +1,4 @@
-using JalnoTec.Model.Interfaces;
+using Jalnotec.Core.Interfaces.Data;
 
 namespace JalnoTec.PunchOut.HttpHandlers.Interfaces
 {

@@ -1,5 +1,5 @@
 using System.Xml;
-using JalnoTec.Model.PunchOut;
+using Jalnotec.Data.Entities;
 
 namespace JalnoTec.PunchOut.HttpHandlers.Interfaces
 {

@@ -1,4 +1,4 @@
-using JalnoTec.Model.PunchOut;
+using Jalnotec.Data.Entities;
 
 namespace JalnoTec.PunchOut.HttpHandlers.Interfaces
 {

@@ -1,5 +1,4 @@
-using JalnoTec.Model;
-using JalnoTec.Model.PunchOut;
+using Jalnotec.Data.Entities;
 
 namespace JalnoTec.PunchOut.HttpHandlers.Interfaces
 {

@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using JalnoTec.Model.Interfaces.Dependency;
+using Jalnotec.Core.Interfaces.Dependency;
 using Jalnotec.WebFramework.Content.Services;
 
 namespace Jalnotec.WebFramework.Content.Services.Interfaces

@@ -9,7 +9,6 @@ using Jalnotec.Core.Plugins.Pipelines;
 using Jalnotec.Core.Plugins.Utilities;
 using Jalnotec.Core.SystemSetting.Groups.SystemSettings;
 using Jalnotec.Data.Entities;
-using Jalnotec.Data.Entities.Interfaces;
 
 namespace Jalnotec.Cart.Services.Pipelines.Pipes.CreateOrderHistory
 {
