@@ -19,6 +19,11 @@ namespace Jalnotec.Integration.Enums
         ApiKeyEndpoint = 10,
         ApiClientCredentialsEndpoint = 11,
         ApiRopcEndpoint = 12,
-        AmazonS3FlatFile = 13
+        AmazonS3FlatFile = 13,
+        Catalog = 14,
+        TaxService = 15,
+        Inventory = 16,
+        Pricing = 17,
+        ProductLine = 18
     }
 }

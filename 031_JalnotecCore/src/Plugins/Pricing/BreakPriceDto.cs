@@ -26,5 +26,9 @@ namespace Jalnotec.Core.Plugins.Pricing
 		public string BreakPriceDisplay { get; set; }
 
 		public string SavingsMessage { get; set; }
+
+		public decimal BreakPriceWithVat { get; set; }
+
+		public string BreakPriceWithVatDisplay { get; set; }
 	}
 }

@@ -13,7 +13,7 @@ namespace Jalnotec.Core.Plugins.Inventory
         {
             // Defaults from the current site context, so this constructor needs
             // SiteContext.Current to be set. Pickup turns alternate warehouses off.
-            this.IncludeAlternateInventory = SiteContext.Current.FulfillmentMethod != FulfillmentMethod.Pickup.ToString();
+            this.IncludeAlternateInventory = SiteContext.Current.FulfillmentMethod != FulfillmentMethod.PickUp.ToString();
         }
 
         public Guid? WarehouseId { get; set; }

@@ -28,7 +28,7 @@ namespace Jalnotec.Core.Plugins.Inventory
             var unitOfWork = this.unitOfWorkFactory.GetUnitOfWork();
 
             // The comparison ignores case, so "pickup" and "Pickup" both count as pickup.
-            var isPickup = siteContext.FulfillmentMethod.EqualsIgnoreCase(FulfillmentMethod.Pickup.ToString());
+            var isPickup = siteContext.FulfillmentMethod.EqualsIgnoreCase(FulfillmentMethod.PickUp.ToString());
 
             // An explicit warehouse wins. Otherwise pickup uses the pickup warehouse and shipping
             // uses the site warehouse.

@@ -26,11 +26,11 @@ namespace Jalnotec.Core.Plugins.RulesEngine
         private readonly Dictionary<string, string> expressionOperatorMappings = new Dictionary<string, string>
         {
             {
-                RuleClauseComparisonOperator.Equal.ToString(),
+                RuleClauseComparisonOperator.Equals.ToString(),
                 "Equal"
             },
             {
-                RuleClauseComparisonOperator.NotEqual.ToString(),
+                RuleClauseComparisonOperator.NotEquals.ToString(),
                 "NotEqual"
             },
             {
@@ -58,7 +58,7 @@ namespace Jalnotec.Core.Plugins.RulesEngine
                 "Range"
             },
             {
-                RuleClauseComparisonOperator.In.ToString(),
+                RuleClauseComparisonOperator.List.ToString(),
                 "in"
             }
         };
@@ -95,15 +95,15 @@ namespace Jalnotec.Core.Plugins.RulesEngine
             {
                 return new List<RuleClauseComparisonOperator>
                 {
-                    RuleClauseComparisonOperator.Equal,
-                    RuleClauseComparisonOperator.NotEqual,
+                    RuleClauseComparisonOperator.Equals,
+                    RuleClauseComparisonOperator.NotEquals,
                     RuleClauseComparisonOperator.LessThan,
                     RuleClauseComparisonOperator.LessThanOrEqual,
                     RuleClauseComparisonOperator.GreaterThan,
                     RuleClauseComparisonOperator.GreaterThanOrEqual,
                     RuleClauseComparisonOperator.Matches,
                     RuleClauseComparisonOperator.Range,
-                    RuleClauseComparisonOperator.In
+                    RuleClauseComparisonOperator.List
                 };
             }
         }

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using Jalnotec.Core.Services;
 
 namespace Jalnotec.Core.Plugins.PaymentGateway.Results
 {
@@ -22,6 +23,21 @@ namespace Jalnotec.Core.Plugins.PaymentGateway.Results
         /// Token returned with the response number.
         /// </summary>
         public string ResponseToken { get; set; }
+
+        public string PciToken { get; set; }
+
+        public string GatewayToken { get; set; }
+
+        public string GatewayProfileId { get; set; }
+
+        public string MaskedCardNumber { get; set; }
+
+        /// <summary>
+        /// Set when the gateway could not be reached, as against a declined transaction.
+        /// </summary>
+        public bool IsConnectionError { get; set; }
+
+        public SubCode SubCode { get; set; }
 
         public bool Success { get; set; }
 

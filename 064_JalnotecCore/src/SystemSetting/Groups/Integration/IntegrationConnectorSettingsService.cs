@@ -284,7 +284,7 @@ namespace Jalnotec.Core.SystemSetting.Groups.Integration
                 JobDefinitionParameter jobDefinitionParameter2 = jobDefinitionParameterRepository.Create();
                 jobDefinitionParameter2.Name = "NumberOfMonthsToLookBack";
                 jobDefinitionParameter2.Prompt = "Number of Months to Look Back";
-                jobDefinitionParameter2.ValueType = IntegrationParameterValueType.Int.ToString();
+                jobDefinitionParameter2.ValueType = IntegrationParameterValueType.Number.ToString();
                 // The default is stored as a string and read as Int through ValueType, so it must
                 // parse as an integer.
                 jobDefinitionParameter2.DefaultValue = "6";
@@ -294,7 +294,7 @@ namespace Jalnotec.Core.SystemSetting.Groups.Integration
                 JobDefinitionParameter jobDefinitionParameter3 = jobDefinitionParameterRepository.Create();
                 jobDefinitionParameter3.Name = "RollupVariantProductToParent";
                 jobDefinitionParameter3.Prompt = "Rollup Variant Product To Parent (if yes, the variant number is going to be changed to its parent value))";
-                jobDefinitionParameter3.ValueType = IntegrationParameterValueType.Bool.ToString();
+                jobDefinitionParameter3.ValueType = IntegrationParameterValueType.Boolean.ToString();
                 jobDefinitionParameter3.Sequence = 2;
                 jobDefinition.JobDefinitionParameters.Add(jobDefinitionParameter3);
                 
