@@ -49,6 +49,10 @@ namespace Jalnotec.Data.Entities
         [StringLength(50)]
         public virtual string DisplayType { get; set; } = string.Empty;
 
+        [Required(AllowEmptyStrings = true)]
+        [StringLength(50)]
+        public virtual string DefaultCondition { get; set; } = string.Empty;
+
         /// <summary>
         /// Nullable, so null means the count has not been worked out, as opposed to zero.
         /// </summary>

@@ -15,6 +15,8 @@ namespace Jalnotec.Tests.Data
     using Jalnotec.Data.Entities;
     using Jalnotec.Data.Entities.Dtos.Interfaces;
     using Jalnotec.Data.Entities.Extensions;
+    using Jalnotec.WebFramework.Content;
+    using Jalnotec.WebFramework.Content.Providers;
     using Moq;
     using Xunit;
 
@@ -80,6 +82,25 @@ namespace Jalnotec.Tests.Data
             Assert.Equal("Manual", manual.FeaturedImageAltText);
 
             Assert.Equal("/notfound.jpg", Featured(new ProductLine()).FeaturedImagePath);
+        }
+
+        [Fact]
+        public void ContentFieldType_IsStoredByTheEntityEnumsName_AndReadBackFromIt()
+        {
+            var fields = new Mock<IRepository<ContentItemField>>();
+            fields.Setup(o => o.Create()).Returns(() => new ContentItemField());
+            var unitOfWork = new Mock<IUnitOfWork>();
+            unitOfWork.Setup(o => o.GetRepository<ContentItemField>()).Returns(fields.Object);
+            var unitOfWorkFactory = new Mock<IUnitOfWorkFactory>();
+            unitOfWorkFactory.Setup(o => o.GetUnitOfWork()).Returns(unitOfWork.Object);
+            var mapper = new ContentItemMapper(new Mock<IContentItemTypeProvider>().Object, unitOfWorkFactory.Object);
+
+            var stored = mapper.Map(new ContentItemFieldModel { FieldName = "Title", FieldType = FieldType.Contextual, StringValue = "Welcome" });
+            Assert.Equal("Contextual", stored.FieldType);
+            fields.Verify(o => o.Insert(stored));
+
+            Assert.Equal(FieldType.Contextual, mapper.Map(stored).FieldType);
+            Assert.Equal(FieldType.General, mapper.Map(new ContentItemField { FieldName = "Width" }).FieldType);
         }
     }
 }
