@@ -1,6 +1,7 @@
 namespace Jalnotec.Tests.Data
 {
     using System;
+    using System.Collections.Generic;
     using System.Data;
     using System.Data.Entity;
     using System.Linq;
@@ -53,6 +54,41 @@ namespace Jalnotec.Tests.Data
                 Assert.Null(provider.GetFromListByNaturalKey(new object[] { product.Id, "CS" }, list));
                 Assert.Null(provider.GetFromListByNaturalKey(new object[0], list));
                 Assert.Throws<IndexOutOfRangeException>(() => provider.GetFromListByNaturalKey(new object[] { product.Id, "ea", "extra" }, list));
+            }
+        }
+
+        [Fact]
+        public void IncludeAndThenInclude_BuildTheDottedPathThatTheQueryIncludes()
+        {
+            var paths = new List<string>();
+            using (var provider = new ProviderWithoutDatabase())
+            {
+                var unitsOfMeasure = provider.Include(new RecordingQuery<Product>(paths), o => o.ProductUnitOfMeasures);
+                provider.ThenInclude(unitsOfMeasure, o => o.Product);
+                var styleParent = provider.Include(new RecordingQuery<Product>(paths), o => o.StyleParent);
+                provider.ThenInclude(provider.ThenInclude(styleParent, o => o.StyleParent), o => o.ProductUnitOfMeasures);
+            }
+
+            Assert.Equal(new[] { "ProductUnitOfMeasures", "ProductUnitOfMeasures.Product", "StyleParent", "StyleParent.StyleParent", "StyleParent.StyleParent.ProductUnitOfMeasures" }, paths);
+        }
+
+        /// <summary>
+        /// A query that records the include paths that Entity Framework hands to it.
+        /// </summary>
+        private sealed class RecordingQuery<T> : EnumerableQuery<T>
+        {
+            private readonly List<string> paths;
+
+            public RecordingQuery(List<string> paths)
+                : base(new T[0])
+            {
+                this.paths = paths;
+            }
+
+            public RecordingQuery<T> Include(string path)
+            {
+                this.paths.Add(path);
+                return this;
             }
         }
 
