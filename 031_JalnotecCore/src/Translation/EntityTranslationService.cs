@@ -21,7 +21,7 @@ namespace Jalnotec.Core.Translation
     /// Each entity, property and language value is cached on its own, and a missing or blank
     /// translation is cached as EmptyCacheItem so it is not queried again until the entry expires.
     /// </summary>
-    public class EntityTranslationService : IEntityTranslationService, IDependency
+    public class EntityTranslationService : IEntityTranslationService, Jalnotec.Core.Localization.IEntityTranslationService, IDependency
     {
         /// <summary>
         /// The cache holds this marker instead of null, so a property with no translation counts as
@@ -237,6 +237,42 @@ namespace Jalnotec.Core.Translation
 
             // Falls back to the untranslated value. A null property gives null.
             return propertyInfo.GetValue(entity)?.ToString();            
+        }
+
+        public IDictionary<T, IDictionary<string, string>> TranslateProperties<T>(ICollection<T> entities, ICollection<string> propertyNames) where T : EntityBase
+        {
+            return this.TranslateProperties(entities, propertyNames, SiteContext.Current.LanguageDto);
+        }
+
+        /// <summary>
+        /// One query for every entity and property; each value is cached as TranslateProperty caches
+        /// it, and a missing or blank translation gives the entity's own value.
+        /// </summary>
+        public IDictionary<T, IDictionary<string, string>> TranslateProperties<T>(ICollection<T> entities, ICollection<string> propertyNames, ILanguage language) where T : EntityBase
+        {
+            var entityName = this.EntityDefinitionProvider.GetByName(this.GetEntityName(typeof(T))).Name;
+            var translations = this.TranslationPropertyRepository.GetTableAsNoTracking()
+                .Where(o => o.LanguageId == language.Id && o.ParentTable == entityName)
+                .WhereContains(o => o.ParentId, entities.Select(o => o.Id).ToList())
+                .WhereContains(o => o.Name, propertyNames).ToList();
+
+            var timeToCacheTranslation = this.GetTimeToCacheTranslation();
+            var result = new Dictionary<T, IDictionary<string, string>>();
+            foreach (var entity in entities)
+            {
+                var values = new Dictionary<string, string>();
+                foreach (var propertyName in propertyNames)
+                {
+                    var translatedValue = translations.FirstOrDefault(o => o.ParentId == entity.Id && o.Name.EqualsIgnoreCase(propertyName))?.TranslatedValue;
+                    var isMissing = translatedValue.IsBlank();
+                    this.CacheManager.Add(this.GetCacheKey(entityName, entity.Id, propertyName, language), isMissing ? EmptyCacheItem : translatedValue, timeToCacheTranslation);
+                    values[propertyName] = isMissing ? entity.GetType().GetProperty(propertyName)?.GetValue(entity)?.ToString() : translatedValue;
+                }
+
+                result[entity] = values;
+            }
+
+            return result;
         }
 
         private string GetEntityName(Type entityType)
