@@ -9,7 +9,7 @@ namespace Jalnotec.Core.SystemSetting.Groups.SystemSettings
     using Jalnotec.Core.Interfaces.Plugins.Caching;
     using Jalnotec.Core.Plugins.GeocoderProvider;
     using Jalnotec.Data.Entities;
-    using Microsoft.AspNetCore.Http;
+    using Jalnotec.Common.HttpUtilities;
 
     [SettingsGroup(PrimaryGroupName = "SystemSettings", Label = "Security", Description = "", SortOrder = 4)]
     public class SecuritySettings : BaseSettingsGroup
@@ -127,7 +127,7 @@ namespace Jalnotec.Core.SystemSetting.Groups.SystemSettings
                 "Restricted Countries",
                 () =>
                 {
-                    var unitOfWork = dependencyLocator.GetInstance<IUnitOfWorkFactory>().GetNewUnitOfWork();
+                    var unitOfWork = dependencyLocator.GetInstance<IUnitOfWorkFactory>().GetUnitOfWork();
                     // Case-insensitive comparison so a geocoder returning "us" still matches a
                     // stored "US".
                     var result = new HashSet<string>(
@@ -148,7 +148,7 @@ namespace Jalnotec.Core.SystemSetting.Groups.SystemSettings
             string countryAbbreviation;
             try
             {
-                var ipAddress = dependencyLocator.GetInstance<IHttpContextAccessor>().HttpContext?.Request?.ClientIp("X-Forwarded-For", true) ?? "0.0.0.0";
+                var ipAddress = HttpContextProvider.Current.HttpContext?.Request?.ClientIp("X-Forwarded-For", true) ?? "0.0.0.0";
                 if (ipAddress == "0.0.0.0")
                 {
                     return value;
