@@ -40,7 +40,11 @@ namespace Jalnotec.Data.Entities
 
 		DotLiquid,
 
-		TypeScriptDefinition
+		TypeScriptDefinition,
+
+		Either,
+
+		Neither
 	}
 
 	/// <summary>

@@ -293,6 +293,8 @@ namespace Jalnotec.Data.Entities
 
         public virtual decimal? HandlingAmountOverride { get; set; }
 
+        public virtual bool ShipSeparately { get; set; }
+
         public virtual decimal UnitCost { get; set; }
 
         public virtual decimal BasicListPrice { get; set; }
