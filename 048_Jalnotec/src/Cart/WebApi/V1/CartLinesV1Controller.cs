@@ -10,7 +10,6 @@ using Jalnotec.Cart.WebApi.V1.Mappers.Interfaces;
 using Jalnotec.Core.Extensions;
 using Jalnotec.Core.Plugins.Utilities;
 using Jalnotec.Core.WebApi;
-using Microsoft.AspNetCore.Mvc;
 
 namespace Jalnotec.Cart.WebApi.V1
 {
@@ -58,7 +57,7 @@ namespace Jalnotec.Cart.WebApi.V1
         [Route("", Name = "CartLinesV1")]
         [ResponseType(typeof(CartLineCollectionModel))]
         [HttpGet]
-        public Task<IActionResult> GetCollectionAsync(
+        public Task<IHttpActionResult> GetCollectionAsync(
           [FromUri] CartLineCollectionParameter cartLineCollectionParameter)
         {
             // Each action passes ExecuteAsync a mapper, the matching cart-service method and the
@@ -70,7 +69,7 @@ namespace Jalnotec.Cart.WebApi.V1
         [Route("{cartLineId}", Name = "CartLineV1")]
         [ResponseType(typeof(CartLineModel))]
         [HttpGet]
-        public Task<IActionResult> GetAsync(string cartId, string cartLineId)
+        public Task<IHttpActionResult> GetAsync(string cartId, string cartLineId)
         {
             // Only cartLineId goes to the mapper, and the route's cartId is not passed on.
             return this.ExecuteAsync<IGetCartLineMapper, string, GetCartLineParameter, GetCartLineResult, CartLineModel>(this.getCartLineMapper, new Func<GetCartLineParameter, GetCartLineResult>(this.cartService.GetCartLine), cartLineId);
@@ -83,9 +82,9 @@ namespace Jalnotec.Cart.WebApi.V1
         [Route("batch", Name = "CreateCartLinesV1")]
         [ResponseType(typeof(CartLineCollectionModel))]
         [HttpPost]
-        public Task<IActionResult> PostCollectionAsync(
+        public Task<IHttpActionResult> PostCollectionAsync(
           string cartId,
-          [Microsoft.AspNetCore.Mvc.FromBody] CartLineCollectionModel cartLineCollectionModel)
+          [FromBody] CartLineCollectionModel cartLineCollectionModel)
         {
             return this.ExecuteAsync<IBatchCartLineMapper, CartLineCollectionModel, AddCartLineCollectionParameter, AddCartLineCollectionResult, CartLineCollectionModel>(this.batchCartLineMapper, new Func<AddCartLineCollectionParameter, AddCartLineCollectionResult>(this.cartService.AddCartLineCollection), cartLineCollectionModel);
         }
@@ -97,7 +96,7 @@ namespace Jalnotec.Cart.WebApi.V1
         [Route("wishlist/{wishlistid}")]
         [ResponseType(typeof(CartLineCollectionModel))]
         [HttpPost]
-        public Task<IActionResult> PostWishListAsync(
+        public Task<IHttpActionResult> PostWishListAsync(
           string cartId,
           Guid wishListId,
           AddWishListToCartModel addWishListToCartModel)
@@ -115,9 +114,9 @@ namespace Jalnotec.Cart.WebApi.V1
         [Route("", Name = "CreateCartLineV1")]
         [ResponseType(typeof(CartLineModel))]
         [HttpPost]
-        public Task<IActionResult> PostAsync(
+        public Task<IHttpActionResult> PostAsync(
           string cartId,
-          [Microsoft.AspNetCore.Mvc.FromBody] CartLineModel cartLineModel)
+          [FromBody] CartLineModel cartLineModel)
         {
             // cartId is not passed here either, so the mapper only sees cartLineModel.
             return this.ExecuteAsync<IPostCartLineMapper, CartLineModel, AddCartLineParameter, AddCartLineResult, CartLineModel>(this.postCartLineMapper, new Func<AddCartLineParameter, AddCartLineResult>(this.cartService.AddCartLine), cartLineModel);
@@ -129,10 +128,10 @@ namespace Jalnotec.Cart.WebApi.V1
         [Route("{cartlineid}")]
         [ResponseType(typeof(CartLineModel))]
         [HttpPatch]
-        public Task<IActionResult> PatchAsync(
+        public Task<IHttpActionResult> PatchAsync(
           string cartId,
           string cartLineId,
-          [Microsoft.AspNetCore.Mvc.FromBody] CartLineModel cartLineModel)
+          [FromBody] CartLineModel cartLineModel)
         {
             return this.ExecuteAsync<IPatchCartLineMapper, CartLineModel, UpdateCartLineParameter, UpdateCartLineResult, CartLineModel>(this.patchCartLineMapper, new Func<UpdateCartLineParameter, UpdateCartLineResult>(this.cartService.UpdateCartLine), cartLineModel);
         }
@@ -140,7 +139,7 @@ namespace Jalnotec.Cart.WebApi.V1
         [Route("{cartlineid}")]
         [ResponseType(typeof(CartLineModel))]
         [HttpDelete]
-        public Task<IActionResult> DeleteAsync(string cartId, string cartLineId)
+        public Task<IHttpActionResult> DeleteAsync(string cartId, string cartLineId)
         {
             return this.ExecuteAsync<IDeleteCartLineMapper, string, RemoveCartLineParameter, RemoveCartLineResult, CartLineModel>(this.deleteCartLineMapper, new Func<RemoveCartLineParameter, RemoveCartLineResult>(this.cartService.RemoveCartLine), cartLineId);
         }
@@ -152,7 +151,7 @@ namespace Jalnotec.Cart.WebApi.V1
         [Route("")]
         [ResponseType(typeof(CartModel))]
         [HttpDelete]
-        public Task<IActionResult> DeleteCartLinesAsync(string cartId)
+        public Task<IHttpActionResult> DeleteCartLinesAsync(string cartId)
         {
             return this.ExecuteAsync<IDeleteCartLineCollectionMapper, string, RemoveCartLineCollectionParameter, RemoveCartLineCollectionResult, CartModel>(this.deleteCartLineCollectionMapper, new Func<RemoveCartLineCollectionParameter, RemoveCartLineCollectionResult>(this.cartService.RemoveCartLineCollection), cartId);
         }

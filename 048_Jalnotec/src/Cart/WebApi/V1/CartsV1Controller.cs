@@ -9,7 +9,6 @@ using Jalnotec.Cart.WebApi.V1.Mappers.Interfaces;
 using Jalnotec.Core.Attributes;
 using Jalnotec.Core.Plugins.Utilities;
 using Jalnotec.Core.WebApi;
-using Microsoft.AspNetCore.Mvc;
 
 namespace Jalnotec.Cart.WebApi.V1
 {
@@ -47,7 +46,7 @@ namespace Jalnotec.Cart.WebApi.V1
         [HttpGet]
         [Route("~/api/v1/settings/cart", Name = "CartSettingsV1")]
         [ResponseType(typeof(CartSettingsModel))]
-        public Task<IActionResult> GetSettingsAsync()
+        public Task<IHttpActionResult> GetSettingsAsync()
         {
             // Settings take no input, so an empty string is passed to the mapper.
             return ExecuteAsync<IGetCartSettingsMapper, string, Core.Services.GetSettingsParameter, GetCartSettingsResult, CartSettingsModel>(getCartSettingsMapper, cartService.GetSettings, string.Empty);
@@ -60,7 +59,7 @@ namespace Jalnotec.Cart.WebApi.V1
         [Route("", Name = "CartsV1")]
         [ResponseType(typeof(CartCollectionModel))]
         [HttpGet]
-        public Task<IActionResult> GetCollectionAsync([FromUri] CartCollectionParameter parameter)
+        public Task<IHttpActionResult> GetCollectionAsync([FromUri] CartCollectionParameter parameter)
         {
             return this.ExecuteAsync<IGetCartCollectionMapper, CartCollectionParameter, GetCartCollectionParameter, GetCartCollectionResult, CartCollectionModel>(this.getCartCollectionMapper, new System.Func<GetCartCollectionParameter, GetCartCollectionResult>(this.cartService.GetCartCollection), parameter);
         }
@@ -71,7 +70,7 @@ namespace Jalnotec.Cart.WebApi.V1
         [Route("{cartid}", Name = "CartV1")]
         [ResponseType(typeof(CartModel))]
         [HttpGet]
-        public Task<IActionResult> GetAsync(string cartId)
+        public Task<IHttpActionResult> GetAsync(string cartId)
         {
             return this.ExecuteAsync<IGetCartMapper, string, GetCartParameter, GetCartResult, CartModel>(this.getCartMapper, new System.Func<GetCartParameter, GetCartResult>(this.cartService.GetCart), cartId);
         }
@@ -79,21 +78,21 @@ namespace Jalnotec.Cart.WebApi.V1
         [Route("{cartid}")]
         [ResponseType(typeof(CartModel))]
         [HttpPatch]
-        public Task<IActionResult> PatchAsync(
+        public Task<IHttpActionResult> PatchAsync(
           string cartId,
-          [Microsoft.AspNetCore.Mvc.FromBody] CartModel cartModel)
+          [FromBody] CartModel cartModel)
         {
             // A null or unreadable body returns Ok with a null value, and UpdateCart is never
             // called.
             return cartModel == null
-                ? Task.FromResult((IActionResult)Ok(cartModel))
+                ? Task.FromResult((IHttpActionResult)Ok(cartModel))
                 : this.ExecuteAsync<IPatchCartMapper, CartModel, UpdateCartParameter, UpdateCartResult, CartModel>(this.patchCartMapper, new System.Func<UpdateCartParameter, UpdateCartResult>(this.cartService.UpdateCart), cartModel);
         }
 
         [Route("{cartid}")]
         [ResponseType(typeof(CartModel))]
         [HttpDelete]
-        public Task<IActionResult> DeleteAsync(string cartId)
+        public Task<IHttpActionResult> DeleteAsync(string cartId)
         {
             return this.ExecuteAsync<IDeleteCartMapper, string, RemoveCartParameter, RemoveCartResult, CartModel>(this.deleteCartMapper, new System.Func<RemoveCartParameter, RemoveCartResult>(this.cartService.RemoveCart), cartId);
         }
@@ -103,8 +102,8 @@ namespace Jalnotec.Cart.WebApi.V1
         /// </summary>
         [Route("")]
         [ResponseType(typeof(CartModel))]
-        public Task<IActionResult> PostAsync(
-          [Microsoft.AspNetCore.Mvc.FromBody] AddCartModel addCartModel)
+        public Task<IHttpActionResult> PostAsync(
+          [FromBody] AddCartModel addCartModel)
         {
             return this.ExecuteAsync<IPostCartMapper, AddCartModel, AddCartParameter, AddCartResult, CartModel>(this.postCartMapper, new System.Func<AddCartParameter, AddCartResult>(this.cartService.AddCart), addCartModel);
         }

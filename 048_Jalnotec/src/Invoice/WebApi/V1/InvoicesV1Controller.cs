@@ -13,7 +13,6 @@ using Jalnotec.Invoice.Services.Parameters;
 using Jalnotec.Invoice.Services.Results;
 using Jalnotec.Invoice.WebApi.V1.ApiModels;
 using Jalnotec.Invoice.WebApi.V1.Mappers.Interfaces;
-using Microsoft.AspNetCore.Mvc;
 
 namespace Jalnotec.Invoice.WebApi.V1
 {
@@ -57,7 +56,7 @@ namespace Jalnotec.Invoice.WebApi.V1
         [Route("", Name = "InvoicesV1")]
         [System.Web.Http.Description.ResponseType(typeof(InvoiceCollectionModel))]
         [HttpGet]
-        public Task<IActionResult> GetCollectionAsync([System.Web.Http.FromUri]InvoiceCollectionParameter parameter)
+        public Task<IHttpActionResult> GetCollectionAsync([System.Web.Http.FromUri]InvoiceCollectionParameter parameter)
         {
             return this.ExecuteAsync<IGetInvoiceCollectionMapper, InvoiceCollectionParameter, GetInvoiceCollectionParameter, GetInvoiceCollectionResult, InvoiceCollectionModel>
             (this.getInvoiceCollectionMapper, this.invoiceService.GetInvoiceCollection, parameter);
@@ -69,7 +68,7 @@ namespace Jalnotec.Invoice.WebApi.V1
         [Route("{invoiceId}", Name = "InvoiceV1")]
         [System.Web.Http.Description.ResponseType(typeof(InvoiceModel))]
         [HttpGet]
-        public Task<IActionResult> GetAsync(string invoiceId)
+        public Task<IHttpActionResult> GetAsync(string invoiceId)
         {
             return this.ExecuteAsync<IGetInvoiceMapper, string, GetInvoiceParameter, GetInvoiceResult, InvoiceModel>
             (this.getInvoiceMapper, this.invoiceService.GetInvoice, invoiceId);
@@ -80,9 +79,9 @@ namespace Jalnotec.Invoice.WebApi.V1
         /// synchronously.
         /// </summary>
         [HttpPost]
-        [Microsoft.AspNetCore.Mvc.Route("shareinvoice")]
+        [Route("shareinvoice")]
         [System.Web.Http.Description.ResponseType(typeof(ShareEntityModel))]
-        public IActionResult Post([FromBody]ShareEntityModel shareEntityModel)
+        public IHttpActionResult Post([FromBody]ShareEntityModel shareEntityModel)
         {
             return this.Execute<Mappers.PostShareInvoiceMapper, ShareEntityModel, ShareEntityParameter, ShareEntityResult, ShareEntityModel>(
                 this.postShareInvoiceMapper,

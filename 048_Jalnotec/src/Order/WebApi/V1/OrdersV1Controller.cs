@@ -15,8 +15,6 @@ using Jalnotec.Order.Services.Results;
 using Jalnotec.Order.WebApi.V1.ApiModels;
 using Jalnotec.Order.WebApi.V1.Mappers;
 using Jalnotec.Order.WebApi.V1.Mappers.Interfaces;
-using Microsoft.AspNetCore.Mvc;
-using Route = Microsoft.AspNetCore.Mvc.RouteAttribute;
 
 
 namespace Jalnotec.Order.WebApi.V1
@@ -72,7 +70,7 @@ namespace Jalnotec.Order.WebApi.V1
         [@Route("", Name = "OrdersV1")]
         [ResponseType(typeof(OrderCollectionModel))]
         [HttpGet]
-        public Task<IActionResult> GetCollectionAsync([FromUri] OrderCollectionParameter parameter)
+        public Task<IHttpActionResult> GetCollectionAsync([FromUri] OrderCollectionParameter parameter)
         {
             // Filters and paging are read from the query string.
             return ExecuteAsync<IGetOrderCollectionMapper, OrderCollectionParameter, GetOrderCollectionParameter, GetOrderCollectionResult, OrderCollectionModel>(getOrderCollectionMapper, orderService.GetOrderCollection, parameter);
@@ -89,7 +87,7 @@ namespace Jalnotec.Order.WebApi.V1
         [HttpGet]
         [@Route("{orderid}", Name = "OrderV1")]
         [ResponseType(typeof(OrderModel))]
-        public Task<IActionResult> GetAsync(string orderId)
+        public Task<IHttpActionResult> GetAsync(string orderId)
         {
             // The id may be a web or an ERP order number; the mapper resolves it.
             return ExecuteAsync<IGetOrderMapper, string, GetOrderParameter, GetOrderResult, OrderModel>(getOrderMapper, orderService.GetOrder, orderId);
@@ -106,7 +104,7 @@ namespace Jalnotec.Order.WebApi.V1
         [@Route("~/api/v1/orderstatusmappings", Name = "OrderStatusMappingsV1")]
         [ResponseType(typeof(OrderStatusMappingCollectionModel))]
         [HttpGet]
-        public Task<IActionResult> GetOrderStatusMappingsAsync()
+        public Task<IHttpActionResult> GetOrderStatusMappingsAsync()
         {
             // Takes no input, so an empty string fills the API-parameter slot the generic Execute
             // requires.
@@ -123,14 +121,14 @@ namespace Jalnotec.Order.WebApi.V1
         [RememberUserAuthorize]
         [@Route("{orderid}")]
         [ResponseType(typeof(OrderModel))]
-        public Task<IActionResult> PatchAsync(string orderId, [FromBody] OrderModel order)
+        public Task<IHttpActionResult> PatchAsync(string orderId, [FromBody] OrderModel order)
         {
             // The route id must match the body's ERP or web order number, so a body cannot update
             // a different order than the URL names.
             if (orderId != order.ErpOrderNumber && orderId != order.WebOrderNumber)
             {
                 // Returned before the service runs, so nothing is changed on a mismatch.
-                return Task.FromResult<IActionResult>(BadRequest());
+                return Task.FromResult<IHttpActionResult>(BadRequest());
             }
 
             return ExecuteAsync<IPatchOrderMapper, OrderModel, UpdateOrderParameter, UpdateOrderResult, OrderModel>(patchOrderMapper, orderService.UpdateOrder, order);
@@ -149,7 +147,7 @@ namespace Jalnotec.Order.WebApi.V1
         [@Route("{orderid}/returns")]
         [ResponseType(typeof(RmaModel))]
         [HttpPost]
-        public Task<IActionResult> PostRmaAsync(string orderId, [FromBody] RmaModel rmaModel)
+        public Task<IHttpActionResult> PostRmaAsync(string orderId, [FromBody] RmaModel rmaModel)
         {
             // orderId from the route is not passed on; the order is identified by the RMA model.
             return ExecuteAsync<IPostRmaMapper, RmaModel, AddRmaParameter, AddRmaResult, RmaModel>(postRmaMapper, orderService.AddRma, rmaModel);
@@ -163,7 +161,7 @@ namespace Jalnotec.Order.WebApi.V1
         [HttpPost]
         [@Route("shareorder")]
         [ResponseType(typeof(ShareEntityModel))]
-        public IActionResult Post([FromBody] ShareOrderModel shareOrderModel)
+        public IHttpActionResult Post([FromBody] ShareOrderModel shareOrderModel)
         {
             // Runs synchronously and, unlike the other actions, has no RememberUserAuthorize
             // attribute.

@@ -7,8 +7,6 @@ using Jalnotec.Order.Services.Parameters;
 using Jalnotec.Order.Services.Results;
 using Jalnotec.Order.WebApi.V1.ApiModels;
 using Jalnotec.Order.WebApi.V1.Mappers.Interfaces;
-using Microsoft.AspNetCore.Mvc;
-using Route = Microsoft.AspNetCore.Mvc.RouteAttribute;
 
 namespace Jalnotec.Order.WebApi.V1
 {
@@ -38,7 +36,7 @@ namespace Jalnotec.Order.WebApi.V1
         /// <remarks>Results cannot be paginated. Only Invoiced orders and products that are not disabled will be returned.</remarks>
         [@Route("")]
         [HttpGet]
-        public Task<IActionResult> GetAsync()
+        public Task<IHttpActionResult> GetAsync()
         {
             // Takes no input, so an empty string fills the API-parameter slot.
             return ExecuteAsync<IGetProductRecommendationsOrderFeedMapper, string, GetProductRecommendationsOrderFeedParameter, GetProductRecommendationsOrderFeedResult, ProductRecommendationsOrderFeedModel>(getProductRecommendationsOrderFeedMapper, productRecommendationsOrderFeedService.GetProductRecommendationsOrderFeed, string.Empty);
@@ -47,7 +45,7 @@ namespace Jalnotec.Order.WebApi.V1
         /// <summary>
         /// Overridden to swap a successful JSON result for the feed's XML content.
         /// </summary>
-        public override IActionResult Execute<TMapper, TApiParameter, TServiceParameter, TServiceResult, TApiResult>(TMapper mapper, System.Func<TServiceParameter, TServiceResult> serviceMethod, TApiParameter apiParameter)
+        public override IHttpActionResult Execute<TMapper, TApiParameter, TServiceParameter, TServiceResult, TApiResult>(TMapper mapper, System.Func<TServiceParameter, TServiceResult> serviceMethod, TApiParameter apiParameter)
         {
             var result = base.Execute<TMapper, TApiParameter, TServiceParameter, TServiceResult, TApiResult>(mapper, serviceMethod, apiParameter);
 

@@ -3,7 +3,6 @@ using Jalnotec.Core.WebApi;
 using Jalnotec.RealTimeInventory.Services;
 using Jalnotec.RealTimeInventory.WebApi.V1.ApiModels;
 using Jalnotec.RealTimeInventory.WebApi.V1.Mappers.Interfaces;
-using Microsoft.AspNetCore.Mvc;
 using System.Threading.Tasks;
 using System.Web.Http.Description;
 
@@ -27,17 +26,17 @@ namespace Jalnotec.RealTimeInventory.WebApi.V1
         [Route("", Name = "RealTimeCartInventoryV1")]
         [ResponseType(typeof(RealTimeCartInventoryModel))]
         [HttpPost]
-        public Task<IActionResult> PostAsync([FromBody]RealTimeCartInventoryParameter parameter)
+        public Task<IHttpActionResult> PostAsync([FromBody]RealTimeCartInventoryParameter parameter)
         {
             return this.ExecuteAsync(_realTimeCartInventoryMapper, _realTimeCartInventoryService.GetCartInventory, parameter);
         }
 
-        public override IActionResult Execute<TMapper, TApiParameter, TServiceParameter, TServiceResult, TApiResult>(
+        public override IHttpActionResult Execute<TMapper, TApiParameter, TServiceParameter, TServiceResult, TApiResult>(
             TMapper mapper,
             System.Func<TServiceParameter, TServiceResult> serviceMethod,
             TApiParameter apiParameter)
         {
-            IActionResult actionResult = base.Execute<TMapper, TApiParameter, TServiceParameter, TServiceResult, TApiResult>(mapper, serviceMethod, apiParameter);
+            IHttpActionResult actionResult = base.Execute<TMapper, TApiParameter, TServiceParameter, TServiceResult, TApiResult>(mapper, serviceMethod, apiParameter);
             return actionResult.GetType() != typeof(CreatedResult) ? actionResult : this.Ok(((CreatedResult)actionResult).Value);
         }
     }

@@ -1,0 +1,2 @@
+// A namespace that the order history pipes import but take no type from.
+namespace Jalnotec.Cart.Services.Pipelines.Common { }

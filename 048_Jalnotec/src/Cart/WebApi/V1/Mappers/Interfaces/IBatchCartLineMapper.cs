@@ -1,0 +1,14 @@
+namespace Jalnotec.Cart.WebApi.V1.Mappers.Interfaces
+{
+    using Jalnotec.Cart.Services.Parameters;
+    using Jalnotec.Cart.Services.Results;
+    using Jalnotec.Cart.WebApi.V1.ApiModels;
+    using Jalnotec.Core.WebApi.Interfaces;
+
+    /// <summary>
+    /// Maps the BatchCartLine API's request to its service parameter and the service result to the API model.
+    /// </summary>
+    public interface IBatchCartLineMapper : IWebApiMapper<CartLineCollectionModel, AddCartLineCollectionParameter, AddCartLineCollectionResult, CartLineCollectionModel>
+    {
+    }
+}

@@ -1,0 +1,13 @@
+namespace Jalnotec.Cart.WebApi.V1.Mappers.Interfaces
+{
+    using Jalnotec.Cart.Services.Parameters;
+    using Jalnotec.Cart.WebApi.V1.ApiModels;
+    using Jalnotec.Core.WebApi.Interfaces;
+
+    /// <summary>
+    /// Maps the PatchCart API's request to its service parameter and the service result to the API model.
+    /// </summary>
+    public interface IPatchCartMapper : IWebApiMapper<CartModel, Services.Parameters.UpdateCartParameter, Services.Results.UpdateCartResult, CartModel>
+    {
+    }
+}

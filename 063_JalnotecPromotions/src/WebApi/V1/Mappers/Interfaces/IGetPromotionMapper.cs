@@ -1,0 +1,14 @@
+namespace Jalnotec.Promotions.WebApi.V1.Mappers.Interfaces
+{
+    using Jalnotec.Core.WebApi.Interfaces;
+    using Jalnotec.Promotions.Services.Parameters;
+    using Jalnotec.Promotions.Services.Results;
+    using Jalnotec.Promotions.WebApi.V1.ApiModels;
+
+    /// <summary>
+    /// Maps the GetPromotion API's request to its service parameter and the service result to the API model.
+    /// </summary>
+    public interface IGetPromotionMapper : IWebApiMapper<string, GetPromotionParameter, GetPromotionResult, PromotionModel>
+    {
+    }
+}
