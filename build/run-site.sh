@@ -1,0 +1,69 @@
+#!/usr/bin/env bash
+# Starts the web site on http://127.0.0.1:8080/: installs the web host (mono-fastcgi-server4, nginx-light)
+# and PostgreSQL (build/db.sh) where missing, builds the site into site/bin, runs fastcgi-mono-server4 on
+# 127.0.0.1:9000 behind nginx, and waits for the first answer (the first request boots the site).
+# build/stop-site.sh stops both. The site's log is site/App_Data/Logs/site.log.
+set -euo pipefail
+cd "$(dirname "$0")/.."
+root=$(pwd)
+site="$root/site"
+run="$site/obj/run"
+export DEBIAN_FRONTEND=noninteractive
+
+missing=()
+command -v mono >/dev/null 2>&1 || missing+=(mono-complete)
+command -v fastcgi-mono-server4 >/dev/null 2>&1 || missing+=(mono-fastcgi-server4)
+command -v nginx >/dev/null 2>&1 || [ -x /usr/sbin/nginx ] || missing+=(nginx-light)
+if [ ${#missing[@]} -gt 0 ]; then
+  apt-get update
+  apt-get install -y "${missing[@]}"
+fi
+if [ -x build/db.sh ]; then
+  build/db.sh
+fi
+
+dotnet build site/Jalnotec.Site.csproj -nologo -v q
+"$root/build/stop-site.sh" >/dev/null 2>&1 || true
+mkdir -p "$run" "$site/App_Data/Logs"
+
+cat >"$run/nginx.conf" <<NGINX
+daemon on;
+worker_processes 1;
+pid $run/nginx.pid;
+error_log $run/nginx-error.log;
+events { worker_connections 256; }
+http {
+  access_log $run/nginx-access.log;
+  client_body_temp_path $run/body;
+  fastcgi_temp_path $run/fastcgi;
+  proxy_temp_path $run/proxy;
+  uwsgi_temp_path $run/uwsgi;
+  scgi_temp_path $run/scgi;
+  client_max_body_size 100m;
+  server {
+    listen 127.0.0.1:8080;
+    server_name localhost;
+    root $site;
+    location / {
+      fastcgi_pass 127.0.0.1:9000;
+      include /etc/nginx/fastcgi_params;
+      fastcgi_param PATH_INFO "";
+      fastcgi_param SCRIPT_FILENAME \$document_root\$fastcgi_script_name;
+      fastcgi_read_timeout 600s;
+    }
+  }
+}
+NGINX
+
+nohup fastcgi-mono-server4 "/applications=/:$site" /socket=tcp:127.0.0.1:9000 \
+  >"$run/fastcgi.log" 2>&1 &
+echo $! >"$run/fastcgi.pid"
+/usr/sbin/nginx -c "$run/nginx.conf" -p "$run"
+
+# The first request starts the application and runs the boot; wait for its answer.
+for i in $(seq 1 60); do
+  code=$(curl -s -o /dev/null -w '%{http_code}' --max-time 600 http://127.0.0.1:8080/ || true)
+  case "$code" in 000|502|504) sleep 2 ;; *) break ;; esac
+done
+echo "Site: http://127.0.0.1:8080/ (GET / answered $code)"
+echo "Log: $site/App_Data/Logs/site.log (host: $run/fastcgi.log)"

@@ -1,0 +1,1 @@
+<%@ Application Inherits="Jalnotec.WebFramework.Mvc.MvcApplication" Language="C#" %>
