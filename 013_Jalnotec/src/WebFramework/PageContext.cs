@@ -95,9 +95,9 @@ namespace Jalnotec.WebFramework
 
         public string GenerateUrl(AbstractPage page)
         {
-            // Only in staging are linkable pages given their own prepared URL; every other case
+            // Only while viewing are linkable pages given their own prepared URL; every other case
             // routes through Content/Item by content key.
-            if (page is ILinkableContent && ContentMode == ContentMode.Staging)
+            if (page is ILinkableContent && ContentMode == ContentMode.Viewing)
             {
                 return DependencyLocator.Current.GetInstance<IUrlProvider>().PrepareUrl(((ILinkableContent)page).Url);
             }

@@ -263,15 +263,15 @@ namespace Jalnotec.WebFramework.Extensions
 
             // Each end condition has its own wording. For a Visitors end condition, an Ending
             // status means no new participants are being allocated.
-            if (experiment.EndCondition == nameof(Experiment.EndConditionType.DateOrVisitors))
+            if (experiment.EndCondition == nameof(Experiment.EndConditionType.Either))
             {
                 return $"This experiment is active until <span class=\"clientDateTimeWithoutSecondsDisplay\" data-utcDate=\"{endOnMilliseconds}\"></span> or it receives {experiment.NumberOfParticipants} visitors.";
             }
-            else if (experiment.EndCondition == nameof(Experiment.EndConditionType.Date))
+            else if (experiment.EndCondition == nameof(Experiment.EndConditionType.EndDate))
             {
                 return $"This experiment is active until <span class=\"clientDateTimeWithoutSecondsDisplay\" data-utcDate=\"{endOnMilliseconds}\"></span>.";
             }
-            else if (experiment.EndCondition == nameof(Experiment.EndConditionType.Visitors))
+            else if (experiment.EndCondition == nameof(Experiment.EndConditionType.NumberOfParticipants))
             {
                 return experiment.Status == nameof(Experiment.StatusType.Ending)
                     ? "This experiment will end shortly - no new visitors will be allocated as participants."

@@ -319,7 +319,7 @@ namespace Jalnotec.WebFramework.Theming
                             : fileLocation.ContainsCaseInsensitive("/navigationMenus/")
                                 ? ContentItemTemplateType.NavigationMenu
                                 : fileLocation.ContainsCaseInsensitive("/seoCatalog/")
-                                    ? ContentItemTemplateType.SeoCatalog
+                                    ? ContentItemTemplateType.SeoPage
                                     : ContentItemTemplateType.Widget;
 
                 // Within one theme, a duplicate class, name and type is an error, and the first

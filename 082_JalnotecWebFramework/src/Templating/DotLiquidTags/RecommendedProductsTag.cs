@@ -41,7 +41,7 @@ namespace Jalnotec.WebFramework.Templating.DotLiquidTags
                 // The configured URL is parsed as a Liquid template against the current context,
                 // so any Liquid markup in it is evaluated.
                 string code = "<script type=\"text/javascript\" src=\"" + this.productRecommendationSettings.PeeriusTrackingUrl + "\" charset=\"UTF-8\"></script>";
-                result.Write(Template.Parse(code).Render(RenderParameters.FromContext(context)));
+                result.Write(Template.Parse(code).Render(RenderParameters.FromContext(context, context.FormatProvider)));
             }
             catch (Exception exception)
             {
