@@ -42,5 +42,11 @@ namespace Jalnotec.Common.Extensions
                 return table.Rows.Count;
             }
         }
+
+        /// <summary>Runs a statement against the context's database and returns the rows it changed.</summary>
+        public static int ExecuteNonQuery(this System.Data.Entity.Database database, string sql)
+        {
+            return database.ExecuteSqlCommand(sql);
+        }
     }
 }

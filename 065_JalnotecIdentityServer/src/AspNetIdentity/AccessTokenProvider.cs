@@ -1,10 +1,11 @@
 using System;
-using System.IdentityModel.Tokens;
+using System.IdentityModel.Tokens.Jwt;
 using System.Security.Principal;
 using Jalnotec.Core.Interfaces.Dependency;
 using Jalnotec.Core.Security;
 using Jalnotec.IdentityServer.Options;
 using IdentityModel;
+using Microsoft.IdentityModel.Tokens;
 
 namespace Jalnotec.IdentityServer.AspNetIdentity
 {
