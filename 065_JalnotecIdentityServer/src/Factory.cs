@@ -17,14 +17,11 @@ namespace Jalnotec.IdentityServer
 
         public static string GetJsonWebToken(IPrincipal user, string issuer, string clientId, string scope)
         {
-            var claimsPrincipal = user as ClaimsPrincipal ?? new ClaimsPrincipal(user.Identity);
+            var userClaims = (user as ClaimsPrincipal ?? new ClaimsPrincipal(user.Identity)).Claims.ToList();
             var name = user.Identity.Name;
-            var claims = new List<Claim>
-                             {
-                                 new Claim("sub", claimsPrincipal.FindFirst("sub")?.Value ?? claimsPrincipal.FindFirst(ClaimTypes.NameIdentifier)?.Value ?? name),
-                                 new Claim("preferred_username", name)
-                             };
-            claims.AddRange(claimsPrincipal.Claims.Where(c => c.Type == "role" || c.Type == ClaimTypes.Role).Select(c => c.Value).Distinct().Select(r => new Claim("role", r)));
+            var subject = userClaims.FirstOrDefault(c => c.Type == "sub") ?? userClaims.FirstOrDefault(c => c.Type == ClaimTypes.NameIdentifier);
+            var claims = new List<Claim> { new Claim("sub", subject?.Value ?? name), new Claim("preferred_username", name) };
+            claims.AddRange(userClaims.Where(c => c.Type == "role" || c.Type == ClaimTypes.Role).Select(c => c.Value).Distinct().Select(r => new Claim("role", r)));
             return AccessTokens.Write(issuer, clientId, new[] { scope }, claims, LifetimeSeconds, Certificate.Get());
         }
 
