@@ -202,6 +202,19 @@ namespace Jalnotec.Core.WebApi
             return await Task.FromResult(this.Execute<TMapper, TApiParameter, TServiceParameter, TServiceResult, TApiResult>(mapper, serviceMethod, apiParameter));
         }
 
+
+        /// <summary>
+        /// The form the controllers call: the mapper's own interface fixes the parameter, result and
+        /// model types, so the compiler infers them from it.
+        /// </summary>
+        public virtual Task<IHttpActionResult> ExecuteAsync<TApiParameter, TServiceParameter, TServiceResult, TApiResult>(IWebApiMapper<TApiParameter, TServiceParameter, TServiceResult, TApiResult> mapper, Func<TServiceParameter, TServiceResult> serviceMethod, TApiParameter apiParameter)
+            where TServiceParameter : ParameterBase
+            where TServiceResult : ResultBase
+            where TApiResult : BaseModel
+        {
+            return this.ExecuteAsync<IWebApiMapper<TApiParameter, TServiceParameter, TServiceResult, TApiResult>, TApiParameter, TServiceParameter, TServiceResult, TApiResult>(mapper, serviceMethod, apiParameter);
+        }
+
         #endregion
     }
 }

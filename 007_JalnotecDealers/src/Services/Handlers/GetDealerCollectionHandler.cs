@@ -86,7 +86,7 @@ namespace Jalnotec.Dealers.Services.Handlers
             var firstDealerCountryDto = dealers.FirstOrDefault(o => o.CountryId.HasValue);
             if (firstDealerCountryDto == null || firstDealerCountryDto.CountryId == null)
             {
-                return DistanceUnitOfMeasure.Miles.ToString();
+                return DistanceUnitOfMeasure.Imperial.ToString();
             }
 
             // Assumes the country row exists; Get may return null for an unknown id.

@@ -111,7 +111,7 @@ namespace Jalnotec.Dealers.Services.Handlers
                 }
             }
 
-            return DistanceUnitOfMeasure.Miles.ToString();
+            return DistanceUnitOfMeasure.Imperial.ToString();
         }
     }
 }

@@ -11,13 +11,13 @@ namespace Jalnotec.Websites.WebApi.V1
     using Jalnotec.Websites.WebApi.V1.ApiModels;
     using Jalnotec.Websites.WebApi.V1.Mappers.Interfaces;
 
-    using Microsoft.AspNetCore.Mvc;
+    using System.Web.Http;
 
     /// <summary>
     /// Serves the bill-to and ship-to address field layouts of the current website. The route takes
     /// no input.
     /// </summary>
-    [Route("api/v1/websites/current/addressfields")]
+    [RoutePrefix("api/v1/websites/current/addressfields")]
     public class AddressFieldsV1Controller : BaseApiController
     {
         private readonly IGetAddressFieldCollectionMapper getAddressFieldCollectionMapper;
@@ -41,7 +41,7 @@ namespace Jalnotec.Websites.WebApi.V1
         [HttpGet]
         [Route("", Name = "AddressFieldsV1")]
         [ResponseType(typeof(AddressFieldCollectionModel))]
-        public Task<IActionResult> GetAsync() => this.ExecuteAsync<
+        public Task<IHttpActionResult> GetAsync() => this.ExecuteAsync<
                 IGetAddressFieldCollectionMapper,
                 string,
                 GetAddressFieldCollectionParameter,

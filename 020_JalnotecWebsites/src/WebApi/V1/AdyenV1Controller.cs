@@ -6,14 +6,13 @@ namespace Jalnotec.Websites.WebApi.V1
     using Jalnotec.Core.SystemSetting.Groups.OrderManagement;
 
     using Microsoft.AspNetCore.Authorization;
-    using Microsoft.AspNetCore.Mvc;
 
     /// <summary>
     /// Only authenticated callers can use this. It derives from the Web API shim's ApiController,
     /// not BaseApiController, so no cookie manager is passed.
     /// </summary>
     [Authorize]
-    [Route("api/v1/adyen")]
+    [RoutePrefix("api/v1/adyen")]
     public class AdyenV1Controller : System.Web.Http.ApiController
     {
         private readonly IAdyenUtilities adyenUtilities;
@@ -27,7 +26,7 @@ namespace Jalnotec.Websites.WebApi.V1
 
         [Route("config", Name = "AdyenConfigV1")]
         [HttpGet]
-        public IActionResult Get()
+        public IHttpActionResult Get()
         {
             // UsePaymentSettingsIFrame holds a single form type. Any other type answers 400, so
             // Adyen settings are never handed out while another provider is active.

@@ -11,13 +11,13 @@ namespace Jalnotec.Websites.WebApi.V1
     using Jalnotec.Websites.WebApi.V1.ApiModels;
     using Jalnotec.Websites.WebApi.V1.Mappers.Interfaces;
 
-    using Microsoft.AspNetCore.Mvc;
+    using System.Web.Http;
 
     /// <summary>
     /// Countries of the current website, served either as a whole collection or as a single entry
     /// looked up by id.
     /// </summary>
-    [Route("api/v1/websites/current/countries")]
+    [RoutePrefix("api/v1/websites/current/countries")]
     public class CountriesV1Controller : BaseApiController
     {
         private readonly IGetCountryCollectionMapper getCountryCollectionMapper;
@@ -43,7 +43,7 @@ namespace Jalnotec.Websites.WebApi.V1
         [HttpGet]
         [Route("", Name = "CountriesV1")]
         [ResponseType(typeof(CountryCollectionModel))]
-        public Task<IActionResult> GetCollectionAsync() => this.ExecuteAsync<
+        public Task<IHttpActionResult> GetCollectionAsync() => this.ExecuteAsync<
                 IGetCountryCollectionMapper,
                 string,
                 GetCountryCollectionParameter,
@@ -61,7 +61,7 @@ namespace Jalnotec.Websites.WebApi.V1
         [HttpGet]
         [Route("{countryid}", Name = "CountryV1")]
         [ResponseType(typeof(CountryModel))]
-        public Task<IActionResult> GetAsync(string countryId) => this.ExecuteAsync<IGetCountryMapper, string, GetCountryParameter,
+        public Task<IHttpActionResult> GetAsync(string countryId) => this.ExecuteAsync<IGetCountryMapper, string, GetCountryParameter,
                 GetCountryResult, CountryModel>(
                 this.getCountryMapper,
                 this.websiteService.GetCountry,

@@ -11,13 +11,13 @@ namespace Jalnotec.Websites.WebApi.V1
     using Jalnotec.Websites.WebApi.V1.ApiModels;
     using Jalnotec.Websites.WebApi.V1.Mappers.Interfaces;
 
-    using Microsoft.AspNetCore.Mvc;
+    using System.Web.Http;
 
     /// <summary>
     /// Currencies of the current website, served either as a whole collection or as a single entry
     /// looked up by id.
     /// </summary>
-    [Route("api/v1/websites/current/currencies")]
+    [RoutePrefix("api/v1/websites/current/currencies")]
     public class CurrenciesV1Controller : BaseApiController
     {
         private readonly IGetCurrencyCollectionMapper getCurrencyCollectionMapper;
@@ -43,7 +43,7 @@ namespace Jalnotec.Websites.WebApi.V1
         [HttpGet]
         [Route("", Name = "CurrenciesV1")]
         [ResponseType(typeof(CurrencyCollectionModel))]
-        public Task<IActionResult> GetCollectionAsync() => this.ExecuteAsync<
+        public Task<IHttpActionResult> GetCollectionAsync() => this.ExecuteAsync<
                 IGetCurrencyCollectionMapper,
                 string,
                 GetCurrencyCollectionParameter,
@@ -61,7 +61,7 @@ namespace Jalnotec.Websites.WebApi.V1
         [HttpGet]
         [Route("{currencyid}", Name = "CurrencyV1")]
         [ResponseType(typeof(CurrencyModel))]
-        public Task<IActionResult> GetAsync(string currencyId) => this.ExecuteAsync<
+        public Task<IHttpActionResult> GetAsync(string currencyId) => this.ExecuteAsync<
             IGetCurrencyMapper,
             string,
             GetCurrencyParameter,

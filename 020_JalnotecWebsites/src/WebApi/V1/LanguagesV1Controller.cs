@@ -11,13 +11,13 @@ namespace Jalnotec.Websites.WebApi.V1
     using Jalnotec.Websites.WebApi.V1.ApiModels;
     using Jalnotec.Websites.WebApi.V1.Mappers.Interfaces;
 
-    using Microsoft.AspNetCore.Mvc;
+    using System.Web.Http;
 
     /// <summary>
     /// Languages of the current website, served either as a whole collection or as a single entry
     /// looked up by id.
     /// </summary>
-    [Route("api/v1/websites/current/languages")]
+    [RoutePrefix("api/v1/websites/current/languages")]
     public class LanguagesV1Controller : BaseApiController
     {
         private readonly IGetLanguageCollectionMapper getLanguageCollectionMapper;
@@ -43,7 +43,7 @@ namespace Jalnotec.Websites.WebApi.V1
         [HttpGet]
         [Route("", Name = "LanguagesV1")]
         [ResponseType(typeof(LanguageCollectionModel))]
-        public Task<IActionResult> GetCollectionAsync() => this.ExecuteAsync<
+        public Task<IHttpActionResult> GetCollectionAsync() => this.ExecuteAsync<
                 IGetLanguageCollectionMapper,
                 string,
                 GetLanguageCollectionParameter,
@@ -61,7 +61,7 @@ namespace Jalnotec.Websites.WebApi.V1
         [HttpGet]
         [Route("{languageid}", Name = "LanguageV1")]
         [ResponseType(typeof(LanguageModel))]
-        public Task<IActionResult> GetAsync(string languageId) => this.ExecuteAsync<
+        public Task<IHttpActionResult> GetAsync(string languageId) => this.ExecuteAsync<
                 IGetLanguageMapper,
                 string,
                 GetLanguageParameter,

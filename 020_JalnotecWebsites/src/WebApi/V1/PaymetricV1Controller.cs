@@ -7,14 +7,13 @@ namespace Jalnotec.Websites.WebApi.V1
     using System.Web.Http;
     using System.Threading.Tasks;
     using Microsoft.AspNetCore.Authorization;
-    using Microsoft.AspNetCore.Mvc;
 
     /// <summary>
     /// Only authenticated callers can use this. Both actions answer 400 unless Paymetric is the
     /// configured hosted form type.
     /// </summary>
     [Authorize]
-    [Route("api/v1/paymetric")]
+    [RoutePrefix("api/v1/paymetric")]
     public class PaymetricV1Controller : System.Web.Http.ApiController
     {
         private readonly PaymentSettings paymentSettings;
@@ -32,7 +31,7 @@ namespace Jalnotec.Websites.WebApi.V1
         /// </summary>
         [Route("config", Name = "PaymetricConfigV1")]
         [HttpPost]
-        public async Task<IActionResult> GetConfigAsync(CancellationToken cancellationToken)
+        public async Task<IHttpActionResult> GetConfigAsync(CancellationToken cancellationToken)
         {
             if (this.paymentSettings.UsePaymentSettingsIFrame != PaymentGatewayIFrameType.Paymetric)
             {
@@ -56,7 +55,7 @@ namespace Jalnotec.Websites.WebApi.V1
         /// passed on to GetResponsePacketTokenAsync as it is.
         /// </summary>
         [Route("responsepacket", Name = "PaymetricResponsePacketV1")]
-        public async Task<IActionResult> GetResponsePacketAsync(CancellationToken cancellationToken, [FromUri] string accessToken = null)
+        public async Task<IHttpActionResult> GetResponsePacketAsync(CancellationToken cancellationToken, [FromUri] string accessToken = null)
         {
             if (this.paymentSettings.UsePaymentSettingsIFrame != PaymentGatewayIFrameType.Paymetric)
             {

@@ -10,13 +10,13 @@ namespace Jalnotec.Websites.WebApi.V1
     using Jalnotec.Websites.WebApi.V1.ApiModels;
     using Jalnotec.Websites.WebApi.V1.Mappers.Interfaces;
 
-    using Microsoft.AspNetCore.Mvc;
+    using System.Web.Http;
 
     /// <summary>
     /// Serves the site-wide settings collection. WebsitesV1Controller also serves a route under
     /// this prefix, api/v1/settings/website.
     /// </summary>
-    [Route("api/v1/settings")]
+    [RoutePrefix("api/v1/settings")]
     public class SettingsV1Controller : BaseApiController
     {
         private readonly IGetSettingsCollectionMapper getSettingsCollectionMapper;
@@ -38,7 +38,7 @@ namespace Jalnotec.Websites.WebApi.V1
         /// </summary>
         [HttpGet]
         [Route("", Name = "SettingsV1")]
-        public Task<IActionResult> GetAsync() => this.ExecuteAsync<
+        public Task<IHttpActionResult> GetAsync() => this.ExecuteAsync<
                 IGetSettingsCollectionMapper,
                 string,
                 GetSettingsCollectionParameter,

@@ -12,13 +12,12 @@ namespace Jalnotec.Websites.WebApi.V1
     using Jalnotec.Websites.WebApi.V1.ApiModels;
     using Jalnotec.Websites.WebApi.V1.Mappers.Interfaces;
 
-    using Microsoft.AspNetCore.Mvc;
 
     /// <summary>
     /// Serves the site messages of the current website. The selection comes entirely from the query
     /// string.
     /// </summary>
-    [Route("api/v1/websites/current/sitemessages")]
+    [RoutePrefix("api/v1/websites/current/sitemessages")]
     public class SiteMessagesV1Controller : BaseApiController
     {
         private readonly IGetSiteMessageCollectionMapper getSiteMessageCollectionMapper;
@@ -41,7 +40,7 @@ namespace Jalnotec.Websites.WebApi.V1
         [HttpGet]
         [Route("", Name = "SiteMessagesV1")]
         [ResponseType(typeof(SiteMessageCollectionModel))]
-        public Task<IActionResult> GetAsync([FromUri] SiteMessageCollectionParameter parameter) => this.ExecuteAsync<
+        public Task<IHttpActionResult> GetAsync([FromUri] SiteMessageCollectionParameter parameter) => this.ExecuteAsync<
                 IGetSiteMessageCollectionMapper,
                 SiteMessageCollectionParameter,
                 GetSiteMessageCollectionParameter,

@@ -11,13 +11,13 @@ namespace Jalnotec.Websites.WebApi.V1
     using Jalnotec.Websites.WebApi.V1.ApiModels;
     using Jalnotec.Websites.WebApi.V1.Mappers.Interfaces;
 
-    using Microsoft.AspNetCore.Mvc;
+    using System.Web.Http;
 
     /// <summary>
     /// States of the current website, served either as a whole collection or as a single entry
     /// looked up by id.
     /// </summary>
-    [Route("api/v1/websites/current/states")]
+    [RoutePrefix("api/v1/websites/current/states")]
     public class StatesV1Controller : BaseApiController
     {
         private readonly IGetStateCollectionMapper getStateCollectionMapper;
@@ -43,7 +43,7 @@ namespace Jalnotec.Websites.WebApi.V1
         [HttpGet]
         [Route("", Name = "StatesV1")]
         [ResponseType(typeof(StateCollectionModel))]
-        public Task<IActionResult> GetCollectionAsync() => this.ExecuteAsync<
+        public Task<IHttpActionResult> GetCollectionAsync() => this.ExecuteAsync<
                 IGetStateCollectionMapper,
                 string,
                 GetStateCollectionParameter,
@@ -61,7 +61,7 @@ namespace Jalnotec.Websites.WebApi.V1
         [HttpGet]
         [Route("{stateid}", Name = "StateV1")]
         [ResponseType(typeof(StateModel))]
-        public Task<IActionResult> GetAsync(string stateId) => this.ExecuteAsync<IGetStateMapper, string, GetStateParameter,
+        public Task<IHttpActionResult> GetAsync(string stateId) => this.ExecuteAsync<IGetStateMapper, string, GetStateParameter,
                 GetStateResult, StateModel>(
                 this.getStateMapper,
                 this.websiteService.GetState,

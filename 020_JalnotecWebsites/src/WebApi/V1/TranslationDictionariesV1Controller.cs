@@ -12,13 +12,12 @@ namespace Jalnotec.Websites.WebApi.V1
     using Jalnotec.Websites.WebApi.V1.ApiModels;
     using Jalnotec.Websites.WebApi.V1.Mappers.Interfaces;
 
-    using Microsoft.AspNetCore.Mvc;
 
     /// <summary>
     /// Serves translation dictionaries. The route sits outside websites/current, but the data still
     /// comes from IWebsiteService.
     /// </summary>
-    [Route("api/v1/translationdictionaries")]
+    [RoutePrefix("api/v1/translationdictionaries")]
     public class TranslationDictionariesV1Controller : BaseApiController
     {
         private readonly IGetTranslationDictionaryCollectionMapper getTranslationDictionaryCollectionMapper;
@@ -42,7 +41,7 @@ namespace Jalnotec.Websites.WebApi.V1
         [HttpGet]
         [Route("", Name = "TranslationDictionariesV1")]
         [ResponseType(typeof(TranslationDictionaryCollectionModel))]
-        public Task<IActionResult> GetAsync([FromUri] TranslationDictionaryCollectionParameter parameter) => this.ExecuteAsync<
+        public Task<IHttpActionResult> GetAsync([FromUri] TranslationDictionaryCollectionParameter parameter) => this.ExecuteAsync<
                 IGetTranslationDictionaryCollectionMapper,
                 TranslationDictionaryCollectionParameter,
                 GetTranslationDictionaryCollectionParameter,

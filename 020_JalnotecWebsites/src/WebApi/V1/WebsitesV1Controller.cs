@@ -12,12 +12,12 @@ namespace Jalnotec.Websites.WebApi.V1
     using Jalnotec.Websites.WebApi.V1.ApiModels;
     using Jalnotec.Websites.WebApi.V1.Mappers.Interfaces;
 
-    using Microsoft.AspNetCore.Mvc;
+    using System.Web.Http;
 
     /// <summary>
     /// Serves the current website record and, through an absolute route, the website settings.
     /// </summary>
-    [Route("api/v1/websites")]
+    [RoutePrefix("api/v1/websites")]
     public class WebsitesV1Controller : BaseApiController
     {
         private readonly IGetWebsiteMapper getWebsiteMapper;
@@ -42,7 +42,7 @@ namespace Jalnotec.Websites.WebApi.V1
         [HttpGet]
         [Route("current", Name = "WebsiteV1")]
         [ResponseType(typeof(WebsiteModel))]
-        public Task<IActionResult> GetAsync() => this.ExecuteAsync<
+        public Task<IHttpActionResult> GetAsync() => this.ExecuteAsync<
                 IGetWebsiteMapper,
                 string,
                 GetWebsiteParameter,
@@ -61,7 +61,7 @@ namespace Jalnotec.Websites.WebApi.V1
         [HttpGet]
         [Route("~/api/v1/settings/website", Name = "WebsiteSettingsV1")]
         [ResponseType(typeof(WebsiteSettingsModel))]
-        public Task<IActionResult> GetSettingsAsync() => this.ExecuteAsync<
+        public Task<IHttpActionResult> GetSettingsAsync() => this.ExecuteAsync<
                 IGetWebsiteSettingsMapper,
                 string,
                 GetSettingsParameter,

@@ -9,6 +9,10 @@ using Jalnotec.Core.BootStrapper;
 using Jalnotec.Core.Interfaces.BootStrapper;
 using Jalnotec.Core.Interfaces.Dependency;
 using Jalnotec.Data.Entities;
+using System.Web.Http;
+using Owin;
+using Jalnotec.Core.WebApi.Extensions;
+using Mapper = Jalnotec.Core.WebApi.Extensions.StaticMapper;
 
 namespace Jalnotec.Message.WebApi.V1.Mappers
 {
@@ -16,7 +20,7 @@ namespace Jalnotec.Message.WebApi.V1.Mappers
     [BootStrapperOrder(99)]
     public class MessagesMapperStartupTask : IStartupTask, IDependency
     {
-        public void Run()
+        public void Run(IAppBuilder app, HttpConfiguration config)
         {
             // Properties is ignored, so a mapped MessageModel carries whatever default the model
             // gives it, not data from the DTO.
@@ -35,6 +39,7 @@ namespace Jalnotec.Message.WebApi.V1.Mappers
             // to MessageModel map above.
             Mapper.CreateMap<ICollection<MessageDto>, MessageCollectionModel>()
                 .ForMember(x => x.Messages, y => y.MapFrom(message => message));
+            StaticMapper.Apply();
         }
     }
 }

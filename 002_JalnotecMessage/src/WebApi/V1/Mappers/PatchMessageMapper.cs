@@ -36,7 +36,7 @@ namespace Jalnotec.Message.WebApi.V1.Mappers
 		/// </summary>
 		public virtual MessageModel MapResult(UpdateMessageResult serviceResult, HttpRequestMessage request)
 		{
-			var result = this.ObjectToObjectMapper.Map<MessageModel>(serviceResult);
+			var result = this.ObjectToObjectMapper.Map<UpdateMessageResult, MessageModel>(serviceResult);
 			// Built after mapping because the link needs the mapped Id.
 			result.Uri = this.UrlHelper.Link("MessageV1", new { id = result.Id }, request);
 

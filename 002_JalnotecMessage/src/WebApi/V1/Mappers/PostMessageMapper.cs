@@ -24,7 +24,7 @@ namespace Jalnotec.Message.WebApi.V1.Mappers
 		public virtual AddMessageParameter MapParameter(MessageParameter apiParameter, HttpRequestMessage request)
 		{
 			// All fields come from the object mapper; nothing is taken from the request.
-			var parameter = this.ObjectToObjectMapper.Map<AddMessageParameter>(apiParameter);
+			var parameter = this.ObjectToObjectMapper.Map<MessageParameter, AddMessageParameter>(apiParameter);
 			return parameter;
 		}
 
@@ -32,7 +32,7 @@ namespace Jalnotec.Message.WebApi.V1.Mappers
 		{
 			// Maps the DTO, not the result itself, so the entity on the result never reaches the
 			// API model.
-			var result = this.ObjectToObjectMapper.Map<MessageModel>(serviceResult.MessageDto);
+			var result = this.ObjectToObjectMapper.Map<Jalnotec.Message.Services.Dtos.MessageDto, MessageModel>(serviceResult.MessageDto);
 			// The link uses the new message's Id, so the mapping must run first.
 			result.Uri = this.UrlHelper.Link("MessageV1", new { id = result.Id }, request);
 

@@ -13,7 +13,6 @@ using Jalnotec.Dealers.Services.Handlers.Interfaces;
 using Jalnotec.WebFramework.Content.Interfaces;
 using Jalnotec.Core.Plugins.Content;
 using Jalnotec.Core.Interfaces.Dependency;
-using Jalnotec.Core.Interfaces.Plugins.Content;
 using Jalnotec.Core.Services.Handlers;
 
 namespace Jalnotec.Dealers.Services.Handlers.Helpers

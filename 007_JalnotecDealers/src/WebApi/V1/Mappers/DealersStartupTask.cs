@@ -6,6 +6,10 @@ using Jalnotec.Core.Interfaces.Dependency;
 using Jalnotec.Dealers.Services.Dtos;
 using Jalnotec.Dealers.Services.Parameters;
 using Jalnotec.Dealers.WebApi.V1.ApiModels;
+using System.Web.Http;
+using Owin;
+using Jalnotec.Core.WebApi.Extensions;
+using Mapper = Jalnotec.Core.WebApi.Extensions.StaticMapper;
 
 namespace Jalnotec.Dealers.WebApi.V1.Mappers
 {
@@ -18,12 +22,13 @@ namespace Jalnotec.Dealers.WebApi.V1.Mappers
     public class DealersStartupTask : IStartupTask, IDependency
     {
         [ExcludeFromCodeCoverage]
-        public void Run()
+        public void Run(IAppBuilder app, HttpConfiguration config)
         {
             // Uses the static AutoMapper API, so these maps are global and must be registered
             // before any Mapper.Map call between these types runs.
             Mapper.CreateMap<DealerCollectionParameter, GetDealerCollectionParameter>();
             Mapper.CreateMap<DealerDto, DealerModel>();
+            StaticMapper.Apply();
         }
     }
 }

@@ -6,6 +6,10 @@ using Jalnotec.Core.BootStrapper;
 using Jalnotec.Core.Interfaces.BootStrapper;
 using Jalnotec.Data.Entities;
 using Jalnotec.Websites.WebApi.V1.ApiModels;
+using System.Web.Http;
+using Owin;
+using Jalnotec.Core.WebApi.Extensions;
+using Mapper = Jalnotec.Core.WebApi.Extensions.StaticMapper;
 
 namespace Jalnotec.Websites.WebApi.V1.Mappers
 {
@@ -16,7 +20,7 @@ namespace Jalnotec.Websites.WebApi.V1.Mappers
     [ExcludeFromCodeCoverage]
     public class WebsiteMapperStartupTask : IStartupTask
     {
-        public void Run()
+        public void Run(IAppBuilder app, HttpConfiguration config)
         {
             // Countries, states, languages and currencies are left unmapped and have to be filled
             // separately.
@@ -27,6 +31,7 @@ namespace Jalnotec.Websites.WebApi.V1.Mappers
             Mapper.CreateMap<State, StateModel>();
             Mapper.CreateMap<Language, LanguageModel>();
             Mapper.CreateMap<Currency, CurrencyModel>();
+            StaticMapper.Apply();
         }
     }
 }

@@ -6,6 +6,10 @@ using Jalnotec.Core.BootStrapper;
 using Jalnotec.Core.Interfaces.BootStrapper;
 using Jalnotec.Core.Interfaces.Dependency;
 using Jalnotec.Data.Entities;
+using System.Web.Http;
+using Owin;
+using Jalnotec.Core.WebApi.Extensions;
+using Mapper = Jalnotec.Core.WebApi.Extensions.StaticMapper;
 
 namespace Jalnotec.Customers.WebApi.V1.Mappers
 {
@@ -16,7 +20,7 @@ namespace Jalnotec.Customers.WebApi.V1.Mappers
         /// <summary>
         /// Maps register on the static Mapper, so they apply across the whole process.
         /// </summary>
-        public void Run()
+        public void Run(IAppBuilder app, HttpConfiguration config)
         {
             // Customer names its state, country and cost code members differently from the model,
             // so they are mapped explicitly. ShipTos and CostCodes are ignored, so they keep the
@@ -48,6 +52,7 @@ namespace Jalnotec.Customers.WebApi.V1.Mappers
 
             // Members here are matched by name alone.
             Mapper.CreateMap<CustomerCostCode, CostCodeModel>();
+            StaticMapper.Apply();
         }
     }
 }

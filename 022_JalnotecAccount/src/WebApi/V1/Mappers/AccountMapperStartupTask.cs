@@ -9,6 +9,10 @@ using Jalnotec.Core.Extensions;
 using Jalnotec.Core.BootStrapper;
 using Jalnotec.Core.Interfaces.BootStrapper;
 using Jalnotec.Data.Entities;
+using System.Web.Http;
+using Owin;
+using Jalnotec.Core.WebApi.Extensions;
+using Mapper = Jalnotec.Core.WebApi.Extensions.StaticMapper;
 
 namespace Jalnotec.Account.WebApi.V1.Mappers
 {
@@ -29,7 +33,7 @@ namespace Jalnotec.Account.WebApi.V1.Mappers
         /// they stay at their defaults unless set afterwards. AccountShipToDto to
         /// AccountShipToModel is registered twice.
         /// </summary>
-        public void Run()
+        public void Run(IAppBuilder app, HttpConfiguration config)
         {
             // GetAccountSettingsResult
             Mapper.CreateMap<GetAccountSettingsResult, AccountSettingsModel>();
@@ -92,6 +96,7 @@ namespace Jalnotec.Account.WebApi.V1.Mappers
 
             // AccountShipToDto
             Mapper.CreateMap<AccountShipToDto, AccountShipToModel>();
+            StaticMapper.Apply();
         }
     }
 }

@@ -24,6 +24,7 @@ namespace Jalnotec.Core.Services
         Success = 0,
         GeneralFailure = 20,
         BadRequest = 30,
+        InvalidParameters = 31,
         InvalidEmailAddress = 1001,
         NotFound = 1002,
         Forbidden = 1003,

@@ -6,7 +6,6 @@ using Jalnotec.Dealers.Services.Parameters;
 using Jalnotec.Dealers.Services.Results;
 using Jalnotec.Dealers.WebApi.V1.ApiModels;
 using Jalnotec.Dealers.WebApi.V1.Mappers.Interfaces;
-using Microsoft.AspNetCore.Mvc;
 using System.Threading.Tasks;
 using System.Web.Http;
 using System.Web.Http.Description;
@@ -16,7 +15,7 @@ namespace Jalnotec.Dealers.WebApi.V1
     /// <summary>
     /// Read-only dealer endpoints under api/v1/dealers.
     /// </summary>
-    [Route("api/v1/dealers")]
+    [RoutePrefix("api/v1/dealers")]
     public class DealersV1Controller : BaseApiController
     {
         private IDealerService dealerService;
@@ -43,7 +42,7 @@ namespace Jalnotec.Dealers.WebApi.V1
         [Route("", Name = "DealersV1")]
         [ResponseType(typeof(DealerCollectionModel))]
         [HttpGet]
-        public async Task<IActionResult> GetCollectionAsync([FromUri] DealerCollectionParameter parameter)
+        public async Task<IHttpActionResult> GetCollectionAsync([FromUri] DealerCollectionParameter parameter)
         {
             // ExecuteAsync gets the mapper and the service call; the mapper converts between API
             // and service types on the way in and out.
@@ -56,7 +55,7 @@ namespace Jalnotec.Dealers.WebApi.V1
         [Route("{dealerId}", Name = "DealerV1")]
         [ResponseType(typeof(DealerModel))]
         [HttpGet]
-        public async Task<IActionResult> GetAsync(string dealerId)
+        public async Task<IHttpActionResult> GetAsync(string dealerId)
         {
             // Same pattern as the list, using the single-dealer mapper and GetDealer.
             return await this.ExecuteAsync(this.getDealerMapper, new Func<GetDealerParameter, GetDealerResult>(this.dealerService.GetDealer), dealerId);

@@ -6,7 +6,7 @@ namespace Jalnotec.Message.WebApi.V1
   using Jalnotec.Core.Plugins.Utilities;
   using Jalnotec.Core.WebApi;
   using Jalnotec.Core.WebApi.Interfaces;
-  using Microsoft.AspNetCore.Mvc;
+  using System.Web.Http;
   using Jalnotec.Message.Services;
   using Jalnotec.Message.Services.Dtos;
   using Jalnotec.Message.Services.Parameters;
@@ -20,7 +20,7 @@ namespace Jalnotec.Message.WebApi.V1
   /// and the service result into an API model through its mapper.
   /// </summary>
   [RememberUserAuthorize]
-  [Route("api/v1/messages")]
+  [RoutePrefix("api/v1/messages")]
   public class MessagesV1Controller : BaseApiController
   {
     private readonly IMessageService messageService;
@@ -48,7 +48,7 @@ namespace Jalnotec.Message.WebApi.V1
     [Route("", Name = "MessagesV1")]
     [ResponseType(typeof(MessageCollectionModel))]
     [HttpGet]
-    public Task<IActionResult> GetCollectionAsync()
+    public Task<IHttpActionResult> GetCollectionAsync()
     {
       // The collection takes no input, so an empty string is passed only to fit the mapper's
       // parameter slot.
@@ -58,7 +58,7 @@ namespace Jalnotec.Message.WebApi.V1
     [Route("{messageid:guid}", Name = "MessageV1")]
     [ResponseType(typeof(MessageModel))]
     [HttpGet]
-    public Task<IActionResult> GetAsync(Guid messageId)
+    public Task<IHttpActionResult> GetAsync(Guid messageId)
     {
       // The guid route constraint turns a non-guid id into no match, so it never reaches this
       // action as a bad parameter.
@@ -68,7 +68,7 @@ namespace Jalnotec.Message.WebApi.V1
     [Route("{messageid:guid}")]
     [ResponseType(typeof(MessageModel))]
     [HttpPatch]
-    public Task<IActionResult> PatchAsync(Guid messageId, [FromBody] MessageModel parameter)
+    public Task<IHttpActionResult> PatchAsync(Guid messageId, [FromBody] MessageModel parameter)
     {
       // The route messageId is not passed on; the mapper takes the id from the body's Id, so the
       // body must carry it.
@@ -78,7 +78,7 @@ namespace Jalnotec.Message.WebApi.V1
     [Route("")]
     [ResponseType(typeof(MessageModel))]
     [HttpPost]
-    public Task<IActionResult> PostAsync([FromBody] MessageParameter parameter)
+    public Task<IHttpActionResult> PostAsync([FromBody] MessageParameter parameter)
     {
       return ExecuteAsync(postMessageMapper, (AddMessageParameter parameter1) => messageService.AddMessage(parameter1), parameter);
     }
