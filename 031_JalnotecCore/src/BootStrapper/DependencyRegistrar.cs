@@ -1,6 +1,7 @@
 namespace Jalnotec.Core.BootStrapper
 {
     using Jalnotec.Common.Dependencies;
+    using Jalnotec.Core.EntityFramework;
     using Jalnotec.Core.Extensions;
     using Jalnotec.Core.Interfaces.Controllers;
     using Jalnotec.Core.Interfaces.Data;
@@ -466,19 +467,19 @@ namespace Jalnotec.Core.BootStrapper
             };
             // Opens a new connection per message, so each log call costs a round trip and a
             // connection failure throws out of startup.
-            using (var sqlConnection = new SqlConnection(connectionString))
+            using (var sqlConnection = DbConnectionFactory.Create(connectionString))
             {
                 sqlConnection.Open();
                 using (var sqlCommand = sqlConnection.CreateCommand())
                 {
                     sqlCommand.CommandText = "INSERT INTO ApplicationLog(Source, Message, Type, CreatedBy, ModifiedBy, Host, ElmahErrorId) VALUES(@Source, @Message, @Type, @CreatedBy, @ModifiedBy, @Host, @ElmahErrorId)";
-                    sqlCommand.Parameters.Add(new SqlParameter("@Source", applicationLog.Source));
-                    sqlCommand.Parameters.Add(new SqlParameter("@Message", applicationLog.Message));
-                    sqlCommand.Parameters.Add(new SqlParameter("@Type", applicationLog.Type));
-                    sqlCommand.Parameters.Add(new SqlParameter("@CreatedBy", (applicationLog.CreatedBy ?? applicationLog.Source)));
-                    sqlCommand.Parameters.Add(new SqlParameter("@ModifiedBy", (applicationLog.ModifiedBy ?? applicationLog.Source)));
-                    sqlCommand.Parameters.Add(new SqlParameter("@Host", string.Empty));
-                    sqlCommand.Parameters.Add(new SqlParameter("@ElmahErrorId", DBNull.Value));
+                    DbConnectionFactory.AddParameter(sqlCommand, "@Source", applicationLog.Source);
+                    DbConnectionFactory.AddParameter(sqlCommand, "@Message", applicationLog.Message);
+                    DbConnectionFactory.AddParameter(sqlCommand, "@Type", applicationLog.Type);
+                    DbConnectionFactory.AddParameter(sqlCommand, "@CreatedBy", (applicationLog.CreatedBy ?? applicationLog.Source));
+                    DbConnectionFactory.AddParameter(sqlCommand, "@ModifiedBy", (applicationLog.ModifiedBy ?? applicationLog.Source));
+                    DbConnectionFactory.AddParameter(sqlCommand, "@Host", string.Empty);
+                    DbConnectionFactory.AddParameter(sqlCommand, "@ElmahErrorId", DBNull.Value);
                     sqlCommand.ExecuteNonQuery();
                 }
             }

@@ -1,7 +1,8 @@
 namespace Jalnotec.Core.Interfaces.Providers
 {
     using System;
-    using System.Data.SqlClient;
+    using System.Data.Common;
+    using Jalnotec.Core.EntityFramework;
     using Jalnotec.Common.Extensions;
     using Jalnotec.Common.Providers;
 
@@ -23,18 +24,18 @@ namespace Jalnotec.Core.Interfaces.Providers
             }
 
             var now = DateTimeProvider.Current.Now;
-            using (var sqlConnection = new SqlConnection(connectionString))
+            using (var sqlConnection = DbConnectionFactory.Create(connectionString))
             {
                 sqlConnection.Open();
                 using (var sqlCommand = sqlConnection.CreateCommand())
                 {
                     sqlCommand.CommandText = "INSERT INTO Audit (Id, AuditDate, UserName, IPAddress, Action, Description, CreatedOn, CreatedBy, ModifiedOn, ModifiedBy) VALUES (@Id, @AuditDate, @UserName, @IPAddress, @Action, @Description, @AuditDate, @UserName, @AuditDate, @UserName)";
-                    sqlCommand.Parameters.AddWithValue("@Id", Guid.NewGuid());
-                    sqlCommand.Parameters.AddWithValue("@AuditDate", now);
-                    sqlCommand.Parameters.AddWithValue("@UserName", userName ?? string.Empty);
-                    sqlCommand.Parameters.AddWithValue("@IPAddress", ipAddress ?? string.Empty);
-                    sqlCommand.Parameters.AddWithValue("@Action", action ?? string.Empty);
-                    sqlCommand.Parameters.AddWithValue("@Description", description ?? string.Empty);
+                    DbConnectionFactory.AddParameter(sqlCommand, "@Id", Guid.NewGuid());
+                    DbConnectionFactory.AddParameter(sqlCommand, "@AuditDate", now);
+                    DbConnectionFactory.AddParameter(sqlCommand, "@UserName", userName ?? string.Empty);
+                    DbConnectionFactory.AddParameter(sqlCommand, "@IPAddress", ipAddress ?? string.Empty);
+                    DbConnectionFactory.AddParameter(sqlCommand, "@Action", action ?? string.Empty);
+                    DbConnectionFactory.AddParameter(sqlCommand, "@Description", description ?? string.Empty);
                     sqlCommand.ExecuteNonQuery();
                 }
             }
