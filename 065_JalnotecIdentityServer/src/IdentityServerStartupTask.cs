@@ -1,0 +1,46 @@
+using System;
+using System.Web.Http;
+using IdentityServer3.AccessTokenValidation;
+using IdentityServer3.Core.Configuration;
+using Jalnotec.Core.BootStrapper;
+using Jalnotec.Core.Interfaces.Providers;
+using Jalnotec.Core.Security;
+using Jalnotec.IdentityServer.Options;
+using Owin;
+
+namespace Jalnotec.IdentityServer
+{
+    /// <summary>
+    /// Starts the token server at the address of the IdentityServerUrl setting, with the program's
+    /// clients, scopes, user service and signing certificate, and checks the bearer token of each
+    /// request for the storefront and admin APIs.
+    /// </summary>
+    public class IdentityServerStartupTask : IStartupTask
+    {
+        public void Run(IAppBuilder app, HttpConfiguration config)
+        {
+            var identityServerUrl = IdentityServerUrlProvider.GetIdentityServerUrl();
+            SecurityOptions.IssuerUri = identityServerUrl;
+
+            var factory = new IdentityServerServiceFactory().UseInMemoryClients(Clients.Get()).UseInMemoryScopes(Scopes.Get());
+            factory.ConfigureUserService(ConnectionStringProvider.Current.ConnectionStringName);
+            var certificate = Certificate.Get();
+
+            app.Map(new Uri(identityServerUrl).AbsolutePath, identityServer => identityServer.UseIdentityServer(new IdentityServerOptions
+            {
+                SiteName = "Jalnotec Commerce",
+                IssuerUri = identityServerUrl,
+                SigningCertificate = certificate,
+                Factory = factory,
+                RequireSsl = SecurityOptions.RequireSsl
+            }));
+            app.UseIdentityServerBearerTokenAuthentication(new IdentityServerBearerTokenAuthenticationOptions
+            {
+                Authority = identityServerUrl,
+                IssuerName = identityServerUrl,
+                SigningCertificate = certificate,
+                RequiredScopes = new[] { SecurityOptions.Scope, SecurityOptions.AdminScope }
+            });
+        }
+    }
+}
