@@ -5,7 +5,6 @@ namespace Jalnotec.Websites.WebApi.V1
     using Jalnotec.Core.Plugins.PaymentGateway;
     using Jalnotec.Core.SystemSetting.Groups.OrderManagement;
 
-    using Microsoft.AspNetCore.Authorization;
 
     /// <summary>
     /// Only authenticated callers can use this. It derives from the Web API shim's ApiController,

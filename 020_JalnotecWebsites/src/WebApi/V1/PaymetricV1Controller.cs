@@ -6,7 +6,6 @@ namespace Jalnotec.Websites.WebApi.V1
     using Jalnotec.Core.SystemSetting.Groups.OrderManagement;
     using System.Web.Http;
     using System.Threading.Tasks;
-    using Microsoft.AspNetCore.Authorization;
 
     /// <summary>
     /// Only authenticated callers can use this. Both actions answer 400 unless Paymetric is the

@@ -7,11 +7,17 @@ namespace Jalnotec.Core.WebApi.Extensions
     /// The mapper startup tasks call a static CreateMap, which AutoMapper's static API no longer
     /// has. They name this class as Mapper: each map is added to one shared configuration, and
     /// Apply (at the end of each task) builds AutoMapper's static mapper from all maps so far,
-    /// which IObjectToObjectMapper then uses.
+    /// which IObjectToObjectMapper then uses. The AutoMapper profiles of this assembly (such as the
+    /// website and address field profiles), which nothing else loads, are added with the first map.
     /// </summary>
     public static class StaticMapper
     {
         private static readonly MapperConfigurationExpression Configuration = new MapperConfigurationExpression();
+
+        static StaticMapper()
+        {
+            Configuration.AddProfiles(typeof(StaticMapper).Assembly);
+        }
 
         public static IMappingExpression<TSource, TDestination> CreateMap<TSource, TDestination>()
         {

@@ -25,6 +25,7 @@ namespace Jalnotec.Core.Services
         GeneralFailure = 20,
         BadRequest = 30,
         InvalidParameters = 31,
+        ServerClientAuthenticationMismatch = 32,
         InvalidEmailAddress = 1001,
         NotFound = 1002,
         Forbidden = 1003,

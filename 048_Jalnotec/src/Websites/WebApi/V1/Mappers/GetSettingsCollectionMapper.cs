@@ -1,5 +1,6 @@
 using System.Net.Http;
 using Jalnotec.Core.Extensions;
+using Jalnotec.Core.WebApi.Extensions;
 using Jalnotec.Core.WebApi.Interfaces;
 using Jalnotec.Websites.Services.Parameters;
 using Jalnotec.Websites.Services.Results;

@@ -4,6 +4,7 @@ using Jalnotec.Core.Extensions;
 using Jalnotec.Core.Plugins.Utilities;
 using Jalnotec.Core.Services;
 using Jalnotec.Core.WebApi;
+using Jalnotec.Core.WebApi.Extensions;
 using Jalnotec.Core.WebApi.Interfaces;
 using Jalnotec.Websites.Services.Parameters;
 using Jalnotec.Websites.Services.Results;

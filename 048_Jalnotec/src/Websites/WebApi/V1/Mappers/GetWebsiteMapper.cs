@@ -2,6 +2,7 @@ using System.Linq;
 using System.Net.Http;
 using Jalnotec.Core.Extensions;
 using Jalnotec.Core.Plugins.Utilities;
+using Jalnotec.Core.WebApi.Extensions;
 using Jalnotec.Core.WebApi.Interfaces;
 using Jalnotec.Websites.Services.Parameters;
 using Jalnotec.Websites.Services.Results;

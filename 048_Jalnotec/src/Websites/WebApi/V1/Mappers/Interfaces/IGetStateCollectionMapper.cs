@@ -1,0 +1,13 @@
+namespace Jalnotec.Websites.WebApi.V1.Mappers.Interfaces
+{
+    using Jalnotec.Core.WebApi.Interfaces;
+    using Jalnotec.Websites.Services.Parameters;
+    using Jalnotec.Websites.Services.Results;
+    using Jalnotec.Websites.WebApi.V1.ApiModels;
+    using System.Linq;
+    using System.Net.Http;
+
+    public interface IGetStateCollectionMapper : IWebApiMapper<string, GetStateCollectionParameter, GetStateCollectionResult, StateCollectionModel>
+    {
+    }
+}
