@@ -24,6 +24,8 @@ namespace Jalnotec.Core.Services
         Success = 0,
         GeneralFailure = 20,
         BadRequest = 30,
+        InvalidParameters = 31,
+        ServerClientAuthenticationMismatch = 32,
         InvalidEmailAddress = 1001,
         NotFound = 1002,
         Forbidden = 1003,
