@@ -8,18 +8,18 @@ namespace Jalnotec.Order.Services.Handlers
     using Jalnotec.Order.Services.Results;
 
     /// <summary>
-    /// Runs at order 700, after the query (550) and sort (650) handlers, so the page is cut from
+    /// Runs at order 1200, after the query (900) and sort (1100) handlers, so the page is cut from
     /// the finished query.
     /// </summary>
     [DependencyName("GetOrderCollectionPagingHandler")]
     public class GetOrderCollectionPagingHandler : HandlerBase<GetOrderCollectionParameter, GetOrderCollectionResult>
     {
-        public override int Order => 700;
+        public override int Order => 1200;
 
         public override GetOrderCollectionResult Execute(IUnitOfWork unitOfWork, GetOrderCollectionParameter parameter, GetOrderCollectionResult result)
         {
             // Replaces the shared query so later handlers see only the current page.
-            parameter.OrdersQuery = this.ApplyPaging(unitOfWork, parameter, result, parameter.OrdersQuery);
+            result.OrdersQuery = this.ApplyPaging(unitOfWork, parameter, result, result.OrdersQuery);
 
             return this.NextHandler.Execute(unitOfWork, parameter, result);
         }

@@ -9,20 +9,20 @@ namespace Jalnotec.Order.Services.Handlers
     using Jalnotec.Order.Services.Results;
 
     /// <summary>
-    /// Order 650 places sorting after the query is built (550) and before paging (700), so pages
-    /// follow the requested order.
+    /// Order 1100 places sorting after the query is built (900) and filtered (1000) and before
+    /// paging (1200), so pages follow the requested order.
     /// </summary>
     [DependencyName("GetOrderCollectionSortHandler")]
     public class GetOrderCollectionSortHandler : HandlerBase<GetOrderCollectionParameter, GetOrderCollectionResult>
     {
-        public override int Order => 650;
+        public override int Order => 1100;
 
         public override GetOrderCollectionResult Execute(IUnitOfWork unitOfWork, GetOrderCollectionParameter parameter, GetOrderCollectionResult result)
         {
             // With no sort text the query keeps whatever order it already has.
             if (!string.IsNullOrWhiteSpace(parameter.Sort))
             {
-                parameter.OrdersQuery = parameter.OrdersQuery.OrderBy(parameter.Sort);
+                result.OrdersQuery = result.OrdersQuery.OrderBy(parameter.Sort);
             }
 
             return this.NextHandler.Execute(unitOfWork, parameter, result);

@@ -8,18 +8,17 @@ namespace Jalnotec.Order.Services.Handlers
     using Jalnotec.Order.Services.Results;
 
     /// <summary>
-    /// Order 750 puts this after the data set is mapped (525) and before currencies and status
-    /// mappings.
+    /// Order 1300 puts this after paging (1200) and before the order results are made (1400).
     /// </summary>
     [DependencyName("GetOrderCollectionToListHandler")]
     public class GetOrderCollectionToListHandler : HandlerBase<GetOrderCollectionParameter, GetOrderCollectionResult>
     {
-        public override int Order => 750;
+        public override int Order => 1300;
 
         public override GetOrderCollectionResult Execute(IUnitOfWork unitOfWork, GetOrderCollectionParameter parameter, GetOrderCollectionResult result)
         {
             // Materializes OrdersQuery; if it is still null here, ToList throws.
-            result.OrderHistoryCollection = parameter.OrdersQuery.ToList();
+            result.OrderHistoryCollection = result.OrdersQuery.ToList();
 
             return this.NextHandler.Execute(unitOfWork, parameter, result);
         }

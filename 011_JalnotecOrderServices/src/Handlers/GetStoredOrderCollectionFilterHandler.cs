@@ -13,7 +13,7 @@ namespace Jalnotec.Order.Services.Handlers
     {
         public override int Order
         {
-            get { return 600; }
+            get { return 1000; }
         }
 
         public override GetOrderCollectionResult Execute(IUnitOfWork unitOfWork, GetOrderCollectionParameter parameter, GetOrderCollectionResult result)
@@ -25,51 +25,51 @@ namespace Jalnotec.Order.Services.Handlers
             
             if (parameter.StatusCollection != null && parameter.StatusCollection.Any())
             {
-                parameter.OrdersQuery = parameter.OrdersQuery.Where(o => parameter.StatusCollection.Contains(o.Status));
+                result.OrdersQuery = result.OrdersQuery.Where(o => parameter.StatusCollection.Contains(o.Status));
             }
 
             if (!parameter.OrderNumber.IsBlank())
             {
-                parameter.OrdersQuery = parameter.OrdersQuery.Where(o => o.ErpOrderNumber.Equals(parameter.OrderNumber, StringComparison.OrdinalIgnoreCase)
+                result.OrdersQuery = result.OrdersQuery.Where(o => o.ErpOrderNumber.Equals(parameter.OrderNumber, StringComparison.OrdinalIgnoreCase)
                                                                          || o.WebOrderNumber.Equals(parameter.OrderNumber, StringComparison.OrdinalIgnoreCase));
             }
 
             if (!parameter.CustomerPO.IsBlank())
             {
-                parameter.OrdersQuery =
-                    parameter.OrdersQuery.Where(o => o.CustomerPO.Equals(parameter.CustomerPO, StringComparison.OrdinalIgnoreCase));
+                result.OrdersQuery =
+                    result.OrdersQuery.Where(o => o.CustomerPO.Equals(parameter.CustomerPO, StringComparison.OrdinalIgnoreCase));
             }
 
             if (parameter.CustomerSequence != "-1")
             {
-                parameter.OrdersQuery = parameter.OrdersQuery.Where(o => o.CustomerSequence == (parameter.CustomerSequence ?? string.Empty));
+                result.OrdersQuery = result.OrdersQuery.Where(o => o.CustomerSequence == (parameter.CustomerSequence ?? string.Empty));
             }
 
             if (parameter.ToDate.HasValue)
             {
                 var toDate = parameter.ToDate.Value.Date.AddDays(1).AddMinutes(-1);
-                parameter.OrdersQuery = parameter.OrdersQuery.Where(o => o.OrderDate <= toDate);
+                result.OrdersQuery = result.OrdersQuery.Where(o => o.OrderDate <= toDate);
             }
 
             if (parameter.FromDate.HasValue)
             {
                 var fromDate = parameter.FromDate.Value.Date;
-                parameter.OrdersQuery = parameter.OrdersQuery.Where(o => o.OrderDate >= fromDate);
+                result.OrdersQuery = result.OrdersQuery.Where(o => o.OrderDate >= fromDate);
             }
 
             if (!parameter.OrderTotalOperator.IsBlank())
             {
                 if (parameter.OrderTotalOperator.Equals("Less Than", StringComparison.OrdinalIgnoreCase))
                 {
-                    parameter.OrdersQuery = parameter.OrdersQuery.Where(o => o.OrderTotal < parameter.OrderTotal);
+                    result.OrdersQuery = result.OrdersQuery.Where(o => o.OrderTotal < parameter.OrderTotal);
                 }
                 else if (parameter.OrderTotalOperator.Equals("Greater Than", StringComparison.OrdinalIgnoreCase))
                 {
-                    parameter.OrdersQuery = parameter.OrdersQuery.Where(o => o.OrderTotal > parameter.OrderTotal);
+                    result.OrdersQuery = result.OrdersQuery.Where(o => o.OrderTotal > parameter.OrderTotal);
                 }
                 else if (parameter.OrderTotalOperator.Equals("Equal To", StringComparison.OrdinalIgnoreCase))
                 {
-                    parameter.OrdersQuery = parameter.OrdersQuery.Where(o => o.OrderTotal == parameter.OrderTotal);
+                    result.OrdersQuery = result.OrdersQuery.Where(o => o.OrderTotal == parameter.OrderTotal);
                 }
             }
 

@@ -24,7 +24,8 @@ namespace Jalnotec.Core.SystemSetting
         {
             NotSet,
             ShowOnlyProvidedValues,
-            Hide
+            Hide,
+            Approval
         }
     }
 

@@ -3,6 +3,7 @@ namespace Jalnotec.Cart.Services.Results
     using System.Collections.Generic;
     using Jalnotec.Cart.Services.Dtos;
     using Jalnotec.Catalog.Services.Dtos;
+    using BreakPriceDto = Jalnotec.Core.Plugins.Pricing.BreakPriceDto;
     using Jalnotec.Core.Services;
     using Jalnotec.Data.Entities;
 

@@ -1,6 +1,7 @@
 using System.ComponentModel;
 using System.Net.Http;
 using System.Threading.Tasks;
+using System.Web.Http;
 using Jalnotec.Core.Attributes;
 using Jalnotec.Core.Plugins.Utilities;
 using Jalnotec.Core.WebApi;

@@ -2,16 +2,11 @@ namespace Jalnotec.Order.Services.Parameters
 {
     using System;
     using System.Collections.Generic;
-    using System.Collections.ObjectModel;
-    using System.Data;
-    using System.Linq;
     using Jalnotec.Core.Services;
-    using Jalnotec.Data.Entities;
 
     /// <summary>
     /// Filters for a page of the current bill-to's orders. CustomerSequence "-1" means every
-    /// ship-to; OrderTotalOperator is "Greater Than", "Less Than" or "Equal To". The query and the
-    /// real-time job fields are filled by the handlers as they go.
+    /// ship-to; OrderTotalOperator is "Greater Than", "Less Than" or "Equal To".
     /// </summary>
     public class GetOrderCollectionParameter : PagingParameterBase
     {
@@ -46,13 +41,5 @@ namespace Jalnotec.Order.Services.Parameters
         public bool ShowMyOrders { get; set; }
 
         public bool GetOrderLines { get; set; }
-
-        public IQueryable<OrderHistory> OrdersQuery { get; set; }
-
-        public JobDefinition RealTimeJobDefinition { get; set; }
-
-        public Collection<JobDefinitionStepParameter> RealTimeJobParameters { get; set; } = new Collection<JobDefinitionStepParameter>();
-
-        public DataSet RealTimeDataSet { get; set; }
     }
 }

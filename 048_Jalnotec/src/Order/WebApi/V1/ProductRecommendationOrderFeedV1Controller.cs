@@ -1,5 +1,6 @@
 using System.Net.Http;
 using System.Threading.Tasks;
+using System.Web.Http;
 using Jalnotec.Core.Plugins.Utilities;
 using Jalnotec.Core.WebApi;
 using Jalnotec.Order.Services;

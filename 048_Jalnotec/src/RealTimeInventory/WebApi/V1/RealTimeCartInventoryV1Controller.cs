@@ -4,6 +4,7 @@ using Jalnotec.RealTimeInventory.Services;
 using Jalnotec.RealTimeInventory.WebApi.V1.ApiModels;
 using Jalnotec.RealTimeInventory.WebApi.V1.Mappers.Interfaces;
 using System.Threading.Tasks;
+using System.Web.Http;
 using System.Web.Http.Description;
 
 namespace Jalnotec.RealTimeInventory.WebApi.V1

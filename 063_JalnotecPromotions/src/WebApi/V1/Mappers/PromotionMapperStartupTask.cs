@@ -1,5 +1,9 @@
 using System.Diagnostics.CodeAnalysis;
 using AutoMapper;
+using System.Web.Http;
+using Owin;
+using Jalnotec.Core.WebApi.Extensions;
+using Mapper = Jalnotec.Core.WebApi.Extensions.StaticMapper;
 using Jalnotec.Core.BootStrapper;
 using Jalnotec.Core.Interfaces.BootStrapper;
 using Jalnotec.Core.Interfaces.Dependency;
@@ -16,13 +20,14 @@ namespace Jalnotec.Promotions.WebApi.V1.Mappers
     public class PromotionMapperStartupTask : IStartupTask, IDependency
     {
         [ExcludeFromCodeCoverage]
-        public void Run()
+        public void Run(IAppBuilder app, HttpConfiguration config)
         {
             // Registers on AutoMapper's static Mapper, so the map exists for the whole app;
             // PromotionId is copied into Id because the two names differ and convention alone
             // would miss it.
             Mapper.CreateMap<PromotionDto, PromotionModel>()
                 .ForMember(x => x.Id, y => y.MapFrom(x => x.PromotionId));
+            StaticMapper.Apply();
         }
     }
 }

@@ -6,6 +6,7 @@ using Jalnotec.Core.Interfaces.Data;
 using Jalnotec.Core.Interfaces.Dependency;
 using Jalnotec.Core.Services;
 using Jalnotec.Core.Services.Handlers;
+using AddCartLineParameter = Jalnotec.Cart.Services.Parameters.AddCartLineParameter;
 
 namespace Jalnotec.Cart.Services.Handlers.AddCartLineHandler
 {

@@ -8,6 +8,8 @@ namespace Jalnotec.Cart.WebApi.V1.ApiModels
 	using Jalnotec.Catalog.Services.Dtos;
 	using Jalnotec.Core.Plugins.Pricing;
 	using Jalnotec.Core.WebApi;
+	using BreakPriceDto = Jalnotec.Core.Plugins.Pricing.BreakPriceDto;
+	using ProductPriceDto = Jalnotec.Core.Plugins.Pricing.ProductPriceDto;
 
 	/// <summary>
 	/// API view of one cart line, carrying product display data, pricing, inventory and purchase

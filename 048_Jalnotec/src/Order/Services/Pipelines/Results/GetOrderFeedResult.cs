@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Jalnotec.Core.Plugins.Pipelines;
 using Jalnotec.Order.Dtos;
-using Jalnotec.Order.Dtos.HistoricalOnlineOrders;
+using static Jalnotec.Order.Dtos.HistoricalOnlineOrders;
 
 namespace Jalnotec.Order.Services.Pipelines.Results
 {

@@ -1,6 +1,10 @@
 namespace Jalnotec.Invoice.WebApi.V1.Mappers
 {
     using AutoMapper;
+    using System.Web.Http;
+    using Owin;
+    using Jalnotec.Core.WebApi.Extensions;
+    using Mapper = Jalnotec.Core.WebApi.Extensions.StaticMapper;
 
     using Jalnotec.Invoice.Services.Parameters;
     using Jalnotec.Invoice.WebApi.V1.ApiModels;
@@ -24,9 +28,10 @@ namespace Jalnotec.Invoice.WebApi.V1.Mappers
         /// Both mappings register on the static Mapper, so this must run before any request maps
         /// these types.
         /// </summary>
-        public void Run()
+        public void Run(IAppBuilder app, HttpConfiguration config)
         {this.MapInvoiceCollectionParameters();
             this.MapInvoiceHistoryToInvoiceModel();
+            StaticMapper.Apply();
         }
 
 #region Private Methods
@@ -39,7 +44,7 @@ namespace Jalnotec.Invoice.WebApi.V1.Mappers
             // Paging and purchase-order fields are named differently on each side, so they need
             // explicit MapFrom; all other members map by matching name.
             Mapper.CreateMap<InvoiceCollectionParameter, GetInvoiceCollectionParameter>()
-                  .ForMember(x => x.StartPage, y => y.MapFrom(x => x.CurrentPage))
+                  .ForMember(x => x.Page, y => y.MapFrom(x => x.CurrentPage ?? x.Page))
                   .ForMember(x => x.CustomerPO, y => y.MapFrom(x => x.PoNumber));
         }
 

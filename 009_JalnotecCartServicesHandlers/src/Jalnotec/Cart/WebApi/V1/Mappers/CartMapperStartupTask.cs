@@ -11,6 +11,10 @@ using Jalnotec.Core.Interfaces.BootStrapper;
 using Jalnotec.Core.Interfaces.Dependency;
 using Jalnotec.Data.Entities;
 using AutoMapper;
+using System.Web.Http;
+using Owin;
+using Jalnotec.Core.WebApi.Extensions;
+using Mapper = Jalnotec.Core.WebApi.Extensions.StaticMapper;
 
 namespace Jalnotec.Cart.WebApi.V1.Mappers
 {
@@ -22,11 +26,11 @@ namespace Jalnotec.Cart.WebApi.V1.Mappers
     [BootStrapperOrder(99)]
     public class CartMapperStartupTask : IStartupTask, IDependency
     {
-        public void Run()
+        public void Run(IAppBuilder app, HttpConfiguration config)
         {
             // The API model names the page Page while the service parameter expects StartPage.
             Mapper.CreateMap<CartCollectionParameter, GetCartCollectionParameter>()
-                .ForMember(x => x.StartPage, y => y.MapFrom(x => x.Page));
+                .ForMember(x => x.Page, y => y.MapFrom(x => x.Page));
 
             Mapper.CreateMap<GetCartSettingsResult, CartSettingsModel>();
 
@@ -62,6 +66,7 @@ namespace Jalnotec.Cart.WebApi.V1.Mappers
                 .ForMember(x => x.BaseUnitOfMeasure, y => y.MapFrom(x => x.UnitOfMeasure))
                 .ForMember(x => x.BaseUnitOfMeasureDisplay, y => y.MapFrom(x => x.UnitOfMeasureDisplay))
                 .ForMember(x => x.Pricing, y => y.Ignore());
+            StaticMapper.Apply();
         }
     }
 }

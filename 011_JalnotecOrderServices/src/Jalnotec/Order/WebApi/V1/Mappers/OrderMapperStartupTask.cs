@@ -1,5 +1,9 @@
 using System.Diagnostics.CodeAnalysis;
 using AutoMapper;
+using System.Web.Http;
+using Owin;
+using Jalnotec.Core.WebApi.Extensions;
+using Mapper = Jalnotec.Core.WebApi.Extensions.StaticMapper;
 using Jalnotec.Catalog.Services.Dtos;
 using Jalnotec.Order.Services.Parameters;
 using Jalnotec.Order.Services.Dtos;
@@ -17,13 +21,13 @@ namespace Jalnotec.Order.WebApi.V1.Mappers
     public class OrderMapperStartupTask : IStartupTask, IDependency
     {
         [ExcludeFromCodeCoverage]
-        public void Run()
+        public void Run(IAppBuilder app, HttpConfiguration config)
         {
             // API paging and PO names differ from the service parameter: PoNumber maps to
             // CustomerPO, CurrentPage to StartPage.
             Mapper.CreateMap<OrderCollectionParameter, GetOrderCollectionParameter>()
                 .ForMember(x => x.CustomerPO, y => y.MapFrom(x => x.PoNumber))
-                .ForMember(x => x.StartPage, y => y.MapFrom(x => x.CurrentPage));
+                .ForMember(x => x.Page, y => y.MapFrom(x => x.CurrentPage ?? x.Page));
 
             Mapper.CreateMap<Shipment, ShipmentDto>();
             Mapper.CreateMap<ShipmentPackage, ShipmentPackageDto>();
@@ -45,6 +49,7 @@ namespace Jalnotec.Order.WebApi.V1.Mappers
             Mapper.CreateMap<OrderHistoryLine, OrderLineModel>();
 
             Mapper.CreateMap<RmaModel, AddRmaParameter>();
+            StaticMapper.Apply();
         }
     }
 }

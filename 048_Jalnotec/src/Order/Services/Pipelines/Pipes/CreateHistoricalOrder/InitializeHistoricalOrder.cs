@@ -3,7 +3,7 @@ namespace Jalnotec.Order.Services.Pipelines.Pipes.CreateHistoricalOrder
   using System.Globalization;
   using Jalnotec.Core.Interfaces.Data;
   using Jalnotec.Core.Plugins.Pipelines;
-  using Jalnotec.Order.Dtos.HistoricalOnlineOrders;
+  using static Jalnotec.Order.Dtos.HistoricalOnlineOrders;
   using Jalnotec.Order.Services.Pipelines.Parameters;
   using Jalnotec.Order.Services.Pipelines.Results;
 
