@@ -1,6 +1,5 @@
 namespace Jalnotec.Core.EntityFramework
 {
-    using System.Configuration;
     using System.Data;
     using System.Data.Common;
     using System.Data.SqlClient;
@@ -22,7 +21,7 @@ namespace Jalnotec.Core.EntityFramework
         /// </summary>
         public static DbConnection Create(string connectionString)
         {
-            var providerName = ConfigurationManager.ConnectionStrings[ConnectionStringProvider.Current.ConnectionStringName]?.ProviderName;
+            var providerName = ConnectionStringProvider.ProviderName;
             var connection = providerName.IsBlank() ? new SqlConnection() : DbProviderFactories.GetFactory(providerName).CreateConnection();
             connection.ConnectionString = connectionString;
             return connection;

@@ -11,6 +11,9 @@ namespace Jalnotec.Core.Providers
     {
         public static IPrivateConnectionStringProvider Current { get; } = new PrivateConnectionStringProvider();
 
-        public string AdminConnectionString => ConfigurationManager.ConnectionStrings["Jalnotec.Admin"]?.ConnectionString;
+        // Read once, at first use, as ConnectionStringProvider's.
+        private static readonly string Admin = ConfigurationManager.ConnectionStrings["Jalnotec.Admin"]?.ConnectionString;
+
+        public string AdminConnectionString => Admin;
     }
 }

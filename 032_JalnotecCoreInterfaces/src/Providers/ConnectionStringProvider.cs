@@ -5,7 +5,8 @@ namespace Jalnotec.Core.Interfaces.Providers
     /// <summary>
     /// Reads the connection strings of the config file by name. Current serves the callers that run
     /// before the dependencies are registered; the registrar also registers this class as the
-    /// IConnectionStringProvider.
+    /// IConnectionStringProvider. The strings are read once, at first use: under Mono the first touch
+    /// of System.Web's hosting outside a site swaps the configuration for one without them.
     /// </summary>
     public class ConnectionStringProvider : IConnectionStringProvider
     {
@@ -15,8 +16,15 @@ namespace Jalnotec.Core.Interfaces.Providers
 
         public string ExtensionsConnectionStringName => "Jalnotec.Extensions";
 
-        public string ConnectionString => ConfigurationManager.ConnectionStrings[this.ConnectionStringName]?.ConnectionString;
+        private static readonly ConnectionStringSettings Commerce = ConfigurationManager.ConnectionStrings["Jalnotec.Commerce"];
 
-        public string ExtensionsConnectionString => ConfigurationManager.ConnectionStrings[this.ExtensionsConnectionStringName]?.ConnectionString;
+        private static readonly ConnectionStringSettings Extensions = ConfigurationManager.ConnectionStrings["Jalnotec.Extensions"];
+
+        public string ConnectionString => Commerce?.ConnectionString;
+
+        public string ExtensionsConnectionString => Extensions?.ConnectionString;
+
+        /// <summary>The ADO.NET provider that the commerce connection string names.</summary>
+        public static string ProviderName => Commerce?.ProviderName;
     }
 }
