@@ -39,8 +39,11 @@ namespace Jalnotec.Core.BootStrapper
             AssemblyLocator.isLoading = true;
             AssemblyLocator.AdditionalMessageLogger?.Invoke("INFO", "Starting load assemblies...");
 
-            // Only the application folder itself is searched, not its subfolders.
-            var files = new ReadOnlyCollection<string>(Directory.EnumerateFiles(AppDomain.CurrentDomain.BaseDirectory, "*.dll", SearchOption.TopDirectoryOnly).ToArray());
+            // Only the folder the application loads its assemblies from is searched, not its
+            // subfolders: a web application's bin folder (its private bin path), else the
+            // application folder itself.
+            var binPath = AppDomain.CurrentDomain.RelativeSearchPath.IsBlank() ? AppDomain.CurrentDomain.BaseDirectory : Path.Combine(AppDomain.CurrentDomain.BaseDirectory, AppDomain.CurrentDomain.RelativeSearchPath);
+            var files = new ReadOnlyCollection<string>(Directory.EnumerateFiles(binPath, "*.dll", SearchOption.TopDirectoryOnly).ToArray());
 
             var assemblies = new List<Assembly>();
 
