@@ -2,9 +2,12 @@ using System;
 using System.Web.Http;
 using IdentityServer3.AccessTokenValidation;
 using IdentityServer3.Core.Configuration;
+using Microsoft.AspNet.Identity.Owin;
+using Microsoft.Owin.Security.Cookies;
 using Jalnotec.Core.BootStrapper;
 using Jalnotec.Core.Interfaces.Providers;
 using Jalnotec.Core.Security;
+using Jalnotec.IdentityServer.AspNetIdentity;
 using Jalnotec.IdentityServer.Options;
 using Owin;
 
@@ -13,7 +16,8 @@ namespace Jalnotec.IdentityServer
     /// <summary>
     /// Starts the token server at the address of the IdentityServerUrl setting, with the program's
     /// clients, scopes, user service and signing certificate, and checks the bearer token of each
-    /// request for the storefront and admin APIs.
+    /// request for the storefront and admin APIs. Each request gets its own identity context, user
+    /// manager and sign-in manager, and runs as the user its sign-in cookie names.
     /// </summary>
     public class IdentityServerStartupTask : IStartupTask
     {
@@ -34,6 +38,10 @@ namespace Jalnotec.IdentityServer
                 Factory = factory,
                 RequireSsl = SecurityOptions.RequireSsl
             }));
+            app.CreatePerOwinContext(IdentityDbContext.Create);
+            app.CreatePerOwinContext<IdentityUserManager>((options, context) => new IdentityUserManager(new IdentityUserStore(context.Get<IdentityDbContext>())));
+            app.CreatePerOwinContext<IdentitySignInManager>(IdentitySignInManager.Create);
+            app.UseCookieAuthentication(new CookieAuthenticationOptions { AuthenticationType = "ApplicationCookie" });
             app.UseIdentityServerBearerTokenAuthentication(new IdentityServerBearerTokenAuthenticationOptions
             {
                 Authority = identityServerUrl,

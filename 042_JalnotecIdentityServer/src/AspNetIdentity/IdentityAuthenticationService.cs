@@ -219,6 +219,11 @@ namespace Jalnotec.IdentityServer.AspNetIdentity
 
         public void SetUserAsAuthenticated(string userName)
         {
+            this.SetUserAsAuthenticated(userName, false);
+        }
+
+        public void SetUserAsAuthenticated(string userName, bool isPersistent)
+        {
             if (!HasOwinEnvironment()) throw new InvalidOperationException("You can only set a user as authenticated if you are within an Owin Context");
 
             // Every branch below commits this transaction; if an exception escapes before Commit,
@@ -237,7 +242,7 @@ namespace Jalnotec.IdentityServer.AspNetIdentity
                     var user = this.IdentityUserManager.FindById(Identity.GetSubjectId());
                     var identity = this.IdentityUserManager.CreateIdentity(user, "ApplicationCookie");
 
-                    AuthenticationManager.SignIn(identity);
+                    AuthenticationManager.SignIn(new AuthenticationProperties { IsPersistent = isPersistent }, identity);
 
                     transaction.Commit();
                     // Cleared after sign-in so that site context computed for the previous
@@ -249,7 +254,7 @@ namespace Jalnotec.IdentityServer.AspNetIdentity
                 var existingUser = this.GetOrCreateIdentityUser(userName);
                 var claimsIdentity = this.IdentityUserManager.CreateIdentity(existingUser, "ApplicationCookie");
 
-                AuthenticationManager.SignIn(claimsIdentity);
+                AuthenticationManager.SignIn(new AuthenticationProperties { IsPersistent = isPersistent }, claimsIdentity);
 
                 // HttpContext.User is replaced so role checks later in this same request see the
                 // new user; the cookie issued by SignIn is only read on subsequent requests.
@@ -284,6 +289,13 @@ namespace Jalnotec.IdentityServer.AspNetIdentity
 
         public void LockUserOut(string userName)
         {
+            // An end of DateTimeOffset.MaxValue makes the lock effectively permanent until
+            // UnlockUser runs.
+            this.LockUserOut(userName, DateTimeOffset.MaxValue);
+        }
+
+        public void LockUserOut(string userName, DateTimeOffset lockoutEnd)
+        {
             var existingUser = this.IdentityUserManager.FindByName(userName);
             if (existingUser == null)
             {
@@ -291,9 +303,7 @@ namespace Jalnotec.IdentityServer.AspNetIdentity
             }
 
             this.IdentityUserManager.SetLockoutEnabled(existingUser.Id, true);
-            // An end of DateTimeOffset.MaxValue makes the lock effectively permanent until
-            // UnlockUser runs.
-            this.IdentityUserManager.SetLockoutEndDate(existingUser.Id, DateTimeOffset.MaxValue);
+            this.IdentityUserManager.SetLockoutEndDate(existingUser.Id, lockoutEnd);
         }
 
         public void UnlockUser(string userName)
@@ -471,6 +481,14 @@ namespace Jalnotec.IdentityServer.AspNetIdentity
             }
         }
 
+        public IDictionary<string, IEnumerable<string>> GetRolesForUsers(IEnumerable<string> userNames)
+        {
+            var names = userNames.ToList();
+            var roleNames = this.IdentityDbContext.Roles.ToDictionary(r => r.Id, r => r.Name);
+            return this.IdentityDbContext.Users.Include(u => u.Roles).Where(u => names.Contains(u.UserName)).ToList()
+                .ToDictionary(u => u.UserName, u => (IEnumerable<string>)u.Roles.Select(r => roleNames[r.RoleId]).ToList(), StringComparer.OrdinalIgnoreCase);
+        }
+
         public IList<RoleDto> GetRolesForUser(string userName)
         {
             // When the request's own authenticated user is asked about, roles are read from the
@@ -558,6 +576,11 @@ namespace Jalnotec.IdentityServer.AspNetIdentity
         {
             this.Dispose(true);
             GC.SuppressFinalize(this);
+        }
+
+        public string GetIdentityUserNameById(string userId)
+        {
+            return Guid.TryParse(userId, out var id) ? this.GetIdentityUserNameById(id) : string.Empty;
         }
 
         public string GetIdentityUserNameById(Guid userId)
