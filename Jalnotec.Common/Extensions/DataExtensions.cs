@@ -43,10 +43,14 @@ namespace Jalnotec.Common.Extensions
             }
         }
 
-        /// <summary>Runs a statement against the context's database and returns the rows it changed.</summary>
+        /// <summary>
+        /// Runs a statement against the context's database and returns the rows it changed. Off SQL
+        /// Server, the brackets around names are dropped, so that the database folds them as it
+        /// folds the names of the tables it made.
+        /// </summary>
         public static int ExecuteNonQuery(this System.Data.Entity.Database database, string sql)
         {
-            return database.ExecuteSqlCommand(sql);
+            return database.ExecuteSqlCommand(database.Connection is SqlConnection ? sql : System.Text.RegularExpressions.Regex.Replace(sql, @"\[(\w+)\]", "$1"));
         }
     }
 }

@@ -24,6 +24,12 @@ namespace Microsoft.AspNet.Identity.EntityFramework
 
         public virtual string Email { get; set; }
 
+        // The program's AspNetUsers table also holds the upper-cased name and e-mail, which its
+        // context fills after a save.
+        public virtual string NormalizedUserName { get; set; }
+
+        public virtual string NormalizedEmail { get; set; }
+
         public virtual bool EmailConfirmed { get; set; }
 
         public virtual string PasswordHash { get; set; }
@@ -72,6 +78,9 @@ namespace Microsoft.AspNet.Identity.EntityFramework
         public TKey Id { get; set; }
 
         public string Name { get; set; }
+
+        // The program's AspNetRoles table also holds the upper-cased name, which its context fills.
+        public string NormalizedName { get; set; }
 
         public virtual ICollection<TUserRole> Users { get; private set; }
     }
