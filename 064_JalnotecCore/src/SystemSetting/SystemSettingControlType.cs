@@ -34,5 +34,7 @@ namespace Jalnotec.Core.SystemSetting
         CategorySelector,
 
         MultipleValueSelector,
+
+        FormattedText,
     }
 }

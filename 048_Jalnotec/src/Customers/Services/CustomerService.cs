@@ -5,15 +5,6 @@ namespace Jalnotec.Customers.Services
     using Jalnotec.Core.Interfaces.Dependency;
     using Jalnotec.Core.Services;
     using Jalnotec.Core.Services.Handlers;
-    using Jalnotec.Customers.Services.Handlers.AddBillTo;
-    using Jalnotec.Customers.Services.Handlers.AddShipTo;
-    using Jalnotec.Customers.Services.Handlers.GetBillTo;
-    using Jalnotec.Customers.Services.Handlers.GetBillToCollection;
-    using Jalnotec.Customers.Services.Handlers.GetCustomerSettings;
-    using Jalnotec.Customers.Services.Handlers.GetShipTo;
-    using Jalnotec.Customers.Services.Handlers.GetShipToCollection;
-    using Jalnotec.Customers.Services.Handlers.UpdateBillTo;
-    using Jalnotec.Customers.Services.Handlers.UpdateShipTo;
     using Jalnotec.Customers.Services.Parameters;
     using Jalnotec.Customers.Services.Results;
     using Jalnotec.Data.Entities;

@@ -198,7 +198,7 @@ namespace Jalnotec.Customers.Services.Handlers.Helpers
             };
         }
 
-        public virtual FieldValidationDto CreateFieldValidationDto<T>(T addressField, IList<AddressFieldBase> disabledAddressFields) where T : AddressFieldBase
+        public virtual FieldValidationDto CreateFieldValidationDto<T>(T addressField, IList<IAddressFieldBase> disabledAddressFields) where T : IAddressFieldBase
         {
             // Fields match by FieldName, not by reference, so a disabled list built from another
             // instance of the cached field set still matches.
@@ -211,14 +211,14 @@ namespace Jalnotec.Customers.Services.Handlers.Helpers
             };
         }
 
-        public virtual IList<AddressFieldBase> GetDisabledBillToAddressFields(Data.Entities.CustomerAddressFieldsBillTo billToAddressFields, IUnitOfWork unitOfWork, GetCustomerSettingsResult settings, Data.Entities.Customer billTo, IWebsite website)
+        public virtual IList<IAddressFieldBase> GetDisabledBillToAddressFields(Data.Entities.CustomerAddressFieldsBillTo billToAddressFields, IUnitOfWork unitOfWork, GetCustomerSettingsResult settings, Data.Entities.Customer billTo, IWebsite website)
         {
             // Edit permission or a guest bill-to unlocks every field, so an empty list here means
             // "nothing is locked", not "no fields are configured".
             if (settings.AllowBillToAddressEdit || billTo.IsGuest)
-                return Enumerable.Empty<AddressFieldBase>().ToList();
+                return Enumerable.Empty<IAddressFieldBase>().ToList();
 
-            var disabledList = new List<AddressFieldBase>();
+            var disabledList = new List<IAddressFieldBase>();
 
             // A field is locked when it is optional or already has a value; only a required field
             // that is still blank stays editable, so the customer can fill in what is missing but
@@ -276,7 +276,7 @@ namespace Jalnotec.Customers.Services.Handlers.Helpers
             return disabledList;
         }
 
-        public virtual IList<AddressFieldBase> GetDisabledShipToAddressFields(CustomerAddressFieldsShipTo shipToAddressFields, IUnitOfWork unitOfWork, GetCustomerSettingsResult settings, Data.Entities.Customer billTo, Data.Entities.Customer shipTo, IWebsite website)
+        public virtual IList<IAddressFieldBase> GetDisabledShipToAddressFields(CustomerAddressFieldsShipTo shipToAddressFields, IUnitOfWork unitOfWork, GetCustomerSettingsResult settings, Data.Entities.Customer billTo, Data.Entities.Customer shipTo, IWebsite website)
         {
             if (shipTo != null && billTo != null)
             {
@@ -285,7 +285,7 @@ namespace Jalnotec.Customers.Services.Handlers.Helpers
                 // account.
                 if (billTo.Id.Equals(shipTo.Id))
                 {
-                    return new List<AddressFieldBase>
+                    return new List<IAddressFieldBase>
                     {
                         shipToAddressFields.FirstName,
                         shipToAddressFields.LastName,
@@ -306,7 +306,7 @@ namespace Jalnotec.Customers.Services.Handlers.Helpers
                 }
             }
 
-            var disabledList = new List<AddressFieldBase>();
+            var disabledList = new List<IAddressFieldBase>();
             // This runs only after the same-id check above, so a same-account ship-to is locked
             // even when ship-to editing is allowed. billTo is dereferenced here when shipTo is
             // set, so a caller passing a ship-to must also pass a bill-to.
@@ -397,7 +397,7 @@ namespace Jalnotec.Customers.Services.Handlers.Helpers
         {
             var website = SiteContext.Current.WebsiteDto;
             var addressFields = unitOfWork.GetTypedRepository<IShipToAddressFieldRepository>().GetCachedShipToAddressFieldsForWebsite(website.Id);
-            IList<AddressFieldBase> disabledShipToFields;
+            IList<IAddressFieldBase> disabledShipToFields;
             // A new ship-to has no stored values to protect, so nothing is locked and each field
             // keeps its configured required flag.
             if (!isNew)
@@ -406,7 +406,7 @@ namespace Jalnotec.Customers.Services.Handlers.Helpers
             }
             else
             {
-                disabledShipToFields = Enumerable.Empty<AddressFieldBase>().ToList();
+                disabledShipToFields = Enumerable.Empty<IAddressFieldBase>().ToList();
             }
 
             return new CustomerValidationDto
@@ -463,7 +463,7 @@ namespace Jalnotec.Customers.Services.Handlers.Helpers
             var requiredAddressFields = new List<string>();
             var addressFields = unitOfWork.GetTypedRepository<IBillToAddressFieldRepository>().GetCachedBillToAddressFieldsForWebsite(website.Id);
 
-            void AddFieldToRequiredListWhenApplicable(BillToAddressField field)
+            void AddFieldToRequiredListWhenApplicable(IAddressFieldBase field)
             {
                 if (field.IsRequired && !disabledList.Contains(field.FieldName))
                 {
@@ -559,7 +559,7 @@ namespace Jalnotec.Customers.Services.Handlers.Helpers
 
             var addressFields = unitOfWork.GetTypedRepository<IShipToAddressFieldRepository>().GetCachedShipToAddressFieldsForWebsite(website.Id);
 
-            void AddFieldToRequiredListWhenApplicable(ShipToAddressField field)
+            void AddFieldToRequiredListWhenApplicable(IAddressFieldBase field)
             {
                 if (field.IsRequired && !disabledList.Contains(field.FieldName))
                 {

@@ -55,12 +55,12 @@ namespace Jalnotec.Customers.Services.Handlers.Helpers
         IList<string> GetBillToDisabledFields(IUnitOfWork unitOfWork, GetCustomerSettingsResult settings, Customer billTo, IWebsite website);
 
         /// <summary>
-        /// Returns AddressFieldBase items where the older GetBillToDisabledFields returns plain
+        /// Returns IAddressFieldBase items where the older GetBillToDisabledFields returns plain
         /// field-name strings.
         /// </summary>
-        IList<AddressFieldBase> GetDisabledBillToAddressFields(CustomerAddressFieldsBillTo billToAddressFields, IUnitOfWork unitOfWork, GetCustomerSettingsResult settings, Customer billTo, IWebsite website);
+        IList<IAddressFieldBase> GetDisabledBillToAddressFields(CustomerAddressFieldsBillTo billToAddressFields, IUnitOfWork unitOfWork, GetCustomerSettingsResult settings, Customer billTo, IWebsite website);
 
-        IList<AddressFieldBase> GetDisabledShipToAddressFields(CustomerAddressFieldsShipTo shipToAddressFields, IUnitOfWork unitOfWork, GetCustomerSettingsResult settings, Customer billTo, Customer shipTo, IWebsite website);
+        IList<IAddressFieldBase> GetDisabledShipToAddressFields(CustomerAddressFieldsShipTo shipToAddressFields, IUnitOfWork unitOfWork, GetCustomerSettingsResult settings, Customer billTo, Customer shipTo, IWebsite website);
 
         /// <summary>
         /// Keep this signature in step with GetDisabledShipToAddressFields until callers have moved

@@ -1,6 +1,7 @@
 using Jalnotec.Core.Extensions;
 using Jalnotec.Core.Plugins.Utilities;
 using Jalnotec.Core.WebApi;
+using Jalnotec.Core.WebApi.Extensions;
 using Jalnotec.Core.WebApi.Interfaces;
 using Jalnotec.Customers.Services.Parameters;
 using Jalnotec.Customers.Services.Results;

@@ -8,6 +8,7 @@ using Jalnotec.Core.Interfaces.Dependency;
 using Jalnotec.Core.Plugins.Utilities;
 using Jalnotec.Core.Services;
 using Jalnotec.Core.WebApi;
+using Jalnotec.Core.WebApi.Extensions;
 using Jalnotec.Core.WebApi.Interfaces;
 using Jalnotec.Customers.Services.Parameters;
 using Jalnotec.Customers.Services.Results;

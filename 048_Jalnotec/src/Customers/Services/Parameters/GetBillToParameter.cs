@@ -27,6 +27,13 @@ namespace Jalnotec.Customers.Services.Parameters
 
         public bool ExcludeCreateNew { get; set; }
 
+        public bool SkipUserBillToValidation { get; set; }
+
+        /// <summary>
+        /// Settings a caller already read; when null the handler reads them.
+        /// </summary>
+        public Results.GetCustomerSettingsResult CustomerSettings { get; set; }
+
         /// <summary>
         /// Setting this has no effect, since the mapper always expands State.
         /// </summary>

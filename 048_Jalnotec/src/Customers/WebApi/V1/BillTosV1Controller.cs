@@ -12,7 +12,6 @@ using Jalnotec.Customers.Services.Parameters;
 using Jalnotec.Customers.Services.Results;
 using Jalnotec.Customers.WebApi.V1.ApiModels;
 using Jalnotec.Customers.WebApi.V1.Mappers.Interfaces;
-using Microsoft.AspNetCore.Mvc;
 
 namespace Jalnotec.Customers.WebApi.V1
 {
@@ -21,7 +20,7 @@ namespace Jalnotec.Customers.WebApi.V1
     /// call through the shared ExecuteAsync pipeline, and returns the mapped model.
     /// </summary>
     [RememberUserAuthorize]
-    [Route("api/v1/billtos")]
+    [RoutePrefix("api/v1/billtos")]
     public class BillTosV1Controller : BaseApiController
     {
         private readonly ICustomerService customerService;
@@ -46,7 +45,7 @@ namespace Jalnotec.Customers.WebApi.V1
         [Route("", Name = "BillTosV1")]
         [ResponseType(typeof(BillToCollectionModel))]
         [HttpGet]
-        public async Task<IActionResult> GetCollectionAsync([FromUri] BillToCollectionParameter parameter)
+        public async Task<IHttpActionResult> GetCollectionAsync([FromUri] BillToCollectionParameter parameter)
         {
             return await this.ExecuteAsync<IGetBillToCollectionMapper, BillToCollectionParameter, GetBillToCollectionParameter, GetBillToCollectionResult, BillToCollectionModel>(this.getBillToCollectionMapper, this.customerService.GetBillToCollection, parameter);
         }
@@ -58,7 +57,7 @@ namespace Jalnotec.Customers.WebApi.V1
         [Route("{billToId}", Name = "BillToV1")]
         [ResponseType(typeof(BillToModel))]
         [HttpGet]
-        public async Task<IActionResult> GetAsync(string billToId)
+        public async Task<IHttpActionResult> GetAsync(string billToId)
         {
             return await this.ExecuteAsync<IGetBillToMapper, string, GetBillToParameter, GetBillToResult, BillToModel>(this.getBillToMapper, this.customerService.GetBillTo, billToId);
         }
@@ -66,7 +65,7 @@ namespace Jalnotec.Customers.WebApi.V1
         [Route("")]
         [ResponseType(typeof(BillToModel))]
         [HttpPost]
-        public async Task<IActionResult> PostAsync([FromBody] BillToModel billToModel)
+        public async Task<IHttpActionResult> PostAsync([FromBody] BillToModel billToModel)
         {
             return await this.ExecuteAsync<IPostBillToMapper, BillToModel, AddBillToParameter, AddBillToResult, BillToModel>(this.postBillToMapper, this.customerService.AddBillTo, billToModel);
         }
@@ -74,7 +73,7 @@ namespace Jalnotec.Customers.WebApi.V1
         [Route("{billToId}")]
         [ResponseType(typeof(BillToModel))]
         [HttpPatch]
-        public async Task<IActionResult> PatchAsync(string billToId, [FromBody] BillToModel billToModel)
+        public async Task<IHttpActionResult> PatchAsync(string billToId, [FromBody] BillToModel billToModel)
         {
             // Only the body is passed on. The billToId route value reaches the service only if the
             // mapper reads it from the request.

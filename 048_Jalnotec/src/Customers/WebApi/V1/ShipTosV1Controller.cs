@@ -12,7 +12,6 @@ using Jalnotec.Customers.Services.Parameters;
 using Jalnotec.Customers.Services.Results;
 using Jalnotec.Customers.WebApi.V1.ApiModels;
 using Jalnotec.Customers.WebApi.V1.Mappers.Interfaces;
-using Microsoft.AspNetCore.Mvc;
 
 namespace Jalnotec.Customers.WebApi.V1
 {
@@ -21,7 +20,7 @@ namespace Jalnotec.Customers.WebApi.V1
     /// billToId route value.
     /// </summary>
     [RememberUserAuthorize]
-    [Route("api/v1/billtos/{billToId}/shiptos")]
+    [RoutePrefix("api/v1/billtos/{billToId}/shiptos")]
     public class ShipTosV1Controller : BaseApiController
     {
         private readonly ICustomerService customerService;
@@ -48,7 +47,7 @@ namespace Jalnotec.Customers.WebApi.V1
         [Route("", Name = "ShipTosV1")]
         [ResponseType(typeof(ShipToCollectionModel))]
         [HttpGet]
-        public async Task<IActionResult> GetCollectionAsync([FromUri] ShipToCollectionParameter apiParameter)
+        public async Task<IHttpActionResult> GetCollectionAsync([FromUri] ShipToCollectionParameter apiParameter)
         {
             return await this.ExecuteAsync<IGetShipToCollectionMapper, ShipToCollectionParameter, GetShipToCollectionParameter, GetShipToCollectionResult, ShipToCollectionModel>(this.getShipToCollectionMapper, this.customerService.GetShipToCollection, apiParameter);
         }
@@ -60,7 +59,7 @@ namespace Jalnotec.Customers.WebApi.V1
         [Route("{shipToId}", Name = "ShipToV1")]
         [ResponseType(typeof(ShipToModel))]
         [HttpGet]
-        public async Task<IActionResult> GetAsync(string billToId, string shipToId)
+        public async Task<IHttpActionResult> GetAsync(string billToId, string shipToId)
         {
             return await this.ExecuteAsync<IGetShipToMapper, string, GetShipToParameter, GetShipToResult, ShipToModel>(this.getShipToMapper, this.customerService.GetShipTo, shipToId);
         }
@@ -72,7 +71,7 @@ namespace Jalnotec.Customers.WebApi.V1
         [Route("")]
         [ResponseType(typeof(ShipToModel))]
         [HttpPost]
-        public async Task<IActionResult> PostAsync(string billToId, [FromBody] ShipToModel shipToModel)
+        public async Task<IHttpActionResult> PostAsync(string billToId, [FromBody] ShipToModel shipToModel)
         {
             return await this.ExecuteAsync<IPostShipToMapper, ShipToModel, AddShipToParameter, AddShipToResult, ShipToModel>(this.postShipToMapper, this.customerService.AddShipTo, shipToModel);
         }
@@ -80,7 +79,7 @@ namespace Jalnotec.Customers.WebApi.V1
         [Route("{shipToId}")]
         [ResponseType(typeof(ShipToModel))]
         [HttpPatch]
-        public async Task<IActionResult> PatchAsync(string billToId, string shipToId, [FromBody] ShipToModel shipToModel)
+        public async Task<IHttpActionResult> PatchAsync(string billToId, string shipToId, [FromBody] ShipToModel shipToModel)
         {
             // As with the other actions, the billToId and shipToId route values are bound but not
             // passed. The update depends on what the mapper takes from the body or the request.

@@ -53,7 +53,7 @@ namespace Jalnotec.Customers.Services.Handlers.GetBillToCollectionHandler
             // Labels are matched to buckets by position; a setting of "Current,30,60" with empty
             // entries removed gives three labels, and any further buckets fall back to numbered
             // labels.
-            var agingGroupLabels = _accountsReceivableSettings.Value.AgingGroupLabels.Split(","[0], StringSplitOptions.RemoveEmptyEntries);
+            var agingGroupLabels = _accountsReceivableSettings.Value.AgingGroupLabels.Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
 
             foreach (var getBillToResult in result.GetBillToResults)
             {

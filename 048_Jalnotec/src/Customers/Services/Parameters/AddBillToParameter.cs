@@ -1,0 +1,49 @@
+namespace Jalnotec.Customers.Services.Parameters
+{
+    using System.Collections.Generic;
+    using Jalnotec.Core.Services;
+
+    /// <summary>
+    /// A new bill-to, mapped by name from the API's BillToModel; CountryId and StateId are ids as text.
+    /// </summary>
+    public class AddBillToParameter : ParameterBase
+    {
+        public bool IsGuest { get; set; }
+
+        public string BudgetEnforcementLevel { get; set; }
+
+        public string CostCodeTitle { get; set; }
+
+        public List<Jalnotec.Customers.WebApi.V1.ApiModels.CostCodeModel> CostCodes { get; set; }
+
+        public string Address1 { get; set; }
+
+        public string Address2 { get; set; }
+
+        public string Address3 { get; set; }
+
+        public string Address4 { get; set; }
+
+        public string Attention { get; set; }
+
+        public string City { get; set; }
+
+        public string CompanyName { get; set; }
+
+        public string Email { get; set; }
+
+        public string Fax { get; set; }
+
+        public string FirstName { get; set; }
+
+        public string LastName { get; set; }
+
+        public string Phone { get; set; }
+
+        public string PostalCode { get; set; }
+
+        public string CountryId { get; set; }
+
+        public string StateId { get; set; }
+    }
+}
