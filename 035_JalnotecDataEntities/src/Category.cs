@@ -2,18 +2,21 @@ namespace Jalnotec.Data.Entities
 {
     using System;
     using System.Collections.Generic;
+    using System.Linq;
+    using System.Linq.Dynamic.Core;
     using System.ComponentModel.DataAnnotations;
     using System.ComponentModel.DataAnnotations.Schema;
 
     using Jalnotec.Core.Interfaces.Data;
     using Jalnotec.Core.Interfaces.Localization;
     using Jalnotec.Data.Entities.Dtos.Interfaces;
+    using Jalnotec.Data.Interfaces;
 
     /// <summary>
     /// A catalog category of one website; a null ParentId makes it a root of the website's tree.
     /// </summary>
     [Table("Category")]
-    public class Category : EntityBase, ICategory
+    public class Category : EntityBase, ICategory, IArchivable<Category>
     {
         public virtual Guid WebsiteId { get; set; }
 
@@ -145,5 +148,29 @@ namespace Jalnotec.Data.Entities
         public virtual ICollection<CategoryAttributeType> CategoryAttributeTypes { get; set; } = new HashSet<CategoryAttributeType>();
 
         public virtual ICollection<CategoryRelatedProduct> CategoryRelatedProducts { get; set; } = new HashSet<CategoryRelatedProduct>();
+
+        /// <summary>
+        /// Archived, as a promotion, once DeactivateOn has passed; archiving stamps the current time.
+        /// </summary>
+        public void Archive()
+        {
+            this.DeactivateOn = Jalnotec.Common.Providers.DateTimeProvider.Current.Now;
+        }
+
+        public System.Linq.Expressions.Expression<Func<Category, bool>> Archived()
+        {
+            var now = Jalnotec.Common.Providers.DateTimeProvider.Current.Now;
+            return o => o.DeactivateOn != null && now > o.DeactivateOn.Value;
+        }
+
+        public void Restore()
+        {
+            this.DeactivateOn = null;
+        }
+
+        public IQueryable ApplyArchived(IQueryable query, bool isArchived)
+        {
+            return isArchived ? query.Where(this.Archived()) : query.Where(this.Archived().Not());
+        }
     }
 }

@@ -1,6 +1,6 @@
 using System;
 using Microsoft.AspNet.OData.Formatter.Serialization;
-using Microsoft.AspNet.OData.Formatter.Serialization.Models;
+
 using Microsoft.OData.Edm;
 
 namespace Jalnotec.Admin.ODataExtensions

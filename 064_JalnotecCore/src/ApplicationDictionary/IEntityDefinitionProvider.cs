@@ -9,7 +9,7 @@ namespace Jalnotec.Core.ApplicationDictionary
     /// </summary>
     public interface IEntityDefinitionProvider : IDependency
     {
-        IList<EntityDefinitionDto> GetEntities(string username);
+        IList<EntityDefinitionDto> GetEntities(string username = null);
 
         EntityDefinitionDto GetByName(string name, string username = null);
 
@@ -17,6 +17,6 @@ namespace Jalnotec.Core.ApplicationDictionary
 
         EntityDefinitionDto GetByNameForRoles(string name, IList<string> roles, string userName);
 
-        EntityDefinitionDto GetByPluralizedName(string pluralizedName, string userName);
+        EntityDefinitionDto GetByPluralizedName(string pluralizedName, string userName = null);
     }
 }

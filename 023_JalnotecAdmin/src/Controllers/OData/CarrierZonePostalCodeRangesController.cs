@@ -17,7 +17,7 @@ namespace Jalnotec.Admin.Controllers.OData
     /// view or edit rights on the CustomProperties property definition.
     /// </summary>
     [ODataRoutePrefix("carrierzonepostalcoderanges")]
-    [Attributes.AdminApiAuthorization(typeof(CarrierZonePostalCodeRange))]
+    [Jalnotec.Admin.Attributes.AdminApiAuthorization(typeof(CarrierZonePostalCodeRange))]
     public class CarrierZonePostalCodeRangesController : ODataBaseController<CarrierZonePostalCodeRange>
     {
         public CarrierZonePostalCodeRangesController(

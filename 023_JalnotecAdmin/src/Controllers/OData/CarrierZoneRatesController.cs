@@ -17,7 +17,7 @@ namespace Jalnotec.Admin.Controllers.OData
     /// check view or edit rights on the CustomProperties property definition.
     /// </summary>
     [ODataRoutePrefix("carrierzonerates")]
-    [Attributes.AdminApiAuthorization(typeof(CarrierZoneRate))]
+    [Jalnotec.Admin.Attributes.AdminApiAuthorization(typeof(CarrierZoneRate))]
     public class CarrierZoneRatesController : ODataBaseController<CarrierZoneRate>
     {
         public CarrierZoneRatesController(

@@ -19,13 +19,10 @@ namespace Jalnotec.Admin.Controllers.OData
     using Jalnotec.Admin.Services;
     using Jalnotec.WebFramework.Content;
 
-    using ODataRoute = Microsoft.AspNet.OData.Routing.ODataRouteAttribute;
-    using RoutePrefix = Microsoft.AspNet.OData.Routing.ODataRoutePrefixAttribute;
-
     /// <summary>
     /// Provides service functions for Api/categories
     /// </summary>
-    [RoutePrefix("categories")]
+    [ODataRoutePrefix("categories")]
     [AdminApiAuthorization(typeof(Category))]
     public class CategoriesController : ODataArchivableController<Category>
     {

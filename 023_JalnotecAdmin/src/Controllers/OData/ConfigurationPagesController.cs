@@ -19,7 +19,7 @@ namespace Jalnotec.Admin.Controllers.OData
     /// edit rights on that navigation property first.
     /// </summary>
     [ODataRoutePrefix("configurationpages")]
-    [Attributes.AdminApiAuthorization(typeof(ConfigurationPage))]
+    [Jalnotec.Admin.Attributes.AdminApiAuthorization(typeof(ConfigurationPage))]
     public class ConfigurationPagesController : ODataBaseController<ConfigurationPage>
     {
         public ConfigurationPagesController(IUnitOfWorkFactory unitOfWorkFactory, Lazy<IEntityDefinitionProvider> entityDefinitionProvider)

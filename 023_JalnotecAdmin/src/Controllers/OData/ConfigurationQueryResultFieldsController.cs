@@ -18,7 +18,7 @@ namespace Jalnotec.Admin.Controllers.OData
     /// custom properties, each action checking view or edit rights on it.
     /// </summary>
     [ODataRoutePrefix("configurationqueryresultfields")]
-    [Attributes.AdminApiAuthorization(typeof(ConfigurationQueryResultField))]
+    [Jalnotec.Admin.Attributes.AdminApiAuthorization(typeof(ConfigurationQueryResultField))]
     public class ConfigurationQueryResultFieldsController : ODataBaseController<ConfigurationQueryResultField>
     {
         public ConfigurationQueryResultFieldsController(IUnitOfWorkFactory unitOfWorkFactory, Lazy<IEntityDefinitionProvider> entityDefinitionProvider)

@@ -5,8 +5,8 @@ namespace Jalnotec.Admin.Controllers.OData
     using System.Net;
     using System.Threading.Tasks;
     using System.Web.Http;
-    using System.Web.OData;
-    using System.Web.OData.Routing;
+    using Microsoft.AspNet.OData;
+    using Microsoft.AspNet.OData.Routing;
 
     using Jalnotec.Admin.Attributes;
     using Jalnotec.Admin.ODataExtensions;

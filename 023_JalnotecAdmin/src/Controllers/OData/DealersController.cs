@@ -20,7 +20,7 @@ namespace Jalnotec.Admin.Controllers.OData
     /// edit permission, on top of the class-level authorization.
     /// </summary>
     [ODataRoutePrefix("dealers")]
-    [Attributes.AdminApiAuthorization(typeof(Dealer))]
+    [Jalnotec.Admin.Attributes.AdminApiAuthorization(typeof(Dealer))]
     public class DealersController : ODataBaseController<Dealer>
     {
         public DealersController(IUnitOfWorkFactory unitOfWorkFactory, Lazy<IEntityDefinitionProvider> entityDefinitionProvider)

@@ -22,8 +22,8 @@ namespace Jalnotec.Admin.Controllers.OData
     /// on its own property.
     /// </summary>
     [ODataRoutePrefix("messages")]
-	[AdminApiAuthorization(typeof(Message))]
-	public class MessagesController : ODataBaseController<Message>
+	[AdminApiAuthorization(typeof(Jalnotec.Data.Entities.Message))]
+	public class MessagesController : ODataBaseController<Jalnotec.Data.Entities.Message>
 	{
 		public MessagesController(IUnitOfWorkFactory unitOfWorkFactory, System.Lazy<IEntityDefinitionProvider> entityDefinitionProvider) : base(unitOfWorkFactory, entityDefinitionProvider)
 		{
@@ -188,7 +188,7 @@ namespace Jalnotec.Admin.Controllers.OData
 			PreCreateRef(key, navigationProperty, relatedKeys);
             var result = Repository.GetTable().Where(x => x.Id.Equals(key));
 
-			Message item;
+			Jalnotec.Data.Entities.Message item;
 			// Navigation names match case-insensitively, so "MessageAudits" and "messageaudits"
 			// take the same branch.
 			switch (navigationProperty.ToLowerInvariant())
@@ -295,7 +295,7 @@ namespace Jalnotec.Admin.Controllers.OData
 			var relatedKeys = relatedKeyStrings.Select(Guid.Parse);
             var result = Repository.GetTable().Where(x => x.Id.Equals(key));
 
-			Message item;
+			Jalnotec.Data.Entities.Message item;
 			switch (navigationProperty.ToLowerInvariant())
 			{
 				case "messageaudits":

@@ -6,8 +6,8 @@ namespace Jalnotec.Admin.Controllers.OData
     using System.Net;
     using System.Threading.Tasks;
     using System.Web.Http;
-    using System.Web.OData;
-    using System.Web.OData.Routing;
+    using Microsoft.AspNet.OData;
+    using Microsoft.AspNet.OData.Routing;
 
     using Jalnotec.Admin.Attributes;
     using Jalnotec.Admin.ODataExtensions;
@@ -164,7 +164,7 @@ namespace Jalnotec.Admin.Controllers.OData
             this.ContentCacheKeyProvider = contentCacheKeyProvider;
         }
 
-        public override Task<IHttpActionResult> Post(ThemeContentItemTemplate entity)
+        public override IHttpActionResult Post(ThemeContentItemTemplate entity)
         {
             // The base task is returned as is, not awaited. Reset therefore runs as soon as the
             // base call hands back its task, which can be before the save finishes.
@@ -174,7 +174,7 @@ namespace Jalnotec.Admin.Controllers.OData
             return fnValue;
         }
 
-        public override Task<IHttpActionResult> Put(Guid key, Delta<ThemeContentItemTemplate> delta)
+        public override IHttpActionResult Put(Guid key, Delta<ThemeContentItemTemplate> delta)
         {
             var fnValue = base.Put(key, delta);
             this.ContentCacheKeyProvider.Value.Reset();
@@ -182,7 +182,7 @@ namespace Jalnotec.Admin.Controllers.OData
             return fnValue;
         }
 
-        public override Task<IHttpActionResult> Patch(Guid key, Delta<ThemeContentItemTemplate> delta)
+        public override IHttpActionResult Patch(Guid key, Delta<ThemeContentItemTemplate> delta)
         {
             var fnValue = base.Patch(key, delta);
             this.ContentCacheKeyProvider.Value.Reset();
@@ -194,7 +194,7 @@ namespace Jalnotec.Admin.Controllers.OData
         /// Both delete overloads reset the cache. DeleteRoute goes through the array overload, so
         /// bulk deletes reset it too.
         /// </summary>
-        public override Task<IHttpActionResult> Delete(Guid key)
+        public override IHttpActionResult Delete(Guid key)
         {
             var fnValue = base.Delete(key);
             this.ContentCacheKeyProvider.Value.Reset();
@@ -202,7 +202,7 @@ namespace Jalnotec.Admin.Controllers.OData
             return fnValue;
         }
 
-        public override Task<IHttpActionResult> Delete(Guid[] ids)
+        public override IHttpActionResult Delete(Guid[] ids)
         {
             var fnValue = base.Delete(ids);
             this.ContentCacheKeyProvider.Value.Reset();

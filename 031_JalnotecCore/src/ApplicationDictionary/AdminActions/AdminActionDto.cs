@@ -1,4 +1,4 @@
-namespace Jalnotec.Core.ApplicationDictionary.AdminActions
+namespace Jalnotec.Admin.AdminActions
 {
     using Jalnotec.Data.Entities;
 

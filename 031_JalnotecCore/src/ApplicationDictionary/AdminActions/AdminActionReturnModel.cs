@@ -1,4 +1,4 @@
-namespace Jalnotec.Core.ApplicationDictionary.AdminActions
+namespace Jalnotec.Admin.AdminActions
 {
     using System;
     using System.Collections.Generic;

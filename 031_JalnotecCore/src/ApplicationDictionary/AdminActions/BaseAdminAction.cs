@@ -1,4 +1,4 @@
-namespace Jalnotec.Core.ApplicationDictionary.AdminActions
+namespace Jalnotec.Admin.AdminActions
 {
     using System;
     using System.Collections.Generic;
@@ -20,6 +20,8 @@ namespace Jalnotec.Core.ApplicationDictionary.AdminActions
         /// Null unless a subclass overrides it.
         /// </summary>
         public virtual string AngularDirective { get; }
+
+        public virtual bool DisallowMasterEdit { get; }
 
         public Type GetAssociatedType()
         {
