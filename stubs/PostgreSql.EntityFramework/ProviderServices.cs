@@ -117,7 +117,7 @@ namespace PostgreSql.EntityFramework
                     command.Parameters.Add(new NpgsqlParameter(parameter.ParameterName, parameter.NpgsqlDbType) { Value = parameter.Value });
                 }
 
-                return command;
+                return new Command(command);
             }
         }
 

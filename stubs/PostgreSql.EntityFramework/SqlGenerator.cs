@@ -673,7 +673,8 @@ namespace PostgreSql.EntityFramework
             return clause.Value is DbConstantExpression constant ? this.Parameter(constant.Value, property.TypeUsage) : this.Scalar(clause.Value);
         }
 
-        private string Returning(DbExpression returning) => returning == null ? string.Empty : " RETURNING " + string.Join(", ", this.Flatten(returning).Select(o => o.Value));
+        /// <summary>EF6 reads the returned columns by the names of their properties.</summary>
+        private string Returning(DbExpression returning) => returning == null ? string.Empty : " RETURNING " + string.Join(", ", this.Flatten(returning).Select(o => o.Value + " AS \"" + o.Key.Replace("\"", "\"\"") + "\""));
 
         private string Insert(DbInsertCommandTree tree)
         {
