@@ -33,9 +33,14 @@ namespace Microsoft.AspNet.Identity.Owin
 
     public static class OwinContextExtensions
     {
-        private const string KeyPrefix = "AspNet.Identity.Owin:";
+        internal const string KeyPrefix = "AspNet.Identity.Owin:";
 
-        public static T Get<T>(this IOwinContext context) => context.Get<T>(KeyPrefix + typeof(T).AssemblyQualifiedName);
+        /// <summary>The request's object of that type, made at its first use when startup asked for one per request.</summary>
+        public static T Get<T>(this IOwinContext context)
+        {
+            var value = context.Get<object>(KeyPrefix + typeof(T).AssemblyQualifiedName);
+            return value is Lazy<T> lazy ? lazy.Value : (T)value;
+        }
 
         public static IOwinContext Set<T>(this IOwinContext context, T value) => context.Set(KeyPrefix + typeof(T).AssemblyQualifiedName, value);
 
@@ -52,14 +57,14 @@ namespace Owin
             return app.CreatePerOwinContext<T>((options, context) => createCallback());
         }
 
-        /// <summary>Makes the object anew for each request, when the request first reaches this point.</summary>
+        /// <summary>Gives each request its own object, made when the request first asks for it.</summary>
         public static IAppBuilder CreatePerOwinContext<T>(this IAppBuilder app, Func<IdentityFactoryOptions<T>, IOwinContext, T> createCallback) where T : class, IDisposable
         {
             var options = new IdentityFactoryOptions<T>();
             return app.Use(new Func<AppFunc, AppFunc>(next => environment =>
             {
                 var context = new OwinContext(environment);
-                context.Set(createCallback(options, context));
+                context.Environment[OwinContextExtensions.KeyPrefix + typeof(T).AssemblyQualifiedName] = new Lazy<T>(() => createCallback(options, context));
                 return next(environment);
             }));
         }
