@@ -277,6 +277,10 @@ namespace Jalnotec.Core.Plugins.Pipelines.Pipes.RunSearch
 {
 }
 
+namespace Jalnotec.Core.Plugins.Pipelines.PromotionEngine
+{
+}
+
 namespace Jalnotec.Core.Plugins.Pipelines.Results
 {
 }

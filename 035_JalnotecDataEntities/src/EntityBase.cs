@@ -42,7 +42,7 @@ namespace Jalnotec.Data.Entities
         /// Returns the stored value, or null when none exists and defaultValue is null; a non-null
         /// default is added to the bag as a new property.
         /// </summary>
-        public string GetProperty(string name, string defaultValue)
+        public string GetProperty(string name, string defaultValue = null)
         {
             return this.GetOrCreateCustomProperty(name, defaultValue, true)?.Value;
         }

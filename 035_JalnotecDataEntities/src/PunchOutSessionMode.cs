@@ -10,5 +10,6 @@ namespace Jalnotec.Data.Entities
         Inspect = 2,
         Cancel = 3,
         Unknown = 4,
+        Load = 5,
     }
 }

@@ -10,13 +10,13 @@ namespace Jalnotec.Plugins.Application
     {
         /// <summary>
         /// Case-insensitive checks run in order and the first match wins; blank input or any
-        /// exception gives Web.
+        /// exception gives Desktop.
         /// </summary>
         public DeviceType UserAgentToDeviceType(string userAgent)
         {
             if (userAgent.IsBlank())
             {
-                return DeviceType.Web;
+                return DeviceType.Desktop;
             }
 
 #pragma warning disable ERP031
@@ -30,12 +30,12 @@ namespace Jalnotec.Plugins.Application
 
                 if (userAgent.ToLowerInvariant().Contains("blackberry"))
                 {
-                    return DeviceType.MobileWeb;
+                    return DeviceType.Phone;
                 }
 
                 if (userAgent.ToLowerInvariant().Contains("iphone"))
                 {
-                    return DeviceType.MobileWeb;
+                    return DeviceType.Phone;
                 }
 
                 if (userAgent.ToLowerInvariant().Contains("ipad"))
@@ -43,26 +43,26 @@ namespace Jalnotec.Plugins.Application
                     return DeviceType.Tablet;
                 }
 
-                // "Android 10; Mobile" gives MobileWeb; Android without "mobile" counts as Tablet.
+                // "Android 10; Mobile" gives Phone; Android without "mobile" counts as Tablet.
                 if (userAgent.ToLowerInvariant().Contains("android"))
                 {
                     if (userAgent.ToLowerInvariant().Contains("mobile"))
                     {
-                        return DeviceType.MobileWeb;
+                        return DeviceType.Phone;
                     }
 
                     return DeviceType.Tablet;
                 }
 
-                return DeviceType.Web;
+                return DeviceType.Desktop;
             }
             catch (Exception e)
             {
-                // Logged, not rethrown; control falls through to Web.
+                // Logged, not rethrown; control falls through to Desktop.
                 LogHelper.For(this).Error("Device Id failed for user agent " + userAgent + ": " + e.Message, e);
             }
 
-            return DeviceType.Web;
+            return DeviceType.Desktop;
         }
 #pragma warning restore ERP031
     }

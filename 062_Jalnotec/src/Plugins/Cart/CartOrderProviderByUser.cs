@@ -13,7 +13,6 @@ using Jalnotec.Core.Plugins.Pipelines;
 using Jalnotec.Core.Plugins.Utilities;
 using Jalnotec.Core.SystemSetting.Groups.OrderManagement;
 using Jalnotec.Core.SystemSetting.Groups.SystemSettings;
-using Jalnotec.Data.Entities;
 using Jalnotec.Data.Entities.Dtos;
 using Jalnotec.Data.Extensions;
 using Jalnotec.Data.Repositories.Interfaces;
@@ -22,6 +21,7 @@ using Jalnotec.Core.Interfaces.Plugins.Caching;
 
 namespace Jalnotec.Plugins.Cart
 {
+    using Jalnotec.Data.Entities;
     using Jalnotec.Core.SystemSetting;
 
     [DependencyName("ByUser")]

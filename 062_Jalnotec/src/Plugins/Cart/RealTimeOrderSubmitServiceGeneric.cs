@@ -24,7 +24,7 @@ namespace Jalnotec.Plugins.Cart
         /// </summary>
         public SubmitRealTimeOrderResult SubmitRealTimeOrder(SubmitRealTimeOrderParameter submitRealTimeOrderParameter)
         {
-            this.IntegrationJobSchedulingService.RunRealTimeIntegrationJob(submitRealTimeOrderParameter.JobDefinitionName, orderNumber: submitRealTimeOrderParameter.OrderNumber);
+            this.IntegrationJobSchedulingService.RunRealTimeIntegrationJob(submitRealTimeOrderParameter.JobDefinitionName, genericParameter: submitRealTimeOrderParameter.OrderNumber);
             return new SubmitRealTimeOrderResult();
         }
     }

@@ -179,7 +179,7 @@ namespace Jalnotec.Plugins.Content
                 return FilterContent(contentManager, latestContent, language, deviceType, persona);
             }
 
-            Content content = FilterContent(contentManager, latestContent, language, deviceType, persona) ?? FilterContent(contentManager, latestContent, language, DeviceType.None, persona);
+            Content content = FilterContent(contentManager, latestContent, language, deviceType, persona) ?? FilterContent(contentManager, latestContent, language, DeviceType.Default, persona);
 
             PersonaDto defaultPersona = personaRepository.GetCachedDefault();
 
@@ -197,7 +197,7 @@ namespace Jalnotec.Plugins.Content
 
                     if (personaDto.Id != persona?.Id)
                     {
-                        content = FilterContent(contentManager, latestContent, language, deviceType, personaDto) ?? FilterContent(contentManager, latestContent, language, DeviceType.None, personaDto);
+                        content = FilterContent(contentManager, latestContent, language, deviceType, personaDto) ?? FilterContent(contentManager, latestContent, language, DeviceType.Default, personaDto);
                     }
                 }
             }
@@ -211,7 +211,7 @@ namespace Jalnotec.Plugins.Content
 
             if (content == null)
             {
-                content = FilterContent(contentManager, latestContent, language, DeviceType.None, defaultPersona);
+                content = FilterContent(contentManager, latestContent, language, DeviceType.Default, defaultPersona);
             }
 
             if (published && content == null)
@@ -244,10 +244,10 @@ namespace Jalnotec.Plugins.Content
 
             if (filterLanguage.HasDeviceSpecificContent)
             {
-                // For DeviceType.None, both a stored "None" and a blank DeviceType count as
+                // For DeviceType.Default, both a stored "None" and a blank DeviceType count as
                 // general device content. Matching ignores case because the stored value is
                 // compared with the enum's name.
-                content = content.Where(o => o.DeviceType.EqualsIgnoreCase(deviceTypeStr) || (filterDeviceType == DeviceType.None && o.DeviceType.IsBlank()));
+                content = content.Where(o => o.DeviceType.EqualsIgnoreCase(deviceTypeStr) || (filterDeviceType == DeviceType.Default && o.DeviceType.IsBlank()));
             }
 
             return latestContent(content);

@@ -23,6 +23,7 @@ namespace Jalnotec.Plugins.Context
     using Jalnotec.Data.Entities;
     using Jalnotec.Data.Entities.Dtos;
     using Jalnotec.Data.Entities.Dtos.Interfaces;
+    using ISiteContextService = Jalnotec.Core.Context.ISiteContextService;
 
     [DependencyName("HttpSiteContextService")]
     public class HttpSiteContextService : ISiteContextService, IDependency
@@ -512,11 +513,11 @@ namespace Jalnotec.Plugins.Context
             // Delivery.
             if (!this.ShippingGeneralSettings.Value.EnableWarehousePickup)
             {
-                return FulfillmentMethod.Delivery.ToString();
+                return FulfillmentMethod.Ship.ToString();
             }
 
             var fulfillmentMethod = this.CookieManager.Value.Get("CurrentFulfillmentMethod");
-            // Precedence is cookie, then the profile default, then Delivery; a blank cookie falls
+            // Precedence is cookie, then the profile default, then Ship; a blank cookie falls
             // through.
             if (fulfillmentMethod.IsNotBlank())
             {
@@ -528,7 +529,7 @@ namespace Jalnotec.Plugins.Context
                 return userProfile.DefaultFulfillmentMethod;
             }
 
-            return FulfillmentMethod.Delivery.ToString();
+            return FulfillmentMethod.Ship.ToString();
         }
 
         protected virtual bool IsReviewer()

@@ -9,13 +9,13 @@ using Jalnotec.Core.Interfaces.Dependency;
 using Jalnotec.Core.Interfaces.Plugins.Caching;
 using Jalnotec.Core.Interfaces.Plugins.DeviceTypeProvider;
 using Jalnotec.Core.Plugins.Utilities;
-using Jalnotec.Data.Entities;
 using Jalnotec.Data.Entities.Dtos;
 using Jalnotec.Data.Repositories.Interfaces;
 
 
 namespace Jalnotec.Plugins.Context
 {
+    using Jalnotec.Data.Entities;
     using Jalnotec.Core.Context.Services.Parameters;
 
     /// <summary>

@@ -2,7 +2,7 @@ using System.Diagnostics.CodeAnalysis;
 using Jalnotec.Core.Interfaces.Plugins.CurrencyConversion;
 using Jalnotec.Core.Plugins.CurrencyConverter;
 using Jalnotec.Core.Interfaces.Dependency;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 
 namespace Jalnotec.Plugins.CurrencyConversion
 {

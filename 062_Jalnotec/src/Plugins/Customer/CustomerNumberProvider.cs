@@ -34,12 +34,12 @@ namespace Jalnotec.Plugins.Customer
 
         public virtual string CustomerNumberPrefix
         {
-            get { return SiteContext.Current.WebsiteDto.CustomerNumberPrefix; }
+            get { return Jalnotec.Common.Dependencies.DependencyLocator.Current.GetInstance<AccountManagementGeneralSettings>().CustomerNumberPrefix; }
         }
 
         public virtual string CustomerNumberFormat
         {
-            get { return SiteContext.Current.WebsiteDto.CustomerNumberFormat; }
+            get { return Jalnotec.Common.Dependencies.DependencyLocator.Current.GetInstance<AccountManagementGeneralSettings>().CustomerNumberFormat; }
         }
 
         public virtual string CustomerSequencePrefix

@@ -7,13 +7,13 @@ using Jalnotec.Core.Interfaces.Plugins;
 using Jalnotec.Core.Interfaces.Plugins.Caching;
 using Jalnotec.Core.Plugins.Content;
 using Jalnotec.Core.Plugins.EntityUtilities;
-using Jalnotec.Data.Entities;
 using Jalnotec.Data.Entities.Dtos;
 using Jalnotec.Data.Entities.Dtos.Interfaces;
 using Jalnotec.Data.Repositories.Interfaces;
 
 namespace Jalnotec.Plugins.EntityUtilities
 {
+    using Jalnotec.Data.Entities;
     using Jalnotec.Core.Interfaces.Data;
     using Jalnotec.Core.Interfaces.Dependency;
 

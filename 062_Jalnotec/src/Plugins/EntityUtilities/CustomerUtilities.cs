@@ -5,11 +5,11 @@ using Jalnotec.Core.Context;
 using Jalnotec.Core.Interfaces.Data;
 using Jalnotec.Core.Interfaces.Dependency;
 using Jalnotec.Core.SystemSetting;
-using Jalnotec.Data.Entities;
 using Jalnotec.Data.Entities.Dtos.Interfaces;
 
 namespace Jalnotec.Plugins.EntityUtilities
 {
+    using Jalnotec.Data.Entities;
     using Jalnotec.Core.Plugins.EntityUtilities;
     using Jalnotec.Core.SystemSetting.Groups.OrderManagement;
 

@@ -4,10 +4,10 @@ using Jalnotec.Core.Interfaces.Data;
 using Jalnotec.Core.Interfaces.Dependency;
 using Jalnotec.Core.Plugins.EntityUtilities;
 using Jalnotec.Core.SystemSetting.Groups.Accounts;
-using Jalnotec.Data.Entities;
 
 namespace Jalnotec.Plugins.EntityUtilities
 {
+    using Jalnotec.Data.Entities;
     public class PriceMatrixUtilities : IPriceMatrixUtilities, IDependency
     {
         public List<string> GetCustomerKeyParts(Customer billTo, Customer shipTo, List<string> productIds)

@@ -247,9 +247,9 @@ namespace Jalnotec.Plugins.RulesEngines
         /// Conditions other than AND or OR produce an empty string, which leaves two conditions
         /// side by side with no operator between them.
         /// </summary>
-        protected virtual string SqlConditionOperator(string condition) => condition == Core.Interfaces.EnumTypes.RuleClauseConditionOperator.AND.ToString()
+        protected virtual string SqlConditionOperator(string condition) => condition == Core.Interfaces.EnumTypes.RuleClauseConditionOperator.And.ToString()
             ? "and"
-            : condition == Core.Interfaces.EnumTypes.RuleClauseConditionOperator.OR.ToString()
+            : condition == Core.Interfaces.EnumTypes.RuleClauseConditionOperator.Or.ToString()
                 ? "or"
                 : string.Empty;
 

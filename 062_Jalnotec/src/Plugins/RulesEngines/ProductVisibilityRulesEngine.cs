@@ -5,11 +5,11 @@ using Jalnotec.Core.Interfaces.Data;
 using Jalnotec.Core.Interfaces.Dependency;
 using Jalnotec.Core.Interfaces.Plugins.RulesEngine;
 using Jalnotec.Core.Plugins.RulesEngine;
-using Jalnotec.Data.Entities;
 using Jalnotec.Data.Extensions;
 
 namespace Jalnotec.Plugins.RulesEngines
 {
+    using Jalnotec.Data.Entities;
     /// <summary>Customer visibility overrides everything.  If there is a restriction it will override everything else.</summary>
     public class ProductVisibilityRulesEngine
         : IProductVisibilityRulesEngine, IDependency

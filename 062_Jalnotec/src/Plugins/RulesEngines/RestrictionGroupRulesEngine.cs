@@ -16,13 +16,13 @@ using Jalnotec.Core.Plugins.Search;
 using Jalnotec.Core.Providers;
 using Jalnotec.Core.Utilities;
 using Jalnotec.Data;
-using Jalnotec.Data.Entities;
 using Jalnotec.Data.Extensions;
 using Jalnotec.Data.Repositories.Interfaces;
 using Jalnotec.Plugins.RulesEngines.CriteriaTypes;
 
 namespace Jalnotec.Plugins.RulesEngines
 {
+    using Jalnotec.Data.Entities;
     /// <summary>
     /// Evaluates restriction-group rules for customers and products, rebuilds the stored
     /// memberships, and decides product visibility for a customer. Keeps per-instance state: a

@@ -64,7 +64,7 @@ namespace Jalnotec.Plugins.Utilities
                 content.Html = this.CdnContentUrlReplacementService.Value.ReplaceUrlsWithCdnUrlsInContent(this.PerformanceSettings.CdnPrefix, content.Html);
             }
 
-            if (this.ContentModeProvider.CurrentContentMode is ContentMode.Edit or ContentMode.Preview)
+            if (this.ContentModeProvider.CurrentContentMode is ContentMode.Editing or ContentMode.Previewing)
             {
                 return this.WrapContentForEditing(contentManager, content);
             }

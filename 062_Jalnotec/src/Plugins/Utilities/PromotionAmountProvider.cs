@@ -89,20 +89,20 @@ namespace Jalnotec.Plugins.Utilities
             }
 
             // The three flags choose which non-taxable lines make up the base. The lines are used
-            // only by the BaseUnitPrice and LinePrice levels.
+            // only by the UnitPrice and Orderline levels.
             var orderLines = this.CustomerOrderUtilities.Value.GetOrderLinesForSubTotal(customerOrder, includeNonTaxableProducts, includeStateNonTaxableLines, includeLocalNonTaxableLines);
 
             decimal amount;
-            // The rounding level sets where GetDiscount is applied. BaseUnitPrice applies it per
-            // unit price and then multiplies by quantity. LinePrice applies it per line total. Any
+            // The rounding level sets where GetDiscount is applied. UnitPrice applies it per
+            // unit price and then multiplies by quantity. Orderline applies it per line total. Any
             // other level applies it once to the order subtotal. Any rounding inside GetDiscount
             // therefore happens per unit, per line or once.
             switch (this.CheckoutSettings.PromotionRoundingLevel)
             {
-                case PromotionRoundingLevel.BaseUnitPrice:
+                case PromotionRoundingLevel.UnitPrice:
                     amount = orderLines.Select(ol => Common.Helpers.NumberHelper.GetDiscount(ol.UnitNetPrice, percentOffOrder) * ol.QtyOrdered).Sum();
                     break;
-                case PromotionRoundingLevel.LinePrice:
+                case PromotionRoundingLevel.Orderline:
                     amount = orderLines.Select(ol => Common.Helpers.NumberHelper.GetDiscount(this.OrderLineUtilities.Value.GetTotalNetPrice(ol), percentOffOrder)).Sum();
                     break;
                 default:

@@ -7,6 +7,11 @@ namespace Jalnotec.Core.Plugins.Content
     {
         Previewing,
         Editing,
-        Viewing
+        Viewing,
+        // Modes that the site context and the promotion engine name; no provider here sets them.
+        Review,
+        Draft,
+        Staging,
+        Live
     }
 }

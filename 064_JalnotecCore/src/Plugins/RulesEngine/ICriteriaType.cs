@@ -38,6 +38,6 @@ namespace Jalnotec.Core.Plugins.RulesEngine
         /// <summary>
         /// Checks a clause against the argument it is given.
         /// </summary>
-        bool Validate(RuleClause ruleClause, object argument);
+        bool Validate(RuleClause ruleClause, object argument = null);
     }
 }

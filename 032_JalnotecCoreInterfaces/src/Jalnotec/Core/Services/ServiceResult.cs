@@ -138,6 +138,8 @@ namespace Jalnotec.Core.Services
 
         PricingShippingNotCalculated = 16000,
         PricingTaxFailureReasonInvalidAddress = 16001,
+        TaxCalculationFailed = 16002,
+        ProductNotFoundInCatalog = 15004,
 
         CartHasProductsWithShippingRestriction = 17000,
         SearchFailure = 18000,

@@ -2,6 +2,18 @@ namespace Jalnotec.Core.Interfaces.Plugins.Caching.SharedCacheManager
 {
     public class SharedCacheResult<T>
     {
+        public SharedCacheResult()
+        {
+        }
+
+        public SharedCacheResult(SharedCacheRegion sharedCacheRegion, string sharedCacheKeyValue, bool notModified, T cachedValue)
+        {
+            this.SharedCacheRegion = sharedCacheRegion;
+            this.SharedCacheKeyValue = sharedCacheKeyValue;
+            this.NotModified = notModified;
+            this.CachedValue = cachedValue;
+        }
+
         public SharedCacheRegion SharedCacheRegion { get; set; }
 
         /// <summary>

@@ -1,5 +1,6 @@
 namespace Jalnotec.Plugins.Context.Services
 {
+	using Data = Jalnotec.Data;
 	using System;
 	using System.Linq;
 	using Jalnotec.Common.Helpers;

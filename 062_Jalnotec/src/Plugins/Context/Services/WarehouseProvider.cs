@@ -5,13 +5,13 @@ using Jalnotec.Core.Context.Services.Parameters;
 using Jalnotec.Core.Interfaces.Data;
 using Jalnotec.Core.Interfaces.Dependency;
 using Jalnotec.Core.Interfaces.Plugins.Caching;
-using Jalnotec.Data.Entities;
 using Jalnotec.Data.Entities.Dtos;
 using Jalnotec.Data.Repositories.Filters;
 using Jalnotec.Data.Repositories.Interfaces;
 
 namespace Jalnotec.Plugins.Context.Services
 {
+    using Jalnotec.Data.Entities;
     /// <summary>
     /// Picks the warehouse to use for pricing and stock, and the warehouse used for pickup orders.
     /// </summary>

@@ -4,7 +4,6 @@ using System.Linq;
 using Jalnotec.Common.HttpUtilities;
 using Jalnotec.Core.ApplicationDictionary;
 using Jalnotec.Core.ApplicationDictionary.Services;
-using Jalnotec.Core.Data;
 using Jalnotec.Core.Interfaces.Data;
 using Jalnotec.Core.Interfaces.Dependency;
 using Jalnotec.Core.Interfaces.EnumTypes;

@@ -14,7 +14,6 @@ using Jalnotec.Core.Plugins.Utilities;
 using Jalnotec.Core.SystemSetting.Groups.Catalog;
 using Jalnotec.Core.SystemSetting.Groups.OrderManagement;
 using Jalnotec.Plugins.Pricing.PriceCalculation;
-using Jalnotec.Data.Entities;
 using Jalnotec.Data.Entities.Dtos;
 using Jalnotec.Data.Entities.Dtos.Interfaces;
 using Jalnotec.Data.Repositories.Interfaces;
@@ -23,6 +22,7 @@ using Jalnotec.Data.Extensions;
 
 namespace Jalnotec.Plugins.Pricing
 {
+    using Jalnotec.Data.Entities;
     /// <summary>
     /// Shared pricing pipeline: CalculatePrice resets state, resolves product, customers and
     /// defaults, lets subclasses build calculations, then delegates to ProcessPriceCalculation.
@@ -411,7 +411,7 @@ namespace Jalnotec.Plugins.Pricing
 
             pricingServiceResult.UnitListPrice = product.BasicListPrice;
             pricingServiceResult.UnitRegularPrice = pricingServiceResult.IsOnSale
-                                                        ? product.BasicSalePrice
+                                                        ? product.BasicSalePrice.GetValueOrDefault()
                                                         : product.BasicListPrice;
 
             // Example: a base price of 2 for a unit of 12 per base unit gives 24.

@@ -1,0 +1,51 @@
+namespace Jalnotec.Tests.Plugins
+{
+    using System;
+    using System.Collections.Generic;
+    using System.Linq;
+    using CommonServiceLocator;
+
+    /// <summary>
+    /// Stands for the container that the start builds: the instances a test registers, by type and key.
+    /// </summary>
+    public class PluginLocator : ServiceLocatorImplBase
+    {
+        private static readonly object Gate = new object();
+
+        public readonly Dictionary<(Type, string), object> Registrations = new Dictionary<(Type, string), object>();
+
+        public PluginLocator Add<T>(T instance, string key = null)
+        {
+            this.Registrations[(typeof(T), key)] = instance;
+            return this;
+        }
+
+        /// <summary>
+        /// Makes this the service locator while the action runs; the locator is process-wide, so
+        /// tests that use it take turns.
+        /// </summary>
+        public T Run<T>(Func<T> action)
+        {
+            lock (Gate)
+            {
+                ServiceLocator.SetLocatorProvider(() => this);
+                return action();
+            }
+        }
+
+        protected override object DoGetInstance(Type serviceType, string key)
+        {
+            if (this.Registrations.TryGetValue((serviceType, key), out var instance))
+            {
+                return instance;
+            }
+
+            throw new KeyNotFoundException(serviceType.Name + " " + key);
+        }
+
+        protected override IEnumerable<object> DoGetAllInstances(Type serviceType)
+        {
+            return this.Registrations.Where(o => o.Key.Item1 == serviceType).Select(o => o.Value);
+        }
+    }
+}
