@@ -36,5 +36,7 @@ namespace Jalnotec.Core.SystemSetting
         MultipleValueSelector,
 
         MultiSelect,
+
+        FormattedText,
     }
 }

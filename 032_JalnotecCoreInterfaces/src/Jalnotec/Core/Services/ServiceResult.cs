@@ -26,6 +26,12 @@ namespace Jalnotec.Core.Services
         BadRequest = 30,
         InvalidParameters = 31,
         ServerClientAuthenticationMismatch = 32,
+        Invalid = 33,
+        InvalidPhoneNumber = 34,
+        PhoneWarning = 35,
+        NotLoggedIn = 36,
+        RecordNotFound = 37,
+        UpdateAccountInfoEmailValidationError = 38,
         InvalidEmailAddress = 1001,
         NotFound = 1002,
         Forbidden = 1003,
@@ -140,6 +146,8 @@ namespace Jalnotec.Core.Services
 
         PricingShippingNotCalculated = 16000,
         PricingTaxFailureReasonInvalidAddress = 16001,
+        TaxCalculationFailed = 16002,
+        ProductNotFoundInCatalog = 15004,
 
         CartHasProductsWithShippingRestriction = 17000,
         SearchFailure = 18000,
