@@ -22,6 +22,12 @@ namespace Jalnotec.Core.Enums
 
         [Display(Name = "Job Status Report")] JobStatusReport,
 
+        [Display(Name = "Get Order History")] GetOrderHistory,
+
+        [Display(Name = "Get Invoices")] GetInvoices,
+
+        [Display(Name = "MSE Fetch Invoice History")] MSEFetchInvoiceHistory,
+
         [Display(Name = "Rebuild Dynamic Categories")] RebuildDynamicCategories,
 
         [Display(Name = "Data Exporter")] DataExporter,

@@ -89,6 +89,66 @@ namespace Jalnotec.Core.Providers
             get { return this.GetMessage("Cart_CartNotFound", "The cart requested cannot be found."); }
         }
 
+        public string Cart_AlternateCart_NotSpecifiedCustomerOrShipTo
+        {
+            get { return this.GetMessage("Cart_AlternateCart_NotSpecifiedCustomerOrShipTo", "A customer or ship-to must be given for the alternate cart."); }
+        }
+
+        public string Cart_Availability_ProductsAvailable
+        {
+            get { return this.GetMessage("Cart_Availability_ProductsAvailable", "The products in your cart are available."); }
+        }
+
+        public string Cart_Availability_ProductsLowStock
+        {
+            get { return this.GetMessage("Cart_Availability_ProductsLowStock", "Some products in your cart are low in stock."); }
+        }
+
+        public string Cart_Availability_ProductsOutOfStock
+        {
+            get { return this.GetMessage("Cart_Availability_ProductsOutOfStock", "Some products in your cart are out of stock."); }
+        }
+
+        public string Cart_PickupWarehouseNotSpecified
+        {
+            get { return this.GetMessage("Cart_PickupWarehouseNotSpecified", "A pick-up warehouse must be chosen for this order."); }
+        }
+
+        public string CreditCardInfo_GatewayDown
+        {
+            get { return this.GetMessage("CreditCardInfo_GatewayDown", "The payment service is not available. Please try again later."); }
+        }
+
+        public string CreditCardInfo_MaximumCreditCardAttempts
+        {
+            get { return this.GetMessage("CreditCardInfo_MaximumCreditCardAttempts", "The card was declined too many times. Please try again later."); }
+        }
+
+        public string CreditCardInfo_RejectedTransaction
+        {
+            get { return this.GetMessage("CreditCardInfo_RejectedTransaction", "The card transaction was rejected."); }
+        }
+
+        public string Promotion_Is_Not_Live_Yet
+        {
+            get { return this.GetMessage("Promotion_Is_Not_Live_Yet", "This promotion code is not active yet."); }
+        }
+
+        public string RealTimeInventory_InventoryLoadFailed
+        {
+            get { return this.GetMessage("RealTimeInventory_InventoryLoadFailed", "Inventory could not be loaded."); }
+        }
+
+        public string RealTimeJob_TimedOut
+        {
+            get { return this.GetMessage("RealTimeJob_TimedOut", "The request to the ERP timed out."); }
+        }
+
+        public string Rfq_QuoteLine_QtyLessThanMinQty
+        {
+            get { return this.GetMessage("Rfq_QuoteLine_QtyLessThanMinQty", "The quantity is less than the minimum quantity for this quote line."); }
+        }
+
         public string Cart_CostCodeChangeNotAllowed
         {
             get { return this.GetMessage("Cart_CostCodeChangeNotAllowed", "Cost Code change is not allowed."); }

@@ -151,7 +151,7 @@ namespace Jalnotec.RealTimePricing.Engines
             // Everything was found in the local cache, so the shared cache round trip is skipped.
             if (!dictionary2.Any())
                 return dictionary;
-            IEnumerable<SharedCacheParameter> sharedCacheParameters = dictionary2.Keys.Select(o => new SharedCacheParameter(SharedCacheRegion.Price, o));
+            IEnumerable<SharedCacheParameter> sharedCacheParameters = dictionary2.Keys.Select(o => new SharedCacheParameter(SharedCacheRegion.Pricing, o));
             foreach (SharedCacheResult<PricingServiceResult> pricingResult in sharedCacheManager.Get<PricingServiceResult>(sharedCacheParameters).Where(o => o.CachedValue != null))
             {
                 // The shared cache key equals the local cache key. That lets the hit be mapped
@@ -197,7 +197,7 @@ namespace Jalnotec.RealTimePricing.Engines
                 pricingServiceResults[productPriceParameter] = pricingServiceResult;
                 string cacheKey = pricingCacheKeyProvider.GetCacheKey(productPriceParameter, pricingWarehouse, pricingBillToId, SiteContext.Current);
                 CachePricingServiceResult(cacheKey, productPriceParameter, pricingServiceResult);
-                pricingAddSharedCacheParameters.Add(new AddSharedCacheParameter<PricingServiceResult>(SharedCacheRegion.Price, cacheKey, pricingServiceResult));
+                pricingAddSharedCacheParameters.Add(new AddSharedCacheParameter<PricingServiceResult>(SharedCacheRegion.Pricing, cacheKey, pricingServiceResult));
                 if (pricingServiceResult.GetInventoryResult?.Inventories?.Any() == true)
                     inventoryAddSharedCacheParameters.AddRange(pricingServiceResult.GetInventoryResult.Inventories.Select(o => new AddSharedCacheParameter<ProductInventory>(SharedCacheRegion.Inventory, inventoryCacheKeyProvider.GetCacheKey(o.Key, warehouseId, siteContext?.LanguageDto?.LanguageCode, true, false, productPriceParameter.Configuration), o.Value)));
             }

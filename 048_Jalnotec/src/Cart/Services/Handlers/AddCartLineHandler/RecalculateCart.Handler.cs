@@ -47,7 +47,7 @@ namespace Jalnotec.Cart.Services.Handlers.AddCartLineHandler
             perRequestCacheManager.Remove("PriceMatrixList");
 
             var getCartPricingResult = this.pricingPipeline.GetCartPricing(new GetCartPricingParameter(result.OrderLine.CustomerOrder) { OrderLineId = result.OrderLine.Id });
-            if (getCartPricingResult.ResultCode == ResultCode.Failure)
+            if (getCartPricingResult.ResultCode == ResultCode.Error)
             {
                 // Checkout is blocked and the cart flagged unpriced; clearing LastPricingOn keeps
                 // the cart from looking freshly priced.

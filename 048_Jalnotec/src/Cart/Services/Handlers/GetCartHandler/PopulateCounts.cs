@@ -33,7 +33,7 @@ namespace Jalnotec.Cart.Services.Handlers.GetCartHandler
             result.TotalQtyOrdered = customerOrderUtilities.Value.GetTotalItemsOrdered(result.Cart);
             // The mini-cart count is the number of lines when set to TotalLines, otherwise total
             // quantity. For example, 2 lines of 3 units each show 2 or 6.
-            result.TotalCountDisplay = cartSettings.TotalCountDisplay == MiniCartDisplayType.TotalLines ? result.LineCount : result.TotalQtyOrdered;
+            result.TotalCountDisplay = cartSettings.TotalCountDisplay == MiniCartDisplayType.LineItemCount ? result.LineCount : result.TotalQtyOrdered;
 
             return NextHandler.Execute(unitOfWork, parameter, result);
         }

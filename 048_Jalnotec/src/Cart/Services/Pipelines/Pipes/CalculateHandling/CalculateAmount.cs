@@ -41,9 +41,9 @@ namespace Jalnotec.Cart.Services.Pipelines.Pipes.CalculateHandling
         {
             var cart = parameter.Cart;
 
-            // Only the by-order-line method is worked out here; otherwise the charge stays at the
+            // Only the amount method is worked out here; otherwise the charge stays at the
             // zero set earlier.
-            if (result.IsCalculationNeeded is false || this.shippingGeneralSettings.HandlingCalculation != HandlingCalculationType.ByOrderLine)
+            if (result.IsCalculationNeeded is false || this.shippingGeneralSettings.HandlingCalculation != HandlingCalculationType.Amount)
             {
                 return result;
             }

@@ -87,7 +87,7 @@ namespace Jalnotec.Cart.Services.Pipelines.Pipes.CreateGetCartLineResult
             // Back orders allowed for the current fulfillment method on a product still sold, or a
             // product not tracked, means stock never limits the line. For pickup both back order
             // settings must be on.
-            if ((SiteContext.Current.FulfillmentMethod.Equals(FulfillmentMethod.Pickup.ToString())
+            if ((SiteContext.Current.FulfillmentMethod.Equals(FulfillmentMethod.PickUp.ToString())
                     ? this.inventorySettings.AllowBackOrder && this.inventorySettings.AllowBackOrderForPickup
                     : this.inventorySettings.AllowBackOrder) && !parameter.CartLine.Product.IsDiscontinued ||
                 trackInventory is false)
@@ -161,7 +161,7 @@ namespace Jalnotec.Cart.Services.Pipelines.Pipes.CreateGetCartLineResult
             var inventory = this.inventoryPipeline.GetQtyOnHand(inventoryParameter);
             // On a failed load the error message replaces availability and null tells the caller
             // no stock figure exists.
-            if (inventory.ResultCode == ResultCode.InventoryLoadFailed)
+            if (inventory.ResultCode == ResultCode.Error)
             {
                 getCartLineResult.ProductDto.RequiresRealTimeInventory = false;
                 getCartLineResult.ProductDto.Availability = CreateAvailabilityDto(AvailabilityMessageType.Error, MessageProvider.Current.RealTimeInventory_InventoryLoadFailed, false);
