@@ -388,7 +388,7 @@ namespace Jalnotec.Core.BootStrapper
             // as text: false for Guests and true for Registered Customers.
             Func<bool, RuleClause> createSimpleRuleClause = simpleValue => new RuleClause
             {
-                RuleTypeOptionId = segmentAuthenticatedOption.Id,
+                RuleTypeOption = segmentAuthenticatedOption,
                 Condition = RuleClauseConditionOperator.And.ToString(),
                 ComparisonOperator = RuleClauseComparisonOperator.Equals.ToString(),
                 CriteriaType = segmentAuthenticatedOption.CriteriaType,
@@ -408,12 +408,13 @@ namespace Jalnotec.Core.BootStrapper
             Persona guestPersona = this.CreateSegment(personaRepository, "Guests");
             guestPersona.Description = "Unauthenticated visitors";
             guestPersona.Sequence = 99;
-            // The RuleTypeId is taken from the option, so the clauses belong to the Segment rule
-            // type that the option was created under.
+            // The rule type is taken from the option, so the clauses belong to the Segment rule
+            // type that the option was created under (through the entities: on a new database
+            // their ids are set only when they are saved).
             guestPersona.RuleManager = new RuleManager
             {
                 Name = "Persona",
-                RuleTypeId = segmentAuthenticatedOption.RuleTypeId
+                RuleType = segmentAuthenticatedOption.RuleType
             };
             guestPersona.RuleManager.RuleClauses.Add(createSimpleRuleClause(false));
 
@@ -425,7 +426,7 @@ namespace Jalnotec.Core.BootStrapper
             registeredPersona.RuleManager = new RuleManager
             {
                 Name = "Persona",
-                RuleTypeId = segmentAuthenticatedOption.RuleTypeId
+                RuleType = segmentAuthenticatedOption.RuleType
             };
             registeredPersona.RuleManager.RuleClauses.Add(createSimpleRuleClause(true));
         }

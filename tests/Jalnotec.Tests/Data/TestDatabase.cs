@@ -9,6 +9,9 @@ namespace Jalnotec.Tests.Data
     using Jalnotec.Core.Context;
     using Jalnotec.Core.EntityFramework;
     using Jalnotec.Core.Interfaces.Data;
+    using Jalnotec.Core.Interfaces.Plugins.Caching;
+    using Jalnotec.Core.Plugins.Search;
+    using Jalnotec.Core.Utilities;
     using Jalnotec.Core.Interfaces.Providers;
     using Jalnotec.Core.Providers;
     using Jalnotec.Plugins.IOC.Unity;
@@ -23,6 +26,8 @@ namespace Jalnotec.Tests.Data
     internal static class TestDatabase
     {
         private static IServiceLocator locator;
+
+        public static Mock<IEntityCacheManager> CacheManager { get; } = new Mock<IEntityCacheManager>();
 
         public static IDependencyLocator Locator
         {
@@ -46,6 +51,12 @@ namespace Jalnotec.Tests.Data
                     // environment that the entity cache manager takes, and the site context service
                     // outside a request (NonHttpSiteContextService doesn't compile yet).
                     container.UnityContainer.RegisterInstance("NonHttpSiteContextService", new Mock<ISiteContextService>().Object);
+                    // SQL Server's SQL of the first commit (see README): the semaphore lock and the
+                    // entity cache state; the tests see what the program asks of them.
+                    container.UnityContainer.RegisterInstance(new Mock<ILockUtilities>().Object);
+                    container.UnityContainer.RegisterInstance(CacheManager.Object);
+                    // The search part that loads search's default data is not in yet.
+                    container.UnityContainer.RegisterInstance(new Mock<ISearchDefaultDataLoader>().Object);
                     container.UnityContainer.RegisterType<IDependencyLocator, DefaultDependencyLocator>();
                     container.UnityContainer.RegisterInstance(new Mock<IHostEnvironment>().Object);
                     locator = ServiceLocator.Current;
@@ -57,6 +68,12 @@ namespace Jalnotec.Tests.Data
             }
         }
 
-        public static IUnitOfWork UnitOfWork() => Locator.GetInstance<IUnitOfWorkFactory>().GetUnitOfWork();
+        /// <summary>Outside a request the unit of work is one for all; each call starts it with a new context.</summary>
+        public static IUnitOfWork UnitOfWork()
+        {
+            var unitOfWork = Locator.GetInstance<IUnitOfWorkFactory>().GetUnitOfWork();
+            unitOfWork.Clear();
+            return unitOfWork;
+        }
     }
 }
