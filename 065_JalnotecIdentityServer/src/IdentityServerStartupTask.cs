@@ -5,6 +5,7 @@ using IdentityServer3.Core.Configuration;
 using Microsoft.AspNet.Identity.Owin;
 using Microsoft.Owin.Security.Cookies;
 using Jalnotec.Core.BootStrapper;
+using Jalnotec.Core.Interfaces.BootStrapper;
 using Jalnotec.Core.Interfaces.Providers;
 using Jalnotec.Core.Security;
 using Jalnotec.IdentityServer.AspNetIdentity;
@@ -19,6 +20,7 @@ namespace Jalnotec.IdentityServer
     /// request for the storefront and admin APIs. Each request gets its own identity context, user
     /// manager and sign-in manager, and runs as the user its sign-in cookie names.
     /// </summary>
+    [BootStrapperOrder(5)]
     public class IdentityServerStartupTask : IStartupTask
     {
         public void Run(IAppBuilder app, HttpConfiguration config)

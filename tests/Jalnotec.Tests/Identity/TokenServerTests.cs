@@ -8,25 +8,15 @@ namespace Jalnotec.Tests.Identity
     using Jalnotec.IdentityServer;
     using Jalnotec.IdentityServer.AspNetIdentity;
     using Jalnotec.IdentityServer.Options;
-    using Jalnotec.Tests.Common;
     using Newtonsoft.Json.Linq;
     using Xunit;
 
     public class TokenServerTests
     {
-        private static readonly object IssuerLock = new object();
-
         public TokenServerTests()
         {
-            // Makes App_Data/insiteidentity.pfx when it is missing, as the certificate tests do.
-            new CertificateHelperTests();
-            lock (IssuerLock)
-            {
-                if (SecurityOptions.IssuerUri == null)
-                {
-                    SecurityOptions.IssuerUri = "http://127.0.0.1:8080/identity";
-                }
-            }
+            // The start sets the issuer; it makes App_Data/insiteidentity.pfx when it is missing.
+            Assert.NotNull(TestTokenServer.Pipeline);
         }
 
         [Fact]
