@@ -49,6 +49,11 @@ namespace Jalnotec.Plugins.RulesEngines
 			{ RuleClauseComparisonOperator.DoesNotContain.ToString(), "&Like" }
 		};
 
+		public DynamicCategoryRulesEngine(IUnitOfWorkFactory unitOfWorkFactory)
+		{
+			this.UnitOfWork = unitOfWorkFactory.GetUnitOfWork();
+		}
+
 		#endregion
 
 		#region IDependency

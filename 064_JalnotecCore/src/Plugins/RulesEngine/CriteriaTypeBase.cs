@@ -60,7 +60,12 @@ namespace Jalnotec.Core.Plugins.RulesEngine
             {
                 RuleClauseComparisonOperator.List.ToString(),
                 "in"
-            }
+            },
+            // The names under which 062's criteria types offer and store the same comparisons.
+            { RuleClauseComparisonOperator.EqualTo.ToString(), "Equal" },
+            { RuleClauseComparisonOperator.NotEqualTo.ToString(), "NotEqual" },
+            { RuleClauseComparisonOperator.GreaterThanOrEqualTo.ToString(), "GreaterThanOrEqual" },
+            { RuleClauseComparisonOperator.LessThanOrEqualTo.ToString(), "LessThanOrEqual" }
         };
 
         /// <summary>
