@@ -34,5 +34,9 @@ namespace Jalnotec.Core.SystemSetting
         CategorySelector,
 
         MultipleValueSelector,
+
+        MultiSelect,
+
+        FormattedText,
     }
 }
