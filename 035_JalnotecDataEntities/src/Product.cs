@@ -14,7 +14,7 @@ namespace Jalnotec.Data.Entities
     /// through StyleParentId.
     /// </summary>
     [Table("Product")]
-    public class Product : EntityBase
+    public class Product : EntityBase, Jalnotec.Data.Interfaces.IArchivable<Product>
     {
         [Required(AllowEmptyStrings = true)]
         [StringLength(50)]
@@ -369,6 +369,25 @@ namespace Jalnotec.Data.Entities
             Visible,
             CatalogAndSearchResults,
             Everywhere
+        }
+
+        /// <summary>
+        /// Archived, as a category, once DeactivateOn has passed; archiving stamps the current time.
+        /// </summary>
+        public void Archive()
+        {
+            this.DeactivateOn = Jalnotec.Common.Providers.DateTimeProvider.Current.Now;
+        }
+
+        public System.Linq.Expressions.Expression<Func<Product, bool>> Archived()
+        {
+            var now = Jalnotec.Common.Providers.DateTimeProvider.Current.Now;
+            return o => o.DeactivateOn != null && now > o.DeactivateOn.Value;
+        }
+
+        public void Restore()
+        {
+            this.DeactivateOn = null;
         }
     }
 }

@@ -18,6 +18,11 @@ namespace Jalnotec.Admin.AdminActions
 
         ShowSuccessMessage,
 
-        NavigateToEntity
+        NavigateToEntity,
+
+        /// <summary>
+        /// Reloads the list page the action was started from.
+        /// </summary>
+        ReloadDataPage
     }
 }

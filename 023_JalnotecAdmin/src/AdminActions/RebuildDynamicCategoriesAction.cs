@@ -57,7 +57,7 @@ namespace Jalnotec.Admin.AdminActions
                 new IntegrationJob()
                     {
                         JobDefinitionId = jobDefinition.Id,
-                        Status = IntegrationJobStatus.Pending.ToString(),
+                        Status = IntegrationJobStatus.Queued.ToString(),
                         ScheduleDateTime = DateTimeProvider.Current.Now,
                         RunStandalone = true,
                         WebsiteId = SiteContext.Current.WebsiteDto.Id

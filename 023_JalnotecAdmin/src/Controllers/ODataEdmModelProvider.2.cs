@@ -336,8 +336,8 @@ namespace Jalnotec.Admin.Controllers
             var localTaxRateTaxExemptions = builder.EntitySet<LocalTaxRateTaxExemption>("LocalTaxRateTaxExemptions");
             localTaxRateTaxExemptions.EntityType.Collection.Function("Default").ReturnsFromEntitySet<LocalTaxRateTaxExemption>("LocalTaxRateTaxExemptions");
             localTaxRateTaxExemptions.EntityType.Collection.Action("delete").ReturnsCollection<EntityExceptionDto>();
-            var messages = builder.EntitySet<Message>("Messages");
-            messages.EntityType.Collection.Function("Default").ReturnsFromEntitySet<Message>("Messages");
+            var messages = builder.EntitySet<Jalnotec.Data.Entities.Message>("Messages");
+            messages.EntityType.Collection.Function("Default").ReturnsFromEntitySet<Jalnotec.Data.Entities.Message>("Messages");
             messages.EntityType.Collection.Action("delete").ReturnsCollection<EntityExceptionDto>();
             var messageAudits = builder.EntitySet<MessageAudit>("MessageAudits");
             messageAudits.EntityType.Collection.Function("Default").ReturnsFromEntitySet<MessageAudit>("MessageAudits");
@@ -471,8 +471,8 @@ namespace Jalnotec.Admin.Controllers
             var propertyAttributeConfigurations = builder.EntitySet<PropertyAttributeConfiguration>("PropertyAttributeConfigurations");
             propertyAttributeConfigurations.EntityType.Collection.Function("Default").ReturnsFromEntitySet<PropertyAttributeConfiguration>("PropertyAttributeConfigurations");
             propertyAttributeConfigurations.EntityType.Collection.Action("delete").ReturnsCollection<EntityExceptionDto>();
-            var propertyConfigurations = builder.EntitySet<PropertyConfiguration>("PropertyConfigurations");
-            propertyConfigurations.EntityType.Collection.Function("Default").ReturnsFromEntitySet<PropertyConfiguration>("PropertyConfigurations");
+            var propertyConfigurations = builder.EntitySet<Jalnotec.Data.Entities.PropertyConfiguration>("PropertyConfigurations");
+            propertyConfigurations.EntityType.Collection.Function("Default").ReturnsFromEntitySet<Jalnotec.Data.Entities.PropertyConfiguration>("PropertyConfigurations");
             propertyConfigurations.EntityType.Collection.Action("delete").ReturnsCollection<EntityExceptionDto>();
             var propertyPermissions = builder.EntitySet<PropertyPermission>("PropertyPermissions");
             propertyPermissions.EntityType.Collection.Function("Default").ReturnsFromEntitySet<PropertyPermission>("PropertyPermissions");

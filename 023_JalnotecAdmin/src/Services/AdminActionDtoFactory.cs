@@ -64,7 +64,7 @@ namespace Jalnotec.Admin.Services
             // definition's.
             if (this.MasterEditModeService.IsEnabled() && !disallowMasterEdit)
             {
-                return AdminActionPermissionType.Allow;
+                return AdminActionPermissionType.Allowed;
             }
             
             if (adminActionConfiguration != null && adminActionConfiguration.ActionPermissions.Any(o => roles.Contains(o.RoleName)))

@@ -5,5 +5,9 @@ namespace Jalnotec.Admin.Services
     /// </summary>
     public abstract class JsonBase
     {
+        /// <summary>
+        /// The name the definition is stored and found under, e.g. "Product".
+        /// </summary>
+        public string Name { get; set; } = string.Empty;
     }
 }

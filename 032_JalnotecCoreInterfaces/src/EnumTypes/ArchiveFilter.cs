@@ -8,6 +8,8 @@ namespace Jalnotec.Core.Interfaces.EnumTypes
     {
         Active = 0,
         Archived = 1,
-        Both = 2
+        Both = 2,
+        OnlyArchived = Archived,
+        All = Both
     }
 }
