@@ -41,7 +41,7 @@ namespace Jalnotec.Admin.Attributes
             }
         }
 
-        internal static bool IsAllowed(EntityDefinitionDto entityDefinition, HttpMethod method)
+        public static bool IsAllowed(EntityDefinitionDto entityDefinition, HttpMethod method)
         {
             if (method == HttpMethod.Get || method == HttpMethod.Head)
             {
