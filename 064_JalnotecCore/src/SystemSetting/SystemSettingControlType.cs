@@ -38,5 +38,9 @@ namespace Jalnotec.Core.SystemSetting
         MultiSelect,
 
         FormattedText,
+
+        Checkbox,
+
+        MultipleWord,
     }
 }
