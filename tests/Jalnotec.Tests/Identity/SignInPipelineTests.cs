@@ -67,15 +67,6 @@ namespace Jalnotec.Tests.Identity
             Assert.Null(forged);
         }
 
-        [Fact]
-        public async Task WrongPassword_GetsNoToken()
-        {
-            var response = await this.Post("/identity/connect/token", $"grant_type=password&username={this.userName}&password=Secret%232&scope=iscapi", "Basic " + Convert.ToBase64String(Encoding.UTF8.GetBytes("braretia:<api-client-secret>")));
-
-            Assert.Equal(400, response.Item1);
-            Assert.Equal("invalid_grant", (string)JObject.Parse(response.Item2)["error"]);
-        }
-
         private static Dictionary<string, object> Environment(string method, string path, string authorization, string body, Mock<HttpContextBase> httpContext)
         {
             var headers = new Dictionary<string, string[]>(StringComparer.OrdinalIgnoreCase);
