@@ -1,6 +1,6 @@
 // Stand-in for the OWIN host for System.Web (unserved): at application start it registers a module that
-// calls the startup class that an assembly names in [assembly: OwinStartup(...)] once, with an
-// AppBuilder, and runs the pipeline so built for each request. A request that reaches the pipeline's end
+// calls the startup class that an assembly names in [assembly: OwinStartup(...)] once (at the first
+// request, after Application_Start), with an AppBuilder, and runs the pipeline so built for each request. A request that reaches the pipeline's end
 // goes on to ASP.NET; one that a middleware answers ends there.
 [assembly: System.Web.PreApplicationStartMethod(typeof(Owin.OwinHttpModule), nameof(Owin.OwinHttpModule.Start))]
 
@@ -53,15 +53,20 @@ namespace Owin
 
 		public void Init(HttpApplication context)
 		{
-			lock (Lock)
+			// The startup is called at the first request's start, before the application's own
+			// BeginRequest handlers and after Application_Start, which Mono runs after initializing
+			// the modules. A failed startup is tried again at the next request.
+			context.BeginRequest += (sender, e) =>
 			{
-				if (pipeline == null)
+				lock (Lock)
 				{
-					pipeline = BuildPipeline();
+					if (pipeline == null)
+					{
+						pipeline = BuildPipeline();
+					}
 				}
-			}
-
-			context.AddOnAuthenticateRequestAsync(this.BeginRun, this.EndRun);
+			};
+			context.AuthenticateRequest += (sender, e) => this.Run(((HttpApplication)sender).Context).GetAwaiter().GetResult();
 		}
 
 		public void Dispose()
@@ -83,35 +88,9 @@ namespace Owin
 			return (AppFunc)builder.Build(typeof(AppFunc));
 		}
 
-		private IAsyncResult BeginRun(object sender, EventArgs e, AsyncCallback callback, object state)
+		private async Task Run(HttpContext httpContext)
 		{
-			var httpContext = ((HttpApplication)sender).Context;
 			var environment = CreateEnvironment(httpContext);
-			var task = this.Run(httpContext, environment);
-			var completion = new TaskCompletionSource<object>(state);
-			task.ContinueWith(o =>
-			{
-				if (o.IsFaulted)
-				{
-					completion.SetException(o.Exception.InnerExceptions);
-				}
-				else
-				{
-					completion.SetResult(null);
-				}
-
-				callback?.Invoke(completion.Task);
-			});
-			return completion.Task;
-		}
-
-		private void EndRun(IAsyncResult result)
-		{
-			((Task)result).GetAwaiter().GetResult();
-		}
-
-		private async Task Run(HttpContext httpContext, IDictionary<string, object> environment)
-		{
 			await pipeline(environment);
 			if (environment.ContainsKey(EndKey))
 			{

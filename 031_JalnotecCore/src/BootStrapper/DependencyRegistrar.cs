@@ -297,8 +297,8 @@ namespace Jalnotec.Core.BootStrapper
                 dependency.Name = dependency.Name ?? dependency.Type.Name;
             }
 
-            // Service type choice in order: repository interface, controller interface, interface
-            // carrying a lifetime or interception marker, interface deriving IDependency, then any
+            // Service type choice in order: repository interface, controller interface, dependency
+            // locator interface, interface carrying a lifetime or interception marker, interface deriving IDependency, then any
             // interface.
             var serviceType = serviceTypes.FirstOrDefault(
                 i => i.GetInterfaces().Any(
@@ -317,6 +317,13 @@ namespace Jalnotec.Core.BootStrapper
             if (serviceType == null)
             {
                 serviceType = serviceTypes.FirstOrDefault(i => i.Name == this.controllerInterface.Name);
+            }
+
+            // A dependency locator, which GetDependencies takes for that interface, is registered
+            // under it, whatever else it implements.
+            if (serviceType == null)
+            {
+                serviceType = serviceTypes.FirstOrDefault(i => i == this.dependencyLocatorInterface);
             }
 
             if (serviceType == null)

@@ -18,6 +18,7 @@ namespace Jalnotec.WebFramework.Mvc
     using Jalnotec.Core.Interfaces.Providers;
     using Jalnotec.Core.SystemSetting;
     using Jalnotec.Core.SystemSetting.Groups.SystemSettings;
+    using Jalnotec.Core.WebApi;
     using Jalnotec.Plugins.IOC.Unity;
     using Jalnotec.WebFramework.Attributes;
     using Jalnotec.WebFramework.Routing;
@@ -70,6 +71,9 @@ namespace Jalnotec.WebFramework.Mvc
                 // only sees the bare configuration.
                 ConfigureWepApiFilters?.Invoke(config);
                 config.DependencyResolver = new UnityDependencyResolver(unityIocContainer.UnityContainer);
+                // The API controllers answer through their route attributes, which base controllers
+                // pass on to the controllers that derive from them.
+                config.MapHttpAttributeRoutes(new InheritanceDirectRouteProvider());
 
                 var bootStrapper = new BootStrapper(new DependencyRegistrar(unityIocContainer, typeof(IController)));
                 bootStrapper.Boot(app, config);
