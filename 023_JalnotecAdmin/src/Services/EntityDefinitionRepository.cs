@@ -19,7 +19,7 @@ namespace Jalnotec.Admin.Services
     public class EntityDefinitionRepository : IEntityDefinitionRepository
     {
         internal static readonly Lazy<IDictionary<string, Type>> EntityTypes = new Lazy<IDictionary<string, Type>>(() =>
-            typeof(EntityBase).Assembly.GetTypes()
+            typeof(EntityBase).Assembly.GetTypesWithLoaderExceptions()
                 .Where(o => typeof(EntityBase).IsAssignableFrom(o) && !o.IsAbstract && o.Namespace == typeof(EntityBase).Namespace)
                 .GroupBy(o => o.Name)
                 .ToDictionary(o => o.Key, o => o.First(), StringComparer.OrdinalIgnoreCase));

@@ -42,5 +42,7 @@ namespace Jalnotec.Core.SystemSetting
         Checkbox,
 
         MultipleWord,
+
+        StringList,
     }
 }
