@@ -20,3 +20,8 @@ namespace Jalnotec.Common.ThirdPartyAdapters.Ektron { }
 namespace Jalnotec.Common.ThirdPartyAdapters.Sitefinity { }
 namespace Jalnotec.Common.ThirdPartyAdapters.Vue { }
 namespace Jalnotec.Common.Helpers.NewtonsoftJson { }
+// Imported by files of the catalog (048) but taking no type from them.
+namespace Jalnotec.Data.Services.Handlers.Search { }
+namespace Jalnotec.Data.Services.Utilities { }
+namespace Jalnotec.WebFramework.Search { }
+namespace Jalnotec.Catalog.Services.Enums { }

@@ -22,6 +22,11 @@ namespace Jalnotec.Data.Entities
 		/// </summary>
 		public virtual decimal ErpQtyAvailable { get; set; }
 		public virtual decimal QtyOnOrder { get; set; }
+		/// <summary>
+		/// What can be sold from the warehouse: the ERP's available quantity less what is on
+		/// order, never below zero (the catalog's warehouse availability).
+		/// </summary>
+		public virtual decimal QtyAvailable => Math.Max(this.ErpQtyAvailable - this.QtyOnOrder, 0);
 		public virtual decimal SafetyStock { get; set; }
 		public virtual decimal UnitCost { get; set; }
 		public virtual bool IsDiscontinued { get; set; }

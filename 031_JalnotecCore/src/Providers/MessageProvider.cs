@@ -488,6 +488,44 @@ namespace Jalnotec.Core.Providers
             get { return this.GetMessage("Inventory_OutofStock", "Out of Stock", "The message that will display throughout the website for products that have no inventory in stock."); }
         }
 
+        public string Inventory_AvailableStockPickUp
+        {
+            // {0} is the available quantity and {1} the pickup warehouse.
+            get { return this.GetMessage("Inventory_AvailableStockPickUp", "In Stock at {1}"); }
+        }
+
+        public string Inventory_LowStockPickUp
+        {
+            get { return this.GetMessage("Inventory_LowStockPickUp", "Low Stock at {1}"); }
+        }
+
+        public string Inventory_OutofStockPickUp
+        {
+            // {0} is the pickup warehouse.
+            get { return this.GetMessage("Inventory_OutofStockPickUp", "Out of Stock at {0}"); }
+        }
+
+        public string Inventory_SignInForAvailability
+        {
+            get { return this.GetMessage("Inventory_SignInForAvailability", "Sign in to see availability"); }
+        }
+
+        public string Brand_NotFound
+        {
+            get { return this.GetMessage("Brand_NotFound", "The brand requested cannot be found."); }
+        }
+
+        public string Field_Value_Invalid
+        {
+            // {0} is the field and {1} the value given.
+            get { return this.GetMessage("Field_Value_Invalid", "{0} value {1} is invalid"); }
+        }
+
+        public string InvalidConfiguration
+        {
+            get { return this.GetMessage("InvalidConfiguration", "The configuration is invalid."); }
+        }
+
         public string Entity_Share_Error
         {
             get { return this.GetMessage("Entity_Share_Error", "Email was not successfully sent, please verify form inputs."); }

@@ -187,6 +187,14 @@ namespace Jalnotec.Core.WebApi
             }
         }
 
+        /// <summary>
+        /// The feeder endpoints answer only when the performance setting turns them on.
+        /// </summary>
+        protected bool GetFeederApisEnabled()
+        {
+            return Jalnotec.Common.Dependencies.DependencyLocator.Current.GetInstance<Jalnotec.Core.SystemSetting.Groups.SystemSettings.PerformanceSettings>().FeederApisEnabled;
+        }
+
         #region Asynchronous operations
 
         /// <summary>

@@ -6,7 +6,6 @@ using Jalnotec.Brands.WebApi.V1.ApiModels;
 using Jalnotec.Brands.WebApi.V1.Mappers.Interfaces;
 using Jalnotec.Core.Plugins.Utilities;
 using Jalnotec.Core.WebApi;
-using Microsoft.AspNetCore.Mvc;
 
 namespace Jalnotec.Brands.WebApi.V1
 {
@@ -48,7 +47,7 @@ namespace Jalnotec.Brands.WebApi.V1
         /// </returns>
         [HttpGet, Route("", Name = "BrandAlphabetV1")]
         [ResponseType(typeof(BrandAlphabetModel))]
-        public async Task<IActionResult> GetAsync([FromUri] BrandAlphabetParameter parameter)
+        public async Task<IHttpActionResult> GetAsync([FromUri] BrandAlphabetParameter parameter)
         {
             // The mapper turns the API parameter into the service parameter, the service runs, and
             // the mapper shapes the result with its self link.

@@ -6,7 +6,6 @@ using Jalnotec.Brands.WebApi.V1.ApiModels;
 using Jalnotec.Brands.WebApi.V1.Mappers.Interfaces;
 using Jalnotec.Core.Plugins.Utilities;
 using Jalnotec.Core.WebApi;
-using Microsoft.AspNetCore.Mvc;
 
 namespace Jalnotec.Brands.WebApi.V1
 {
@@ -51,7 +50,7 @@ namespace Jalnotec.Brands.WebApi.V1
         /// </returns>
         [HttpGet, Route("", Name = "BrandCategoriesV1")]
         [ResponseType(typeof(BrandCategoryCollectionModel))]
-        public async Task<IActionResult> GetCollectionAsync([FromUri] BrandCategoryCollectionParameter parameter)
+        public async Task<IHttpActionResult> GetCollectionAsync([FromUri] BrandCategoryCollectionParameter parameter)
         {
             // The collection mapper converts the parameter and shapes the result; the brand comes
             // from the route segment bound into the parameter.
@@ -70,7 +69,7 @@ namespace Jalnotec.Brands.WebApi.V1
         /// </returns>
         [HttpGet, Route("{CategoryId}", Name = "BrandCategoryV1")]
         [ResponseType(typeof(BrandCategoryModel))]
-        public async Task<IActionResult> GetAsync([FromUri] BrandCategoryParameter parameter)
+        public async Task<IHttpActionResult> GetAsync([FromUri] BrandCategoryParameter parameter)
         {
             // Same pattern as the collection: mapper in, service call, mapper out.
             return await ExecuteAsync(getBrandCategoryMapper, brandService.GetBrandCategory, parameter);

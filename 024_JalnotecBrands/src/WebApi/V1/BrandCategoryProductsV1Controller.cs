@@ -3,7 +3,6 @@ using Jalnotec.Catalog.Services;
 using Jalnotec.Core.Plugins.Utilities;
 using Jalnotec.Core.WebApi;
 using Jalnotec.Brands.WebApi.V1.Mappers.Interfaces;
-using Microsoft.AspNetCore.Mvc;
 
 namespace Jalnotec.Brands.WebApi.V1
 {

@@ -6,7 +6,6 @@ using Jalnotec.Brands.WebApi.V1.ApiModels;
 using Jalnotec.Brands.WebApi.V1.Mappers.Interfaces;
 using Jalnotec.Core.Plugins.Utilities;
 using Jalnotec.Core.WebApi;
-using Microsoft.AspNetCore.Mvc;
 
 namespace Jalnotec.Brands.WebApi.V1
 {
@@ -50,7 +49,7 @@ namespace Jalnotec.Brands.WebApi.V1
         /// </returns>
         [HttpGet, Route("", Name = "BrandProductLinesV1")]
         [ResponseType(typeof(BrandProductLineCollectionModel))]
-        public async Task<IActionResult> GetCollectionAsync([FromUri] BrandProductLineCollectionParameter parameter)
+        public async Task<IHttpActionResult> GetCollectionAsync([FromUri] BrandProductLineCollectionParameter parameter)
         {
             // The collection mapper converts the parameter, the service fetches the product lines,
             // and the mapper shapes the response.
@@ -69,7 +68,7 @@ namespace Jalnotec.Brands.WebApi.V1
         /// </returns>
         [HttpGet, Route("{ProductLineId}", Name = "BrandProductLineV1")]
         [ResponseType(typeof(BrandProductLineModel))]
-        public async Task<IActionResult> GetAsync([FromUri] BrandProductLineParameter parameter)
+        public async Task<IHttpActionResult> GetAsync([FromUri] BrandProductLineParameter parameter)
         {
             // The single-line mapper maps in and out around the service call.
             return await ExecuteAsync(getBrandProductLineMapper, brandService.GetBrandProductLine, parameter);

@@ -10,7 +10,6 @@ using Jalnotec.Brands.WebApi.V1.Mappers.Interfaces;
 using Jalnotec.Core.Context;
 using Jalnotec.Core.Plugins.Utilities;
 using Jalnotec.Core.WebApi;
-using Microsoft.AspNetCore.Mvc;
 
 namespace Jalnotec.Brands.WebApi.V1
 {
@@ -57,7 +56,7 @@ namespace Jalnotec.Brands.WebApi.V1
         /// </returns>
         [HttpGet, Route("", Name = "BrandsV1")]
         [ResponseType(typeof(BrandCollectionModel))]
-        public async Task<IActionResult> GetCollectionAsync([FromUri] BrandCollectionParameter parameter)
+        public async Task<IHttpActionResult> GetCollectionAsync([FromUri] BrandCollectionParameter parameter)
         {
             // Paging and filters come from the query string through the parameter object.
             return await ExecuteAsync(getBrandCollectionMapper, brandService.GetBrandCollection, parameter);
@@ -75,7 +74,7 @@ namespace Jalnotec.Brands.WebApi.V1
         /// </returns>
         [HttpGet, Route("{BrandId}", Name = "BrandV1")]
         [ResponseType(typeof(BrandModel))]
-        public async Task<IActionResult> GetAsync([FromUri] BrandParameter parameter)
+        public async Task<IHttpActionResult> GetAsync([FromUri] BrandParameter parameter)
         {
             // BrandId binds from the route into BrandParameter.
             return await ExecuteAsync(getBrandMapper, brandService.GetBrand, parameter);
@@ -92,7 +91,7 @@ namespace Jalnotec.Brands.WebApi.V1
         /// </returns>
         [HttpGet, Route("getByPath", Name = "BrandByPathV1")]
         [ResponseType(typeof(BrandModel))]
-        public async Task<IActionResult> GetByPathAsync(string path)
+        public async Task<IHttpActionResult> GetByPathAsync(string path)
         {
             // The raw string is passed to the mapper, which wraps it in a service parameter
             // without checks.
@@ -106,7 +105,7 @@ namespace Jalnotec.Brands.WebApi.V1
         /// If successful will return a collection of feeder <see cref="BrandCollectionModel"/> objects.
         /// </returns>
         [HttpGet, Route("feederData", Name = "BrandsFeederData")]
-        public IActionResult GetFeederData()
+        public IHttpActionResult GetFeederData()
         {
             // When feeder APIs are off the endpoint answers 404, so it looks absent, not
             // forbidden.

@@ -54,3 +54,17 @@ namespace Jalnotec.Core.WebApi.Extensions
         }
     }
 }
+
+namespace Jalnotec.Core.Extensions
+{
+    /// <summary>
+    /// The query string readers under the namespace that the modules' mappers import; they read
+    /// the query as Jalnotec.Core.WebApi.Extensions does.
+    /// </summary>
+    public static class HttpRequestMessageQueryExtensions
+    {
+        public static Dictionary<string, string> GetQueryStrings(this HttpRequestMessage request) => Jalnotec.Core.WebApi.Extensions.HttpRequestMessageExtensions.GetQueryStrings(request);
+
+        public static string GetQueryString(this HttpRequestMessage request, string key) => Jalnotec.Core.WebApi.Extensions.HttpRequestMessageExtensions.GetQueryString(request, key);
+    }
+}

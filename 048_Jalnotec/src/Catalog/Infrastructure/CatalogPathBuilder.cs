@@ -475,7 +475,7 @@ namespace Jalnotec.Catalog.Infrastructure
             // Falls back to Guid.Empty when no language is known.
             var languageId = language?.Id ?? SiteContext.Current.LanguageDto?.Id ?? Guid.Empty;
             var translationDictionaryRepository = unitOfWork.GetTypedRepository<ITranslationDictionaryRepository>();
-            return translationDictionaryRepository.GetCachedByKeyword(languageId, TranslationDictionarySource.SystemSetting, keyword);
+            return translationDictionaryRepository.GetCachedByKeyword(languageId, TranslationDictionarySource.Setting, keyword);
         }
 
         private string RemoveLeadingSlash(string path)
@@ -494,7 +494,7 @@ namespace Jalnotec.Catalog.Infrastructure
         /// </summary>
         private IEnumerable<UriTranslationDto> GetAllTranslationsForSetting(string keyword)
         {
-            var source = TranslationDictionarySource.SystemSetting.ToString();
+            var source = TranslationDictionarySource.Setting.ToString();
             var cacheKey = "TranslationsFor-" + keyword;
             return cacheManager.Get<IList<UriTranslationDto>>(
                 cacheKey,

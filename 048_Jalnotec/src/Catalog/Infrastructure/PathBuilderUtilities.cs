@@ -17,7 +17,6 @@ namespace Jalnotec.Catalog.Infrastructure
     using Jalnotec.Data.Entities.Dtos.Interfaces;
     using Jalnotec.Data.Repositories.Interfaces;
 
-    using Microsoft.AspNetCore.Http;
 
     /// <summary>
     /// Builds translated catalog and product root paths, keeping them per language for the life of

@@ -56,13 +56,13 @@ namespace Jalnotec.Core.Services.Handlers
             }
         }
 
-        public static void CopyCustomPropertiesToResult(EntityBase entity, IPropertiesDictionary result, List<string> skipProperties = null)
+        public static void CopyCustomPropertiesToResult(EntityBase entity, Jalnotec.Data.Entities.Dtos.Interfaces.IPropertiesDictionary result, List<string> skipProperties = null)
         {
             // ToDictionary throws if two custom properties share a name with the same casing.
             CopyCustomPropertiesToResult(entity.GetType(), entity.CustomProperties.ToDictionary(o => o.Name, o => o.Value), result, skipProperties);
         }
 
-        public static void CopyCustomPropertiesToResult(Type entityType, IDictionary<string, string> properties, IPropertiesDictionary result, List<string> skipProperties = null)
+        public static void CopyCustomPropertiesToResult(Type entityType, IDictionary<string, string> properties, Jalnotec.Data.Entities.Dtos.Interfaces.IPropertiesDictionary result, List<string> skipProperties = null)
         {
             var entityDefinition = GetEntityDefinition(entityType.GetEntityType().Name);
             // A null entity definition passes null definitions through; the overload below returns
@@ -74,7 +74,7 @@ namespace Jalnotec.Core.Services.Handlers
         /// Only keys that have a viewable custom definition reach the result; all others are
         /// silently dropped rather than rejected.
         /// </summary>
-        public static void CopyCustomPropertiesToResult(EntityDefinitionDto entityDefinition, IDictionary<string, PropertyDefinitionDto> propertyDefinitions, IDictionary<string, string> properties, IPropertiesDictionary result, IList<string> skipProperties = null)
+        public static void CopyCustomPropertiesToResult(EntityDefinitionDto entityDefinition, IDictionary<string, PropertyDefinitionDto> propertyDefinitions, IDictionary<string, string> properties, Jalnotec.Data.Entities.Dtos.Interfaces.IPropertiesDictionary result, IList<string> skipProperties = null)
         {
             if (entityDefinition == null)
             {

@@ -28,7 +28,7 @@ namespace Jalnotec.Brands.Services.Handlers.GetBrandAlphabetHandler
         {
             var productFacetSearchParameter = new ProductFacetSearchParameter
             {
-                SearchType = ProductFacetSearchType.Letter.ToString(),
+                SearchType = ProductFacetSearchType.BrandFirstCharacter.ToString(),
                 SortAscending = true
             };
 

@@ -43,7 +43,7 @@ namespace Jalnotec.Brands.Services.Handlers.GetBrandCollectionHandler
                     {
                         BrandIds = parameter.BrandIds,
                         WebsiteId = parameter.WebsiteId,
-                        SearchType = ProductFacetSearchType.BrandNameNoDuplicates.ToString(),
+                        SearchType = ProductFacetSearchType.Brand.ToString(),
                         BrandStartsWith = parameter.StartsWith,
                         SortAscending = parameter.Sort?.ToLower() != "name desc",
                         Manufacturer = parameter.Manufacturer
@@ -69,7 +69,7 @@ namespace Jalnotec.Brands.Services.Handlers.GetBrandCollectionHandler
                 {
                     BrandId = parameter.BrandId,
                     WebsiteId = parameter.WebsiteId,
-                    SearchType = ProductFacetSearchType.BrandNameNoDuplicates.ToString(),
+                    SearchType = ProductFacetSearchType.Brand.ToString(),
                     BrandStartsWith = parameter.StartsWith,
                     SortAscending = parameter.Sort?.ToLower() != "name desc",
                     Manufacturer = parameter.Manufacturer

@@ -36,7 +36,7 @@ namespace Jalnotec.Brands.Services.Handlers.GetBrandCollectionHandler
             var productFacetSearchParameter = new ProductFacetSearchParameter
             {
                 WebsiteId = parameter.WebsiteId,
-                SearchType = ProductFacetSearchType.BrandNameNoDuplicates.ToString(),
+                SearchType = ProductFacetSearchType.Brand.ToString(),
                 BrandStartsWith = parameter.StartsWith,
                 SortAscending = true,
                 Manufacturer = parameter.Manufacturer,

@@ -38,7 +38,7 @@ namespace Jalnotec.Brands.Services.Handlers.GetBrandProductLineCollectionHandler
 
 			var searchResult = productSearchProvider.GetProductFacets(new ProductFacetSearchParameter
 			{
-				SearchType = ProductFacetSearchType.ProductLines.ToString(),
+				SearchType = ProductFacetSearchType.ProductLine.ToString(),
 				BrandId = parameter.BrandId,
 				WebsiteId = parameter.WebsiteId,
 				ProductLineId = parameter.ProductLineId,

@@ -19,7 +19,7 @@ namespace Jalnotec.Catalog.Services.Dtos
         /// </summary>
         public ProductUnitOfMeasureDto(Product product, ITranslationLocalizer translationLocalizer)
         {
-            Description = translationLocalizer.Translate(Core.Interfaces.EnumTypes.TranslationDictionarySource.Unit, product.UnitOfMeasureDescription);
+            Description = translationLocalizer.Translate(Core.Interfaces.EnumTypes.TranslationDictionarySource.UnitOfMeasure, product.UnitOfMeasureDescription);
             // The base unit counts as default only when no alternate unit of the product is marked
             // default.
             IsDefault = !product.ProductUnitOfMeasures.Any(u => u.IsDefault);
@@ -27,7 +27,7 @@ namespace Jalnotec.Catalog.Services.Dtos
             QtyPerBaseUnitOfMeasure = 1;
             RoundingRule = product.RoundingRule;
             UnitOfMeasure = product.UnitOfMeasure;
-            UnitOfMeasureDisplay = translationLocalizer.Translate(Core.Interfaces.EnumTypes.TranslationDictionarySource.Unit, product.UnitOfMeasure);
+            UnitOfMeasureDisplay = translationLocalizer.Translate(Core.Interfaces.EnumTypes.TranslationDictionarySource.UnitOfMeasure, product.UnitOfMeasure);
         }
 
         /// <summary>
@@ -36,13 +36,13 @@ namespace Jalnotec.Catalog.Services.Dtos
         /// </summary>
         public ProductUnitOfMeasureDto(ProductUnitOfMeasure productUnitOfMeasure, ITranslationLocalizer translationLocalizer)
         {
-            Description = translationLocalizer.Translate(Core.Interfaces.EnumTypes.TranslationDictionarySource.Unit, productUnitOfMeasure.Description);
+            Description = translationLocalizer.Translate(Core.Interfaces.EnumTypes.TranslationDictionarySource.UnitOfMeasure, productUnitOfMeasure.Description);
             IsDefault = productUnitOfMeasure.IsDefault;
             ProductUnitOfMeasureId = productUnitOfMeasure.Id;
             QtyPerBaseUnitOfMeasure = productUnitOfMeasure.QtyPerBaseUnitOfMeasure;
             RoundingRule = productUnitOfMeasure.RoundingRule;
             UnitOfMeasure = productUnitOfMeasure.UnitOfMeasure;
-            UnitOfMeasureDisplay = translationLocalizer.Translate(Core.Interfaces.EnumTypes.TranslationDictionarySource.Unit, productUnitOfMeasure.UnitOfMeasure);
+            UnitOfMeasureDisplay = translationLocalizer.Translate(Core.Interfaces.EnumTypes.TranslationDictionarySource.UnitOfMeasure, productUnitOfMeasure.UnitOfMeasure);
         }
 
         public System.Guid ProductUnitOfMeasureId { get; set; }

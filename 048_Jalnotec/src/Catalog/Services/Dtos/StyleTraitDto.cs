@@ -44,7 +44,7 @@ namespace Jalnotec.Catalog.Services.Dtos
         /// This List default applies only with the parameterless constructor; the entity
         /// constructor overwrites it.
         /// </summary>
-        public virtual string DisplayType { get; set; } = StyleTraitDisplayType.List.ToString();
+        public virtual string DisplayType { get; set; } = StyleTraitDisplayType.Dropdown.ToString();
         public virtual int NumberOfSwatchesVisible { get; set; }
         public virtual bool DisplayTextWithSwatch { get; set; }
 

@@ -109,6 +109,13 @@ namespace Jalnotec.Catalog.Services.Parameters
             this.GetBadges = getProductsParameter.GetBadges;
         }
 
+        /// <summary>
+        /// Set false, with the reason, by the API mapper when the filters given cannot be combined.
+        /// </summary>
+        public bool IsValid { get; set; } = true;
+
+        public string ValidationMessage { get; set; }
+
         public Guid? CategoryId { get; set; }
 
         public ICollection<Guid> BrandIds { get; set; }

@@ -10,7 +10,6 @@ namespace Jalnotec.Catalog.WebApi.V1
     using Jalnotec.Catalog.WebApi.V1.Mappers.Interfaces;
     using Jalnotec.Core.Plugins.Utilities;
     using Jalnotec.Core.WebApi;
-    using Microsoft.AspNetCore.Mvc;
 
     /// <summary>
     /// Search suggestions endpoint. It maps the query to a service parameter and the service result
@@ -32,7 +31,7 @@ namespace Jalnotec.Catalog.WebApi.V1
         [HttpGet]
         [Route("", Name = "AutocompleteV1")]
         [ResponseType(typeof(AutocompleteModel))]
-        public Task<IActionResult> GetAsync([FromUri] AutocompleteParameter autocompleteParameter)
+        public Task<IHttpActionResult> GetAsync([FromUri] AutocompleteParameter autocompleteParameter)
         {
             // The type arguments fix the flow: API parameter, then service parameter, then service
             // result, then API model. Changing one means changing the mapper interface too.

@@ -16,7 +16,6 @@ namespace Jalnotec.Catalog.WebApi.V1
     using Jalnotec.Core.Plugins.Utilities;
     using Jalnotec.Core.WebApi;
     using Jalnotec.Data.Entities;
-    using Microsoft.AspNetCore.Mvc;
 
     [Route("api/v1/categories")]
     public class CategoriesV1Controller : BaseApiController
@@ -42,7 +41,7 @@ namespace Jalnotec.Catalog.WebApi.V1
         [Route("~/api/v1/catalogpages", Name = "CatalogPagesV1")]
         [HttpGet]
         [ResponseType(typeof(CatalogPageModel))]
-        public Task<IActionResult> GetAsync(string path)
+        public Task<IHttpActionResult> GetAsync(string path)
         {
             return this.ExecuteAsync<IGetCatalogPageMapper, string, GetCatalogPageParameter, GetCatalogPageResult, CatalogPageModel>(this.GetCatalogPageMapper, this.CatalogService.GetCatalogPage, path);
         }
@@ -50,7 +49,7 @@ namespace Jalnotec.Catalog.WebApi.V1
         [HttpGet]
         [Route("", Name = "CategoriesV1")]
         [ResponseType(typeof(CategoryCollectionModel))]
-        public Task<IActionResult> GetCollectionAsync([FromUri]CategoryCollectionParameter parameter)
+        public Task<IHttpActionResult> GetCollectionAsync([FromUri]CategoryCollectionParameter parameter)
         {
             return this.ExecuteAsync<IGetCategoryCollectionMapper, CategoryCollectionParameter, GetCategoryCollectionParameter, GetCategoryCollectionResult, CategoryCollectionModel>(this.GetCategoryTreeMapper, this.CatalogService.GetCategoryCollection, parameter);
         }
@@ -58,7 +57,7 @@ namespace Jalnotec.Catalog.WebApi.V1
         [HttpGet]
         [Route("{categoryId}", Name = "CategoryV1")]
         [ResponseType(typeof(CategoryModel))]
-        public Task<IActionResult> GetByIdAsync(Guid categoryId)
+        public Task<IHttpActionResult> GetByIdAsync(Guid categoryId)
         {
             return this.ExecuteAsync<IGetCategoryMapper, Guid, GetCategoryParameter, GetCategoryResult, CategoryModel>(this.GetCategoryMapper, this.CatalogService.GetCategory, categoryId);
         }
@@ -69,7 +68,7 @@ namespace Jalnotec.Catalog.WebApi.V1
         /// </summary>
         [HttpGet]
         [Route("feederData", Name = "CategoryFeederData")]
-        public IActionResult GetFeederData(string type)
+        public IHttpActionResult GetFeederData(string type)
         {
             // Returns 404 rather than 403 when feeder APIs are off.
             if (!this.GetFeederApisEnabled())

@@ -9,7 +9,6 @@ namespace Jalnotec.Catalog.WebApi.V1
     using Jalnotec.Catalog.WebApi.V1.Mappers.Interfaces;
     using Jalnotec.Core.Plugins.Utilities;
     using Jalnotec.Core.WebApi;
-    using Microsoft.AspNetCore.Mvc;
 
     /// <summary>
     /// Serves the product recommendations feed as raw XML instead of serialized JSON.
@@ -32,7 +31,7 @@ namespace Jalnotec.Catalog.WebApi.V1
 
         [HttpGet]
         [Route("")]
-        public Task<IActionResult> GetAsync()
+        public Task<IHttpActionResult> GetAsync()
         {
             // The service takes no real input, so an empty string is passed only to satisfy the
             // generic parameter slot.
@@ -46,7 +45,7 @@ namespace Jalnotec.Catalog.WebApi.V1
         /// Runs the normal pipeline, then swaps a successful model result for its XML content
         /// stream. Error results pass through unchanged.
         /// </summary>
-        public override IActionResult Execute<TMapper, TApiParameter, TServiceParameter, TServiceResult, TApiResult>(TMapper mapper, System.Func<TServiceParameter, TServiceResult> serviceMethod, TApiParameter apiParameter)
+        public override IHttpActionResult Execute<TMapper, TApiParameter, TServiceParameter, TServiceResult, TApiResult>(TMapper mapper, System.Func<TServiceParameter, TServiceResult> serviceMethod, TApiParameter apiParameter)
         {
             var result = base.Execute<TMapper, TApiParameter, TServiceParameter, TServiceResult, TApiResult>(mapper, serviceMethod, apiParameter);
             if (result is OkObjectResult okObjectResult)

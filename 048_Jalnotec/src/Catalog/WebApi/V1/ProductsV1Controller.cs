@@ -11,9 +11,8 @@ using Jalnotec.Core.Plugins.Inventory;
 using Jalnotec.Core.Plugins.Pricing;
 using Jalnotec.Core.Plugins.Utilities;
 using Jalnotec.Core.WebApi;
+using ProductPriceParameter = Jalnotec.Catalog.WebApi.V1.ApiModels.ProductPriceParameter;
 using Jalnotec.Data.Repositories.Interfaces;
-using Microsoft.AspNetCore.Http;
-using Microsoft.AspNetCore.Mvc;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -71,7 +70,7 @@ namespace Jalnotec.Catalog.WebApi.V1
         [Route("", Name = "ProductsV1")]
         [ResponseType(typeof(ProductCollectionModel))]
         [HttpGet]
-        public Task<IActionResult> GetCollectionAsync([FromUri] ProductCollectionParameter model)
+        public Task<IHttpActionResult> GetCollectionAsync([FromUri] ProductCollectionParameter model)
         {
           
             // ExecuteAsync runs the service call with the bound parameter and hands its result to
@@ -91,7 +90,7 @@ namespace Jalnotec.Catalog.WebApi.V1
         [ResponseType(typeof(AutocompleteProductCollectionModel))]
         [Obsolete("Use the /api/v1/autocomplete endpoint instead. This is being left around for backwards compatibility.")]
         [HttpGet]
-        public Task<IActionResult> GetAutoCompleteAsync([FromUri] AutocompleteProductCollectionParameter model)
+        public Task<IHttpActionResult> GetAutoCompleteAsync([FromUri] AutocompleteProductCollectionParameter model)
         {
             // Kept for existing clients; new callers should use the /api/v1/autocomplete endpoint
             // named in the Obsolete attribute.
@@ -109,7 +108,7 @@ namespace Jalnotec.Catalog.WebApi.V1
         [HttpGet]
         [Route("{productId}", Name = "ProductV1")]
         [ResponseType(typeof(ProductModel))]
-        public Task<IActionResult> GetAsync([FromUri] ProductParameter parameter)
+        public Task<IHttpActionResult> GetAsync([FromUri] ProductParameter parameter)
         {
             return ExecuteAsync(
                 getProductMapper,
@@ -124,7 +123,7 @@ namespace Jalnotec.Catalog.WebApi.V1
         [Route("~/api/v1/websites/current/crosssells", Name = "WebsiteCrossSellsV1")]
         [ResponseType(typeof(CrossSellCollectionModel))]
         [HttpGet]
-        public Task<IActionResult> GetCrossSellsAsync()
+        public Task<IHttpActionResult> GetCrossSellsAsync()
         {
             // An empty string asks the service for the website-level cross sells rather than those
             // of one product.
@@ -142,7 +141,7 @@ namespace Jalnotec.Catalog.WebApi.V1
         [Route("{productId}/crosssells" , Name = "ProductCrossSellsV1")]
         [ResponseType(typeof(CrossSellCollectionModel))]
         [HttpGet]
-        public Task<IActionResult> GetCrossSellAsync(Guid productId)
+        public Task<IHttpActionResult> GetCrossSellAsync(Guid productId)
         {
             // The same service method as the website-level call, told apart only by passing the
             // product id as a string.
@@ -160,7 +159,7 @@ namespace Jalnotec.Catalog.WebApi.V1
         [Route("{productId}/price")]
         [ResponseType(typeof(ProductPriceModel))]
         [HttpGet]
-        public Task<IActionResult> GetPriceAsync([FromUri] ProductPriceParameter productPriceModel)
+        public Task<IHttpActionResult> GetPriceAsync([FromUri] ProductPriceParameter productPriceModel)
         {
             return ExecuteAsync(
                 getProductPriceMapper,
@@ -176,7 +175,7 @@ namespace Jalnotec.Catalog.WebApi.V1
         [Route("{productId}/availability")]
         [ResponseType(typeof(ProductPriceModel))]
         [HttpGet]
-        public Task<IActionResult> GetAvailabilityAsync([FromUri] ProductAvailabilityParameter productAvailabilityParameter)
+        public Task<IHttpActionResult> GetAvailabilityAsync([FromUri] ProductAvailabilityParameter productAvailabilityParameter)
         {
             return ExecuteAsync(
                 getProductAvailabilityMapper,
@@ -191,7 +190,7 @@ namespace Jalnotec.Catalog.WebApi.V1
         [Route("~/api/v1/settings/products")]
         [ResponseType(typeof(ProductSettingsModel))]
         [HttpGet]
-        public Task<IActionResult> GetSettingsAsync()
+        public Task<IHttpActionResult> GetSettingsAsync()
         {
             // GetSettings takes no real input; the empty string only satisfies the ExecuteAsync
             // signature.
@@ -209,7 +208,7 @@ namespace Jalnotec.Catalog.WebApi.V1
         [HttpPost]
         [Route("batchget", Name = "BatchGetProductsV1")]
         [ResponseType(typeof(List<ProductDto>))]
-        public IActionResult BatchGet([FromBody] BatchGetProductParameter parameter)
+        public IHttpActionResult BatchGet([FromBody] BatchGetProductParameter parameter)
         {
             // Only a missing body or a null ExtendedNames list is rejected; an empty list passes
             // and yields an empty result array.
@@ -291,7 +290,7 @@ namespace Jalnotec.Catalog.WebApi.V1
         /// <returns>The feeder data</returns>
         [HttpGet]
         [Route("feederData", Name = "ProductFeederData")]
-        public IActionResult GetFeederData()
+        public IHttpActionResult GetFeederData()
         {
             // Answers 404 rather than 403 when feeder APIs are disabled, so the endpoint looks
             // absent.

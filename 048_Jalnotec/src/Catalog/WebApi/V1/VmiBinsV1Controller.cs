@@ -13,8 +13,6 @@ namespace Jalnotec.Catalog.WebApi.V1
     using Jalnotec.Core.Plugins.Utilities;
     using Jalnotec.Core.WebApi;
     using Jalnotec.WishLists.WebApi.V1.ApiModels;
-    using Microsoft.AspNetCore.Authorization;
-    using Microsoft.AspNetCore.Mvc;
 
     /// <summary>
     /// Every action requires an authenticated user; the write actions add a role check on top of
@@ -83,7 +81,7 @@ namespace Jalnotec.Catalog.WebApi.V1
         [Route("", Name = CollectionRouteName)]
         [ResponseType(typeof(VmiBinCollectionModel))]
         [HttpGet]
-        public Task<IActionResult> GetCollectionAsync(string vmiLocationId, [FromUri] VmiBinCollectionParameter parameter)
+        public Task<IHttpActionResult> GetCollectionAsync(string vmiLocationId, [FromUri] VmiBinCollectionParameter parameter)
         {
             // The vmiLocationId route value is bound but not passed along here; only the query
             // parameter object reaches the mapper and service.
@@ -97,7 +95,7 @@ namespace Jalnotec.Catalog.WebApi.V1
         [Route("{vmiBinId:guid}", Name = SingleRouteName)]
         [ResponseType(typeof(VmiBinModel))]
         [HttpGet]
-        public Task<IActionResult> GetAsync([FromUri] VmiBinParameter parameter)
+        public Task<IHttpActionResult> GetAsync([FromUri] VmiBinParameter parameter)
         {
             // The bin id comes from the route into the parameter object through FromUri binding,
             // so the Guid constraint on the route rejects malformed ids before this runs.
@@ -111,7 +109,7 @@ namespace Jalnotec.Catalog.WebApi.V1
         [Route("~/api/v1/vmiBins/count", Name = "VmiBinCountV1")]
         [ResponseType(typeof(VmiBinCountModel))]
         [HttpGet]
-        public Task<IActionResult> GetCountAsync([FromUri] VmiBinCountParameter parameter)
+        public Task<IHttpActionResult> GetCountAsync([FromUri] VmiBinCountParameter parameter)
         {
             // The leading tilde makes this route absolute, so the count lives at
             // api/v1/vmiBins/count and ignores the controller's location prefix.
@@ -126,7 +124,7 @@ namespace Jalnotec.Catalog.WebApi.V1
         [Route("")]
         [ResponseType(typeof(VmiBinModel))]
         [HttpPost]
-        public Task<IActionResult> PostAsync([FromBody] VmiBinModel model)
+        public Task<IHttpActionResult> PostAsync([FromBody] VmiBinModel model)
         {
             // Only users in the VMI_Admin role reach this; the mapper turns the posted model into
             // the add parameter and the result back into a model.
@@ -141,7 +139,7 @@ namespace Jalnotec.Catalog.WebApi.V1
         [Route("{vmiBinId:guid}")]
         [ResponseType(typeof(VmiBinModel))]
         [HttpDelete]
-        public Task<IActionResult> DeleteAsync([FromUri] Guid vmiBinId)
+        public Task<IHttpActionResult> DeleteAsync([FromUri] Guid vmiBinId)
         {
             // The id is taken from the route segment, not the body, and goes to the mapper as a
             // bare Guid.
@@ -156,7 +154,7 @@ namespace Jalnotec.Catalog.WebApi.V1
         [Route("batch")]
         [ResponseType(typeof(VmiBinCollectionModel))]
         [HttpDelete]
-        public Task<IActionResult> DeleteCollectionAsync([FromUri] ICollection<Guid> ids)
+        public Task<IHttpActionResult> DeleteCollectionAsync([FromUri] ICollection<Guid> ids)
         {
             // The ids bind from the query string; with no ids given, the collection arrives empty
             // rather than failing routing.
@@ -171,7 +169,7 @@ namespace Jalnotec.Catalog.WebApi.V1
         [Route("{vmiBinId:guid}")]
         [ResponseType(typeof(VmiBinModel))]
         [HttpPatch]
-        public Task<IActionResult> PatchAsync([FromBody] VmiBinModel model)
+        public Task<IHttpActionResult> PatchAsync([FromBody] VmiBinModel model)
         {
             // The route's vmiBinId is not a parameter here, so the bin to update is whatever the
             // body model identifies.
@@ -189,7 +187,7 @@ namespace Jalnotec.Catalog.WebApi.V1
         [Route("batch")]
         [ResponseType(typeof(VmiBinCollectionModel))]
         [HttpPost]
-        public Task<IActionResult> PostCollectionAsync(Guid vmiLocationId, [FromBody] VmiBinModel[] model)
+        public Task<IHttpActionResult> PostCollectionAsync(Guid vmiLocationId, [FromBody] VmiBinModel[] model)
         {
             // The location id is bound but only the array of models is handed to the mapper.
             return this.ExecuteAsync<IPostVmiBinCollectionMapper, VmiBinModel[], AddVmiBinCollectionParameter, AddVmiBinCollectionResult, VmiBinCollectionModel>(
@@ -202,7 +200,7 @@ namespace Jalnotec.Catalog.WebApi.V1
         [Route("send-pdf")]
         [ResponseType(typeof(VmiBinCollectionModel))]
         [HttpPost]
-        public Task<IActionResult> SendPdfAsync(Guid vmiLocationId, [FromBody] VmiBinPdfParameter parameter)
+        public Task<IHttpActionResult> SendPdfAsync(Guid vmiLocationId, [FromBody] VmiBinPdfParameter parameter)
         {
             // Any authenticated user can trigger the PDF email; unlike the other writes there is
             // no role restriction.

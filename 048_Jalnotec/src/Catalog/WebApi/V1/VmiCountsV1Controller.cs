@@ -11,8 +11,6 @@ namespace Jalnotec.Catalog.WebApi.V1
     using Jalnotec.Catalog.WebApi.V1.Mappers.Interfaces;
     using Jalnotec.Core.Plugins.Utilities;
     using Jalnotec.Core.WebApi;
-    using Microsoft.AspNetCore.Authorization;
-    using Microsoft.AspNetCore.Mvc;
 
     /// <summary>
     /// Counts nest under a bin at a location; the vmiBinId segment here has no Guid constraint,
@@ -63,7 +61,7 @@ namespace Jalnotec.Catalog.WebApi.V1
         [Route("", Name = CollectionRouteName)]
         [ResponseType(typeof(VmiCountCollectionModel))]
         [HttpGet]
-        public Task<IActionResult> GetCollectionAsync([FromUri] VmiCountCollectionParameter parameter)
+        public Task<IHttpActionResult> GetCollectionAsync([FromUri] VmiCountCollectionParameter parameter)
         {
             // The location and bin segments from the route reach the service only if the parameter
             // object binds them from the URI.
@@ -77,7 +75,7 @@ namespace Jalnotec.Catalog.WebApi.V1
         [Route("{vmiCountId:guid}", Name = SingleRouteName)]
         [ResponseType(typeof(VmiCountModel))]
         [HttpGet]
-        public Task<IActionResult> GetAsync([FromUri] VmiCountParameter parameter)
+        public Task<IHttpActionResult> GetAsync([FromUri] VmiCountParameter parameter)
         {
             // The Guid constraint on vmiCountId keeps the "batch" path from matching this route.
             return this.ExecuteAsync<IGetVmiCountMapper, VmiCountParameter, GetVmiCountParameter, GetVmiCountResult, VmiCountModel>(
@@ -91,7 +89,7 @@ namespace Jalnotec.Catalog.WebApi.V1
         [Route("")]
         [ResponseType(typeof(VmiCountModel))]
         [HttpPost]
-        public Task<IActionResult> PostAsync([FromBody] VmiCountModel model)
+        public Task<IHttpActionResult> PostAsync([FromBody] VmiCountModel model)
         {
             // VMI_User and VMI_Admin may both record counts, a wider set than the admin-only bin
             // changes.
@@ -106,7 +104,7 @@ namespace Jalnotec.Catalog.WebApi.V1
         [Route("{vmiCountId:guid}")]
         [ResponseType(typeof(VmiCountModel))]
         [HttpDelete]
-        public Task<IActionResult> DeleteAsync([FromUri] Guid vmiCountId)
+        public Task<IHttpActionResult> DeleteAsync([FromUri] Guid vmiCountId)
         {
             // Only the count id is passed; the location and bin segments of the route are not
             // checked here.
@@ -121,7 +119,7 @@ namespace Jalnotec.Catalog.WebApi.V1
         [Route("{vmiCountId:guid}")]
         [ResponseType(typeof(VmiCountModel))]
         [HttpPatch]
-        public Task<IActionResult> PatchAsync([FromBody] VmiCountModel model)
+        public Task<IHttpActionResult> PatchAsync([FromBody] VmiCountModel model)
         {
             // The count to update is identified by the body model, not by the vmiCountId route
             // value.
@@ -138,7 +136,7 @@ namespace Jalnotec.Catalog.WebApi.V1
         [Route("batch")]
         [ResponseType(typeof(VmiCountModel))]
         [HttpPost]
-        public Task<IActionResult> PostBatchAsync([FromBody] VmiCountModel[] model)
+        public Task<IHttpActionResult> PostBatchAsync([FromBody] VmiCountModel[] model)
         {
             // An array of models becomes one collection parameter, and the response is a
             // collection model.

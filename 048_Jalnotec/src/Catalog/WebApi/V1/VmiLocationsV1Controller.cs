@@ -10,8 +10,6 @@ using Jalnotec.Catalog.WebApi.V1.ApiModels;
 using Jalnotec.Catalog.WebApi.V1.Mappers.Interfaces;
 using Jalnotec.Core.Plugins.Utilities;
 using Jalnotec.Core.WebApi;
-using Microsoft.AspNetCore.Authorization;
-using Microsoft.AspNetCore.Mvc;
 
 namespace Jalnotec.Catalog.WebApi.V1
 {
@@ -66,7 +64,7 @@ namespace Jalnotec.Catalog.WebApi.V1
         [Route("", Name = CollectionRouteName)]
         [HttpGet]
         [ResponseType(typeof(VmiLocationCollectionModel))]
-        public Task<IActionResult> GetCollectionAsync([FromUri] VmiLocationCollectionParameter parameter)
+        public Task<IHttpActionResult> GetCollectionAsync([FromUri] VmiLocationCollectionParameter parameter)
         {
             return this.ExecuteAsync<IGetVmiLocationCollectionMapper, VmiLocationCollectionParameter, GetVmiLocationCollectionParameter, GetVmiLocationCollectionResult, VmiLocationCollectionModel>(this.getVmiLocationCollectionMapper, this.vmiLocationService.GetVmiLocationCollection, parameter);
         }
@@ -78,7 +76,7 @@ namespace Jalnotec.Catalog.WebApi.V1
         [Route("{VmiLocationId:guid}", Name = SingleRouteName)]
         [HttpGet]
         [ResponseType(typeof(VmiLocationModel))]
-        public Task<IActionResult> GetAsync([FromUri] VmiLocationParameter parameter)
+        public Task<IHttpActionResult> GetAsync([FromUri] VmiLocationParameter parameter)
         {
             return this.ExecuteAsync<IGetVmiLocationMapper, VmiLocationParameter, GetVmiLocationParameter, GetVmiLocationResult, VmiLocationModel>(this.getVmiLocationMapper, this.vmiLocationService.GetVmiLocation, parameter);
         }
@@ -90,7 +88,7 @@ namespace Jalnotec.Catalog.WebApi.V1
         [Route("{VmiLocationId:guid}/notes", Name = NotesCollectionRouteName)]
         [HttpGet]
         [ResponseType(typeof(VmiNoteCollectionModel))]
-        public Task<IActionResult> GetNotesAsync([FromUri] VmiNoteCollectionParameter parameter)
+        public Task<IHttpActionResult> GetNotesAsync([FromUri] VmiNoteCollectionParameter parameter)
         {
             return this.ExecuteAsync<IGetVmiLocationNoteCollectionMapper, VmiNoteCollectionParameter, GetVmiNoteCollectionParameter, GetVmiNoteCollectionResult, VmiNoteCollectionModel>(this.getVmiNoteCollectionMapper, this.vmiNoteService.GetVmiNoteCollection, parameter);
         }
@@ -103,7 +101,7 @@ namespace Jalnotec.Catalog.WebApi.V1
         [Route("")]
         [HttpPost]
         [ResponseType(typeof(VmiLocationModel))]
-        public Task<IActionResult> PostAsync([FromBody] VmiLocationModel model)
+        public Task<IHttpActionResult> PostAsync([FromBody] VmiLocationModel model)
         {
             return this.ExecuteAsync<IPostVmiLocationMapper, VmiLocationModel, AddVmiLocationParameter, AddVmiLocationResult, VmiLocationModel>(this.postVmiLocationMapper, this.vmiLocationService.AddVmiLocation, model);
         }
@@ -116,7 +114,7 @@ namespace Jalnotec.Catalog.WebApi.V1
         [Route("batch", Name = BatchRouteName)]
         [HttpPost]
         [ResponseType(typeof(VmiLocationCollectionModel))]
-        public Task<IActionResult> PostCollectionAsync([FromBody] VmiLocationBatchCollectionParameter model)
+        public Task<IHttpActionResult> PostCollectionAsync([FromBody] VmiLocationBatchCollectionParameter model)
         {
             return this.ExecuteAsync<IBatchVmiLocationMapper, VmiLocationBatchCollectionParameter, AddVmiLocationCollectionParameter, AddVmiLocationCollectionResult, VmiLocationCollectionModel>(this.batchVmiLocationMapper, this.vmiLocationService.AddVmiLocationCollection, model);
         }
@@ -125,7 +123,7 @@ namespace Jalnotec.Catalog.WebApi.V1
         [Route("{VmiLocationId:guid}")]
         [HttpDelete]
         [ResponseType(typeof(VmiLocationModel))]
-        public Task<IActionResult> DeleteAsync([FromUri] Guid vmiLocationId)
+        public Task<IHttpActionResult> DeleteAsync([FromUri] Guid vmiLocationId)
         {
             return this.ExecuteAsync<IDeleteVmiLocationMapper, Guid, RemoveVmiLocationParameter, RemoveVmiLocationResult, VmiLocationModel>(this.deleteVmiLocationMapper, this.vmiLocationService.RemoveVmiLocation, vmiLocationId);
         }
@@ -138,7 +136,7 @@ namespace Jalnotec.Catalog.WebApi.V1
         [Route("batch")]
         [HttpDelete]
         [ResponseType(typeof(VmiLocationCollectionModel))]
-        public Task<IActionResult> DeleteCollectionAsync([FromUri] ICollection<Guid> ids)
+        public Task<IHttpActionResult> DeleteCollectionAsync([FromUri] ICollection<Guid> ids)
         {
             // BatchDeleteVmiLocationMapper.MapResult always returns null, so the declared
             // collection model is never filled in the response body.
@@ -153,7 +151,7 @@ namespace Jalnotec.Catalog.WebApi.V1
         [Route("{VmiLocationId:guid}")]
         [HttpPatch]
         [ResponseType(typeof(VmiLocationModel))]
-        public Task<IActionResult> PatchAsync([FromBody] VmiLocationModel model)
+        public Task<IHttpActionResult> PatchAsync([FromBody] VmiLocationModel model)
         {
             return this.ExecuteAsync<IPatchVmiLocationMapper, VmiLocationModel, UpdateVmiLocationParameter, UpdateVmiLocationResult, VmiLocationModel>(this.patchVmiLocationMapper, this.vmiLocationService.UpdateVmiLocation, model);
         }

@@ -9,8 +9,6 @@ using Jalnotec.Catalog.WebApi.V1.ApiModels;
 using Jalnotec.Catalog.WebApi.V1.Mappers.Interfaces;
 using Jalnotec.Core.Plugins.Utilities;
 using Jalnotec.Core.WebApi;
-using Microsoft.AspNetCore.Authorization;
-using Microsoft.AspNetCore.Mvc;
 
 namespace Jalnotec.Catalog.WebApi.V1
 {
@@ -46,7 +44,7 @@ namespace Jalnotec.Catalog.WebApi.V1
         [Route("", Name = CollectionRouteName)]
         [HttpGet]
         [ResponseType(typeof(VmiNoteCollectionModel))]
-        public Task<IActionResult> GetCollectionAsync([FromUri] VmiNoteCollectionParameter parameter)
+        public Task<IHttpActionResult> GetCollectionAsync([FromUri] VmiNoteCollectionParameter parameter)
         {
             return this.ExecuteAsync<IGetVmiNoteCollectionMapper, VmiNoteCollectionParameter, GetVmiNoteCollectionParameter, GetVmiNoteCollectionResult, VmiNoteCollectionModel>(this.getVmiNoteCollectionMapper, this.vmiNoteService.GetVmiNoteCollection, parameter);
         }
@@ -58,7 +56,7 @@ namespace Jalnotec.Catalog.WebApi.V1
         [Route("{vmiNoteId:guid}", Name = SingleRouteName)]
         [HttpGet]
         [ResponseType(typeof(VmiNoteModel))]
-        public Task<IActionResult> GetAsync([FromUri] VmiNoteParameter parameter)
+        public Task<IHttpActionResult> GetAsync([FromUri] VmiNoteParameter parameter)
         {
             return this.ExecuteAsync<IGetVmiNoteMapper, VmiNoteParameter, GetVmiNoteParameter, GetVmiNoteResult, VmiNoteModel>(this.getVmiNoteMapper, this.vmiNoteService.GetVmiNote, parameter);
         }
@@ -70,7 +68,7 @@ namespace Jalnotec.Catalog.WebApi.V1
         [Route("")]
         [HttpPost]
         [ResponseType(typeof(VmiNoteModel))]
-        public Task<IActionResult> PostAsync([FromBody] VmiNoteModel model)
+        public Task<IHttpActionResult> PostAsync([FromBody] VmiNoteModel model)
         {
             return this.ExecuteAsync<IPostVmiNoteMapper, VmiNoteModel, AddVmiNoteParameter, AddVmiNoteResult, VmiNoteModel>(this.postVmiNoteMapper, this.vmiNoteService.AddVmiNote, model);
         }
@@ -79,7 +77,7 @@ namespace Jalnotec.Catalog.WebApi.V1
         [Route("{vmiNoteId:guid}")]
         [HttpDelete]
         [ResponseType(typeof(VmiNoteModel))]
-        public Task<IActionResult> DeleteAsync([FromUri] Guid vmiNoteId)
+        public Task<IHttpActionResult> DeleteAsync([FromUri] Guid vmiNoteId)
         {
             // Only the note id is passed to the service; the location and bin ids in the route are
             // not used by this delete.
@@ -93,7 +91,7 @@ namespace Jalnotec.Catalog.WebApi.V1
         [Route("{vmiNoteId:guid}")]
         [HttpPatch]
         [ResponseType(typeof(VmiNoteModel))]
-        public Task<IActionResult> PatchAsync([FromBody] VmiNoteModel model)
+        public Task<IHttpActionResult> PatchAsync([FromBody] VmiNoteModel model)
         {
             return this.ExecuteAsync<IPatchVmiNoteMapper, VmiNoteModel, UpdateVmiNoteParameter, UpdateVmiNoteResult, VmiNoteModel>(this.patchVmiNoteMapper, this.vmiNoteService.UpdateVmiNote, model);
         }

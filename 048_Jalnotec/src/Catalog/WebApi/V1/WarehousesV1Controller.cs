@@ -8,7 +8,6 @@ using Jalnotec.Catalog.WebApi.V1.ApiModels;
 using Jalnotec.Catalog.WebApi.V1.Mappers.Interfaces;
 using Jalnotec.Core.Plugins.Utilities;
 using Jalnotec.Core.WebApi;
-using Microsoft.AspNetCore.Mvc;
 
 namespace Jalnotec.Catalog.WebApi.V1
 {
@@ -34,7 +33,7 @@ namespace Jalnotec.Catalog.WebApi.V1
         [Route("", Name = "WarehousesV1")]
         [HttpGet]
         [ResponseType(typeof(WarehouseCollectionModel))]
-        public Task<IActionResult> GetCollectionAsync([FromUri] WarehouseCollectionParameter parameter)
+        public Task<IHttpActionResult> GetCollectionAsync([FromUri] WarehouseCollectionParameter parameter)
         {
             return this.ExecuteAsync<IGetWarehouseCollectionMapper, WarehouseCollectionParameter, GetWarehouseCollectionParameter, GetWarehouseCollectionResult, WarehouseCollectionModel>(this.getWarehouseCollectionMapper, this.warehouseService.GetWarehouseCollection, parameter);
         }
@@ -46,7 +45,7 @@ namespace Jalnotec.Catalog.WebApi.V1
         [Route("{warehouseId}", Name = "WarehouseV1")]
         [HttpGet]
         [ResponseType(typeof(WarehouseModel))]
-        public Task<IActionResult> GetAsync(string warehouseId)
+        public Task<IHttpActionResult> GetAsync(string warehouseId)
         {
             // The raw id string is handed to the mapper, which builds the service parameter from
             // it.

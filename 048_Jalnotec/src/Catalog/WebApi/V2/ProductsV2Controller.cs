@@ -7,7 +7,6 @@ using System.Web.Http.Description;
 using Jalnotec.Catalog.WebApi.V2.ApiModels.Product;
 using Jalnotec.Catalog.WebApi.V2.Mappers.Interfaces;
 using Jalnotec.Core.Interfaces.Dependency;
-using Microsoft.AspNetCore.Mvc;
 using Jalnotec.Core.Plugins.Catalog;
 using Jalnotec.Core.Plugins.Utilities;
 using Jalnotec.Core.WebApi;
@@ -80,7 +79,7 @@ namespace Jalnotec.Catalog.WebApi.V2
         [Route("", Name = CollectionRouteName)]
         [ResponseType(typeof(ProductCollectionModel))]
         [HttpGet]
-        public Task<IActionResult> GetAsync([FromUri] ProductCollectionParameter model) =>
+        public Task<IHttpActionResult> GetAsync([FromUri] ProductCollectionParameter model) =>
             this.ExecuteAsync<IGetProductCollectionMapper, ProductCollectionParameter, Services.V2.Parameters.GetProductCollectionParameter, Services.V2.Results.GetProductCollectionResult, ProductCollectionModel>(
                 this.getProductCollectionMapper,
                 this.productService.GetProductCollection,
@@ -89,7 +88,7 @@ namespace Jalnotec.Catalog.WebApi.V2
         [Route("{ProductId}", Name = SingleRouteName)]
         [ResponseType(typeof(ProductModel))]
         [HttpGet]
-        public Task<IActionResult> GetAsync([FromUri] ProductParameter parameter) =>
+        public Task<IHttpActionResult> GetAsync([FromUri] ProductParameter parameter) =>
             this.ExecuteAsync<IGetProductMapper, ProductParameter, Services.V2.Parameters.GetProductParameter, Services.V2.Results.GetProductResult, ProductModel>(
                 this.getProductMapper,
                 this.productService.GetProduct,
@@ -98,7 +97,7 @@ namespace Jalnotec.Catalog.WebApi.V2
         [Route("{ProductId}/alsopurchased", Name = AlsoPurchasedCollectionRouteName)]
         [ResponseType(typeof(ProductCollectionModel))]
         [HttpGet]
-        public Task<IActionResult> GetAlsoPurchasedCollectionAsync([FromUri] AlsoPurchasedCollectionParameter parameter) =>
+        public Task<IHttpActionResult> GetAlsoPurchasedCollectionAsync([FromUri] AlsoPurchasedCollectionParameter parameter) =>
             this.ExecuteAsync<IGetAlsoPurchasedCollectionMapper, AlsoPurchasedCollectionParameter, Services.V2.Parameters.GetAlsoPurchasedCollectionParameter, Services.V2.Results.GetAlsoPurchasedCollectionResult, ProductCollectionModel>(
                 this.getAlsoPurchasedCollectionMapper,
                 productService.GetAlsoPurchasedCollection,
@@ -107,7 +106,7 @@ namespace Jalnotec.Catalog.WebApi.V2
         [Route("{ProductId}/relatedproducts", Name = RelatedProductCollectionRouteName)]
         [ResponseType(typeof(ProductCollectionModel))]
         [HttpGet]
-        public Task<IActionResult> GetRelatedProductCollectionAsync([FromUri] RelatedProductCollectionParameter parameter) =>
+        public Task<IHttpActionResult> GetRelatedProductCollectionAsync([FromUri] RelatedProductCollectionParameter parameter) =>
             this.ExecuteAsync<IGetRelatedProductCollectionMapper, RelatedProductCollectionParameter, Services.V2.Parameters.GetRelatedProductCollectionParameter, Services.V2.Results.GetRelatedProductCollectionResult, ProductCollectionModel>(
                 this.getRelatedProductCollectionMapper,
                 productService.GetRelatedProductCollection,
@@ -116,7 +115,7 @@ namespace Jalnotec.Catalog.WebApi.V2
         [Route("{ProductId}/variantchildren", Name = VariantChildCollectionRouteName)]
         [ResponseType(typeof(ProductCollectionModel))]
         [HttpGet]
-        public Task<IActionResult> GetVariantChildCollectionAsync([FromUri] VariantChildCollectionParameter parameter) =>
+        public Task<IHttpActionResult> GetVariantChildCollectionAsync([FromUri] VariantChildCollectionParameter parameter) =>
             this.ExecuteAsync<IGetVariantChildCollectionMapper, VariantChildCollectionParameter, Services.V2.Parameters.GetVariantChildCollectionParameter, Services.V2.Results.GetVariantChildCollectionResult, ProductCollectionModel>(
                 this.getVariantChildCollectionMapper,
                 this.productService.GetVariantChildCollection,
@@ -125,7 +124,7 @@ namespace Jalnotec.Catalog.WebApi.V2
         [Route("{ProductId}/variantchildren/{VariantChildId}", Name = VariantChildRouteName)]
         [ResponseType(typeof(ProductModel))]
         [HttpGet]
-        public Task<IActionResult> GetVariantChildAsync([FromUri] VariantChildParameter parameter) =>
+        public Task<IHttpActionResult> GetVariantChildAsync([FromUri] VariantChildParameter parameter) =>
             this.ExecuteAsync<IGetVariantChildMapper, VariantChildParameter, Services.V2.Parameters.GetVariantChildParameter, Services.V2.Results.GetVariantChildResult, ProductModel>(
                 this.getVariantChildMapper,
                 this.productService.GetVariantChild,
@@ -136,7 +135,7 @@ namespace Jalnotec.Catalog.WebApi.V2
         /// rather than forbidden.
         /// </summary>
         [Route("feederData/productWithMostAttributes")]
-        public IActionResult GetProductWithMostAttributes()
+        public IHttpActionResult GetProductWithMostAttributes()
         {
             if (!GetFeederApisEnabled())
             {
@@ -180,7 +179,7 @@ namespace Jalnotec.Catalog.WebApi.V2
         /// attributes endpoint, it answers 404 when feeder APIs are disabled.
         /// </summary>
         [Route("feederData/productWithMostVariants")]
-        public IActionResult GetProductWithMostVariants()
+        public IHttpActionResult GetProductWithMostVariants()
         {
             if (!GetFeederApisEnabled())
             {

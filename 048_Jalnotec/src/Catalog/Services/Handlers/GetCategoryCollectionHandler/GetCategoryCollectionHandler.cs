@@ -310,7 +310,7 @@ namespace Jalnotec.Catalog.Services.Handlers.GetCategoryCollectionHandler
       return navLinkDto;
     }
 
-    private void CopyCustomPropertiesToResult(ICategory category, IPropertiesDictionary result)
+    private void CopyCustomPropertiesToResult(ICategory category, Jalnotec.Data.Entities.Dtos.Interfaces.IPropertiesDictionary result)
     {
       foreach (var property in category.CustomProperties)
       {

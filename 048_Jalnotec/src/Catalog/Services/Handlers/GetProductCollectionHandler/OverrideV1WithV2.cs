@@ -745,7 +745,7 @@ namespace Jalnotec.Catalog.Services.Handlers.GetProductCollectionHandler
                 Unspsc = productDtoV2.ProductDetail.Unspsc,
                 RoundingRule = productDtoV2.ProductDetail.RoundingRule,
                 VendorNumber = (product.VendorId != null ? (getProductDataResult.Vendors.NullableGetValueOrDefault(product.VendorId)?.VendorNumber ?? string.Empty) : string.Empty),
-                ConfigurationDto = PopulateConfigurationDto.CreateConfigurationDto(product, productDtoV2.ProductDetail.ProductKitSections?.ToArray() ?? Array.Empty<IProductKitSection>(), null, null, calculateInventory: true, getProductDataResult?.Products),
+                ConfigurationDto = PopulateConfigurationDto.CreateConfigurationDto(product, productDtoV2.ProductDetail.ProductKitSections?.ToArray() ?? Array.Empty<IProductKitSection>(), null, null, skipTranslations: true, getProductDataResult?.Products),
                 UnitOfMeasure = productDtoV2.UnitOfMeasure,
                 UnitOfMeasureDisplay = productDtoV2.UnitOfMeasureDisplay,
                 UnitOfMeasureDescription = productDtoV2.UnitOfMeasureDescription,

@@ -101,11 +101,11 @@ namespace Jalnotec.Catalog.Services.Handlers.GetProductSettingsHandler
             // Starts false, so a setting value other than All or LoggedInUsers hides availability
             // from everyone.
             result.ShowInventoryAvailability = false;
-            if (this.inventorySettings.ShowInventoryAvailability == InventoryAvailabilityDisplay.All)
+            if (this.inventorySettings.ShowInventoryAvailability == InventoryAvailabilityDisplay.Always)
             {
                 result.ShowInventoryAvailability = true;
             }
-            else if (this.inventorySettings.ShowInventoryAvailability == InventoryAvailabilityDisplay.LoggedInUsers)
+            else if (this.inventorySettings.ShowInventoryAvailability == InventoryAvailabilityDisplay.Secure)
             {
                 // A remembered profile counts as signed in here, just as a current one does.
                 result.ShowInventoryAvailability = SiteContext.Current.UserProfileDto != null || SiteContext.Current.RememberedUserProfileDto != null;
@@ -119,12 +119,12 @@ namespace Jalnotec.Catalog.Services.Handlers.GetProductSettingsHandler
             if (SiteContext.Current.UserProfileDto == null && SiteContext.Current.RememberedUserProfileDto == null)
             {
                 result.CanSeeProducts = this.securitySettings.StorefrontAccess !=
-                                             StorefrontAccess.AuthorizedUsersOnlyAndCannotSeeCatalogNorPrices;
+                                             StorefrontAccess.SignInRequiredToBrowse;
                 result.CanSeePrices =
-                    this.securitySettings.StorefrontAccess != StorefrontAccess.AuthorizedUsersOnlyAndCanSeeCatalogButNotPrices;
+                    this.securitySettings.StorefrontAccess != StorefrontAccess.SignInRequiredToAddToCartOrSeePrices;
                 // Adding to cart needs the fully public mode, while products and prices are each
                 // hidden only by their own restricted mode.
-                result.CanAddToCart = this.securitySettings.StorefrontAccess == StorefrontAccess.PublicAndAuthorizedUsers;
+                result.CanAddToCart = this.securitySettings.StorefrontAccess == StorefrontAccess.NoSignInRequired;
             }
 
             // Price filters follow the visibility check above, so they stay hidden whenever prices

@@ -31,7 +31,7 @@ namespace Jalnotec.Catalog.Services.Handlers.GetWarehouseCollectionHandler
             if (warehouse == null || warehouse.CountryId == null)
             {
                 // An empty list, or one with no warehouse country, falls back to miles.
-                return EnumTypes.DistanceUnitOfMeasure.Miles.ToString();
+                return Jalnotec.Core.Interfaces.EnumTypes.DistanceUnitOfMeasure.Imperial.ToString();
             }
 
             var country = unitOfWork.GetRepository<Country>().Get(warehouse.CountryId.GetValueOrDefault());

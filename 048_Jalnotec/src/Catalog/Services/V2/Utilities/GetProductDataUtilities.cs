@@ -22,6 +22,10 @@ namespace Jalnotec.Catalog.Services.V2.Utilities
     using Jalnotec.Data.Repositories.Parameters;
     using Jalnotec.Data.Repositories.Results;
     using Jalnotec.Public.Core.Extensions;
+    using ProductDto = Jalnotec.Catalog.Services.V2.Dtos.Product.ProductDto;
+    using SpecificationDto = Jalnotec.Catalog.Services.V2.Dtos.Product.SpecificationDto;
+    using WarehouseDto = Jalnotec.Catalog.Services.V2.Dtos.Product.WarehouseDto;
+    using ConfigurationType = Jalnotec.Data.Entities.Configuration.ConfigurationType;
 
     /// <summary>
     /// Each Populate method fills one part of a product dto from preloaded lookup data. Each does
@@ -430,7 +434,7 @@ namespace Jalnotec.Catalog.Services.V2.Utilities
         {
             // Back orders follow the setting for the current fulfillment method, pickup or
             // delivery. Discontinued products can never be back-ordered.
-            productDto.CanBackOrder = (siteContext.FulfillmentMethod.Equals(FulfillmentMethod.Pickup.ToString()) ? getProductSettingsResult.AllowBackOrderForPickup : getProductSettingsResult.AllowBackOrderForDelivery)
+            productDto.CanBackOrder = (siteContext.FulfillmentMethod.Equals(FulfillmentMethod.PickUp.ToString()) ? getProductSettingsResult.AllowBackOrderForPickup : getProductSettingsResult.AllowBackOrderForDelivery)
                 && !productDto.IsDiscontinued;
             // Only advanced configurations are configurable. Those hide price and unit of measure,
             // because the price depends on the configuration.

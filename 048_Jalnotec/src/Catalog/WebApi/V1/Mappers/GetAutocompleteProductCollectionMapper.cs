@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using Jalnotec.Catalog.Services.Dtos;
 using System.Net.Http;
 using Jalnotec.Catalog.Services.Parameters;
 using Jalnotec.Catalog.Services.Results;
@@ -10,7 +12,7 @@ using Jalnotec.Core.WebApi.Interfaces;
 namespace Jalnotec.Catalog.WebApi.V1.Mappers
 {
     /// <summary>
-    /// Kept only so older callers still resolve; it has no result mapping of its own here.
+    /// Kept only so older callers still resolve.
     /// </summary>
     [Obsolete("This is being left around for backwards compatibility.")]
     public class GetAutocompleteProductCollectionMapper : GetProductMapperBase, IGetAutocompleteProductCollectionMapper
@@ -29,6 +31,22 @@ namespace Jalnotec.Catalog.WebApi.V1.Mappers
                             CategoryId = apiParameter.CategoryId,
                             MaxResults = apiParameter.MaximumResults
                         };
+        }
+
+        /// <summary>
+        /// Each product becomes an autocomplete product through the object mapper, in the service's order.
+        /// </summary>
+        public virtual AutocompleteProductCollectionModel MapResult(GetAutocompleteProductCollectionResult serviceResult, HttpRequestMessage request)
+        {
+            var model = new AutocompleteProductCollectionModel { Products = new List<AutocompleteProductModel>() };
+            foreach (var productDto in serviceResult.ProductDtos ?? new List<ProductDto>().AsReadOnly())
+            {
+                var autocompleteProduct = this.ObjectToObjectMapper.Map<ProductDto, AutocompleteProductModel>(productDto);
+                this.ClearUnauthorizedFields(autocompleteProduct);
+                model.Products.Add(autocompleteProduct);
+            }
+
+            return model;
         }
 
         /// <summary>

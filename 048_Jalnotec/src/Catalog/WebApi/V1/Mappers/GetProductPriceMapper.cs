@@ -9,6 +9,7 @@ using Jalnotec.Core.Interfaces.Dependency;
 using Jalnotec.Core.Plugins.Pricing;
 using Jalnotec.Core.Plugins.Utilities;
 using Jalnotec.Core.WebApi;
+using ProductPriceParameter = Jalnotec.Catalog.WebApi.V1.ApiModels.ProductPriceParameter;
 
 namespace Jalnotec.Catalog.WebApi.V1.Mappers
 {

@@ -8,6 +8,19 @@ namespace Jalnotec.Catalog.Services.Dtos
         NoMessage,
         Available,
         OutOfStock,
-        LowStock
+        LowStock,
+
+        /// <summary>
+        /// The names the product pipes give: a product or unit with no availability, a variant
+        /// parent whose variants' stock is mixed, one with a variant in stock, a warehouse that
+        /// cannot supply.
+        /// </summary>
+        None = NoMessage,
+
+        Unknown = NoMessage,
+
+        InStock = Available,
+
+        NotAvailable = OutOfStock
     }
 }

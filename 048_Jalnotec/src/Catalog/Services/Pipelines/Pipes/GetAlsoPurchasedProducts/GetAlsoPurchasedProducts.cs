@@ -63,7 +63,7 @@ namespace Jalnotec.Catalog.Services.Pipelines.Pipes.GetAlsoPurchasedProducts
                     // give fewer than maxResults and the loop fetches more pages.
                     var productCollectionResult = productService.GetProductCollection(new GetProductCollectionParameter()
                     {
-                        ProductIds = (IReadOnlyCollection<Guid>)list,
+                        ProductIds = list,
                         ExcludeFromRecommendationsByCategory = true,
                         GetBrand = true
                     });
@@ -94,7 +94,7 @@ namespace Jalnotec.Catalog.Services.Pipelines.Pipes.GetAlsoPurchasedProducts
                 else
                     break;
             }
-            result.AlsoPurchasedProducts = (IReadOnlyCollection<ProductDto>)productDtoList;
+            result.AlsoPurchasedProducts = productDtoList;
             return result;
         }
     }

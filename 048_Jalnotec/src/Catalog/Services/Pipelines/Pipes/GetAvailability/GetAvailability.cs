@@ -48,7 +48,7 @@ namespace Jalnotec.Catalog.Services.Pipelines.Pipes.GetAvailability
             // remembered user profile.
             if (!parameter.GetProductSettingsResult.ShowInventoryAvailability)
             {
-                if (inventorySettings.ShowInventoryAvailability == InventoryAvailabilityDisplay.SignInToDisplayAvailability && siteContext.UserProfileDto == null)
+                if (inventorySettings.ShowInventoryAvailability == InventoryAvailabilityDisplay.Secure && siteContext.UserProfileDto == null)
                 {
                     if (siteContext.RememberedUserProfileDto == null)
                     {

@@ -46,7 +46,7 @@ namespace Jalnotec.Catalog.Services.Pipelines.Pipes.PopulateAvailabilities
             string inventorySignInForAvailability = MessageProvider.Current.Inventory_SignInForAvailability;
             // When the setting forbids showing inventory, every product gets no message, ahead of
             // all other checks.
-            bool flag = this.inventorySettings.ShowInventoryAvailability == InventoryAvailabilityDisplay.NotAllowed;
+            bool flag = this.inventorySettings.ShowInventoryAvailability == InventoryAvailabilityDisplay.Never;
             foreach (ProductAvailabilityParameterDto availabilityParameterDto1 in parameter.ProductAvailabilityParameterDtos)
             {
                 ProductAvailabilityParameterDto availabilityParameterDto = availabilityParameterDto1;

@@ -11,7 +11,7 @@ using Jalnotec.Core.SystemSetting.Groups.Catalog;
 using Jalnotec.Core.WebApi.Interfaces;
 using Jalnotec.Data.Entities;
 using Jalnotec.Data.Extensions;
-using Microsoft.AspNetCore.Http;
+using Jalnotec.Common.HttpUtilities;
 using IUnitOfWork = Jalnotec.Core.Interfaces.Data.IUnitOfWork;
 
 namespace Jalnotec.Catalog.Services.Pipelines.Pipes.PopulateImages

@@ -36,7 +36,7 @@ namespace Jalnotec.Catalog.Services.Pipelines.Pipes.PopulateProductStyles
 
             Guid parentProductId = parameter.ParentProductDto.Id;
             // For pickup, the pickup warehouse is used instead of the site warehouse.
-            bool isPickup = parameter.SiteContext.FulfillmentMethod.EqualsIgnoreCase(FulfillmentMethod.Pickup.ToString());
+            bool isPickup = parameter.SiteContext.FulfillmentMethod.EqualsIgnoreCase(FulfillmentMethod.PickUp.ToString());
             Guid warehouseId = isPickup ? parameter.SiteContext.PickUpWarehouseDto.Id : parameter.SiteContext.WarehouseDto.Id;
 
             IProductWarehouseRepository warehouseRepo = unitOfWork.GetTypedRepository<IProductWarehouseRepository>();

@@ -175,7 +175,7 @@ namespace Jalnotec.Catalog.Services.Pipelines.Pipes.PopulateProductStyles
         {
             return parameter.IncludeAttributes.IsBlank()
                 ? new List<string>()
-                : parameter.IncludeAttributes.Split(',', StringSplitOptions.RemoveEmptyEntries);
+                : parameter.IncludeAttributes.Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
         }
 
         /// <summary>

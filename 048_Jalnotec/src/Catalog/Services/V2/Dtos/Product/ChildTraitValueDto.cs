@@ -26,7 +26,7 @@ namespace Jalnotec.Catalog.Services.V2.Dtos.Product
             this.StyleTraitId = styleTraitValue.StyleTraitId;
             this.Value = styleTraitValue.Value;
             // Value stays the raw key, and only ValueDisplay is localized.
-            this.ValueDisplay = translationLocalizer.Translate(TranslationDictionarySource.System, styleTraitValue.Value);
+            this.ValueDisplay = translationLocalizer.Translate(TranslationDictionarySource.StyleTraitValue, styleTraitValue.Value);
         }
 
         public Guid Id { get; set; }

@@ -163,8 +163,8 @@ namespace Jalnotec.Catalog.Services.V2.Dtos.Product
       this.UnitOfMeasure = product.UnitOfMeasure;
       // Unit of measure code and description go through the product unit of measure translation
       // dictionary, while UnitOfMeasure keeps the raw code.
-      this.UnitOfMeasureDisplay = translationLocalizer.Translate(TranslationDictionarySource.ProductUnitOfMeasure, product.UnitOfMeasure);
-      this.UnitOfMeasureDescription = translationLocalizer.Translate(TranslationDictionarySource.ProductUnitOfMeasure, product.UnitOfMeasureDescription);
+      this.UnitOfMeasureDisplay = translationLocalizer.Translate(TranslationDictionarySource.UnitOfMeasure, product.UnitOfMeasure);
+      this.UnitOfMeasureDescription = translationLocalizer.Translate(TranslationDictionarySource.UnitOfMeasure, product.UnitOfMeasureDescription);
       this.UnitListPrice = product.BasicListPrice;
       this.UnitListPriceDisplay = currencyFormatProvider.GetString(product.BasicListPrice, siteContext.CurrencyDto);
       // Only "Static" images count. The one with the lowest SortOrder wins, and for equal values

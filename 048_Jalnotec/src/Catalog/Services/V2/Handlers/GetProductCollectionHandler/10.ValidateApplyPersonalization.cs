@@ -14,7 +14,6 @@ namespace Jalnotec.Catalog.Services.V2.Handlers.GetProductCollectionHandler
     using Jalnotec.Core.Services.Handlers;
     using Jalnotec.Data.Entities.Dtos;
     using Jalnotec.Data.Repositories.Interfaces;
-    using Microsoft.AspNetCore.Http;
 
     /// <summary>
     /// Personalization is kept only for anonymous guests who carry a cache-id cookie and for whom

@@ -18,7 +18,7 @@ namespace Jalnotec.Catalog.Services.V2.Handlers.GetProductCollectionHandler
     /// Pipeline step at order 1500, the fallback. It runs a catalog search only when no earlier
     /// step or caller has supplied product ids or extended names. Otherwise it just passes on.
     /// </summary>
-    [DependencyName(Name = "FindProductsWithSearch")]
+    [DependencyName("FindProductsWithSearch")]
     public sealed class FindProductsWithSearch : HandlerBase<GetProductCollectionParameter, GetProductCollectionResult>
     {
         private readonly Lazy<ICatalogPipeline> _catalogPipeline;

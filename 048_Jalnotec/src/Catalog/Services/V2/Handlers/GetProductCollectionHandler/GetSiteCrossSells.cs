@@ -18,7 +18,7 @@ namespace Jalnotec.Catalog.Services.V2.Handlers.GetProductCollectionHandler
     /// Pipeline step at order 1400. It sets ProductIds to the site's cross-sell products that are
     /// active at this moment. If it finds none, it ends the pipeline.
     /// </summary>
-    [DependencyName(Name = "GetSiteCrossSells")]
+    [DependencyName("GetSiteCrossSells")]
     public sealed class GetSiteCrossSells : HandlerBase<GetProductCollectionParameter, GetProductCollectionResult>
     {
         private readonly Lazy<IProductSearchProvider> _productSearchProvider;

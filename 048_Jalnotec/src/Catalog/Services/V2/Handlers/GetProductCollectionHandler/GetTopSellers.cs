@@ -20,7 +20,7 @@ namespace Jalnotec.Catalog.Services.V2.Handlers.GetProductCollectionHandler
     /// Pipeline step at order 1300. It runs only when the parameter asks for top sellers, replaces
     /// parameter.ProductIds with the chosen products, and then hands on to later steps.
     /// </summary>
-    [DependencyName(Name = "GetTopSellers")]
+    [DependencyName("GetTopSellers")]
     public sealed class GetTopSellers : HandlerBase<GetProductCollectionParameter, GetProductCollectionResult>
     {
         private readonly Lazy<IProductSearchProvider> _productSearchProvider;

@@ -1,0 +1,12 @@
+using Jalnotec.Brands.WebApi.V1.ApiModels;
+using Jalnotec.Catalog.Services.Parameters;
+using Jalnotec.Catalog.Services.Results;
+using Jalnotec.Catalog.WebApi.V1.ApiModels;
+using Jalnotec.Core.WebApi.Interfaces;
+
+namespace Jalnotec.Brands.WebApi.V1.Mappers.Interfaces
+{
+    public interface IGetBrandProductCollectionMapper : IWebApiMapper<BrandProductCollectionParameter, GetProductCollectionParameter, GetProductCollectionResult, ProductCollectionModel>
+    {
+    }
+}

@@ -1,0 +1,13 @@
+using Jalnotec.Brands.WebApi.V1.ApiModels;
+using Jalnotec.Catalog.Services.Parameters;
+using Jalnotec.Catalog.Services.Results;
+using Jalnotec.Catalog.WebApi.V1.ApiModels;
+using Jalnotec.Core.Pipelines.GetResourceUris.Results;
+using Jalnotec.Core.WebApi.Interfaces;
+
+namespace Jalnotec.Brands.WebApi.V1.Mappers.Interfaces
+{
+    public interface IGetBrandProductLineProductCollectionMapper : IWebApiMapper<BrandProductLineProductCollectionParameter, GetProductCollectionParameter, GetProductCollectionResult, ProductCollectionModel>
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace Jalnotec.Catalog.WebApi.V1.ApiModels
+{
+    public class VmiBinModel : Jalnotec.Core.WebApi.BaseModel
+    {
+    }
+}

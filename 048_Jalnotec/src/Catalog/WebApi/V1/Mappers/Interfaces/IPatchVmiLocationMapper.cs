@@ -1,0 +1,11 @@
+using Jalnotec.Catalog.Services.Parameters;
+using Jalnotec.Catalog.Services.Results;
+using Jalnotec.Catalog.WebApi.V1.ApiModels;
+using Jalnotec.Core.WebApi.Interfaces;
+
+namespace Jalnotec.Catalog.WebApi.V1.Mappers.Interfaces
+{
+    public interface IPatchVmiLocationMapper : IWebApiMapper<VmiLocationModel, UpdateVmiLocationParameter, UpdateVmiLocationResult, VmiLocationModel>
+    {
+    }
+}
