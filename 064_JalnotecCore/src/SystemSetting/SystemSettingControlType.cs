@@ -34,5 +34,13 @@ namespace Jalnotec.Core.SystemSetting
         CategorySelector,
 
         MultipleValueSelector,
+
+        MultiSelect,
+
+        FormattedText,
+
+        Checkbox,
+
+        MultipleWord,
     }
 }

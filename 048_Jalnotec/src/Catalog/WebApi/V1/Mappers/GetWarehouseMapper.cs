@@ -7,6 +7,7 @@ using Jalnotec.Catalog.Services.Results;
 using Jalnotec.Catalog.WebApi.V1.ApiModels;
 using Jalnotec.Catalog.WebApi.V1.Mappers.Interfaces;
 using Jalnotec.Core.Extensions;
+using Jalnotec.Core.WebApi.Extensions;
 using Jalnotec.Core.Localization;
 using Jalnotec.Core.Plugins.Utilities;
 using Jalnotec.Core.WebApi.Interfaces;
