@@ -4,6 +4,7 @@ using System.Net.Http;
 using Jalnotec.Catalog.Services.Dtos;
 using Jalnotec.Catalog.Services.Parameters;
 using Jalnotec.Core.Extensions;
+using Jalnotec.Core.WebApi.Extensions;
 using Jalnotec.Core.Plugins.Utilities;
 using Jalnotec.Core.WebApi.Interfaces;
 

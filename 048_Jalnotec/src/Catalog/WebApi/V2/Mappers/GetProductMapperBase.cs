@@ -10,6 +10,7 @@ using Jalnotec.Catalog.WebApi.V2.ApiModels.Product;
 using Jalnotec.Common.Extensions;
 using Jalnotec.Core.Context;
 using Jalnotec.Core.Extensions;
+using Jalnotec.Core.WebApi.Extensions;
 using Jalnotec.Core.Plugins.Search.Dtos;
 using Jalnotec.Core.Services;
 using Jalnotec.Core.SystemSetting.Groups.Catalog;

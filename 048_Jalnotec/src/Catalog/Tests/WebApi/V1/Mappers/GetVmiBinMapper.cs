@@ -6,6 +6,7 @@ using Jalnotec.Catalog.Services.Results;
 using Jalnotec.Catalog.WebApi.V1.ApiModels;
 using Jalnotec.Catalog.WebApi.V1.Mappers.Interfaces;
 using Jalnotec.Core.Extensions;
+using Jalnotec.Core.WebApi.Extensions;
 using Jalnotec.Core.Interfaces.Dependency;
 using Jalnotec.Core.Interfaces.Localization;
 using Jalnotec.Core.WebApi.Interfaces;

@@ -10,6 +10,7 @@ namespace Jalnotec.Catalog.Tests.WebApi.V1.Mappers
     using Jalnotec.Catalog.WebApi.V1.ApiModels;
     using Jalnotec.Catalog.WebApi.V1.Mappers.Interfaces;
     using Jalnotec.Core.Extensions;
+    using Jalnotec.Core.WebApi.Extensions;
     using Jalnotec.Core.WebApi;
     using Jalnotec.Core.WebApi.Interfaces;
 
