@@ -11,6 +11,9 @@ namespace Jalnotec.Core.EntityFramework
 
     public class DbConnectionFactory : IDbConnectionFactory, IDependency
     {
+        /// <summary>Read once, as ConnectionStringProvider reads the connection strings.</summary>
+        private static readonly string ProviderName = ConfigurationManager.ConnectionStrings[ConnectionStringProvider.Current.ConnectionStringName]?.ProviderName;
+
         /// <summary>
         /// A new connection is created on every call; the caller owns and disposes it.
         /// </summary>
@@ -22,8 +25,7 @@ namespace Jalnotec.Core.EntityFramework
         /// </summary>
         public static DbConnection Create(string connectionString)
         {
-            var providerName = ConfigurationManager.ConnectionStrings[ConnectionStringProvider.Current.ConnectionStringName]?.ProviderName;
-            var connection = providerName.IsBlank() ? new SqlConnection() : DbProviderFactories.GetFactory(providerName).CreateConnection();
+            var connection = ProviderName.IsBlank() ? new SqlConnection() : DbProviderFactories.GetFactory(ProviderName).CreateConnection();
             connection.ConnectionString = connectionString;
             return connection;
         }

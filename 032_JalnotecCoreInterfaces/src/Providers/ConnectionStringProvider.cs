@@ -9,14 +9,20 @@ namespace Jalnotec.Core.Interfaces.Providers
     /// </summary>
     public class ConnectionStringProvider : IConnectionStringProvider
     {
+        /// <summary>
+        /// Taken once: under Mono the first touch of System.Web's hosting swaps the configuration
+        /// for the web one, which has no connection strings outside a site.
+        /// </summary>
+        private static readonly ConnectionStringSettingsCollection ConnectionStrings = ConfigurationManager.ConnectionStrings;
+
         public static IConnectionStringProvider Current { get; } = new ConnectionStringProvider();
 
         public string ConnectionStringName => "Jalnotec.Commerce";
 
         public string ExtensionsConnectionStringName => "Jalnotec.Extensions";
 
-        public string ConnectionString => ConfigurationManager.ConnectionStrings[this.ConnectionStringName]?.ConnectionString;
+        public string ConnectionString => ConnectionStrings[this.ConnectionStringName]?.ConnectionString;
 
-        public string ExtensionsConnectionString => ConfigurationManager.ConnectionStrings[this.ExtensionsConnectionStringName]?.ConnectionString;
+        public string ExtensionsConnectionString => ConnectionStrings[this.ExtensionsConnectionStringName]?.ConnectionString;
     }
 }

@@ -27,6 +27,11 @@ namespace Jalnotec.Tests.Common
             RuntimeHelpers.RunClassConstructor(typeof(EncryptionHelper).TypeHandle);
             RuntimeHelpers.RunClassConstructor(typeof(CertificateHelper).TypeHandle);
             RuntimeHelpers.RunClassConstructor(typeof(Jalnotec.Core.Interfaces.Providers.SequencePrefixProvider).TypeHandle);
+            // The database: the connection strings, the ADO.NET provider and EF6's configuration.
+            RuntimeHelpers.RunClassConstructor(typeof(Jalnotec.Core.Interfaces.Providers.ConnectionStringProvider).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof(Jalnotec.Core.EntityFramework.DbConnectionFactory).TypeHandle);
+            System.Data.Common.DbProviderFactories.GetFactory("Npgsql");
+            System.Data.Entity.DbConfiguration.DependencyResolver.GetService(typeof(System.Data.Entity.Infrastructure.IDbConnectionFactory), null);
         }
     }
 }
