@@ -1,6 +1,5 @@
 namespace Jalnotec.Core.EntityFramework
 {
-    using System.Configuration;
     using System.Data;
     using System.Data.Common;
     using System.Data.SqlClient;
@@ -11,9 +10,6 @@ namespace Jalnotec.Core.EntityFramework
 
     public class DbConnectionFactory : IDbConnectionFactory, IDependency
     {
-        /// <summary>Read once, as ConnectionStringProvider reads the connection strings.</summary>
-        private static readonly string ProviderName = ConfigurationManager.ConnectionStrings[ConnectionStringProvider.Current.ConnectionStringName]?.ProviderName;
-
         /// <summary>
         /// A new connection is created on every call; the caller owns and disposes it.
         /// </summary>
@@ -25,7 +21,8 @@ namespace Jalnotec.Core.EntityFramework
         /// </summary>
         public static DbConnection Create(string connectionString)
         {
-            var connection = ProviderName.IsBlank() ? new SqlConnection() : DbProviderFactories.GetFactory(ProviderName).CreateConnection();
+            var providerName = ConnectionStringProvider.ProviderName;
+            var connection = providerName.IsBlank() ? new SqlConnection() : DbProviderFactories.GetFactory(providerName).CreateConnection();
             connection.ConnectionString = connectionString;
             return connection;
         }
