@@ -8,7 +8,6 @@ using Jalnotec.Core.Extensions;
 using Jalnotec.Core.Plugins.Utilities;
 using Jalnotec.Core.WebApi;
 using Jalnotec.Core.WebApi.Interfaces;
-using Microsoft.AspNetCore.Routing;
 
 namespace Jalnotec.Account.WebApi.V1.Mappers
 {

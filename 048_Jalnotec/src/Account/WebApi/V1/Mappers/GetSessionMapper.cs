@@ -8,7 +8,6 @@ using Jalnotec.Customers.WebApi.V1.Mappers.Interfaces;
 using Jalnotec.Core.Plugins.Utilities;
 using Jalnotec.Core.WebApi.Interfaces;
 using Jalnotec.Websites.WebApi.V1.Mappers.Interfaces;
-using Microsoft.AspNetCore.Routing;
 
 namespace Jalnotec.Account.WebApi.V1.Mappers
 {

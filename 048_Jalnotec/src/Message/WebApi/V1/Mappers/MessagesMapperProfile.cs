@@ -19,6 +19,7 @@ namespace Jalnotec.Message.WebApi.V1.Mappers
         .ForMember(x => x.MessageId, y => y.MapFrom(x => x.Id));
       // The update result reports HasRead, which the API exposes as IsRead.
       CreateMap<UpdateMessageResult, MessageModel>()
+        .ForMember(x => x.Id, y => y.MapFrom(x => x.MessageId))
         .ForMember(x => x.IsRead, y => y.MapFrom(x => x.HasRead));
       CreateMap<ICollection<MessageDto>, MessageCollectionModel>()
         .ForMember(x => x.Messages, y => y.MapFrom(message => message));

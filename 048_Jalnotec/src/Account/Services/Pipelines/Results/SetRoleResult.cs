@@ -1,0 +1,8 @@
+namespace Jalnotec.Account.Services.Pipelines.Results
+{
+    using Jalnotec.Core.Plugins.Pipelines;
+
+    public class SetRoleResult : PipeResultBase
+    {
+    }
+}

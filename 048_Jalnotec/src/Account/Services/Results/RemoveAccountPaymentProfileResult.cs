@@ -1,0 +1,10 @@
+namespace Jalnotec.Account.Services.Results
+{
+    using Jalnotec.Core.Services;
+    using Jalnotec.Data.Entities;
+
+    public class RemoveAccountPaymentProfileResult : ResultBase
+    {
+        public UserPaymentProfile UserPaymentProfile { get; set; }
+    }
+}

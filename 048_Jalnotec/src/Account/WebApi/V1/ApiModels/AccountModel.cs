@@ -1,0 +1,48 @@
+namespace Jalnotec.Account.WebApi.V1.ApiModels
+{
+    using Jalnotec.Catalog.WebApi.V1.ApiModels;
+    using Jalnotec.Core.WebApi;
+    using System;
+
+    /// <summary>
+    /// An account as the API shows and takes it.
+    /// </summary>
+    public class AccountModel : BaseModel
+    {
+        public string Id { get; set; }
+
+        public string UserName { get; set; }
+
+        public string Email { get; set; }
+
+        public string Password { get; set; }
+
+        public string FirstName { get; set; }
+
+        public string LastName { get; set; }
+
+        public bool IsGuest { get; set; }
+
+        public bool? IsApproved { get; set; }
+
+        public bool? RequiresActivation { get; set; }
+
+        public string Approver { get; set; }
+
+        public string ActivationStatus { get; set; }
+
+        public DateTimeOffset? LastLoginOn { get; set; }
+
+        public string DefaultFulfillmentMethod { get; set; }
+
+        public Guid? DefaultWarehouseId { get; set; }
+
+        public WarehouseModel DefaultWarehouse { get; set; }
+
+        public Guid? BillToId { get; set; }
+
+        public Guid? ShipToId { get; set; }
+
+        public string AccessToken { get; set; }
+    }
+}

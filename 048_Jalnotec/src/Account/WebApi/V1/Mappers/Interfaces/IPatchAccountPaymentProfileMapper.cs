@@ -1,0 +1,14 @@
+namespace Jalnotec.Account.WebApi.V1.Mappers.Interfaces
+{
+    using Jalnotec.Account.Services.Parameters;
+    using Jalnotec.Account.Services.Results;
+    using Jalnotec.Account.WebApi.V1.ApiModels;
+    using Jalnotec.Core.Extensions;
+    using Jalnotec.Core.Plugins.Utilities;
+    using Jalnotec.Core.WebApi.Interfaces;
+    using System.Net.Http;
+
+    public interface IPatchAccountPaymentProfileMapper : IWebApiMapper<AccountPaymentProfileModel, UpdateAccountPaymentProfileParameter, UpdateAccountPaymentProfileResult, AccountPaymentProfileModel>
+    {
+    }
+}
