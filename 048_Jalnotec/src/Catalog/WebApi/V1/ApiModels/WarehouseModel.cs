@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Jalnotec.Core.WebApi;
+using Jalnotec.Data.Entities;
 
 namespace Jalnotec.Catalog.WebApi.V1.ApiModels
 {
@@ -14,6 +15,10 @@ namespace Jalnotec.Catalog.WebApi.V1.ApiModels
         public string Name { get; set; }
 
         public string Description { get; set; }
+
+        public string Address1 { get; set; }
+
+        public string Address2 { get; set; }
 
         public string ContactName { get; set; }
 
@@ -48,5 +53,30 @@ namespace Jalnotec.Catalog.WebApi.V1.ApiModels
         public string Hours { get; set; }
 
         public ICollection<WarehouseModel> AlternateWarehouses { get; set; }
+
+        /// <summary>
+        /// Null for no warehouse.
+        /// </summary>
+        public static WarehouseModel From(Warehouse warehouse)
+        {
+            return warehouse == null ? null : new WarehouseModel
+            {
+                Id = warehouse.Id,
+                Name = warehouse.Name,
+                Description = warehouse.Description,
+                Address1 = warehouse.Address1,
+                Address2 = warehouse.Address2,
+                City = warehouse.City,
+                State = warehouse.State,
+                PostalCode = warehouse.PostalCode,
+                Phone = warehouse.Phone,
+                ContactName = warehouse.ContactName,
+                Hours = warehouse.Hours,
+                Latitude = warehouse.Latitude,
+                Longitude = warehouse.Longitude,
+                IsDefault = warehouse.IsDefault,
+                AllowPickup = warehouse.AllowPickup
+            };
+        }
     }
 }
