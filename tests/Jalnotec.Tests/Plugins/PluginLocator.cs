@@ -12,6 +12,9 @@ namespace Jalnotec.Tests.Plugins
     {
         private static readonly object Gate = new object();
 
+        [ThreadStatic]
+        private static PluginLocator active;
+
         public readonly Dictionary<(Type, string), object> Registrations = new Dictionary<(Type, string), object>();
 
         public PluginLocator Add<T>(T instance, string key = null)
@@ -21,15 +24,24 @@ namespace Jalnotec.Tests.Plugins
         }
 
         /// <summary>
-        /// Makes this the service locator while the action runs; the locator is process-wide, so
-        /// tests that use it take turns.
+        /// Makes this the service locator on this thread while the action runs; other threads (the
+        /// tests running beside it) keep the locator that was set before.
         /// </summary>
         public T Run<T>(Func<T> action)
         {
             lock (Gate)
             {
-                ServiceLocator.SetLocatorProvider(() => this);
-                return action();
+                var previous = ServiceLocator.IsLocationProviderSet ? ServiceLocator.Current : null;
+                active = this;
+                ServiceLocator.SetLocatorProvider(() => active ?? previous);
+                try
+                {
+                    return action();
+                }
+                finally
+                {
+                    active = null;
+                }
             }
         }
 
