@@ -38,5 +38,11 @@ namespace Jalnotec.Core.SystemSetting
         MultiSelect,
 
         FormattedText,
+
+        Checkbox,
+
+        MultipleWord,
+
+        StringList,
     }
 }
