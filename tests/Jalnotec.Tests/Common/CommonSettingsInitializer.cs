@@ -24,6 +24,7 @@ namespace Jalnotec.Tests.Common
         [ModuleInitializer]
         internal static void ReadAppSettings()
         {
+            RuntimeHelpers.RunClassConstructor(typeof(Jalnotec.Common.Providers.AppSettingProvider).TypeHandle);
             RuntimeHelpers.RunClassConstructor(typeof(EncryptionHelper).TypeHandle);
             RuntimeHelpers.RunClassConstructor(typeof(CertificateHelper).TypeHandle);
             RuntimeHelpers.RunClassConstructor(typeof(Jalnotec.Core.Interfaces.Providers.SequencePrefixProvider).TypeHandle);
