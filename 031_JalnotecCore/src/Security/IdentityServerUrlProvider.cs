@@ -4,17 +4,13 @@ namespace Jalnotec.Core.Security
 
 	/// <summary>
 	/// The address of the token server, from the app setting IdentityServerUrl (for example
-	/// https://shop.example.com/identity); null when the setting is absent. Read once, at first use,
-	/// as the other settings helpers: under Mono the first touch of System.Web's hosting outside a
-	/// site empties appSettings.
+	/// https://shop.example.com/identity); null when the setting is absent.
 	/// </summary>
 	public static class IdentityServerUrlProvider
 	{
-		private static readonly string IdentityServerUrl = AppSettingProvider.Current["IdentityServerUrl"];
-
 		public static string GetIdentityServerUrl()
 		{
-			return IdentityServerUrl;
+			return AppSettingProvider.Current["IdentityServerUrl"];
 		}
 	}
 }

@@ -30,7 +30,6 @@ namespace Jalnotec.Tests.Common
             RuntimeHelpers.RunClassConstructor(typeof(Jalnotec.Core.Interfaces.Providers.SequencePrefixProvider).TypeHandle);
             RuntimeHelpers.RunClassConstructor(typeof(Jalnotec.Core.Interfaces.Providers.ConnectionStringProvider).TypeHandle);
             RuntimeHelpers.RunClassConstructor(typeof(Jalnotec.Core.Providers.PrivateConnectionStringProvider).TypeHandle);
-            RuntimeHelpers.RunClassConstructor(typeof(Jalnotec.Core.Security.IdentityServerUrlProvider).TypeHandle);
 
             // EF6 keeps the connection strings it finds at its first read ("name=Jalnotec.Commerce").
             RuntimeHelpers.RunClassConstructor(typeof(System.Data.Entity.DbContext).Assembly.GetType("System.Data.Entity.Internal.AppConfig").TypeHandle);
