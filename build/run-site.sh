@@ -9,6 +9,9 @@ root=$(pwd)
 site="$root/site"
 run="$site/obj/run"
 export DEBIAN_FRONTEND=noninteractive
+# SITE_PORT and FASTCGI_PORT (default 8080 and 9000) let several checkouts run a site each.
+port=${SITE_PORT:-8080}
+fcgi=${FASTCGI_PORT:-9000}
 
 missing=()
 command -v mono >/dev/null 2>&1 || missing+=(mono-complete)
@@ -41,11 +44,11 @@ http {
   scgi_temp_path $run/scgi;
   client_max_body_size 100m;
   server {
-    listen 127.0.0.1:8080;
+    listen 127.0.0.1:$port;
     server_name localhost;
     root $site;
     location / {
-      fastcgi_pass 127.0.0.1:9000;
+      fastcgi_pass 127.0.0.1:$fcgi;
       include /etc/nginx/fastcgi_params;
       fastcgi_param PATH_INFO "";
       fastcgi_param SCRIPT_FILENAME \$document_root\$fastcgi_script_name;
@@ -55,15 +58,15 @@ http {
 }
 NGINX
 
-nohup fastcgi-mono-server4 "/applications=/:$site" /socket=tcp:127.0.0.1:9000 \
+nohup fastcgi-mono-server4 "/applications=/:$site" /socket=tcp:127.0.0.1:$fcgi \
   >"$run/fastcgi.log" 2>&1 &
 echo $! >"$run/fastcgi.pid"
 /usr/sbin/nginx -c "$run/nginx.conf" -p "$run"
 
 # The first request starts the application and runs the boot; wait for its answer.
 for i in $(seq 1 60); do
-  code=$(curl -s -o /dev/null -w '%{http_code}' --max-time 600 http://127.0.0.1:8080/ || true)
+  code=$(curl -s -o /dev/null -w '%{http_code}' --max-time 600 http://127.0.0.1:$port/ || true)
   case "$code" in 000|502|504) sleep 2 ;; *) break ;; esac
 done
-echo "Site: http://127.0.0.1:8080/ (GET / answered $code)"
+echo "Site: http://127.0.0.1:$port/ (GET / answered $code)"
 echo "Log: $site/App_Data/Logs/site.log (host: $run/fastcgi.log)"
