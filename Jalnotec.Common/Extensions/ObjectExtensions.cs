@@ -1,6 +1,7 @@
 namespace Jalnotec.Common.Extensions
 {
     using System;
+    using System.Collections.Generic;
     using System.Text;
     using Newtonsoft.Json;
     using Newtonsoft.Json.Serialization;
@@ -43,6 +44,14 @@ namespace Jalnotec.Common.Extensions
         {
             action(value);
             return value;
+        }
+
+        /// <summary>
+        /// The one value as a list of one.
+        /// </summary>
+        public static List<T> SingleToList<T>(this T value)
+        {
+            return new List<T> { value };
         }
 
         public static byte[] ToByteArrayUsingJson(this object value)

@@ -225,5 +225,12 @@ namespace Jalnotec.Core.Services
         ValueNotValid = 19131,
         VmiBinNotFound = 19132,
         VmiNotEnabled = 19133,
+
+        // Codes that the wish lists (048) return, named as they name them, numbered from 19200.
+        NameAlreadyExists = 19200,
+        ProductAlreadyExists = 19201,
+        Required = 19202,
+        WishListAccessIsForbidden = 19203,
+        WishListNameIsRequired = 19204,
     }
 }

@@ -11,7 +11,6 @@ using Jalnotec.WishLists.Services.Parameters;
 using Jalnotec.WishLists.Services.Results;
 using Jalnotec.WishLists.WebApi.V1.ApiModels;
 using Jalnotec.WishLists.WebApi.V1.Mappers.Interfaces;
-using Microsoft.AspNetCore.Mvc;
 
 namespace Jalnotec.WishLists.WebApi.V1
 {
@@ -50,7 +49,7 @@ namespace Jalnotec.WishLists.WebApi.V1
 		[HttpGet]
         [Route("", Name = "WishListLinesV1")]
 		[ResponseType(typeof(WishListLineCollectionModel))]
-		public Task<IActionResult> GetCollectionAsync([FromUri]WishListLineCollectionParameter parameter)
+		public Task<IHttpActionResult> GetCollectionAsync([FromUri]WishListLineCollectionParameter parameter)
 		{
 			// Each action runs the same pipeline. The mapper turns the request input into the
 			// service parameter, the service method runs, and the mapper turns its result into the
@@ -62,7 +61,7 @@ namespace Jalnotec.WishLists.WebApi.V1
 		[HttpGet]
         [Route("{wishListLineId}", Name = "WishListLineV1")]
 		[ResponseType(typeof(WishListLineModel))]
-		public Task<IActionResult> GetAsync(Guid wishListId, string wishListLineId)
+		public Task<IHttpActionResult> GetAsync(Guid wishListId, string wishListLineId)
 		{
 			return this.ExecuteAsync<IGetWishListLineMapper, string, GetWishListLineParameter, GetWishListLineResult, WishListLineModel>(this.getWishListLineMapper, this.wishListService.GetWishListLine, wishListLineId);
 		}
@@ -70,7 +69,7 @@ namespace Jalnotec.WishLists.WebApi.V1
 		[HttpPost]
 		[ResponseType(typeof(WishListLineCollectionModel))]
         [Route("batch/{copyFromWishListId:guid?}")]
-		public Task<IActionResult> PostCollectionAsync(string wishListId, [FromBody]WishListLineCollectionModel wishListCollectionModel, Guid? copyFromWishListId = null)
+		public Task<IHttpActionResult> PostCollectionAsync(string wishListId, [FromBody]WishListLineCollectionModel wishListCollectionModel, Guid? copyFromWishListId = null)
 		{
 			return this.ExecuteAsync<IBatchWishListLineMapper, WishListLineCollectionModel, AddWishListLineCollectionParameter, AddWishListLineCollectionResult, WishListLineCollectionModel>(this.batchWishListLineMapper, this.wishListService.AddWishListLineCollection, wishListCollectionModel);
 		}
@@ -78,7 +77,7 @@ namespace Jalnotec.WishLists.WebApi.V1
 		[HttpPatch]
 		[ResponseType(typeof(WishListLineCollectionModel))]
         [Route("batch")]
-		public Task<IActionResult> PatchAsync(string wishListId, [FromBody]UpdateWishListLineCollectionModel updateWishListLineCollectionModel)
+		public Task<IHttpActionResult> PatchAsync(string wishListId, [FromBody]UpdateWishListLineCollectionModel updateWishListLineCollectionModel)
 		{
 			// The list id from the route is written into the body model before mapping. Whatever
 			// list id the body carries is replaced, so the batch update targets the list named in
@@ -90,7 +89,7 @@ namespace Jalnotec.WishLists.WebApi.V1
 		[HttpPost]
 		[ResponseType(typeof(WishListLineModel))]
         [Route("")]
-		public Task<IActionResult> PostAsync(Guid wishListId, [FromBody]WishListLineModel wishListLineModel)
+		public Task<IHttpActionResult> PostAsync(Guid wishListId, [FromBody]WishListLineModel wishListLineModel)
 		{
 			return this.ExecuteAsync<IPostWishListLineMapper, WishListLineModel, AddWishListLineParameter, AddWishListLineResult, WishListLineModel>(this.postWishListLineMapper, this.wishListService.AddWishListLine, wishListLineModel);
 		}
@@ -98,7 +97,7 @@ namespace Jalnotec.WishLists.WebApi.V1
 		[HttpPatch]
 		[ResponseType(typeof(WishListLineModel))]
                 [Route("{wishListLineId:guid}")]
-		public Task<IActionResult> PatchByIdAsync(Guid wishListId, Guid wishListLineId, [FromBody]WishListLineModel wishListLineModel)
+		public Task<IHttpActionResult> PatchByIdAsync(Guid wishListId, Guid wishListLineId, [FromBody]WishListLineModel wishListLineModel)
 		{
 			return this.ExecuteAsync<IPatchWishListLineMapper, WishListLineModel, UpdateWishListLineParameter, UpdateWishListLineResult, WishListLineModel>(this.patchWishListLineMapper, this.wishListService.UpdateWishListLine, wishListLineModel);
 		}
@@ -106,7 +105,7 @@ namespace Jalnotec.WishLists.WebApi.V1
 		[HttpDelete]
 		[ResponseType(typeof(WishListLineModel))]
                 [Route("{wishListLineId}")]
-		public Task<IActionResult> DeleteAsync(Guid wishListId, Guid wishListLineId)
+		public Task<IHttpActionResult> DeleteAsync(Guid wishListId, Guid wishListLineId)
 		{
 			return this.ExecuteAsync<IDeleteWishListLineMapper, Guid, RemoveWishListLineParameter, RemoveWishListLineResult, WishListLineModel>(this.deleteWishListLineMapper, this.wishListService.RemoveWishListLine, wishListLineId);
 		}
@@ -114,7 +113,7 @@ namespace Jalnotec.WishLists.WebApi.V1
 		[HttpDelete]
 		[ResponseType(typeof(WishListLineCollectionModel))]
         [Route("batch")]
-		public Task<IActionResult> DeleteCollectionAsync(Guid wishListId, [FromUri]System.Collections.Generic.ICollection<Guid> wishListLineIds)
+		public Task<IHttpActionResult> DeleteCollectionAsync(Guid wishListId, [FromUri]System.Collections.Generic.ICollection<Guid> wishListLineIds)
 		{
 			return this.ExecuteAsync<IDeleteWishListLineCollectionMapper, System.Collections.Generic.ICollection<Guid>, RemoveWishListLineCollectionParameter, RemoveWishListLineCollectionResult, WishListLineCollectionModel>(this.deleteWishListLineCollectionMapper, this.wishListService.RemoveWishListLines, wishListLineIds);
 		}

@@ -17,7 +17,6 @@ using Jalnotec.Core.Plugins.Utilities;
 
 namespace Jalnotec.WishLists.WebApi.V1
 {
-    using Microsoft.AspNetCore.Mvc;
 
     /// <summary>
     /// WishListsV1Controller class
@@ -84,7 +83,7 @@ namespace Jalnotec.WishLists.WebApi.V1
         [Route("~/api/v1/settings/wishlist")]
         [RememberUserAuthorize]
         [ResponseType(typeof(WishListSettingsModel))]
-        public Task<IActionResult> GetSettingsAsync()
+        public Task<IHttpActionResult> GetSettingsAsync()
         {
             return ExecuteAsync(this._getWishListSettingsMapper, this.WishListService.GetSettings, string.Empty);
         }
@@ -96,7 +95,7 @@ namespace Jalnotec.WishLists.WebApi.V1
         [Route("", Name = "WishListsV1")]
         [RememberUserAuthorize]
         [ResponseType(typeof(WishListCollectionModel))]
-        public Task<IActionResult> GetCollectionAsync()
+        public Task<IHttpActionResult> GetCollectionAsync()
         {
             return ExecuteAsync(this._getWishListsMapper, this.WishListService.GetWishListCollection, string.Empty);
         }
@@ -109,7 +108,7 @@ namespace Jalnotec.WishLists.WebApi.V1
         [HttpGet]
         [Route("{wishListId:guid}", Name = "WishListV1")]
         [ResponseType(typeof(WishListModel))]
-        public Task<IActionResult> GetAsync(Guid wishListId, [FromUri] WishListParameter parameter)
+        public Task<IHttpActionResult> GetAsync(Guid wishListId, [FromUri] WishListParameter parameter)
         {
             return ExecuteAsync(this._getWishListMapper, this.WishListService.GetWishList, parameter);
         }
@@ -122,7 +121,7 @@ namespace Jalnotec.WishLists.WebApi.V1
         [Route("")]
         [RememberUserAuthorize]
         [ResponseType(typeof(WishListModel))]
-        public Task<IActionResult> PostAsync([FromBody] WishListModel wishListModel)
+        public Task<IHttpActionResult> PostAsync([FromBody] WishListModel wishListModel)
         {
             return ExecuteAsync(this._postWishListMapper, this.WishListService.AddWishList, wishListModel);
         }
@@ -135,7 +134,7 @@ namespace Jalnotec.WishLists.WebApi.V1
         [Route("{wishListId:guid}")]
         [RememberUserAuthorize]
         [ResponseType(typeof(WishListModel))]
-        public Task<IActionResult> DeleteAsync(Guid wishListId)
+        public Task<IHttpActionResult> DeleteAsync(Guid wishListId)
         {
             return ExecuteAsync(this._deleteWishListMapper, this.WishListService.RemoveWishList, wishListId);
         }
@@ -149,7 +148,7 @@ namespace Jalnotec.WishLists.WebApi.V1
         [Route("{wishListId:guid}/share/{wishListShareId}")]
         [RememberUserAuthorize]
         [ResponseType(typeof(WishListModel))]
-        public Task<IActionResult> DeleteShareAsync(Guid wishListId, Guid? wishListShareId)
+        public Task<IHttpActionResult> DeleteShareAsync(Guid wishListId, Guid? wishListShareId)
         {
             return ExecuteAsync(this._deleteWishListShareMapper, this.WishListService.RemoveWishListShare, wishListId);
         }
@@ -163,7 +162,7 @@ namespace Jalnotec.WishLists.WebApi.V1
         [Route("{wishListId:guid}")]
         [RememberUserAuthorize]
         [ResponseType(typeof(WishListModel))]
-        public Task<IActionResult> PatchAsync(Guid wishListId, [FromBody] WishListModel model)
+        public Task<IHttpActionResult> PatchAsync(Guid wishListId, [FromBody] WishListModel model)
         {
             return ExecuteAsync(this._patchWishListMapper, this.WishListService.UpdateWishList, model);
         }
@@ -176,7 +175,7 @@ namespace Jalnotec.WishLists.WebApi.V1
         [Route("activateinvite")]
         [RememberUserAuthorize]
         [ResponseType(typeof(WishListModel))]
-        public Task<IActionResult> PatchInviteAsync([FromBody] WishListInviteParameter parameter)
+        public Task<IHttpActionResult> PatchInviteAsync([FromBody] WishListInviteParameter parameter)
         {
             return ExecuteAsync(this._patchWishListInviteMapper, this.WishListService.UpdateWishListInvite, parameter);
         }
@@ -190,7 +189,7 @@ namespace Jalnotec.WishLists.WebApi.V1
         [Route("{wishlistid:guid}/sendacopy")]
         [RememberUserAuthorize]
         [ResponseType(typeof(WishListModel))]
-        public Task<IActionResult> PatchSendACopyAsync(Guid wishListId, [FromBody] WishListModel wishListModel)
+        public Task<IHttpActionResult> PatchSendACopyAsync(Guid wishListId, [FromBody] WishListModel wishListModel)
         {
             return ExecuteAsync(this._patchWishListSendACopyMapper, this.WishListService.UpdateWishListSendACopy, wishListModel);
         }
@@ -204,7 +203,7 @@ namespace Jalnotec.WishLists.WebApi.V1
         [Route("{wishlistid:guid}/schedule")]
         [RememberUserAuthorize]
         [ResponseType(typeof(WishListModel))]
-        public Task<IActionResult> PatchScheduleAsync(Guid wishListId, [FromBody] WishListModel wishListModel)
+        public Task<IHttpActionResult> PatchScheduleAsync(Guid wishListId, [FromBody] WishListModel wishListModel)
         {
             return ExecuteAsync(this._patchWishListScheduleMapper, this.WishListService.UpdateWishListSchedule, wishListModel);
         }
@@ -217,7 +216,7 @@ namespace Jalnotec.WishLists.WebApi.V1
         [HttpPost]
         [Route("{wishlistid:guid}/tags/batch")]
         [ResponseType(typeof(WishListTagCollectionModel))]
-        public Task<IActionResult> PostTagsCollectionAsync(Guid wishListId, [FromBody] WishListTagCollectionModel
+        public Task<IHttpActionResult> PostTagsCollectionAsync(Guid wishListId, [FromBody] WishListTagCollectionModel
             wishListTagCollectionModel)
         {
             return ExecuteAsync(this._batchWishListTagCollectionMapper, this.WishListService.AddWishListTagCollection, wishListTagCollectionModel);
@@ -231,7 +230,7 @@ namespace Jalnotec.WishLists.WebApi.V1
         [HttpDelete]
         [Route("{wishlistid:guid}/tags/batch")]
         [ResponseType(typeof(WishListTagCollectionModel))]
-        public Task<IActionResult> DeleteTagsCollectionAsync(Guid wishListId, [FromUri] ICollection<Guid> wishListTagIds)
+        public Task<IHttpActionResult> DeleteTagsCollectionAsync(Guid wishListId, [FromUri] ICollection<Guid> wishListTagIds)
         {
             return ExecuteAsync(this._deleteWishListTagCollectionMapper, this.WishListService.RemoveWishListTagCollection, wishListTagIds);
         }
@@ -244,7 +243,7 @@ namespace Jalnotec.WishLists.WebApi.V1
         [HttpPost]
         [Route("{wishlistid:guid}/send-pdf")]
         [ResponseType(typeof(WishListPdfModel))]
-        public Task<IActionResult> SendWishListPdfAsync(Guid wishListId, [FromBody] WishListPdfParameter wishListPdfParameter)
+        public Task<IHttpActionResult> SendWishListPdfAsync(Guid wishListId, [FromBody] WishListPdfParameter wishListPdfParameter)
         {
             return ExecuteAsync(this._sendWishListPdfMapper, this._wishListPdfService.SendWishListPdf, wishListPdfParameter);
         }

@@ -2,7 +2,6 @@ namespace Jalnotec.WishLists.WebApi.V1.ApiModels
 {
     using System;
     using Jalnotec.Core.WebApi;
-    using Jalnotec.WishLists.Data.Enums;
 
     /// <summary>
     /// The profile fills this model from WishListEmailSchedule by matching property names. A

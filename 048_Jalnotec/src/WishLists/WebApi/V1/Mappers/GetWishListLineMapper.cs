@@ -52,10 +52,10 @@ namespace Jalnotec.WishLists.WebApi.V1.Mappers
             wishListLineModel.Notes = lineResult.Notes;
             // Lines in the recently purchased list show the translated "system" label instead of
             // the creator's name.
-            wishListLineModel.CreatedByDisplayName = !(lineResult.WishListLine.WishListId == GetWishListCollectionHandler.AddRecentlyPurchasedWishList.RecentlyPurchasedListId) ? lineResult.CreatedBy?.GetDisplayName() : DependencyLocator.Current.GetInstance<ITranslationLocalizer>().TranslateLabel("system");
+            wishListLineModel.CreatedByDisplayName = !(lineResult.WishListLine.WishListId == Services.Handlers.GetWishListCollectionHandler.AddRecentlyPurchasedWishList.RecentlyPurchasedListId) ? lineResult.CreatedBy?.GetDisplayName() : DependencyLocator.Current.GetInstance<ITranslationLocalizer>().TranslateLabel("system");
             wishListLineModel.IsSharedLine = new bool?(lineResult.IsSharedLine);
             wishListLineModel.IsVisible = new bool?(lineResult.IsVisible);
-            wishListLineModel.SortOrder = new int?(lineResult.SortOrder);
+            wishListLineModel.SortOrder = lineResult.SortOrder;
             wishListLineModel.SmallImagePath = this.UrlHelper.CreateCdnLinkIfCdnIsEnabled(wishListLineModel.SmallImagePath);
             // With no request, the Uri is an empty string rather than a link.
             wishListLineModel.Uri = request != null ? this.UrlHelper.Link("WishListLineV1", new

@@ -5,6 +5,7 @@ using System.Net.Http;
 using Jalnotec.Core.Extensions;
 using Jalnotec.Core.Plugins.Utilities;
 using Jalnotec.Core.WebApi;
+using Jalnotec.Core.WebApi.Extensions;
 using Jalnotec.Core.WebApi.Interfaces;
 using Jalnotec.Data.Entities.Extensions;
 using Jalnotec.WishLists.Services.Parameters;
