@@ -1,0 +1,91 @@
+namespace Jalnotec.Tests.Quotes
+{
+    using System;
+    using System.Collections.Generic;
+    using System.Linq;
+    using Jalnotec.Core.Context;
+    using Jalnotec.Core.Interfaces.Data;
+    using Jalnotec.Core.Services;
+    using Jalnotec.Data.Entities;
+    using Jalnotec.Data.Entities.Dtos;
+    using Jalnotec.Tests.Data;
+    using Jalnotec.WishLists.Services;
+    using Jalnotec.WishLists.Services.Parameters;
+    using Jalnotec.WishLists.SystemSettings;
+    using Moq;
+    using Unity;
+    using Xunit;
+
+    /// <summary>
+    /// The wish list service as the container builds it (its handler chains found by the handler
+    /// factory), on the test database, for a signed-in shopper.
+    /// </summary>
+    public class WishListServiceTests : IDisposable
+    {
+        static WishListServiceTests()
+        {
+            var container = (IUnityContainer)TestDatabase.Locator.GetInstance(typeof(IUnityContainer));
+
+            // Settings are read through the cache key provider's SQL Server text, which PostgreSQL
+            // refuses (README); the list settings answer as their defaults do.
+            var settings = new Mock<WishlistsSettings>();
+            settings.Setup(o => o.AllowMultiple).Returns(true);
+            container.RegisterInstance(settings.Object);
+        }
+
+        // The shared container's site context answers no context again, as the other tests expect.
+        public void Dispose() => SiteContextService().Reset();
+
+        private static Mock<ISiteContextService> SiteContextService() => Mock.Get(TestDatabase.Locator.GetInstance<ISiteContextService>("NonHttpSiteContextService"));
+
+        private static IWishListService SignedIn(Guid userProfileId)
+        {
+            var siteContext = new Mock<ISiteContext>();
+            siteContext.Setup(o => o.WebsiteDto).Returns(new WebsiteDto { Id = Guid.NewGuid() });
+            siteContext.Setup(o => o.LanguageDto).Returns(new LanguageDto { Id = Guid.NewGuid(), LanguageCode = "en-us" });
+            siteContext.Setup(o => o.UserProfileDto).Returns(userProfileId == Guid.Empty ? null : new UserProfileDto { Id = userProfileId });
+            SiteContextService().Setup(o => o.GetSiteContext()).Returns(siteContext.Object);
+            return TestDatabase.Locator.GetInstance<IWishListService>();
+        }
+
+        private static Guid NewUser()
+        {
+            var unitOfWork = TestDatabase.UnitOfWork();
+            var user = new UserProfile { UserName = "wish_" + Guid.NewGuid().ToString("N"), FirstName = "Wanda", LastName = "List", Email = "wanda@example.com" };
+            // The user repository takes the sign-in service (042), which is not built yet.
+            unitOfWork.DataProvider.Insert(user);
+            unitOfWork.Save();
+            return user.Id;
+        }
+
+        // Saves the service's unit of work after each call, as the Transaction interception (Unity's,
+        // not served here) does.
+        private static T Saved<T>(T result)
+        {
+            TestDatabase.Locator.GetInstance<IUnitOfWorkFactory>().GetUnitOfWork().Save();
+            return result;
+        }
+
+        [Fact]
+        public void AWishList_IsCreatedOnceByName_ForTheSignedInShopper()
+        {
+            var userId = NewUser();
+            var service = SignedIn(userId);
+
+            var added = Saved(service.AddWishList(new AddWishListParameter { Name = "Tools", Description = "for the shop" }));
+            Assert.Equal(ResultCode.Success, added.ResultCode);
+            Assert.Equal(new object[] { userId, "Tools" }, new object[] { added.WishList.UserProfileId, added.WishList.Name });
+            Assert.Equal(SubCode.NameAlreadyExists, service.AddWishList(new AddWishListParameter { Name = "Tools" }).SubCode);
+
+            Assert.Equal(1, TestDatabase.UnitOfWork().GetRepository<WishList>().GetTable().Count(o => o.UserProfileId == userId));
+        }
+
+        [Fact]
+        public void WithoutASignedInShopper_AddingAList_IsForbidden()
+        {
+            var result = SignedIn(Guid.Empty).AddWishList(new AddWishListParameter { Name = "Nobody's" });
+
+            Assert.Equal(SubCode.WishListAccessIsForbidden, result.SubCode);
+        }
+    }
+}
