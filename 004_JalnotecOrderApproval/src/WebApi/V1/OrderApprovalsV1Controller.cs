@@ -1,3 +1,4 @@
+using System.Web.Http;
 using Jalnotec.Cart.Services;
 using Jalnotec.Core.Plugins.Utilities;
 using Jalnotec.Core.WebApi;
@@ -5,7 +6,6 @@ using Jalnotec.OrderApproval.WebApi.V1.Mappers.Interfaces;
 
 namespace Jalnotec.OrderApproval.WebApi.V1
 {
-    using Microsoft.AspNetCore.Mvc;
     using Jalnotec.Core.Attributes;
     using Jalnotec.Core.WebApi.ExceptionHandling;
 

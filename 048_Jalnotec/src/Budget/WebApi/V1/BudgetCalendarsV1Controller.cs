@@ -1,3 +1,4 @@
+using System.Web.Http;
 using System.Threading.Tasks;
 using System.Web.Http.Description;
 using Jalnotec.Budget.Services;
@@ -7,8 +8,6 @@ using Jalnotec.Budget.WebApi.V1.ApiModels;
 using Jalnotec.Budget.WebApi.V1.Mappers.Interfaces;
 using Jalnotec.Core.Plugins.Utilities;
 using Jalnotec.Core.WebApi;
-using Microsoft.AspNetCore.Authorization;
-using Microsoft.AspNetCore.Mvc;
 
 namespace Jalnotec.Budget.WebApi.V1
 {
@@ -40,7 +39,7 @@ namespace Jalnotec.Budget.WebApi.V1
         [Route("", Name = "BudgetCalendarsV1")]
         [HttpGet]
         [ResponseType(typeof(BudgetCalendarCollectionModel))]
-        public Task<IActionResult> GetCollectionAsync()
+        public Task<IHttpActionResult> GetCollectionAsync()
         {
             // The collection mapper ignores its input, so an empty string is passed only to fill
             // the type argument.
@@ -55,7 +54,7 @@ namespace Jalnotec.Budget.WebApi.V1
         [Route("{fiscalYear}", Name = "BudgetCalendarV1")]
         [HttpGet]
         [ResponseType(typeof(BudgetCalendarModel))]
-        public Task<IActionResult> GetAsync(int fiscalYear)
+        public Task<IHttpActionResult> GetAsync(int fiscalYear)
         {
             // The fiscalYear argument is not passed on; the mapper reads it again from the route
             // values of the request.
@@ -70,7 +69,7 @@ namespace Jalnotec.Budget.WebApi.V1
         [Route("{fiscalYear}")]
         [HttpPatch]
         [ResponseType(typeof(BudgetCalendarModel))]
-        public Task<IActionResult> PatchAsync([FromBody] BudgetCalendarModel parameter)
+        public Task<IHttpActionResult> PatchAsync([FromBody] BudgetCalendarModel parameter)
         {
             return this.ExecuteAsync<IPatchBudgetCalendarMapper, BudgetCalendarModel, UpdateBudgetCalendarParameter, UpdateBudgetCalendarResult, BudgetCalendarModel>(
                 _patchBudgetCalendarMapper, _budgetService.UpdateBudgetCalendar, parameter);

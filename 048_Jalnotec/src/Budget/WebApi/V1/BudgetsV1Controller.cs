@@ -7,8 +7,6 @@ using Jalnotec.Budget.WebApi.V1.ApiModels;
 using Jalnotec.Budget.WebApi.V1.Mappers.Interfaces;
 using Jalnotec.Core.Plugins.Utilities;
 using Jalnotec.Core.WebApi;
-using Microsoft.AspNetCore.Authorization;
-using Microsoft.AspNetCore.Mvc;
 using System.Web.Http;
 
 namespace Jalnotec.Budget.WebApi.V1
@@ -44,7 +42,7 @@ namespace Jalnotec.Budget.WebApi.V1
         [Route("", Name = "BudgetsV1")]
         [HttpGet]
         [ResponseType(typeof(BudgetCollectionModel))]
-        public Task<IActionResult> GetCollectionAsync([FromUri] BudgetCollectionParameter parameter)
+        public Task<IHttpActionResult> GetCollectionAsync([FromUri] BudgetCollectionParameter parameter)
         {
             // The parameter may arrive null when no query string is sent; the collection mapper
             // substitutes a default instance.
@@ -55,7 +53,7 @@ namespace Jalnotec.Budget.WebApi.V1
         [Route("{fiscalYear}", Name = "BudgetV1")]
         [HttpGet]
         [ResponseType(typeof(BudgetModel))]
-        public Task<IActionResult> GetAsync(int fiscalYear, [FromUri] BudgetParameter parameter)
+        public Task<IHttpActionResult> GetAsync(int fiscalYear, [FromUri] BudgetParameter parameter)
         {
             return this.ExecuteAsync<IGetBudgetMapper, BudgetParameter, GetBudgetParameter, GetBudgetResult, BudgetModel>(
                 _getBudgetMapper, _budgetService.GetBudget, parameter);
@@ -68,7 +66,7 @@ namespace Jalnotec.Budget.WebApi.V1
         [Route("{fiscalYear}")]
         [HttpPatch]
         [ResponseType(typeof(BudgetModel))]
-        public Task<IActionResult> PatchAsync(int fiscalYear, [FromBody] BudgetModel parameter)
+        public Task<IHttpActionResult> PatchAsync(int fiscalYear, [FromBody] BudgetModel parameter)
         {
             return this.ExecuteAsync<IPatchBudgetMapper, BudgetModel, UpdateBudgetParameter, UpdateBudgetResult, BudgetModel>(
                 _patchBudgetMapper, _budgetService.UpdateBudget, parameter);

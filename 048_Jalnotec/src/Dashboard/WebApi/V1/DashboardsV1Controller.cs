@@ -1,3 +1,4 @@
+using System.Web.Http;
 using System.Threading.Tasks;
 using System.Web.Http.Description;
 using Jalnotec.Core.Plugins.Utilities;
@@ -5,8 +6,6 @@ using Jalnotec.Core.WebApi;
 using Jalnotec.Dashboard.Services;
 using Jalnotec.Dashboard.WebApi.V1.ApiModels;
 using Jalnotec.Dashboard.WebApi.V1.Mappers.Interfaces;
-using Microsoft.AspNetCore.Authorization;
-using Microsoft.AspNetCore.Mvc;
 
 namespace Jalnotec.Dashboard.WebApi.V1
 {
@@ -37,7 +36,7 @@ namespace Jalnotec.Dashboard.WebApi.V1
         /// <response code="401">The user is not Authorized to perform this operation.</response>
         [Route("", Name = "DashboardsV1")]
         [ResponseType(typeof(DashboardPanelCollectionModel))]
-        public Task<IActionResult> GetAsync()
+        public Task<IHttpActionResult> GetAsync()
         {
             // The mapper turns the response into the API model; the empty string is the API
             // parameter, which the mapper ignores.

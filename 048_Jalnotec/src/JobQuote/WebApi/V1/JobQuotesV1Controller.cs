@@ -9,8 +9,6 @@ namespace Jalnotec.JobQuote.WebApi.V1
     using Jalnotec.JobQuote.Services;
     using Jalnotec.JobQuote.WebApi.V1.ApiModels;
     using Jalnotec.JobQuote.WebApi.V1.Mappers.Interfaces;
-    using Microsoft.AspNetCore.Mvc;
-    using Route = Microsoft.AspNetCore.Mvc.RouteAttribute;
 
 	/// <summary>
 	/// All routes sit under api/v1/jobquotes and require a signed-in user through
@@ -45,8 +43,8 @@ namespace Jalnotec.JobQuote.WebApi.V1
         /// </summary>
         [@Route("", Name = "JobQuotesV1")]
         [ResponseType(typeof(JobQuoteCollectionModel))]
-        [Microsoft.AspNetCore.Mvc.HttpGet]
-        public Task<IActionResult> GetCollectionAsync(
+        [HttpGet]
+        public Task<IHttpActionResult> GetCollectionAsync(
             [FromUri] JobQuoteCollectionParameter parameter)
         {
             return ExecuteAsync(this.getJobQuoteCollectionMapper, this.jobQuoteService.GetJobQuoteCollection, parameter);
@@ -58,8 +56,8 @@ namespace Jalnotec.JobQuote.WebApi.V1
         /// </summary>
         [@Route("{jobQuoteId}", Name = "JobQuoteV1")]
         [ResponseType(typeof(JobQuoteModel))]
-        [Microsoft.AspNetCore.Mvc.HttpGet]
-        public Task<IActionResult> GetAsync(string jobQuoteId)
+        [HttpGet]
+        public Task<IHttpActionResult> GetAsync(string jobQuoteId)
         {
             return ExecuteAsync(this.getJobQuoteMapper, this.jobQuoteService.GetJobQuote, jobQuoteId);
         }
@@ -71,9 +69,9 @@ namespace Jalnotec.JobQuote.WebApi.V1
         [Microsoft.AspNetCore.Mvc.HttpPatch]
         [@Route("{jobQuoteId}")]
         [ResponseType(typeof(JobQuoteModel))]
-        public Task<IActionResult> PatchAsync(
+        public Task<IHttpActionResult> PatchAsync(
             string jobQuoteId,
-            [Microsoft.AspNetCore.Mvc.FromBody] JobQuoteModel parameter)
+            [FromBody] JobQuoteModel parameter)
         {
             return ExecuteAsync(this.patchJobQuoteMapper, this.jobQuoteService.UpdateJobQuote, parameter);
         }

@@ -9,7 +9,6 @@ using Jalnotec.MobileApp.Services;
 using Jalnotec.MobileApp.Services.Results;
 using Jalnotec.MobileApp.WebApi.V1.ApiModels;
 using Jalnotec.MobileApp.WebApi.V1.Mappers.Interfaces;
-using Microsoft.AspNetCore.Mvc;
 
 namespace Jalnotec.MobileApp.WebApi.V1
 {
@@ -17,7 +16,7 @@ namespace Jalnotec.MobileApp.WebApi.V1
     /// Controller routes are absolute ("~/") and so override this class-level prefix; the prefix
     /// applies to no shown action.
     /// </summary>
-    [Microsoft.AspNetCore.Mvc.Route("api/v1/mobileapp")]
+    [Route("api/v1/mobileapp")]
     public class MobileAppV1Controller : BaseApiController
     {
         private readonly IGetMobileAppSettingsMapper getMobileAppSettingsMapper;
@@ -40,9 +39,9 @@ namespace Jalnotec.MobileApp.WebApi.V1
         /// The route name is what GetMobileAppSettingsMapper passes to Link to build the result
         /// Uri, so renaming it breaks that link.
         /// </summary>
-        [Microsoft.AspNetCore.Mvc.Route("~/api/v1/settings/mobileapp", Name = "MobileAppSettingsV1")]
+        [Route("~/api/v1/settings/mobileapp", Name = "MobileAppSettingsV1")]
         [ResponseType(typeof(MobileAppSettingsModel))]
-        public Task<IActionResult> GetSettingsAsync()
+        public Task<IHttpActionResult> GetSettingsAsync()
         {
             // The settings call takes no input; string.Empty is only a placeholder API parameter,
             // which MapParameter ignores. The cast picks the ISettingsService view of the service
@@ -54,9 +53,9 @@ namespace Jalnotec.MobileApp.WebApi.V1
         /// PageName in the template binds into MobileContentParameter.PageName; the route name is
         /// used by GetMobileContentMapper to build the result Uri.
         /// </summary>
-        [Microsoft.AspNetCore.Mvc.Route("~/api/v1/mobilecontent/{PageName}", Name = "MobileContentV1")]
+        [Route("~/api/v1/mobilecontent/{PageName}", Name = "MobileContentV1")]
         [ResponseType(typeof(MobileContentModel))]
-        public Task<IActionResult> GetMobileContentAsync([FromUri] MobileContentParameter mobileContentParameter)
+        public Task<IHttpActionResult> GetMobileContentAsync([FromUri] MobileContentParameter mobileContentParameter)
         {
             // The mapper turns the API parameter into the service parameter and the service result
             // into the API model.

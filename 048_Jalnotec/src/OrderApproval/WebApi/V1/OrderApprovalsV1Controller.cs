@@ -8,7 +8,6 @@ using Jalnotec.Core.WebApi;
 using Jalnotec.Core.Attributes;
 using Jalnotec.OrderApproval.WebApi.V1.ApiModels;
 using Jalnotec.OrderApproval.WebApi.V1.Mappers.Interfaces;
-using Microsoft.AspNetCore.Mvc;
 using System.Web.Http;
 using System.Web.Http.Description;
 
@@ -37,7 +36,7 @@ public class OrderApprovalsV1Controller : BaseApiController
     [Route("", Name = "OrderApprovalsV1")]
     [ResponseType(typeof(OrderApprovalCollectionModel))]
     [HttpGet]
-    public Task<IActionResult> GetCollectionAsync([FromUri]OrderApprovalCollectionParameter parameter)
+    public Task<IHttpActionResult> GetCollectionAsync([FromUri]OrderApprovalCollectionParameter parameter)
     {
         // The mapper turns the API parameter into GetCartCollectionParameter. Then
         // cartService.GetCartCollection runs, and its result is mapped to
@@ -52,7 +51,7 @@ public class OrderApprovalsV1Controller : BaseApiController
     [HttpGet]
     [Route("{cartid}", Name = "OrderApprovalV1")]
     [ResponseType(typeof(CartModel))]
-    public Task<IActionResult> GetAsync(string cartId)
+    public Task<IHttpActionResult> GetAsync(string cartId)
     {
         // Same pattern for a single cart: the id string is mapped to GetCartParameter, passed to
         // GetCart, and the result is returned as a CartModel.

@@ -10,8 +10,6 @@ namespace Jalnotec.Requisition.WebApi.V1
   using Jalnotec.Requisition.Services.Parameters;
   using Jalnotec.Requisition.WebApi.V1.ApiModels;
   using Jalnotec.Requisition.WebApi.V1.Mappers.Interfaces;
-  using Microsoft.AspNetCore.Mvc;
-  using IActionResult = Microsoft.AspNetCore.Mvc.IActionResult;
 
   /// <summary>
   /// Endpoints for the lines of one requisition; the requisition id always comes from the route.
@@ -48,7 +46,7 @@ namespace Jalnotec.Requisition.WebApi.V1
     [Route("", Name = "RequisitionLinesV1")]
     [ResponseType(typeof (RequisitionLineCollectionModel))]
     [HttpGet]
-    public Task<IActionResult> GetCollectionAsync([FromUri] RequisitionLineCollectionParameter parameter) => ExecuteAsync<IGetRequisitionLineCollectionMapper, RequisitionLineCollectionParameter, GetRequisitionLineCollectionParameter, Jalnotec.Requisition.Services.Results.GetRequisitionLineCollectionResult, RequisitionLineCollectionModel>(this.getRequisitionLineCollectionMapper, this.requisitionService.GetRequisitionLineCollection, parameter);
+    public Task<IHttpActionResult> GetCollectionAsync([FromUri] RequisitionLineCollectionParameter parameter) => ExecuteAsync<IGetRequisitionLineCollectionMapper, RequisitionLineCollectionParameter, GetRequisitionLineCollectionParameter, Jalnotec.Requisition.Services.Results.GetRequisitionLineCollectionResult, RequisitionLineCollectionModel>(this.getRequisitionLineCollectionMapper, this.requisitionService.GetRequisitionLineCollection, parameter);
 
     /// <summary>
     /// Only the line id is passed to the mapper; requisitionId binds from the route but this method
@@ -57,7 +55,7 @@ namespace Jalnotec.Requisition.WebApi.V1
     [Route("{requisitionLineId}", Name = "RequisitionLineV1")]
     [ResponseType(typeof (RequisitionLineModel))]
     [HttpGet]
-    public Task<IActionResult> GetAsync(string requisitionId, string requisitionLineId) => ExecuteAsync<IGetRequisitionLineMapper, string, GetRequisitionLineParameter, Jalnotec.Requisition.Services.Results.GetRequisitionLineResult, RequisitionLineModel>(this.getRequisitionLineMapper, this.requisitionService.GetRequisitionLine, requisitionLineId);
+    public Task<IHttpActionResult> GetAsync(string requisitionId, string requisitionLineId) => ExecuteAsync<IGetRequisitionLineMapper, string, GetRequisitionLineParameter, Jalnotec.Requisition.Services.Results.GetRequisitionLineResult, RequisitionLineModel>(this.getRequisitionLineMapper, this.requisitionService.GetRequisitionLine, requisitionLineId);
 
     /// <summary>
     /// The line id in the route is not a method argument here, so the mapper works from the body
@@ -66,7 +64,7 @@ namespace Jalnotec.Requisition.WebApi.V1
     [HttpPatch]
     [Route("{requisitionLineId}")]
     [ResponseType(typeof (RequisitionModel))]
-    public Task<IActionResult> PatchAsync(
+    public Task<IHttpActionResult> PatchAsync(
       string requisitionId,
       [FromBody] RequisitionLineModel requisitionLineModel)
     {
@@ -81,6 +79,6 @@ namespace Jalnotec.Requisition.WebApi.V1
     [HttpDelete]
     [Route("{requisitionLineId}")]
     [ResponseType(typeof (RequisitionModel))]
-    public Task<IActionResult> DeleteAsync(string requisitionId, string requisitionLineId) => ExecuteAsync<IDeleteRequisitionLineMapper, string, RemoveRequisitionLineParameter, Jalnotec.Requisition.Services.Results.RemoveRequisitionLineResult, RequisitionModel>(this.deleteRequisitionLineMapper, this.requisitionService.RemoveRequisitionLine, requisitionLineId);
+    public Task<IHttpActionResult> DeleteAsync(string requisitionId, string requisitionLineId) => ExecuteAsync<IDeleteRequisitionLineMapper, string, RemoveRequisitionLineParameter, Jalnotec.Requisition.Services.Results.RemoveRequisitionLineResult, RequisitionModel>(this.deleteRequisitionLineMapper, this.requisitionService.RemoveRequisitionLine, requisitionLineId);
   }
 }

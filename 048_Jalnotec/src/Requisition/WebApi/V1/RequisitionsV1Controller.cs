@@ -10,8 +10,6 @@ namespace Jalnotec.Requisition.WebApi.V1
   using Jalnotec.Requisition.Services.Parameters;
   using Jalnotec.Requisition.WebApi.V1.ApiModels;
   using Jalnotec.Requisition.WebApi.V1.Mappers.Interfaces;
-  using Microsoft.AspNetCore.Mvc;
-  using IActionResult = Microsoft.AspNetCore.Mvc.IActionResult;
 
   /// <summary>
   /// Read-only endpoints for requisitions of a signed-in user.
@@ -42,7 +40,7 @@ namespace Jalnotec.Requisition.WebApi.V1
     [Route("", Name = "RequisitionsV1")]
     [ResponseType(typeof (RequisitionCollectionModel))]
     [HttpGet]
-    public Task<IActionResult> GetCollectionAsync([FromUri] RequisitionCollectionParameter parameter) => ExecuteAsync<IGetRequisitionCollectionMapper, RequisitionCollectionParameter, GetRequisitionCollectionParameter, Jalnotec.Requisition.Services.Results.GetRequisitionCollectionResult, RequisitionCollectionModel>(this.getRequisitionCollectionMapper, this.requisitionService.GetRequisitionCollection, parameter);
+    public Task<IHttpActionResult> GetCollectionAsync([FromUri] RequisitionCollectionParameter parameter) => ExecuteAsync<IGetRequisitionCollectionMapper, RequisitionCollectionParameter, GetRequisitionCollectionParameter, Jalnotec.Requisition.Services.Results.GetRequisitionCollectionResult, RequisitionCollectionModel>(this.getRequisitionCollectionMapper, this.requisitionService.GetRequisitionCollection, parameter);
 
     /// <summary>
     /// The raw id string goes to the mapper, which makes the service parameter from it.
@@ -50,6 +48,6 @@ namespace Jalnotec.Requisition.WebApi.V1
     [Route("{requisitionId}", Name = "RequisitionV1")]
     [ResponseType(typeof (RequisitionModel))]
     [HttpGet]
-    public Task<IActionResult> GetAsync(string requisitionId) => ExecuteAsync<IGetRequisitionMapper, string, GetRequisitionParameter, Jalnotec.Requisition.Services.Results.GetRequisitionResult, RequisitionModel>(this.getRequisitionMapper, this.requisitionService.GetRequisition, requisitionId);
+    public Task<IHttpActionResult> GetAsync(string requisitionId) => ExecuteAsync<IGetRequisitionMapper, string, GetRequisitionParameter, Jalnotec.Requisition.Services.Results.GetRequisitionResult, RequisitionModel>(this.getRequisitionMapper, this.requisitionService.GetRequisition, requisitionId);
   }
 }

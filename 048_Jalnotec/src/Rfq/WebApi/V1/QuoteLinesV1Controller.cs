@@ -1,3 +1,4 @@
+using System.Web.Http;
 using Jalnotec.Core.Attributes;
 using Jalnotec.Core.Plugins.Utilities;
 using Jalnotec.Core.WebApi;
@@ -5,7 +6,6 @@ using Jalnotec.Rfq.Services.Parameters;
 using Jalnotec.Rfq.Services.Results;
 using Jalnotec.Rfq.WebApi.V1.ApiModels;
 using Jalnotec.Rfq.WebApi.V1.Mappers.Interfaces;
-using Microsoft.AspNetCore.Mvc;
 using System;
 using System.Threading.Tasks;
 using System.Web.Http.Description;
@@ -59,7 +59,7 @@ namespace Jalnotec.Rfq.WebApi.V1
 		[HttpGet]
 		[Route("{quotelineid:guid}", Name = "QuoteLineV1")]
 		[ResponseType(typeof(QuoteLineModel))]
-		public Task<IActionResult> GetAsync(string quoteId, string quoteLineId)
+		public Task<IHttpActionResult> GetAsync(string quoteId, string quoteLineId)
 		{
 			// The generic arguments fix the pipeline: the mapper turns the line id string into a
 			// GetQuoteLineParameter, GetQuoteLine returns a GetQuoteLineResult, and the mapper
@@ -80,7 +80,7 @@ namespace Jalnotec.Rfq.WebApi.V1
 		[HttpPatch]
 		[Route("{quotelineid:guid}")]
 		[ResponseType(typeof(QuoteLineModel))]
-		public Task<IActionResult> PatchAsync(Guid quoteId, Guid quoteLineId, [FromBody] QuoteLineModel quoteLineModel)
+		public Task<IHttpActionResult> PatchAsync(Guid quoteId, Guid quoteLineId, [FromBody] QuoteLineModel quoteLineModel)
 		{
 			// The body model is the mapper's only input, so the UpdateQuoteLineParameter is built
 			// from the QuoteLineModel alone. The UpdateQuoteLineResult is mapped back into a

@@ -11,7 +11,6 @@ using Jalnotec.Rfq.Services.Parameters;
 using Jalnotec.Rfq.Services.Results;
 using Jalnotec.Rfq.WebApi.V1.ApiModels;
 using Jalnotec.Rfq.WebApi.V1.Mappers.Interfaces;
-using Microsoft.AspNetCore.Mvc;
 
 namespace Jalnotec.Rfq.WebApi.V1
 {
@@ -57,7 +56,7 @@ namespace Jalnotec.Rfq.WebApi.V1
         [Route("~/api/v1/settings/quote", Name = "QuoteSettingsV1")]
         [ResponseType(typeof(QuoteSettingsModel))]
         [HttpGet]
-        public Task<IActionResult> GetSettingsAsync()
+        public Task<IHttpActionResult> GetSettingsAsync()
         {
             // Settings take no input, so an empty string is passed only to fill the generic
             // API-parameter slot; the mapper builds the service parameter itself.
@@ -67,7 +66,7 @@ namespace Jalnotec.Rfq.WebApi.V1
         [Route("", Name = "QuotesV1")]
         [ResponseType(typeof(QuoteCollectionModel))]
         [HttpGet]
-        public Task<IActionResult> GetCollectionAsync([FromUri] QuoteCollectionParameter quoteParameter)
+        public Task<IHttpActionResult> GetCollectionAsync([FromUri] QuoteCollectionParameter quoteParameter)
         {
             // The query string is bound to QuoteCollectionParameter; the mapper also reads
             // "expand" straight from the request, so that key has no property here.
@@ -81,7 +80,7 @@ namespace Jalnotec.Rfq.WebApi.V1
         [Route("{quoteid:guid}", Name = "QuoteV1")]
         [ResponseType(typeof(QuoteModel))]
         [HttpGet]
-        public Task<IActionResult> GetAsync(string quoteId)
+        public Task<IHttpActionResult> GetAsync(string quoteId)
         {
             return this.ExecuteAsync<IGetQuoteMapper, string, GetQuoteParameter, GetQuoteResult, QuoteModel>(this.getQuoteMapper, this.quoteService.GetQuote, quoteId);
         }
@@ -89,7 +88,7 @@ namespace Jalnotec.Rfq.WebApi.V1
         [HttpPost]
         [Route("")]
         [ResponseType(typeof(QuoteModel))]
-        public Task<IActionResult> PostAsync([FromBody] QuoteParameter quoteParameter)
+        public Task<IHttpActionResult> PostAsync([FromBody] QuoteParameter quoteParameter)
         {
             return this.ExecuteAsync<IPostQuoteMapper, QuoteParameter, AddQuoteParameter, AddQuoteResult, QuoteModel>(this.postQuoteMapper, this.quoteService.AddQuote, quoteParameter);
         }
@@ -97,7 +96,7 @@ namespace Jalnotec.Rfq.WebApi.V1
         [HttpPatch]
         [Route("{quoteid:guid}")]
         [ResponseType(typeof(QuoteModel))]
-        public Task<IActionResult> PatchAsync(Guid quoteId, [FromBody] QuoteParameter quoteParameter)
+        public Task<IHttpActionResult> PatchAsync(Guid quoteId, [FromBody] QuoteParameter quoteParameter)
         {
             // The route quoteId is never passed on; only the body reaches the mapper, so any quote
             // id it needs must come from the body or the request.
@@ -107,7 +106,7 @@ namespace Jalnotec.Rfq.WebApi.V1
         [HttpDelete]
         [Route("{quoteid:guid}")]
         [ResponseType(typeof(QuoteModel))]
-        public Task<IActionResult> DeleteAsync(string quoteId)
+        public Task<IHttpActionResult> DeleteAsync(string quoteId)
         {
             // The delete mapper returns null for every result, so a successful delete yields no
             // quote body despite the declared QuoteModel type.
@@ -122,7 +121,7 @@ namespace Jalnotec.Rfq.WebApi.V1
         [Route("{quoteid:guid}/messages")]
         [ResponseType(typeof(MessageModel))]
         [HttpPost]
-        public Task<IActionResult> PostMessageAsync(Guid quoteId, [FromBody] MessageModel messageParameter)
+        public Task<IHttpActionResult> PostMessageAsync(Guid quoteId, [FromBody] MessageModel messageParameter)
         {
             // Messages are added through the quote service, not a message service, so this route
             // and the messages controller may differ in behaviour.

@@ -1,0 +1,47 @@
+namespace Jalnotec.Core.Translation
+{
+    using System;
+    using Jalnotec.Core.Context;
+    using Jalnotec.Core.Interfaces.Data;
+    using Jalnotec.Core.Interfaces.EnumTypes;
+    using Jalnotec.Core.Interfaces.Localization;
+    using Jalnotec.Data.Repositories.Interfaces;
+
+    /// <summary>
+    /// Translates keywords through the translation dictionary, in the given language or the site
+    /// context's; a keyword with no translation stands for itself.
+    /// </summary>
+    public class TranslationLocalizer : ITranslationLocalizer
+    {
+        private readonly IUnitOfWorkFactory unitOfWorkFactory;
+
+        public TranslationLocalizer(IUnitOfWorkFactory unitOfWorkFactory)
+        {
+            this.unitOfWorkFactory = unitOfWorkFactory;
+        }
+
+        public Localizer Create(Guid languageId)
+        {
+            return (text, args) => args == null || args.Length == 0 ? this.TranslateLabel(languageId, text) : string.Format(this.TranslateLabel(languageId, text), args);
+        }
+
+        public Localizer Create() => this.Create(SiteContext.Current.LanguageDto.Id);
+
+        public string Translate(Guid languageId, TranslationDictionarySource sourceType, string keyword)
+        {
+            if (string.IsNullOrEmpty(keyword))
+            {
+                return keyword;
+            }
+
+            var translation = this.unitOfWorkFactory.GetUnitOfWork().GetTypedRepository<ITranslationDictionaryRepository>().GetOrCreateCachedByKeyword(languageId, sourceType, keyword);
+            return string.IsNullOrEmpty(translation) ? keyword : translation;
+        }
+
+        public string Translate(TranslationDictionarySource sourceType, string keyword) => this.Translate(SiteContext.Current.LanguageDto.Id, sourceType, keyword);
+
+        public string TranslateLabel(Guid languageId, string keyword) => this.Translate(languageId, TranslationDictionarySource.Label, keyword);
+
+        public string TranslateLabel(string keyword) => this.Translate(TranslationDictionarySource.Label, keyword);
+    }
+}

@@ -1,0 +1,13 @@
+namespace Jalnotec.Budget.WebApi.V1.Mappers.Interfaces
+{
+    using Jalnotec.Budget.Services.Parameters;
+    using Jalnotec.Budget.Services.Results;
+    using Jalnotec.Budget.WebApi.V1.ApiModels;
+    using Jalnotec.Core.Interfaces.Dependency;
+    using Jalnotec.Core.WebApi.Interfaces;
+    using System.Net.Http;
+
+    public interface IGetBudgetCalendarCollectionMapper : IWebApiMapper<string, GetBudgetCalendarCollectionParameter, GetBudgetCalendarCollectionResult, BudgetCalendarCollectionModel>
+    {
+    }
+}

@@ -1,0 +1,14 @@
+namespace Jalnotec.Budget.WebApi.V1.Mappers.Interfaces
+{
+    using Jalnotec.Budget.Services.Parameters;
+    using Jalnotec.Budget.Services.Results;
+    using Jalnotec.Budget.WebApi.V1.ApiModels;
+    using Jalnotec.Core.Interfaces.Dependency;
+    using Jalnotec.Core.Plugins.Utilities;
+    using Jalnotec.Core.WebApi.Interfaces;
+    using System.Net.Http;
+
+    public interface IGetBudgetCollectionMapper : IWebApiMapper<BudgetCollectionParameter, GetBudgetCollectionParameter, GetBudgetCollectionResult, BudgetCollectionModel>
+    {
+    }
+}

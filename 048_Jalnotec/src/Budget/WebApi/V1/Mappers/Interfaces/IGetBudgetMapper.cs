@@ -1,0 +1,14 @@
+namespace Jalnotec.Budget.WebApi.V1.Mappers.Interfaces
+{
+    using Jalnotec.Budget.Services.Parameters;
+    using Jalnotec.Budget.Services.Results;
+    using Jalnotec.Budget.WebApi.V1.ApiModels;
+    using Jalnotec.Core.Extensions;
+    using Jalnotec.Core.Plugins.Utilities;
+    using Jalnotec.Core.WebApi.Interfaces;
+    using System.Net.Http;
+
+    public interface IGetBudgetMapper : IWebApiMapper<BudgetParameter, GetBudgetParameter, GetBudgetResult, BudgetModel>
+    {
+    }
+}

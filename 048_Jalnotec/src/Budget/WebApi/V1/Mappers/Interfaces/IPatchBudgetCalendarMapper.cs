@@ -1,0 +1,13 @@
+namespace Jalnotec.Budget.WebApi.V1.Mappers.Interfaces
+{
+    using Jalnotec.Budget.Services.Parameters;
+    using Jalnotec.Budget.Services.Results;
+    using Jalnotec.Budget.WebApi.V1.ApiModels;
+    using Jalnotec.Core.Plugins.Utilities;
+    using Jalnotec.Core.WebApi.Interfaces;
+    using System.Net.Http;
+
+    public interface IPatchBudgetCalendarMapper : IWebApiMapper<BudgetCalendarModel, UpdateBudgetCalendarParameter, UpdateBudgetCalendarResult, BudgetCalendarModel>
+    {
+    }
+}

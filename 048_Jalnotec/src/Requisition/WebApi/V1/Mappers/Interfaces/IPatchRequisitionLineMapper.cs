@@ -1,0 +1,13 @@
+namespace Jalnotec.Requisition.WebApi.V1.Mappers.Interfaces
+{
+    using Jalnotec.Core.Extensions;
+    using Jalnotec.Core.WebApi.Interfaces;
+    using Jalnotec.Requisition.Services.Parameters;
+    using Jalnotec.Requisition.Services.Results;
+    using Jalnotec.Requisition.WebApi.V1.ApiModels;
+    using Net = System.Net.Http;
+
+    public interface IPatchRequisitionLineMapper : IWebApiMapper<RequisitionLineModel, UpdateRequisitionLineParameter, UpdateRequisitionLineResult, RequisitionModel>
+    {
+    }
+}
