@@ -27,7 +27,25 @@ fi
 
 dotnet build site/Jalnotec.Site.csproj -nologo -v q
 "$root/build/stop-site.sh" >/dev/null 2>&1 || true
-mkdir -p "$run" "$site/App_Data/Logs"
+mkdir -p "$run" "$site/App_Data/Logs" "$site/config"
+
+# The token server's certificate, made once by the program's own tool (018) as its README says, and
+# its password and the token server's address in config/AppSettings.config, which Web.config's
+# appSettings reads over its own values.
+if [ ! -f "$site/App_Data/insiteidentity.pfx" ]; then
+  dotnet build tools/NordeFen/NordeFen.csproj -nologo -v q
+  made=$(mktemp -d)
+  ln -sfn "$root/stubs/OpenSSL" "$made/OpenSSL"
+  (cd "$made" && PATH="$root/stubs/cmd:$PATH" mono "$root/tools/NordeFen/bin/Debug/net48/NordeFen.exe" </dev/null >/dev/null 2>&1)
+  mv "$made/insiteidentity.pfx" "$made/JalnotecIdentityPassword.txt" "$site/App_Data/"
+  rm -rf "$made"
+fi
+cat >"$site/config/AppSettings.config" <<XML
+<appSettings>
+  <add key="IdentityServerCertificatePassword" value="$(cat "$site/App_Data/JalnotecIdentityPassword.txt")" />
+  <add key="IdentityServerUrl" value="http://127.0.0.1:$port/identity" />
+</appSettings>
+XML
 
 cat >"$run/nginx.conf" <<NGINX
 daemon on;

@@ -20,6 +20,10 @@ namespace Jalnotec.Git
 
         public void Run(IAppBuilder app, HttpConfiguration config)
         {
+            // kernel32 and the Windows DLLs under Bin/lib/win32 exist only on Windows; elsewhere
+            // LibGit2Sharp loads its own native library.
+            if (Environment.OSVersion.Platform != PlatformID.Win32NT)
+                return;
             LoadNativeAssembliesForWebsite(HostingEnvironment.MapPath("~/Bin"));
         }
 

@@ -14,9 +14,11 @@ namespace Jalnotec.Common.Providers
 
 		public virtual string MapPath(string virtualPath)
 		{
-			if (HostingEnvironment.IsHosted)
+			// Mono's host maps nothing outside a request; the site's folder is the application base.
+			var mappedPath = HostingEnvironment.IsHosted ? HostingEnvironment.MapPath(virtualPath) : null;
+			if (mappedPath != null)
 			{
-				return HostingEnvironment.MapPath(virtualPath);
+				return mappedPath;
 			}
 
 			var relativePath = virtualPath.TrimStart('~').TrimStart('/', '\\').Replace('/', Path.DirectorySeparatorChar);

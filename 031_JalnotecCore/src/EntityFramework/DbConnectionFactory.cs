@@ -27,6 +27,12 @@ namespace Jalnotec.Core.EntityFramework
             return connection;
         }
 
+        /// <summary>
+        /// Whether the commerce connection string names SQL Server (or no provider): SQL written in SQL
+        /// Server's dialect runs only there, and a statement for the other provider stands beside it.
+        /// </summary>
+        public static bool IsSqlServer => ConnectionStringProvider.ProviderName.IsBlank() || ConnectionStringProvider.ProviderName == "System.Data.SqlClient";
+
         /// <summary>Adds a named parameter, whatever the command's provider.</summary>
         public static void AddParameter(IDbCommand command, string name, object value)
         {

@@ -1,10 +1,12 @@
 using System;
 using System.Data.SqlClient;
+using System.Linq;
 using System.Net;
 using System.Threading;
 using Jalnotec.Common.Exceptions;
 using Jalnotec.Common.Logging;
 using Jalnotec.Common.Providers;
+using Jalnotec.Core.EntityFramework;
 using Jalnotec.Core.Interfaces.Dependency;
 using Jalnotec.Core.Interfaces.Providers;
 
@@ -60,7 +62,12 @@ namespace Jalnotec.Core.Utilities
             };
             // The expired row must be deleted before the insert so the same name can be taken
             // again. The batch returns 1 only when this call inserted the row.
-            if ((int) this.ExecuteSqlQuery("IF NOT EXISTS (SELECT * FROM [dbo].[Semaphore] WHERE Name = @name AND ExpiresOn >= @now)\r\n                BEGIN\r\n                  DELETE FROM [dbo].[Semaphore] WHERE Name = @name AND ExpiresOn < @now;\r\n                  INSERT INTO [dbo].[Semaphore] (Name, Value, ExpiresOn, RequestingServer)\r\n                    VALUES ( @name, @value, @expiresOn, @requestingServer);\r\n                  SELECT 1;\r\n                END\r\n                ELSE SELECT 0;", parameters, true) != 1)
+            if ((int) this.ExecuteSqlQuery(!DbConnectionFactory.IsSqlServer
+                ? @"WITH expired AS (DELETE FROM Semaphore WHERE Name = @name AND ExpiresOn < @now),
+                    added AS (INSERT INTO Semaphore (Name, Value, ExpiresOn, RequestingServer)
+                        SELECT @name, @value, @expiresOn, @requestingServer WHERE NOT EXISTS (SELECT 1 FROM Semaphore WHERE Name = @name AND ExpiresOn >= @now) RETURNING 1)
+                    SELECT CAST(COUNT(*) AS int) FROM added"
+                : "IF NOT EXISTS (SELECT * FROM [dbo].[Semaphore] WHERE Name = @name AND ExpiresOn >= @now)\r\n                BEGIN\r\n                  DELETE FROM [dbo].[Semaphore] WHERE Name = @name AND ExpiresOn < @now;\r\n                  INSERT INTO [dbo].[Semaphore] (Name, Value, ExpiresOn, RequestingServer)\r\n                    VALUES ( @name, @value, @expiresOn, @requestingServer);\r\n                  SELECT 1;\r\n                END\r\n                ELSE SELECT 0;", parameters, true) != 1)
                 throw new InvalidOperationException("Failed to create semaphore with name '" + name + "'.");
         }
 
@@ -71,7 +78,9 @@ namespace Jalnotec.Core.Utilities
                 new SqlParameter("name", name),
                 new SqlParameter("now", DateTimeProvider.Current.Now)
             };
-            return (int) this.ExecuteSqlQuery("SELECT COUNT(*) FROM [dbo].[Semaphore] WHERE Name = @name AND ExpiresOn >= @now", parameters, true) > 0;
+            return (int) this.ExecuteSqlQuery(DbConnectionFactory.IsSqlServer
+                ? "SELECT COUNT(*) FROM [dbo].[Semaphore] WHERE Name = @name AND ExpiresOn >= @now"
+                : "SELECT CAST(COUNT(*) AS int) FROM Semaphore WHERE Name = @name AND ExpiresOn >= @now", parameters, true) > 0;
         }
 
         /// <summary>
@@ -84,7 +93,9 @@ namespace Jalnotec.Core.Utilities
                 new SqlParameter("name", name),
                 new SqlParameter("requestingServer", ServerName)
             };
-            this.ExecuteSqlQuery("DELETE FROM [dbo].[Semaphore] WHERE Name = @name AND RequestingServer = @requestingServer", parameters, false);
+            this.ExecuteSqlQuery(DbConnectionFactory.IsSqlServer
+                ? "DELETE FROM [dbo].[Semaphore] WHERE Name = @name AND RequestingServer = @requestingServer"
+                : "DELETE FROM Semaphore WHERE Name = @name AND RequestingServer = @requestingServer", parameters, false);
         }
 
         /// <summary>
@@ -134,16 +145,17 @@ namespace Jalnotec.Core.Utilities
         private object ExecuteSqlQuery(string sql, SqlParameter[] parameters = null, bool executeScalar = false)
         {
             object obj = null;
-            using (SqlConnection sqlConnection = new SqlConnection(this._connectionStringProvider.ConnectionString))
+            using (var sqlConnection = DbConnectionFactory.Create(this._connectionStringProvider.ConnectionString))
             {
                 sqlConnection.Open();
-                using (SqlTransaction sqlTransaction = sqlConnection.BeginTransaction())
+                using (var sqlTransaction = sqlConnection.BeginTransaction())
                 {
-                    using (SqlCommand sqlCommand = new SqlCommand(sql, sqlConnection))
+                    using (var sqlCommand = sqlConnection.CreateCommand())
                     {
+                        sqlCommand.CommandText = sql;
                         sqlCommand.Transaction = sqlTransaction;
                         if (parameters != null && parameters.Length != 0)
-                            sqlCommand.Parameters.AddRange(parameters);
+                            parameters.ToList().ForEach(o => DbConnectionFactory.AddParameter(sqlCommand, o.ParameterName, o.Value));
                         if (executeScalar)
                             obj = sqlCommand.ExecuteScalar();
                         else

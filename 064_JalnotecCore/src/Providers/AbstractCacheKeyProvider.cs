@@ -2,7 +2,7 @@ using System.Data.Common;
 using Jalnotec.Core.Interfaces.Data;
 using Jalnotec.Core.Interfaces.Plugins.Caching;
 using Jalnotec.Core.Interfaces.Providers;
-using Microsoft.Data.SqlClient;
+using Jalnotec.Core.EntityFramework;
 
 namespace Jalnotec.Core.Providers
 {
@@ -71,7 +71,7 @@ namespace Jalnotec.Core.Providers
                 return currentKeyValidator;
             }
 
-            using (var connection = new SqlConnection(this.ConnectionStringProvider.ConnectionString))
+            using (var connection = DbConnectionFactory.Create(this.ConnectionStringProvider.ConnectionString))
             {
                 connection.Open();
                 using (var command = connection.CreateCommand())
@@ -79,7 +79,11 @@ namespace Jalnotec.Core.Providers
                     // Creates the row if absent and assigns a fresh GUID suffix when it is empty,
                     // so a Reset suffix is replaced on the next call. The CATCH tolerates a
                     // concurrent insert of the same name.
-                    command.CommandText = @"
+                    command.CommandText = !DbConnectionFactory.IsSqlServer
+                        ? @"INSERT INTO CacheKeySuffix (Name, Suffix) VALUES (@name, CAST(gen_random_uuid() AS varchar(50)))
+                            ON CONFLICT (Name) DO UPDATE SET Suffix = CASE WHEN COALESCE(CacheKeySuffix.Suffix, '') = '' THEN EXCLUDED.Suffix ELSE CacheKeySuffix.Suffix END
+                            RETURNING Suffix"
+                        : @"
                  BEGIN TRANSACTION
                     DECLARE @suffix nvarchar(50)
                     IF NOT EXISTS(SELECT 1 FROM CacheKeySuffix WITH (NOLOCK) WHERE Name = @name)
@@ -99,7 +103,7 @@ namespace Jalnotec.Core.Providers
                     END
                     SELECT @suffix
                  COMMIT TRANSACTION";
-                    command.Parameters.AddWithValue("name", this.CacheKeySuffixName);
+                    DbConnectionFactory.AddParameter(command, "name", this.CacheKeySuffixName);
                     currentKeyValidator = command.ExecuteScalar().ToString();
                     // Refreshes the entity cache so later calls see the newly stored suffix
                     // instead of querying again.
@@ -111,7 +115,7 @@ namespace Jalnotec.Core.Providers
 
         public void Reset()
         {
-            using (var connection = new SqlConnection(this.ConnectionStringProvider.ConnectionString))
+            using (var connection = DbConnectionFactory.Create(this.ConnectionStringProvider.ConnectionString))
             {
                 connection.Open();
 
@@ -120,7 +124,7 @@ namespace Jalnotec.Core.Providers
                     // Blanks the suffix instead of deleting the row; the next BuildKey then
                     // generates a new one.
                     command.CommandText = "UPDATE CacheKeySuffix SET Suffix = '' WHERE Name = @name";
-                    command.Parameters.AddWithValue("name", this.CacheKeySuffixName);
+                    DbConnectionFactory.AddParameter(command, "name", this.CacheKeySuffixName);
                     command.ExecuteNonQuery();
                     // Without this refresh the cached old suffix would keep being served and the
                     // reset would have no effect.

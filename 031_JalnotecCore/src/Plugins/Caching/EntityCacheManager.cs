@@ -15,6 +15,7 @@ namespace Jalnotec.Core.Plugins.Caching
     using Jalnotec.Common.Providers;
     using Jalnotec.Core.BootStrapper;
     using Jalnotec.Core.Caching;
+    using Jalnotec.Core.EntityFramework;
     using Jalnotec.Core.HealthCheck;
     using Jalnotec.Core.Interfaces.BootStrapper;
     using Jalnotec.Core.Interfaces.Data;
@@ -159,7 +160,9 @@ namespace Jalnotec.Core.Plugins.Caching
 
             foreach (var name in entityNames)
             {
-                var sql = @"
+                var sql = !DbConnectionFactory.IsSqlServer
+                    ? "INSERT INTO EntityCacheState (EntityName, CurrentCacheId) VALUES (@EntityName, gen_random_uuid()) ON CONFLICT (EntityName) DO UPDATE SET CurrentCacheId = EXCLUDED.CurrentCacheId"
+                    : @"
                 IF NOT EXISTS(SELECT 1 FROM EntityCacheState WITH (NOLOCK) WHERE EntityName = @EntityName)
                     INSERT INTO EntityCacheState VALUES (@EntityName, NEWID())
                 ELSE
@@ -255,7 +258,7 @@ namespace Jalnotec.Core.Plugins.Caching
         /// </summary>
         public virtual void Clear()
         {
-            this.RunSqlWithRetries("DELETE EntityCacheState");
+            this.RunSqlWithRetries(DbConnectionFactory.IsSqlServer ? "DELETE EntityCacheState" : "DELETE FROM EntityCacheState");
             EntityCacheState.Clear();
             EntityCache.Clear();
             EntityListCache.Clear();
@@ -275,19 +278,27 @@ namespace Jalnotec.Core.Plugins.Caching
             {
                 [CacheKeySuffixEntityName] = new EntityCacheConfiguration
                 {
-                    SqlStatement = @"SELECT Name + '_Validator', Suffix FROM CacheKeySuffix WITH (NOLOCK)"
+                    SqlStatement = DbConnectionFactory.IsSqlServer
+                        ? @"SELECT Name + '_Validator', Suffix FROM CacheKeySuffix WITH (NOLOCK)"
+                        : "SELECT Name || '_Validator', Suffix FROM CacheKeySuffix"
                 },
                 ["ApplicationMessage"] = new EntityCacheConfiguration
                 {
-                    SqlStatement = @"SELECT ISNULL(CAST(WebsiteId as nvarchar(100)),'') + RTRIM(Name), CAST(Id as nvarchar(100)) + Message FROM ApplicationMessage WITH (NOLOCK)"
+                    SqlStatement = DbConnectionFactory.IsSqlServer
+                        ? @"SELECT ISNULL(CAST(WebsiteId as nvarchar(100)),'') + RTRIM(Name), CAST(Id as nvarchar(100)) + Message FROM ApplicationMessage WITH (NOLOCK)"
+                        : "SELECT COALESCE(CAST(WebsiteId AS varchar(100)), '') || RTRIM(Name), CAST(Id AS varchar(100)) || Message FROM ApplicationMessage"
                 },
                 ["TranslationDictionary"] = new EntityCacheConfiguration
                 {
-                    SqlStatement = @"SELECT ISNULL(CAST(LanguageId as nvarchar(100)),'') + RTRIM(Source) + RTRIM(Keyword), Translation FROM TranslationDictionary WITH (NOLOCK)"
+                    SqlStatement = DbConnectionFactory.IsSqlServer
+                        ? @"SELECT ISNULL(CAST(LanguageId as nvarchar(100)),'') + RTRIM(Source) + RTRIM(Keyword), Translation FROM TranslationDictionary WITH (NOLOCK)"
+                        : "SELECT COALESCE(CAST(LanguageId AS varchar(100)), '') || RTRIM(Source) || RTRIM(Keyword), Translation FROM TranslationDictionary"
                 },
                 ["DiscontinuedProducts"] = new EntityCacheConfiguration
                 {
-                    SqlStatement = @"SELECT LOWER(RTRIM(ErpNumber)), '1' FROM Product WITH (NOLOCK) WHERE IsDiscontinued = 1 AND ReplacementProductId IS NOT NULL",
+                    SqlStatement = DbConnectionFactory.IsSqlServer
+                        ? @"SELECT LOWER(RTRIM(ErpNumber)), '1' FROM Product WITH (NOLOCK) WHERE IsDiscontinued = 1 AND ReplacementProductId IS NOT NULL"
+                        : "SELECT LOWER(RTRIM(ErpNumber)), '1' FROM Product WHERE IsDiscontinued AND ReplacementProductId IS NOT NULL",
                     RelatedEntities = new List<string>
                     {
                         "Product"
@@ -372,7 +383,9 @@ namespace Jalnotec.Core.Plugins.Caching
         {
             foreach (var name in this.CacheableEntities.Select(o => o.Key))
             {
-                var sql = @"
+                var sql = !DbConnectionFactory.IsSqlServer
+                    ? "INSERT INTO EntityCacheState (EntityName, CurrentCacheId) VALUES (@EntityName, gen_random_uuid()) ON CONFLICT (EntityName) DO NOTHING"
+                    : @"
                 IF NOT EXISTS(SELECT 1 FROM EntityCacheState WITH (NOLOCK) WHERE EntityName = @EntityName)
                     INSERT INTO EntityCacheState VALUES (@EntityName, NEWID())";
 
@@ -520,7 +533,9 @@ namespace Jalnotec.Core.Plugins.Caching
         /// </summary>
         protected Guid GetCurrentCacheId(string entityName)
         {
-            var sql = "SELECT CurrentCacheId FROM EntityCacheState WITH (NOLOCK) WHERE EntityName = @EntityName";
+            var sql = DbConnectionFactory.IsSqlServer
+                ? "SELECT CurrentCacheId FROM EntityCacheState WITH (NOLOCK) WHERE EntityName = @EntityName"
+                : "SELECT CurrentCacheId FROM EntityCacheState WHERE EntityName = @EntityName";
 
             var cacheId = this.RunSqlWithRetries(sql, entityName, true);
 
@@ -596,10 +611,11 @@ namespace Jalnotec.Core.Plugins.Caching
 
             var entityTable = new Dictionary<string, string>();
 
-            using (var con = new SqlConnection(this.ConnectionStringProvider.ConnectionString))
+            using (var con = DbConnectionFactory.Create(this.ConnectionStringProvider.ConnectionString))
             {
-                using (var com = new SqlCommand(configuration.SqlStatement, con))
+                using (var com = con.CreateCommand())
                 {
+                    com.CommandText = configuration.SqlStatement;
                     con.Open();
 
                     var reader = com.ExecuteReader();
@@ -644,14 +660,15 @@ namespace Jalnotec.Core.Plugins.Caching
             {
                 try
                 {
-                    using (SqlConnection conn = new SqlConnection(this.ConnectionStringProvider.ConnectionString))
+                    using (var conn = DbConnectionFactory.Create(this.ConnectionStringProvider.ConnectionString))
                     {
                         conn.Open();
-                        using (SqlCommand command = new SqlCommand(sql, conn))
+                        using (var command = conn.CreateCommand())
                         {
+                            command.CommandText = sql;
                             if (!entityName.IsBlank())
                             {
-                                command.Parameters.AddWithValue("@EntityName", entityName);
+                                DbConnectionFactory.AddParameter(command, "@EntityName", entityName);
                             }
 
                             if (executeScalar)
