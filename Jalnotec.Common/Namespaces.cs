@@ -25,3 +25,7 @@ namespace Jalnotec.Data.Services.Handlers.Search { }
 namespace Jalnotec.Data.Services.Utilities { }
 namespace Jalnotec.WebFramework.Search { }
 namespace Jalnotec.Catalog.Services.Enums { }
+// Imported by files of the content library (030) but taking no type from them.
+namespace Jalnotec.WebFramework.Content.Apis.Models { }
+namespace Jalnotec.WebFramework.Host { }
+namespace Jalnotec.ContentLibrary.Providers.Caching { }

@@ -29,7 +29,7 @@ namespace Jalnotec.ContentLibrary
         {
             // Only applies when nobody is signed in or remembered and the storefront is set to
             // sign-in for existing users.
-            if (SiteContext.Current.UserProfileDto == null && SiteContext.Current.RememberedUserProfileDto == null && this.SecuritySettings.StorefrontAccess == StorefrontAccess.LoginForExistingUsers)
+            if (SiteContext.Current.UserProfileDto == null && SiteContext.Current.RememberedUserProfileDto == null && this.SecuritySettings.StorefrontAccess == StorefrontAccess.SignInRequiredToBrowse)
             {
                 // Pages flagged as excluded stay reachable without signing in.
                 if (!page.ExcludeFromSignInRequired)

@@ -21,7 +21,7 @@ namespace Jalnotec.ContentLibrary.Pages
         public virtual NavLinkDto CategoryNavRoot
         {
             get { return this.GetPerRequestValue<NavLinkDto>(); }
-            set { this.SetPerRequestValue(value); }
+            set { this.SetPerRequestValue(nameof(CategoryNavRoot), value); }
         }
     }
 

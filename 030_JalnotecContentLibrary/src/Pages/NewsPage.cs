@@ -10,7 +10,7 @@ namespace Jalnotec.ContentLibrary.Pages {
         [TextContentField(SortOrder = 34)]
         public virtual string Author {
             get => GetValue<string>();
-            set => SetValue(value);
+            set => SetValue(nameof(Author), value);
         }
 
         /// <summary>
@@ -19,13 +19,13 @@ namespace Jalnotec.ContentLibrary.Pages {
         [DatePickerField(SortOrder = 38, IncludeTimePicker = true)]
         public virtual DateTimeOffset? PublishDate {
             get => GetValue<DateTimeOffset?>();
-            set => SetValue(value);
+            set => SetValue(nameof(PublishDate), value);
         }
 
         [RichTextContentField(SortOrder = 50, IsRequired = true)]
         public virtual string NewsContents {
             get => GetValue<string>();
-            set => SetValue(value);
+            set => SetValue(nameof(NewsContents), value);
         }
     }
 }

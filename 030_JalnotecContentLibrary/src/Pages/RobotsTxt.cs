@@ -18,7 +18,7 @@ namespace Jalnotec.ContentLibrary.Pages
         {
             // With no stored value, every crawler is blocked: "User-agent: *" then "Disallow: /".
             get => GetValue("Text", "User-agent: *" + Environment.NewLine + "Disallow: /");
-            set => SetValue(value);
+            set => SetValue(nameof(Text), value);
         }
 
         /// <summary>
@@ -52,7 +52,7 @@ namespace Jalnotec.ContentLibrary.Pages
         public virtual List<string> Sitemaps
         {
             get => GetPerRequestValue<List<string>>();
-            set => SetPerRequestValue(value);
+            set => SetPerRequestValue(nameof(Sitemaps), value);
         }
     }
 }

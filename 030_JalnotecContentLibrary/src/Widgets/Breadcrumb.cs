@@ -8,7 +8,7 @@ namespace Jalnotec.ContentLibrary.Widgets
         public virtual BreadcrumbDrop Drop
         {
             get { return this.GetPerRequestValue<BreadcrumbDrop>(); }
-            set { this.SetPerRequestValue(value); }
+            set { this.SetPerRequestValue(nameof(Drop), value); }
         }
     }
 }

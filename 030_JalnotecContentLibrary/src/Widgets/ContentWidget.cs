@@ -22,7 +22,7 @@ namespace Jalnotec.ContentLibrary.Widgets
         public virtual Drop CustomDrop
         {
             get { return this.GetPerRequestValue<Drop>(); }
-            set { this.SetPerRequestValue(value); }
+            set { this.SetPerRequestValue(nameof(CustomDrop), value); }
         }
     }
 }

@@ -25,7 +25,7 @@ namespace Jalnotec.ContentLibrary.Widgets
         public virtual HeaderViewDrop Drop
         {
             get { return this.GetPerRequestValue<HeaderViewDrop>(); }
-            set { this.SetPerRequestValue(value); }
+            set { this.SetPerRequestValue(nameof(Drop), value); }
         }
     }
 }

@@ -73,7 +73,7 @@ namespace Jalnotec.ContentLibrary.Widgets
             var storefrontAccess = this.SecuritySettings.StorefrontAccess;
             // Anonymous visitors see it unless the storefront requires sign-in to browse, view
             // prices or purchase.
-            if (storefrontAccess != StorefrontAccess.LoginForExistingUsers && storefrontAccess != StorefrontAccess.LoginRequiredToViewPrices && storefrontAccess != StorefrontAccess.LoginRequiredToPurchase)
+            if (storefrontAccess != StorefrontAccess.SignInRequiredToBrowse && storefrontAccess != StorefrontAccess.SignInRequiredToAddToCartOrSeePrices && storefrontAccess != StorefrontAccess.SignInRequiredToAddToCart)
             {
                 return true;
             }

@@ -33,7 +33,7 @@ namespace Jalnotec.ContentLibrary.Widgets
         public virtual RecentlyViewedDrop Drop
         {
             get { return this.GetPerRequestValue<RecentlyViewedDrop>(); }
-            set { this.SetPerRequestValue(value); }
+            set { this.SetPerRequestValue(nameof(Drop), value); }
         }
 
     }
@@ -98,7 +98,7 @@ namespace Jalnotec.ContentLibrary.Widgets
             model.Simplified = this.WidgetsSettings.RecentlyViewedSimplified;
             // The notice is set only in preview mode and only while the enabled setting is false;
             // in every other case the message is empty.
-            model.DisabledMessage = (PageContext.Current.ContentMode == Core.Plugins.Content.ContentMode.Preview) && !this.WidgetsSettings.RecentlyViewedEnabled ? "The setting 'Recently Viewed - Enabled' is currently false. No recently viewed products will be recorded or displayed until this setting is changed." : string.Empty;
+            model.DisabledMessage = (PageContext.Current.ContentMode == Core.Plugins.Content.ContentMode.Previewing) && !this.WidgetsSettings.RecentlyViewedEnabled ? "The setting 'Recently Viewed - Enabled' is currently false. No recently viewed products will be recorded or displayed until this setting is changed." : string.Empty;
         }
     }
 }

@@ -5,6 +5,7 @@ using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.CompilerServices;
 using Jalnotec.Common.Dependencies;
 using Jalnotec.Core.Interfaces.Content;
 using Jalnotec.Core.Interfaces.Plugins.Caching;
@@ -236,7 +237,7 @@ namespace Jalnotec.WebFramework.Content
     /// Returns defaultValue when no field of that name has been stored yet; fieldType is not used
     /// here.
     /// </summary>
-    public virtual T GetValue<T>(string name, T defaultValue, FieldType fieldType)
+    public virtual T GetValue<T>([CallerMemberName] string name = null, T defaultValue = default, FieldType fieldType = FieldType.General)
     {
       if (!CurrentContentItemFields.TryGetValue(name, out var contentItemFieldModel)) return defaultValue;
       return contentItemFieldModel.GetValue(defaultValue);
@@ -245,7 +246,7 @@ namespace Jalnotec.WebFramework.Content
     /// <summary>
     /// Runs the property's cleaners first, so the stored field always holds the cleaned value.
     /// </summary>
-    public virtual void SetValue<T>(string name, T value, FieldType fieldType)
+    public virtual void SetValue<T>(string name, T value, FieldType fieldType = FieldType.General)
     {
       value = Cleaners<T>.Clean(GetType(), name, value);
       // A missing field is created on first set, taking the model's current ContentKey.
@@ -264,7 +265,7 @@ namespace Jalnotec.WebFramework.Content
     /// <summary>
     /// Cache key is Id plus "_" plus name, so values are per item and per request.
     /// </summary>
-    protected T GetPerRequestValue<T>(string name) => DependencyLocator.Current.GetInstance<IPerRequestCacheManager>()
+    protected T GetPerRequestValue<T>([CallerMemberName] string name = null) => DependencyLocator.Current.GetInstance<IPerRequestCacheManager>()
       .Get<T>(Id.ToString() + "_" + name);
 
     protected void SetPerRequestValue<T>(string name, T value) => DependencyLocator.Current
