@@ -386,6 +386,11 @@ namespace Jalnotec.Core.Providers
             get { return this.GetMessage("Customer_SalesRepCustomersNotFound", "Sales Rep is not assigned to any customers."); }
         }
 
+        public string Customer_SalesRepCustomersNotFoundForRestrictedWebsite
+        {
+            get { return this.GetMessage("Customer_SalesRepCustomersNotFoundForRestrictedWebsite", "Sales Rep is not assigned to any customers on this website."); }
+        }
+
         public string Customer_ShipToNotFound
         {
             get { return this.GetMessage("Customer_ShipToNotFound", "The ship to requested cannot be found."); }
@@ -1077,6 +1082,11 @@ namespace Jalnotec.Core.Providers
             get { return this.GetMessage("SignIn_NoShipToAndCantCreate", "This bill to cannot be used because there is no associated ship to. Please contact customer support."); }
         }
 
+        public string SignInInfo_EmailPassword_Combination
+        {
+            get { return this.GetMessage("SignInInfo_EmailPassword_Combination", "Invalid Email/Password combination"); }
+        }
+
         public string SignInInfo_InvalidCustomerOrShipTo
         {
             get { return this.GetMessage("SignInInfo_InvalidCustomerOrShipTo", "Invalid Customer/ShipTo combination"); }
@@ -1141,6 +1151,11 @@ namespace Jalnotec.Core.Providers
         public string UpdateAccountInfo_EmailAddress_ValidEmail
         {
             get { return this.GetMessage("UpdateAccountInfo_EmailAddress_ValidEmail", "Email Address is invalid"); }
+        }
+
+        public string UpdateAccountInfo_Unable_To_Unsubscribe_From_Cart_Reminders
+        {
+            get { return this.GetMessage("UpdateAccountInfo_Unable_To_Unsubscribe_From_Cart_Reminders", "Unable to unsubscribe from cart reminders."); }
         }
 
         public string User_Admin_Default_ShipTo_Required
@@ -1279,6 +1294,26 @@ namespace Jalnotec.Core.Providers
         public string Action_Reload_Page
         {
             get { return this.GetMessage("Action_Reload_Page", "Please, reload {0} page."); }
+        }
+
+        public string ReCaptcha_RequiredErrorMessage
+        {
+            get { return this.GetMessage("ReCaptcha_RequiredErrorMessage", "Please confirm that you are not a robot."); }
+        }
+
+        public string SavedPayments_CardAlreadyExists
+        {
+            get { return this.GetMessage("SavedPayments_CardAlreadyExists", "This card is already saved."); }
+        }
+
+        public string StorePaymentProfileFailed
+        {
+            get { return this.GetMessage("StorePaymentProfileFailed", "The payment profile could not be saved."); }
+        }
+
+        public string Vmi_VmiNotEnabled_BadRequest
+        {
+            get { return this.GetMessage("Vmi_VmiNotEnabled_BadRequest", "Vendor managed inventory is not enabled."); }
         }
 
         /// <summary>

@@ -8,7 +8,7 @@ using Newtonsoft.Json;
 namespace Jalnotec.Core.Services
 {
     [Serializable]
-    public abstract class ResultBase : IPropertiesDictionary
+    public abstract class ResultBase : IPropertiesDictionary, IHandlerResult
     {
         /// <summary>
         /// A new result counts as a success with no messages until something marks it otherwise.

@@ -8,6 +8,15 @@ namespace Jalnotec.Core.WebApi.Extensions
 {
     public static class HttpRequestMessageExtensions
     {
+        /// <summary>
+        /// The name of the request's user (with token authentication, the token's user); empty,
+        /// never null, when there is none.
+        /// </summary>
+        public static string GetUsername(this HttpRequestMessage request)
+        {
+            return request.GetRequestContext()?.Principal?.Identity?.Name ?? string.Empty;
+        }
+
         public static Dictionary<string, string> GetQueryStrings(this HttpRequestMessage request)
         {
             // Keys are case-insensitive, so a name repeated in the query in any casing makes

@@ -9,6 +9,6 @@ namespace Jalnotec.Account.Emails
         /// <summary>
         /// Takes both the old and new user names, unlike the activation and reset emails.
         /// </summary>
-        void Send(IUserProfile userProfile, string oldUserName, string newUserName, string baseUrl, Guid? websiteId);
+        void Send(IUserProfile userProfile, string oldUserName, string newUserName, string baseUrl, Guid? websiteId = null);
     }
 }

@@ -29,7 +29,7 @@ namespace Jalnotec.Account.Emails
             EmailService = emailService;
         }
 
-        public void Send(IUserProfile userProfile, string oldUserName, string newUserName, string baseUrl, Guid? websiteId)
+        public void Send(IUserProfile userProfile, string oldUserName, string newUserName, string baseUrl, Guid? websiteId = null)
         {
             // Admin users get a separate email list, so their template can differ from the
             // storefront one.

@@ -63,7 +63,7 @@ namespace Jalnotec.Account.Services.Handlers.AddAccountHandler
             // created through administration instead get approval, role and approver settings.
             if (!result.IsUserAdministration)
             {
-                userProfile.ActivationStatus = Enum.GetName(typeof(UserActivationStatus), UserActivationStatus.Active);
+                userProfile.ActivationStatus = Enum.GetName(typeof(UserActivationStatus), UserActivationStatus.Activated);
                 userProfile.CurrencyId = SiteContext.Current.CurrencyDto?.Id;
             }
 

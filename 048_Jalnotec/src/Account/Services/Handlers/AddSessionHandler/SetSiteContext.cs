@@ -61,11 +61,11 @@ namespace Jalnotec.Account.Services.Handlers.AddSessionHandler
             // when it differs from the current one and is assigned to this website.
             var currency = SiteContext.Current.ShipTo?.Currency ?? SiteContext.Current.BillTo.Currency;
 
-            this.siteContextService.SetPersona(isEmployee: true);
+            this.siteContextService.SetPersona(null, true);
 
-            this.siteContextService.SetPickUpWarehouse();
+            this.siteContextService.SetPickUpWarehouse(null);
 
-            this.siteContextService.SetFulfillmentMethod();
+            this.siteContextService.SetFulfillmentMethod(null);
 
             if (currency != null && currency.Id != currencyDto.Id && this.currencyUtilities.Value.IsCurrencyAssignedToWebsite(currency, SiteContext.Current.WebsiteDto))
                 this.siteContextService.SetCurrency(currency.Id);
@@ -76,7 +76,7 @@ namespace Jalnotec.Account.Services.Handlers.AddSessionHandler
             if (parameter.RememberMe && this.storefrontSecuritySettings.Value.UserRetentionStrategy == "RememberMe")
                 this.siteContextService.SetRememberedUserProfile(new SetRememberedUserProfileParameter(parameter.UserName, this.storefrontSecuritySettings.Value.DaysToRetainUser));
             else
-                this.siteContextService.SetRememberedUserProfile(new SetRememberedUserProfileParameter(daysToRetain: 30));
+                this.siteContextService.SetRememberedUserProfile(new SetRememberedUserProfileParameter(null, 30));
 
             return base.NextHandler.Execute(unitOfWork, parameter, result);
         }

@@ -62,7 +62,7 @@ namespace Jalnotec.Account.Services.Handlers.UpdateSessionHandler
 
 		private bool ShouldUpdateCart(UpdateSessionParameter parameter)
 		{
-			return parameter.FulfillmentMethod.EqualsIgnoreCase(FulfillmentMethod.Delivery.ToString()) ||
+			return parameter.FulfillmentMethod.EqualsIgnoreCase(FulfillmentMethod.Ship.ToString()) ||
 				(parameter.FulfillmentMethod.EqualsIgnoreCase(FulfillmentMethod.PickUp.ToString()) && this.taxesSettings.IsVatEnabled());
 		}
 	}

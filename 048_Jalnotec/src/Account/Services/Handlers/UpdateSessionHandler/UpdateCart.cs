@@ -54,7 +54,7 @@ namespace Jalnotec.Account.Services.Handlers.UpdateSessionHandler
 
 			result.IsRestrictedProductRemovedFromCart = updateCartResult.IsRestrictedProductRemovedFromCart;
 			result.IsRestrictedProductExistInCart = updateCartResult.IsRestrictedProductExistInCart;
-			siteContextService.SetPersona(null, force: true);
+			siteContextService.SetPersona(null, true);
 
 			return this.NextHandler.Execute(unitOfWork, parameter, result);
 		}

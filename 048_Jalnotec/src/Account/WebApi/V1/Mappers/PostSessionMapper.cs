@@ -8,6 +8,7 @@ namespace Jalnotec.Account.WebApi.V1.Mappers
     using Jalnotec.Account.WebApi.V1.Mappers.Interfaces;
     using Jalnotec.Common.Dependencies;
     using Jalnotec.Core.Extensions;
+    using Jalnotec.Core.WebApi.Extensions;
     using Jalnotec.Core.SystemSetting.Groups.SystemSettings;
 
     public class PostSessionMapper : IPostSessionMapper

@@ -78,9 +78,9 @@ namespace Jalnotec.Account.Services.Pipelines.Pipes.CreateGetAccountResult
                 CanApproveOrders = currentRoles.Any(role => rolesResult.RolesThatCanBeApprovers.Contains(role)),
                 CanViewApprovalOrders = currentRoles.Any(role => rolesResult.RolesThatCanViewApprovals.Contains(role)),
                 Role = roleNameResult.RoleName,
-                RoleTranslated = this.translationLocalizer.Value.Translate(TranslationDictionarySource.WebsitePortal, roleNameResult.RoleName),
+                RoleTranslated = this.translationLocalizer.Value.Translate(TranslationDictionarySource.Role, roleNameResult.RoleName),
                 VmiRole = roleNameResult.VmiRoleName,
-                VmiRoleTranslated = this.translationLocalizer.Value.Translate(TranslationDictionarySource.WebsitePortal, roleNameResult.VmiRoleName)
+                VmiRoleTranslated = this.translationLocalizer.Value.Translate(TranslationDictionarySource.Role, roleNameResult.VmiRoleName)
             };
 
             result.GetAccountResult = getAccountResult;
