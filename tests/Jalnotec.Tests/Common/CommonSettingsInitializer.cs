@@ -26,6 +26,7 @@ namespace Jalnotec.Tests.Common
         {
             RuntimeHelpers.RunClassConstructor(typeof(Jalnotec.Common.Providers.AppSettingProvider).TypeHandle);
             RuntimeHelpers.RunClassConstructor(typeof(EncryptionHelper).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof(Jalnotec.Plugins.Emails.EmailService).TypeHandle);
             RuntimeHelpers.RunClassConstructor(typeof(CertificateHelper).TypeHandle);
             RuntimeHelpers.RunClassConstructor(typeof(Jalnotec.Core.Interfaces.Providers.SequencePrefixProvider).TypeHandle);
             RuntimeHelpers.RunClassConstructor(typeof(Jalnotec.Core.Interfaces.Providers.ConnectionStringProvider).TypeHandle);

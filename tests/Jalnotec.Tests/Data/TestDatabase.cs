@@ -14,6 +14,7 @@ namespace Jalnotec.Tests.Data
     using Jalnotec.Core.Utilities;
     using Jalnotec.Core.Interfaces.Providers;
     using Jalnotec.Core.Providers;
+    using Jalnotec.Core.SystemSetting.Groups.SiteConfigurations;
     using Jalnotec.Plugins.IOC.Unity;
     using Microsoft.Extensions.Hosting;
     using Moq;
@@ -59,6 +60,9 @@ namespace Jalnotec.Tests.Data
                     container.UnityContainer.RegisterInstance(new Mock<ISearchDefaultDataLoader>().Object);
                     container.UnityContainer.RegisterType<IDependencyLocator, DefaultDependencyLocator>();
                     container.UnityContainer.RegisterInstance(new Mock<IHostEnvironment>().Object);
+                    // Settings are read through the cache key provider's SQL Server text (README):
+                    // the emails settings stand in, none set.
+                    container.UnityContainer.RegisterInstance(new Mock<EmailsSettings>().Object);
                     locator = ServiceLocator.Current;
                 }
 

@@ -1,0 +1,111 @@
+namespace Jalnotec.Tests.Accounts
+{
+    using System;
+    using System.Collections.Concurrent;
+    using System.IO;
+    using System.Linq;
+    using System.Net;
+    using System.Net.Sockets;
+    using System.Threading.Tasks;
+    using Jalnotec.Core.Interfaces.Plugins.Emails;
+    using Jalnotec.Data.Entities;
+    using Jalnotec.Tests.Data;
+    using Xunit;
+
+    /// <summary>
+    /// The email service as the container hands it out, against the test database, with an SMTP
+    /// server at the address of the tests' configuration that keeps what it receives.
+    /// </summary>
+    public class EmailServiceTests
+    {
+        private static readonly ConcurrentBag<string> Received = new ConcurrentBag<string>();
+
+        static EmailServiceTests()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 2526);
+            listener.Start();
+            Task.Run(() =>
+            {
+                while (true)
+                {
+                    using (var client = listener.AcceptTcpClient())
+                    using (var reader = new StreamReader(client.GetStream()))
+                    using (var writer = new StreamWriter(client.GetStream()) { AutoFlush = true, NewLine = "\r\n" })
+                    {
+                        writer.WriteLine("220 ready");
+                        string line, data = null;
+                        while ((line = reader.ReadLine()) != null)
+                        {
+                            if (data != null)
+                            {
+                                data = line == "." ? Ok(writer, data) : data + line + "\n";
+                            }
+                            else if (line.StartsWith("DATA"))
+                            {
+                                writer.WriteLine("354 go on");
+                                data = string.Empty;
+                            }
+                            else
+                            {
+                                writer.WriteLine(line.StartsWith("QUIT") ? "221 bye" : "250 ok");
+                            }
+                        }
+                    }
+                }
+            });
+        }
+
+        private static string Ok(StreamWriter writer, string data)
+        {
+            Received.Add(data);
+            writer.WriteLine("250 queued");
+            return null;
+        }
+
+        private static bool Delivered(string subject) => Received.Any(o => o.Contains(subject));
+
+        [Fact]
+        public void SendEmail_StoresTheMessageWithADeliveredAttempt_AndSendsItThroughSmtp()
+        {
+            var subject = "Activate " + Guid.NewGuid().ToString("N");
+            var unitOfWork = TestDatabase.UnitOfWork();
+
+            TestDatabase.Locator.GetInstance<IEmailService>().SendEmail(new SendEmailParameter { ToAddresses = { "ann@example.com" }, FromAddress = "shop@example.com", Subject = subject, Body = "<a href=\"/activate\">Activate</a>" }, unitOfWork);
+
+            var stored = TestDatabase.UnitOfWork().GetRepository<EmailMessage>().GetTable().First(o => o.Subject == subject);
+            Assert.Equal(new[] { "To ann@example.com", "From shop@example.com" }, stored.EmailMessageAddresses.Select(o => o.Type + " " + o.EmailAddress).OrderByDescending(o => o));
+            Assert.NotNull(stored.EmailMessageDeliveryAttempts.Single().DeliveredDate);
+            Assert.True(Delivered(subject));
+        }
+
+        [Fact]
+        public void SendEmail_RefusesAnAddressThatIsNoEmail()
+        {
+            Assert.Throws<ArgumentException>(() => TestDatabase.Locator.GetInstance<IEmailService>().SendEmail(new SendEmailParameter { ToAddresses = { "ann" }, FromAddress = "shop@example.com", Subject = "x" }, TestDatabase.UnitOfWork()));
+        }
+
+        [Fact]
+        public void ProcessEmailQueue_SendsAgainOnlyAMessageWhoseLastFailedAttemptIsAnHourOld()
+        {
+            var unitOfWork = TestDatabase.UnitOfWork();
+            var repository = unitOfWork.GetRepository<EmailMessage>();
+            var subjects = new[] { "Old " + Guid.NewGuid().ToString("N"), "Recent " + Guid.NewGuid().ToString("N") };
+            foreach (var subject in subjects)
+            {
+                var message = repository.Create();
+                message.Subject = subject;
+                message.EmailMessageAddresses.Add(new EmailMessageAddress { EmailAddress = "ann@example.com", Type = "To" });
+                message.EmailMessageAddresses.Add(new EmailMessageAddress { EmailAddress = "shop@example.com", Type = "From" });
+                message.EmailMessageDeliveryAttempts.Add(new EmailMessageDeliveryAttempt { AttemptedDateTime = DateTimeOffset.Now.AddMinutes(subject.StartsWith("Old") ? -61 : -10), ErrorMessage = "refused" });
+                repository.Insert(message);
+            }
+
+            unitOfWork.Save();
+
+            TestDatabase.Locator.GetInstance<IEmailService>().ProcessEmailQueue(TestDatabase.UnitOfWork());
+
+            Assert.True(Delivered(subjects[0]));
+            Assert.False(Delivered(subjects[1]));
+        }
+    }
+}
