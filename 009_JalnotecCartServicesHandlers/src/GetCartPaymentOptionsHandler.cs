@@ -72,7 +72,7 @@ namespace Jalnotec.Cart.Services.Handlers
                     {
                         Name = p.Name,
                         IsCreditCard = p.IsCreditCard,
-                        Description = this.TranslationLocalizer.Value.Translate(TranslationDictionarySource.Database, p.Description)
+                        Description = this.TranslationLocalizer.Value.Translate(TranslationDictionarySource.PaymentMethod, p.Description)
                     }).ToList();
             }
 
@@ -98,7 +98,7 @@ namespace Jalnotec.Cart.Services.Handlers
                 {
                     Name = p.Name,
                     IsCreditCard = p.IsCreditCard,
-                    Description = this.TranslationLocalizer.Value.Translate(TranslationDictionarySource.Database, p.Description)
+                    Description = this.TranslationLocalizer.Value.Translate(TranslationDictionarySource.PaymentMethod, p.Description)
                 }).Each(t => result.PaymentOptions.PaymentMethods.Add(t));
 
             var getPaymentSettingsParameter = new GetPaymentSettingsParameter();

@@ -5,6 +5,16 @@ namespace Jalnotec.Common.Extensions
     public static class DictionaryExtensions
     {
         /// <summary>
+        /// Splits a pair into its key and value, so a dictionary's entries can be taken apart in a
+        /// foreach, as the framework of another version offers.
+        /// </summary>
+        public static void Deconstruct<TKey, TValue>(this KeyValuePair<TKey, TValue> pair, out TKey key, out TValue value)
+        {
+            key = pair.Key;
+            value = pair.Value;
+        }
+
+        /// <summary>
         /// The value stored under key, or defaultValue when the key is null or absent.
         /// </summary>
         public static TValue NullableGetValueOrDefault<TKey, TValue>(this IDictionary<TKey, TValue> dictionary, TKey? key, TValue defaultValue = default(TValue))

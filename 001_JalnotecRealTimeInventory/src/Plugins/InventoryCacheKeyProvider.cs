@@ -31,7 +31,7 @@ namespace Jalnotec.RealTimeInventory.Plugins
 
             // The authentication flag is part of the key only when availability display is
             // enabled, so signed-in and anonymous users never share a cached entry then.
-            return string.Concat("GetInventoryParameter_", productId, languageCode, warehouseId, includeAlternateInventory, getWarehouses, configuration == null ? string.Empty : string.Join(string.Empty, configuration).Md5Hash(), _inventorySettings.ShowInventoryAvailability == InventoryAvailabilityDisplay.Enabled ? (object)_authenticationService.Value.IsAuthenticated() : string.Empty);
+            return string.Concat("GetInventoryParameter_", productId, languageCode, warehouseId, includeAlternateInventory, getWarehouses, configuration == null ? string.Empty : string.Join(string.Empty, configuration).Md5Hash(), _inventorySettings.ShowInventoryAvailability == InventoryAvailabilityDisplay.Secure ? (object)_authenticationService.Value.IsAuthenticated() : string.Empty);
 		}
 	}
 }

@@ -63,8 +63,8 @@ namespace Jalnotec.Order.Services.Handlers
         /// </summary>
         protected virtual bool IsQuickOrderAllowed() =>
             SiteContext.Current.UserProfile != null
-            || this.SecuritySettings.StorefrontAccess != StorefrontAccess.VisitorMode
-            && this.SecuritySettings.StorefrontAccess != StorefrontAccess.ViewProductsAndPrices
+            || this.SecuritySettings.StorefrontAccess != StorefrontAccess.SignInRequiredToAddToCartOrSeePrices
+            && this.SecuritySettings.StorefrontAccess != StorefrontAccess.SignInRequiredToAddToCart
             && this.SecuritySettings.StorefrontAccess != StorefrontAccess.SignInRequiredToBrowse;
     }
 }

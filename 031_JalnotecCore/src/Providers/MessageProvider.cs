@@ -139,6 +139,21 @@ namespace Jalnotec.Core.Providers
             get { return this.GetMessage("RealTimeInventory_InventoryLoadFailed", "Inventory could not be loaded."); }
         }
 
+        public string RealTimeInventory_NoInventoryFound
+        {
+            get { return this.GetMessage("RealTimeInventory_NoInventoryFound", "No inventory was found for the requested products."); }
+        }
+
+        public string RealTimeInventory_ServiceDown
+        {
+            get { return this.GetMessage("RealTimeInventory_ServiceDown", "The external inventory source is not available."); }
+        }
+
+        public string RealTimeInventory_ServiceTimedOut
+        {
+            get { return this.GetMessage("RealTimeInventory_ServiceTimedOut", "The request for inventory timed out."); }
+        }
+
         public string RealTimeJob_TimedOut
         {
             get { return this.GetMessage("RealTimeJob_TimedOut", "The request to the ERP timed out."); }

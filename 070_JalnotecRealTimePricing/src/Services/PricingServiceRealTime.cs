@@ -23,7 +23,7 @@ namespace Jalnotec.RealTimePricing.Services
         {
             // Real-time pricing is required unless storefront access is restricted and there is
             // neither a signed-in nor a remembered user.
-            bool requiresRealTimePrice = this._securitySettings.StorefrontAccess != StorefrontAccess.Restricted || Jalnotec.Core.Context.SiteContext.Current.UserProfileDto != null || Jalnotec.Core.Context.SiteContext.Current.RememberedUserProfileDto != null;
+            bool requiresRealTimePrice = this._securitySettings.StorefrontAccess != StorefrontAccess.SignInRequiredToAddToCartOrSeePrices || Jalnotec.Core.Context.SiteContext.Current.UserProfileDto != null || Jalnotec.Core.Context.SiteContext.Current.RememberedUserProfileDto != null;
             return new PricingServiceResult()
             {
                 RequiresRealTimePrice = requiresRealTimePrice,

@@ -5,9 +5,7 @@ namespace Jalnotec.RealTimeInventory.Engines
   using System.Linq;
   using System.Threading;
   using System.Threading.Tasks;
-  using Jalnotec.Catalog.Constants.ServiceErrors;
   using Jalnotec.Catalog.Services.Dtos;
-  using Jalnotec.Catalog.Services.Utilities;
   using Jalnotec.Common.Dependencies;
   using Jalnotec.Common.Extensions;
   using Jalnotec.Common.Logging;
@@ -161,7 +159,7 @@ namespace Jalnotec.RealTimeInventory.Engines
           this.cacheManager.Remove(cacheKey);
           // The returned task is not awaited, so the shared cache entry may still be present
           // briefly.
-          this.sharedCacheManager.RemoveAsync(new Core.Interfaces.Plugins.Caching.SharedCacheManager.SharedCacheParameter(Core.Interfaces.Plugins.Caching.SharedCacheManager.SharedCacheRegion.RealTimeInventory, cacheKey));
+          this.sharedCacheManager.RemoveAsync(new Core.Interfaces.Plugins.Caching.SharedCacheManager.SharedCacheParameter(Core.Interfaces.Plugins.Caching.SharedCacheManager.SharedCacheRegion.Inventory, cacheKey));
           continue;
         }
 
@@ -187,7 +185,7 @@ namespace Jalnotec.RealTimeInventory.Engines
         return getInventoryResult;
       }
 
-      var sharedCacheParameters = notCachedProductIds.Keys.Select(o => new Core.Interfaces.Plugins.Caching.SharedCacheManager.SharedCacheParameter(Core.Interfaces.Plugins.Caching.SharedCacheManager.SharedCacheRegion.RealTimeInventory, o));
+      var sharedCacheParameters = notCachedProductIds.Keys.Select(o => new Core.Interfaces.Plugins.Caching.SharedCacheManager.SharedCacheParameter(Core.Interfaces.Plugins.Caching.SharedCacheManager.SharedCacheRegion.Inventory, o));
       var sharedCacheResults = this.sharedCacheManager.Get<ProductInventory>(sharedCacheParameters).Where(o => o.CachedValue != null);
 
       foreach (var result in sharedCacheResults)
@@ -231,7 +229,7 @@ namespace Jalnotec.RealTimeInventory.Engines
 
         var cacheKey = this.GetCacheKey(productId, getInventoryParameter, this.siteContext?.LanguageDto?.LanguageCode);
         this.CacheInventoryServiceResult(cacheKey, inventory);
-        inventoryAddSharedCacheParameters.Add(new Core.Interfaces.Plugins.Caching.SharedCacheManager.AddSharedCacheParameter<ProductInventory>(Core.Interfaces.Plugins.Caching.SharedCacheManager.SharedCacheRegion.RealTimeInventory, cacheKey, inventory));
+        inventoryAddSharedCacheParameters.Add(new Core.Interfaces.Plugins.Caching.SharedCacheManager.AddSharedCacheParameter<ProductInventory>(Core.Interfaces.Plugins.Caching.SharedCacheManager.SharedCacheRegion.Inventory, cacheKey, inventory));
       }
 
       if (inventoryAddSharedCacheParameters.Any() && this.inventoryCacheDuration > TimeSpan.Zero)

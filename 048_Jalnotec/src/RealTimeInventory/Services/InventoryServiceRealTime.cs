@@ -43,7 +43,7 @@ namespace Jalnotec.RealTimeInventory.Services
             {
                 requiresRealTimeInv = false;
             }
-            else if (this._inventorySettings.ShowInventoryAvailability == InventoryAvailabilityDisplay.LoggedInOnly)
+            else if (this._inventorySettings.ShowInventoryAvailability == InventoryAvailabilityDisplay.Secure)
             {
                 requiresRealTimeInv = SiteContext.Current.UserProfileDto != null;
             }

@@ -34,7 +34,7 @@ namespace Jalnotec.Plugins.Cart
             var siteContext = SiteContext.Current;
             // The per-request cache is set even when customerOrder is null, so later lookups in
             // this request see no cart.
-            this.PerRequestCacheManager.Add(this.CustomerOrderKey, customerOrder);
+            this.PerRequestCacheManager.Add(CustomerOrderKey, customerOrder);
 
             // A remembered user counts as signed in here, so their alternate cart cookie persists.
             var userProfile = siteContext.UserProfileDto ?? siteContext.RememberedUserProfileDto;

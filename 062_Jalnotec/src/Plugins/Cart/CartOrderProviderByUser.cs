@@ -409,7 +409,7 @@ namespace Jalnotec.Plugins.Cart
         {
             bool storefrontAccessIsProtected =
                 SettingsGroupProvider.Current.Get<SecuritySettings>().StorefrontAccess
-                != StorefrontAccessMode.All;
+                != StorefrontAccess.NoSignInRequired;
             var currentUserProfile = SiteContext.Current.UserProfileDto ?? SiteContext.Current.RememberedUserProfileDto;
             return (!storefrontAccessIsProtected || currentUserProfile != null);
         }

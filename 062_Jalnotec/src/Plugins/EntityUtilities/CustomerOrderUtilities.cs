@@ -6,6 +6,7 @@ using System.Linq;
 using Jalnotec.Cart.Services.Pipelines;
 using Jalnotec.Cart.Services.Pipelines.Parameters;
 using Jalnotec.Common.Helpers;
+using Jalnotec.Common.Providers;
 using Jalnotec.Core.Context;
 using Jalnotec.Core.Interfaces.Data;
 using Jalnotec.Core.Interfaces.Dependency;

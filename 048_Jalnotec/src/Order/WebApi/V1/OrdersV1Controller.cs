@@ -23,7 +23,7 @@ namespace Jalnotec.Order.WebApi.V1
     /// Version 1 order endpoints; every call goes through a mapper, then the order service, then
     /// the mapper again.
     /// </summary>
-    [@Route("api/v1/orders")]
+    [Route("api/v1/orders")]
     public class OrdersV1Controller : BaseApiController
     {
         private readonly IOrderService orderService;
@@ -67,7 +67,7 @@ namespace Jalnotec.Order.WebApi.V1
         /// If customerSequence is supplied, then this API can be used by admin users
         /// </remarks>
         [RememberUserAuthorize]
-        [@Route("", Name = "OrdersV1")]
+        [Route("", Name = "OrdersV1")]
         [ResponseType(typeof(OrderCollectionModel))]
         [HttpGet]
         public Task<IHttpActionResult> GetCollectionAsync([FromUri] OrderCollectionParameter parameter)
@@ -85,7 +85,7 @@ namespace Jalnotec.Order.WebApi.V1
         /// If an admin token is used, any order of a customer can be retrieved
         /// </remarks>
         [HttpGet]
-        [@Route("{orderid}", Name = "OrderV1")]
+        [Route("{orderid}", Name = "OrderV1")]
         [ResponseType(typeof(OrderModel))]
         public Task<IHttpActionResult> GetAsync(string orderId)
         {
@@ -101,7 +101,7 @@ namespace Jalnotec.Order.WebApi.V1
         /// OrderStatusMappings are the pairings between ERP and WEB Order statuses.
         /// Within Jalnotec the web order statuses are displayed.  This end point should seldom be utilized.
         /// </remarks>
-        [@Route("~/api/v1/orderstatusmappings", Name = "OrderStatusMappingsV1")]
+        [Route("~/api/v1/orderstatusmappings", Name = "OrderStatusMappingsV1")]
         [ResponseType(typeof(OrderStatusMappingCollectionModel))]
         [HttpGet]
         public Task<IHttpActionResult> GetOrderStatusMappingsAsync()
@@ -119,7 +119,7 @@ namespace Jalnotec.Order.WebApi.V1
         /// <returns>Returns the updated order</returns>
         [HttpPatch]
         [RememberUserAuthorize]
-        [@Route("{orderid}")]
+        [Route("{orderid}")]
         [ResponseType(typeof(OrderModel))]
         public Task<IHttpActionResult> PatchAsync(string orderId, [FromBody] OrderModel order)
         {
@@ -144,7 +144,7 @@ namespace Jalnotec.Order.WebApi.V1
         /// Can return errors about not being able to reach ERP, which in this case would be the OrderDownloadURL listed in settings.
         /// </remarks>
         [RememberUserAuthorize]
-        [@Route("{orderid}/returns")]
+        [Route("{orderid}/returns")]
         [ResponseType(typeof(RmaModel))]
         [HttpPost]
         public Task<IHttpActionResult> PostRmaAsync(string orderId, [FromBody] RmaModel rmaModel)
@@ -159,7 +159,7 @@ namespace Jalnotec.Order.WebApi.V1
         /// <param name="shareOrderModel">Share Order</param>
         /// <returns>Returns if a share link is sent or not</returns>
         [HttpPost]
-        [@Route("shareorder")]
+        [Route("shareorder")]
         [ResponseType(typeof(ShareEntityModel))]
         public IHttpActionResult Post([FromBody] ShareOrderModel shareOrderModel)
         {

@@ -14,7 +14,7 @@ namespace Jalnotec.Order.WebApi.V1
     /// <summary>
     /// Serves the order feed as a raw XML stream rather than as serialized JSON.
     /// </summary>
-    [@Route("api/v1/orderfeed")]
+    [Route("api/v1/orderfeed")]
     public class ProductRecommendationOrderFeedV1Controller : BaseApiController
     {
         private readonly IGetProductRecommendationsOrderFeedMapper getProductRecommendationsOrderFeedMapper;
@@ -35,7 +35,7 @@ namespace Jalnotec.Order.WebApi.V1
         /// </summary>
         /// <returns>Orders and Products in separate 'orderItems' and 'productItems' tags respectively</returns>
         /// <remarks>Results cannot be paginated. Only Invoiced orders and products that are not disabled will be returned.</remarks>
-        [@Route("")]
+        [Route("")]
         [HttpGet]
         public Task<IHttpActionResult> GetAsync()
         {

@@ -38,7 +38,7 @@ namespace Jalnotec.RealTimeInventory.WebApi.V1
             TApiParameter apiParameter)
         {
             IHttpActionResult actionResult = base.Execute<TMapper, TApiParameter, TServiceParameter, TServiceResult, TApiResult>(mapper, serviceMethod, apiParameter);
-            return actionResult.GetType() != typeof(CreatedResult) ? actionResult : this.Ok(((CreatedResult)actionResult).Value);
+            return actionResult.GetType() != typeof(System.Web.Http.Results.CreatedNegotiatedContentResult<TApiResult>) ? actionResult : this.Ok(((System.Web.Http.Results.CreatedNegotiatedContentResult<TApiResult>)actionResult).Content);
         }
     }
 }

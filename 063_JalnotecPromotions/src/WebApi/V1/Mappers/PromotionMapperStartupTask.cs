@@ -23,10 +23,9 @@ namespace Jalnotec.Promotions.WebApi.V1.Mappers
         public void Run(IAppBuilder app, HttpConfiguration config)
         {
             // Registers on AutoMapper's static Mapper, so the map exists for the whole app;
-            // PromotionId is copied into Id because the two names differ and convention alone
-            // would miss it.
+            // the DTO's Guid Id is copied into the model's string Id.
             Mapper.CreateMap<PromotionDto, PromotionModel>()
-                .ForMember(x => x.Id, y => y.MapFrom(x => x.PromotionId));
+                .ForMember(x => x.Id, y => y.MapFrom(x => x.Id.ToString()));
             StaticMapper.Apply();
         }
     }

@@ -6,6 +6,7 @@ using Jalnotec.Common.Helpers;
 using Jalnotec.Core.Interfaces.Data;
 using Jalnotec.Core.Interfaces.Dependency;
 using Jalnotec.Core.Plugins.EntityUtilities;
+using Jalnotec.Core.Services;
 using Jalnotec.Core.Services.Handlers;
 using Jalnotec.Data.Entities;
 
@@ -37,7 +38,7 @@ namespace Jalnotec.Cart.Services.Handlers.AddCartLineHandler
             // caller-supplied one is rejected rather than silently overwritten.
             if (parameter.Properties.Any(o => o.Key.EqualsIgnoreCase("Configuration")))
             {
-                return this.CreateErrorServiceResult(result, SubCode.CartInvalidPropertyName, string.Format(Core.Providers.MessageProvider.Current.Cart_InvalidPropertyName, "Configuration"));
+                return this.CreateErrorServiceResult(result, SubCode.CartInvalidProperty, string.Format(Core.Providers.MessageProvider.Current.Cart_InvalidPropertyName, "Configuration"));
             }
 
             var orderLine = new OrderLine();

@@ -40,7 +40,7 @@ namespace Jalnotec.Cart.Services.Handlers.GetCartHandler
             // with a validation error rather than returning an empty list.
             if (!this.widgetSettings.EnableDynamicRecommendations)
             {
-                return CreateErrorServiceResult(result, SubCode.ValidationFailed, MessageProvider.Current.InvalidConfiguration);
+                return CreateErrorServiceResult(result, SubCode.ValidationError, MessageProvider.Current.InvalidConfiguration);
             }
 
             var alsoPurchasedResult = this.catalogPipeline.GetAlsoPurchasedProducts(new GetAlsoPurchasedProductsParameter

@@ -38,7 +38,7 @@ namespace Jalnotec.Cart.Services.Handlers.GetCartLineCollectionHandler
             var sortFieldName = parameter.Sort.Split(' ')[0];
             if (typeof(OrderLine).GetProperty(sortFieldName, System.Reflection.BindingFlags.IgnoreCase | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public) == null)
             {
-                return this.CreateErrorServiceResult(result, SubCode.ValueIsNotValid, string.Format(MessageProvider.Current.Field_Value_Invalid, "sort", sortFieldName));
+                return this.CreateErrorServiceResult(result, SubCode.ValueNotValid, string.Format(MessageProvider.Current.Field_Value_Invalid, "sort", sortFieldName));
             }
 
             result.CartLinesQuery = result.CartLinesQuery.OrderBy(parameter.Sort);

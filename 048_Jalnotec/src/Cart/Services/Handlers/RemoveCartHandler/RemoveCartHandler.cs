@@ -98,7 +98,7 @@ namespace Jalnotec.Cart.Services.Handlers.RemoveCartHandler
                     cart.Status = "Void";
                     return this.NextHandler.Execute(unitOfWork, parameter, result);
                 default:
-                    return this.CreateErrorServiceResult(result, SubCode.ForbiddenRequest, MessageProvider.Current.Forbidden);
+                    return this.CreateErrorServiceResult(result, SubCode.Forbidden, MessageProvider.Current.Forbidden);
             }
         }
     }

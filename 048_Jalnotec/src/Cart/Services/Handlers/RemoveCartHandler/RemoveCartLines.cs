@@ -32,7 +32,7 @@ namespace Jalnotec.Cart.Services.Handlers.RemoveCartHandler
             // error.
             foreach (var cartLine in result.GetCartResult.Cart.OrderLines.ToList())
             {
-                var removeCartLineResult = this.cartPipeline.RemoveCartLine(new RemoveCartLineParameter { Cart = result.GetCartResult.Cart, CartLine = cartLine });
+                var removeCartLineResult = this.cartPipeline.RemoveCartLine(new Pipelines.Parameters.RemoveCartLineParameter { Cart = result.GetCartResult.Cart, CartLine = cartLine });
                 if (removeCartLineResult.ResultCode != Core.Services.ResultCode.Success)
                 {
                     return this.CreateErrorServiceResult(result, removeCartLineResult.SubCode, removeCartLineResult.Message);

@@ -98,7 +98,7 @@ namespace Jalnotec.Cart.Services.Handlers.UpdateCartHandler
             // becomes 205 with a flat 5, or 220 with 10 percent.
             if (!paymentSettings.SubmitSaleTransaction && checkoutSettings.IncreaseCreditCardAuthorizationAmount && checkoutSettings.AmountOfIncrease > decimal.Zero)
             {
-                if (checkoutSettings.IncreaseCreditCardAuthorizationType == IncreaseType.Flat)
+                if (checkoutSettings.IncreaseCreditCardAuthorizationType == IncreaseType.Amount)
                 {
                     orderTotalDue += checkoutSettings.AmountOfIncrease;
                 }

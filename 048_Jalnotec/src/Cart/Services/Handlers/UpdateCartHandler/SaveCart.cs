@@ -54,7 +54,7 @@ namespace Jalnotec.Cart.Services.Handlers.UpdateCartHandler
 				OrderLine orderLine = cart.OrderLines.ElementAt(index);
 				if (!(orderLine.Status != "ConfigurationInProgress"))
 				{
-					var removeCartLineResult = this._cartPipeline.RemoveCartLine(new RemoveCartLineParameter()
+					var removeCartLineResult = this._cartPipeline.RemoveCartLine(new Pipelines.Parameters.RemoveCartLineParameter()
 					{
 						Cart = cart,
 						CartLine = orderLine

@@ -1,4 +1,5 @@
 using System.Net.Http;
+using Jalnotec.Core.WebApi.Extensions;
 using Jalnotec.Cart.Services.Parameters;
 using Jalnotec.Cart.Services.Results;
 using Jalnotec.Cart.WebApi.V1.ApiModels;

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using Jalnotec.Core.WebApi.Extensions;
 using System.Net.Http;
 using Jalnotec.Cart.Services.Dtos;
 using Jalnotec.Cart.Services.Parameters;
@@ -83,7 +84,7 @@ namespace Jalnotec.Cart.WebApi.V1.Mappers
                 CartModel cartModel = this.ObjectToObjectMapper.Map<CustomerOrder, CartModel>(cart);
                 if (cart.DefaultWarehouse != (Warehouse)null)
                 {
-                    cartModel.DefaultWarehouse = new WarehouseModel(cart);
+                    cartModel.DefaultWarehouse = WarehouseModel.From(cart.DefaultWarehouse);
                 }
 
                 CartPriceDto cartPriceDto;
@@ -92,7 +93,7 @@ namespace Jalnotec.Cart.WebApi.V1.Mappers
                 serviceResult.CartPrices.TryGetValue(cart.Id, out cartPriceDto);
                 // Sequence and full name are joined by a space and trimmed, so a blank sequence
                 // gives just the name; a cart without a ship-to gets an empty label.
-                cartModel.ShipToLabel = cart.ShipTo == (CustomerShipTo)null ? string.Empty : (cart.ShipTo.CustomerSequence + " " + cart.ShipTo.FullName()).Trim();
+                cartModel.ShipToLabel = cart.ShipTo == (Customer)null ? string.Empty : (cart.ShipTo.CustomerSequence + " " + cart.ShipTo.FullName()).Trim();
                 cartModel.OrderSubTotal = cartPriceDto?.OrderSubTotal ?? decimal.Zero;
                 cartModel.OrderSubTotalDisplay = this.CurrencyFormatProvider.GetString(cartModel.OrderSubTotal, cart.Currency);
                 cartModel.OrderGrandTotal = cartPriceDto?.OrderGrandTotal ?? decimal.Zero;

@@ -1,6 +1,7 @@
 namespace Jalnotec.Cart.WebApi.V1.Mappers
 {
     using System;
+    using Jalnotec.Core.WebApi.Extensions;
     using System.Linq;
     using System.Net.Http;
 
@@ -100,7 +101,7 @@ namespace Jalnotec.Cart.WebApi.V1.Mappers
 
             if (cart.DefaultWarehouse != null)
             {
-                model.DefaultWarehouse = new WarehouseModel(cart);
+                model.DefaultWarehouse = WarehouseModel.From(cart.DefaultWarehouse);
             }
 
             // Missing salesperson or initiating user becomes an empty string rather than null.

@@ -1,4 +1,5 @@
 using System;
+using Jalnotec.Core.WebApi.Extensions;
 using System.Net.Http;
 using Jalnotec.Core.Extensions;
 using Jalnotec.Core.Interfaces.Dependency;

@@ -1,6 +1,7 @@
 namespace Jalnotec.Invoice.WebApi.V1.Mappers
 {
     using System.Linq;
+    using Jalnotec.Core.WebApi.Extensions;
     using System.Net.Http;
     using Jalnotec.Common.Helpers;
     using Jalnotec.Core.Extensions;

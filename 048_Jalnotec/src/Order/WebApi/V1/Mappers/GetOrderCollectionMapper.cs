@@ -1,4 +1,5 @@
 using System;
+using Jalnotec.Core.WebApi.Extensions;
 using System.Linq;
 using System.Net.Http;
 using Jalnotec.Core.Extensions;

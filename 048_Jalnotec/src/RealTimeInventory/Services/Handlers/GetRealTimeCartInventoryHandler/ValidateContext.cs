@@ -60,7 +60,7 @@ namespace Jalnotec.RealTimeInventory.Services.Handlers.GetRealTimeCartInventoryH
             }
             if (!result.GetProductSettingsResult.CanSeeProducts)
             {
-                return this.CreateErrorServiceResult<GetRealTimeCartInventoryResult>(result, SubCode.PermissionDenied, null);
+                return this.CreateErrorServiceResult<GetRealTimeCartInventoryResult>(result, SubCode.AccessDenied, null);
             }
             return this.NextHandler.Execute(unitOfWork, parameter, result);
         }

@@ -1,4 +1,5 @@
 using Jalnotec.Core.Extensions;
+using Jalnotec.Core.WebApi.Extensions;
 using Jalnotec.Core.Plugins.Inventory;
 using Jalnotec.RealTimeInventory.Services.Parameters;
 using Jalnotec.RealTimeInventory.Services.Results;

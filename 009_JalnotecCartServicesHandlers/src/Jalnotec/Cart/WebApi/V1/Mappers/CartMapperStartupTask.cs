@@ -10,6 +10,8 @@ using Jalnotec.Core.BootStrapper;
 using Jalnotec.Core.Interfaces.BootStrapper;
 using Jalnotec.Core.Interfaces.Dependency;
 using Jalnotec.Data.Entities;
+using Jalnotec.Data.Entities.Extensions;
+using ProductPriceDto = Jalnotec.Core.Plugins.Pricing.ProductPriceDto;
 using AutoMapper;
 using System.Web.Http;
 using Owin;
@@ -43,10 +45,10 @@ namespace Jalnotec.Cart.WebApi.V1.Mappers
             Mapper.CreateMap<GetCartResult, CartModel>();
 
             Mapper.CreateMap<CustomerOrder, CartModel>()
-                .ForMember(x => x.OrderDate, y => y.MapFrom(x => x.Id == Guid.Empty ? (DateTime?)null : x.OrderDate))
+                .ForMember(x => x.OrderDate, y => y.MapFrom(x => x.Id == Guid.Empty ? (DateTime?)null : x.OrderDate.DateTime))
                 .ForMember(x => x.BillTo, y => y.Ignore())
                 .ForMember(x => x.ShipTo, y => y.Ignore())
-                .ForMember(x => x.ShipToLabel, y => y.MapFrom(x => x.ShipTo == null ? string.Empty : x.ShipTo.CustomerSequence + " " + x.ShipTo.CustomerName))
+                .ForMember(x => x.ShipToLabel, y => y.MapFrom(x => x.ShipTo == null ? string.Empty : x.ShipTo.CustomerSequence + " " + x.ShipTo.FullName()))
                 .ForMember(x => x.PoNumber, y => y.MapFrom(x => x.CustomerPO))
                 .ForMember(x => x.ApproverReason, y => y.MapFrom(x => x.ApproverMessage))
                 .ForMember(x => x.Carrier, y => y.MapFrom(x => x.ShipVia == null ? null : x.ShipVia.Carrier))
