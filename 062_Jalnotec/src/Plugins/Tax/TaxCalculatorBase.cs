@@ -30,8 +30,8 @@ namespace Jalnotec.Plugins.Tax
             if (!this.CustomerOrderUtilities.CustomerOrderIsTaxable(customerOrder))
                 return 0.0M;
 
-            return this.CustomerOrderUtilities.GetOrderLinesForSubTotal(customerOrder, false, localTax: true, stateTax: true)
-                .Sum(o => this.OrderLineUtilities.GetTotalNetPrice(o)) - this.CustomerOrderUtilities.GetPercentOffOrder(customerOrder, false, localTax: true, stateTax: true) - this.CustomerOrderUtilities.GetAmountOffOrder(customerOrder);
+            return this.CustomerOrderUtilities.GetOrderLinesForSubTotal(customerOrder, false, includeStateNonTaxableLines: false, includeLocalNonTaxableLines: false)
+                .Sum(o => this.OrderLineUtilities.GetTotalNetPrice(o)) - this.CustomerOrderUtilities.GetPercentOffOrder(customerOrder, false, includeStateNonTaxableLines: false, includeLocalNonTaxableLines: false) - this.CustomerOrderUtilities.GetAmountOffOrder(customerOrder);
         }
 
         public virtual decimal GetLocalTaxableTotal(CustomerOrder customerOrder)
@@ -39,7 +39,7 @@ namespace Jalnotec.Plugins.Tax
             if (!this.CustomerOrderUtilities.CustomerOrderIsTaxable(customerOrder))
                 return 0.0M;
 
-            var local = this.CustomerOrderUtilities.GetOrderLinesForSubTotal(customerOrder, false, localTax: true, stateTax: false).Sum(o => this.OrderLineUtilities.GetTotalNetPrice(o));
+            var local = this.CustomerOrderUtilities.GetOrderLinesForSubTotal(customerOrder, false, includeStateNonTaxableLines: true, includeLocalNonTaxableLines: false).Sum(o => this.OrderLineUtilities.GetTotalNetPrice(o));
 
             // Shipping and handling, less the shipping promotion, is added only when the local
             // rate taxes freight. A missing rate counts as not taxing freight.
@@ -48,7 +48,7 @@ namespace Jalnotec.Plugins.Tax
 
             // Amount-off is subtracted in full from both the local and the state totals, so either
             // can go negative. Callers clamp the tax at zero.
-            return local - this.CustomerOrderUtilities.GetPercentOffOrder(customerOrder, false, localTax: true, stateTax: false) - this.CustomerOrderUtilities.GetAmountOffOrder(customerOrder);
+            return local - this.CustomerOrderUtilities.GetPercentOffOrder(customerOrder, false, includeStateNonTaxableLines: true, includeLocalNonTaxableLines: false) - this.CustomerOrderUtilities.GetAmountOffOrder(customerOrder);
         }
 
         public virtual decimal GetStateTaxableTotal(CustomerOrder customerOrder)
@@ -56,12 +56,12 @@ namespace Jalnotec.Plugins.Tax
             if (!this.CustomerOrderUtilities.CustomerOrderIsTaxable(customerOrder))
                 return 0.0M;
 
-            var state = this.CustomerOrderUtilities.GetOrderLinesForSubTotal(customerOrder, false, localTax: false, stateTax: true).Sum(o => this.OrderLineUtilities.GetTotalNetPrice(o));
+            var state = this.CustomerOrderUtilities.GetOrderLinesForSubTotal(customerOrder, false, includeStateNonTaxableLines: false, includeLocalNonTaxableLines: true).Sum(o => this.OrderLineUtilities.GetTotalNetPrice(o));
 
             if (this.CustomerOrderUtilities.GetStateTaxRate(customerOrder)?.TaxFreight == true)
                 state += this.CustomerOrderUtilities.GetShippingAndHandling(customerOrder) - this.CustomerOrderUtilities.GetPromotionShippingDiscountTotal(customerOrder);
 
-            return state - this.CustomerOrderUtilities.GetPercentOffOrder(customerOrder, false, localTax: false, stateTax: true) - this.CustomerOrderUtilities.GetAmountOffOrder(customerOrder);
+            return state - this.CustomerOrderUtilities.GetPercentOffOrder(customerOrder, false, includeStateNonTaxableLines: false, includeLocalNonTaxableLines: true) - this.CustomerOrderUtilities.GetAmountOffOrder(customerOrder);
         }
     }
 }

@@ -38,13 +38,13 @@ namespace Jalnotec.Plugins.Tax
             {
                 case (TaxCalculationType.None):
                     return;
-                case (TaxCalculationType.Simple):
+                case (TaxCalculationType.Percent):
                     // TaxAmount is a percentage: 7.5 on a taxable total of 200.00 gives 15.00
                     // local tax, with state tax forced to zero.
                     customerOrder.LocalTax = this.GetOrderTaxableTotal(customerOrder) * (this.TaxesSettings.TaxAmount / 100);
                     customerOrder.StateTax = decimal.Zero;
                     break;
-                case (TaxCalculationType.Standard):
+                case (TaxCalculationType.Calculate):
                     Jalnotec.Data.Entities.LocalTaxRate localTaxRate = this.CustomerOrderUtilities.GetLocalTaxRate(customerOrder);
                     Jalnotec.Data.Entities.State stateTaxRate = this.CustomerOrderUtilities.GetStateTaxRate(customerOrder);
 

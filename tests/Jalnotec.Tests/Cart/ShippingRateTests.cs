@@ -1,0 +1,45 @@
+namespace Jalnotec.Tests.Cart
+{
+    using System;
+    using System.Linq;
+    using Jalnotec.Core.Plugins.EntityUtilities;
+    using Jalnotec.Data.Entities;
+    using Jalnotec.Plugins.Shipping.RatingServices;
+    using Moq;
+    using Xunit;
+
+    /// <summary>
+    /// The cart's shipping through the "Flat" rating service: each active ship via of the carrier is
+    /// priced by its flat fee or its rate tiers, plus the enabled charges, never below its minimum.
+    /// </summary>
+    public class ShippingRateTests
+    {
+        [Fact]
+        public void FlatRating_PricesEachActiveShipVia_ByFeeOrTier_WithChargesAndMinimum()
+        {
+            var carrier = new Carrier();
+            carrier.ShipCharges.Add(new ShipCharge { Enable = true, Charge = 2 });
+            carrier.ShipCharges.Add(new ShipCharge { Enable = false, Charge = 50 });
+            var yesterday = DateTimeOffset.Now.AddDays(-1);
+            var ground = new ShipVia { Id = Guid.NewGuid(), Carrier = carrier, Enable = true, ActivateOn = yesterday, FlatFee = 10 };
+            var tiered = new ShipVia { Id = Guid.NewGuid(), Carrier = carrier, Enable = true, ActivateOn = yesterday, MinimumFee = 3 };
+            tiered.ShipRates.Add(new ShipRate { OrderAmount = 0, ChargeAmount = 7 });
+            tiered.ShipRates.Add(new ShipRate { OrderAmount = 100, ChargeAmount = 0 });
+            var retired = new ShipVia { Id = Guid.NewGuid(), Carrier = carrier, Enable = true, ActivateOn = yesterday, DeactivateOn = yesterday.AddHours(1), FlatFee = 1 };
+            foreach (var shipVia in new[] { ground, tiered, retired })
+            {
+                carrier.ShipVias.Add(shipVia);
+            }
+
+            var order = new CustomerOrder { Type = "Order" };
+            order.OrderLines.Add(new OrderLine { Id = Guid.NewGuid(), Product = new Product(), QtyOrdered = 3 });
+            var lines = Mock.Of<IOrderLineUtilities>(o => o.GetIsActive(It.IsAny<OrderLine>()) == true && o.GetTotalNetPrice(It.IsAny<OrderLine>()) == 150m);
+
+            var costs = new RatingServiceFlat(lines, Mock.Of<IProductUtilities>()).RateShipment(null, order, null, carrier).ShippingCosts;
+
+            Assert.Equal(2, costs.Count);
+            Assert.Equal(12m, costs.Single(o => o.ShipVia == ground).Cost);
+            Assert.Equal(3m, costs.Single(o => o.ShipVia == tiered).Cost);
+        }
+    }
+}
