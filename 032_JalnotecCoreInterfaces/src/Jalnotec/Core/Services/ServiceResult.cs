@@ -277,5 +277,12 @@ namespace Jalnotec.Core.Services
         UserNotFound = 19232,
         UserPasswordDoesNotMatch = 19233,
         UsernameAlreadyExists = 19234,
+
+        // Codes that the wish lists (048) return, named as they name them, numbered from 19240.
+        NameAlreadyExists = 19240,
+        ProductAlreadyExists = 19241,
+        Required = 19242,
+        WishListAccessIsForbidden = 19243,
+        WishListNameIsRequired = 19244,
     }
 }
