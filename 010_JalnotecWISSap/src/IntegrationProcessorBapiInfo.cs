@@ -65,7 +65,7 @@ namespace Jalnotec.WIS.Sap
                 }
 
                 // The whole listing is written as a single information entry in the job log.
-                siteConnection.AddLogMessage(integrationJob.Id.ToString(), IntegrationJobLogType.Information, debug);
+                siteConnection.AddLogMessage(integrationJob.Id.ToString(), IntegrationJobLogType.Info, debug);
             }
             catch (Exception ex)
             {

@@ -4,7 +4,7 @@ using System.Diagnostics.CodeAnalysis;
 using System.IO;
 using System.Reflection;
 using System.ServiceProcess;
-using Jalnotec.Integration.WindowsService.Broker.Interfaces;
+using Jalnotec.WIS.Broker.Interfaces;
 using log4net;
 using Microsoft.Practices.Unity;
 using Microsoft.Practices.Unity.Configuration;

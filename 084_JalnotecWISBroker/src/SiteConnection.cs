@@ -238,7 +238,7 @@ namespace Jalnotec.WIS.Broker
 
                     // After the last attempt fails, Information and Debug messages are dropped and
                     // reported as sent. Other log types rethrow.
-                    if ((jobLogType == IntegrationJobLogType.Information) || (jobLogType == IntegrationJobLogType.Debug))
+                    if ((jobLogType == IntegrationJobLogType.Info) || (jobLogType == IntegrationJobLogType.Debug))
                     {
                         return true;
                     }

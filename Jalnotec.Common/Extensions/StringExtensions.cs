@@ -59,6 +59,14 @@ namespace Jalnotec.Common.Extensions
         }
 
         /// <summary>
+        /// string.EndsWith(char) of newer frameworks, which the integration broker calls.
+        /// </summary>
+        public static bool EndsWith(this string value, char suffix)
+        {
+            return value.Length > 0 && value[value.Length - 1] == suffix;
+        }
+
+        /// <summary>
         /// Replaces every occurrence of oldValue in any case; newValue is taken literally.
         /// </summary>
         public static string ReplaceIgnoreCase(this string value, string oldValue, string newValue)

@@ -50,13 +50,13 @@ namespace Jalnotec.WIS.Broker.Plugins
         /// <inheritdoc />
         public virtual void Info(string message, bool doLogger = true)
         {
-            this.AddLogMessage(message, doLogger, IntegrationJobLogType.Information);
+            this.AddLogMessage(message, doLogger, IntegrationJobLogType.Info);
         }
 
         /// <inheritdoc />
         public virtual void Warn(string message, bool doLogger = true)
         {
-            this.AddLogMessage(message, doLogger, IntegrationJobLogType.Warning);
+            this.AddLogMessage(message, doLogger, IntegrationJobLogType.Warn);
         }
 
         /// <inheritdoc />
