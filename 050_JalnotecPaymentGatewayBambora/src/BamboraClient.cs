@@ -6,6 +6,7 @@ using System.Text;
 
 using Jalnotec.Common.HttpUtilities;
 using Jalnotec.Common.Logging;
+using Jalnotec.Common.Providers;
 using Jalnotec.Core.Interfaces.Dependency;
 using Jalnotec.Core.Plugins.PaymentGateway;
 using Jalnotec.PaymentGateway.Bambora.Models;
@@ -109,8 +110,8 @@ namespace Jalnotec.PaymentGateway.Bambora
 
 		public CreateProfileResponse CreateProfile(CreateProfileRequest createProfileRequest)
 		{
-			var requestMessage = this.CreateRequestMessageWithBody(HttpMethod.Post, "/v1/profiles", TransactionType.TokenizeWallet, createProfileRequest);
-			return this.GetResponseBody<CreateProfileResponse>(requestMessage, TransactionType.TokenizeWallet);
+			var requestMessage = this.CreateRequestMessageWithBody(HttpMethod.Post, "/v1/profiles", TransactionType.StorePaymentProfile, createProfileRequest);
+			return this.GetResponseBody<CreateProfileResponse>(requestMessage, TransactionType.StorePaymentProfile);
 		}
 
 		public DeleteProfileResponse DeleteProfile(DeleteProfileRequest deleteProfileRequest)
@@ -120,10 +121,10 @@ namespace Jalnotec.PaymentGateway.Bambora
 			var requestMessage = this.CreateRequestMessageWithBody<object>(
 				HttpMethod.Delete,
 				$"/v1/profiles/{deleteProfileRequest.ProfileId}",
-				TransactionType.DeactivateWallet,
+				TransactionType.RemovePaymentProfile,
 				new object());
 
-			return this.GetResponseBody<DeleteProfileResponse>(requestMessage, TransactionType.DeactivateWallet);
+			return this.GetResponseBody<DeleteProfileResponse>(requestMessage, TransactionType.RemovePaymentProfile);
 		}
 
 		public GetProfileResponse GetProfile(GetProfileRequest getProfileRequest)
@@ -131,9 +132,9 @@ namespace Jalnotec.PaymentGateway.Bambora
 			var requestMessage = this.CreateRequestMessage(
 				HttpMethod.Get,
 				$"/v1/profiles/{getProfileRequest.ProfileId}",
-				TransactionType.RetrieveWallet);
+				TransactionType.GetPaymentProfile);
 
-			return this.GetResponseBody<GetProfileResponse>(requestMessage, TransactionType.RetrieveWallet);
+			return this.GetResponseBody<GetProfileResponse>(requestMessage, TransactionType.GetPaymentProfile);
 		}
 		#endregion
 		
@@ -141,7 +142,8 @@ namespace Jalnotec.PaymentGateway.Bambora
 		
 		/// <summary>
 		/// The URI stays relative here; the sending methods prefix BaseUrl later, so it must start
-		/// with "/".
+		/// with "/". They take its original text: Mono reads a string that starts with "/" as a
+		/// file URI.
 		/// </summary>
 		private HttpRequestMessage CreateRequestMessage(HttpMethod method, string relativeUri, TransactionType transactionType)
 		{
@@ -174,7 +176,7 @@ namespace Jalnotec.PaymentGateway.Bambora
 		{
 			var httpClient = this.httpClientProvider.GetHttpClient(new Uri(BaseUrl));
 
-			var urlWithTokenEx = this.tokenExUtilities.SetUpTokenExIfNecessary(requestMessage, BaseUrl + requestMessage.RequestUri, transactionType);
+			var urlWithTokenEx = this.tokenExUtilities.SetUpTokenExIfNecessary(requestMessage, BaseUrl + requestMessage.RequestUri.OriginalString, transactionType);
 			var newRequestUri = new Uri(urlWithTokenEx, UriKind.Absolute);
 			requestMessage.RequestUri = newRequestUri;
 			
@@ -199,7 +201,7 @@ namespace Jalnotec.PaymentGateway.Bambora
 			this.AddAuthorizationHeader(requestMessage, transactionType);
 			var httpClient = this.httpClientProvider.GetHttpClient(new Uri(BaseUrl));
 
-			var urlWithTokenEx = this.tokenExUtilities.SetUpTokenExIfNecessary(requestMessage, BaseUrl + requestMessage.RequestUri, transactionType);
+			var urlWithTokenEx = this.tokenExUtilities.SetUpTokenExIfNecessary(requestMessage, BaseUrl + requestMessage.RequestUri.OriginalString, transactionType);
 			var newRequestUri = new Uri(urlWithTokenEx, UriKind.Absolute);
 			requestMessage.RequestUri = newRequestUri;
 			
@@ -221,8 +223,8 @@ namespace Jalnotec.PaymentGateway.Bambora
 			string merchantId;
 			string passCode;
 			// Profile calls use a separate passcode from payment calls under the same merchant ID.
-			var isPaymentProfilesTransaction = transactionType == TransactionType.TokenizeWallet || transactionType == TransactionType.DeactivateWallet ||
-				transactionType == TransactionType.RetrieveWallet;
+			var isPaymentProfilesTransaction = transactionType == TransactionType.StorePaymentProfile || transactionType == TransactionType.RemovePaymentProfile ||
+				transactionType == TransactionType.GetPaymentProfile;
 			// Settings are read per call, so an earlier OverrideWebsiteSettings call changes which
 			// website's credentials are used.
 			if (this.paymentGatewaySettings.TestMode)
@@ -278,8 +280,9 @@ namespace Jalnotec.PaymentGateway.Bambora
 		
 		/// <summary>
 		/// Every request goes to this host; the test and live modes differ only in the credentials.
+		/// App setting PaymentGateway.Bambora.Url points it elsewhere (e.g. a local stand-in).
 		/// </summary>
-		private static readonly string BaseUrl = "https://api.na.bambora.com";
+		private static readonly string BaseUrl = AppSettingProvider.Current["PaymentGateway.Bambora.Url"] ?? "https://api.na.bambora.com";
 		private readonly HttpClientProvider httpClientProvider;
 		private readonly BamboraSettings paymentGatewaySettings;
 		private readonly ITokenExUtilities tokenExUtilities;

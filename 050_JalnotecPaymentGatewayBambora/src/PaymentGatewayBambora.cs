@@ -152,7 +152,7 @@ namespace Jalnotec.PaymentGateway.Bambora
                 // and need no card data.
                 case TransactionType.Capture:
                 case TransactionType.Void:
-                case TransactionType.CreditOnly:
+                case TransactionType.Credit:
                     var modificationRequest = new ModificationRequest(parameter.OriginalRequestNumber, parameter.Amount);
                     response = this.paymentGatewayClient.Modify(modificationRequest, parameter.TransactionType);
                     break;

@@ -50,6 +50,12 @@ namespace Jalnotec.Core.Plugins.PaymentGateway.Parameters
         public decimal Amount { get; set; }
 
         /// <summary>
+        /// Set by the payment service for a saved card when the payment settings bypass its CVV; the
+        /// gateways then send no security code.
+        /// </summary>
+        public bool BypassCvv { get; set; }
+
+        /// <summary>
         /// Null when the request is not tied to a website.
         /// </summary>
         public Guid? WebsiteId { get; set; }
