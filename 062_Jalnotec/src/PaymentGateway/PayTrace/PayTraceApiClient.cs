@@ -8,6 +8,7 @@ using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
 using Jalnotec.Common.HttpUtilities;
+using Jalnotec.Common.Providers;
 using Jalnotec.Core.Interfaces.Dependency;
 using Jalnotec.Core.Plugins.PaymentGateway;
 using Jalnotec.PaymentGateway.PayTrace.Models;
@@ -32,7 +33,7 @@ namespace Jalnotec.PaymentGateway.PayTrace
             this.tokenExUtilities = tokenExUtilities;
         }
 
-        private static readonly Uri BaseAddress = new Uri("https://api.paytrace.com");
+        private static readonly Uri BaseAddress = new Uri(AppSettingProvider.Current["PaymentGateway.PayTrace.Url"] ?? "https://api.paytrace.com");
         private static readonly MediaTypeWithQualityHeaderValue JsonAccepts = new MediaTypeWithQualityHeaderValue("application/json");
         private static readonly CacheControlHeaderValue NoCacheHeader = new CacheControlHeaderValue { NoCache = true };
 

@@ -71,7 +71,7 @@ namespace Jalnotec.PaymentGateway.PayTrace
                 CustomerId = CreateCompositeVaultKey(parameter.CustomerProfileId, parameter.PaymentProfileId)
             };
 
-            var response = payTraceApiClient.Send(exportRequest, TransactionType.GetVaultCustomerProfile);
+            var response = payTraceApiClient.Send(exportRequest, TransactionType.GetPaymentProfile);
             var result = new GetStoredPaymentProfileResult
             {
                 Success = response.Success,
@@ -122,7 +122,7 @@ namespace Jalnotec.PaymentGateway.PayTrace
                 CustomerId = CreateCompositeVaultKey(parameter.CustomerProfileId, parameter.PaymentProfileId)
             };
 
-            var response = payTraceApiClient.Send(removeCustomerRequest, TransactionType.RemoveVaultCustomerProfile);
+            var response = payTraceApiClient.Send(removeCustomerRequest, TransactionType.RemovePaymentProfile);
 
             return new RemoveStoredPaymentProfileResult
             {
@@ -160,7 +160,7 @@ namespace Jalnotec.PaymentGateway.PayTrace
                 CredCard = GetCreditCard(parameter.CreditCard)
             };
 
-            var response = payTraceApiClient.Send(createCustomerProfileRequest, TransactionType.StoreVaultCustomerProfile);
+            var response = payTraceApiClient.Send(createCustomerProfileRequest, TransactionType.StorePaymentProfile);
             var result = new StorePaymentProfileResult
             {
                 Success = response.Success,
@@ -256,10 +256,9 @@ namespace Jalnotec.PaymentGateway.PayTrace
             IApiRequest apiRequest;
             switch (parameter.TransactionType)
             {
-                case TransactionType.Authorize:
-                case TransactionType.SaleWithoutPreAuth:
+                case TransactionType.Authorization:
+                case TransactionType.Sale:
                 case TransactionType.Credit:
-                case TransactionType.Refund:
                     var keyedTransaction = new KeyedRequest();
                     keyedTransaction.AuthToken = token;
                     keyedTransaction.Endpoint = GetTransactionEndpoint(parameter.TransactionType);
@@ -352,11 +351,10 @@ namespace Jalnotec.PaymentGateway.PayTrace
             switch (transactionType)
             {
                 case TransactionType.Credit:
-                case TransactionType.Refund:
                     return PayTraceApiClient.UrlKeyedRefund;
-                case TransactionType.SaleWithoutPreAuth:
+                case TransactionType.Sale:
                     return PayTraceApiClient.UrlKeyedSale;
-                case TransactionType.Authorize:
+                case TransactionType.Authorization:
                     return PayTraceApiClient.UrlKeyedAuthorization;
                 case TransactionType.Capture:
                     return PayTraceApiClient.UrlCapture;

@@ -54,8 +54,8 @@ namespace Jalnotec.PaymentGateway.PaywareConnect
 
             switch (parameter.TransactionType)
             {
-                case TransactionType.Authorize:
-                case TransactionType.AuthorizeAndCharge:
+                case TransactionType.Authorization:
+                case TransactionType.Sale:
                     // Authorize and AuthorizeAndCharge carry full card and billing data;
                     // CreditCard and BillToAddress must be non-null here.
                     var initialTransaction = CreateInitialTransaction(parameter);
@@ -63,7 +63,7 @@ namespace Jalnotec.PaymentGateway.PaywareConnect
                     break;
                 case TransactionType.Capture:
                 case TransactionType.Void:
-                case TransactionType.Refund:
+                case TransactionType.Credit:
                     // Void is sent without an amount; Capture and Refund send the amount so
                     // partial values are possible.
                     var followingTransaction = CreateFollowingTransaction(parameter, parameter.TransactionType != TransactionType.Void);

@@ -28,5 +28,11 @@ namespace Jalnotec.Core.Plugins.PaymentGateway
         Other,
 
         ECheck,
+
+        /// <summary>
+        /// Records a payment that a hosted payment page has already taken (PayPal Express, Paystand's
+        /// drop-in) without a further call, where the settings submit no sale.
+        /// </summary>
+        Bill,
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using Jalnotec.Core.Plugins.PaymentGateway.Dtos;
 
 namespace Jalnotec.Core.Plugins.PaymentGateway.Parameters
@@ -54,6 +55,15 @@ namespace Jalnotec.Core.Plugins.PaymentGateway.Parameters
         /// gateways then send no security code.
         /// </summary>
         public bool BypassCvv { get; set; }
+
+        /// <summary>The bill-to's ERP number, which some gateways send as the customer.</summary>
+        public string ErpNumber { get; set; }
+
+        /// <summary>The gateway's payer (customer) id of a saved card.</summary>
+        public string PayerId { get; set; }
+
+        /// <summary>Gateway settings that take the place of the website's for this call.</summary>
+        public Dictionary<string, string> OverridePaymentGatewaySettings { get; set; }
 
         /// <summary>
         /// Null when the request is not tied to a website.

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using Jalnotec.Core.Services;
 using Jalnotec.Core.Plugins.PaymentGateway.Dtos;
 
 namespace Jalnotec.Core.Plugins.PaymentGateway.Results
@@ -17,6 +18,9 @@ namespace Jalnotec.Core.Plugins.PaymentGateway.Results
         public PaymentProfileDto PaymentProfile { get; set; }
 
         public bool Success { get; set; }
+
+        /// <summary>Why a failed call failed, where the gateway tells (e.g. NotFound).</summary>
+        public SubCode SubCode { get; set; }
 
         public ICollection<string> ResponseMessages { get; set; }
     }

@@ -4,6 +4,7 @@ using System.Net.Http;
 using System.Net.Http.Headers;
 using System.Text;
 using Jalnotec.Common.HttpUtilities;
+using Jalnotec.Common.Providers;
 using Jalnotec.Core.Interfaces.Dependency;
 using Jalnotec.Core.Plugins.PaymentGateway;
 using Jalnotec.PaymentGateway.Evo.Service.ApiModels;
@@ -31,7 +32,8 @@ namespace Jalnotec.PaymentGateway.Evo.Service
             this.httpClientProvider = httpClientProvider;
             // Test mode is read once here, so a later website override does not change the base
             // address for this instance.
-            baseUrl = this.evoSettings.TestMode ? testUrl : prodUrl;
+            // App setting PaymentGateway.Evo.Url points both elsewhere (e.g. a local stand-in).
+            baseUrl = AppSettingProvider.Current["PaymentGateway.Evo.Url"] ?? (this.evoSettings.TestMode ? testUrl : prodUrl);
         }
 
         public Response DoTransaction(Transaction request, TransactionType transactionType)

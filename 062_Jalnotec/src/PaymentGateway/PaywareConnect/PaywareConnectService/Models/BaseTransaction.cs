@@ -66,15 +66,15 @@ namespace Jalnotec.PaymentGateway.PaywareConnect.PaywareConnectService.Models
         {
             switch (transactionType)
             {
-                case TransactionType.Authorize:
+                case TransactionType.Authorization:
                     return "PRE_AUTH";
-                case TransactionType.Refund:
+                case TransactionType.Credit:
                     return "CREDIT";
                 case TransactionType.Capture:
                     return "COMPLETION";
                 case TransactionType.Void:
                     return "VOID";
-                case TransactionType.AuthorizeAndCharge:
+                case TransactionType.Sale:
                     return "SALE";
                 default:
                     throw new ArgumentException($"{transactionType} transaction type isn't supported.");
