@@ -90,6 +90,19 @@ namespace PaymentGatewayStandIn
                     case "bambora":
                         reply = this.Bambora(context.Request.HttpMethod, segments.Skip(1).ToArray(), body);
                         break;
+                    case "evo":
+                        reply = this.Evo(context.Request.HttpMethod, segments.Skip(1).ToArray(), body);
+                        break;
+                    case "paystand":
+                        reply = this.Paystand(segments.Skip(1).ToArray(), body);
+                        break;
+                    case "paywareconnect":
+                        reply = this.PaywareConnect(body);
+                        break;
+                    case "oauth":
+                    case "v1":
+                        reply = this.PayTrace(segments, body);
+                        break;
                 }
             }
             catch (Exception exception)

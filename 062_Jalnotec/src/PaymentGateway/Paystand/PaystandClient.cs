@@ -7,6 +7,7 @@ using System.Threading.Tasks;
 using System.Xml.Serialization;
 using AutoMapper;
 using Jalnotec.Common.HttpUtilities;
+using Jalnotec.Common.Providers;
 using Jalnotec.Core.Interfaces.Dependency;
 using Jalnotec.Data.Entities;
 using Jalnotec.PaymentGateway.Paystand.Dto;
@@ -34,7 +35,8 @@ namespace Jalnotec.PaymentGateway.Paystand
         public PaystandClient(PaystandSettings paystandSettings, HttpClientProvider httpClientProvider)
         {
             this.httpClientProvider = httpClientProvider;
-            this.apiUrl = paystandSettings.Live ? BaseProductionUrl : BaseSandboxUrl;
+            // App setting PaymentGateway.Paystand.Url points both elsewhere (e.g. a local stand-in).
+            this.apiUrl = AppSettingProvider.Current["PaymentGateway.Paystand.Url"] ?? (paystandSettings.Live ? BaseProductionUrl : BaseSandboxUrl);
             this.paystandSettings = paystandSettings;
         }
 

@@ -4,6 +4,7 @@ using System.Text.RegularExpressions;
 using System.Threading;
 using System.Threading.Tasks;
 using Jalnotec.Common.HttpUtilities;
+using Jalnotec.Common.Providers;
 using Jalnotec.Core.Interfaces.Dependency;
 using Jalnotec.Core.Plugins.PaymentGateway;
 using Jalnotec.Core.Plugins.PaymentGateway.Exceptions;
@@ -34,7 +35,8 @@ namespace Jalnotec.PaymentGateway.PaywareConnect.PaywareConnectService
             where T2 : Response
             where T1 : BaseTransaction
         {
-            var host = isLive ? ProductionUrl : SandboxUrl;
+            // App setting PaymentGateway.PaywareConnect.Url points both elsewhere (e.g. a local stand-in).
+            var host = AppSettingProvider.Current["PaymentGateway.PaywareConnect.Url"] ?? (isLive ? ProductionUrl : SandboxUrl);
             var httpClient = httpClientProvider.GetHttpClient(new Uri(host));
 
             var requestMessage = new HttpRequestMessage();
