@@ -32,6 +32,8 @@ namespace Jalnotec.ContentLibrary
     using Jalnotec.WebFramework.Mvc;
     using Jalnotec.WebFramework.Routing;
     using Jalnotec.WebFramework.Templating;
+    using ContentMode = Jalnotec.Core.Plugins.Content.ContentMode;
+    using IContentModeProvider = Jalnotec.Core.Plugins.Content.IContentModeProvider;
 
     /// <summary>
     /// Singleton that renders pages on a one-minute timer so their content is cached before real
@@ -114,9 +116,9 @@ namespace Jalnotec.ContentLibrary
 
                 var httpsMode = SettingsGroupProvider.Current
                     .Get<SecuritySettings>(website.Id).HttpsMode;
-                // HttpsIfConfigured yields an http address and every other mode yields https. The
+                // Never yields an http address and every other mode yields https. The
                 // scheme becomes part of each warmed URL and of the dictionary key.
-                var httpPrefix = httpsMode == HttpsMode.HttpsIfConfigured ? "http://" : "https://";
+                var httpPrefix = httpsMode == HttpsMode.Never ? "http://" : "https://";
 
                 var domainName = website.DomainName
                     .Split(',', ';')[0].Trim().ToLower();
@@ -232,7 +234,11 @@ namespace Jalnotec.ContentLibrary
                     DependencyLocator.Current.GetInstance<IContentHelper>(),
                     DependencyLocator.Current.GetInstance<IUnitOfWorkFactory>(),
                     DependencyLocator.Current.GetInstance<IUrlProvider>(),
-                    DependencyLocator.Current.GetInstance<IContentItemActionResultHandler>()))
+                    DependencyLocator.Current.GetInstance<IContentItemActionResultHandler>(),
+                    DependencyLocator.Current.GetInstance<Core.Plugins.Experiments.IExperimentManager>(),
+                    DependencyLocator.Current.GetInstance<Core.SystemSetting.Groups.SiteConfigurations.SeoSettings>(),
+                    DependencyLocator.Current.GetInstance<ICacheManager>(),
+                    DependencyLocator.Current.GetInstance<Core.Interfaces.Plugins.SystemSetting.ISystemSettingProvider>()))
                 {
                     this.WarmHomePageContentCache(websiteUrl, controller);
 
@@ -310,7 +316,9 @@ namespace Jalnotec.ContentLibrary
                 new Lazy<IUrlProvider>(() => DependencyLocator.Current.GetInstance<IUrlProvider>()),
                 new Lazy<IContentVariantEngine>(() => DependencyLocator.Current.GetInstance<IContentVariantEngine>()),
                 new Lazy<IContentModeProvider>(() => DependencyLocator.Current.GetInstance<IContentModeProvider>()),
-                new Lazy<ITemplateRenderer>(() => DependencyLocator.Current.GetInstance<ITemplateRenderer>())))
+                new Lazy<ITemplateRenderer>(() => DependencyLocator.Current.GetInstance<ITemplateRenderer>()),
+                new Lazy<Core.Plugins.Experiments.IExperimentManager>(() => DependencyLocator.Current.GetInstance<Core.Plugins.Experiments.IExperimentManager>()),
+                new Lazy<IContentItemTemplateRenderer>(() => DependencyLocator.Current.GetInstance<IContentItemTemplateRenderer>())))
             {
                 foreach (var contentPageType in this.contentPagesTypes)
                 {
