@@ -70,7 +70,7 @@ namespace Jalnotec.PaymentGateway.Square
             switch (parameter.TransactionType)
             {
                 case TransactionType.Authorization:
-                case TransactionType.AuthorizationAndCapture:
+                case TransactionType.Sale:
 
                     var createPaymentRequest = CreatePaymentRequest(parameter);
                     var createPaymentResult = squareClient.CreatePayment(createPaymentRequest);
@@ -299,7 +299,7 @@ namespace Jalnotec.PaymentGateway.Square
 
             var createPaymentRequest = new CreatePaymentRequest
                 .Builder(parameter.PaymentProfileId.IsBlank() ? parameter.CreditCard.CardNumber : parameter.PaymentProfileId, parameter.ReferenceNumber, amountMoney)
-                .Autocomplete(parameter.TransactionType == TransactionType.AuthorizationAndCapture)
+                .Autocomplete(parameter.TransactionType == TransactionType.Sale)
                 .BillingAddress(CreateAddress(parameter.BillToAddress))
                 .ShippingAddress(CreateAddress(parameter.ShipToAddress))
                 .LocationId(string.IsNullOrEmpty(squareSettings.LocationId) ? null : squareSettings.LocationId)

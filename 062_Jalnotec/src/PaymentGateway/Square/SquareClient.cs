@@ -4,6 +4,7 @@ using System.Net.Http.Headers;
 using System.Text;
 using System.Threading.Tasks;
 using Jalnotec.Common.HttpUtilities;
+using Jalnotec.Common.Providers;
 using Jalnotec.PaymentGateway.Square.Models;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Serialization;
@@ -33,7 +34,8 @@ namespace Jalnotec.PaymentGateway.Square
             this.httpClientProvider = httpClientProvider;
             // The endpoint is fixed when the client is built; a later change to Live only takes
             // effect for clients created afterwards.
-            apiUrl = squareSettings.Live ? ProductionUrl : SandboxUrl;
+            // App setting PaymentGateway.Square.Url points both elsewhere (e.g. a local stand-in).
+            apiUrl = AppSettingProvider.Current["PaymentGateway.Square.Url"] ?? (squareSettings.Live ? ProductionUrl : SandboxUrl);
         }
 
         public CreatePaymentResponse CreatePayment(CreatePaymentRequest createPaymentRequest)

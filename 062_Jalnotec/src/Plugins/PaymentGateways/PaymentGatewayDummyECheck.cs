@@ -29,7 +29,7 @@ namespace Jalnotec.Plugins.PaymentGateways
         public SubmitTransactionResult SubmitTransaction(SubmitTransactionParameter parameter)
         {
             // Any other transaction type throws instead of returning a failed result.
-            if (parameter.TransactionType != TransactionType.eCheck)
+            if (parameter.TransactionType != TransactionType.ECheck)
             {
                 throw new NotSupportedException("The dummy gateway supports only eCheck transaction type.");
             }

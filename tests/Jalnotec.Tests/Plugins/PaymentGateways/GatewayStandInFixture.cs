@@ -30,6 +30,7 @@ namespace Jalnotec.Tests.Plugins.PaymentGateways
         {
             var paymentSettings = new Mock<PaymentSettings> { CallBase = true };
             paymentSettings.Setup(o => o.UsePaymentSettingsIFrame).Returns(PaymentGatewayIFrameType.Paymetric);
+            paymentSettings.Setup(o => o.ECheckGatewayIFrame).Returns(PaymentGatewayIFrameType.Paymetric);
             return new TokenExUtilities(paymentSettings.Object, new HttpClientProvider());
         }
 

@@ -17,5 +17,14 @@ namespace Jalnotec.Core.Plugins.PaymentGateway.Parameters
         public CreditCardAddressDto BillToAddress { get; set; }
 
         public CreditCardDto CreditCard { get; set; }
+
+        /// <summary>The user's email, for gateways that keep it with the stored card.</summary>
+        public string UserEmail { get; set; }
+
+        /// <summary>
+        /// The token of the transaction the card was first paid with, which a gateway may store in
+        /// place of the card number.
+        /// </summary>
+        public string InitTransactionToken { get; set; }
     }
 }

@@ -48,6 +48,9 @@ namespace Jalnotec.Core.Plugins.PaymentGateway.Parameters
 
         public CreditCardDto CreditCard { get; set; }
 
+        /// <summary>The checking account of an e-check transaction (TransactionType.ECheck).</summary>
+        public ECheckDto ECheck { get; set; }
+
         public decimal Amount { get; set; }
 
         /// <summary>
@@ -55,6 +58,9 @@ namespace Jalnotec.Core.Plugins.PaymentGateway.Parameters
         /// gateways then send no security code.
         /// </summary>
         public bool BypassCvv { get; set; }
+
+        /// <summary>Whether the card is to be saved for the user as the payment is made.</summary>
+        public bool StorePaymentProfile { get; set; }
 
         /// <summary>The bill-to's ERP number, which some gateways send as the customer.</summary>
         public string ErpNumber { get; set; }

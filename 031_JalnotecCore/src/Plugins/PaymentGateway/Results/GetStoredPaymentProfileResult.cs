@@ -19,6 +19,11 @@ namespace Jalnotec.Core.Plugins.PaymentGateway.Results
 
         public bool Success { get; set; }
 
+        /// <summary>The service-style outcome that some gateways report beside Success.</summary>
+        public ResultCode ResultCode { get; set; }
+
+        public ICollection<ResultMessage> Messages { get; set; } = new List<ResultMessage>();
+
         /// <summary>Why a failed call failed, where the gateway tells (e.g. NotFound).</summary>
         public SubCode SubCode { get; set; }
 

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using Jalnotec.Core.Services;
 
 namespace Jalnotec.Core.Plugins.PaymentGateway.Results
 {
@@ -9,6 +10,11 @@ namespace Jalnotec.Core.Plugins.PaymentGateway.Results
     public class RemoveStoredPaymentProfileResult
     {
         public bool Success { get; set; }
+
+        /// <summary>The service-style outcome that some gateways report beside Success.</summary>
+        public ResultCode ResultCode { get; set; }
+
+        public ICollection<ResultMessage> Messages { get; set; } = new List<ResultMessage>();
 
         public ICollection<string> ResponseMessages { get; set; }
     }

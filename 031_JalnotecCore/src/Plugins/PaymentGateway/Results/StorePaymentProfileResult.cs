@@ -21,6 +21,14 @@ namespace Jalnotec.Core.Plugins.PaymentGateway.Results
 
         public bool Success { get; set; }
 
+        /// <summary>The service-style outcome that some gateways report beside Success.</summary>
+        public ResultCode ResultCode { get; set; }
+
+        public ICollection<ResultMessage> Messages { get; set; } = new List<ResultMessage>();
+
+        /// <summary>The stored card's masked number (or last digits), where the gateway returns it.</summary>
+        public string MaskedCardNumber { get; set; }
+
         /// <summary>Why a failed call failed, where the gateway tells (e.g. NotFound).</summary>
         public SubCode SubCode { get; set; }
 
