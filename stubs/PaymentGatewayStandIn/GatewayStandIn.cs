@@ -93,6 +93,9 @@ namespace PaymentGatewayStandIn
                     case "evo":
                         reply = this.Evo(context.Request.HttpMethod, segments.Skip(1).ToArray(), body);
                         break;
+                    case "payflowpro":
+                        reply = this.PayflowPro(body);
+                        break;
                     case "square":
                         reply = this.Square(context.Request.HttpMethod, segments.Skip(1).ToArray(), body);
                         break;

@@ -5,6 +5,7 @@ using System.Net.Http;
 using System.Text.RegularExpressions;
 using Jalnotec.Common.Dependencies;
 using Jalnotec.Common.HttpUtilities;
+using Jalnotec.Common.Providers;
 using Jalnotec.Core.Interfaces.Dependency;
 using Jalnotec.Core.Plugins.PaymentGateway;
 using Jalnotec.Core.Plugins.PaymentGateway.Dtos;
@@ -300,7 +301,6 @@ namespace Jalnotec.PaymentGateway.PayflowPro
                     break;
                 // Reversals are sent as voids, using the same "V" type as Void.
                 case TransactionType.Reversal:
-                case TransactionType.VoidReversal:
                     transaction.TransactionType = "V";
                     transaction.OriginalId = parameter.OriginalRequestToken;
                     payloadContent = ObjectHelper.ConvertObjectsToString(userInfo, transaction);
@@ -362,7 +362,8 @@ namespace Jalnotec.PaymentGateway.PayflowPro
         {
             var stringContent = new StringContent(request);
             
-            var url = PayflowProSettings.SendLiveTransactions ? "https://payflowpro.paypal.com" : "https://pilot-payflowpro.paypal.com";
+            // App setting PaymentGateway.PayflowPro.Url points both elsewhere (e.g. a local stand-in).
+            var url = AppSettingProvider.Current["PaymentGateway.PayflowPro.Url"] ?? (PayflowProSettings.SendLiveTransactions ? "https://payflowpro.paypal.com" : "https://pilot-payflowpro.paypal.com");
 
             var httpRequestMessage = new HttpRequestMessage(HttpMethod.Post, string.Empty)
             {
