@@ -48,7 +48,10 @@ namespace Jalnotec.Data.Entities
             Scheduled,
             Running,
             Ending,
-            Completed
+            Completed,
+
+            // The status the content tree leaves out (029).
+            Stale
         }
 
         /// <summary>

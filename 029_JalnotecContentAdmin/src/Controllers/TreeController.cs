@@ -452,16 +452,16 @@ namespace Jalnotec.ContentAdmin.Controllers
                     return
                         websiteLanguages
                             .Select(o => new TreeFilterSearchTerm { Key = o.Language.Id.ToString(), Value = o.Language.Description, Type = TreeFilterSearchType.Language })
-                            .Concat(personas.Select(o => new TreeFilterSearchTerm { Key = o.Id.ToString(), Value = o.Name, Type = TreeFilterSearchType.Persona }))
-                            .Concat(deviceTypes.Select(o => new TreeFilterSearchTerm { Key = o, Value = o, Type = TreeFilterSearchType.DeviceType }))
+                            .Concat(personas.Select(o => new TreeFilterSearchTerm { Key = o.Id.ToString(), Value = o.Name, Type = TreeFilterSearchType.CustomerSegment }))
+                            .Concat(deviceTypes.Select(o => new TreeFilterSearchTerm { Key = o, Value = o, Type = TreeFilterSearchType.Device }))
                             .Concat(new[]
                                     {
                                         new TreeFilterSearchTerm { Key = TreeFilterStatusType.Unpublished.ToString(), Value = TreeFilterStatusType.Unpublished.ToString(), Type = TreeFilterSearchType.Status },
                                         new TreeFilterSearchTerm { Key = TreeFilterStatusType.WaitingForApproval.ToString(), Value = TreeFilterStatusType.WaitingForApproval.ToString().SplitCamelCase(), Type = TreeFilterSearchType.Status },
                                     })
                             .Concat(websiteLanguages.Select(o => new TreeFilterSearchTerm { Key = "MISSING:" + o.Language.Id.ToString(), Value = "Missing - " + o.Language.Description, Type = TreeFilterSearchType.Language }))
-                            .Concat(personas.Select(o => new TreeFilterSearchTerm { Key = "MISSING:" + o.Id.ToString(), Value = "Missing - " + o.Name, Type = TreeFilterSearchType.Persona }))
-                            .Concat(deviceTypes.Select(o => new TreeFilterSearchTerm { Key = "MISSING:" + o, Value = "Missing - " + o, Type = TreeFilterSearchType.DeviceType }))
+                            .Concat(personas.Select(o => new TreeFilterSearchTerm { Key = "MISSING:" + o.Id.ToString(), Value = "Missing - " + o.Name, Type = TreeFilterSearchType.CustomerSegment }))
+                            .Concat(deviceTypes.Select(o => new TreeFilterSearchTerm { Key = "MISSING:" + o, Value = "Missing - " + o, Type = TreeFilterSearchType.Device }))
                             .ToList();
                 }, TimeSpan.FromMinutes(2));
         }

@@ -10,9 +10,10 @@ using Jalnotec.Core.Interfaces.Dependency;
 using Jalnotec.Core.Plugins.Content;
 using Jalnotec.Core.Plugins.Utilities;
 using Jalnotec.WebFramework.Content.Interfaces;
+using Jalnotec.WebFramework.Content.Services.Interfaces;
 using Jalnotec.WebFramework.ContentAdmin.Services.Interfaces;
 using Jalnotec.Data.Entities;
-using Jalnotec.Data.Entities.Experiment;
+using static Jalnotec.Data.Entities.Experiment;
 using Jalnotec.Data.Repositories.Interfaces;
 using Jalnotec.WebFramework.Content.Services;
 

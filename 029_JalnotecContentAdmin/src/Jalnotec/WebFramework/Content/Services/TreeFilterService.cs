@@ -7,6 +7,7 @@ using Jalnotec.Core.Interfaces.Data;
 using Jalnotec.Core.Interfaces.Dependency;
 using Jalnotec.Data.Entities;
 using Jalnotec.WebFramework.Content.Interfaces;
+using Jalnotec.WebFramework.Content.Services.Interfaces;
 
 namespace Jalnotec.WebFramework.Content.Services
 {
@@ -103,10 +104,10 @@ namespace Jalnotec.WebFramework.Content.Services
             IQueryable<ContentPageState> contentPageStateQuery,
             IList<TreeFilterSearchTerm> filterTerms)
         {
-            if (filterTerms.Any(o => o.Type == TreeFilterSearchType.Persona && !o.Key.StartsWith("MISSING:")))
+            if (filterTerms.Any(o => o.Type == TreeFilterSearchType.CustomerSegment && !o.Key.StartsWith("MISSING:")))
             {
                 var personaIds = filterTerms.Where(o =>
-                    o.Type == TreeFilterSearchType.Persona && !o.Key.StartsWith("MISSING:")).Select(o => Guid.Parse(o.Key)).ToArray();
+                    o.Type == TreeFilterSearchType.CustomerSegment && !o.Key.StartsWith("MISSING:")).Select(o => Guid.Parse(o.Key)).ToArray();
 
                 contentPageStateQuery = contentPageStateQuery.Where(o => o.PersonaId != null && personaIds.Contains(o.PersonaId.Value));
             }
@@ -118,11 +119,11 @@ namespace Jalnotec.WebFramework.Content.Services
             IQueryable<ContentPageState> contentPageStateQuery,
             IList<TreeFilterSearchTerm> filterTerms)
         {
-            if (filterTerms.Any(o => o.Type == TreeFilterSearchType.Persona && o.Key.StartsWith("MISSING:")))
+            if (filterTerms.Any(o => o.Type == TreeFilterSearchType.CustomerSegment && o.Key.StartsWith("MISSING:")))
             {
                 var contentPageStateTable = ContentPageStateRepository.GetTable();
                 var personaIds = filterTerms.Where(o =>
-                    o.Type == TreeFilterSearchType.Persona && o.Key.StartsWith("MISSING:")).Select(o => Guid.Parse(o.Key.Replace("MISSING:", string.Empty))).ToArray();
+                    o.Type == TreeFilterSearchType.CustomerSegment && o.Key.StartsWith("MISSING:")).Select(o => Guid.Parse(o.Key.Replace("MISSING:", string.Empty))).ToArray();
 
                 contentPageStateQuery = contentPageStateQuery.Where(o => o.PersonaId != null && !contentPageStateTable.Any(p =>
                     p.ContentKey == o.ContentKey && p.PersonaId != null && personaIds.Contains(p.PersonaId.Value)));

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using Jalnotec.Core.Interfaces.Dependency;
+using Jalnotec.Data.Entities;
 using Jalnotec.WebFramework.Content.Services;
 
 namespace Jalnotec.WebFramework.Content.Services.Interfaces
@@ -7,9 +8,9 @@ namespace Jalnotec.WebFramework.Content.Services.Interfaces
     public interface ITreeFilterService : IDependency
     {
         /// <summary>
-        /// Returns content page states keyed by an int; nothing shown constrains empty or null
+        /// Returns content page states keyed by page variant; nothing shown constrains empty or null
         /// terms.
         /// </summary>
-        IDictionary<int, List<ContentPageState>> FilterContent(IList<TreeFilterSearchTerm> filterTerms);
+        IDictionary<string, List<ContentPageState>> FilterContent(IList<TreeFilterSearchTerm> filterTerms);
     }
 }
