@@ -37,13 +37,13 @@ namespace Jalnotec.Admin.Controllers
             {
                 var urlArray = url.Split('/');
                 var formName = urlArray[1];
-                // Only a three-segment URL counts as an edit view; "data/orders/5" gives Edit, and
+                // Only a three-segment URL counts as a detail view; "data/orders/5" gives Detail, and
                 // "data/orders" or any longer path gives List.
                 var primaryKey = urlArray.Length == 3 ? urlArray[2] : null;
                 // An unknown form name leaves form null, and the help lookup then gets a null
                 // entity definition name.
                 var form = FormRepository.GetByName(formName);
-                var viewTypeEnum = primaryKey == null ? ViewTypeEnum.List : ViewTypeEnum.Edit;
+                var viewTypeEnum = primaryKey == null ? ViewTypeEnum.List : ViewTypeEnum.Detail;
                 helpLinks = HelpLinkService.GetHelpLinks(form?.EntityDefinitionName, formName, url, viewTypeEnum, activeTab, BraretiaVersion.GetVersion());
             }
             else

@@ -10,5 +10,7 @@ namespace Jalnotec.Admin.FormBuilder
         public Guid Id { get; set; }
 
         public string Name { get; set; }
+
+        public string EntityDefinitionName { get; set; }
     }
 }
