@@ -87,7 +87,7 @@ namespace Jalnotec.WebFramework.Content
 			return ContentCreatorHelper.InitializeItem<TI>(null, parentContentKey, template);
 		}
 
-		protected TI InitializePage<TI>(AbstractPage parentPage, string template = "") where TI : AbstractPage
+		protected TI InitializePage<TI>(AbstractPage parentPage = null, string template = "") where TI : AbstractPage
 		{
 			if(parentPage != null)
 				LogHelper.For(this).Debug($"{GetType()} InitializePage with parent {parentPage.GetType()} key: {parentPage.ContentKey}");
