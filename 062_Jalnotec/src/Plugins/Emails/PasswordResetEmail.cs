@@ -76,10 +76,10 @@ namespace Jalnotec.Plugins.Emails
             emailModel.UserFirstName                   = userProfile.FirstName;
             emailModel.UserName                        = userProfile.UserName;
             emailModel.PasswordResetUrlExpirationInDays = isAdmin ? ConsoleSecuritySettings.EmailedPasswordLinkValidForDays : StorefrontSecuritySettings.EmailedPasswordLinkValidForDays;
-            // The website's own logo path is used only for customers on a Sitecore site that has
+            // The website's own logo path is used only for customers on a headless site that has
             // one set; admins and every other case go through the repository lookup, which also
             // handles a null websiteId.
-            if (websiteDto != null && !string.IsNullOrEmpty(websiteDto.LogoImagePath) && websiteDto.CmsType == CmsType.Sitecore.ToString() && !isAdmin)
+            if (websiteDto != null && !string.IsNullOrEmpty(websiteDto.LogoImagePath) && websiteDto.CmsType == CmsType.Headless.ToString() && !isAdmin)
             {
                 emailModel.LogoImagePath = websiteDto.LogoImagePath;
             }
@@ -88,9 +88,9 @@ namespace Jalnotec.Plugins.Emails
                 emailModel.LogoImagePath = unitOfWork.GetTypedRepository<IWebsiteRepository>().GetLogoImagePath(websiteId, baseUrl);
             }
 
-            if (websiteDto != null && websiteDto.CmsType == CmsType.Sitecore.ToString() && !string.IsNullOrEmpty(websiteDto.PasswordResetUrl) && !isAdmin)
+            if (websiteDto != null && websiteDto.CmsType == CmsType.Headless.ToString() && !string.IsNullOrEmpty(websiteDto.PasswordResetUrl) && !isAdmin)
             {
-                // Customer on a Sitecore site with its own reset page: only the token is generated
+                // Customer on a headless site with its own reset page: only the token is generated
                 // here and appended as a query string to that external page; the local reset URL
                 // is not used.
                 emailModel.PasswordResetUrl = (websiteDto.PasswordResetUrl + "?reset=true&resetToken=" + AuthenticationService.GeneratePasswordResetToken(username));
