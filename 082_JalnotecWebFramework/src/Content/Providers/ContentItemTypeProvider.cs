@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using Jalnotec.Common.Dependencies;
 using Jalnotec.Core.BootStrapper;
 using Jalnotec.Core.Interfaces.Dependency;
 using Jalnotec.Core.Interfaces.Plugins.Caching;
@@ -65,6 +66,19 @@ namespace Jalnotec.WebFramework.Content.Providers
             where T : ContentItemModel
         {
             return CreateForClassName<T>(className, null);
+        }
+
+        /// <summary>
+        /// The content item class of that simple name (ignoring case), built by the container; isPage
+        /// true takes only pages, false only widgets and other items, null either. No match throws
+        /// ArgumentException.
+        /// </summary>
+        public T CreateForClassName<T>(string className, bool? isPage)
+            where T : ContentItemModel
+        {
+            var type = GetPotentialTypes().FirstOrDefault(o => !o.IsAbstract && o.Name.EqualsIgnoreCase(className) && (isPage == null || typeof(AbstractPage).IsAssignableFrom(o) == isPage))
+                ?? throw new ArgumentException($"There was no Type found for the className: {className}", nameof(className));
+            return (T)DependencyLocator.Current.GetInstance(type);
         }
 
         /// <summary>
