@@ -13,8 +13,8 @@ namespace Jalnotec.Brands.Infrastructure
     using Jalnotec.Core.SystemSetting.Groups.Catalog;
     using Jalnotec.Data.Repositories.Interfaces;
     using Jalnotec.WebFramework.Routing;
-    using Microsoft.AspNetCore.Http;
-    using Microsoft.AspNetCore.Routing;
+    using System.Web;
+    using System.Web.Routing;
 
     /// <summary>
     /// Route constraint that lets a brand catalog route match only when brands are enabled and the
@@ -38,7 +38,7 @@ namespace Jalnotec.Brands.Infrastructure
             this.CatalogPathBuilder = catalogPathBuilder;
         }
 
-        public bool Match(HttpContext httpContext, IRouter route, string parameterName, RouteValueDictionary values, RouteDirection routeDirection) => this.BrandsEnabled(httpContext) && this.IsValid(values);
+        public bool Match(HttpContextBase httpContext, Route route, string parameterName, RouteValueDictionary values, RouteDirection routeDirection) => this.BrandsEnabled(httpContext) && this.IsValid(values);
 
         private bool IsValid(RouteValueDictionary values)
         {

@@ -8,7 +8,7 @@ namespace Jalnotec.Brands.Infrastructure
     using Jalnotec.Core.SystemSetting;
     using Jalnotec.Core.SystemSetting.Groups.Catalog;
     using Jalnotec.Data.Repositories.Interfaces;
-    using Microsoft.AspNetCore.Http;
+    using System.Web;
 
     /// <summary>
     /// Shared check for brand route constraints on whether the current website has brands turned
@@ -23,12 +23,12 @@ namespace Jalnotec.Brands.Infrastructure
             this.CatalogUrlSettings = catalogUrlSettings;
         }
 
-        protected bool BrandsEnabled(HttpContext httpContext)
+        protected bool BrandsEnabled(HttpContextBase httpContext)
         {
             try
             {
                 // The website is found from the request domain, so settings can differ per site.
-                var websiteId = DependencyLocator.Current.GetInstance<IUnitOfWorkFactory>().GetUnitOfWork().GetTypedRepository<IWebsiteRepository>().GetIdByDomain(httpContext.GetUrlForLookingUpWebsite());
+                var websiteId = DependencyLocator.Current.GetInstance<IUnitOfWorkFactory>().GetUnitOfWork().GetTypedRepository<IWebsiteRepository>().GetIdUsingReferrerOrHost(httpContext);
                 var catalogGeneralSettings = SettingsGroupProvider.Current.Get<CatalogGeneralSettings>(websiteId);
 
                 return catalogGeneralSettings.EnableBrands;

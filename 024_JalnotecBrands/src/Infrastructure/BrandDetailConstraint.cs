@@ -12,8 +12,8 @@ using Jalnotec.Core.Interfaces.Plugins.Caching;
 using Jalnotec.Core.Plugins.Catalog;
 using Jalnotec.Data.Entities;
 using Jalnotec.WebFramework.Routing;
-using Microsoft.AspNetCore.Http;
-using Microsoft.AspNetCore.Routing;
+using System.Web;
+using System.Web.Routing;
 
 namespace Jalnotec.Brands.Infrastructure
 {
@@ -39,8 +39,8 @@ namespace Jalnotec.Brands.Infrastructure
         }
 
         public bool Match(
-            HttpContext httpContext,
-            IRouter route,
+            HttpContextBase httpContext,
+            Route route,
             string parameterName,
             RouteValueDictionary values,
             RouteDirection routeDirection)

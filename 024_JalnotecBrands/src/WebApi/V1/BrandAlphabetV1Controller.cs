@@ -13,7 +13,7 @@ namespace Jalnotec.Brands.WebApi.V1
     /// Route names on the actions below are what resource-link pipelines look up, so renaming
     /// "BrandAlphabetV1" breaks the link built in GetBrandAlphabetMapper.
     /// </summary>
-    [Route("api/v1/brandalphabet")]
+    [RoutePrefix("api/v1/brandalphabet")]
     public class BrandAlphabetV1Controller : BaseApiController
     {
         #region Constructors

@@ -13,7 +13,7 @@ namespace Jalnotec.Brands.WebApi.V1
     /// Every action here is nested under a brand, so BrandId is bound from the path for both the
     /// collection and the single category.
     /// </summary>
-    [Route("api/v1/brands/{BrandId}/categories")]
+    [RoutePrefix("api/v1/brands/{BrandId}/categories")]
     public class BrandCategoriesV1Controller : BaseApiController
     {
         #region Constructors

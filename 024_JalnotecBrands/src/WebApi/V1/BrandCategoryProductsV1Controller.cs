@@ -10,7 +10,7 @@ namespace Jalnotec.Brands.WebApi.V1
     /// This controller only holds its dependencies and declares no actions, so the route prefix
     /// serves no requests here.
     /// </summary>
-    [Route("api/v1/brands/{BrandId}/categories/{CategoryId}/products")]
+    [RoutePrefix("api/v1/brands/{BrandId}/categories/{CategoryId}/products")]
     public class BrandCategoryProductsV1Controller : BaseApiController
     {
         #region Constructors

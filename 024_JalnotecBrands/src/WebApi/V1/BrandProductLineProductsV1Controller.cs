@@ -9,7 +9,7 @@ namespace Jalnotec.Brands.WebApi.V1
     /// <summary>
     /// No actions are declared, so this route prefix answers no requests from this class.
     /// </summary>
-    [Route("api/v1/brands/{BrandId}/productlines/{ProductLineId}/products")]
+    [RoutePrefix("api/v1/brands/{BrandId}/productlines/{ProductLineId}/products")]
     public class BrandProductLineProductsV1Controller : BaseApiController
     {
         #region Constructors

@@ -12,7 +12,7 @@ namespace Jalnotec.Brands.WebApi.V1
     /// <summary>
     /// Product lines hang under a brand; BrandId comes from the route for both actions.
     /// </summary>
-    [Route("api/v1/brands/{BrandId}/productlines")]
+    [RoutePrefix("api/v1/brands/{BrandId}/productlines")]
     public class BrandProductLinesV1Controller : BaseApiController
     {
         #region Constructors

@@ -10,7 +10,7 @@ namespace Jalnotec.Brands.WebApi.V1
     /// The route parameter here is lower-case brandId, unlike the other brand routes; no actions
     /// are declared in this class.
     /// </summary>
-    [Route("api/v1/brands/{brandId}/products")]
+    [RoutePrefix("api/v1/brands/{brandId}/products")]
     public class BrandProductsV1Controller : BaseApiController
     {
         #region Constructors

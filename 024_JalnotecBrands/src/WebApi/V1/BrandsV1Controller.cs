@@ -16,7 +16,7 @@ namespace Jalnotec.Brands.WebApi.V1
     /// <summary>
     /// Literal segments "getByPath" and "feederData" share this prefix with "{BrandId}".
     /// </summary>
-    [Route("api/v1/brands")]
+    [RoutePrefix("api/v1/brands")]
     public class BrandsV1Controller : BaseApiController
     {
         #region Constructors

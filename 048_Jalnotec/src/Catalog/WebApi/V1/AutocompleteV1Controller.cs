@@ -15,7 +15,7 @@ namespace Jalnotec.Catalog.WebApi.V1
     /// Search suggestions endpoint. It maps the query to a service parameter and the service result
     /// back to a model.
     /// </summary>
-    [Route("api/v1/autocomplete")]
+    [RoutePrefix("api/v1/autocomplete")]
     public class AutocompleteV1Controller : BaseApiController
     {
         protected readonly IGetAutocompleteResultsMapper GetAutocompleteResultsMapper;

@@ -17,7 +17,7 @@ namespace Jalnotec.Catalog.WebApi.V1
     using Jalnotec.Core.WebApi;
     using Jalnotec.Data.Entities;
 
-    [Route("api/v1/categories")]
+    [RoutePrefix("api/v1/categories")]
     public class CategoriesV1Controller : BaseApiController
     {
         protected readonly ICatalogService CatalogService;

@@ -13,7 +13,7 @@ namespace Jalnotec.Catalog.WebApi.V1
     /// <summary>
     /// Serves the product recommendations feed as raw XML instead of serialized JSON.
     /// </summary>
-    [Route("api/v1/productsrssfeed")]
+    [RoutePrefix("api/v1/productsrssfeed")]
     public class ProductRecommendationsRssFeedV1Controller : BaseApiController
     {
         private IGetProductRecommendationsRssFeedMapper getProductRecommendationsRssFeedMapper;

@@ -28,7 +28,7 @@ namespace Jalnotec.Catalog.WebApi.V1
     /// Several actions use "~/" routes, which ignore this prefix and bind to absolute paths under
     /// api/v1.
     /// </summary>
-    [Route("api/v1/products")]
+    [RoutePrefix("api/v1/products")]
     public class ProductsV1Controller : BaseApiController
     {
         private readonly IGetAutocompleteProductCollectionMapper getAutocompleteProductsCollectionMapper;

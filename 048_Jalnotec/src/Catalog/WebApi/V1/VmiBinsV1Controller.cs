@@ -19,7 +19,7 @@ namespace Jalnotec.Catalog.WebApi.V1
     /// this, while the reads and send-pdf rely on this attribute alone.
     /// </summary>
     [Authorize]
-    [Route("api/v1/vmiLocations/{vmiLocationId}/bins")]
+    [RoutePrefix("api/v1/vmiLocations/{vmiLocationId}/bins")]
     public class VmiBinsV1Controller : BaseApiController
     {
         /// <summary>

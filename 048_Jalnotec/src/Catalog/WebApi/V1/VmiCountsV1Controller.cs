@@ -17,7 +17,7 @@ namespace Jalnotec.Catalog.WebApi.V1
     /// unlike the count id.
     /// </summary>
     [Authorize]
-    [Route("api/v1/vmiLocations/{vmiLocationId}/bins/{vmiBinId}/binCounts")]
+    [RoutePrefix("api/v1/vmiLocations/{vmiLocationId}/bins/{vmiBinId}/binCounts")]
     public class VmiCountsV1Controller : BaseApiController
     {
         /// <summary>

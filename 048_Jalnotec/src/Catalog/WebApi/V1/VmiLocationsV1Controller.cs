@@ -18,7 +18,7 @@ namespace Jalnotec.Catalog.WebApi.V1
     /// write actions add the VMI_Admin role on top.
     /// </summary>
     [Authorize]
-    [Route("api/v1/vmiLocations")]
+    [RoutePrefix("api/v1/vmiLocations")]
     public class VmiLocationsV1Controller : BaseApiController
     {
         private readonly IVmiLocationService vmiLocationService;

@@ -17,7 +17,7 @@ namespace Jalnotec.Catalog.WebApi.V1
     /// VMI_Admin.
     /// </summary>
     [Authorize]
-    [Route("api/v1/vmiLocations/{vmiLocationId}/bins/{vmiBinId}/notes")]
+    [RoutePrefix("api/v1/vmiLocations/{vmiLocationId}/bins/{vmiBinId}/notes")]
     public class VmiNotesV1Controller : BaseApiController
     {
         private readonly IVmiNoteService vmiNoteService;

@@ -15,7 +15,7 @@ namespace Jalnotec.Catalog.WebApi.V1
     /// With no Authorize attribute here, warehouse reads are left to whatever rules apply outside
     /// this class.
     /// </summary>
-    [Route("api/v1/warehouses")]
+    [RoutePrefix("api/v1/warehouses")]
     public class WarehousesV1Controller : BaseApiController
     {
         private readonly IWarehouseService warehouseService;

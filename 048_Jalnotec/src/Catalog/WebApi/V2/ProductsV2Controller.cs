@@ -23,7 +23,7 @@ namespace Jalnotec.Catalog.WebApi.V2
     /// the mappers, which use them to build self and paging links, so renaming one here changes the
     /// links they produce.
     /// </summary>
-    [Route("api/v2/products")]
+    [RoutePrefix("api/v2/products")]
     public class ProductsV2Controller : BaseApiController
     {
         public const string CollectionRouteName = "ProductsV2";
