@@ -1,7 +1,10 @@
 using System;
 using System.Collections.Generic;
+using Jalnotec.Common.Extensions;
+using Jalnotec.Core.Interfaces.Localization;
 using Jalnotec.Core.Plugins.Pricing;
 using Jalnotec.Core.Plugins.Search.Dtos;
+using Jalnotec.Core.WebApi.Interfaces;
 using Jalnotec.Data.Entities.Dtos.Interfaces;
 
 namespace Jalnotec.Catalog.Services.Dtos
@@ -13,6 +16,53 @@ namespace Jalnotec.Catalog.Services.Dtos
     /// </summary>
     public class ProductDto : IPropertiesDictionary
     {
+        public ProductDto()
+        {
+        }
+
+        /// <summary>
+        /// A product found by search, from the fields the search index holds; the product's own
+        /// pipes fill the rest. Image paths go through the CDN when it is on, and the sale price
+        /// label is translated.
+        /// </summary>
+        public ProductDto(ProductSearchResultDto searchResult, ITranslationLocalizer translationLocalizer, IUrlHelper urlHelper)
+        {
+            this.Id = searchResult.Id;
+            this.Name = searchResult.Name;
+            this.CustomerName = searchResult.CustomerName;
+            this.ShortDescription = searchResult.ShortDescription;
+            this.ERPNumber = searchResult.ERPNumber;
+            this.UrlSegment = searchResult.UrlSegment;
+            this.BasicListPrice = searchResult.BasicListPrice;
+            this.BasicSalePrice = searchResult.BasicSalePrice;
+            this.BasicSaleStartDate = searchResult.BasicSaleStartDate;
+            this.BasicSaleEndDate = searchResult.BasicSaleEndDate;
+            this.SalePriceLabel = searchResult.SalePriceLabel.IsBlank() ? searchResult.SalePriceLabel : translationLocalizer.TranslateLabel(searchResult.SalePriceLabel);
+            this.SmallImagePath = urlHelper.CreateCdnLinkIfCdnIsEnabled(searchResult.SmallImagePath);
+            this.MediumImagePath = urlHelper.CreateCdnLinkIfCdnIsEnabled(searchResult.MediumImagePath);
+            this.LargeImagePath = urlHelper.CreateCdnLinkIfCdnIsEnabled(searchResult.LargeImagePath);
+            this.AltText = searchResult.ImageAltText;
+            this.ManufacturerItem = searchResult.ManufacturerItemNumber;
+            this.PackDescription = searchResult.PackDescription;
+            this.MetaDescription = searchResult.MetaDescription;
+            this.MetaKeywords = searchResult.MetaKeywords;
+            this.IsActive = searchResult.IsActive;
+            this.IsDiscontinued = searchResult.IsDiscontinued;
+            this.IsSponsored = searchResult.IsSponsored;
+            this.QuoteRequired = searchResult.IsQuoteRequired;
+            this.CantBuy = searchResult.CantBuy;
+            this.AllowZeroPricing = searchResult.AllowZeroPricing;
+            this.TrackInventory = searchResult.TrackInventory;
+            this.MinimumOrderQty = searchResult.MinimumOrderQty;
+            this.UnitOfMeasure = searchResult.UnitOfMeasure;
+            this.UnitOfMeasureDisplay = searchResult.UnitOfMeasureDisplay;
+            this.UnitOfMeasureDescription = searchResult.UnitOfMeasureDescription;
+            this.CustomerUnitOfMeasure = searchResult.CustomerUnitOfMeasure;
+            this.StyleParentId = searchResult.StyledProductId;
+            this.Score = searchResult.Score;
+            this.ScoreExplanation = searchResult.ScoreExplanation;
+        }
+
         public Guid Id { get; set; }
 
         public Guid? OrderLineId { get; set; }

@@ -167,7 +167,7 @@ namespace Jalnotec.Catalog.WebApi.V2.Mappers
         /// parameter type's properties, so paging links keep the caller's filters. Only the page
         /// changes.
         /// </summary>
-        protected virtual object GetRouteValues(Type parameterType, int? page, HttpRequestMessage request)
+        protected virtual object GetRouteValues(Type parameterType, int? page = null, HttpRequestMessage request = null)
         {
             dynamic routeValues = new ExpandoObject();
 

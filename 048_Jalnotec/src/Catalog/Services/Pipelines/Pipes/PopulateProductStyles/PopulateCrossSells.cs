@@ -45,7 +45,7 @@ namespace Jalnotec.Catalog.Services.Pipelines.Pipes.PopulateProductStyles
                 
                 // The category id, when given, is passed so the service can scope the cross-sells
                 // to it.
-                var getCrossSellCollectionParameter = new GetCrossSellCollectionParameter { CategoryId = parameter.Category?.Id, ProductId = styledChildrenDto.ProductId };
+                var getCrossSellCollectionParameter = new GetCrossSellCollectionParameter(false) { CategoryId = parameter.Category?.Id, ProductId = styledChildrenDto.ProductId };
                 var getCrossSellCollectionResult = this.productService.Value.GetCrossSellCollection(getCrossSellCollectionParameter);
                 // The first failure stops the pipe and returns an error result; children already
                 // processed keep the cross-sells they received.

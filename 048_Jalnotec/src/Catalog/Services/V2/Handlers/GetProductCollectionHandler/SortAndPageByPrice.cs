@@ -74,10 +74,10 @@ namespace Jalnotec.Catalog.Services.V2.Handlers.GetProductCollectionHandler
                 return CreateErrorServiceResult(result, productPricingResult.SubCode, productPricingResult.Message);
             }
 
-            // Prices include VAT only when VAT is enabled and displayed as All or IncludingVat.
+            // Prices include VAT only when VAT is enabled and displayed with VAT, alone or beside the price without it.
             var isDisplayIncludingVatCountry = taxesSettings.IsVatEnabled() &&
-                                               (taxesSettings.VatPriceDisplay == VatPriceDisplayType.All ||
-                                                taxesSettings.VatPriceDisplay == VatPriceDisplayType.IncludingVat);
+                                               (taxesSettings.VatPriceDisplay == VatPriceDisplayType.DisplayWithAndWithoutVat ||
+                                                taxesSettings.VatPriceDisplay == VatPriceDisplayType.DisplayWithVat);
 
             foreach (var productDto in result.ProductDtos)
             {

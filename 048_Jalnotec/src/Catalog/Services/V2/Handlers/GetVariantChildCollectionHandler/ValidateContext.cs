@@ -17,9 +17,9 @@ namespace Jalnotec.Catalog.Services.V2.Handlers.GetVariantChildCollectionHandler
     [DependencyName("ValidateContext")]
     public sealed class ValidateContext : HandlerBase<GetVariantChildCollectionParameter, GetVariantChildCollectionResult>
     {
-        private readonly IProductService productService;
+        private readonly Catalog.Services.IProductService productService;
 
-        public ValidateContext(IProductService productService)
+        public ValidateContext(Catalog.Services.IProductService productService)
         {
             this.productService = productService;
         }
