@@ -6,12 +6,15 @@ namespace Jalnotec.Core.Providers
     using Jalnotec.Core.Interfaces.Providers;
 
     /// <summary>
-    /// The category menu cache's keys (CategoryMenuCacheStartupTask, the search index builders), with
-    /// their own suffix, as the catalog's and the settings' key providers build theirs.
+    /// Keys of the cached category menus, under their own suffix, so that a reset (a rebuilt search
+    /// index, the menu cache's start) leaves every menu built before it unreachable.
     /// </summary>
     public class CategoryMenuCacheKeyProvider : AbstractCacheKeyProvider, ICategoryMenuCacheKeyProvider, IDependency
     {
-        public CategoryMenuCacheKeyProvider(IUnitOfWorkFactory unitOfWorkFactory, IEntityCacheManager entityCacheManager, IConnectionStringProvider connectionStringProvider)
+        public CategoryMenuCacheKeyProvider(
+            IUnitOfWorkFactory unitOfWorkFactory,
+            IEntityCacheManager entityCacheManager,
+            IConnectionStringProvider connectionStringProvider)
             : base(unitOfWorkFactory, entityCacheManager, connectionStringProvider)
         {
         }
