@@ -5,6 +5,7 @@ using Jalnotec.Core.Interfaces.Dependency;
 using Jalnotec.Core.Plugins.Search.Enums;
 using Jalnotec.Search.Elasticsearch.SystemSettings;
 using Nest;
+using Jalnotec.Search.Shared.Boosting;
 
 namespace Jalnotec.Search.Elasticsearch
 {

@@ -39,7 +39,7 @@ namespace Jalnotec.Search.ElasticsearchNext
             var batchList = batch.ToList();
 
             /* Execute the bulk operation */
-            Nest7.IndexName indexNameNest = indexName;
+            Nest.IndexName indexNameNest = indexName;
             var response = deleteItems ? await this.Index.Client.NestElasticClient(indexType).DeleteManyAsync(batchList, indexNameNest) : await this.Index.Client.NestElasticClient(indexType).IndexManyAsync(batchList, indexNameNest);
 
             var info = response.ApiCall;
@@ -66,7 +66,7 @@ namespace Jalnotec.Search.ElasticsearchNext
             }
 
             /* Something went wrong */
-            var invalidResponses = new List<Nest7.BulkResponse> { response };
+            var invalidResponses = new List<Nest.BulkResponse> { response };
             string msg = this.BuildErrorMessage(invalidResponses);
 
             // Only 413 and 408 are retried by splitting; any other failure, or a failing batch of
@@ -143,7 +143,7 @@ namespace Jalnotec.Search.ElasticsearchNext
                 {
                     // Runs only after every batch succeeded, because any failure throws first; a
                     // failed run therefore leaves earlier records in place.
-                    this.Index.Client.NestElasticClient(indexType).DeleteByQuery<T>(o => o.Index(indexMapName).Query(p => !p.Term(new Nest7.Field("version"), version)));
+                    this.Index.Client.NestElasticClient(indexType).DeleteByQuery<T>(o => o.Index(indexMapName).Query(p => !p.Term(new Nest.Field("version"), version)));
                 }
             }
             catch (Exception ex)
@@ -160,14 +160,14 @@ namespace Jalnotec.Search.ElasticsearchNext
 
 #pragma warning disable SA1600 // Elements must be documented
         [Obsolete("Please use BuildErrorMessage with IEnumerable<IBulkResponse> parameter instead, this methed is no longer be executed!")]
-        protected virtual string BuildErrorMessage(List<Task<Nest7.BulkResponse>> invalidResponses)
+        protected virtual string BuildErrorMessage(List<Task<Nest.BulkResponse>> invalidResponses)
 #pragma warning restore SA1600 // Elements must be documented
         {
             return this.BuildErrorMessage(invalidResponses.Select(x => x.Result));
         }
 
 #pragma warning disable SA1600 // Elements must be documented
-        protected virtual string BuildErrorMessage(IEnumerable<Nest7.BulkResponse> invalidResponses)
+        protected virtual string BuildErrorMessage(IEnumerable<Nest.BulkResponse> invalidResponses)
 #pragma warning restore SA1600 // Elements must be documented
         {
             var invalidMessage = new StringBuilder(100);

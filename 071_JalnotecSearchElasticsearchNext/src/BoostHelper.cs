@@ -9,7 +9,7 @@ namespace Jalnotec.Search.ElasticsearchNext
     using Jalnotec.Data.Entities.Dtos.Interfaces;
     using Jalnotec.Data.Repositories.Interfaces;
 
-    using Nest7;
+    using Nest;
 
     /// <summary>
     /// Looks up configured search boosts by entity type and query, and maps lowercase field names

@@ -1,6 +1,6 @@
 using System.IO;
-using Elasticsearch.Net7;
-using Nest7;
+using Elasticsearch.Net;
+using Nest;
 
 namespace Jalnotec.Search.ElasticsearchNext
 {

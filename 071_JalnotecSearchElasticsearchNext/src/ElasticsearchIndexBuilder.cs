@@ -17,11 +17,11 @@ using Jalnotec.Search.ElasticsearchNext.SystemSettings;
 using Jalnotec.Search.ElasticsearchNext.TokenFilters;
 using Jalnotec.Search.ElasticsearchNext.Tokenizers;
 using Jalnotec.WebFramework.Content;
-using Nest7;
+using Nest;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Elasticsearch.Net7.Specification.IndicesApi;
+using global::Elasticsearch.Net.Specification.IndicesApi;
 
 namespace Jalnotec.Search.ElasticsearchNext
 {

@@ -6,7 +6,7 @@ using Jalnotec.Search.ElasticsearchNext.Models;
 using Jalnotec.Search.Shared;
 using Jalnotec.Search.Shared.Model;
 using Jalnotec.Search.Shared.SystemSettings;
-using Nest7;
+using Nest;
 using Jalnotec.Core.Interfaces.Dependency;
 
 namespace Jalnotec.Search.ElasticsearchNext

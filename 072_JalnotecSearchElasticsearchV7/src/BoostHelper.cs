@@ -6,7 +6,7 @@ using Jalnotec.Core.Interfaces.Data;
 using Jalnotec.Core.Interfaces.Dependency;
 using Jalnotec.Data.Entities.Dtos.Interfaces;
 using Jalnotec.Data.Repositories.Interfaces;
-using Nest7;
+using Nest;
 
 namespace Jalnotec.Search.ElasticsearchV7
 {

@@ -11,7 +11,7 @@ using Jalnotec.Search.ElasticsearchV7.Pipelines.Parameters;
 using Jalnotec.Search.ElasticsearchV7.Pipelines.Results;
 using Jalnotec.Search.ElasticsearchV7.SystemSettings;
 using Jalnotec.WebFramework.Content;
-using Nest7;
+using Nest;
 
 namespace Jalnotec.Search.ElasticsearchV7
 {

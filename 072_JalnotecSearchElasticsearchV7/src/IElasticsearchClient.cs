@@ -2,7 +2,7 @@ namespace Jalnotec.Search.ElasticsearchV7
 {
 	using Jalnotec.Search.Shared;
 
-	using Nest7;
+	using Nest;
 
 	public interface IElasticsearchClient : ISearchClient
 	{

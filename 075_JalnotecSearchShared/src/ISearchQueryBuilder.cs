@@ -24,7 +24,7 @@ namespace Jalnotec.Search.Shared
 		/// </summary>
 		SearchQuery MakeFunctionScoreQuery(SearchQuery searchQuery, List<ISearchScoreFunction> scoreFunctions, FunctionBoostMode boostMode);
 		SearchQuery MakeBooleanQueryFilter(SearchQuery query);
-		SearchQuery MakeBooleanQuery(List<SearchQuery> queries, Operation operation);
+		SearchQuery MakeBooleanQuery(List<SearchQuery> queries, Operation operation = Operation.And);
 		/// <summary>
 		/// Combines the queries with the operation inside the given nested path.
 		/// </summary>

@@ -2,6 +2,24 @@ using System;
 
 namespace Jalnotec.Core.Interfaces.Dependency
 {
+    /// <summary>
+    /// Names the service a class is registered for, under Key; the class's markers register it.
+    /// </summary>
+    [AttributeUsage(AttributeTargets.Class)]
+    public sealed class DependencyAttribute : Attribute
+    {
+        public DependencyAttribute(Type serviceType)
+        {
+            ServiceType = serviceType;
+        }
+
+        public Type ServiceType { get; }
+
+        public string Key { get; set; }
+
+        public int Priority { get; set; }
+    }
+
     [AttributeUsage(AttributeTargets.Class)]
     public sealed class DependencyDefault : Attribute
     {

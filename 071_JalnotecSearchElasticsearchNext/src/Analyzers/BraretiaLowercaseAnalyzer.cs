@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using Jalnotec.Core.Interfaces.Dependency;
-using Nest7;
+using Nest;
 
 namespace Jalnotec.Search.ElasticsearchNext.Analyzers
 {

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using Jalnotec.Core.Interfaces.Dependency;
 using Jalnotec.Core.SystemSetting.Groups.Search;
-using Nest7;
+using Nest;
 
 namespace Jalnotec.Search.ElasticsearchNext.Analyzers
 {

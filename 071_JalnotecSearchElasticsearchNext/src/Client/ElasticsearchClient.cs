@@ -16,7 +16,7 @@ using Jalnotec.Search.Shared.DocumentTypes.Product;
 using Jalnotec.Search.Shared.Model;
 using Jalnotec.Search.Shared.Model.Aggregation;
 using Jalnotec.Search.Shared.Model.Suggesters;
-using Nest7;
+using Nest;
 
 namespace Jalnotec.Search.ElasticsearchNext.Client
 {
@@ -94,9 +94,9 @@ namespace Jalnotec.Search.ElasticsearchNext.Client
 		/// camelCase inferrer maps a property such as ProductName to the field "productName", so
 		/// the document mappings must use camelCase names.
 		/// </summary>
-		internal static ConnectionSettings GetDefaultSettings(string serverUrl, string indexType, TimeSpan? requestTime = null, Elasticsearch.Net7.IConnection connection = null)
+		internal static ConnectionSettings GetDefaultSettings(string serverUrl, string indexType, TimeSpan? requestTime = null, global::Elasticsearch.Net.IConnection connection = null)
 		{
-			var settings = new ConnectionSettings(new Elasticsearch.Net7.SingleNodeConnectionPool(new Uri(serverUrl)), connection)
+			var settings = new ConnectionSettings(new global::Elasticsearch.Net.SingleNodeConnectionPool(new Uri(serverUrl)), connection)
 				.RequestTimeout(requestTime ?? DefaultRequestTimeout)
 				.DefaultFieldNameInferrer(o => o.ToCamelCase())
 				.DefaultIndex($"{IndexAlias.Value}_{indexType}");
@@ -154,7 +154,7 @@ namespace Jalnotec.Search.ElasticsearchNext.Client
 			// The same dictionary is sent in the request and walked again below, so every response
 			// aggregation is read back under the key it was requested with.
 			var aggregations = GetAggregations(searchRequest);
-			var searchDescriptor = new SearchDescriptor<ElasticsearchProduct>()
+			var searchDescriptor = new Nest.SearchDescriptor<ElasticsearchProduct>()
 				.Query(o => (searchRequest.Query as ElasticsearchSearchQuery)?.QueryContainer)
 				.Aggregations(aggregations)
 				.Size(searchRequest.Size)
@@ -312,7 +312,7 @@ namespace Jalnotec.Search.ElasticsearchNext.Client
 			where T : class, ISearchObject
 		{
 			var aggregations = GetAggregations(searchRequest);
-			var searchDescriptor = new SearchDescriptor<ElasticsearchCategory>()
+			var searchDescriptor = new Nest.SearchDescriptor<ElasticsearchCategory>()
 				.Query(o => (searchRequest.Query as ElasticsearchSearchQuery)?.QueryContainer)
 				.Aggregations(aggregations)
 				.Size(searchRequest.Size)
@@ -378,7 +378,7 @@ namespace Jalnotec.Search.ElasticsearchNext.Client
 			where T : class, ISearchObject
 		{
 			var aggregations = GetAggregations(searchRequest);
-			var searchDescriptor = new SearchDescriptor<ElasticsearchContent>()
+			var searchDescriptor = new Nest.SearchDescriptor<ElasticsearchContent>()
 				.Query(o => (searchRequest.Query as ElasticsearchSearchQuery)?.QueryContainer)
 				.Aggregations(aggregations)
 				.Size(searchRequest.Size)
@@ -447,11 +447,11 @@ namespace Jalnotec.Search.ElasticsearchNext.Client
 		/// it must stay in step with RunProductSearchAsync for that text to match what is actually
 		/// sent.
 		/// </summary>
-		private SearchDescriptor<T> GetElasticsearchSearchDescriptor<T>(ISearchRequest<T> searchRequest)
+		private Nest.SearchDescriptor<T> GetElasticsearchSearchDescriptor<T>(ISearchRequest<T> searchRequest)
 			where T : class, ISearchObject
 		{
 			var aggregations = GetAggregations(searchRequest);
-			var searchDescriptor = new SearchDescriptor<T>()
+			var searchDescriptor = new Nest.SearchDescriptor<T>()
 				.Query(o => (searchRequest.Query as ElasticsearchSearchQuery)?.QueryContainer)
 				.Aggregations(aggregations)
 				.Size(searchRequest.Size)
@@ -675,9 +675,9 @@ namespace Jalnotec.Search.ElasticsearchNext.Client
 		/// The root explanation is wrapped as the single top-level detail, and its children are
 		/// mapped recursively with the same shape.
 		/// </summary>
-		private Jalnotec.Search.Shared.Model.SearchExplanation GetExplanation(Nest7.Explanation explanation)
+		private Jalnotec.Search.Shared.Model.SearchExplanation GetExplanation(Nest.Explanation explanation)
 		{
-			IReadOnlyCollection<Jalnotec.Search.Shared.Model.SearchExplanationDetail> GetDetails(IReadOnlyCollection<Nest7.ExplanationDetail> details)
+			IReadOnlyCollection<Jalnotec.Search.Shared.Model.SearchExplanationDetail> GetDetails(IReadOnlyCollection<Nest.ExplanationDetail> details)
 			{
 				// A null detail list stays null rather than becoming empty, so consumers can tell
 				// a missing explanation apart from an empty one.
@@ -743,7 +743,7 @@ namespace Jalnotec.Search.ElasticsearchNext.Client
 			return await Task.Run(() => client.ToRawRequest(searchDescriptor)).ConfigureAwait(false);
 		}
 
-		private void ConvertSuggest<Trequest, Tdescriptor>(ISearchRequest<Trequest> searchRequest, SearchDescriptor<Tdescriptor> searchDescriptor)
+		private void ConvertSuggest<Trequest, Tdescriptor>(ISearchRequest<Trequest> searchRequest, Nest.SearchDescriptor<Tdescriptor> searchDescriptor)
 			where Trequest : class, ISearchObject
 			where Tdescriptor : class, ISearchObject
 		{
@@ -778,7 +778,7 @@ namespace Jalnotec.Search.ElasticsearchNext.Client
 									// The mode is applied only when its name is a defined member
 									// of the client's SuggestMode enum; otherwise Elasticsearch's
 									// default mode applies.
-									if (Enum.IsDefined(typeof(Elasticsearch.Net7.SuggestMode), directGeneratorItem.SuggestMode.ToString()))
+									if (Enum.IsDefined(typeof(global::Elasticsearch.Net.SuggestMode), directGeneratorItem.SuggestMode.ToString()))
 									{
 										generator.SuggestMode(directGeneratorItem.SuggestMode);
 									}

@@ -8,7 +8,7 @@ using Jalnotec.Common.Providers;
 using Jalnotec.Core.Interfaces.Data;
 using Jalnotec.Core.Interfaces.Dependency;
 using Jalnotec.Search.ElasticsearchNext.DocumentTypes.Product.Query;
-using Nest7;
+using Nest;
 
 namespace Jalnotec.Search.ElasticsearchNext.EventRepository
 {

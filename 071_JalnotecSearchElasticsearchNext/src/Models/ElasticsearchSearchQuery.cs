@@ -1,5 +1,5 @@
 using Jalnotec.Search.Shared;
-using Nest7;
+using Nest;
 
 namespace Jalnotec.Search.ElasticsearchNext.Models
 {

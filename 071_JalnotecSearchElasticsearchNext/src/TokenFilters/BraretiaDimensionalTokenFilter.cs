@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Jalnotec.Core.Interfaces.Data;
 using Jalnotec.Core.Interfaces.Dependency;
-using Nest7;
+using Nest;
 
 namespace Jalnotec.Search.ElasticsearchNext.TokenFilters
 {

@@ -6,7 +6,7 @@ using Jalnotec.Core.Interfaces.Dependency;
 using Jalnotec.Core.SystemSetting.Groups.Search;
 using Jalnotec.Data.Entities;
 using Jalnotec.Data.Repositories.Interfaces;
-using Nest7;
+using Nest;
 
 namespace Jalnotec.Search.ElasticsearchNext.TokenFilters
 {

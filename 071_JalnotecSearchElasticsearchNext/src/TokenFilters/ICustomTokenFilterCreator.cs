@@ -1,5 +1,5 @@
 using Jalnotec.Core.Interfaces.Dependency;
-using Nest7;
+using Nest;
 
 namespace Jalnotec.Search.ElasticsearchNext.TokenFilters
 {

@@ -4,7 +4,7 @@ namespace Jalnotec.Search.ElasticsearchV7.Analyzers
 
 	using Jalnotec.Core.Interfaces.Dependency;
 
-	using Nest7;
+	using Nest;
 
 	using CharFilters;
 

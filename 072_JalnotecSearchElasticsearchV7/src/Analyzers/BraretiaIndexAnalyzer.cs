@@ -5,7 +5,7 @@ namespace Jalnotec.Search.ElasticsearchV7.Analyzers
 	using Jalnotec.Core.Interfaces.Dependency;
 	using Jalnotec.Core.SystemSetting.Groups.Search;
 
-	using Nest7;
+	using Nest;
 
 	using TokenFilters;
 

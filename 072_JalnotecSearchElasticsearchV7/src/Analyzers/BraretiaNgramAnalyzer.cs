@@ -7,7 +7,7 @@ namespace Jalnotec.Search.ElasticsearchV7.Analyzers
 	using Jalnotec.Search.ElasticsearchV7.SystemSettings;
 	using Jalnotec.Search.ElasticsearchV7.Tokenizers;
 
-	using Nest7;
+	using Nest;
 
 	[DependencyName("BraretiaNgramAnalyzer")]
 	public sealed class BraretiaNgramAnalyzer : ICustomAnalyzerCreator

@@ -2,7 +2,7 @@ namespace Jalnotec.Search.ElasticsearchV7.Analyzers
 {
 	using Jalnotec.Core.Interfaces.Dependency;
 
-	using Nest7;
+	using Nest;
 
 	/// <summary>
 	/// Name must equal the key other analyzers use to reference this one.

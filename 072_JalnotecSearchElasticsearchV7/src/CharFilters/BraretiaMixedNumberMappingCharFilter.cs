@@ -4,7 +4,7 @@ namespace Jalnotec.Search.ElasticsearchV7.CharFilters
 
 	using Jalnotec.Core.Interfaces.Dependency;
 
-	using Nest7;
+	using Nest;
 
 	[DependencyName("BraretiaMixedNumberMappingCharFilter")]
 	public sealed class BraretiaMixedNumberMappingCharFilter : ICustomCharFilterCreator

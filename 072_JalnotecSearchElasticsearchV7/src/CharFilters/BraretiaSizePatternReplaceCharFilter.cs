@@ -2,7 +2,7 @@ namespace Jalnotec.Search.ElasticsearchV7.CharFilters
 {
 	using Jalnotec.Core.Interfaces.Dependency;
 
-	using Nest7;
+	using Nest;
 
 	[DependencyName("BraretiaSizePatternReplaceCharFilter")]
 	public sealed class BraretiaSizePatternReplaceCharFilter : ICustomCharFilterCreator

@@ -6,7 +6,7 @@ namespace Jalnotec.Search.ElasticsearchV7.Client
     using System.Linq;
     using System.Text.RegularExpressions;
     using System.Threading.Tasks;
-    using Elasticsearch.Net7;
+    using global::Elasticsearch.Net;
     using Jalnotec.Common.Logging;
     using Jalnotec.Common.Providers;
     using Jalnotec.Core.Interfaces.Providers;
@@ -23,7 +23,7 @@ namespace Jalnotec.Search.ElasticsearchV7.Client
     using Jalnotec.Search.Shared.Model;
     using Jalnotec.Search.Shared.Model.Aggregation;
     using Jalnotec.Search.Shared.Model.Suggesters;
-    using Nest7;
+    using Nest;
 
     /// <summary>
     /// Provides a facade layer on top of low level Nest ElasticClient.

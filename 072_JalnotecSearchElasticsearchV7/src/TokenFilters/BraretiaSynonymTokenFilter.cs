@@ -4,7 +4,7 @@ using Jalnotec.Core.Context;
 using Jalnotec.Core.Interfaces.Data;
 using Jalnotec.Core.Interfaces.Dependency;
 using Jalnotec.Data.Entities;
-using Nest7;
+using Nest;
 
 namespace Jalnotec.Search.ElasticsearchV7.TokenFilters
 {

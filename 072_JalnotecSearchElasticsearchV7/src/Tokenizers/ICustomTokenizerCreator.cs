@@ -2,7 +2,7 @@ namespace Jalnotec.Search.ElasticsearchV7.Tokenizers
 {
 	using Jalnotec.Core.Interfaces.Dependency;
 
-	using Nest7;
+	using Nest;
 
 	public interface ICustomTokenizerCreator : IDependency, IExtension
 	{

@@ -10,6 +10,7 @@ using System.Net.Http;
 using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
+using Jalnotec.Search.Shared.DocumentTypes.Product.Index.SearchV2.Models;
 
 namespace Jalnotec.Search.GoogleCloudRetailSearch.Client
 {

@@ -1,5 +1,6 @@
 using Jalnotec.Core.SystemSetting.Groups.Search;
 using Jalnotec.Search.Elasticsearch.DocumentTypes.Product.Index;
+using Jalnotec.Search.Shared.Boosting;
 
 namespace Jalnotec.Search.Elasticsearch.DocumentTypes.Product
 {

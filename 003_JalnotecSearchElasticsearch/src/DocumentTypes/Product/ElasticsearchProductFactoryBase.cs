@@ -5,6 +5,7 @@ using System.Text.RegularExpressions;
 using Jalnotec.Core.Interfaces.Dependency;
 using Jalnotec.Core.SystemSetting.Groups.Search;
 using Jalnotec.Search.Elasticsearch.DocumentTypes.Product.Index;
+using Jalnotec.Search.Shared.Boosting;
 
 namespace Jalnotec.Search.Elasticsearch.DocumentTypes.Product
 {

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using Jalnotec.Core.Interfaces.Data;
 using Jalnotec.Data.Entities.Dtos;
 using Jalnotec.Search.Shared;
-using Nest7;
+using Nest;
 using IHit = Jalnotec.Search.Shared.ISearchHit<Jalnotec.Search.Shared.ISearchObject>;
 
 namespace Jalnotec.Search.ElasticsearchNext.Client.Models
@@ -11,7 +11,7 @@ namespace Jalnotec.Search.ElasticsearchNext.Client.Models
     /// Search result wrapper handed back through ISearchResponse; every property is settable so the
     /// client can fill it after mapping the raw response.
     /// </summary>
-    public class ElasticsearchSearchResponse<T> : ISearchResponse<T> where T : ISearchObject
+    public class ElasticsearchSearchResponse<T> : Jalnotec.Search.Shared.ISearchResponse<T> where T : ISearchObject
     {
         public bool IsValid { get; set; }
 

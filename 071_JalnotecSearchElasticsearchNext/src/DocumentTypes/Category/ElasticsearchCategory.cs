@@ -1,5 +1,5 @@
 using Jalnotec.Search.Shared.DocumentTypes.Category;
-using Nest7;
+using Nest;
 using System;
 using System.Collections.Generic;
 

@@ -6,7 +6,7 @@ namespace Jalnotec.Search.ElasticsearchNext.DocumentTypes.Content
     using Jalnotec.Search.Shared;
     using Jalnotec.Search.Shared.DocumentTypes.Content;
 
-    using Nest7;
+    using Nest;
 
     /// <summary>
     /// Document for web content pages, stored under the "content" relation name.

@@ -2,7 +2,7 @@ namespace Jalnotec.Search.ElasticsearchNext.DocumentTypes.DynamicPersonalization
 {
     using System;
 
-    using Nest7;
+    using Nest;
 
     /// <summary>
     /// One visitor event. Only sessionId is indexed, so it is the only field that can be searched

@@ -8,7 +8,7 @@ namespace Jalnotec.Search.ElasticsearchNext.DocumentTypes.Product
     using Jalnotec.Search.Shared;
     using Jalnotec.Search.Shared.DocumentTypes.Product;
 
-    using Nest7;
+    using Nest;
 
     /// <summary>
     /// Document type that contains properties and methods specific to the Elasticsearch engine.

@@ -4,7 +4,7 @@ namespace Jalnotec.Search.ElasticsearchV7.Client.Models
 
 	using Jalnotec.Search.Shared;
 
-	using Nest7;
+	using Nest;
 
 	/// <summary>
 	/// Search result in the shared search shape, so callers need not reference the engine client

@@ -1,4 +1,5 @@
 using Google.Cloud.Retail.V2;
+using Jalnotec.Search.Hawksearch;
 
 
 namespace Jalnotec.Search.GoogleCloudRetailSearch.Client.Models

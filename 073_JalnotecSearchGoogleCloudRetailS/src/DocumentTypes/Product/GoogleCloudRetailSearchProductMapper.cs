@@ -14,6 +14,7 @@ using Jalnotec.Search.GoogleCloudRetailSearch.Models;
 using Jalnotec.Search.Shared;
 using Jalnotec.Search.Shared.Model;
 using Jalnotec.Search.Shared.Model.Aggregation;
+using Jalnotec.Search.Hawksearch;
 
 namespace Jalnotec.Search.GoogleCloudRetailSearch.DocumentTypes.Product
 {

@@ -1,4 +1,5 @@
 using Jalnotec.Core.Interfaces.Plugins.DeviceTypeProvider;
+using System;
 
 namespace Jalnotec.Search.Shared.DocumentTypes.Content;
 

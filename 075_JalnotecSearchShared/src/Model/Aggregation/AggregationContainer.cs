@@ -7,7 +7,7 @@ namespace Jalnotec.Search.Shared.Model.Aggregation
     /// Acts as both a dictionary of named child aggregations and a single aggregation holding Items
     /// and sub aggregations.
     /// </summary>
-    public class AggregationContainer<T> : Dictionary<string, ISearchAggregationContainer<T>>, ISearchAggregationContainer<T> where T : ISearchObject
+    public class AggregationContainer<T> : Dictionary<string, ISearchAggregationContainer<T>>, ISearchAggregationContainer<T>, ISearchAggregationDescriptor<T> where T : ISearchObject
     {
         public ISearchFilterAggregation<T> Filter { get; set; }
 

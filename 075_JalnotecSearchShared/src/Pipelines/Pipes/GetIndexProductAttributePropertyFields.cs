@@ -1,3 +1,4 @@
+using Jalnotec.Data.Entities.Dtos.Interfaces;
 namespace Jalnotec.Search.Shared.Pipelines.Pipes
 {
     using System.Linq;

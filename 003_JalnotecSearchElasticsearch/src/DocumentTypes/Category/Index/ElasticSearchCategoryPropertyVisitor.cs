@@ -8,6 +8,8 @@ using Jalnotec.Search.Elasticsearch.DocumentTypes.Category.Index.Pipelines;
 using Jalnotec.Search.Elasticsearch.DocumentTypes.Category.Index.Pipelines.Parameters;
 using Jalnotec.Search.Elasticsearch.DocumentTypes.Category.Index.Pipelines.Results;
 using Nest;
+using Jalnotec.Search.ElasticsearchNext.DocumentTypes.Category.Index.Pipelines.Results;
+using Jalnotec.Search.Shared.Boosting;
 
 namespace Jalnotec.Search.Elasticsearch.DocumentTypes.Category.Index
 {

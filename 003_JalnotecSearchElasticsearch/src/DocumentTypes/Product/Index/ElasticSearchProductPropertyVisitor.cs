@@ -1,3 +1,4 @@
+using Jalnotec.Search.Shared.Boosting;
 namespace Jalnotec.Search.Elasticsearch.DocumentTypes.Product.Index
 {
     using System;

@@ -225,5 +225,11 @@ namespace Jalnotec.Core.Services
         ValueNotValid = 19131,
         VmiBinNotFound = 19132,
         VmiNotEnabled = 19133,
+
+        // Codes that the search parts (075) return, numbered from 19200.
+        Exception = 19200,
+        SearchError = 19201,
+        FulltextSearchError = 19202,
+        FailedOperation = 19203,
     }
 }

@@ -8,5 +8,9 @@ namespace Jalnotec.Core.Plugins.Search.Enums
         And,
 
         Or,
+
+        AND = And,
+
+        OR = Or,
     }
 }

@@ -6,7 +6,7 @@ using Jalnotec.Data.Entities.Dtos.Interfaces;
 using Jalnotec.Search.ElasticsearchNext.DocumentTypes.Category.Index.Pipelines;
 using Jalnotec.Search.ElasticsearchNext.DocumentTypes.Category.Index.Pipelines.Parameters;
 using Jalnotec.Search.ElasticsearchNext.DocumentTypes.Category.Index.Pipelines.Results;
-using Nest7;
+using Nest;
 
 namespace Jalnotec.Search.ElasticsearchNext.DocumentTypes.Category.Index
 {

@@ -8,7 +8,7 @@ using Jalnotec.Data.Entities.Dtos.Interfaces;
 using Jalnotec.Search.ElasticsearchNext.DocumentTypes.Product.Index.Pipelines;
 using Jalnotec.Search.ElasticsearchNext.DocumentTypes.Product.Index.Pipelines.Parameters;
 using Jalnotec.Search.ElasticsearchNext.DocumentTypes.Product.Index.Pipelines.Results;
-using Nest7;
+using Nest;
 using static System.FormattableString;
 
 namespace Jalnotec.Search.ElasticsearchNext.DocumentTypes.Product.Index

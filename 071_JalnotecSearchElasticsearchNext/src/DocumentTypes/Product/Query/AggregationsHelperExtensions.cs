@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
-using Nest7;
+using Nest;
 
 namespace Jalnotec.Search.ElasticsearchNext.DocumentTypes.Product.Query
 {

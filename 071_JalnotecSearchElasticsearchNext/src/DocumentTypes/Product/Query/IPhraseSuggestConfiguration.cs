@@ -1,7 +1,7 @@
 using System;
 using System.Linq.Expressions;
 using Jalnotec.Core.Interfaces.Dependency;
-using Nest7;
+using Nest;
 
 namespace Jalnotec.Search.ElasticsearchNext.DocumentTypes.Product.Query
 {

@@ -3,7 +3,7 @@ using System;
 using Jalnotec.Core.Interfaces.Dependency;
 using Jalnotec.Search.Shared.SystemSettings;
 
-using Nest7;
+using Nest;
 
 namespace Jalnotec.Search.ElasticsearchNext.DocumentTypes.Product.Query
 {
@@ -31,7 +31,7 @@ namespace Jalnotec.Search.ElasticsearchNext.DocumentTypes.Product.Query
                 .Highlight(o => o.PreTag("<span class=\"corrected\">").PostTag("</span>"))
                 .DirectGenerator(
                     o => o.Field("SpellingCorrection".ToCamelCase()).MaxEdits(this.SearchSuggestionsSettings.MaxEdits)
-                        .SuggestMode(Elasticsearch.Net7.SuggestMode.Missing));
+                        .SuggestMode(global::Elasticsearch.Net.SuggestMode.Missing));
         }
     }
 }

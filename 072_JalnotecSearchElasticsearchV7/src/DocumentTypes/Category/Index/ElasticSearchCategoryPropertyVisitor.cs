@@ -2,7 +2,7 @@ namespace Jalnotec.Search.ElasticsearchV7.DocumentTypes.Category.Index
 {
     using System;
     using System.Reflection;
-    using Nest7;
+    using Nest;
     using Jalnotec.Core.Interfaces.Dependency;
     using Jalnotec.Search.Shared;
     using Jalnotec.Search.ElasticsearchV7.DocumentTypes.Category.Index.Pipelines;

@@ -4,7 +4,7 @@ namespace Jalnotec.Search.ElasticsearchV7.DocumentTypes.Product.Query
     using System.Collections.Generic;
     using System.Linq;
 
-    using Nest7;
+    using Nest;
 
     public static class AggregationsHelperExtensions
     {

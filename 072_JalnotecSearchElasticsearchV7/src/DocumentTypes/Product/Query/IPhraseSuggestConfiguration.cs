@@ -4,7 +4,7 @@ namespace Jalnotec.Search.ElasticsearchV7.DocumentTypes.Product.Query
 
 	using Jalnotec.Core.Interfaces.Dependency;
 
-	using Nest7;
+	using Nest;
 
 	public interface IPhraseSuggestConfiguration : IDependency
 	{

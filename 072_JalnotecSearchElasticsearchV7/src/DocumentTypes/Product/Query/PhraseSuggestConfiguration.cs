@@ -2,14 +2,14 @@ namespace Jalnotec.Search.ElasticsearchV7.DocumentTypes.Product.Query
 {
     using System;
 
-    using Elasticsearch.Net7;
+    using global::Elasticsearch.Net;
 
     using Jalnotec.Core.Interfaces.Dependency;
     using Jalnotec.Core.SystemSetting.Groups.Search;
     using Jalnotec.Core.SystemSetting;
     using Jalnotec.Search.Shared.SystemSettings;
 
-    using Nest7;
+    using Nest;
 
     /// <summary>
     /// Builds the phrase suggester that offers one spelling-corrected form of the search text,

@@ -1,6 +1,10 @@
 using Jalnotec.Spire.Models;
 using Jalnotec.Core.Interfaces.Plugins.Caching;
 using Jalnotec.Spire.Services;
+using Jalnotec.Core.Interfaces.Data;
+using System;
+using System.Collections.Generic;
+using System.Linq;
 
 namespace Jalnotec.Search.Shared.DocumentTypes.Content.Query;
 

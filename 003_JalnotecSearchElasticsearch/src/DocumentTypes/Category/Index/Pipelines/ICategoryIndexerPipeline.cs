@@ -1,6 +1,10 @@
 using Jalnotec.Core.Interfaces.Dependency;
 using Jalnotec.Search.Elasticsearch.DocumentTypes.Category.Index.Pipelines.Parameters;
 using Jalnotec.Search.Elasticsearch.DocumentTypes.Category.Index.Pipelines.Results;
+using Jalnotec.Search.ElasticsearchNext.DocumentTypes.Category.Index.Pipelines.Parameters;
+using Jalnotec.Search.ElasticsearchNext.DocumentTypes.Category.Index.Pipelines.Results;
+using Jalnotec.Search.Shared.DocumentTypes.Category.Index.Pipelines.Parameters;
+using Jalnotec.Search.Shared.DocumentTypes.Category.Index.Pipelines.Results;
 
 namespace Jalnotec.Search.Elasticsearch.DocumentTypes.Category.Index.Pipelines
 {

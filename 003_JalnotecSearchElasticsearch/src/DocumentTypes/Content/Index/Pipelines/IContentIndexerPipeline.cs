@@ -1,6 +1,8 @@
 using Jalnotec.Core.Interfaces.Dependency;
 using Jalnotec.Search.Elasticsearch.DocumentTypes.Content.Index.Pipelines.Parameters;
 using Jalnotec.Search.Elasticsearch.DocumentTypes.Content.Index.Pipelines.Results;
+using Jalnotec.Search.ElasticsearchNext.DocumentTypes.Content.Index.Pipelines.Results;
+using Jalnotec.Search.Shared.DocumentTypes.Content.Index.Pipelines.Results;
 
 namespace Jalnotec.Search.Elasticsearch.DocumentTypes.Content.Index.Pipelines
 {

@@ -1,6 +1,6 @@
 namespace Jalnotec.Search.ElasticsearchNext.DocumentTypes.Category.Index.Pipelines
 {
-	using Elasticsearch.Net7;
+	using global::Elasticsearch.Net;
 	using Jalnotec.Core.Interfaces.Data;
 	using Jalnotec.Core.Interfaces.Dependency;
 	using Jalnotec.Core.Interfaces.Plugins.DeviceTypeProvider;

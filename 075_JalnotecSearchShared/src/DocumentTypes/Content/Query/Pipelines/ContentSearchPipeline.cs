@@ -1,5 +1,6 @@
 using Jalnotec.Search.Shared.DocumentTypes.Content.Query.Pipelines.Parameters;
 using Jalnotec.Search.Shared.DocumentTypes.Content.Query.Pipelines.Results;
+using Jalnotec.Core.Plugins.Pipelines;
 
 namespace Jalnotec.Search.Shared.DocumentTypes.Content.Query.Pipelines;
 

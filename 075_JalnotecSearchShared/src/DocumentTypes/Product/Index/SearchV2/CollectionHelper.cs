@@ -88,3 +88,14 @@ namespace Jalnotec.Search.Shared.DocumentTypes.Product.Index.SearchV2
         }
     }
 }
+
+namespace Jalnotec.Search.Shared.DocumentTypes.Product.Index.SearchV2
+{
+    /// <summary>
+    /// KeyValuePair.Create, which the index builder calls and .NET Framework lacks.
+    /// </summary>
+    internal static class KeyValuePair
+    {
+        public static KeyValuePair<TKey, TValue> Create<TKey, TValue>(TKey key, TValue value) => new KeyValuePair<TKey, TValue>(key, value);
+    }
+}

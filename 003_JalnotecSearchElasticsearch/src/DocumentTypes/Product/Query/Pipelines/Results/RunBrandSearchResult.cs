@@ -3,6 +3,7 @@ using Jalnotec.Core.Plugins.Pipelines;
 using Jalnotec.Core.Plugins.Search;
 using Jalnotec.Core.SystemSetting.Groups.Search;
 using Nest;
+using Jalnotec.Search.Shared.Boosting;
 
 namespace Jalnotec.Search.Elasticsearch.DocumentTypes.Product.Query.Pipelines.Results
 {

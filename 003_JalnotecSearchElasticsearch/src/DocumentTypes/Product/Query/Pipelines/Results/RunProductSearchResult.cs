@@ -8,6 +8,7 @@ using Jalnotec.Core.SystemSetting.Groups.Search;
 using Jalnotec.Core.SystemSetting.Groups.SiteConfigurations;
 using Jalnotec.Search.Elasticsearch.SystemSettings;
 using Nest;
+using Jalnotec.Search.Shared.Boosting;
 
 namespace Jalnotec.Search.Elasticsearch.DocumentTypes.Product.Query.Pipelines.Results
 {

@@ -2,7 +2,7 @@ namespace Jalnotec.Search.ElasticsearchNext.DocumentTypes.Category.Index.Pipelin
 {
     using System.Reflection;
 
-    using Nest7;
+    using Nest;
 
     using Jalnotec.Core.ApplicationDictionary;
     using Jalnotec.Core.Plugins.Pipelines;

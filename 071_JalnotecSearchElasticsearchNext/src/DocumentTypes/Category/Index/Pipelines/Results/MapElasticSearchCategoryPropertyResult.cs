@@ -1,6 +1,6 @@
 namespace Jalnotec.Search.ElasticsearchNext.DocumentTypes.Category.Index.Pipelines.Results
 {
-	using Nest7;
+	using Nest;
 
 	using Jalnotec.Core.Plugins.Pipelines;
 

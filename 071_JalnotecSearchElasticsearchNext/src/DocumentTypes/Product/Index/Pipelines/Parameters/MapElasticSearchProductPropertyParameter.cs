@@ -6,7 +6,7 @@ namespace Jalnotec.Search.ElasticsearchNext.DocumentTypes.Product.Index.Pipeline
     using Jalnotec.Core.Plugins.Pipelines;
     using Jalnotec.Data.Entities.Dtos.Interfaces;
 
-    using ElasticsearchPropertyAttributeBase = Nest7.ElasticsearchPropertyAttributeBase;
+    using ElasticsearchPropertyAttributeBase = Nest.ElasticsearchPropertyAttributeBase;
 
     /// <summary>
     /// Carries one document property, its mapping attribute, its definition and its boost to the

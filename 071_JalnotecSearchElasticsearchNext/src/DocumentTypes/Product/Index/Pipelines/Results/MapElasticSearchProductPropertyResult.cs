@@ -1,5 +1,5 @@
 using Jalnotec.Core.Plugins.Pipelines;
-using Nest7;
+using Nest;
 
 namespace Jalnotec.Search.ElasticsearchNext.DocumentTypes.Product.Index.Pipelines.Results
 {

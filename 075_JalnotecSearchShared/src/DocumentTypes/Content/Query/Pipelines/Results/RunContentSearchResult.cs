@@ -1,5 +1,7 @@
 using Jalnotec.Core.Plugins.Search.Dtos;
 using Jalnotec.Core.SystemSetting.Groups.Search;
+using Jalnotec.Core.Plugins.Pipelines;
+using System.Collections.Generic;
 
 namespace Jalnotec.Search.Shared.DocumentTypes.Content.Query.Pipelines.Results
 {

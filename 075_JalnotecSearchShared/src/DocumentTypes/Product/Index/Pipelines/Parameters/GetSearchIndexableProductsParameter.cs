@@ -1,4 +1,7 @@
+using System;
 using Jalnotec.Core.SystemSetting.Groups.Search;
+using Jalnotec.Core.Plugins.Pipelines;
+using System.Collections.Generic;
 
 namespace Jalnotec.Search.Shared.DocumentTypes.Product.Index.Pipelines.Parameters;
 

@@ -1,5 +1,6 @@
 using Jalnotec.Core.ApplicationDictionary;
 using Jalnotec.Data.Entities.Dtos.Interfaces;
+using Jalnotec.Core.Plugins.Pipelines;
 
 namespace Jalnotec.Search.Shared.DocumentTypes.Product.Index.Pipelines.Parameters;
 

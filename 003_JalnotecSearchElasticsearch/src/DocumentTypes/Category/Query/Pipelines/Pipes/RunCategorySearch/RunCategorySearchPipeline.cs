@@ -17,6 +17,7 @@ using Jalnotec.Core.Plugins.Search.Dtos;
 using Jalnotec.Core.Interfaces.Plugins.Catalog;
 using Jalnotec.Core.Plugins.Search.Enums;
 using Nest;
+using Jalnotec.Search.Shared.Boosting;
 
 namespace Jalnotec.Search.Elasticsearch.DocumentTypes.Category.Query.Pipelines.Pipes.RunCategorySearch
 {

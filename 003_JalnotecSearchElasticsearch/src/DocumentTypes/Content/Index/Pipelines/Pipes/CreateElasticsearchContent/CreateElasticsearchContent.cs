@@ -9,6 +9,7 @@ using Jalnotec.Data.Entities;
 using Jalnotec.Search.Elasticsearch.DocumentTypes.Content.Index.Pipelines.Dtos;
 using Jalnotec.Search.Elasticsearch.DocumentTypes.Content.Index.Pipelines.Parameters;
 using Jalnotec.Search.Elasticsearch.DocumentTypes.Content.Index.Pipelines.Results;
+using Jalnotec.Search.ElasticsearchNext.DocumentTypes.Content.Index.Pipelines.Results;
 
 namespace Jalnotec.Search.Elasticsearch.DocumentTypes.Content.Index.Pipelines.Pipes.CreateElasticsearchContent
 {

@@ -1,3 +1,4 @@
+using Jalnotec.Search.Shared.DocumentTypes.Content.Index.Pipelines.Results;
 namespace Jalnotec.Search.Elasticsearch.DocumentTypes.Content.Index.Pipelines.Pipes.GetIndexableContentItems
 {
     using System.Linq;

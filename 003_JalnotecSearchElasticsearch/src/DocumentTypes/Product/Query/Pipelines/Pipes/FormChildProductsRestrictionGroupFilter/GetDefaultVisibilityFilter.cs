@@ -1,7 +1,7 @@
 using System.Linq;
 using Jalnotec.Core.Interfaces.Data;
 using Jalnotec.Core.Plugins.Pipelines;
-using Jalnotec.Data.Entities.Product;
+using static Jalnotec.Data.Entities.Product;
 using Jalnotec.Search.Elasticsearch.DocumentTypes.Product.Query.Pipelines.Parameters;
 using Jalnotec.Search.Elasticsearch.DocumentTypes.Product.Query.Pipelines.Results;
 

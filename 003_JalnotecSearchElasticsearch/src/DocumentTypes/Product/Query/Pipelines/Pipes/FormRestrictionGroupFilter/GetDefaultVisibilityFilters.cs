@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using Jalnotec.Core.Interfaces.Dependency;
 using Jalnotec.Core.Plugins.Pipelines;
 using Jalnotec.Core.Plugins.Search.Enums;
-using Jalnotec.Data.Entities.Product;
+using static Jalnotec.Data.Entities.Product;
 using Jalnotec.Search.Elasticsearch.DocumentTypes.Product.Query.Pipelines.Parameters;
 using Jalnotec.Search.Elasticsearch.DocumentTypes.Product.Query.Pipelines.Results;
 using Nest;

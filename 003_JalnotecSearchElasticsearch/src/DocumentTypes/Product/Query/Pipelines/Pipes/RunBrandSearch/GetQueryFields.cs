@@ -4,6 +4,7 @@ using Jalnotec.Core.Interfaces.Data;
 using Jalnotec.Core.Plugins.Pipelines;
 using Jalnotec.Search.Elasticsearch.DocumentTypes.Product.Query.Pipelines.Parameters;
 using Jalnotec.Search.Elasticsearch.DocumentTypes.Product.Query.Pipelines.Results;
+using Jalnotec.Search.Shared.Boosting;
 
 namespace Jalnotec.Search.Elasticsearch.DocumentTypes.Product.Query.Pipelines.Pipes.RunBrandSearch
 {

@@ -4,6 +4,7 @@ using Jalnotec.Core.Plugins.Pipelines.Attributes;
 using Jalnotec.Core.Plugins.Search;
 using Jalnotec.Search.Elasticsearch.DocumentTypes.Product.Query.Pipelines.Parameters;
 using Jalnotec.Search.Elasticsearch.DocumentTypes.Product.Query.Pipelines.Results;
+using Jalnotec.Core.Interfaces.Dependency;
 
 namespace Jalnotec.Search.Elasticsearch.DocumentTypes.Product.Query.Pipelines.Pipes.RunProductFacetSearch
 {

@@ -6,6 +6,7 @@ using Jalnotec.Core.Plugins.Search;
 using Jalnotec.Core.Plugins.Search.Dtos;
 using Jalnotec.Search.Elasticsearch.DocumentTypes.Product.Query.Pipelines.Parameters;
 using Jalnotec.Search.Elasticsearch.DocumentTypes.Product.Query.Pipelines.Results;
+using Jalnotec.Core.Interfaces.Dependency;
 
 namespace Jalnotec.Search.Elasticsearch.DocumentTypes.Product.Query.Pipelines.Pipes.RunProductFacetSearch
 {

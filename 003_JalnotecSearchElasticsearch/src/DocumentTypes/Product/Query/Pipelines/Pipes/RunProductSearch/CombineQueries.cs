@@ -6,6 +6,7 @@ using Jalnotec.Core.Plugins.Search.Enums;
 using Jalnotec.Search.Elasticsearch.DocumentTypes.Product.Query.Pipelines.Parameters;
 using Jalnotec.Search.Elasticsearch.DocumentTypes.Product.Query.Pipelines.Results;
 using QueryContainer = Nest.QueryContainer;
+using Jalnotec.Core.Interfaces.Dependency;
 
 namespace Jalnotec.Search.Elasticsearch.DocumentTypes.Product.Query.Pipelines.Pipes.RunProductSearch
 {

@@ -9,6 +9,7 @@ using Jalnotec.Search.Elasticsearch.DocumentTypes.Product.Query.Pipelines.Parame
 using Jalnotec.Search.Elasticsearch.DocumentTypes.Product.Query.Pipelines.Results;
 using Nest;
 using QueryContainer = Nest.QueryContainer;
+using Jalnotec.Core.Interfaces.Dependency;
 
 namespace Jalnotec.Search.Elasticsearch.DocumentTypes.Product.Query.Pipelines.Pipes.RunProductSearch
 {

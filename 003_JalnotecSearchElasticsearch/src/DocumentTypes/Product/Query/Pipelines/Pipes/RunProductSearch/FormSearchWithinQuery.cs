@@ -4,6 +4,7 @@ using Jalnotec.Core.Plugins.Pipelines.Attributes;
 using Jalnotec.Data.Entities;
 using Jalnotec.Search.Elasticsearch.DocumentTypes.Product.Query.Pipelines.Parameters;
 using Jalnotec.Search.Elasticsearch.DocumentTypes.Product.Query.Pipelines.Results;
+using Jalnotec.Core.Interfaces.Dependency;
 
 namespace Jalnotec.Search.Elasticsearch.DocumentTypes.Product.Query.Pipelines.Pipes.RunProductSearch
 {

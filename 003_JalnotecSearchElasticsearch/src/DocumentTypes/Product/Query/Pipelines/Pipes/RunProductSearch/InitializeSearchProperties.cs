@@ -2,6 +2,7 @@ using Jalnotec.Search.Elasticsearch.DocumentTypes.Product.Query.Pipelines.Parame
 using Jalnotec.Search.Elasticsearch.DocumentTypes.Product.Query.Pipelines.Results;
 using Jalnotec.Core.Plugins.Pipelines;
 using Jalnotec.Core.Interfaces.Data;
+using Jalnotec.Search.Shared.Boosting;
 
 namespace Jalnotec.Search.Elasticsearch.DocumentTypes.Product.Query.Pipelines.Pipes.RunProductSearch
 {

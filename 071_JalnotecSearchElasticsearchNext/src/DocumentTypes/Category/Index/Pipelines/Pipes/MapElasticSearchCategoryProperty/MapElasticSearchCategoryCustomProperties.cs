@@ -5,7 +5,7 @@ namespace Jalnotec.Search.ElasticsearchNext.DocumentTypes.Category.Index.Pipelin
 	using Jalnotec.Search.ElasticsearchNext.DocumentTypes.Category.Index.Pipelines.Parameters;
 	using Jalnotec.Search.ElasticsearchNext.DocumentTypes.Category.Index.Pipelines.Results;
 
-	using Nest7;
+	using Nest;
 
 	public sealed class MapElasticSearchCategoryCustomProperties : IPipe<MapElasticSearchCategoryPropertyParameter, MapElasticSearchCategoryPropertyResult>
 	{

@@ -3,7 +3,7 @@ using Jalnotec.Core.Interfaces.Dependency;
 using Jalnotec.Core.Plugins.Pipelines;
 using Jalnotec.Search.ElasticsearchNext.DocumentTypes.Product.Index.Pipelines.Parameters;
 using Jalnotec.Search.ElasticsearchNext.DocumentTypes.Product.Index.Pipelines.Results;
-using Nest7;
+using Nest;
 
 namespace Jalnotec.Search.ElasticsearchNext.DocumentTypes.Product.Index.Pipelines.Pipes.MapElasticSearchProductProperty
 {

@@ -15,6 +15,7 @@ using Jalnotec.Search.Shared.DocumentTypes.Product.Index;
 using Google.Protobuf.WellKnownTypes;
 using Jalnotec.Search.GoogleCloudRetailSearch.Models;
 using Jalnotec.Search.Shared.DocumentTypes.Product;
+using Jalnotec.Search.Elasticsearch.DocumentTypes.Product.Query.Pipelines.Pipes.RunProductSearch;
 namespace Jalnotec.Search.GoogleCloudRetailSearch.DocumentTypes.Product.Index.Pipelines.Pipes.CreateGoogleCloudRetailSearchProduct
 {
     /// <summary>

@@ -1,7 +1,11 @@
+using System.Linq;
 using Jalnotec.Core.Plugins.Search.Enums;
 using Jalnotec.Search.Shared.DocumentTypes.Content.Query.Pipelines.Parameters;
 using Jalnotec.Search.Shared.DocumentTypes.Content.Query.Pipelines.Results;
 using Jalnotec.Search.Shared.Model;
+using Jalnotec.Core.Interfaces.Data;
+using Jalnotec.Core.Plugins.Pipelines;
+using System.Collections.Generic;
 
 namespace Jalnotec.Search.Shared.DocumentTypes.Content.Query.Pipelines.Pipes.RunContentSearch;
 

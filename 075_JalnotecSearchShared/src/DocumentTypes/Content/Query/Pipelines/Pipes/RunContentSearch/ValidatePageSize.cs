@@ -1,5 +1,7 @@
 using Jalnotec.Search.Shared.DocumentTypes.Content.Query.Pipelines.Parameters;
 using Jalnotec.Search.Shared.DocumentTypes.Content.Query.Pipelines.Results;
+using Jalnotec.Core.Interfaces.Data;
+using Jalnotec.Core.Plugins.Pipelines;
 
 namespace Jalnotec.Search.Shared.DocumentTypes.Content.Query.Pipelines.Pipes.RunContentSearch;
 

@@ -1,6 +1,11 @@
 using System.Text.RegularExpressions;
 
 using Jalnotec.Core.SystemSetting.Groups.Search;
+using Jalnotec.Core.Interfaces.Data;
+using Jalnotec.Core.Plugins.Pipelines;
+using Jalnotec.Search.Shared.DocumentTypes.Product.Index.Pipelines.Parameters;
+using Jalnotec.Search.Shared.DocumentTypes.Product.Index.Pipelines.Results;
+using System;
 
 namespace Jalnotec.Search.Shared.DocumentTypes.Product.Index.Pipelines.Pipes.GetIndexableProducts;
 
@@ -24,7 +29,7 @@ public sealed class CombineSearchIndexableProductsSqlStatementParts(BoostingSett
 
 		// Version 2 builds take products from PerformIndexableProductsV2, so only the custom-field
 		// check applies here and no SQL is formatted.
-		if (parameter.BuildVersion == BuildVersion.Rebuild)
+		if (parameter.BuildVersion == BuildVersion.Version2)
 		{
 			if (!result.CustomFields.IsBlank())
 			{

@@ -1,4 +1,9 @@
 using Jalnotec.Core.SystemSetting.Groups.Search;
+using Jalnotec.Core.Interfaces.Data;
+using Jalnotec.Core.Plugins.Pipelines;
+using Jalnotec.Search.Shared.DocumentTypes.Product.Index.Pipelines.Parameters;
+using Jalnotec.Search.Shared.DocumentTypes.Product.Index.Pipelines.Results;
+using System;
 
 namespace Jalnotec.Search.Shared.DocumentTypes.Product.Index.Pipelines.Pipes.GetIndexableProducts;
 
@@ -11,7 +16,7 @@ public sealed class PerformIndexableProductsSqlQuery : IPipe<GetSearchIndexableP
 	{
 		// Version 2 builds pass through untouched so the V2 pipe at order 400 can fill the
 		// products; any other version throws.
-		if (parameter.BuildVersion == BuildVersion.Rebuild)
+		if (parameter.BuildVersion == BuildVersion.Version2)
 		{
 			return result;
 		}

@@ -1,7 +1,13 @@
+using System.Linq;
 using Jalnotec.Core.Interfaces.Providers;
 using Jalnotec.Core.SystemSetting.Groups.Search;
 using Jalnotec.Search.Shared.DocumentTypes.Product.Index.SearchV2;
 using Jalnotec.Search.Shared.DocumentTypes.Product.Index.SearchV2.Models;
+using Jalnotec.Core.Interfaces.Data;
+using Jalnotec.Core.Plugins.Pipelines;
+using Jalnotec.Search.Shared.DocumentTypes.Product.Index.Pipelines.Parameters;
+using Jalnotec.Search.Shared.DocumentTypes.Product.Index.Pipelines.Results;
+using System.Collections.Generic;
 
 namespace Jalnotec.Search.Shared.DocumentTypes.Product.Index.Pipelines.Pipes.GetIndexableProducts;
 
@@ -35,7 +41,7 @@ public sealed class PerformIndexableProductsV2 : IPipe<GetSearchIndexableProduct
 
 	public GetSearchIndexableProductsResult Execute(IUnitOfWork unitOfWork, GetSearchIndexableProductsParameter parameter, GetSearchIndexableProductsResult result)
 	{
-		if (parameter.BuildVersion != BuildVersion.Rebuild)
+		if (parameter.BuildVersion != BuildVersion.Version2)
 		{
 			return result;
 		}

@@ -2,7 +2,7 @@ using System.Linq;
 using Jalnotec.Core.Interfaces.Data;
 using Jalnotec.Core.Plugins.Pipelines;
 using Jalnotec.Core.Plugins.Search;
-using Jalnotec.Data.Entities.Product;
+using static Jalnotec.Data.Entities.Product;
 using Jalnotec.Search.Shared.DocumentTypes.Product.Query.Pipelines.Parameters;
 using Jalnotec.Search.Shared.DocumentTypes.Product.Query.Pipelines.Results;
 

@@ -6,6 +6,7 @@ using Jalnotec.Core.Plugins.Search;
 using Jalnotec.Core.Plugins.Search.Dtos;
 using Jalnotec.Search.Shared.DocumentTypes.Product.Query.Pipelines.Parameters;
 using Jalnotec.Search.Shared.DocumentTypes.Product.Query.Pipelines.Results;
+using Jalnotec.Core.BootStrapper;
 
 namespace Jalnotec.Search.Shared.DocumentTypes.Product.Query.Pipelines.Pipes.RunProductFacetSearch
 {

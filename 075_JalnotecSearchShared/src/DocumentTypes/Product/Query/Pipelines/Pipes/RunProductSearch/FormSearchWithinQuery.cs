@@ -4,6 +4,7 @@ using Jalnotec.Core.Plugins.Pipelines;
 using Jalnotec.Data.Entities;
 using Jalnotec.Search.Shared.DocumentTypes.Product.Query.Pipelines.Parameters;
 using Jalnotec.Search.Shared.DocumentTypes.Product.Query.Pipelines.Results;
+using Jalnotec.Core.BootStrapper;
 
 namespace Jalnotec.Search.Shared.DocumentTypes.Product.Query.Pipelines.Pipes.RunProductSearch
 {

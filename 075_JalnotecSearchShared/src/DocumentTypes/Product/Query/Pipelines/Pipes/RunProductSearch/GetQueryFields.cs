@@ -9,6 +9,7 @@ using Jalnotec.Data.Entities.Dtos.Interfaces;
 using Jalnotec.Search.Shared.Boosting;
 using Jalnotec.Search.Shared.DocumentTypes.Product.Query.Pipelines.Parameters;
 using Jalnotec.Search.Shared.DocumentTypes.Product.Query.Pipelines.Results;
+using Jalnotec.Core.BootStrapper;
 
 namespace Jalnotec.Search.Shared.DocumentTypes.Product.Query.Pipelines.Pipes.RunProductSearch
 {
