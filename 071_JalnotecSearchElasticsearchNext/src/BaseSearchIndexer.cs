@@ -8,6 +8,7 @@ namespace Jalnotec.Search.ElasticsearchNext
     using System.Threading.Tasks;
 
     using Jalnotec.Common.Extensions;
+    using Nest;
 
     public class BaseSearchIndexer<T> where T : class
     {

@@ -93,7 +93,7 @@ namespace Jalnotec.Search.ElasticsearchNext
             this.searchGeneralSettings = searchGeneralSettings;
         }
 
-        public void Build(string indexType, bool isPartial = false, Action<string> logger = null)
+        public void Build(string indexType, bool isPartial = false, Action<string> logger = null, Action<string> logWarning = null)
         {
             if (this.elasticsearchIndex.Client == null)
             {

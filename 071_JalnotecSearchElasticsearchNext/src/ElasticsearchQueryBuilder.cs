@@ -74,7 +74,7 @@ namespace Jalnotec.Search.ElasticsearchNext
             }
 
             elasticsearchQuery.QueryContainer =
-                new FunctionScoreQuery() {Query = ((ElasticsearchSearchQuery) searchQuery).QueryContainer, Functions = esScoreFunctions, BoostMode = boostMode};
+                new FunctionScoreQuery() {Query = ((ElasticsearchSearchQuery) searchQuery).QueryContainer, Functions = esScoreFunctions, BoostMode = (Nest.FunctionBoostMode)boostMode};
             return elasticsearchQuery;
         }
 
@@ -247,9 +247,9 @@ namespace Jalnotec.Search.ElasticsearchNext
             {
                 Query = query,
                 Analyzer = queryAnalyzer,
-                Operator = operation,
+                Operator = (Operator)operation,
                 Fields = queryBoostFields.Concat(queryFields).ToArray(),
-                Type = type,
+                Type = (TextQueryType)type,
                 MinimumShouldMatch = allMatch ? "100%" : MinumumMustMatch,
                 Boost = boostName == null ? (double?)null : (BoostHelper.GetBoostValue(entityType.Name, boostName) ?? 1f),
                 Lenient = true,

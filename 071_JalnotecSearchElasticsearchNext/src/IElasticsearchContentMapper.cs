@@ -1,15 +1,12 @@
-using Jalnotec.Core.Context;
 using Jalnotec.Core.Interfaces.Dependency;
-using Jalnotec.Core.Plugins.Search.Dtos;
-using Jalnotec.Search.Shared;
+using Jalnotec.Search.Shared.DocumentTypes.Content;
 
 namespace Jalnotec.Search.ElasticsearchNext
 {
     /// <summary>
     /// Maps a content hit of the Elasticsearch index to the search result the content search shows.
     /// </summary>
-    public interface IElasticsearchContentMapper : IDependency
+    public interface IElasticsearchContentMapper : ISearchContentMapper, IDependency
     {
-        ContentSearchResultDto ToContentSearchResultDto(ISearchObject searchObject, ISiteContext siteContext, double? score);
     }
 }

@@ -201,10 +201,12 @@ def sort_key(doc, field, order):
         return (0, str(value).lower())
 
 
-def aggregate(docs, aggs):
+def aggregate(docs, aggs, typed=False):
+    """Aggregation answers; with typed_keys (as NEST asks) each name is prefixed by its kind."""
     result = {}
     for name, spec in (aggs or {}).items():
         sub = spec.get("aggs") or spec.get("aggregations")
+        kind = next(k for k in spec if k not in ("aggs", "aggregations", "meta"))
         if "terms" in spec:
             terms = spec["terms"]
             counts = {}
@@ -215,7 +217,7 @@ def aggregate(docs, aggs):
             buckets = []
             for key, members in ordered:
                 bucket = {"key": json.loads(key), "doc_count": len(members)}
-                bucket.update(aggregate(members, sub))
+                bucket.update(aggregate(members, sub, typed))
                 buckets.append(bucket)
             result[name] = {"doc_count_error_upper_bound": 0, "sum_other_doc_count": 0, "buckets": buckets}
         elif "range" in spec:
@@ -225,14 +227,14 @@ def aggregate(docs, aggs):
                 members = [d for d in docs if any((r.get("from") is None or float(v) >= r["from"]) and (r.get("to") is None or float(v) < r["to"]) for v in field_values(d, field))]
                 bucket = {"key": r.get("key", "%s-%s" % (r.get("from", "*"), r.get("to", "*"))), "doc_count": len(members)}
                 bucket.update({k: r[k] for k in ("from", "to") if k in r})
-                bucket.update(aggregate(members, sub))
+                bucket.update(aggregate(members, sub, typed))
                 buckets.append(bucket)
             result[name] = {"buckets": buckets}
         elif "filter" in spec:
             members = [d for d in docs if matches(d, spec["filter"])]
-            result[name] = dict({"doc_count": len(members)}, **aggregate(members, sub))
+            result[name] = dict({"doc_count": len(members)}, **aggregate(members, sub, typed))
         elif "nested" in spec or "reverse_nested" in spec:
-            result[name] = dict({"doc_count": len(docs)}, **aggregate(docs, sub))
+            result[name] = dict({"doc_count": len(docs)}, **aggregate(docs, sub, typed))
         elif any(k in spec for k in ("min", "max", "avg", "sum")):
             op = next(k for k in ("min", "max", "avg", "sum") if k in spec)
             values = [float(v) for d in docs for v in field_values(d, spec[op]["field"])]
@@ -242,10 +244,15 @@ def aggregate(docs, aggs):
             size = int(spec["top_hits"].get("size", 3))
             result[name] = {"hits": {"total": {"value": len(docs), "relation": "eq"}, "max_score": 1.0,
                                      "hits": [hit(d, 1.0) for d in docs[:size]]}}
+        if typed and name in result:
+            if kind == "terms":
+                keys = [b["key"] for b in result[name]["buckets"]]
+                kind = "sterms" if not keys or any(isinstance(k, str) for k in keys) else ("lterms" if all(isinstance(k, int) for k in keys) else "dterms")
+            result[kind + "#" + name] = result.pop(name)
     return result
 
 
-def suggest(docs, suggestions):
+def suggest(docs, suggestions, typed=False):
     result = {}
     for name, spec in (suggestions or {}).items():
         text = spec.get("prefix", spec.get("text", suggestions.get("text", "")))
@@ -272,7 +279,8 @@ def suggest(docs, suggestions):
                 if word not in vocabulary:
                     near = sorted((distance(word, w), -n, w) for w, n in vocabulary.items())
                     entry["options"] += [{"text": w, "score": 1.0 / (1 + d), "freq": -n} for d, n, w in near[:3] if d <= 2]
-        result[name] = [entry]
+        kind = next((k for k in ("completion", "term", "phrase") if k in spec), "term")
+        result[(kind + "#" + name) if typed else name] = [entry]
     return result
 
 
@@ -314,9 +322,9 @@ def search(names, body, params):
                        "hits": [hit(d, s) for s, d in shown[start:start + size]]}}
     aggs = body.get("aggs") or body.get("aggregations")
     if aggs:
-        answer["aggregations"] = aggregate([d for _, d in scored], aggs)
+        answer["aggregations"] = aggregate([d for _, d in scored], aggs, params.get("typed_keys") == "true")
     if body.get("suggest"):
-        answer["suggest"] = suggest(docs, body["suggest"])
+        answer["suggest"] = suggest(docs, body["suggest"], params.get("typed_keys") == "true")
     return answer
 
 

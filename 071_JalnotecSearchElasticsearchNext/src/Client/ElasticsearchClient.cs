@@ -164,7 +164,7 @@ namespace Jalnotec.Search.ElasticsearchNext.Client
 					var sortDescriptor = new SortDescriptor<ElasticsearchProduct>();
 					return searchRequest.Sort?.Aggregate(
 						sortDescriptor,
-						(current, sortOrderField) => current.Field(sortOrderField.Field, sortOrderField.Order));
+						(current, sortOrderField) => current.Field(sortOrderField.Field, (Nest.SortOrder)sortOrderField.Order));
 				})
 				.Explain(searchRequest.Explain)
 				.PostFilter(p => (searchRequest.PostFilter as ElasticsearchSearchQuery)?.QueryContainer);
@@ -322,7 +322,7 @@ namespace Jalnotec.Search.ElasticsearchNext.Client
 					var sortDescriptor = new SortDescriptor<ElasticsearchCategory>();
 					return searchRequest.Sort?.Aggregate(
 						sortDescriptor,
-						(current, sortOrderField) => current.Field(sortOrderField.Field, sortOrderField.Order));
+						(current, sortOrderField) => current.Field(sortOrderField.Field, (Nest.SortOrder)sortOrderField.Order));
 				})
 				.PostFilter(p => (searchRequest.PostFilter as ElasticsearchSearchQuery)?.QueryContainer);
 
@@ -388,7 +388,7 @@ namespace Jalnotec.Search.ElasticsearchNext.Client
 					var sortDescriptor = new SortDescriptor<ElasticsearchContent>();
 					return searchRequest.Sort?.Aggregate(
 						sortDescriptor,
-						(current, sortOrderField) => current.Field(sortOrderField.Field, sortOrderField.Order));
+						(current, sortOrderField) => current.Field(sortOrderField.Field, (Nest.SortOrder)sortOrderField.Order));
 				})
 				.PostFilter(p => (searchRequest.PostFilter as ElasticsearchSearchQuery)?.QueryContainer);
 
@@ -461,7 +461,7 @@ namespace Jalnotec.Search.ElasticsearchNext.Client
 					var sortDescriptor = new SortDescriptor<T>();
 					return searchRequest.Sort?.Aggregate(
 						sortDescriptor,
-						(current, sortOrderField) => current.Field(sortOrderField.Field, sortOrderField.Order));
+						(current, sortOrderField) => current.Field(sortOrderField.Field, (Nest.SortOrder)sortOrderField.Order));
 				})
 				.Explain(searchRequest.Explain)
 				.PostFilter(p => (searchRequest.PostFilter as ElasticsearchSearchQuery)?.QueryContainer);
@@ -531,7 +531,7 @@ namespace Jalnotec.Search.ElasticsearchNext.Client
 									// and the top hits use Elasticsearch's default ordering.
 									sortDescriptor = topHitsAggregationDescriptor.Sort?.Aggregate(
 										sortDescriptor,
-										(current, sortOrderField) => current.Field(sortOrderField.Field, sortOrderField.Order));
+										(current, sortOrderField) => current.Field(sortOrderField.Field, (Nest.SortOrder)sortOrderField.Order));
 
 									termSubAggregations.Add(termBraretiaAggregationsKeyValuePair.Key, new AggregationContainer
 									{
@@ -550,7 +550,7 @@ namespace Jalnotec.Search.ElasticsearchNext.Client
 							Order = termAggregation?.Order?.Select(o => new TermsOrder
 							{
 								Key = o.Key,
-								Order = o.Order
+								Order = (Nest.SortOrder)o.Order
 							}).ToList()
 						};
 						aggregationContainer.Aggregations = termSubAggregations;
@@ -627,7 +627,7 @@ namespace Jalnotec.Search.ElasticsearchNext.Client
 							Order = termAggregation?.Order?.Select(o => new TermsOrder
 							{
 								Key = o.Key,
-								Order = o.Order
+								Order = (Nest.SortOrder)o.Order
 							}).ToList()
 						}
 					};
@@ -780,7 +780,7 @@ namespace Jalnotec.Search.ElasticsearchNext.Client
 									// default mode applies.
 									if (Enum.IsDefined(typeof(global::Elasticsearch.Net.SuggestMode), directGeneratorItem.SuggestMode.ToString()))
 									{
-										generator.SuggestMode(directGeneratorItem.SuggestMode);
+										generator.SuggestMode((global::Elasticsearch.Net.SuggestMode)directGeneratorItem.SuggestMode);
 									}
 									return generator;
 								});

@@ -68,7 +68,7 @@ namespace Jalnotec.Search.ElasticsearchNext.TokenFilters
         /// Words with no language apply to every language. Without an explicit language,
         /// SiteContext.Current must be available.
         /// </summary>
-        private IQueryable<string> GetStopwords(IUnitOfWork unitOfWork, Language language = null)
+        private IQueryable<string> GetStopwords(IUnitOfWork unitOfWork, Jalnotec.Data.Entities.Language language = null)
         {
             var languageId = language != null ? language.Id : SiteContext.Current.LanguageDto.Id;
             return unitOfWork.GetRepository<SearchStopword>()

@@ -43,6 +43,9 @@ namespace Jalnotec.Search.ElasticsearchNext.DocumentTypes.Content
         [Number(Name = "contentKey", Index = true)]
         public int ContentKey { get; set; }
 
+        [Keyword(Name = "pageId", Index = true)]
+        public Guid PageId { get; set; }
+
         [Text(Name = "title", Index = true)]
         public string Title { get; set; }
 

@@ -18,7 +18,7 @@ namespace Jalnotec.Search.ElasticsearchNext.DocumentTypes.Product.Index
             this.unitOfWorkFactory = unitOfWorkFactory;
         }
 
-        public void BuildProductSearchIndex(string indexName = null, bool incremental = false, Action<string> logMessage = null)
+        public void BuildProductSearchIndex(string indexName = null, bool incremental = false, Action<string> logMessage = null, Action<string> logWarning = null, string searchProvider = null)
         {
             try
             {

@@ -19,6 +19,11 @@ namespace Jalnotec.Search.Shared.DocumentTypes.Product.Index.SearchV2
             return DenseDictionary<TKey, TValue>.Densify(dictionary, null);
         }
 
+        public static DenseDictionary<TKey, TValue> Densify<TKey, TValue>(this IDictionary<TKey, TValue> dictionary, IEqualityComparer<TKey> comparer)
+        {
+            return DenseDictionary<TKey, TValue>.Densify(dictionary, comparer);
+        }
+
         /// <summary>
         /// An empty id means language neutral, so Guid.Empty never reaches the lookup.
         /// </summary>

@@ -8,6 +8,7 @@ using Jalnotec.Core.Plugins.Pipelines;
 using Jalnotec.Search.Shared.DocumentTypes.Product.Index.Pipelines.Parameters;
 using Jalnotec.Search.Shared.DocumentTypes.Product.Index.Pipelines.Results;
 using System.Collections.Generic;
+using Models = Jalnotec.Search.Shared.DocumentTypes.Product.Index.SearchV2.Models;
 
 namespace Jalnotec.Search.Shared.DocumentTypes.Product.Index.Pipelines.Pipes.GetIndexableProducts;
 
