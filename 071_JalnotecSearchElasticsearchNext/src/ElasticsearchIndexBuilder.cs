@@ -113,19 +113,19 @@ namespace Jalnotec.Search.ElasticsearchNext
             switch ((indexType ?? string.Empty).ToLower())
             {
                 case "category":
-                    this.categorySearchIndexer.BuildIndex(logger: logger);
+                    this.categorySearchIndexer.BuildIndex(logMessage: logger);
                     // Single-type rebuilds write into the existing aliased index, so no new index
                     // or alias swap happens here.
                     this.ForceMerge($"{elasticsearchIndex.Client.GetCurrentIndexNameAsync().GetAwaiter().GetResult()}_{indexType}", indexType);
                     this.ClearCache();
                     break;
                 case "content":
-                    this.contentSearchIndexer.BuildIndex(logger: logger);
+                    this.contentSearchIndexer.BuildIndex(logMessage: logger);
                     this.ForceMerge($"{elasticsearchIndex.Client.GetCurrentIndexNameAsync().GetAwaiter().GetResult()}_{indexType}", indexType);
                     this.ClearCache();
                     break;
                 case "product":
-                    this.productSearchIndexer.BuildProductSearchIndex(logger: logger, isPartial: isPartial);
+                    this.productSearchIndexer.BuildProductSearchIndex(logMessage: logger, incremental: isPartial);
                     this.ForceMerge($"{elasticsearchIndex.Client.GetCurrentIndexNameAsync().GetAwaiter().GetResult()}_{indexType}", indexType);
                     this.ClearCache();
                     break;

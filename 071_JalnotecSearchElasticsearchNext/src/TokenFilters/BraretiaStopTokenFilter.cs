@@ -39,19 +39,19 @@ namespace Jalnotec.Search.ElasticsearchNext.TokenFilters
             var stopWords = new StopWords(new List<string>());
             switch (this.searchGeneralSettings.StopwordMode)
             {
-                case StopwordModeType.UserDefined:
+                case StopwordModeType.Custom:
                 {
                     stopWords = this.GetStopwords(unitOfWork).ToList();
                     break;
                 }
-                case StopwordModeType.English:
+                case StopwordModeType.Default:
                 {
                     // "_english_" selects the built-in Elasticsearch English list instead of the
                     // stored words.
                     stopWords = new List<string> { "_english_" };
                     break;
                 }
-                case StopwordModeType.All:
+                case StopwordModeType.None:
                 {
                     // "_none_" turns stop word removal off, so every word is searched.
                     stopWords = new List<string> { "_none_" };

@@ -83,7 +83,7 @@ namespace Jalnotec.Search.ElasticsearchNext.DocumentTypes.Product.Index
 
             var parameter2 = new GetSearchIndexableProductsParameter(isIncremental)
                 {
-                    BuildVersion = BuildVersion.ElasticsearchNext
+                    BuildVersion = BuildVersion.Version2
                 };
 
             var getSearchIndexableProductsResult = searchProductIndexerPipeline.GetSearchIndexableProducts(parameter2);

@@ -119,14 +119,14 @@ namespace Jalnotec.Search.Shared.DocumentTypes.Product.Query
                     {
                         AttributeTypeId = attributeGuid,
                         Name = System.Web.HttpUtility.HtmlDecode(attributeName),
-                        Sort = attributeSortOrder,
+                        SortOrder = attributeSortOrder,
                         AttributeValueFacets = new List<AttributeValueFacetDto>()
                     };
                     result.Add(attributeTypeDto);
                 }
 
                 if (!attributeTypeDto.AttributeValueFacets.Exists(
-                    o => o.AttributeValueId == attributeValueGuid && attributeTypeDto.Sort == attributeValueSortOrder
+                    o => o.AttributeValueId == attributeValueGuid && attributeTypeDto.SortOrder == attributeValueSortOrder
                     && o.StyleParentId == styleParentId && o.StyleChildId == styleChildId))
                 {
                     attributeTypeDto.AttributeValueFacets.Add(new AttributeValueFacetDto
@@ -157,7 +157,7 @@ namespace Jalnotec.Search.Shared.DocumentTypes.Product.Query
                 {
                     // An active category assignment overrides the attribute sort order taken from
                     // the index key.
-                    attributeTypeDto.attributeTypeDto.Sort = attributeTypeDto.categoryAttributeType.SortOrder;
+                    attributeTypeDto.attributeTypeDto.SortOrder = attributeTypeDto.categoryAttributeType.SortOrder;
                 }
 
                 if (restrictToCategory)
@@ -430,22 +430,22 @@ namespace Jalnotec.Search.Shared.DocumentTypes.Product.Query
                 var priceFacet = new PriceFacetDto
                 {
                     Count = (int)count,
-                    MinimumPrice = decodedPrice,
-                    MaximumPrice = priceRangeMax,
+                    MinimumAmount = decodedPrice,
+                    MaximumAmount = priceRangeMax,
                 };
 
                 priceRange.PriceFacets.Add(priceFacet);
             }
 
             // Buckets are ordered by their lower bound for display.
-            priceRange.PriceFacets = priceRange.PriceFacets.OrderBy(pf => pf.MinimumPrice).ToList();
+            priceRange.PriceFacets = priceRange.PriceFacets.OrderBy(pf => pf.MinimumAmount).ToList();
 
             if (priceRange.Count >= maximumHits)
             {
                 // The overall minimum and maximum are set only when the count reaches maximumHits.
                 // Otherwise they keep their defaults.
-                priceRange.MinimumPrice = priceRange.PriceFacets.Min(pf => pf.MinimumPrice);
-                priceRange.MaximumPrice = priceRange.PriceFacets.Max(pf => pf.MaximumPrice);
+                priceRange.MinimumPrice = priceRange.PriceFacets.Min(pf => pf.MinimumAmount);
+                priceRange.MaximumPrice = priceRange.PriceFacets.Max(pf => pf.MaximumAmount);
             }
 
             return priceRange;

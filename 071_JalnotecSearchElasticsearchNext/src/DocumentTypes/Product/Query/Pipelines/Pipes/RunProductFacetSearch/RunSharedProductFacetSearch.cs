@@ -2,6 +2,7 @@ using Jalnotec.Core.Interfaces.Data;
 using Jalnotec.Core.Plugins.Pipelines;
 using Jalnotec.Search.ElasticsearchNext.DocumentTypes.Product.Query.Pipelines.Parameters;
 using Jalnotec.Search.ElasticsearchNext.DocumentTypes.Product.Query.Pipelines.Results;
+using Jalnotec.Search.Shared.DocumentTypes.Product.Query;
 using Jalnotec.Search.Shared.DocumentTypes.Product.Query.Pipelines;
 using Jalnotec.Search.Shared.DocumentTypes.Product.Query.Pipelines.Parameters;
 using Jalnotec.Search.Shared.DocumentTypes.Product.Query.Pipelines.Results;
@@ -15,10 +16,12 @@ namespace Jalnotec.Search.ElasticsearchNext.DocumentTypes.Product.Query.Pipeline
     public sealed class RunSharedProductFacetSearch : IPipe<RunElasticsearchProductFacetSearchParameter, RunElasticsearchProductFacetSearchResult>
     {
         private readonly IProductSearchPipeline productSearchPipeline;
+        private readonly IProductSearchFacetProcessor productSearchFacetProcessor;
 
-        public RunSharedProductFacetSearch(IProductSearchPipeline productSearchPipeline)
+        public RunSharedProductFacetSearch(IProductSearchPipeline productSearchPipeline, IProductSearchFacetProcessor productSearchFacetProcessor)
         {
             this.productSearchPipeline = productSearchPipeline;
+            this.productSearchFacetProcessor = productSearchFacetProcessor;
         }
 
         public int Order => 200;
@@ -34,7 +37,8 @@ namespace Jalnotec.Search.ElasticsearchNext.DocumentTypes.Product.Query.Pipeline
                     parameter.ProductFacetSearchParameter,
                     result.IndexType,
                     result.SearchClient,
-                    result.SearchQueryBuilder));
+                    result.SearchQueryBuilder,
+                    this.productSearchFacetProcessor));
 
             // Checks the shared pipeline's outcome before its facets are copied back.
             PipelineHelper.VerifyResults(searchResult);

@@ -3,6 +3,7 @@ using Jalnotec.Core.Plugins.Pipelines;
 using Jalnotec.Search.ElasticsearchNext.DocumentTypes.Product.Query.Pipelines.Parameters;
 using Jalnotec.Search.ElasticsearchNext.DocumentTypes.Product.Query.Pipelines.Results;
 using Jalnotec.Search.Shared.DocumentTypes.Product;
+using Jalnotec.Search.Shared.DocumentTypes.Product.Query;
 using Jalnotec.Search.Shared.DocumentTypes.Product.Query.Pipelines;
 using Jalnotec.Search.Shared.DocumentTypes.Product.Query.Pipelines.Parameters;
 using Jalnotec.Search.Shared.DocumentTypes.Product.Query.Pipelines.Results;
@@ -17,10 +18,12 @@ namespace Jalnotec.Search.ElasticsearchNext.DocumentTypes.Product.Query.Pipeline
     public sealed class RunSharedProductSearch : IPipe<RunElasticsearchProductSearchParameter, RunElasticsearchProductSearchResult>
     {
         private readonly IProductSearchPipeline productSearchPipeline;
+        private readonly IProductSearchFacetProcessor productSearchFacetProcessor;
 
-        public RunSharedProductSearch(IProductSearchPipeline productSearchPipeline)
+        public RunSharedProductSearch(IProductSearchPipeline productSearchPipeline, IProductSearchFacetProcessor productSearchFacetProcessor)
         {
             this.productSearchPipeline = productSearchPipeline;
+            this.productSearchFacetProcessor = productSearchFacetProcessor;
         }
 
         public int Order => 200;
@@ -45,7 +48,8 @@ namespace Jalnotec.Search.ElasticsearchNext.DocumentTypes.Product.Query.Pipeline
                     result.EnableProductNumberTiebreaker,
                     result.SearchClient,
                     result.SearchQueryBuilder,
-                    (ISearchProductMapper)result.SearchProductMapper));
+                    (ISearchProductMapper)result.SearchProductMapper,
+                    this.productSearchFacetProcessor));
 
             // Checks the shared pipeline's outcome before its result is copied back.
             PipelineHelper.VerifyResults(searchResult);

@@ -122,11 +122,11 @@ namespace Jalnotec.Search.Shared.DocumentTypes.Product.Query.Pipelines.Pipes.Run
 
         private bool SignInIsRequiredToSeePrices()
         {
-            // Prices count as hidden from anonymous users in two cases: when sign-in is required,
-            // and when access is limited to order history only.
+            // Prices count as hidden from anonymous users in two cases: when sign-in is required to
+            // browse, and when it is required to see prices.
             var storefrontAccess = _securitySettings.StorefrontAccess;
-            return storefrontAccess == StorefrontAccess.SignInRequired ||
-                   storefrontAccess == StorefrontAccess.OrderHistoryAccessOnly;
+            return storefrontAccess == StorefrontAccess.SignInRequiredToBrowse ||
+                   storefrontAccess == StorefrontAccess.SignInRequiredToAddToCartOrSeePrices;
         }
     }
 }
