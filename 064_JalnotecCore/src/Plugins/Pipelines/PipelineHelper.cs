@@ -13,7 +13,7 @@ namespace Jalnotec.Core.Plugins.Pipelines
         /// Turns an error result into an exception carrying the combined message text; a null
         /// result or a success does nothing.
         /// </summary>
-        public static void VerifyResults(PipeResultBase result)
+        public static void VerifyResults(this PipeResultBase result)
         {
             if (result != null && result.ResultCode == ResultCode.Error)
             {
@@ -60,7 +60,7 @@ namespace Jalnotec.Core.Plugins.Pipelines
         /// Shortcut that fixes ResultCode to Error and leaves the sub code and message up to the
         /// caller.
         /// </summary>
-        public static T CreateErrorPipelineResult<T>(T result, SubCode subCode, string message = null) where T : PipeResultBase
+        public static T CreateErrorPipelineResult<T>(this T result, SubCode subCode, string message = null) where T : PipeResultBase
         {
             return PipelineHelper.CreatePipelineResult(result, ResultCode.Error, subCode, message);
         }

@@ -13,9 +13,9 @@ namespace Jalnotec.Search.ElasticsearchNext.DocumentTypes.Product.Query.Pipeline
     /// </summary>
     public sealed class FormSharedProductFilter : IPipe<FormElasticsearchProductFilterParameter, FormElasticsearchProductFilterResult>
     {
-        private readonly IProductSearchPipeline productSearchPipeline;
+        private readonly Jalnotec.Search.Shared.DocumentTypes.Product.Query.Pipelines.IProductSearchPipeline productSearchPipeline;
 
-        public FormSharedProductFilter(IProductSearchPipeline productSearchPipeline)
+        public FormSharedProductFilter(Jalnotec.Search.Shared.DocumentTypes.Product.Query.Pipelines.IProductSearchPipeline productSearchPipeline)
         {
             this.productSearchPipeline = productSearchPipeline;
         }

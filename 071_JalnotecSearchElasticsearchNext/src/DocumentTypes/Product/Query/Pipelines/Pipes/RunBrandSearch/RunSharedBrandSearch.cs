@@ -14,9 +14,9 @@ namespace Jalnotec.Search.ElasticsearchNext.DocumentTypes.Product.Query.Pipeline
     /// </summary>
     public sealed class RunSharedBrandSearch : IPipe<RunElasticsearchBrandSearchParameter, RunElasticsearchBrandSearchResult>
     {
-        private readonly IProductSearchPipeline productSearchPipeline;
+        private readonly Jalnotec.Search.Shared.DocumentTypes.Product.Query.Pipelines.IProductSearchPipeline productSearchPipeline;
 
-        public RunSharedBrandSearch(IProductSearchPipeline productSearchPipeline)
+        public RunSharedBrandSearch(Jalnotec.Search.Shared.DocumentTypes.Product.Query.Pipelines.IProductSearchPipeline productSearchPipeline)
         {
             this.productSearchPipeline = productSearchPipeline;
         }

@@ -15,10 +15,10 @@ namespace Jalnotec.Search.ElasticsearchNext.DocumentTypes.Product.Query.Pipeline
     /// </summary>
     public sealed class RunSharedProductFacetSearch : IPipe<RunElasticsearchProductFacetSearchParameter, RunElasticsearchProductFacetSearchResult>
     {
-        private readonly IProductSearchPipeline productSearchPipeline;
+        private readonly Jalnotec.Search.Shared.DocumentTypes.Product.Query.Pipelines.IProductSearchPipeline productSearchPipeline;
         private readonly IProductSearchFacetProcessor productSearchFacetProcessor;
 
-        public RunSharedProductFacetSearch(IProductSearchPipeline productSearchPipeline, IProductSearchFacetProcessor productSearchFacetProcessor)
+        public RunSharedProductFacetSearch(Jalnotec.Search.Shared.DocumentTypes.Product.Query.Pipelines.IProductSearchPipeline productSearchPipeline, IProductSearchFacetProcessor productSearchFacetProcessor)
         {
             this.productSearchPipeline = productSearchPipeline;
             this.productSearchFacetProcessor = productSearchFacetProcessor;

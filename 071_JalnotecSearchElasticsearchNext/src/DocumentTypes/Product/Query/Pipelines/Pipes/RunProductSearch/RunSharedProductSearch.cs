@@ -17,10 +17,10 @@ namespace Jalnotec.Search.ElasticsearchNext.DocumentTypes.Product.Query.Pipeline
     /// </summary>
     public sealed class RunSharedProductSearch : IPipe<RunElasticsearchProductSearchParameter, RunElasticsearchProductSearchResult>
     {
-        private readonly IProductSearchPipeline productSearchPipeline;
+        private readonly Jalnotec.Search.Shared.DocumentTypes.Product.Query.Pipelines.IProductSearchPipeline productSearchPipeline;
         private readonly IProductSearchFacetProcessor productSearchFacetProcessor;
 
-        public RunSharedProductSearch(IProductSearchPipeline productSearchPipeline, IProductSearchFacetProcessor productSearchFacetProcessor)
+        public RunSharedProductSearch(Jalnotec.Search.Shared.DocumentTypes.Product.Query.Pipelines.IProductSearchPipeline productSearchPipeline, IProductSearchFacetProcessor productSearchFacetProcessor)
         {
             this.productSearchPipeline = productSearchPipeline;
             this.productSearchFacetProcessor = productSearchFacetProcessor;
