@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using Jalnotec.Core.Services;
 
 namespace Jalnotec.Core.Plugins.PaymentGateway.Results
 {
@@ -19,6 +20,17 @@ namespace Jalnotec.Core.Plugins.PaymentGateway.Results
         public string PaymentProfileId { get; set; }
 
         public bool Success { get; set; }
+
+        /// <summary>The service-style outcome that some gateways report beside Success.</summary>
+        public ResultCode ResultCode { get; set; }
+
+        public ICollection<ResultMessage> Messages { get; set; } = new List<ResultMessage>();
+
+        /// <summary>The stored card's masked number (or last digits), where the gateway returns it.</summary>
+        public string MaskedCardNumber { get; set; }
+
+        /// <summary>Why a failed call failed, where the gateway tells (e.g. NotFound).</summary>
+        public SubCode SubCode { get; set; }
 
         public ICollection<string> ResponseMessages { get; set; }
     }
