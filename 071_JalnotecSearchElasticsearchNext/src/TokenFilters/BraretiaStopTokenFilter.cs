@@ -6,7 +6,7 @@ using Jalnotec.Core.Interfaces.Dependency;
 using Jalnotec.Core.SystemSetting.Groups.Search;
 using Jalnotec.Data.Entities;
 using Jalnotec.Data.Repositories.Interfaces;
-using Nest7;
+using Nest;
 
 namespace Jalnotec.Search.ElasticsearchNext.TokenFilters
 {
@@ -39,19 +39,19 @@ namespace Jalnotec.Search.ElasticsearchNext.TokenFilters
             var stopWords = new StopWords(new List<string>());
             switch (this.searchGeneralSettings.StopwordMode)
             {
-                case StopwordModeType.UserDefined:
+                case StopwordModeType.Custom:
                 {
                     stopWords = this.GetStopwords(unitOfWork).ToList();
                     break;
                 }
-                case StopwordModeType.English:
+                case StopwordModeType.Default:
                 {
                     // "_english_" selects the built-in Elasticsearch English list instead of the
                     // stored words.
                     stopWords = new List<string> { "_english_" };
                     break;
                 }
-                case StopwordModeType.All:
+                case StopwordModeType.None:
                 {
                     // "_none_" turns stop word removal off, so every word is searched.
                     stopWords = new List<string> { "_none_" };
@@ -68,7 +68,7 @@ namespace Jalnotec.Search.ElasticsearchNext.TokenFilters
         /// Words with no language apply to every language. Without an explicit language,
         /// SiteContext.Current must be available.
         /// </summary>
-        private IQueryable<string> GetStopwords(IUnitOfWork unitOfWork, Language language = null)
+        private IQueryable<string> GetStopwords(IUnitOfWork unitOfWork, Jalnotec.Data.Entities.Language language = null)
         {
             var languageId = language != null ? language.Id : SiteContext.Current.LanguageDto.Id;
             return unitOfWork.GetRepository<SearchStopword>()

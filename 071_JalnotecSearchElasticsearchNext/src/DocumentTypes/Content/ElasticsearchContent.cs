@@ -6,7 +6,7 @@ namespace Jalnotec.Search.ElasticsearchNext.DocumentTypes.Content
     using Jalnotec.Search.Shared;
     using Jalnotec.Search.Shared.DocumentTypes.Content;
 
-    using Nest7;
+    using Nest;
 
     /// <summary>
     /// Document for web content pages, stored under the "content" relation name.
@@ -42,6 +42,9 @@ namespace Jalnotec.Search.ElasticsearchNext.DocumentTypes.Content
 
         [Number(Name = "contentKey", Index = true)]
         public int ContentKey { get; set; }
+
+        [Keyword(Name = "pageId", Index = true)]
+        public Guid PageId { get; set; }
 
         [Text(Name = "title", Index = true)]
         public string Title { get; set; }

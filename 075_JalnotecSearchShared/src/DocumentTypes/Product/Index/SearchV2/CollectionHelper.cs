@@ -19,6 +19,11 @@ namespace Jalnotec.Search.Shared.DocumentTypes.Product.Index.SearchV2
             return DenseDictionary<TKey, TValue>.Densify(dictionary, null);
         }
 
+        public static DenseDictionary<TKey, TValue> Densify<TKey, TValue>(this IDictionary<TKey, TValue> dictionary, IEqualityComparer<TKey> comparer)
+        {
+            return DenseDictionary<TKey, TValue>.Densify(dictionary, comparer);
+        }
+
         /// <summary>
         /// An empty id means language neutral, so Guid.Empty never reaches the lookup.
         /// </summary>
@@ -86,5 +91,16 @@ namespace Jalnotec.Search.Shared.DocumentTypes.Product.Index.SearchV2
             dictionary.TryGetValue(key, out var value);
             return value ?? DenseString.Empty;
         }
+    }
+}
+
+namespace Jalnotec.Search.Shared.DocumentTypes.Product.Index.SearchV2
+{
+    /// <summary>
+    /// KeyValuePair.Create, which the index builder calls and .NET Framework lacks.
+    /// </summary>
+    internal static class KeyValuePair
+    {
+        public static KeyValuePair<TKey, TValue> Create<TKey, TValue>(TKey key, TValue value) => new KeyValuePair<TKey, TValue>(key, value);
     }
 }
