@@ -149,3 +149,7 @@ namespace Jalnotec.WIS.Broker.WebIntegrationService {
         public IntegrationProcessorDto[] IntegrationProcessorDtos { get; set; }
     }
 }
+
+// Imported by 044's WindowsIntegrationBrokerInternal, which takes nothing from it.
+namespace Jalnotec.WIS.Broker.Client {
+}

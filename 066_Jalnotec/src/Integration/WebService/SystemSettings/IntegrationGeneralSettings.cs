@@ -13,7 +13,7 @@ namespace Jalnotec.Integration.WebService.SystemSettings
             DisplayName = "Computers Allowed for Integration",
             Description =
             "List of machine names that are allowed to call the integration service. If a machine that is not in this list calls the integration service, an email alert is sent to the administrator.",
-            ControlType = SystemSettingControlType.LineDelimitedTextArea)]
+            ControlType = SystemSettingControlType.Text)]
         [SettingsFieldAuthorizationRequired(AllowedRoles = new[] { "BRARETIA_System", "BRARETIA_Implementer" })]
         public virtual string ErpIntegrationServiceAllowedMachines
         {
@@ -64,7 +64,7 @@ namespace Jalnotec.Integration.WebService.SystemSettings
         [SettingsField(
             DisplayName = "Saved Order Retention Days",
             Description = "Number of days back that orders will be retained when the PurgeSavedOrders job is run.",
-            ControlType = SystemSettingControlType.Number)]
+            ControlType = SystemSettingControlType.Integer)]
         public virtual int SavedOrderRetentionDays
         {
             get
