@@ -52,6 +52,8 @@ namespace Jalnotec.Tests.Integration
                 // DisplayDataset wrote the job's initial data to the connection's archive folder.
                 Assert.Equal("P-100", XDocument.Load(Path.Combine(archive, "7_InitialDataset.xml")).Descendants("ERPNumber").Single().Value);
             }
+
+            Directory.Delete(folder, true);
         }
 
         [Fact]
