@@ -20,6 +20,16 @@ namespace Jalnotec.Tests.Integration
     using Unity;
     using Xunit;
 
+    [CollectionDefinition(nameof(WindowsIntegrationServiceTests), DisableParallelization = true)]
+    public class WindowsIntegrationServiceCollection
+    {
+    }
+
+    /// <summary>
+    /// Alone: the service that the first test starts inherits the test host's open sockets (such as
+    /// the SMTP stand-in of the email tests) while it runs.
+    /// </summary>
+    [Collection(nameof(WindowsIntegrationServiceTests))]
     public class WindowsIntegrationServiceTests
     {
         private const string InitialData = "<Products><Product><ERPNumber>P-100</ERPNumber></Product></Products>";
