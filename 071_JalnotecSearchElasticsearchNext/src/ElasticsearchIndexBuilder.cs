@@ -17,11 +17,11 @@ using Jalnotec.Search.ElasticsearchNext.SystemSettings;
 using Jalnotec.Search.ElasticsearchNext.TokenFilters;
 using Jalnotec.Search.ElasticsearchNext.Tokenizers;
 using Jalnotec.WebFramework.Content;
-using Nest7;
+using Nest;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Elasticsearch.Net7.Specification.IndicesApi;
+using global::Elasticsearch.Net.Specification.IndicesApi;
 
 namespace Jalnotec.Search.ElasticsearchNext
 {
@@ -93,7 +93,7 @@ namespace Jalnotec.Search.ElasticsearchNext
             this.searchGeneralSettings = searchGeneralSettings;
         }
 
-        public void Build(string indexType, bool isPartial = false, Action<string> logger = null)
+        public void Build(string indexType, bool isPartial = false, Action<string> logger = null, Action<string> logWarning = null)
         {
             if (this.elasticsearchIndex.Client == null)
             {
@@ -113,19 +113,19 @@ namespace Jalnotec.Search.ElasticsearchNext
             switch ((indexType ?? string.Empty).ToLower())
             {
                 case "category":
-                    this.categorySearchIndexer.BuildIndex(logger: logger);
+                    this.categorySearchIndexer.BuildIndex(logMessage: logger);
                     // Single-type rebuilds write into the existing aliased index, so no new index
                     // or alias swap happens here.
                     this.ForceMerge($"{elasticsearchIndex.Client.GetCurrentIndexNameAsync().GetAwaiter().GetResult()}_{indexType}", indexType);
                     this.ClearCache();
                     break;
                 case "content":
-                    this.contentSearchIndexer.BuildIndex(logger: logger);
+                    this.contentSearchIndexer.BuildIndex(logMessage: logger);
                     this.ForceMerge($"{elasticsearchIndex.Client.GetCurrentIndexNameAsync().GetAwaiter().GetResult()}_{indexType}", indexType);
                     this.ClearCache();
                     break;
                 case "product":
-                    this.productSearchIndexer.BuildProductSearchIndex(logger: logger, isPartial: isPartial);
+                    this.productSearchIndexer.BuildProductSearchIndex(logMessage: logger, incremental: isPartial);
                     this.ForceMerge($"{elasticsearchIndex.Client.GetCurrentIndexNameAsync().GetAwaiter().GetResult()}_{indexType}", indexType);
                     this.ClearCache();
                     break;

@@ -1,12 +1,13 @@
-#pragma warning disable CS0618 // IDebugModeProvider is obsolete; its callers still take it.
 namespace Jalnotec.Core.Providers
 {
     using Microsoft.Extensions.Hosting;
 
+#pragma warning disable CS0618 // the obsolete interface that its callers still ask for
     /// <summary>
-    /// Debug mode is the host environment's development mode, as the interface's note says.
+    /// Debug mode is the development host, as the interface's replacement, IHostEnvironment.IsDevelopment(), says.
     /// </summary>
     public class DebugModeProvider : IDebugModeProvider
+#pragma warning restore CS0618
     {
         private readonly IHostEnvironment hostEnvironment;
 

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using Jalnotec.Core.Services;
 using Jalnotec.Core.Plugins.PaymentGateway.Dtos;
 
 namespace Jalnotec.Core.Plugins.PaymentGateway.Results
@@ -17,6 +18,14 @@ namespace Jalnotec.Core.Plugins.PaymentGateway.Results
         public PaymentProfileDto PaymentProfile { get; set; }
 
         public bool Success { get; set; }
+
+        /// <summary>The service-style outcome that some gateways report beside Success.</summary>
+        public ResultCode ResultCode { get; set; }
+
+        public ICollection<ResultMessage> Messages { get; set; } = new List<ResultMessage>();
+
+        /// <summary>Why a failed call failed, where the gateway tells (e.g. NotFound).</summary>
+        public SubCode SubCode { get; set; }
 
         public ICollection<string> ResponseMessages { get; set; }
     }
