@@ -82,7 +82,7 @@ namespace Jalnotec.WebFramework.Routing
         {
             var catalogUrlRoots = new List<string> {this.CatalogUrlSettings.CatalogRootPath};
 
-            var translationSource = TranslationDictionarySource.UI.ToString();
+            var translationSource = TranslationDictionarySource.Label.ToString();
             catalogUrlRoots.AddRange(unitOfWork.GetRepository<TranslationDictionary>().GetTable()
                 .Where(td => td.Keyword == "Catalog_UrlRoot" && td.Source == translationSource && td.Translation != null && td.Translation != string.Empty)
                 .Select(td => td.Translation));

@@ -75,7 +75,7 @@ namespace Jalnotec.WebFramework.Routing
         {
             var productUrlRoots = new List<string> { this.CatalogUrlSettings.ProductRootPath };
 
-            var translationSource = TranslationDictionarySource.UI.ToString();
+            var translationSource = TranslationDictionarySource.Label.ToString();
             productUrlRoots.AddRange(unitOfWork.GetRepository<TranslationDictionary>().GetTable()
                 .Where(td => td.Keyword == "Product_UrlRoot" && td.Source == translationSource && td.Translation != null && td.Translation != string.Empty)
                 .Select(td => td.Translation));
