@@ -1,0 +1,36 @@
+namespace Jalnotec.Tests.Themes
+{
+    using System.Linq;
+    using Jalnotec.SystemResources;
+    using Jalnotec.WebFramework.Theming;
+    using Microsoft.Extensions.Hosting;
+    using Moq;
+    using Xunit;
+
+    public class SystemThemeTests
+    {
+        [Fact]
+        public void ResponsiveTheme_ParsesFromTheEmbeddedResources_WithItsStandardPageAndLayoutTemplates()
+        {
+            var resources = new LegacySystemResourceFileProvider();
+            var development = new Mock<IHostEnvironment>();
+            development.Setup(o => o.IsDevelopment()).Returns(true);
+            var files = new Mock<IFileSystemThemeProvider>();
+            files.Setup(o => o.MapPath(It.IsAny<string>())).Returns<string>(path => "/site/" + path.TrimStart('~', '/'));
+
+            Assert.True(resources.ThemeExists("Responsive"));
+            Assert.Equal(3, resources.GetThemeVirtualPaths().Count);
+
+            // As LoadCMSDataStartupTask loads a system theme; in development a missing template throws.
+            var theme = new ResponsiveThemeLoader(resources).GetTheme();
+            theme.ThemeLocation = "~/SystemResources/Themes/" + theme.Name;
+            theme.ThemeSourceWebRoot = "~/SystemResources";
+            new ThemeParser(resources, development.Object, files.Object).ParseTheme(theme, "~/");
+
+            var page = theme.ContentItemTemplates.Single(o => o.TemplateType == ContentItemTemplateType.Page);
+            Assert.Equal("Standard", page.Name);
+            Assert.Contains("{% zone 'Content' %}", page.HtmlContent);
+            Assert.Equal("Standard", theme.ContentItemTemplates.Single(o => o.TemplateType == ContentItemTemplateType.Layout).Name);
+        }
+    }
+}
