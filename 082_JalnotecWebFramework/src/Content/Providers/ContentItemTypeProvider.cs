@@ -68,6 +68,19 @@ namespace Jalnotec.WebFramework.Content.Providers
         }
 
         /// <summary>
+        /// A class name with no type gives an UnsupportedPage or UnsupportedWidget as isPage says;
+        /// with isPage null it throws as GetTypeForClassName does.
+        /// </summary>
+        public T CreateForClassName<T>(string className, bool? isPage)
+            where T : ContentItemModel
+        {
+            var type = GetPotentialTypes().FirstOrDefault(o => !o.IsAbstract && o.Name.EqualsIgnoreCase(className))
+                ?? (isPage == null ? GetTypeForClassName(className) : isPage.Value ? typeof(UnsupportedPage) : typeof(UnsupportedWidget));
+
+            return (T)Activator.CreateInstance(type);
+        }
+
+        /// <summary>
         /// Scans the dependency assemblies and stores the list under one fixed cache key, so later
         /// calls reuse it while that entry lives. UnsupportedPage and UnsupportedWidget are never
         /// included.
