@@ -1,14 +1,13 @@
-using Microsoft.Extensions.Hosting;
-
 namespace Jalnotec.Core.Providers
 {
+    using Microsoft.Extensions.Hosting;
+
+#pragma warning disable CS0618 // the obsolete interface that its callers still ask for
     /// <summary>
-    /// Debug mode is the host environment's development mode, which the interface names as its
-    /// replacement.
+    /// Debug mode is the development host, as the interface's replacement, IHostEnvironment.IsDevelopment(), says.
     /// </summary>
-#pragma warning disable 618
     public class DebugModeProvider : IDebugModeProvider
-#pragma warning restore 618
+#pragma warning restore CS0618
     {
         private readonly IHostEnvironment hostEnvironment;
 

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using Jalnotec.Common.Dependencies;
 using Jalnotec.Core.BootStrapper;
 using Jalnotec.Core.Interfaces.Dependency;
 using Jalnotec.Core.Interfaces.Plugins.Caching;
@@ -68,16 +69,16 @@ namespace Jalnotec.WebFramework.Content.Providers
         }
 
         /// <summary>
-        /// A class name with no type gives an UnsupportedPage or UnsupportedWidget as isPage says;
-        /// with isPage null it throws as GetTypeForClassName does.
+        /// The content item class of that simple name (ignoring case), built by the container; isPage
+        /// true takes only pages, false only widgets and other items, null either. No match throws
+        /// ArgumentException.
         /// </summary>
         public T CreateForClassName<T>(string className, bool? isPage)
             where T : ContentItemModel
         {
-            var type = GetPotentialTypes().FirstOrDefault(o => !o.IsAbstract && o.Name.EqualsIgnoreCase(className))
-                ?? (isPage == null ? GetTypeForClassName(className) : isPage.Value ? typeof(UnsupportedPage) : typeof(UnsupportedWidget));
-
-            return (T)Activator.CreateInstance(type);
+            var type = GetPotentialTypes().FirstOrDefault(o => !o.IsAbstract && o.Name.EqualsIgnoreCase(className) && (isPage == null || typeof(AbstractPage).IsAssignableFrom(o) == isPage))
+                ?? throw new ArgumentException($"There was no Type found for the className: {className}", nameof(className));
+            return (T)DependencyLocator.Current.GetInstance(type);
         }
 
         /// <summary>

@@ -284,5 +284,11 @@ namespace Jalnotec.Core.Services
         Required = 19242,
         WishListAccessIsForbidden = 19243,
         WishListNameIsRequired = 19244,
+
+        // Codes that the search parts (075) return, numbered from 19300.
+        Exception = 19300,
+        SearchError = 19301,
+        FulltextSearchError = 19302,
+        FailedOperation = 19303,
     }
 }

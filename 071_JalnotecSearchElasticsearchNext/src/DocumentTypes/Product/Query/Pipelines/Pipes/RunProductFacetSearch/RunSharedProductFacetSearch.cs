@@ -2,6 +2,7 @@ using Jalnotec.Core.Interfaces.Data;
 using Jalnotec.Core.Plugins.Pipelines;
 using Jalnotec.Search.ElasticsearchNext.DocumentTypes.Product.Query.Pipelines.Parameters;
 using Jalnotec.Search.ElasticsearchNext.DocumentTypes.Product.Query.Pipelines.Results;
+using Jalnotec.Search.Shared.DocumentTypes.Product.Query;
 using Jalnotec.Search.Shared.DocumentTypes.Product.Query.Pipelines;
 using Jalnotec.Search.Shared.DocumentTypes.Product.Query.Pipelines.Parameters;
 using Jalnotec.Search.Shared.DocumentTypes.Product.Query.Pipelines.Results;
@@ -14,11 +15,13 @@ namespace Jalnotec.Search.ElasticsearchNext.DocumentTypes.Product.Query.Pipeline
     /// </summary>
     public sealed class RunSharedProductFacetSearch : IPipe<RunElasticsearchProductFacetSearchParameter, RunElasticsearchProductFacetSearchResult>
     {
-        private readonly IProductSearchPipeline productSearchPipeline;
+        private readonly Jalnotec.Search.Shared.DocumentTypes.Product.Query.Pipelines.IProductSearchPipeline productSearchPipeline;
+        private readonly IProductSearchFacetProcessor productSearchFacetProcessor;
 
-        public RunSharedProductFacetSearch(IProductSearchPipeline productSearchPipeline)
+        public RunSharedProductFacetSearch(Jalnotec.Search.Shared.DocumentTypes.Product.Query.Pipelines.IProductSearchPipeline productSearchPipeline, IProductSearchFacetProcessor productSearchFacetProcessor)
         {
             this.productSearchPipeline = productSearchPipeline;
+            this.productSearchFacetProcessor = productSearchFacetProcessor;
         }
 
         public int Order => 200;
@@ -34,7 +37,8 @@ namespace Jalnotec.Search.ElasticsearchNext.DocumentTypes.Product.Query.Pipeline
                     parameter.ProductFacetSearchParameter,
                     result.IndexType,
                     result.SearchClient,
-                    result.SearchQueryBuilder));
+                    result.SearchQueryBuilder,
+                    this.productSearchFacetProcessor));
 
             // Checks the shared pipeline's outcome before its facets are copied back.
             PipelineHelper.VerifyResults(searchResult);
