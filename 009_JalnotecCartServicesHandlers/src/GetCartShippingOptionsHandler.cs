@@ -10,6 +10,7 @@ namespace Jalnotec.Cart.Services.Handlers
     using Jalnotec.Core.Interfaces.Dependency;
     using Jalnotec.Core.Plugins.Shipping;
     using Jalnotec.Core.Services.Handlers;
+    using Jalnotec.Core.Localization;
     using Jalnotec.Core.Translation;
 
     using Jalnotec.Data.Entities;

@@ -5,6 +5,7 @@ namespace Jalnotec.Core.Providers
     using Jalnotec.Core.Interfaces.Data;
     using Jalnotec.Core.Interfaces.Exceptions;
     using Jalnotec.Core.Interfaces.Plugins.Caching;
+    using Jalnotec.Core.Localization;
     using Jalnotec.Core.Translation;
     using Jalnotec.Data.Entities;
     using Jalnotec.Data.Repositories.Interfaces;

@@ -21,7 +21,7 @@ namespace Jalnotec.Core.Translation
     /// Each entity, property and language value is cached on its own, and a missing or blank
     /// translation is cached as EmptyCacheItem so it is not queried again until the entry expires.
     /// </summary>
-    public class EntityTranslationService : IEntityTranslationService, Jalnotec.Core.Localization.IEntityTranslationService, IDependency
+    public class EntityTranslationService : Jalnotec.Core.Localization.IEntityTranslationService, IDependency
     {
         /// <summary>
         /// The cache holds this marker instead of null, so a property with no translation counts as

@@ -17,6 +17,7 @@ namespace Jalnotec.Catalog.Services.Handlers
     using Jalnotec.Core.Services;
     using Jalnotec.Core.Services.Handlers;
     using Jalnotec.Core.SystemSetting.Groups.Catalog;
+    using Jalnotec.Core.Localization;
     using Jalnotec.Core.Translation;
     using Jalnotec.Data.Entities;
     using Jalnotec.Data.Entities.Dtos;

@@ -19,6 +19,7 @@ using Jalnotec.Core.Plugins.Search;
 using Jalnotec.Core.Services;
 using Jalnotec.Core.Services.Handlers;
 using Jalnotec.Core.SystemSetting.Groups.SiteConfigurations;
+using Jalnotec.Core.Localization;
 using Jalnotec.Core.Translation;
 using Jalnotec.Data.Entities;
 using Jalnotec.Data.Entities.Dtos;
