@@ -360,9 +360,10 @@ namespace Jalnotec.WebFramework.Mvc
                     cookie.Secure = true;
                 }
 
-                if (cookie.Name.StartsWithIgnoreCase("openid"))
+                // Mono's System.Web has no SameSite (a method that names it fails there).
+                if (cookie.Name.StartsWithIgnoreCase("openid") && typeof(HttpCookie).GetProperty("SameSite") != null)
                 {
-                    cookie.SameSite = SameSiteMode.None;
+                    SetSameSiteNone(cookie);
                 }
             }
 
@@ -515,6 +516,11 @@ namespace Jalnotec.WebFramework.Mvc
 
             // Remove any ASP cookies from static resources, to allow for client-level caching.
             Context.Response.Headers.Remove("Set-Cookie");
+        }
+
+        private static void SetSameSiteNone(HttpCookie cookie)
+        {
+            cookie.SameSite = SameSiteMode.None;
         }
 
         protected void ErrorMail_Filtering(object sender, ExceptionFilterEventArgs e)

@@ -76,10 +76,10 @@ namespace Jalnotec.Plugins.Utilities
             }
 
             responseCookie.Value = value;
-            // Browsers reporting "safari" get SameSite=None in place of Lax.
-            if (context.Request.Browser.Type.ContainsIgnoreCase("safari") && responseCookie.SameSite == SameSiteMode.Lax)
+            // Mono's System.Web has no SameSite: there the cookie keeps the browser's default.
+            if (HasSameSite)
             {
-                responseCookie.SameSite = SameSiteMode.None;
+                SetSafariSameSite(context, responseCookie);
             }
 
             // With no expiry given, MinValue makes it a session cookie.
@@ -88,6 +88,18 @@ namespace Jalnotec.Plugins.Utilities
             {
                 // Updates the request copy so later Get calls in this request see the new value.
                 requestCookie.Value = value;
+            }
+        }
+
+        /// <summary>Whether this host's HttpCookie has SameSite (a method that names it fails on Mono's).</summary>
+        internal static readonly bool HasSameSite = typeof(HttpCookie).GetProperty("SameSite") != null;
+
+        private static void SetSafariSameSite(HttpContextBase context, HttpCookie responseCookie)
+        {
+            // Browsers reporting "safari" get SameSite=None in place of Lax.
+            if (context.Request.Browser.Type.ContainsIgnoreCase("safari") && responseCookie.SameSite == SameSiteMode.Lax)
+            {
+                responseCookie.SameSite = SameSiteMode.None;
             }
         }
 
