@@ -361,7 +361,7 @@ namespace Jalnotec.WebFramework.Mvc
                 }
 
                 // Mono's System.Web has no SameSite (a method that names it fails there).
-                if (cookie.Name.StartsWithIgnoreCase("openid") && typeof(HttpCookie).GetProperty("SameSite") != null)
+                if (cookie.Name.StartsWithIgnoreCase("openid") && Jalnotec.Plugins.Utilities.CookieManager.HasSameSite)
                 {
                     SetSameSiteNone(cookie);
                 }
