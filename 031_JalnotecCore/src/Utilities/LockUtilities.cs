@@ -1,6 +1,5 @@
 using System;
 using System.Data.SqlClient;
-using System.Linq;
 using System.Net;
 using System.Threading;
 using Jalnotec.Common.Exceptions;
@@ -154,8 +153,8 @@ namespace Jalnotec.Core.Utilities
                     {
                         sqlCommand.CommandText = sql;
                         sqlCommand.Transaction = sqlTransaction;
-                        if (parameters != null && parameters.Length != 0)
-                            parameters.ToList().ForEach(o => DbConnectionFactory.AddParameter(sqlCommand, o.ParameterName, o.Value));
+                        foreach (var parameter in parameters ?? new SqlParameter[0])
+                            DbConnectionFactory.AddParameter(sqlCommand, parameter.ParameterName, parameter.Value);
                         if (executeScalar)
                             obj = sqlCommand.ExecuteScalar();
                         else
