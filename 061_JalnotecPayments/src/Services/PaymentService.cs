@@ -93,7 +93,7 @@ namespace Jalnotec.Payments.Services
       }
 
       return parameter.TransactionType == TransactionType.Authorization || parameter.TransactionType == TransactionType.Sale
-                   || parameter.TransactionType == TransactionType.ProcessECheck
+                   || parameter.TransactionType == TransactionType.ECheck
                ? this.SubmitNewTransaction(parameter)
                : this.SubmitReferenceTransaction(parameter);
     }
@@ -593,7 +593,7 @@ namespace Jalnotec.Payments.Services
 
       var paymentGateway = parameter.CreditCard?.CardType == "PayPal" ? this.paymentGatewayFactory.GetPaymentGateway("PaypalExpress") : this.GetPaymentGateway(parameter.OverridePaymentGatewaySettings);
       
-      if (submitTransactionParameter.TransactionType != TransactionType.ProcessECheck && paymentGateway.SupportsStoredPaymentProfiles)
+      if (submitTransactionParameter.TransactionType != TransactionType.ECheck && paymentGateway.SupportsStoredPaymentProfiles)
       {
         this.AssignPaymentGatewayToken(submitTransactionParameter, paymentGateway, submitTransactionResult);
       }
@@ -735,7 +735,7 @@ namespace Jalnotec.Payments.Services
                 ? "V"
                 : submitTransactionParameter.TransactionType == TransactionType.Reversal
                     ? "R"
-                    : submitTransactionParameter.TransactionType == TransactionType.ProcessECheck
+                    : submitTransactionParameter.TransactionType == TransactionType.ECheck
                       ? "E"
                       : "C";
       creditCardTransaction.TransactionDate = DateTimeProvider.Current.Now;
@@ -748,7 +748,7 @@ namespace Jalnotec.Payments.Services
       creditCardTransaction.CardType = submitTransactionParameter.CreditCard?.CardType ?? string.Empty;
       creditCardTransaction.CustomerOrderId = submitTransactionParameter.CustomerOrderId;
       var cardIdentifier = submitTransactionParameter.CreditCard?.CardNumber ?? string.Empty;
-      if (submitTransactionParameter.TransactionType != TransactionType.ProcessECheck && creditCardTransaction.CardType != "PayPal")
+      if (submitTransactionParameter.TransactionType != TransactionType.ECheck && creditCardTransaction.CardType != "PayPal")
       {
         if (this.paymentSettings?.UsePaymentSettingsIFrame == PaymentGatewayIFrameType.CyberSource)
         {
@@ -890,7 +890,7 @@ namespace Jalnotec.Payments.Services
     private void SubmitReversalTransaction(SubmitTransactionParameter submitTransactionParameter, SubmitTransactionResult submitTransactionResult)
     {
       var paymentGateway = this.GetPaymentGateway(submitTransactionParameter.OverridePaymentGatewaySettings);
-      if (!paymentGateway.SupportsReversalTransaction || submitTransactionParameter.TransactionType == TransactionType.ProcessECheck)
+      if (!paymentGateway.SupportsReversalTransaction || submitTransactionParameter.TransactionType == TransactionType.ECheck)
       {
         return;
       }
@@ -923,7 +923,7 @@ namespace Jalnotec.Payments.Services
     {
       try
       {
-        if (parameter.TransactionType == TransactionType.ProcessECheck)
+        if (parameter.TransactionType == TransactionType.ECheck)
         {
           return this.GetECheckPaymentGateway().SubmitTransaction(parameter);
         }

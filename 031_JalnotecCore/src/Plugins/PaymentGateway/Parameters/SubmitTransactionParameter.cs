@@ -75,5 +75,28 @@ namespace Jalnotec.Core.Plugins.PaymentGateway.Parameters
         /// Null when the request is not tied to a website.
         /// </summary>
         public Guid? WebsiteId { get; set; }
+
+        /// <summary>The gateway profile (merchant account) the payment service names for the call.</summary>
+        public string ProfileName { get; set; }
+
+        /// <summary>The order (cart) the payment is for, and its PO number and status.</summary>
+        public Guid? CustomerOrderId { get; set; }
+
+        public string CustomerPO { get; set; }
+
+        public string CartStatus { get; set; }
+
+        /// <summary>The 3-D Secure data, the device fingerprint and the payer's IP address of the request.</summary>
+        public ThreeDsDto ThreeDs { get; set; }
+
+        public string Fingerprint { get; set; }
+
+        public string IpAddress { get; set; }
+
+        /// <summary>The id of the CreditCardTransaction row the payment service keeps for this call.</summary>
+        public Guid CreditCardTransactionId { get; set; }
+
+        /// <summary>Set when the payment service sends a transaction again after a connection error.</summary>
+        public bool IsResentTransaction { get; set; }
     }
 }

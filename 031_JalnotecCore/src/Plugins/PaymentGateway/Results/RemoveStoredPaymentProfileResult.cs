@@ -17,5 +17,10 @@ namespace Jalnotec.Core.Plugins.PaymentGateway.Results
         public ICollection<ResultMessage> Messages { get; set; } = new List<ResultMessage>();
 
         public ICollection<string> ResponseMessages { get; set; }
+
+        /// <summary>The gateway's response code and service id, which the payment service hands on.</summary>
+        public string ResponseCode { get; set; }
+
+        public string ServiceId { get; set; }
     }
 }

@@ -74,6 +74,12 @@ namespace Jalnotec.Core.SystemSetting.Groups.OrderManagement
         Square = 40,
         Paystand = 50,
         Spreedly = 60,
+        // The hosted card forms the payment service also tells apart (061's PaymentService).
+        Bambora = 70,
+        CyberSource = 80,
+        Vantiv = 90,
+        ValorPay = 100,
+        ValorPayV2 = 110,
     }
 
     public enum PaymetricIframeTemplateType
