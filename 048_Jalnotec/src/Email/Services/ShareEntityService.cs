@@ -14,11 +14,6 @@ using Jalnotec.Common.Dependencies;
 
 namespace Jalnotec.Email.Services
 {
-    public interface IShareEntityService : IHandlerService
-    {
-        ShareEntityResult ShareEntity(ShareEntityParameter parameter);
-    }
-
     public class ShareEntityService : IShareEntityService, IDependency
     {
         protected readonly IUnitOfWorkFactory UnitOfWorkFactory;

@@ -13,7 +13,7 @@ using Jalnotec.Order.WebApi.V1.ApiModels;
 using Jalnotec.Order.WebApi.V1.Mappers.Interfaces;
 using Jalnotec.WebFramework.Mvc;
 using Jalnotec.WebFramework.Templating;
-using Microsoft.AspNetCore.Mvc;
+using System.Web.Mvc;
 
 namespace Jalnotec.Order.Controllers
 {
@@ -37,7 +37,7 @@ namespace Jalnotec.Order.Controllers
             this.PdfViewProvider = prdViewProvider;
         }
 
-        [Route("/order/getpdf")]
+        [Route("order/getpdf")]
         public ActionResult GetPdf(string orderNumber, string stEmail, string stPostalCode)
         {
             using (var pdfStream = new MemoryStream())
@@ -45,7 +45,7 @@ namespace Jalnotec.Order.Controllers
                 this.GeneratePdf(orderNumber, stEmail, stPostalCode, pdfStream);
 
                 var fileName = "order_" + orderNumber + ".pdf";
-                Response.Headers["Content-Disposition"] = "inline; filename=" + fileName;
+                Response.AppendHeader("Content-Disposition", "inline; filename=" + fileName);
                 // ToArray copies the bytes before the using block disposes the stream.
                 return File(pdfStream.ToArray(), "application/pdf");
             }

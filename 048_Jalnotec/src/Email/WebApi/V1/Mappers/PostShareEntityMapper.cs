@@ -35,7 +35,7 @@ namespace Jalnotec.Email.WebApi.V1.Mappers
             shareEntityParameter.Attachments = new List<AttachmentDto>
             {
                 new AttachmentDto(GetPdfFile(shareEntityModel), shareEntityModel.EntityName.ToLower() + "_" + shareEntityModel.EntityId + ".pdf", "application/pdf")
-            }.AsEnumerable();
+            }.ToList();
 
             return shareEntityParameter;
         }
