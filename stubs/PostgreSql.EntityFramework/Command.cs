@@ -1,10 +1,12 @@
 // Part of the stand-in EF6 provider for PostgreSQL (see ProviderServices.cs): the command EF6 runs, an
 // Npgsql command whose reader gives a timestamptz column as DateTimeOffset, as SQL Server's reader
-// gives a datetimeoffset one (Npgsql gives a DateTime, which EF6 can't set on a DateTimeOffset property).
+// gives a datetimeoffset one (Npgsql gives a DateTime, which EF6 can't set on a DateTimeOffset property),
+// and reads its results at once, so that several readers can be open on one connection.
 namespace PostgreSql.EntityFramework
 {
     using System;
     using System.Collections;
+    using System.Collections.Generic;
     using System.Data;
     using System.Data.Common;
     using System.Threading;
@@ -65,113 +67,173 @@ namespace PostgreSql.EntityFramework
             base.Dispose(disposing);
         }
 
+        /// <summary>
+        /// A reader over the command's results, read to their end at once: the program's connections to
+        /// SQL Server keep several readers open on one connection (multiple active result sets), as when
+        /// a query runs inside the loop over another, and a PostgreSQL connection runs one command at a
+        /// time. A timestamptz column is given as DateTimeOffset.
+        /// </summary>
         private sealed class Reader : DbDataReader
         {
-            private readonly NpgsqlDataReader inner;
+            private readonly List<Result> results = new List<Result>();
+            private readonly int recordsAffected;
+            private int result;
+            private int row = -1;
+            private bool closed;
 
-            public Reader(NpgsqlDataReader inner)
+            public Reader(NpgsqlDataReader reader)
             {
-                this.inner = inner;
+                using (reader)
+                {
+                    do
+                    {
+                        var set = new Result { Names = new string[reader.FieldCount], Types = new Type[reader.FieldCount], TypeNames = new string[reader.FieldCount] };
+                        for (var i = 0; i < reader.FieldCount; i++)
+                        {
+                            set.Names[i] = reader.GetName(i);
+                            set.TypeNames[i] = reader.GetDataTypeName(i);
+                            set.Types[i] = set.TypeNames[i] == "timestamp with time zone" ? typeof(DateTimeOffset) : reader.GetFieldType(i);
+                        }
+
+                        while (reader.Read())
+                        {
+                            var values = new object[reader.FieldCount];
+                            for (var i = 0; i < values.Length; i++)
+                            {
+                                values[i] = set.Types[i] == typeof(DateTimeOffset) && !reader.IsDBNull(i) ? reader.GetFieldValue<DateTimeOffset>(i) : reader.GetValue(i);
+                            }
+
+                            set.Rows.Add(values);
+                        }
+
+                        this.results.Add(set);
+                    }
+                    while (reader.NextResult());
+
+                    this.recordsAffected = reader.RecordsAffected;
+                }
             }
 
-            public override int FieldCount => this.inner.FieldCount;
+            private Result Set => this.results[this.result];
 
-            public override bool HasRows => this.inner.HasRows;
+            public override int FieldCount => this.Set.Names.Length;
 
-            public override bool IsClosed => this.inner.IsClosed;
+            public override bool HasRows => this.Set.Rows.Count > 0;
 
-            public override int RecordsAffected => this.inner.RecordsAffected;
+            public override bool IsClosed => this.closed;
 
-            public override int Depth => this.inner.Depth;
+            public override int RecordsAffected => this.recordsAffected;
+
+            public override int Depth => 0;
 
             public override object this[int ordinal] => this.GetValue(ordinal);
 
             public override object this[string name] => this.GetValue(this.GetOrdinal(name));
 
-            public override object GetValue(int ordinal)
-            {
-                var value = this.inner.GetValue(ordinal);
-                return value is DateTime && this.IsOffset(ordinal) ? this.inner.GetFieldValue<DateTimeOffset>(ordinal) : value;
-            }
+            public override object GetValue(int ordinal) => this.Set.Rows[this.row][ordinal];
 
             public override int GetValues(object[] values)
             {
                 var count = Math.Min(values.Length, this.FieldCount);
-                for (var i = 0; i < count; i++)
-                {
-                    values[i] = this.GetValue(i);
-                }
-
+                Array.Copy(this.Set.Rows[this.row], values, count);
                 return count;
             }
 
-            public override Type GetFieldType(int ordinal) => this.IsOffset(ordinal) ? typeof(DateTimeOffset) : this.inner.GetFieldType(ordinal);
+            public override Type GetFieldType(int ordinal) => this.Set.Types[ordinal];
 
-            public override T GetFieldValue<T>(int ordinal) => this.inner.GetFieldValue<T>(ordinal);
+            public override T GetFieldValue<T>(int ordinal) => (T)this.GetValue(ordinal);
 
-            public override Task<T> GetFieldValueAsync<T>(int ordinal, CancellationToken cancellationToken) => this.inner.GetFieldValueAsync<T>(ordinal, cancellationToken);
+            public override bool GetBoolean(int ordinal) => (bool)this.GetValue(ordinal);
 
-            public override bool GetBoolean(int ordinal) => this.inner.GetBoolean(ordinal);
+            public override byte GetByte(int ordinal) => (byte)this.GetValue(ordinal);
 
-            public override byte GetByte(int ordinal) => this.inner.GetByte(ordinal);
+            public override long GetBytes(int ordinal, long dataOffset, byte[] buffer, int bufferOffset, int length)
+            {
+                var bytes = (byte[])this.GetValue(ordinal);
+                if (buffer == null)
+                {
+                    return bytes.Length;
+                }
 
-            public override long GetBytes(int ordinal, long dataOffset, byte[] buffer, int bufferOffset, int length) => this.inner.GetBytes(ordinal, dataOffset, buffer, bufferOffset, length);
+                var count = (int)Math.Max(0, Math.Min(length, bytes.Length - dataOffset));
+                Array.Copy(bytes, dataOffset, buffer, bufferOffset, count);
+                return count;
+            }
 
-            public override char GetChar(int ordinal) => this.inner.GetChar(ordinal);
+            public override char GetChar(int ordinal) => (char)this.GetValue(ordinal);
 
-            public override long GetChars(int ordinal, long dataOffset, char[] buffer, int bufferOffset, int length) => this.inner.GetChars(ordinal, dataOffset, buffer, bufferOffset, length);
+            public override long GetChars(int ordinal, long dataOffset, char[] buffer, int bufferOffset, int length)
+            {
+                var text = (string)this.GetValue(ordinal);
+                if (buffer == null)
+                {
+                    return text.Length;
+                }
 
-            public override string GetDataTypeName(int ordinal) => this.inner.GetDataTypeName(ordinal);
+                var count = (int)Math.Max(0, Math.Min(length, text.Length - dataOffset));
+                text.CopyTo((int)dataOffset, buffer, bufferOffset, count);
+                return count;
+            }
 
-            public override DateTime GetDateTime(int ordinal) => this.inner.GetDateTime(ordinal);
+            public override string GetDataTypeName(int ordinal) => this.Set.TypeNames[ordinal];
 
-            public override decimal GetDecimal(int ordinal) => this.inner.GetDecimal(ordinal);
+            public override DateTime GetDateTime(int ordinal) => (DateTime)this.GetValue(ordinal);
 
-            public override double GetDouble(int ordinal) => this.inner.GetDouble(ordinal);
+            public override decimal GetDecimal(int ordinal) => (decimal)this.GetValue(ordinal);
 
-            public override float GetFloat(int ordinal) => this.inner.GetFloat(ordinal);
+            public override double GetDouble(int ordinal) => (double)this.GetValue(ordinal);
 
-            public override Guid GetGuid(int ordinal) => this.inner.GetGuid(ordinal);
+            public override float GetFloat(int ordinal) => (float)this.GetValue(ordinal);
 
-            public override short GetInt16(int ordinal) => this.inner.GetInt16(ordinal);
+            public override Guid GetGuid(int ordinal) => (Guid)this.GetValue(ordinal);
 
-            public override int GetInt32(int ordinal) => this.inner.GetInt32(ordinal);
+            public override short GetInt16(int ordinal) => (short)this.GetValue(ordinal);
 
-            public override long GetInt64(int ordinal) => this.inner.GetInt64(ordinal);
+            public override int GetInt32(int ordinal) => (int)this.GetValue(ordinal);
 
-            public override string GetName(int ordinal) => this.inner.GetName(ordinal);
+            public override long GetInt64(int ordinal) => (long)this.GetValue(ordinal);
 
-            public override int GetOrdinal(string name) => this.inner.GetOrdinal(name);
+            public override string GetName(int ordinal) => this.Set.Names[ordinal];
 
-            public override string GetString(int ordinal) => this.inner.GetString(ordinal);
+            public override int GetOrdinal(string name)
+            {
+                var ordinal = Array.FindIndex(this.Set.Names, o => o == name);
+                ordinal = ordinal >= 0 ? ordinal : Array.FindIndex(this.Set.Names, o => string.Equals(o, name, StringComparison.OrdinalIgnoreCase));
+                return ordinal >= 0 ? ordinal : throw new IndexOutOfRangeException(name);
+            }
 
-            public override bool IsDBNull(int ordinal) => this.inner.IsDBNull(ordinal);
+            public override string GetString(int ordinal) => (string)this.GetValue(ordinal);
 
-            public override Task<bool> IsDBNullAsync(int ordinal, CancellationToken cancellationToken) => this.inner.IsDBNullAsync(ordinal, cancellationToken);
+            public override bool IsDBNull(int ordinal) => this.GetValue(ordinal) is DBNull;
 
-            public override bool NextResult() => this.inner.NextResult();
+            public override bool NextResult()
+            {
+                if (this.result + 1 >= this.results.Count)
+                {
+                    return false;
+                }
 
-            public override Task<bool> NextResultAsync(CancellationToken cancellationToken) => this.inner.NextResultAsync(cancellationToken);
+                this.result++;
+                this.row = -1;
+                return true;
+            }
 
-            public override bool Read() => this.inner.Read();
-
-            public override Task<bool> ReadAsync(CancellationToken cancellationToken) => this.inner.ReadAsync(cancellationToken);
+            public override bool Read() => this.row < this.Set.Rows.Count && ++this.row < this.Set.Rows.Count;
 
             public override IEnumerator GetEnumerator() => new DbEnumerator(this);
 
-            public override void Close() => this.inner.Close();
+            public override void Close() => this.closed = true;
 
-            protected override void Dispose(bool disposing)
+            private sealed class Result
             {
-                if (disposing)
-                {
-                    this.inner.Dispose();
-                }
+                public string[] Names;
 
-                base.Dispose(disposing);
+                public Type[] Types;
+
+                public string[] TypeNames;
+
+                public List<object[]> Rows = new List<object[]>();
             }
-
-            private bool IsOffset(int ordinal) => this.inner.GetDataTypeName(ordinal) == "timestamp with time zone";
         }
     }
 }

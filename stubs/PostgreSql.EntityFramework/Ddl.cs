@@ -19,7 +19,8 @@ namespace PostgreSql.EntityFramework
                 script.AppendLine("CREATE SCHEMA IF NOT EXISTS " + SqlGenerator.Quote(schema) + ";");
             }
 
-            foreach (var set in sets.OfType<EntitySet>())
+            var views = Views(sets.OfType<EntitySet>().ToList());
+            foreach (var set in sets.OfType<EntitySet>().Where(o => !views.ContainsKey(o)))
             {
                 var key = set.ElementType.KeyMembers.Count == 1 ? set.ElementType.KeyMembers[0].Name : null;
                 var columns = set.ElementType.Properties.Select(o => Column(o, o.Name == key)).ToList();
@@ -27,7 +28,16 @@ namespace PostgreSql.EntityFramework
                 script.AppendLine("CREATE TABLE IF NOT EXISTS " + SqlGenerator.TableName(set) + " (\n  " + string.Join(",\n  ", columns) + "\n);");
             }
 
-            foreach (var set in sets.OfType<AssociationSet>())
+            // A many-to-many link that the model maps to "<join table>View" is, as on SQL Server, a view
+            // of the join table's keys: rows linked through the one show through the other.
+            foreach (var view in views)
+            {
+                script.AppendLine(
+                    "DO $$ BEGIN IF to_regclass('" + SqlGenerator.TableName(view.Key).Replace("'", "''") + "') IS NULL THEN CREATE VIEW " + SqlGenerator.TableName(view.Key) +
+                    " AS SELECT " + string.Join(", ", view.Key.ElementType.Properties.Select(o => SqlGenerator.Quote(o.Name))) + " FROM " + SqlGenerator.TableName(view.Value) + "; END IF; END $$;");
+            }
+
+            foreach (var set in sets.OfType<AssociationSet>().Where(o => o.AssociationSetEnds.All(e => !views.ContainsKey(e.EntitySet))))
             {
                 var constraint = set.ElementType.ReferentialConstraints.FirstOrDefault();
                 if (constraint == null)
@@ -54,6 +64,25 @@ namespace PostgreSql.EntityFramework
         public static IEnumerable<KeyValuePair<string, string>> Tables(IEnumerable<EntitySet> sets)
         {
             return sets.Select(o => new KeyValuePair<string, string>((o.Schema ?? "dbo").ToLowerInvariant(), (o.Table ?? o.Name).ToLowerInvariant()));
+        }
+
+        /// <summary>Each set whose table is named "<table>View" after another set's table that has all its columns, with that set.</summary>
+        private static Dictionary<EntitySet, EntitySet> Views(IList<EntitySet> sets)
+        {
+            var views = new Dictionary<EntitySet, EntitySet>();
+            foreach (var set in sets)
+            {
+                var table = set.Table ?? set.Name;
+                var source = sets.FirstOrDefault(o => table.EndsWith("View", System.StringComparison.OrdinalIgnoreCase)
+                    && string.Equals((o.Table ?? o.Name) + "View", table, System.StringComparison.OrdinalIgnoreCase)
+                    && set.ElementType.Properties.All(p => o.ElementType.Properties.Any(q => string.Equals(q.Name, p.Name, System.StringComparison.OrdinalIgnoreCase))));
+                if (source != null)
+                {
+                    views.Add(set, source);
+                }
+            }
+
+            return views;
         }
 
         /// <summary>

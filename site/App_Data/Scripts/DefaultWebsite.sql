@@ -1,5 +1,5 @@
 -- The rows a new database needs before the storefront answers: the default website on domain localhost,
--- its theme (the theme loader fills in its files at start), language, currency and country, and its home
+-- its theme (the theme loader fills in its files at start), language, currency with its rate, and country, and its home
 -- page. RunDatabaseScripts runs this once and records it in DatabaseScript.
 INSERT INTO theme (id, name, description, issystemtheme, requirescompilation, lasteditedversionnumber)
 VALUES ('7f4ad0c2-53b5-4c39-9f36-6b1a1c9d0a01', 'Responsive', 'Responsive', true, false, 0);
@@ -12,6 +12,9 @@ VALUES ('7f4ad0c2-53b5-4c39-9f36-6b1a1c9d0a03', 'en-us', 'English', '', '', fals
 
 INSERT INTO currency (id, isdefault, currencycode, description, currencysymbol)
 VALUES ('7f4ad0c2-53b5-4c39-9f36-6b1a1c9d0a04', true, 'USD', 'US Dollar', '$');
+
+INSERT INTO currencyrate (currencyid, conversionrate, effectivedate)
+VALUES ('7f4ad0c2-53b5-4c39-9f36-6b1a1c9d0a04', 1, now());
 
 INSERT INTO website (id, description, domainname, isactive, micrositeidentifiers, name, key, isrestricted, websitefavicon, logoimagepath,
     passwordreseturl, accountactivationurl, mapproductstocategories, themeid, maintenancemode, cmstype, countryid)

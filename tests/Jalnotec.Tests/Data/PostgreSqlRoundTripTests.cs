@@ -48,5 +48,28 @@ namespace Jalnotec.Tests.Data
             unitOfWork.Save();
             Assert.False(TestDatabase.UnitOfWork().GetRepository<Country>().GetTable().Any(o => o.Name == name));
         }
+
+        [Fact]
+        public void StateLinkedToATaxExemption_IsReadThroughTheJoinTable_InsideALoopOverAnotherQuery()
+        {
+            var name = "Country " + Guid.NewGuid().ToString("N");
+            var unitOfWork = TestDatabase.UnitOfWork();
+            var country = unitOfWork.GetRepository<Country>().Create();
+            country.Name = name;
+            country.Abbreviation = "ZX";
+            var state = new State { Name = "East", Abbreviation = "E" };
+            state.TaxExemptions.Add(new TaxExemption { Name = "Resale", Description = name });
+            country.States.Add(state);
+            unitOfWork.GetRepository<Country>().Insert(country);
+            unitOfWork.Save();
+
+            // The many-to-many link is mapped to StateTaxExemptionView, a view of the join entity's table.
+            unitOfWork = TestDatabase.UnitOfWork();
+            Assert.Equal(1, unitOfWork.GetRepository<StateTaxExemption>().GetTable().Count(o => o.State.Country.Name == name));
+            foreach (var read in unitOfWork.GetRepository<State>().GetTableAsNoTracking().Where(o => o.Country.Name == name))
+            {
+                Assert.Equal(new[] { "Resale" }, unitOfWork.GetRepository<TaxExemption>().GetTable().Where(o => o.States.Any(p => p.Id == read.Id)).Select(o => o.Name).ToList());
+            }
+        }
     }
 }
