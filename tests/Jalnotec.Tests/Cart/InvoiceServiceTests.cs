@@ -1,0 +1,66 @@
+namespace Jalnotec.Tests.Cart
+{
+    using System;
+    using System.Linq;
+    using Jalnotec.Core.Context;
+    using Jalnotec.Core.Services;
+    using Jalnotec.Core.SystemSetting.Groups.SiteConfigurations;
+    using Jalnotec.Data.Entities;
+    using Jalnotec.Data.Entities.Dtos;
+    using Jalnotec.Invoice.Services;
+    using Jalnotec.Invoice.Services.Parameters;
+    using Jalnotec.Invoice.SystemSettings;
+    using Jalnotec.Order.SystemSettings;
+    using Jalnotec.Tests.Data;
+    using Moq;
+    using Unity;
+    using Xunit;
+
+    /// <summary>
+    /// The invoice list and one invoice: the invoice service as the container builds it (its handler
+    /// chains found by the handler factory), on the stored invoice history of the test database.
+    /// </summary>
+    public class InvoiceServiceTests : IDisposable
+    {
+        static InvoiceServiceTests()
+        {
+            var container = (IUnityContainer)TestDatabase.Locator.GetInstance(typeof(IUnityContainer));
+
+            // Settings are read through the cache key provider's SQL Server text (README): the
+            // history settings answer as their defaults do (stored history, no real-time calls).
+            container.RegisterInstance(new Mock<InvoiceHistorySettings>().Object);
+            container.RegisterInstance(new Mock<OrderHistorySettings>().Object);
+            container.RegisterInstance(new Mock<StorefrontApiSettings>().Object);
+        }
+
+        public void Dispose() => Mock.Get(TestDatabase.Locator.GetInstance<ISiteContextService>("NonHttpSiteContextService")).Reset();
+
+        [Fact]
+        public void TheInvoiceList_HoldsTheBillTosInvoices_AndOneInvoiceIsFoundByNumber()
+        {
+            var customerNumber = "C" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            var unitOfWork = TestDatabase.UnitOfWork();
+            foreach (var (number, total) in new[] { ("I1", 10m), ("I2", 25m) })
+            {
+                unitOfWork.GetRepository<InvoiceHistory>().Insert(new InvoiceHistory { InvoiceNumber = customerNumber + number, CustomerNumber = customerNumber, InvoiceTotal = total, CurrencyCode = "USD" });
+            }
+
+            unitOfWork.GetRepository<InvoiceHistory>().Insert(new InvoiceHistory { InvoiceNumber = customerNumber + "X", CustomerNumber = "someone else" });
+            unitOfWork.Save();
+            var siteContext = new Mock<ISiteContext>();
+            siteContext.Setup(o => o.WebsiteDto).Returns(new WebsiteDto { Id = Guid.NewGuid() });
+            siteContext.Setup(o => o.BillTo).Returns(new Customer { CustomerNumber = customerNumber });
+            Mock.Get(TestDatabase.Locator.GetInstance<ISiteContextService>("NonHttpSiteContextService")).Setup(o => o.GetSiteContext()).Returns(siteContext.Object);
+            var service = TestDatabase.Locator.GetInstance<IInvoiceService>();
+
+            var list = service.GetInvoiceCollection(new GetInvoiceCollectionParameter { Sort = "InvoiceTotal DESC", Page = 1, PageSize = 10 });
+            var one = service.GetInvoice(new GetInvoiceParameter(customerNumber + "I1") { GetInvoiceLines = true });
+            var other = service.GetInvoice(new GetInvoiceParameter(customerNumber + "X"));
+
+            Assert.Equal(ResultCode.Success, list.ResultCode);
+            Assert.Equal(new[] { customerNumber + "I2", customerNumber + "I1" }, list.GetInvoiceResults.Select(o => o.InvoiceHistory.InvoiceNumber));
+            Assert.Equal(10m, one.InvoiceHistory.InvoiceTotal);
+            Assert.Equal(SubCode.InvoiceNotFound, other.SubCode);
+        }
+    }
+}
