@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Web.Http.Dependencies;
 using Unity;
 using Unity.Resolution;
@@ -53,7 +54,10 @@ namespace Jalnotec.Plugins.IOC.Unity
 		{
 			try
 			{
-				return container.ResolveAll(serviceType);
+				// ResolveAll gives the named registrations only; the unnamed one that the dependency
+				// registrar makes (GlobalExceptionLogger for Web API's IExceptionLogger) comes first.
+				var services = container.ResolveAll(serviceType);
+				return container.IsRegistered(serviceType) ? new[] { container.Resolve(serviceType) }.Concat(services) : services;
 			}
 			catch (ResolutionFailedException)
 			{
