@@ -54,7 +54,7 @@ namespace Jalnotec.Tests.Cart
             var service = TestDatabase.Locator.GetInstance<IInvoiceService>();
 
             var list = service.GetInvoiceCollection(new GetInvoiceCollectionParameter { Sort = "InvoiceTotal DESC", Page = 1, PageSize = 10 });
-            var one = service.GetInvoice(new GetInvoiceParameter(customerNumber + "I1") { GetInvoiceLines = true });
+            var one = service.GetInvoice(new GetInvoiceParameter(customerNumber + "I1"));
             var other = service.GetInvoice(new GetInvoiceParameter(customerNumber + "X"));
 
             Assert.Equal(ResultCode.Success, list.ResultCode);
