@@ -114,7 +114,7 @@ namespace IdentityServer3.Core.Endpoints
             else
             {
                 string body;
-                using (var reader = new StreamReader((Stream)environment["owin.RequestBody"], Encoding.UTF8))
+                using (var reader = new StreamReader((Stream)environment["owin.RequestBody"], Encoding.UTF8, false, 1024, true))
                 {
                     body = await reader.ReadToEndAsync();
                 }
