@@ -9,6 +9,13 @@ namespace Jalnotec.Core.Exceptions
     [Serializable]
     public class NotFoundException : Exception
     {
+        public NotFoundException(Type requestedObjectType, Guid requestedId)
+            : base($"{requestedObjectType.Name} {requestedId} was not found.")
+        {
+            this.RequestedObjectType = requestedObjectType;
+            this.RequestedId = requestedId;
+        }
+
         public override void GetObjectData(SerializationInfo info, StreamingContext context)
         {
             info.AddValue("RequestedObjectType", this.RequestedObjectType);

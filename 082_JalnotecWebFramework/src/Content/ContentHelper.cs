@@ -184,7 +184,7 @@ namespace Jalnotec.WebFramework.Content
 
         public string T(string defaultText)
         {
-            return this.TranslationLocalizer.Translate(this.ContentContextProvider.CurrentLanguage.Id, TranslationDictionarySource.Content, defaultText);
+            return this.TranslationLocalizer.Translate(this.ContentContextProvider.CurrentLanguage.Id, TranslationDictionarySource.Label, defaultText);
         }
 
         private GetPageResult<T> CreateResult<T>(T page)

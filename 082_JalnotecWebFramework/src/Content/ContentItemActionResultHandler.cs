@@ -11,6 +11,7 @@ namespace Jalnotec.WebFramework.Content
     using Jalnotec.Common.Helpers;
     using Jalnotec.Common.HttpUtilities;
     using Jalnotec.Common.Logging;
+    using Jalnotec.ContentLibrary.Pages;
     using Jalnotec.Core.Context;
     using Jalnotec.Core.Enums;
     using Jalnotec.Core.Exceptions;
@@ -193,9 +194,9 @@ namespace Jalnotec.WebFramework.Content
         private void SetupPreviewModeForExperiment(int contentKey, ContentMode originalContentMode, PreviewModeOptions previewModeOptions)
         {
             if ((previewModeOptions == null || previewModeOptions.ContentMode == null) && 
-                originalContentMode != ContentMode.Edit) return;
+                originalContentMode != ContentMode.Editing) return;
             
-            if (previewModeOptions?.ContentMode != null && previewModeOptions?.ContentMode != ContentMode.Edit) return;
+            if (previewModeOptions?.ContentMode != null && previewModeOptions?.ContentMode != ContentMode.Editing) return;
             
             var experimentRepository = this.UnitOfWorkFactory.GetUnitOfWork().GetTypedRepository<IExperimentRepository>();
 
@@ -245,7 +246,7 @@ namespace Jalnotec.WebFramework.Content
                 // than as an experiment.
                 if (pendingExperiment != null && pendingExperiment.OriginalContentKey != contentKey)
                 {
-                    previewModeOptions.ContentMode = ContentMode.View;
+                    previewModeOptions.ContentMode = ContentMode.Viewing;
                     return;
                 }
 
@@ -304,9 +305,9 @@ namespace Jalnotec.WebFramework.Content
                         throw new NotFoundException(typeof(Persona), previewModeOptions.PersonaId.Value);
                     }
 
-                    DeviceType deviceType = DeviceType.Unknown;
+                    DeviceType deviceType = DeviceType.Default;
 
-                    // A blank device type leaves DeviceType.Unknown. Any other value must parse as
+                    // A blank device type leaves DeviceType.Default. Any other value must parse as
                     // a DeviceType name, ignoring case, or an ArgumentException is thrown.
                     if (!StringExtensions.IsBlank(previewModeOptions.DeviceType) &&
                         !Enum.TryParse(previewModeOptions.DeviceType, true, out deviceType))
@@ -495,7 +496,7 @@ namespace Jalnotec.WebFramework.Content
         /// </summary>
         private DateTimeOffset? GetLastIndexRebuildTime()
         {
-            var jobDefinitionName = JobDefinitionStandardJobName.RebuildIndex.ToString();
+            var jobDefinitionName = JobDefinitionStandardJobName.RebuildSearchIndex.ToString();
 
             var unitOfWork = this.UnitOfWorkFactory.GetUnitOfWork();
 
@@ -508,7 +509,7 @@ namespace Jalnotec.WebFramework.Content
             return unitOfWork.GetRepository<IntegrationJob>().GetTable()
                 .Where(o => o.JobDefinitionId == jobDefinition.Id)
                 .OrderByDescending(o => o.EndDateTime)
-                .FirstOrDefault(o => o.Status == IntegrationJobStatus.Complete.ToString())?.EndDateTime;
+                .FirstOrDefault(o => o.Status == IntegrationJobStatus.Success.ToString())?.EndDateTime;
         }
         
         #endregion

@@ -43,9 +43,9 @@ namespace Jalnotec.WebFramework.Content
                 }
 
                 contentItemFieldModel.CreatedById = adminUserProfile?.Id;
-                // Only custom fields carry language, persona and device; other field types keep
+                // Only contextual fields carry language, persona and device; other field types keep
                 // the values copied from the source.
-                if (contentItemFieldModel.FieldType == FieldType.Custom)
+                if (contentItemFieldModel.FieldType == FieldType.Contextual)
                 {
                     contentItemFieldModel.LanguageId = ContentContextProvider.CurrentLanguage.Id;
                     // When the language has no persona-specific content the copy is pinned to the
@@ -68,14 +68,14 @@ namespace Jalnotec.WebFramework.Content
         }
 
         /// <summary>
-        /// True when a custom field's stored language, persona or device differs from the current
+        /// True when a contextual field's stored language, persona or device differs from the current
         /// context, meaning an edit must go to a new row.
         /// </summary>
         private bool IncorrectContext(ContentItemFieldModel contentItemFieldModel)
         {
             // The device check is skipped for an empty stored device type and for a Desktop
             // context, so those never force a new row on device grounds alone.
-            return contentItemFieldModel.FieldType == FieldType.Custom
+            return contentItemFieldModel.FieldType == FieldType.Contextual
                    && (!contentItemFieldModel.LanguageId.HasValue || contentItemFieldModel.LanguageId != ContentContextProvider.CurrentLanguage.Id || (
                        ContentContextProvider.CurrentLanguage.HasPersonaSpecificContent && (!contentItemFieldModel.PersonaId.HasValue || contentItemFieldModel.PersonaId != ContentContextProvider.CurrentPersona.Id)
                        || (ContentContextProvider.CurrentLanguage.HasDeviceSpecificContent && !contentItemFieldModel.DeviceType.EqualsIgnoreCase(ContentContextProvider.CurrentDeviceType.ToString()) && contentItemFieldModel.DeviceType != string.Empty && ContentContextProvider.CurrentDeviceType.ToString() != "Desktop")));

@@ -73,7 +73,7 @@ namespace Jalnotec.WebFramework.Templating
                 return result;
             });
 
-            template = compiledTemplate.Render(new RenderParameters { LocalVariables = Hash.FromDictionary(objectToDrop), RethrowErrors = true });
+            template = compiledTemplate.Render(new RenderParameters(System.Globalization.CultureInfo.CurrentCulture) { LocalVariables = Hash.FromDictionary(objectToDrop), RethrowErrors = true });
             // Undoes the escape from parsing so literal braces appear in the output as written.
             template = template.Replace("{|{", "{{").Replace("}|}", "}}");
             if (this.PerformanceSettings.EnableCdnForUserFiles)

@@ -65,13 +65,13 @@ namespace Jalnotec.WebFramework.Templating
         }
 
         /// <summary>
-        /// Exactly one of the three flags is true when the mode is Edit, Preview or View.
+        /// Exactly one of the three flags is true when the mode is Editing, Previewing or Viewing.
         /// </summary>
         private void AddAdditionalProperties(Dictionary<string, object> objectToDrop)
         {
-            objectToDrop["IsEditingMode"] = PageContext.Current.ContentMode == ContentMode.Edit;
-            objectToDrop["IsPreviewingMode"] = PageContext.Current.ContentMode == ContentMode.Preview;
-            objectToDrop["IsViewingMode"] = PageContext.Current.ContentMode == ContentMode.View;
+            objectToDrop["IsEditingMode"] = PageContext.Current.ContentMode == ContentMode.Editing;
+            objectToDrop["IsPreviewingMode"] = PageContext.Current.ContentMode == ContentMode.Previewing;
+            objectToDrop["IsViewingMode"] = PageContext.Current.ContentMode == ContentMode.Viewing;
         }
     }
 }

@@ -12,6 +12,8 @@ namespace Jalnotec.Core.Plugins.Content
         Review,
         Draft,
         Staging,
-        Live
+        Live,
+        // A page taking part in an A/B experiment (082's ContentItemActionResultHandler).
+        Experiment
     }
 }

@@ -243,9 +243,9 @@ namespace Jalnotec.WebFramework.Content.Services
                 }
             }
 
-            // Production hides missing templates as empty output; other modes show a visible
+            // Viewing hides missing templates as empty output; other modes show a visible
             // placeholder.
-            return ContentModeProvider.CurrentContentMode == ContentMode.Production ? string.Empty : string.Format(MissingTemplateResult, contentItemModel.IsPage ? "page" : "widget");
+            return ContentModeProvider.CurrentContentMode == ContentMode.Viewing ? string.Empty : string.Format(MissingTemplateResult, contentItemModel.IsPage ? "page" : "widget");
         }
 
         private bool TryGetDefaultTemplate(FileSystemTheme theme, ContentItemModel contentItemModel, out string path)

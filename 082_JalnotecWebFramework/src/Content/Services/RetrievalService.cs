@@ -114,7 +114,7 @@ namespace Jalnotec.WebFramework.Content.Services
             return $"ContentKey Fields {contentKey}";
         }
 
-        public Content.AbstractPage GetPage(int contentKey, bool preloadWidgets)
+        public AbstractPage GetPage(int contentKey, bool preloadWidgets)
         {
             var possibleContentChildItems = this.ContentItemRepository.GetTableAsNoTracking()
                 .Where(o => o.PageContentKey == contentKey && o.LinkedToContentKey != null)
@@ -645,9 +645,9 @@ namespace Jalnotec.WebFramework.Content.Services
 
             ContentItemFieldModel selectedFieldContent = null;
 
-            // Grid fields ignore language, persona and device, and only the latest version is
+            // General fields ignore language, persona and device, and only the latest version is
             // taken.
-            if (possibleFields.Any(o => o.FieldType == FieldType.Grid))
+            if (possibleFields.Any(o => o.FieldType == FieldType.General))
             {
                 selectedFieldContent = latestContent(possibleFields);
             }
