@@ -266,13 +266,13 @@ namespace Jalnotec.WebFramework.Content
 
         private void RunInitialization(Guid websiteId, bool onlyOptional = false)
         {
-            // A missing website is not treated as the Content CMS type, so initialization still
+            // A missing website is not treated as the Headless CMS type, so initialization still
             // proceeds.
             var website = this.UnitOfWorkFactory.Value.GetUnitOfWork().GetRepository<Website>().GetTable()
                 .Where(o => o.Id == websiteId)
                 .Select(o => new { o.CmsType, o.Name })
                 .FirstOrDefault();
-            if (website != null && website.CmsType.EqualsIgnoreCase(CmsType.Content.ToString()))
+            if (website != null && website.CmsType.EqualsIgnoreCase(CmsType.Headless.ToString()))
             {
                 return;
             }

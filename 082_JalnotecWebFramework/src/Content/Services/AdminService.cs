@@ -17,7 +17,6 @@ namespace Jalnotec.WebFramework.Content.Services
     using System.Reflection;
 
     using Jalnotec.Core.Interfaces.Data;
-    using Jalnotec.WebFramework.Content.Services.Helpers;
 
     public class AdminService : BaseContentService, IAdminService, IDependency
     {

@@ -207,7 +207,7 @@ namespace Jalnotec.WebFramework.Content.Services
 
             var mostRecentPublishInThePast = this.ContentItemFieldRepository.GetTable().Where(o => queryForPageAndWidgets.Any(p => p.ContentKey == o.ContentKey) && o.PublishOn != null && o.PublishOn <= DateTimeProvider.Current.Now).OrderByDescending(o => o.PublishOn).Select(o => o.PublishOn).FirstOrDefault();
 
-            IQueryable<ContentItemField> contentItemFieldsQuery = this.ContentItemFieldRepository.GetTable().Where(o => o.FieldType == FieldType.Str.ToString() && queryForPageAndWidgets.Any(p => p.ContentKey == o.ContentKey) && (o.PublishOn == null || o.PublishOn > DateTimeProvider.Current.Now || o.PublishOn >= mostRecentPublishInThePast));
+            IQueryable<ContentItemField> contentItemFieldsQuery = this.ContentItemFieldRepository.GetTable().Where(o => o.FieldType == FieldType.General.ToString() && queryForPageAndWidgets.Any(p => p.ContentKey == o.ContentKey) && (o.PublishOn == null || o.PublishOn > DateTimeProvider.Current.Now || o.PublishOn >= mostRecentPublishInThePast));
             // When the variant group has several pages, shared fields are left out here. They are
             // reported on the variant root rows built by UpdateRootVariantStates.
             if (hasVariants)
@@ -270,7 +270,7 @@ namespace Jalnotec.WebFramework.Content.Services
             var variantKey = this.ContentItemRepository.GetTable().Where(o => o.ContentKey == contentKey).Select(o => o.VariantKey.Value).First();
             var hasVariants = this.GetContentKeysForVariant(variantKey).Count > 1;
 
-            var contentItemFields = this.ContentItemFieldRepository.GetTable().Where(o => o.FieldType == FieldType.Dto.ToString() && queryForPageAndWidgets.Any(p => p.ContentKey == o.ContentKey)).ToList();
+            var contentItemFields = this.ContentItemFieldRepository.GetTable().Where(o => o.FieldType == FieldType.Contextual.ToString() && queryForPageAndWidgets.Any(p => p.ContentKey == o.ContentKey)).ToList();
 
             foreach (var context in this.GetDistinctContexts(queryForPageAndWidgets))
             {
@@ -316,7 +316,7 @@ namespace Jalnotec.WebFramework.Content.Services
         {
             // Distinct runs in memory after ToList. Because LanguageId and PersonaId are read
             // through .Value, a Dto field with a null language or persona throws here.
-            return this.ContentItemFieldRepository.GetTable().Where(o => o.FieldType == FieldType.Dto.ToString() && queryForPageAndWidgets.Any(p => p.ContentKey == o.ContentKey)).Select(o => new ContentContextModel { DeviceType = o.DeviceType, LanguageId = o.LanguageId.Value, PersonaId = o.PersonaId.Value }).ToList().Distinct();
+            return this.ContentItemFieldRepository.GetTable().Where(o => o.FieldType == FieldType.Contextual.ToString() && queryForPageAndWidgets.Any(p => p.ContentKey == o.ContentKey)).Select(o => new ContentContextModel { DeviceType = o.DeviceType, LanguageId = o.LanguageId.Value, PersonaId = o.PersonaId.Value }).ToList().Distinct();
         }
 
         /// <summary>
@@ -450,9 +450,9 @@ namespace Jalnotec.WebFramework.Content.Services
 
             // Same window as for pages: unpublished, future, or the latest past publish of the
             // shared string fields.
-            var mostRecentPublishInThePast = this.ContentItemFieldRepository.GetTable().Where(o => o.ContentKey == someContentKey && o.IsSharedField && o.FieldType == FieldType.Str.ToString()).Where(o => o.PublishOn != null && o.PublishOn <= DateTimeProvider.Current.Now).OrderByDescending(o => o.PublishOn).Select(o => o.PublishOn).FirstOrDefault();
+            var mostRecentPublishInThePast = this.ContentItemFieldRepository.GetTable().Where(o => o.ContentKey == someContentKey && o.IsSharedField && o.FieldType == FieldType.General.ToString()).Where(o => o.PublishOn != null && o.PublishOn <= DateTimeProvider.Current.Now).OrderByDescending(o => o.PublishOn).Select(o => o.PublishOn).FirstOrDefault();
 
-            var contentItemFields = this.ContentItemFieldRepository.GetTable().Where(o => o.IsSharedField && o.ContentKey == someContentKey && o.FieldType == FieldType.Str.ToString() && (o.PublishOn == null || o.PublishOn > DateTimeProvider.Current.Now || o.PublishOn >= mostRecentPublishInThePast)).ToList();
+            var contentItemFields = this.ContentItemFieldRepository.GetTable().Where(o => o.IsSharedField && o.ContentKey == someContentKey && o.FieldType == FieldType.General.ToString() && (o.PublishOn == null || o.PublishOn > DateTimeProvider.Current.Now || o.PublishOn >= mostRecentPublishInThePast)).ToList();
 
             contentPageState.FuturePublishOn = contentItemFields.Where(o => o.PublishOn > DateTimeProvider.Current.Now && !o.IsRollback).Select(o => o.PublishOn).FirstOrDefault();
             contentPageState.PublishOn = contentItemFields.Where(o => o.PublishOn <= DateTimeProvider.Current.Now).Select(o => o.PublishOn).FirstOrDefault();
@@ -462,7 +462,7 @@ namespace Jalnotec.WebFramework.Content.Services
             contentPageState.IsUnpublished = contentItemFields.Any(o => o.PublishOn == null);
             contentPageState.IsWaitingForApproval = contentItemFields.Any(o => o.PublishOn == null && o.SubmittedForApprovalOn != null);
 
-            var variantContentItemFields = this.ContentItemFieldRepository.GetTable().Where(o => o.ContentKey == someContentKey && o.IsSharedField && o.FieldType == FieldType.Dto.ToString()).ToList();
+            var variantContentItemFields = this.ContentItemFieldRepository.GetTable().Where(o => o.ContentKey == someContentKey && o.IsSharedField && o.FieldType == FieldType.Contextual.ToString()).ToList();
 
             foreach (var context in variantContentItemFields.Select(o => new ContentContextModel { DeviceType = o.DeviceType, LanguageId = o.LanguageId.Value, PersonaId = o.PersonaId.Value }).ToList().Distinct())
             {
