@@ -2,8 +2,10 @@
 
 namespace Jalnotec.Site
 {
+    using System.Web.Mvc;
     using Jalnotec.WebFramework.Mvc;
     using Owin;
+    using RazorGenerator.Mvc;
 
     /// <summary>
     /// The OWIN startup of the site: the host calls it once, when the application starts.
@@ -13,6 +15,10 @@ namespace Jalnotec.Site
         public void Configuration(IAppBuilder app)
         {
             new SiteStartup().Run(app);
+
+            // The system resources' precompiled views (079), after the Razor engine that Application_Start
+            // leaves: "~/Views/Shared/_Zone.cshtml" answers at "~/SystemResources/Views/Shared/_Zone.cshtml".
+            ViewEngines.Engines.Add(new PrecompiledMvcEngine(typeof(SiteStartup).Assembly, "~/SystemResources/"));
         }
     }
 }

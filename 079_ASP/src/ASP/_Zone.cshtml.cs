@@ -7,29 +7,18 @@ namespace ASP
 	using System.Web.Mvc;
 	using System.Web.Mvc.Ajax;
 	using System.Web.UI;
-	using Jalnotec.Admin.ExpressionEvaluatorFunctions;
 	using Jalnotec.Admin.Extensions;
-	using Jalnotec.Admin.HtmlHelperExtensions;
-	using Jalnotec.Admin.Interfaces;
 	using Jalnotec.Admin.Services;
-	using Jalnotec.Admin.Services.Interfaces;
 	using Jalnotec.Common;
 	using Jalnotec.Common.Dependencies;
 	using Jalnotec.Common.Extensions;
 	using Jalnotec.Common.Helpers;
 	using Jalnotec.Common.Providers;
-	using Jalnotec.Content.Localization;
 	using Jalnotec.ContentAdmin;
-	using Jalnotec.ContentAdmin.Blades;
-	using Jalnotec.ContentAdmin.Blades.Requests;
-	using Jalnotec.ContentAdmin.Blades.Responses;
-	using Jalnotec.ContentLibrary.Templates.Converters;
-	using Jalnotec.ContentLibrary.Templates.Converters.Helpers;
 	using Jalnotec.Core.EntityJoins;
 	using Jalnotec.Core.Interfaces.Dependency;
 	using Jalnotec.Core.Interfaces.Localization;
 	using Jalnotec.Core.Interfaces.Plugins.Caching;
-	using Jalnotec.Core.Interfaces.WebUtilities;
 	using Jalnotec.Core.Plugins.ContentProvider;
 	using Jalnotec.Core.Providers;
 	using Jalnotec.Core.SystemSetting.Groups.ContentManagement;
@@ -42,7 +31,6 @@ namespace ASP
 	using Jalnotec.WebFramework.Mvc;
 	
 	#line 5 "..\..\Views\Shared\_Zone.cshtml"
-using Jalnotec.WebFramework.Widgets;
 	
 	#line default
 	#line hidden
@@ -62,7 +50,7 @@ using Jalnotec.WebFramework.Widgets;
 
         private bool IsMismatch(ContentItemFieldModel contentItemFieldModel, Language language, Persona persona, string deviceType)
         {
-            if (contentItemFieldModel.FieldType == FieldType.Dynamic)
+            if (contentItemFieldModel.FieldType == FieldType.General)
             {
                 return false;
             }
@@ -125,7 +113,7 @@ WriteLiteral("\r\n");
 
 #line 7 "..\..\Views\Shared\_Zone.cshtml"
   
-    var editMode = ContentMode == ContentMode.Edit && CurrentPageContentKey == Model.ContentItemModel.PageContentKey && Model.ContentItemModel.LinkedToContentKey == null;
+    var editMode = ContentMode == ContentMode.Editing && CurrentPageContentKey == Model.ContentItemModel.PageContentKey && Model.ContentItemModel.LinkedToContentKey == null;
     var widgets = Content.GetWidgets(Model.ContentItemModel.LinkedToContentKey ?? Model.ContentItemModel.ContentKey, Model.Zone);
 
     var perRequestCacheManager = DependencyLocator.Current.GetInstance<IPerRequestCacheManager>();
@@ -338,7 +326,7 @@ WriteLiteral("\r\n");
 
 #line 61 "..\..\Views\Shared\_Zone.cshtml"
                             
-                                var fields = ((ContentItemModel)item).CurrentContentItemFields.Values.Where(o => o.FieldType == FieldType.Field).Select(o => new
+                                var fields = ((ContentItemModel)item).CurrentContentItemFields.Values.Where(o => o.FieldType == FieldType.Contextual).Select(o => new
                                 {
                                     o.LanguageDescription,
                                     o.DeviceType,

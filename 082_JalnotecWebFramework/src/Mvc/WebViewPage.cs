@@ -43,9 +43,9 @@ namespace Jalnotec.WebFramework.Mvc
             }
         }
 
-        public virtual ContentMode ContentMode => PageContext.Current.ContentMode;
+        public virtual ContentMode ContentMode => Jalnotec.WebFramework.PageContext.Current.ContentMode;
 
-        public virtual AbstractPage CurrentPage => PageContext.Current.Page;
+        public virtual AbstractPage CurrentPage => Jalnotec.WebFramework.PageContext.Current.Page;
 
         public virtual int CurrentPageContentKey => this.CurrentPage.ContentKey;
 
@@ -53,7 +53,7 @@ namespace Jalnotec.WebFramework.Mvc
         {
             // A direct URL is used only in ContentManager mode for linkable pages. In every other
             // case the page is addressed by key, for example "/Content/Item/42".
-            if (contentPage is ILinkableContent linkableContentPage && ContentMode == ContentMode.ContentManager)
+            if (contentPage is ILinkableContent linkableContentPage && ContentMode == ContentMode.Editing)
             {
                 return DependencyLocator.Current.GetInstance<IUrlProvider>().PrepareUrl(linkableContentPage.Url);
             }

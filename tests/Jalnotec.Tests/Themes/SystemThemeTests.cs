@@ -29,7 +29,7 @@ namespace Jalnotec.Tests.Themes
 
             var page = theme.ContentItemTemplates.Single(o => o.TemplateType == ContentItemTemplateType.Page);
             Assert.Equal("Standard", page.Name);
-            Assert.Contains("{% zone 'Content' %}", page.HtmlContent);
+            Assert.Contains("[% zone 'Content' %]", page.HtmlContent);
             Assert.Equal("Standard", theme.ContentItemTemplates.Single(o => o.TemplateType == ContentItemTemplateType.Layout).Name);
         }
     }
