@@ -198,6 +198,7 @@ namespace Jalnotec.Core.Services
         PricingTaxFailureReasonInvalidAddress = 16001,
         TaxCalculationFailed = 16002,
         ProductNotFoundInCatalog = 15004,
+        OperationFailed = 16003,
 
         CartHasProductsWithShippingRestriction = 17000,
         SearchFailure = 18000,

@@ -110,7 +110,7 @@ namespace Jalnotec.Plugins.PromotionEngines.PromotionResultServices
             // full Amount. For example, Amount 3 with 2 on hand adds nothing.
             if (this.PromotionResult.Product.TrackInventory)
             {
-                bool flag = SiteContext.Current.FulfillmentMethod.Equals(FulfillmentMethod.Pickup.ToString()) ? this.InventorySettings.AllowBackOrder && this.InventorySettings.AllowBackOrderForPickup : this.InventorySettings.AllowBackOrder;
+                bool flag = SiteContext.Current.FulfillmentMethod.Equals(FulfillmentMethod.PickUp.ToString()) ? this.InventorySettings.AllowBackOrder && this.InventorySettings.AllowBackOrderForPickup : this.InventorySettings.AllowBackOrder;
                 if (!flag || this.PromotionResult.Product.IsDiscontinued)
                 {
                     GetQtyOnHandParameter qtyOnHandParameter = new GetQtyOnHandParameter(true)

@@ -135,7 +135,7 @@ namespace Jalnotec.Plugins.Pipelines.Pricing.Pipes.GetCartPricingPipes
                 }
             }
 
-            Customer shipTo = customerOrder.ShipTo;
+            Jalnotec.Data.Entities.Customer shipTo = customerOrder.ShipTo;
             if (shipTo != null && shipTo.ShipViaId != null)
             {
                 var shippingCost = shippingCosts.FirstOrDefault(s => s.ShipVia.Id == customerOrder.ShipTo.ShipViaId);
@@ -145,7 +145,7 @@ namespace Jalnotec.Plugins.Pipelines.Pricing.Pipes.GetCartPricingPipes
                 }
             }
 
-            Customer billTo = customerOrder.Customer;
+            Jalnotec.Data.Entities.Customer billTo = customerOrder.Customer;
             if (billTo != null && billTo.ShipViaId != null)
             {
                 var shippingCost = shippingCosts.FirstOrDefault(s => s.ShipVia.Id == customerOrder.Customer.ShipViaId);
