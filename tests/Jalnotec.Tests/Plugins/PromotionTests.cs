@@ -3,12 +3,16 @@ namespace Jalnotec.Tests.Plugins
     using System;
     using System.Collections.Generic;
     using System.Linq;
+    using Jalnotec.Cart.Services.Pipelines;
+    using Jalnotec.Cart.Services.Pipelines.Parameters;
+    using Jalnotec.Cart.Services.Pipelines.Results;
     using Jalnotec.Common.Dependencies;
     using Jalnotec.Core.Context;
     using Jalnotec.Core.Interfaces.Data;
     using Jalnotec.Core.Interfaces.Plugins.Caching;
     using Jalnotec.Core.Plugins.Content;
     using Jalnotec.Core.Plugins.EntityUtilities;
+    using Jalnotec.Core.Plugins.Pipelines.Inventory;
     using Jalnotec.Core.Plugins.Pipelines.Pricing;
     using Jalnotec.Core.Plugins.Pipelines.Pricing.Parameters;
     using Jalnotec.Core.Plugins.Pipelines.Pricing.Results;
@@ -17,6 +21,7 @@ namespace Jalnotec.Tests.Plugins
     using Jalnotec.Core.Plugins.RulesEngine;
     using Jalnotec.Core.Plugins.Utilities;
     using Jalnotec.Core.Services;
+    using Jalnotec.Core.SystemSetting.Groups.Catalog;
     using Jalnotec.Core.SystemSetting.Groups.OrderManagement;
     using Jalnotec.Data.Entities;
     using Jalnotec.Data.Entities.Dtos;
@@ -41,6 +46,8 @@ namespace Jalnotec.Tests.Plugins
         private readonly Product bolt = new Product { Id = Guid.NewGuid(), Name = "bolt" };
 
         private readonly Mock<IUnitOfWork> unitOfWork = new Mock<IUnitOfWork>();
+
+        private readonly List<Guid> restricted = new List<Guid>();
 
         private Promotion Promotion(string code, params PromotionResult[] results)
         {
@@ -98,6 +105,16 @@ namespace Jalnotec.Tests.Plugins
             var services = new Mock<IDependencyLocator>();
             services.Setup(o => o.GetInstance<Jalnotec.Core.Plugins.PromotionEngine.IPromotionResultService>("DiscountProduct")).Returns(() => new DiscountProduct(pricingPipeline.Object, amounts));
             services.Setup(o => o.GetInstance<Jalnotec.Core.Plugins.PromotionEngine.IPromotionResultService>("PercentOffOrder")).Returns(() => new DiscountPercentOffOrder(pricingPipeline.Object, amounts));
+            // The cart pipeline adds the free product's line to the cart.
+            var cartPipeline = new Mock<ICartPipeline>();
+            cartPipeline.Setup(o => o.AddCartLine(It.IsAny<AddCartLineParameter>())).Returns((AddCartLineParameter parameter) =>
+            {
+                parameter.Cart.OrderLines.Add(parameter.CartLine);
+                return new AddCartLineResult();
+            });
+            services.Setup(o => o.GetInstance<Jalnotec.Core.Plugins.PromotionEngine.IPromotionResultService>("AddFreeProduct")).Returns(
+                () => new AddFreeProduct(cartPipeline.Object, Mock.Of<IOrderLineUtilities>(), amounts, pricingPipeline.Object, Mock.Of<InventorySettings>(), new Lazy<IInventoryPipeline>(Mock.Of<IInventoryPipeline>),
+                    Mock.Of<IProductUtilities>(o => o.GetRestrictedProductIds(It.IsAny<List<Product>>(), It.IsAny<Customer>(), It.IsAny<Customer>(), It.IsAny<UserProfileDto>()) == this.restricted)));
             var checkout = new Mock<CheckoutSettings>();
             checkout.SetupGet(o => o.AllowMultiplePromotions).Returns(true);
 
@@ -152,6 +169,25 @@ namespace Jalnotec.Tests.Plugins
             Assert.Equal(0m, withCode.OrderLines.Single().UnitNetPrice);
             Assert.Equal(2, withCode.CustomerOrderPromotions.Count);
             Assert.Single(withCode.CustomerOrderPromotions, o => o.OrderLineId == null && o.PromotionResult.PromotionResultType == "PercentOffOrder");
+        }
+
+        [Fact]
+        public void FreeProduct_AddsItsLineAtNoCharge_WhenTheRulesHold()
+        {
+            var washer = new Product { Id = Guid.NewGuid(), Name = "washer", BasicListPrice = 4 };
+            this.Promotion(string.Empty, new PromotionResult { PromotionResultType = "AddFreeProduct", Product = washer, Amount = 3 });
+
+            var dealer = this.Apply(this.Order("Dealer"));
+            var free = dealer.OrderLines.Single(o => o.IsPromotionItem);
+            Assert.Equal(3m, free.QtyOrdered);
+            Assert.Equal(0m, free.UnitNetPrice);
+            Assert.Equal(free.Id, dealer.CustomerOrderPromotions.Single().OrderLineId);
+
+            Assert.Single(this.Apply(this.Order("Retail")).OrderLines);
+
+            // A product that the customer may not buy is not given.
+            this.restricted.Add(washer.Id);
+            Assert.Single(this.Apply(this.Order("Dealer")).OrderLines);
         }
 
         [Fact]
