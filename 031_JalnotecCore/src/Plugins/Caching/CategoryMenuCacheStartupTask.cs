@@ -149,9 +149,8 @@ namespace Jalnotec.Core.Plugins.Caching
             {
                 var categoryUtilities = DependencyLocator.Current.GetInstance<ICategoryUtilities>();
                 // Only active websites are included. Languages are loaded eagerly, so reading
-                // LanguageCode needs no further query. The websites are read in full first: the category
-                // queries below share the connection, which holds one open reader at a time here.
-                foreach (var website in unitOfWork.GetRepository<Website>().GetTableAsNoTracking().Include(o => o.WebsiteLanguages).ThenInclude(p => p.Language).Where(o => o.IsActive).ToList())
+                // LanguageCode needs no further query.
+                foreach (var website in unitOfWork.GetRepository<Website>().GetTableAsNoTracking().Include(o => o.WebsiteLanguages).ThenInclude(p => p.Language).Where(o => o.IsActive))
                 {
                     foreach (var languageCode in website.WebsiteLanguages.Where(o => o.IsLive).Select(o => o.Language.LanguageCode))
                     {
