@@ -3,17 +3,20 @@ namespace Jalnotec.Tests.Plugins
     using System;
     using System.Collections.Generic;
     using System.Diagnostics;
+    using System.IO;
     using System.Linq;
     using System.Net.Sockets;
     using System.Threading;
+    using Jalnotec.Core.EntityFramework;
     using Jalnotec.Core.Interfaces.Plugins.Caching.SharedCacheManager;
     using Jalnotec.Core.Interfaces.Plugins.Pricing;
     using Jalnotec.Tests.Data;
     using Xunit;
 
     /// <summary>
-    /// The shared cache that the setting Performance SharedCacheManager "Redis" picks, as the container
-    /// registers it, against Debian's redis-server on the address of the RedisUrl app setting.
+    /// The shared caches that the setting Performance SharedCacheManager picks, as the container
+    /// registers them: "SqlServer" (the default) in the test database's SharedCache table, made by the
+    /// site's script, and "Redis" against Debian's redis-server on the address of the RedisUrl app setting.
     /// </summary>
     public class SharedCacheTests : IDisposable
     {
@@ -55,10 +58,29 @@ namespace Jalnotec.Tests.Plugins
             }
         }
 
-        [Fact]
-        public void Redis_KeepsWhatIsAdded_BuildsOnlyTheMisses_AndForgetsWhatIsRemoved()
+        [Theory]
+        [InlineData("SqlServer")]
+        [InlineData("Redis")]
+        public void SharedCache_KeepsWhatIsAdded_BuildsOnlyTheMisses_AndForgetsWhatIsRemoved(string setting)
         {
-            var cache = TestDatabase.Locator.GetInstance<ISharedCacheManager>("Performance_SharedCacheManager_Redis");
+            var cache = TestDatabase.Locator.GetInstance<ISharedCacheManager>("Performance_SharedCacheManager_" + setting);
+            if (setting == "SqlServer")
+            {
+                var folder = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
+                while (!Directory.Exists(Path.Combine(folder.FullName, "site", "App_Data", "Scripts")))
+                {
+                    folder = folder.Parent;
+                }
+
+                using (var connection = DbConnectionFactory.Create(Jalnotec.Core.Interfaces.Providers.ConnectionStringProvider.Current.ConnectionString))
+                using (var command = connection.CreateCommand())
+                {
+                    connection.Open();
+                    command.CommandText = File.ReadAllText(Path.Combine(folder.FullName, "site", "App_Data", "Scripts", "SharedCache.sql"));
+                    command.ExecuteNonQuery();
+                }
+            }
+
             var stored = new SharedCacheParameter(SharedCacheRegion.Pricing, Guid.NewGuid().ToString());
             var missing = new SharedCacheParameter(SharedCacheRegion.Pricing, Guid.NewGuid().ToString());
 
