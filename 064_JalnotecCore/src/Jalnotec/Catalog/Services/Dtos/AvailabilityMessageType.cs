@@ -21,6 +21,14 @@ namespace Jalnotec.Catalog.Services.Dtos
 
         InStock = Available,
 
-        NotAvailable = OutOfStock
+        NotAvailable = OutOfStock,
+
+        /// <summary>
+        /// The cart line's: a plain message where the cart shows no stock, and one for inventory
+        /// that could not be loaded.
+        /// </summary>
+        Information = LowStock + 1,
+
+        Error
     }
 }
