@@ -51,7 +51,10 @@ namespace Jalnotec.Data.Entities
             Completed,
 
             // The status the content tree leaves out (029).
-            Stale
+            Stale,
+
+            // A running experiment on hold (082's ExperimentManager).
+            Paused
         }
 
         /// <summary>

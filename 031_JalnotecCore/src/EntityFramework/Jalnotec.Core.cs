@@ -391,7 +391,7 @@ namespace Jalnotec.Core.EntityFramework
             // The timeout is set on the shared ObjectContext and put back afterwards, so later
             // queries keep their own setting.
             var original = this.ObjectContext.CommandTimeout;
-            var parms = parameters == null ? null : parameters.Select(x => (object)x).ToArray();
+            var parms = parameters == null ? null : this.ToStoreParameters(parameters);
 
             this.ObjectContext.CommandTimeout = commandTimeout;
 
@@ -409,6 +409,27 @@ namespace Jalnotec.Core.EntityFramework
             this.ObjectContext.CommandTimeout = original;
         }
 
+        /// <summary>
+        /// SQL Server's parameters, which the callers make, become the store connection's own (its name
+        /// and value) where the connection string names another provider.
+        /// </summary>
+        private object[] ToStoreParameters(IEnumerable<IDbDataParameter> parameters)
+        {
+            if (DbConnectionFactory.IsSqlServer)
+            {
+                return parameters.Select(x => (object)x).ToArray();
+            }
+
+            var command = this.CommerceContext.Database.Connection.CreateCommand();
+            return parameters.Select(x =>
+            {
+                var parameter = command.CreateParameter();
+                parameter.ParameterName = x.ParameterName;
+                parameter.Value = x.Value;
+                return (object)parameter;
+            }).ToArray();
+        }
+
         public T SqlExecuteScalar<T>(string sql, Collection<IDbDataParameter> parameters = null, int commandTimeout = 90)
         {
             if (string.IsNullOrWhiteSpace(sql))
@@ -422,7 +443,7 @@ namespace Jalnotec.Core.EntityFramework
             }
 
             var original = this.ObjectContext.CommandTimeout;
-            var parms = parameters == null ? null : parameters.Select(x => (object)x).ToArray();
+            var parms = parameters == null ? null : this.ToStoreParameters(parameters);
 
             this.ObjectContext.CommandTimeout = commandTimeout;
             // ExecuteStoreQuery runs immediately, so restoring the timeout next does not affect

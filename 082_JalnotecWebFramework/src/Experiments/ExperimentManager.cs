@@ -239,10 +239,10 @@ namespace Jalnotec.WebFramework.Experiments
             }
 
             var participantRepository = unitOfWork.GetRepository<ExperimentParticipant>();
-            var participantCondition = experiment.EndCondition == Experiment.EndConditionType.Participants.ToString() || experiment.EndCondition == Experiment.EndConditionType.MeetsAtLeastOneCondition.ToString();
+            var participantCondition = experiment.EndCondition == Experiment.EndConditionType.NumberOfParticipants.ToString() || experiment.EndCondition == Experiment.EndConditionType.Either.ToString();
             // Deferred so the count query runs only when the end condition includes participants.
             var checkParticipants = new Func<bool>(() => participantRepository.GetTable().Count(o => o.ExperimentId == experiment.Id) >= experiment.NumberOfParticipants);
-            var dateCondition = experiment.EndCondition == Experiment.EndConditionType.Date.ToString() || experiment.EndCondition == Experiment.EndConditionType.MeetsAtLeastOneCondition.ToString();
+            var dateCondition = experiment.EndCondition == Experiment.EndConditionType.EndDate.ToString() || experiment.EndCondition == Experiment.EndConditionType.Either.ToString();
 
             // Paused experiments always go to EndExperiment, which decides whether the quiet hour
             // has passed.
@@ -363,7 +363,7 @@ namespace Jalnotec.WebFramework.Experiments
 
         private ExperimentParticipant InitializeParticipant(IUnitOfWork unitOfWork, Experiment experiment, bool isHeader = false, bool isFooter = false)
         {
-            if (experiment.Metric == Experiment.MetricType.ReducingBounceRate.ToString())
+            if (experiment.Metric == Experiment.MetricType.BounceRate.ToString())
             {
                 // Bounce rate is only measured from an entry page, so visitors already past their
                 // first page are not enrolled.
@@ -380,7 +380,7 @@ namespace Jalnotec.WebFramework.Experiments
             participantRepository.Insert(participant);
             participant.Experiment = experiment;
 
-            if (experiment.Metric == Experiment.MetricType.ReducingBounceRate.ToString())
+            if (experiment.Metric == Experiment.MetricType.BounceRate.ToString())
             {
                 // Starts as bounced. HandleParticipantIsBounced clears it when the visitor reaches
                 // a second page.
