@@ -1,0 +1,77 @@
+namespace Jalnotec.Tests.Plugins
+{
+    using System;
+    using System.IO;
+    using System.Linq;
+    using Jalnotec.Core.EntityFramework;
+    using Jalnotec.Core.Interfaces.Providers;
+    using Jalnotec.Core.Plugins.Caching;
+    using Jalnotec.Data.Entities;
+    using Jalnotec.Data.Entities.Dtos;
+    using Jalnotec.Tests.Data;
+    using Microsoft.Extensions.Hosting;
+    using Moq;
+    using Xunit;
+
+    /// <summary>
+    /// The entity cache manager fills a list cache through its entity cache runner (062's
+    /// CurrencyEntityCacheRunner, from the container) and serves it until the list is refreshed,
+    /// against the test database with the site's cache tables.
+    /// </summary>
+    public class EntityCacheTests
+    {
+        [Fact]
+        public void CurrencyCache_FillsThroughItsRunner_AndShowsASavedCurrencyOnlyOnceRefreshed()
+        {
+            var locator = TestDatabase.Locator;
+            using (var connection = DbConnectionFactory.Create(ConnectionStringProvider.Current.ConnectionString))
+            using (var command = connection.CreateCommand())
+            {
+                connection.Open();
+                command.CommandText = "SELECT to_regclass('dbo.entitycachestate') IS NULL";
+                if ((bool)command.ExecuteScalar())
+                {
+                    var folder = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
+                    while (!Directory.Exists(Path.Combine(folder.FullName, "site", "App_Data", "Scripts")))
+                    {
+                        folder = folder.Parent;
+                    }
+
+                    command.CommandText = File.ReadAllText(Path.Combine(folder.FullName, "site", "App_Data", "Scripts", "CacheTables.sql"));
+                    command.ExecuteNonQuery();
+                }
+            }
+
+            var manager = new EntityCacheManager(Mock.Of<IHostEnvironment>(), ConnectionStringProvider.Current);
+            manager.ForceRefreshEntityCache(nameof(Currency));
+            var before = manager.GetEntityListCacheValue<Currency, CurrencyDto>().Count();
+
+            var code = "T" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            var unitOfWork = TestDatabase.UnitOfWork();
+            var currency = new Currency { CurrencyCode = code, Description = code };
+            currency.CurrencyRates.Add(new CurrencyRate { ConversionRate = 2, EffectiveDate = DateTimeOffset.Now.AddDays(-1) });
+            unitOfWork.GetRepository<Currency>().Insert(currency);
+            unitOfWork.Save();
+            try
+            {
+                Assert.Equal(before, manager.GetEntityListCacheValue<Currency, CurrencyDto>().Count());
+
+                manager.ForceRefreshEntityCache(nameof(Currency));
+                var cached = Assert.Single(manager.GetEntityListCacheValue<Currency, CurrencyDto>(), o => o.CurrencyCode == code);
+                Assert.Equal(2m, Assert.Single(cached.CurrencyRates).ConversionRate);
+            }
+            finally
+            {
+                unitOfWork = TestDatabase.UnitOfWork();
+                var saved = unitOfWork.GetRepository<Currency>().GetTable().Single(o => o.CurrencyCode == code);
+                foreach (var rate in saved.CurrencyRates.ToList())
+                {
+                    unitOfWork.GetRepository<CurrencyRate>().Delete(rate);
+                }
+
+                unitOfWork.GetRepository<Currency>().Delete(saved);
+                unitOfWork.Save();
+            }
+        }
+    }
+}
