@@ -10,7 +10,7 @@ namespace Jalnotec.Data.Entities
 	/// shipping fields kept as text.
 	/// </summary>
 	[Table("PunchOutOrderRequest")]
-	public class PunchOutOrderRequest : EntityBase
+	public class PunchOutOrderRequest : EntityBase, Jalnotec.Core.Interfaces.Plugins.PunchOut.IPunchOutValidatable
 	{
 		public virtual ICollection<PunchOutOrderRequestExtrinsic> PunchOutOrderRequestExtrinsics { get; set; } = new HashSet<PunchOutOrderRequestExtrinsic>();
 

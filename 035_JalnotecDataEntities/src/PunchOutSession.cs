@@ -12,7 +12,7 @@ namespace Jalnotec.Data.Entities
     /// keys.
     /// </summary>
     [Table("PunchOutSession")]
-    public class PunchOutSession : EntityBase
+    public class PunchOutSession : EntityBase, Jalnotec.Core.Interfaces.Plugins.PunchOut.IPunchOutValidatable
     {
         public virtual Guid UserProfileId { get; set; }
 

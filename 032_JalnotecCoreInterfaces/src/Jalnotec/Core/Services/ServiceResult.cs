@@ -290,5 +290,15 @@ namespace Jalnotec.Core.Services
         SearchError = 19301,
         FulltextSearchError = 19302,
         FailedOperation = 19303,
+
+        // Codes that the punch-out services (048) return, named as they name them, numbered from 19400.
+        InvalidData = 19400,
+        InvalidParameter = 19401,
+        PunchOutForbidden = 19402,
+        PunchOutPageDisabled = 19403,
+        PunchOutXmlNotInKnownFormat = 19404,
+        RequestProcessFailed = 19405,
+        UnexpectedParameterError = 19406,
+        CatalogToolException = 19407,
     }
 }

@@ -44,6 +44,8 @@ namespace Jalnotec.Account.Services.Results
 
         public bool DisplayChangeCustomerLink { get; set; }
 
+        public bool DisplayMyAccountMenu { get; set; }
+
         public bool RedirectToChangeCustomerPageOnSignIn { get; set; }
 
         public string UserRoles { get; set; }

@@ -7,7 +7,7 @@ using Jalnotec.Core.Plugins.EntityUtilities;
 using Jalnotec.Data.Entities;
 using Jalnotec.Data.Repositories.Interfaces;
 using Jalnotec.PunchOut.HttpHandlers.Interfaces;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 
 namespace Jalnotec.PunchOut.HttpHandlers
 {

@@ -44,7 +44,7 @@ namespace Jalnotec.PunchOut.HttpHandlers
         protected readonly ICustomerOrderUtilities CustomerOrderUtilities;
         protected readonly ICartPipeline CartPipeline;
         protected readonly IOrderLineUtilities OrderLineUtilities;
-        protected readonly IWarehouseService WarehouseService;
+        protected readonly IWarehouseProvider WarehouseService;
         protected readonly IPunchOutOrderRequestMessageLogger PunchOutOrderRequestMessageLogger;
         protected readonly IPricingPipeline PricingPipeline;
         protected readonly PunchoutSettings PunchoutSettings;
@@ -61,7 +61,7 @@ namespace Jalnotec.PunchOut.HttpHandlers
             ICustomerOrderUtilities customerOrderUtilities,
             ICartPipeline cartPipeline,
             IOrderLineUtilities orderLineUtilities,
-            IWarehouseService warehouseService,
+            IWarehouseProvider warehouseService,
             IPunchOutOrderRequestMessageLogger punchOutOrderRequestMessageLogger,
             PunchoutSettings punchoutSettings,
             IPricingPipeline pricingPipeline,
@@ -593,8 +593,8 @@ namespace Jalnotec.PunchOut.HttpHandlers
 
         protected virtual void SetCustomer(CustomerOrder customerOrder, Customer billTo, Customer shipTo)
         {
-            PipelineHelper.VerifyResults(this.CartPipeline.SetBillTo(new SetBillToParameter { Cart = customerOrder, BillTo = billTo }));
-            PipelineHelper.VerifyResults(this.CartPipeline.SetShipTo(new SetShipToParameter { Cart = customerOrder, ShipTo = shipTo }));
+            PipelineHelper.VerifyResults(this.CartPipeline.SetBillTo(new Jalnotec.Cart.Services.Pipelines.Parameters.SetBillToParameter { Cart = customerOrder, BillTo = billTo }));
+            PipelineHelper.VerifyResults(this.CartPipeline.SetShipTo(new Jalnotec.Cart.Services.Pipelines.Parameters.SetShipToParameter { Cart = customerOrder, ShipTo = shipTo }));
 
             customerOrder.ShipVia = this.UnitOfWork.GetRepository<ShipVia>().GetTable().FirstOrDefault(x => x.ErpShipCode == billTo.ShipCode);
             if (customerOrder.ShipVia != null)
@@ -615,7 +615,7 @@ namespace Jalnotec.PunchOut.HttpHandlers
             this.ProcessProductNotFound(orderLine, requestLine);
             this.ProcessOrderRequestLinePrice(customerOrder, orderLine, requestLine);
 
-            var parameter = new AddCartLineParameter() { Cart = customerOrder, CartLine = orderLine, };
+            var parameter = new Jalnotec.Cart.Services.Pipelines.Parameters.AddCartLineParameter() { Cart = customerOrder, CartLine = orderLine, };
 
             PipelineHelper.VerifyResults(this.CartPipeline.AddCartLine(parameter));
 
@@ -697,7 +697,7 @@ namespace Jalnotec.PunchOut.HttpHandlers
                 return;
             }
 
-            var warehouseName = this.WarehouseService.GetWarehouse(new GetWarehouseParameter(this.UnitOfWork, customerOrder.Customer, customerOrder.ShipTo)).Name;
+            var warehouseName = this.WarehouseService.GetDefaultWarehouse(new GetDefaultWarehouseParameter(this.UnitOfWork, customerOrder.Customer, customerOrder.ShipTo)).Name;
             var productPricingResult = this.PricingPipeline.GetProductPricing(new GetProductPricingParameter(true)
             {
                 PricingServiceParameters = new Dictionary<Guid, Core.Interfaces.Plugins.Pricing.PricingServiceParameter>

@@ -91,7 +91,7 @@ namespace Jalnotec.PunchOut.HttpHandlers
 			{
 				// The mode is stored as a string, so it is compared against the enum names rather
 				// than the enum values.
-				if (punchOutSession.PunchOutSessionMode == PunchOutSessionMode.Cart.ToString() || punchOutSession.PunchOutSessionMode == PunchOutSessionMode.OneClickCheckout.ToString())
+				if (punchOutSession.PunchOutSessionMode == PunchOutSessionMode.Edit.ToString() || punchOutSession.PunchOutSessionMode == PunchOutSessionMode.Inspect.ToString())
 				{
 					return this.InspectAndEditAddress;
 				}
@@ -109,7 +109,7 @@ namespace Jalnotec.PunchOut.HttpHandlers
 			var defaultBillTo = this.UnitOfWork.GetTypedRepository<ICustomerRepository>().GetDefaultBillTo(websiteDto, userProfileDto.Id);
 			// Either more than one available customer or more than one ship-to under the default
 			// bill-to sends the user to choose; exactly one of each falls through.
-			if (this.UnitOfWork.GetTypedRepository<ICustomerRepository>().GetAvailableCustomerCount(websiteDto, userProfileDto) > 1 || this.UnitOfWork.GetTypedRepository<ICustomerRepository>().GetAvailableShipTos(defaultBillTo, userProfileDto.Id, websiteDto.Id).Count() > 1)
+			if (this.UnitOfWork.GetTypedRepository<ICustomerRepository>().GetAvailableBillToCount(websiteDto, userProfileDto) > 1 || this.UnitOfWork.GetTypedRepository<ICustomerRepository>().GetAvailableShipTos(defaultBillTo, userProfileDto.Id, websiteDto.Id).Count() > 1)
 			{
 				return this.CustomerAssignment;
 			}

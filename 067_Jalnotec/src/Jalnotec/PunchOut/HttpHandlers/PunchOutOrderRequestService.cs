@@ -4,7 +4,7 @@ using System.Globalization;
 using System.Linq;
 using System.Text.RegularExpressions;
 using System.Web;
-using Jalnotec.Cart.Services.Parameters.Pipelines;
+using Jalnotec.Cart.Services.Pipelines.Parameters;
 using Jalnotec.Core.Context;
 using Jalnotec.Core.Exceptions;
 using Jalnotec.Core.Interfaces.Data;
@@ -270,7 +270,7 @@ namespace Jalnotec.PunchOut.HttpHandlers
                 return;
             }
 
-            EmailService.SendEmailList(emailList.Id, recipients, dynamicData, "Failed Punchout Order Alert", UnitOfWork,
+            EmailService.SendEmailList(emailList.Id, string.Join(",", recipients), dynamicData, "Failed Punchout Order Alert", UnitOfWork,
                 SiteContext.Current.WebsiteDto.Id);
         }
     }

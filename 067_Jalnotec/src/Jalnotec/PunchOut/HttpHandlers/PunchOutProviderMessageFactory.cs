@@ -152,7 +152,7 @@ namespace Jalnotec.PunchOut.HttpHandlers
             xmlWriter.WriteEndElement(); // end Total
             xmlWriter.WriteEndElement(); // end PunchOutOrderMessageHeader
 
-            if (punchOutSession.PunchOutSessionMode != PunchOutSessionMode.ItemOut.ToString())
+            if (punchOutSession.PunchOutSessionMode != PunchOutSessionMode.Inspect.ToString())
             {
                 foreach (var orderLine in punchOutSession.CustomerOrder.OrderLines.OrderBy(o => o.Line))
                 {

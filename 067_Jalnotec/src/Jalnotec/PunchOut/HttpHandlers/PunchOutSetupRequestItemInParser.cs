@@ -28,7 +28,7 @@ namespace Jalnotec.PunchOut.HttpHandlers
                 .AssertNotNull(xml, "xml");
 
             var selectedItemNodes = xml.SelectNodes(
-                punchOutSession.PunchOutSessionMode == PunchOutSessionMode.SelectedItem.ToString()
+                punchOutSession.PunchOutSessionMode == PunchOutSessionMode.Create.ToString()
                     ? "cXML/Request/PunchOutSetupRequest/SelectedItem/ItemID"
                     : "cXML/Request/PunchOutSetupRequest/ItemOut/ItemID");
 

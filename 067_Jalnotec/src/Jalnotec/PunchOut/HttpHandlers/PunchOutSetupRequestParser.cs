@@ -85,7 +85,7 @@ namespace Jalnotec.PunchOut.HttpHandlers
             this.ArgumentContract.AssertNotNull(xml, "xml");
             var punchOutRequestNode = xml.SelectSingleNode("cXML/Request/PunchOutSetupRequest");
 
-            var punchOutSessionMode = PunchOutSessionMode.Invalid;
+            var punchOutSessionMode = PunchOutSessionMode.Unknown;
 
             if (punchOutRequestNode != null)
             {

@@ -45,7 +45,7 @@ namespace Jalnotec.PunchOut.HttpHandlers
             PunchOutSessionMode punchOutSessionMode;
             Enum.TryParse(mode, true, out punchOutSessionMode);
 
-            if (mode.IsBlank() || punchOutSessionMode == PunchOutSessionMode.Invalid)
+            if (mode.IsBlank() || punchOutSessionMode == PunchOutSessionMode.Unknown)
             {
                 return this.PunchOutProviderMessageFactory.CreatePoRequisitionMessage(punchOutSession);
             }

@@ -53,7 +53,7 @@ namespace Jalnotec.PunchOut.Services.Handlers.GetCartHandler
 
             // The mode is compared as its enum name. A session in Inspection mode gets no
             // continue-shopping link.
-            if (punchoutSession.PunchOutSessionMode == Data.Entities.PunchOutSessionMode.Inspection.ToString())
+            if (punchoutSession.PunchOutSessionMode == Data.Entities.PunchOutSessionMode.Inspect.ToString())
             {
                 result.DisplayContinueShoppingLink = false;
             }

@@ -147,7 +147,7 @@ namespace Jalnotec.PunchOut.Services.Handlers.PoRequisitionHandler
             xmlWriter.WriteEndElement();
 
             // A home profile session sends only the header and total, with no line items.
-            if (punchOutSession.PunchOutSessionMode != PunchOutSessionMode.HomeProfile.ToString())
+            if (punchOutSession.PunchOutSessionMode != PunchOutSessionMode.Inspect.ToString())
             {
                 foreach (var customerOrderLine in punchOutSession.CustomerOrder.OrderLines.OrderBy(o => o.Line))
                 {

@@ -29,7 +29,7 @@ namespace Jalnotec.PunchOut.Services.Handlers.PoRequisitionHandler
             Enum.TryParse(parameter.PunchOutSessionMode, true, out punchOutSessionMode);
 
             // Select is never stored, so the session keeps whatever mode it had before.
-            if (!punchOutSessionMode.Equals(PunchOutSessionMode.Select))
+            if (!punchOutSessionMode.Equals(PunchOutSessionMode.Inspect))
             {
                 result.PunchOutSession.PunchOutSessionMode = punchOutSessionMode.ToString();
             }

@@ -38,7 +38,7 @@ namespace Jalnotec.PunchOut.Services.Handlers.SessionRequestHandler
             var website = result.PunchOutSession.CustomerOrder.Website;
 
             if (result.PunchOutSession.PunchOutSessionMode.Equals(PunchOutSessionMode.Edit.ToString(), StringComparison.OrdinalIgnoreCase)
-                || result.PunchOutSession.PunchOutSessionMode.Equals(PunchOutSessionMode.Browser.ToString(), StringComparison.OrdinalIgnoreCase))
+                || result.PunchOutSession.PunchOutSessionMode.Equals(PunchOutSessionMode.Inspect.ToString(), StringComparison.OrdinalIgnoreCase))
             {
                 result.RedirectUrl = CreateUrl(CartPath);
                 return this.NextHandler.Execute(unitOfWork, parameter, result);

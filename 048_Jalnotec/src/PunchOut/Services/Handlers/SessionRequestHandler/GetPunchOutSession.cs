@@ -54,7 +54,7 @@ namespace Jalnotec.PunchOut.Services.Handlers.SessionRequestHandler
 
             // A session stored with mode Invalid cannot be opened, even though a session with that
             // id exists.
-            if (result.PunchOutSession.PunchOutSessionMode.Equals(PunchOutSessionMode.Invalid.ToString(), StringComparison.OrdinalIgnoreCase))
+            if (result.PunchOutSession.PunchOutSessionMode.Equals(PunchOutSessionMode.Unknown.ToString(), StringComparison.OrdinalIgnoreCase))
             {
                 return this.CreateErrorServiceResult<SessionRequestResult>(result, SubCode.Exception, "PunchOut Session Operation is invalid.");
             }

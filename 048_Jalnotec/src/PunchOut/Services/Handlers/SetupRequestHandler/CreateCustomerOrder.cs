@@ -33,7 +33,7 @@ namespace Jalnotec.PunchOut.Services.Handlers.SetupRequestHandler
 
         public override SetupRequestResult Execute(IUnitOfWork unitOfWork, SetupRequestParameter parameter, SetupRequestResult result)
         {
-            if (!result.PunchOutSession.PunchOutSessionMode.Equals(PunchOutSessionMode.Purchase.ToString(), StringComparison.OrdinalIgnoreCase))
+            if (!result.PunchOutSession.PunchOutSessionMode.Equals(PunchOutSessionMode.Create.ToString(), StringComparison.OrdinalIgnoreCase))
             {
                 return this.NextHandler.Execute(unitOfWork, parameter, result);
             }

@@ -26,7 +26,7 @@ namespace Jalnotec.PunchOut.Services.Handlers.SetupRequestHandler
         {
             // Purchase requests always start a fresh session, so there is nothing to reuse and the
             // chain continues unchanged.
-            if (result.PunchOutSession.PunchOutSessionMode.Equals(PunchOutSessionMode.Purchase.ToString(), StringComparison.OrdinalIgnoreCase))
+            if (result.PunchOutSession.PunchOutSessionMode.Equals(PunchOutSessionMode.Create.ToString(), StringComparison.OrdinalIgnoreCase))
             {
                 return this.NextHandler.Execute(unitOfWork, parameter, result);
             }

@@ -34,7 +34,7 @@ namespace Jalnotec.PunchOut.Services.Handlers.SetupRequestHandler
         {
             // An operation that parsed to Invalid is rejected before any credential check takes
             // place.
-            if (result.PunchOutSession.PunchOutSessionMode.Equals(PunchOutSessionMode.Invalid.ToString(), StringComparison.OrdinalIgnoreCase))
+            if (result.PunchOutSession.PunchOutSessionMode.Equals(PunchOutSessionMode.Unknown.ToString(), StringComparison.OrdinalIgnoreCase))
             {
                 return this.CreateErrorServiceResult<SetupRequestResult>(result, SubCode.Exception, "PunchOut Setup Request Operation is invalid.");
             }

@@ -28,7 +28,7 @@ namespace Jalnotec.PunchOut.Services.Pipelines.Pipes.CanModifyOrder
             // different case would not block changes.
             result.CanModifyOrder = result.CanModifyOrder
                 && parameter.PunchOutSession.PunchOutSessionMode != PunchOutSessionMode.Inspect.ToString()
-                && parameter.PunchOutSession.PunchOutSessionMode != PunchOutSessionMode.ViewOnly.ToString();
+                && parameter.PunchOutSession.PunchOutSessionMode != PunchOutSessionMode.Inspect.ToString();
 
             return result;
         }

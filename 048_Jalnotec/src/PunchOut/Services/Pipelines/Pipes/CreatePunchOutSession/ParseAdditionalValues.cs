@@ -54,11 +54,11 @@ namespace Jalnotec.PunchOut.Services.Pipelines.Pipes.CreatePunchOutSession
             };
 
             // The mode is stored as the enum name string; later pipes compare against
-            // PunchOutSessionMode.General.ToString(), so that string form must stay stable.
+            // PunchOutSessionMode.Create.ToString(), so that string form must stay stable.
             result.PunchOutSession.PunchOutSessionMode = this.ParsePunchOutMode(result.XmlDocument).ToString();
 
             // Only save general sessions
-            if (result.PunchOutSession.PunchOutSessionMode.Equals(PunchOutSessionMode.General.ToString(), StringComparison.OrdinalIgnoreCase))
+            if (result.PunchOutSession.PunchOutSessionMode.Equals(PunchOutSessionMode.Create.ToString(), StringComparison.OrdinalIgnoreCase))
             {
                 // Other modes keep the session only in memory on the result; the child pipes
                 // follow the same rule for their rows.

@@ -45,7 +45,7 @@ namespace Jalnotec.PunchOut.Services.Pipelines.Pipes.CreatePunchOutSession
                 result.PunchOutSession.PunchOutSessionExtrinsics.Add(extrinsic);
 
                 // Only save general sessions
-                if (result.PunchOutSession.PunchOutSessionMode.EqualsIgnoreCase(PunchOutSessionMode.General.ToString()))
+                if (result.PunchOutSession.PunchOutSessionMode.EqualsIgnoreCase(PunchOutSessionMode.Create.ToString()))
                 {
                     unitOfWork.GetRepository<PunchOutSessionExtrinsic>().Insert(extrinsic);
                 }

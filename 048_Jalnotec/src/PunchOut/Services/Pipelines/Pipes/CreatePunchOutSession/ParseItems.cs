@@ -35,7 +35,7 @@ namespace Jalnotec.PunchOut.Services.Pipelines.Pipes.CreatePunchOutSession
             // General sessions read SelectedItem, and every other mode, Unknown included, reads
             // ItemOut. This compare is case-sensitive, while the save check below ignores case.
             string xpath =
-                (result.PunchOutSession.PunchOutSessionMode == PunchOutSessionMode.General.ToString())
+                (result.PunchOutSession.PunchOutSessionMode == PunchOutSessionMode.Create.ToString())
                 ? "cXML/Request/PunchOutSetupRequest/SelectedItem/ItemID"
                 : "cXML/Request/PunchOutSetupRequest/ItemOut/ItemID";
 
@@ -54,7 +54,7 @@ namespace Jalnotec.PunchOut.Services.Pipelines.Pipes.CreatePunchOutSession
                 result.PunchOutSession.PunchOutSessionItemIns.Add(item);
 
                 // Only save general sessions
-                if (result.PunchOutSession.PunchOutSessionMode.EqualsIgnoreCase(PunchOutSessionMode.General.ToString()))
+                if (result.PunchOutSession.PunchOutSessionMode.EqualsIgnoreCase(PunchOutSessionMode.Create.ToString()))
                 {
                     unitOfWork.GetRepository<PunchOutSessionItemIn>().Insert(item);
                 }
