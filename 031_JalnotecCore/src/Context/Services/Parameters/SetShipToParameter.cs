@@ -8,7 +8,7 @@ namespace Jalnotec.Core.Context.Services.Parameters
     /// </summary>
     public class SetShipToParameter
     {
-        public SetShipToParameter(IUnitOfWork unitOfWork, Guid? shipToId)
+        public SetShipToParameter(IUnitOfWork unitOfWork, Guid? shipToId = null)
         {
             UnitOfWork = unitOfWork;
             ShipToId = shipToId;

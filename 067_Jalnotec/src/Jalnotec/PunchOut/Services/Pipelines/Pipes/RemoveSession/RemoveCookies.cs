@@ -32,12 +32,22 @@ namespace Jalnotec.PunchOut.Services.Pipelines.Pipes.RemoveSession
                     // the clock differences.
                     cookie.Expires = DateTimeProvider.Current.Now.Date.AddDays(-10.0);
                     cookie.Value = null;
-                    cookie.SameSite = SameSiteMode.Lax;
+                    // Mono's System.Web has no SameSite (a method that names it fails there).
+                    if (Jalnotec.Plugins.Utilities.CookieManager.HasSameSite)
+                    {
+                        SetSameSiteLax(cookie);
+                    }
+
                     httpContext.Response.SetCookie(cookie);
                 }
             }
 
             return result;
+        }
+
+        private static void SetSameSiteLax(HttpCookie cookie)
+        {
+            cookie.SameSite = SameSiteMode.Lax;
         }
     }
 }
