@@ -16,7 +16,7 @@ namespace Jalnotec.PunchOut.HttpHandlers
 	/// each stopping at the first match; the order decides which product wins when several keys
 	/// could match.
 	/// </summary>
-	public class PunchOutProductFinder : IPunchOutProductFinder
+	public class PunchOutProductFinder : IPunchOutProductFinder, IDependency
     {
         protected readonly IArgumentContract ArgumentContract;
         protected readonly IUnitOfWork UnitOfWork;

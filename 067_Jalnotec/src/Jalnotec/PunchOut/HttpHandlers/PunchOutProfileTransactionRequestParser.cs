@@ -5,7 +5,7 @@ namespace Jalnotec.PunchOut.HttpHandlers
 {
 	using Jalnotec.Core.Interfaces.Dependency;
 	
-	public class PunchOutProfileTransactionRequestParser : IPunchOutProfileTransactionRequestParser
+	public class PunchOutProfileTransactionRequestParser : IPunchOutProfileTransactionRequestParser, IDependency
 	{
 		protected readonly IXmlHelper XmlHelper;
 		protected readonly IArgumentContract ArgumentContract;

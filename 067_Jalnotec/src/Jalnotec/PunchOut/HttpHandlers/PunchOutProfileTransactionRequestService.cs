@@ -6,7 +6,7 @@ namespace Jalnotec.PunchOut.HttpHandlers
 	using Jalnotec.Core.Interfaces.Data;
 	using Jalnotec.Core.Interfaces.Dependency;
 	
-	public class PunchOutProfileTransactionRequestService : IPunchOutProfileTransactionRequestService
+	public class PunchOutProfileTransactionRequestService : IPunchOutProfileTransactionRequestService, IDependency
 	{
 		protected readonly IArgumentContract ArgumentContract;
 		protected readonly IUnitOfWork UnitOfWork;

@@ -14,7 +14,7 @@ namespace Jalnotec.PunchOut.HttpHandlers
     using Jalnotec.Data.Repositories.Interfaces;
     using Jalnotec.PunchOut.HttpHandlers.Interfaces;
 
-    public class PunchOutProviderMessageFactory : IPunchOutProviderMessageFactory
+    public class PunchOutProviderMessageFactory : IPunchOutProviderMessageFactory, IDependency
     {
         protected readonly IDateFormatter DateFormatter;
         protected readonly IPayloadGenerator PayloadGenerator;

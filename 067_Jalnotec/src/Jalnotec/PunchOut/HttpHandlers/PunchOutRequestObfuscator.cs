@@ -6,7 +6,7 @@ namespace Jalnotec.PunchOut.HttpHandlers
     using Jalnotec.Core.Interfaces.Dependency;
     using Jalnotec.PunchOut.HttpHandlers.Interfaces;
 
-    public class PunchOutRequestObfuscator : IPunchOutRequestObfuscator
+    public class PunchOutRequestObfuscator : IPunchOutRequestObfuscator, IDependency
     {
         public virtual string Obfuscate(string cXml)
         {

@@ -10,7 +10,7 @@ namespace Jalnotec.PunchOut.HttpHandlers
     using Jalnotec.Data.Entities;
     using Jalnotec.PunchOut.HttpHandlers.Interfaces;
 
-    public class PunchOutRequestValidator : IPunchOutRequestValidator
+    public class PunchOutRequestValidator : IPunchOutRequestValidator, IDependency
     {
         protected readonly IUnitOfWork UnitOfWork;
         protected readonly IAuthenticationService AuthenticationService;

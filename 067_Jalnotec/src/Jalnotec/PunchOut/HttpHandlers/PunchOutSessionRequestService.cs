@@ -13,7 +13,7 @@ namespace Jalnotec.PunchOut.HttpHandlers
     using Jalnotec.Data.Extensions;
     using Jalnotec.PunchOut.HttpHandlers.Interfaces;
 
-    public class PunchOutSessionRequestService : IPunchOutSessionRequestService
+    public class PunchOutSessionRequestService : IPunchOutSessionRequestService, IDependency
     {
         protected readonly IArgumentContract ArgumentContract;
         protected readonly IAuthenticationService AuthenticationService;

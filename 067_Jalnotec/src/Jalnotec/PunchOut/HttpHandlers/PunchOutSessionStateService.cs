@@ -7,7 +7,7 @@ namespace Jalnotec.PunchOut.HttpHandlers
     using Jalnotec.Core.Interfaces.Dependency;
     using Jalnotec.PunchOut.HttpHandlers.Interfaces;
 
-    public class PunchOutSessionStateService : IPunchOutSessionStateService
+    public class PunchOutSessionStateService : IPunchOutSessionStateService, IDependency
     {
         protected readonly ICurrentPunchOutSessionProvider CurrentPunchOutSessionProvider;
 

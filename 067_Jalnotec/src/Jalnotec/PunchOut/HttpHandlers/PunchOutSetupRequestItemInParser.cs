@@ -8,7 +8,7 @@ namespace Jalnotec.PunchOut.HttpHandlers
     using Jalnotec.Data.Entities;
     using Jalnotec.PunchOut.HttpHandlers.Interfaces;
 
-    public class PunchOutSetupRequestItemInParser : IPunchOutSetupRequestItemInParser
+    public class PunchOutSetupRequestItemInParser : IPunchOutSetupRequestItemInParser, IDependency
     {
         protected readonly IXmlHelper XmlHelper;
         protected readonly IArgumentContract ArgumentContract;

@@ -1,8 +1,9 @@
+using Jalnotec.Core.Interfaces.Dependency;
 namespace Jalnotec.PunchOut.HttpHandlers
 {
     using Jalnotec.PunchOut.HttpHandlers.Interfaces;
 
-    public class PunchOutSetupRequestMessageFormatValidator : PunchOutMessageFormatValidator, IPunchOutSetupRequestMessageFormatValidator
+    public class PunchOutSetupRequestMessageFormatValidator : PunchOutMessageFormatValidator, IPunchOutSetupRequestMessageFormatValidator, IDependency
     {
         public PunchOutSetupRequestMessageFormatValidator(IXmlHelper xmlHelper, IArgumentContract argumentContract)
             : base(xmlHelper, argumentContract)

@@ -1,3 +1,4 @@
+using Jalnotec.Core.Interfaces.Dependency;
 namespace Jalnotec.PunchOut.HttpHandlers
 {
     using System;
@@ -8,7 +9,7 @@ namespace Jalnotec.PunchOut.HttpHandlers
     using Jalnotec.Data.Entities;
     using Jalnotec.PunchOut.HttpHandlers.Interfaces;
 
-    public class PunchOutSetupRequestService : IPunchOutSetupRequestService
+    public class PunchOutSetupRequestService : IPunchOutSetupRequestService, IDependency
     {
         #region Fields
 

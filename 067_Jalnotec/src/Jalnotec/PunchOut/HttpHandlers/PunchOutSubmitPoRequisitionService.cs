@@ -1,3 +1,4 @@
+using Jalnotec.Core.Interfaces.Dependency;
 namespace Jalnotec.PunchOut.HttpHandlers
 {
     using System;
@@ -6,7 +7,7 @@ namespace Jalnotec.PunchOut.HttpHandlers
     using Jalnotec.Data.Entities;
     using Jalnotec.PunchOut.HttpHandlers.Interfaces;
 
-    public class PunchOutSubmitPoRequisitionService : IPunchOutSubmitPoRequisitionService
+    public class PunchOutSubmitPoRequisitionService : IPunchOutSubmitPoRequisitionService, IDependency
     {
         #region Fields
 

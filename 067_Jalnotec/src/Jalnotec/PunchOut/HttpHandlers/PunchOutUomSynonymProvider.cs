@@ -1,3 +1,4 @@
+using Jalnotec.Core.Interfaces.Dependency;
 namespace Jalnotec.PunchOut.HttpHandlers
 {
     using System;
@@ -10,7 +11,7 @@ namespace Jalnotec.PunchOut.HttpHandlers
     /// <summary>
     /// The punch out uom synonym provider.
     /// </summary>
-    public class PunchOutUomSynonymProvider : IPunchOutUomSynonymProvider
+    public class PunchOutUomSynonymProvider : IPunchOutUomSynonymProvider, IDependency
     {
         #region Fields
 

@@ -1,3 +1,4 @@
+using Jalnotec.Core.Interfaces.Dependency;
 namespace Jalnotec.PunchOut.HttpHandlers
 {
     using System.Linq;
@@ -6,7 +7,7 @@ namespace Jalnotec.PunchOut.HttpHandlers
     using Jalnotec.Data.Entities;
     using Jalnotec.PunchOut.HttpHandlers.Interfaces;
 
-    public class PunchOutUserProfileProvider : IPunchOutUserProfileProvider
+    public class PunchOutUserProfileProvider : IPunchOutUserProfileProvider, IDependency
     {
         #region Fields
 

@@ -3,13 +3,15 @@ using System.Xml;
 using Jalnotec.Common.Helpers;
 using Jalnotec.PunchOut.HttpHandlers.Interfaces;
 
+using Jalnotec.Core.Interfaces.Dependency;
+
 namespace Jalnotec.PunchOut.HttpHandlers
 {
     /// <summary>
     /// Wraps XmlDocument lookups so that a missing node or attribute comes back as an empty string
     /// rather than null.
     /// </summary>
-    public class XmlHelper : IXmlHelper
+    public class XmlHelper : IXmlHelper, IDependency
     {
         /// <summary>
         /// Expects the raw cXML text. It must not be null, because Replace is called on it before
