@@ -11,6 +11,7 @@ using Jalnotec.Core.Interfaces.Dependency;
 using Jalnotec.Core.Plugins.StorageProvider;
 
 using System.IO.Compression;
+using System.Xml.Linq;
 using Azure.Storage.Blobs;
 
 namespace Jalnotec.StorageProviders.Azure

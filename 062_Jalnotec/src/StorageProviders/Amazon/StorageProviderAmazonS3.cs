@@ -7,7 +7,6 @@ using Amazon.S3;
 using Amazon.S3.Model;
 using Amazon.Runtime;
 using System.Net;
-using Jalnotec.Plugins.StorageProviders.Amazon;
 using System.IO.Compression;
 using Jalnotec.Core.Interfaces.Dependency;
 using Jalnotec.Core.Plugins.StorageProvider;
