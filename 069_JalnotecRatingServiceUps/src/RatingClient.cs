@@ -5,6 +5,7 @@ using System.Text;
 using Jalnotec.Common.Dependencies;
 using Jalnotec.Common.HttpUtilities;
 using Jalnotec.Common.Logging;
+using Jalnotec.Common.Providers;
 using Jalnotec.Data.Entities;
 using Jalnotec.RatingService.Ups.Dtos;
 using Newtonsoft.Json;
@@ -39,7 +40,7 @@ namespace Jalnotec.RatingService.Ups
 		/// </summary>
 		public RateResponse DoRequest(RateRequest request, bool testMode, bool logRatingServiceCall)
 		{
-			string apiUrl = testMode ? SandboxUrl : ProductionUrl;
+			string apiUrl = AtServiceUrl(testMode ? SandboxUrl : ProductionUrl);
 
 			return DoRequestInternal(request, testMode, logRatingServiceCall, apiUrl);
 		}
@@ -48,7 +49,7 @@ namespace Jalnotec.RatingService.Ups
 		{
 			// The sandbox or production choice follows the carrier's IsLive flag, and the same
 			// flag is passed on as test mode.
-			string apiUrl = carrier.IsLive ? ProductionWithOAuthUrl : SandboxWithOAuthUrl;
+			string apiUrl = AtServiceUrl(carrier.IsLive ? ProductionWithOAuthUrl : SandboxWithOAuthUrl);
 
 			return DoRequestInternal(request, !carrier.IsLive, logRatingServiceCall, apiUrl, httpRequest =>
 			{
@@ -64,6 +65,16 @@ namespace Jalnotec.RatingService.Ups
 		/// The hook runs after the content is attached and before sending, so it can add headers
 		/// without touching the body.
 		/// </summary>
+		/// <summary>
+		/// App setting UpsServiceUrl, when set, takes the place of the service's host (a replacement
+		/// on this machine); the path stays.
+		/// </summary>
+		internal static string AtServiceUrl(string url)
+		{
+			var serviceUrl = AppSettingProvider.Current["UpsServiceUrl"];
+			return string.IsNullOrEmpty(serviceUrl) ? url : serviceUrl.TrimEnd('/') + new Uri(url).AbsolutePath;
+		}
+
 		private RateResponse DoRequestInternal(RateRequest request, bool testMode, bool logRatingServiceCall, string apiUrl, Action<HttpRequestMessage> additionalAction = null)
 		{
 			if (logRatingServiceCall)

@@ -29,7 +29,7 @@ namespace Jalnotec.RatingService.Ups
 		/// </summary>
 		public virtual string GetAccessToken(string accountNumber, string clientId, string clientSecret, bool isLive)
 		{
-			var url = isLive ? ProductionUrl : SandboxUrl;
+			var url = RatingClient.AtServiceUrl(isLive ? ProductionUrl : SandboxUrl);
 			var cacheKey = CacheKey(url);
 
 			var accessToken = _cacheManager.Get<string>(cacheKey);

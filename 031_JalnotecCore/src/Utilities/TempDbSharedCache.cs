@@ -5,6 +5,7 @@ using System.Linq;
 using System.Threading;
 using Jalnotec.Common.Helpers;
 using Jalnotec.Common.Logging;
+using Jalnotec.Core.EntityFramework;
 
 namespace Jalnotec.Core.Utilities
 {
@@ -39,7 +40,10 @@ namespace Jalnotec.Core.Utilities
 
             this.connectionString = connectionString;
 
-            using var connection = new SqlConnection(connectionString);
+            // Through the commerce connection string's provider, so that the type starts on any
+            // database; its commands are SQL Server's and fail elsewhere, which callers take as an
+            // empty cache.
+            using var connection = DbConnectionFactory.Create(connectionString);
             connection.Open();
 
             // The database name is folded into the table name because ## tables are shared across

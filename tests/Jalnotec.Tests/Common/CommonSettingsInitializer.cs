@@ -11,6 +11,7 @@ namespace System.Runtime.CompilerServices
 
 namespace Jalnotec.Tests.Common
 {
+    using System;
     using System.Runtime.CompilerServices;
     using Jalnotec.Common.Helpers;
 
@@ -31,6 +32,14 @@ namespace Jalnotec.Tests.Common
             RuntimeHelpers.RunClassConstructor(typeof(Jalnotec.Core.Interfaces.Providers.SequencePrefixProvider).TypeHandle);
             RuntimeHelpers.RunClassConstructor(typeof(Jalnotec.Core.Interfaces.Providers.ConnectionStringProvider).TypeHandle);
             RuntimeHelpers.RunClassConstructor(typeof(Jalnotec.Core.Providers.PrivateConnectionStringProvider).TypeHandle);
+            try
+            {
+                // Its error log opens the commerce database at once; without it only the geocoder's tests fail.
+                RuntimeHelpers.RunClassConstructor(typeof(Jalnotec.Plugins.GeocoderProviders.GeocoderProviderFreeGeoip).TypeHandle);
+            }
+            catch (TypeInitializationException)
+            {
+            }
 
             // EF6 keeps the connection strings it finds at its first read ("name=Jalnotec.Commerce").
             RuntimeHelpers.RunClassConstructor(typeof(System.Data.Entity.DbContext).Assembly.GetType("System.Data.Entity.Internal.AppConfig").TypeHandle);

@@ -62,6 +62,11 @@ namespace Jalnotec.Core.Interfaces.Plugins.Caching.SharedCacheManager
         /// <summary>
         /// Region for Inventory related storage
         /// </summary>
-        Inventory
+        Inventory,
+
+        /// <summary>
+        /// Region for the replies of outside services to a request (the carriers' rates)
+        /// </summary>
+        Request
     }
 }
