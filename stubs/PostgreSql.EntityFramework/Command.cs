@@ -1,10 +1,12 @@
 // Part of the stand-in EF6 provider for PostgreSQL (see ProviderServices.cs): the command EF6 runs, an
 // Npgsql command whose reader gives a timestamptz column as DateTimeOffset, as SQL Server's reader
-// gives a datetimeoffset one (Npgsql gives a DateTime, which EF6 can't set on a DateTimeOffset property).
+// gives a datetimeoffset one (Npgsql gives a DateTime, which EF6 can't set on a DateTimeOffset property),
+// read whole so that another command may run before it is read (SQL Server's multiple active result sets).
 namespace PostgreSql.EntityFramework
 {
     using System;
     using System.Collections;
+    using System.Collections.Generic;
     using System.Data;
     using System.Data.Common;
     using System.Threading;
@@ -65,113 +67,161 @@ namespace PostgreSql.EntityFramework
             base.Dispose(disposing);
         }
 
+        /// <summary>
+        /// The reader reads every result set at once and closes Npgsql's, so that the connection is
+        /// free for the next command while this one is still being read, as SQL Server's multiple
+        /// active result sets let a query run while another's rows are still being read.
+        /// </summary>
         private sealed class Reader : DbDataReader
         {
-            private readonly NpgsqlDataReader inner;
+            private readonly List<ResultSet> results = new List<ResultSet>();
+            private int result;
+            private int row = -1;
+            private bool closed;
 
             public Reader(NpgsqlDataReader inner)
             {
-                this.inner = inner;
+                using (inner)
+                {
+                    do
+                    {
+                        var set = new ResultSet();
+                        for (var i = 0; i < inner.FieldCount; i++)
+                        {
+                            var offset = inner.GetDataTypeName(i) == "timestamp with time zone";
+                            set.Names.Add(inner.GetName(i));
+                            set.DataTypeNames.Add(inner.GetDataTypeName(i));
+                            set.Types.Add(offset ? typeof(DateTimeOffset) : inner.GetFieldType(i));
+                        }
+
+                        while (inner.Read())
+                        {
+                            var values = new object[inner.FieldCount];
+                            for (var i = 0; i < values.Length; i++)
+                            {
+                                values[i] = inner.IsDBNull(i) ? DBNull.Value : set.Types[i] == typeof(DateTimeOffset) ? inner.GetFieldValue<DateTimeOffset>(i) : inner.GetValue(i);
+                            }
+
+                            set.Rows.Add(values);
+                        }
+
+                        this.results.Add(set);
+                    }
+                    while (inner.NextResult());
+
+                    this.RecordsAffected = inner.RecordsAffected;
+                }
             }
 
-            public override int FieldCount => this.inner.FieldCount;
+            private ResultSet Current => this.results[this.result];
 
-            public override bool HasRows => this.inner.HasRows;
+            public override int FieldCount => this.Current.Names.Count;
 
-            public override bool IsClosed => this.inner.IsClosed;
+            public override bool HasRows => this.Current.Rows.Count > 0;
 
-            public override int RecordsAffected => this.inner.RecordsAffected;
+            public override bool IsClosed => this.closed;
 
-            public override int Depth => this.inner.Depth;
+            public override int RecordsAffected { get; }
+
+            public override int Depth => 0;
 
             public override object this[int ordinal] => this.GetValue(ordinal);
 
             public override object this[string name] => this.GetValue(this.GetOrdinal(name));
 
-            public override object GetValue(int ordinal)
-            {
-                var value = this.inner.GetValue(ordinal);
-                return value is DateTime && this.IsOffset(ordinal) ? this.inner.GetFieldValue<DateTimeOffset>(ordinal) : value;
-            }
+            public override object GetValue(int ordinal) => this.Current.Rows[this.row][ordinal];
 
             public override int GetValues(object[] values)
             {
                 var count = Math.Min(values.Length, this.FieldCount);
-                for (var i = 0; i < count; i++)
-                {
-                    values[i] = this.GetValue(i);
-                }
-
+                Array.Copy(this.Current.Rows[this.row], values, count);
                 return count;
             }
 
-            public override Type GetFieldType(int ordinal) => this.IsOffset(ordinal) ? typeof(DateTimeOffset) : this.inner.GetFieldType(ordinal);
+            public override Type GetFieldType(int ordinal) => this.Current.Types[ordinal];
 
-            public override T GetFieldValue<T>(int ordinal) => this.inner.GetFieldValue<T>(ordinal);
+            public override T GetFieldValue<T>(int ordinal) => this.GetValue(ordinal) is T value ? value : (T)Convert.ChangeType(this.GetValue(ordinal), typeof(T));
 
-            public override Task<T> GetFieldValueAsync<T>(int ordinal, CancellationToken cancellationToken) => this.inner.GetFieldValueAsync<T>(ordinal, cancellationToken);
+            public override bool GetBoolean(int ordinal) => (bool)this.GetValue(ordinal);
 
-            public override bool GetBoolean(int ordinal) => this.inner.GetBoolean(ordinal);
+            public override byte GetByte(int ordinal) => Convert.ToByte(this.GetValue(ordinal));
 
-            public override byte GetByte(int ordinal) => this.inner.GetByte(ordinal);
+            public override long GetBytes(int ordinal, long dataOffset, byte[] buffer, int bufferOffset, int length) => Copy((byte[])this.GetValue(ordinal), dataOffset, buffer, bufferOffset, length);
 
-            public override long GetBytes(int ordinal, long dataOffset, byte[] buffer, int bufferOffset, int length) => this.inner.GetBytes(ordinal, dataOffset, buffer, bufferOffset, length);
+            public override char GetChar(int ordinal) => Convert.ToChar(this.GetValue(ordinal));
 
-            public override char GetChar(int ordinal) => this.inner.GetChar(ordinal);
+            public override long GetChars(int ordinal, long dataOffset, char[] buffer, int bufferOffset, int length) => Copy(((string)this.GetValue(ordinal)).ToCharArray(), dataOffset, buffer, bufferOffset, length);
 
-            public override long GetChars(int ordinal, long dataOffset, char[] buffer, int bufferOffset, int length) => this.inner.GetChars(ordinal, dataOffset, buffer, bufferOffset, length);
+            public override string GetDataTypeName(int ordinal) => this.Current.DataTypeNames[ordinal];
 
-            public override string GetDataTypeName(int ordinal) => this.inner.GetDataTypeName(ordinal);
+            public override DateTime GetDateTime(int ordinal) => (DateTime)this.GetValue(ordinal);
 
-            public override DateTime GetDateTime(int ordinal) => this.inner.GetDateTime(ordinal);
+            public override decimal GetDecimal(int ordinal) => Convert.ToDecimal(this.GetValue(ordinal));
 
-            public override decimal GetDecimal(int ordinal) => this.inner.GetDecimal(ordinal);
+            public override double GetDouble(int ordinal) => Convert.ToDouble(this.GetValue(ordinal));
 
-            public override double GetDouble(int ordinal) => this.inner.GetDouble(ordinal);
+            public override float GetFloat(int ordinal) => Convert.ToSingle(this.GetValue(ordinal));
 
-            public override float GetFloat(int ordinal) => this.inner.GetFloat(ordinal);
+            public override Guid GetGuid(int ordinal) => (Guid)this.GetValue(ordinal);
 
-            public override Guid GetGuid(int ordinal) => this.inner.GetGuid(ordinal);
+            public override short GetInt16(int ordinal) => Convert.ToInt16(this.GetValue(ordinal));
 
-            public override short GetInt16(int ordinal) => this.inner.GetInt16(ordinal);
+            public override int GetInt32(int ordinal) => Convert.ToInt32(this.GetValue(ordinal));
 
-            public override int GetInt32(int ordinal) => this.inner.GetInt32(ordinal);
+            public override long GetInt64(int ordinal) => Convert.ToInt64(this.GetValue(ordinal));
 
-            public override long GetInt64(int ordinal) => this.inner.GetInt64(ordinal);
+            public override string GetName(int ordinal) => this.Current.Names[ordinal];
 
-            public override string GetName(int ordinal) => this.inner.GetName(ordinal);
+            public override int GetOrdinal(string name)
+            {
+                var ordinal = this.Current.Names.FindIndex(o => string.Equals(o, name, StringComparison.OrdinalIgnoreCase));
+                return ordinal >= 0 ? ordinal : throw new IndexOutOfRangeException(name);
+            }
 
-            public override int GetOrdinal(string name) => this.inner.GetOrdinal(name);
+            public override string GetString(int ordinal) => (string)this.GetValue(ordinal);
 
-            public override string GetString(int ordinal) => this.inner.GetString(ordinal);
+            public override bool IsDBNull(int ordinal) => this.GetValue(ordinal) is DBNull;
 
-            public override bool IsDBNull(int ordinal) => this.inner.IsDBNull(ordinal);
+            public override bool NextResult()
+            {
+                if (this.result + 1 >= this.results.Count)
+                {
+                    return false;
+                }
 
-            public override Task<bool> IsDBNullAsync(int ordinal, CancellationToken cancellationToken) => this.inner.IsDBNullAsync(ordinal, cancellationToken);
+                this.result++;
+                this.row = -1;
+                return true;
+            }
 
-            public override bool NextResult() => this.inner.NextResult();
-
-            public override Task<bool> NextResultAsync(CancellationToken cancellationToken) => this.inner.NextResultAsync(cancellationToken);
-
-            public override bool Read() => this.inner.Read();
-
-            public override Task<bool> ReadAsync(CancellationToken cancellationToken) => this.inner.ReadAsync(cancellationToken);
+            public override bool Read() => ++this.row < this.Current.Rows.Count;
 
             public override IEnumerator GetEnumerator() => new DbEnumerator(this);
 
-            public override void Close() => this.inner.Close();
+            public override void Close() => this.closed = true;
 
-            protected override void Dispose(bool disposing)
+            private static long Copy<T>(T[] source, long dataOffset, T[] buffer, int bufferOffset, int length)
             {
-                if (disposing)
+                if (buffer == null)
                 {
-                    this.inner.Dispose();
+                    return source.Length;
                 }
 
-                base.Dispose(disposing);
+                var count = (int)Math.Max(0, Math.Min(length, source.Length - dataOffset));
+                Array.Copy(source, dataOffset, buffer, bufferOffset, count);
+                return count;
             }
 
-            private bool IsOffset(int ordinal) => this.inner.GetDataTypeName(ordinal) == "timestamp with time zone";
+            private sealed class ResultSet
+            {
+                public readonly List<string> Names = new List<string>();
+
+                public readonly List<string> DataTypeNames = new List<string>();
+
+                public readonly List<Type> Types = new List<Type>();
+
+                public readonly List<object[]> Rows = new List<object[]>();
+            }
         }
     }
 }

@@ -244,8 +244,12 @@ namespace Jalnotec.WebFramework.Mvc
             }
 
 
-            // Without this header, the $metadata endpoint falls back to its default format.
-            context.Request.Headers.Remove("Accept");
+            // Without this header, the $metadata endpoint falls back to its default format. Only
+            // the integrated pipeline lets a request's headers change (Mono's host has none).
+            if (HttpRuntime.UsingIntegratedPipeline)
+            {
+                context.Request.Headers.Remove("Accept");
+            }
         }
 
         protected virtual void SetCurrentWebsiteForSettings()

@@ -1,0 +1,19 @@
+namespace Jalnotec.Admin
+{
+    using System.Web.Mvc;
+
+    /// <summary>
+    /// The admin's MVC area: admin/{controller}/{action}, whose controllers the controller factory
+    /// finds by their "Admin:" dependency names (area "Admin" with controller "HelpMenu" is
+    /// "admin:helpmenu").
+    /// </summary>
+    public class AdminAreaRegistration : AreaRegistration
+    {
+        public override string AreaName => "Admin";
+
+        public override void RegisterArea(AreaRegistrationContext context)
+        {
+            context.MapRoute("Admin_default", "admin/{controller}/{action}", new { action = "Index" });
+        }
+    }
+}

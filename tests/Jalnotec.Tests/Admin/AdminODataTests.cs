@@ -1,0 +1,99 @@
+namespace Jalnotec.Tests.Admin
+{
+    using System;
+    using System.Collections.Generic;
+    using System.Linq;
+    using System.Net;
+    using System.Net.Http;
+    using System.Text;
+    using System.Threading;
+    using System.Web.Http;
+    using System.Web.Http.Dispatcher;
+
+    using Jalnotec.Admin;
+    using Jalnotec.Admin.Attributes;
+    using Jalnotec.Admin.Controllers.OData;
+    using Jalnotec.Core.Context;
+    using Jalnotec.Core.Interfaces.Data;
+    using Jalnotec.Core.Interfaces.Plugins.Security;
+    using Jalnotec.Data.Entities;
+    using Jalnotec.Plugins.IOC.Unity;
+    using Jalnotec.Tests.Data;
+
+    using Moq;
+
+    using Newtonsoft.Json.Linq;
+
+    using Unity;
+
+    using Xunit;
+
+    /// <summary>
+    /// The admin OData API at api/v1/admin as ConfigureOdataStartupTask maps it, its controllers made
+    /// by the container the start fills, against the test database, for a console administrator.
+    /// </summary>
+    public class AdminODataTests
+    {
+        private static HttpResponseMessage Send(HttpMessageInvoker invoker, HttpMethod method, string path, string json = null)
+        {
+            var request = new HttpRequestMessage(method, "http://localhost/api/v1/admin/" + path);
+            if (json != null)
+            {
+                request.Content = new StringContent(json, Encoding.UTF8, "application/json");
+            }
+
+            return invoker.SendAsync(request, CancellationToken.None).Result;
+        }
+
+        [Fact]
+        public void TaxExemptions_AreListedPatchedAndDeleted_ForAConsoleAdministratorOnly()
+        {
+            var locator = TestDatabase.Locator;
+            // The administrator's roles: the sign-in's service reads them through settings whose
+            // cache tables the test database lacks (README).
+            var container = locator.GetInstance<IUnityContainer>();
+            container.RegisterInstance(Mock.Of<IAuthenticationService>(o => o.GetRolesForUser(It.IsAny<string>()) == new List<RoleDto> { new RoleDto { RoleName = "BRARETIA_Admin" } }));
+            var config = new HttpConfiguration { DependencyResolver = new UnityDependencyResolver(container.CreateChildContainer()) };
+            var types = new Mock<IHttpControllerTypeResolver>();
+            types.Setup(o => o.GetControllerTypes(It.IsAny<IAssembliesResolver>())).Returns(new[] { typeof(TaxExemptionsController) });
+            config.Services.Replace(typeof(IHttpControllerTypeResolver), types.Object);
+            new ConfigureOdataStartupTask(locator.GetInstance<IUnitOfWorkFactory>()).Run(null, config);
+            SpinWait.SpinUntil(() => config.Filters.Any(o => o.Instance is AdminApiMetadataFilter), TimeSpan.FromMinutes(2));
+            var admin = new Mock<IAdminContext>();
+            admin.Setup(o => o.UserProfile).Returns(new AdminUserProfile { UserName = "odata" + Guid.NewGuid().ToString("N").Substring(0, 8) });
+            admin.Setup(o => o.UserIsAllowedInConsole()).Returns(true);
+            admin.Setup(o => o.CanUserSeePiiData(It.IsAny<string>())).Returns(true);
+            var name = "Resale " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            // Outside a request the unit of work is one for all, and the controllers turn its lazy
+            // loading off: the others' setting comes back at the end.
+            var unitOfWork = TestDatabase.UnitOfWork();
+            var dataProviderConfiguration = unitOfWork.DataProvider.GetConfiguration();
+            var exemption = new TaxExemption { Name = name, Description = "For resale" };
+            unitOfWork.GetRepository<TaxExemption>().Insert(exemption);
+            unitOfWork.Save();
+            using (var invoker = new HttpMessageInvoker(new HttpServer(config)))
+            {
+                AdminContext.Current = new Mock<IAdminContext>().Object;
+                Assert.Equal(HttpStatusCode.Unauthorized, Send(invoker, HttpMethod.Get, "taxexemptions").StatusCode);
+                AdminContext.Current = admin.Object;
+                try
+                {
+                    var listed = Send(invoker, HttpMethod.Get, $"taxexemptions?$filter=Name eq '{name}'&$orderby=Name&$top=5&$skip=0&$count=true");
+                    var patched = Send(invoker, new HttpMethod("PATCH"), $"taxexemptions({exemption.Id})", "{\"Description\":\"Resale certificate\"}");
+
+                    Assert.Equal(1, (int)JObject.Parse(listed.Content.ReadAsStringAsync().Result)["@odata.count"]);
+                    Assert.True(patched.IsSuccessStatusCode, patched.ToString());
+                    Assert.Equal("Resale certificate", TestDatabase.UnitOfWork().GetRepository<TaxExemption>().GetTableAsNoTracking().Single(o => o.Id == exemption.Id).Description);
+                    Assert.Equal(HttpStatusCode.NoContent, Send(invoker, HttpMethod.Delete, $"taxexemptions({exemption.Id})").StatusCode);
+                    Assert.False(TestDatabase.UnitOfWork().GetRepository<TaxExemption>().GetTableAsNoTracking().Any(o => o.Id == exemption.Id));
+                    Assert.Equal(HttpStatusCode.NotFound, Send(invoker, HttpMethod.Get, $"taxexemptions({exemption.Id})").StatusCode);
+                }
+                finally
+                {
+                    AdminContext.Current = null;
+                    unitOfWork.DataProvider.SetConfiguration(dataProviderConfiguration);
+                }
+            }
+        }
+    }
+}
