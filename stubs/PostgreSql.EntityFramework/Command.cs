@@ -1,7 +1,7 @@
 // Part of the stand-in EF6 provider for PostgreSQL (see ProviderServices.cs): the command EF6 runs, an
 // Npgsql command whose reader gives a timestamptz column as DateTimeOffset, as SQL Server's reader
 // gives a datetimeoffset one (Npgsql gives a DateTime, which EF6 can't set on a DateTimeOffset property),
-// read whole so that another command may run before it is read (SQL Server's multiple active result sets).
+// and reads its results at once, so that several readers can be open on one connection.
 namespace PostgreSql.EntityFramework
 {
     using System;
@@ -68,38 +68,39 @@ namespace PostgreSql.EntityFramework
         }
 
         /// <summary>
-        /// The reader reads every result set at once and closes Npgsql's, so that the connection is
-        /// free for the next command while this one is still being read, as SQL Server's multiple
-        /// active result sets let a query run while another's rows are still being read.
+        /// A reader over the command's results, read to their end at once: the program's connections to
+        /// SQL Server keep several readers open on one connection (multiple active result sets), as when
+        /// a query runs inside the loop over another, and a PostgreSQL connection runs one command at a
+        /// time. A timestamptz column is given as DateTimeOffset.
         /// </summary>
         private sealed class Reader : DbDataReader
         {
-            private readonly List<ResultSet> results = new List<ResultSet>();
+            private readonly List<Result> results = new List<Result>();
+            private readonly int recordsAffected;
             private int result;
             private int row = -1;
             private bool closed;
 
-            public Reader(NpgsqlDataReader inner)
+            public Reader(NpgsqlDataReader reader)
             {
-                using (inner)
+                using (reader)
                 {
                     do
                     {
-                        var set = new ResultSet();
-                        for (var i = 0; i < inner.FieldCount; i++)
+                        var set = new Result { Names = new string[reader.FieldCount], Types = new Type[reader.FieldCount], TypeNames = new string[reader.FieldCount] };
+                        for (var i = 0; i < reader.FieldCount; i++)
                         {
-                            var offset = inner.GetDataTypeName(i) == "timestamp with time zone";
-                            set.Names.Add(inner.GetName(i));
-                            set.DataTypeNames.Add(inner.GetDataTypeName(i));
-                            set.Types.Add(offset ? typeof(DateTimeOffset) : inner.GetFieldType(i));
+                            set.Names[i] = reader.GetName(i);
+                            set.TypeNames[i] = reader.GetDataTypeName(i);
+                            set.Types[i] = set.TypeNames[i] == "timestamp with time zone" ? typeof(DateTimeOffset) : reader.GetFieldType(i);
                         }
 
-                        while (inner.Read())
+                        while (reader.Read())
                         {
-                            var values = new object[inner.FieldCount];
+                            var values = new object[reader.FieldCount];
                             for (var i = 0; i < values.Length; i++)
                             {
-                                values[i] = inner.IsDBNull(i) ? DBNull.Value : set.Types[i] == typeof(DateTimeOffset) ? inner.GetFieldValue<DateTimeOffset>(i) : inner.GetValue(i);
+                                values[i] = set.Types[i] == typeof(DateTimeOffset) && !reader.IsDBNull(i) ? reader.GetFieldValue<DateTimeOffset>(i) : reader.GetValue(i);
                             }
 
                             set.Rows.Add(values);
@@ -107,21 +108,21 @@ namespace PostgreSql.EntityFramework
 
                         this.results.Add(set);
                     }
-                    while (inner.NextResult());
+                    while (reader.NextResult());
 
-                    this.RecordsAffected = inner.RecordsAffected;
+                    this.recordsAffected = reader.RecordsAffected;
                 }
             }
 
-            private ResultSet Current => this.results[this.result];
+            private Result Set => this.results[this.result];
 
-            public override int FieldCount => this.Current.Names.Count;
+            public override int FieldCount => this.Set.Names.Length;
 
-            public override bool HasRows => this.Current.Rows.Count > 0;
+            public override bool HasRows => this.Set.Rows.Count > 0;
 
             public override bool IsClosed => this.closed;
 
-            public override int RecordsAffected { get; }
+            public override int RecordsAffected => this.recordsAffected;
 
             public override int Depth => 0;
 
@@ -129,52 +130,75 @@ namespace PostgreSql.EntityFramework
 
             public override object this[string name] => this.GetValue(this.GetOrdinal(name));
 
-            public override object GetValue(int ordinal) => this.Current.Rows[this.row][ordinal];
+            public override object GetValue(int ordinal) => this.Set.Rows[this.row][ordinal];
 
             public override int GetValues(object[] values)
             {
                 var count = Math.Min(values.Length, this.FieldCount);
-                Array.Copy(this.Current.Rows[this.row], values, count);
+                Array.Copy(this.Set.Rows[this.row], values, count);
                 return count;
             }
 
-            public override Type GetFieldType(int ordinal) => this.Current.Types[ordinal];
+            public override Type GetFieldType(int ordinal) => this.Set.Types[ordinal];
 
-            public override T GetFieldValue<T>(int ordinal) => this.GetValue(ordinal) is T value ? value : (T)Convert.ChangeType(this.GetValue(ordinal), typeof(T));
+            public override T GetFieldValue<T>(int ordinal) => (T)this.GetValue(ordinal);
 
             public override bool GetBoolean(int ordinal) => (bool)this.GetValue(ordinal);
 
-            public override byte GetByte(int ordinal) => Convert.ToByte(this.GetValue(ordinal));
+            public override byte GetByte(int ordinal) => (byte)this.GetValue(ordinal);
 
-            public override long GetBytes(int ordinal, long dataOffset, byte[] buffer, int bufferOffset, int length) => Copy((byte[])this.GetValue(ordinal), dataOffset, buffer, bufferOffset, length);
+            public override long GetBytes(int ordinal, long dataOffset, byte[] buffer, int bufferOffset, int length)
+            {
+                var bytes = (byte[])this.GetValue(ordinal);
+                if (buffer == null)
+                {
+                    return bytes.Length;
+                }
 
-            public override char GetChar(int ordinal) => Convert.ToChar(this.GetValue(ordinal));
+                var count = (int)Math.Max(0, Math.Min(length, bytes.Length - dataOffset));
+                Array.Copy(bytes, dataOffset, buffer, bufferOffset, count);
+                return count;
+            }
 
-            public override long GetChars(int ordinal, long dataOffset, char[] buffer, int bufferOffset, int length) => Copy(((string)this.GetValue(ordinal)).ToCharArray(), dataOffset, buffer, bufferOffset, length);
+            public override char GetChar(int ordinal) => (char)this.GetValue(ordinal);
 
-            public override string GetDataTypeName(int ordinal) => this.Current.DataTypeNames[ordinal];
+            public override long GetChars(int ordinal, long dataOffset, char[] buffer, int bufferOffset, int length)
+            {
+                var text = (string)this.GetValue(ordinal);
+                if (buffer == null)
+                {
+                    return text.Length;
+                }
+
+                var count = (int)Math.Max(0, Math.Min(length, text.Length - dataOffset));
+                text.CopyTo((int)dataOffset, buffer, bufferOffset, count);
+                return count;
+            }
+
+            public override string GetDataTypeName(int ordinal) => this.Set.TypeNames[ordinal];
 
             public override DateTime GetDateTime(int ordinal) => (DateTime)this.GetValue(ordinal);
 
-            public override decimal GetDecimal(int ordinal) => Convert.ToDecimal(this.GetValue(ordinal));
+            public override decimal GetDecimal(int ordinal) => (decimal)this.GetValue(ordinal);
 
-            public override double GetDouble(int ordinal) => Convert.ToDouble(this.GetValue(ordinal));
+            public override double GetDouble(int ordinal) => (double)this.GetValue(ordinal);
 
-            public override float GetFloat(int ordinal) => Convert.ToSingle(this.GetValue(ordinal));
+            public override float GetFloat(int ordinal) => (float)this.GetValue(ordinal);
 
             public override Guid GetGuid(int ordinal) => (Guid)this.GetValue(ordinal);
 
-            public override short GetInt16(int ordinal) => Convert.ToInt16(this.GetValue(ordinal));
+            public override short GetInt16(int ordinal) => (short)this.GetValue(ordinal);
 
-            public override int GetInt32(int ordinal) => Convert.ToInt32(this.GetValue(ordinal));
+            public override int GetInt32(int ordinal) => (int)this.GetValue(ordinal);
 
-            public override long GetInt64(int ordinal) => Convert.ToInt64(this.GetValue(ordinal));
+            public override long GetInt64(int ordinal) => (long)this.GetValue(ordinal);
 
-            public override string GetName(int ordinal) => this.Current.Names[ordinal];
+            public override string GetName(int ordinal) => this.Set.Names[ordinal];
 
             public override int GetOrdinal(string name)
             {
-                var ordinal = this.Current.Names.FindIndex(o => string.Equals(o, name, StringComparison.OrdinalIgnoreCase));
+                var ordinal = Array.FindIndex(this.Set.Names, o => o == name);
+                ordinal = ordinal >= 0 ? ordinal : Array.FindIndex(this.Set.Names, o => string.Equals(o, name, StringComparison.OrdinalIgnoreCase));
                 return ordinal >= 0 ? ordinal : throw new IndexOutOfRangeException(name);
             }
 
@@ -194,33 +218,21 @@ namespace PostgreSql.EntityFramework
                 return true;
             }
 
-            public override bool Read() => ++this.row < this.Current.Rows.Count;
+            public override bool Read() => this.row < this.Set.Rows.Count && ++this.row < this.Set.Rows.Count;
 
             public override IEnumerator GetEnumerator() => new DbEnumerator(this);
 
             public override void Close() => this.closed = true;
 
-            private static long Copy<T>(T[] source, long dataOffset, T[] buffer, int bufferOffset, int length)
+            private sealed class Result
             {
-                if (buffer == null)
-                {
-                    return source.Length;
-                }
+                public string[] Names;
 
-                var count = (int)Math.Max(0, Math.Min(length, source.Length - dataOffset));
-                Array.Copy(source, dataOffset, buffer, bufferOffset, count);
-                return count;
-            }
+                public Type[] Types;
 
-            private sealed class ResultSet
-            {
-                public readonly List<string> Names = new List<string>();
+                public string[] TypeNames;
 
-                public readonly List<string> DataTypeNames = new List<string>();
-
-                public readonly List<Type> Types = new List<Type>();
-
-                public readonly List<object[]> Rows = new List<object[]>();
+                public List<object[]> Rows = new List<object[]>();
             }
         }
     }
