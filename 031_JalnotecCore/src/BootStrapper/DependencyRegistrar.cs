@@ -290,8 +290,9 @@ namespace Jalnotec.Core.BootStrapper
             var serviceTypes = interfaces.Where(i => i != this.dependencyInterface && i != this.singletonInterface && i != this.transientInterface && i != this.interceptableInterface && i != this.getSettingsInterface && i != this.healthCheckInterface && i != this.extensionInterface).ToList();
 
             // An interface that another of them derives from (IHandler below IHandler<TIn, TOut>) is
-            // no choice: which one comes first in GetInterfaces differs between runtimes.
-            serviceTypes = serviceTypes.Where(i => !serviceTypes.Any(o => o != i && i.IsAssignableFrom(o))).ToList();
+            // no choice: which one comes first in GetInterfaces differs between runtimes. The
+            // controller interface stays one (an MVC controller's IAsyncController derives from it).
+            serviceTypes = serviceTypes.Where(i => i == this.controllerInterface || !serviceTypes.Any(o => o != i && i.IsAssignableFrom(o))).ToList();
 
             // A type implementing only IHealthCheck falls back to registering as a health check,
             // named by its type name when unnamed.

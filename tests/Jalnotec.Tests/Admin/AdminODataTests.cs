@@ -12,6 +12,7 @@ namespace Jalnotec.Tests.Admin
 
     using Jalnotec.Admin;
     using Jalnotec.Admin.Attributes;
+    using Jalnotec.Admin.Controllers;
     using Jalnotec.Admin.Controllers.OData;
     using Jalnotec.Core.Context;
     using Jalnotec.Core.Interfaces.Data;
@@ -43,6 +44,15 @@ namespace Jalnotec.Tests.Admin
             }
 
             return invoker.SendAsync(request, CancellationToken.None).Result;
+        }
+
+        [Fact]
+        public void AdminMvcControllers_AreFoundByTheirAreaAndName()
+        {
+            var locator = TestDatabase.Locator;
+
+            Assert.IsType<HelpMenuController>(locator.GetInstance<System.Web.Mvc.IController>("admin:helpmenu"));
+            Assert.IsType<SystemSettingsController>(locator.GetInstance<System.Web.Mvc.IController>("admin:systemsettings"));
         }
 
         [Fact]
