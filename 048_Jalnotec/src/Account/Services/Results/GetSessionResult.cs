@@ -64,9 +64,9 @@ namespace Jalnotec.Account.Services.Results
 
         public bool IsRestrictedProductExistInCart { get; set; }
 
-        public GetBillToResult GetBillToResult { get; set; }
+        public GetBillToResult GetBillToResult { get; set; } = new GetBillToResult();
 
-        public GetShipToResult GetShipToResult { get; set; }
+        public GetShipToResult GetShipToResult { get; set; } = new GetShipToResult();
 
         public GetLanguageResult GetLanguageResult { get; set; }
 
