@@ -391,7 +391,7 @@ namespace Jalnotec.Core.EntityFramework
             // The timeout is set on the shared ObjectContext and put back afterwards, so later
             // queries keep their own setting.
             var original = this.ObjectContext.CommandTimeout;
-            var parms = parameters == null ? null : parameters.Select(x => (object)x).ToArray();
+            var parms = parameters == null ? null : parameters.Select(this.StoreParameter).ToArray();
 
             this.ObjectContext.CommandTimeout = commandTimeout;
 
@@ -422,7 +422,7 @@ namespace Jalnotec.Core.EntityFramework
             }
 
             var original = this.ObjectContext.CommandTimeout;
-            var parms = parameters == null ? null : parameters.Select(x => (object)x).ToArray();
+            var parms = parameters == null ? null : parameters.Select(this.StoreParameter).ToArray();
 
             this.ObjectContext.CommandTimeout = commandTimeout;
             // ExecuteStoreQuery runs immediately, so restoring the timeout next does not affect
@@ -431,6 +431,24 @@ namespace Jalnotec.Core.EntityFramework
             this.ObjectContext.CommandTimeout = original;
 
             return result.FirstOrDefault();
+        }
+
+        /// <summary>
+        /// The program's SQL makes SQL Server parameters; on another store they are made anew by the
+        /// store's own provider, whose commands take no other kind.
+        /// </summary>
+        private object StoreParameter(IDbDataParameter parameter)
+        {
+            if (DbConnectionFactory.IsSqlServer || !(parameter is SqlParameter))
+            {
+                return parameter;
+            }
+
+            var storeParameter = this.DbConnection.CreateCommand().CreateParameter();
+            storeParameter.ParameterName = parameter.ParameterName;
+            storeParameter.Value = parameter.Value ?? DBNull.Value;
+            storeParameter.Direction = parameter.Direction;
+            return storeParameter;
         }
 
         public int SqlExecuteStoredProcedure(string storedProcedureName, Collection<IDbDataParameter> parameters = null, int commandTimeout = 90)
@@ -580,7 +598,7 @@ namespace Jalnotec.Core.EntityFramework
             var original = this.ObjectContext.CommandTimeout;
             this.ObjectContext.CommandTimeout = commandTimeout;
 
-            var parms = (parameters ?? new Collection<IDbDataParameter>()).ToArray();
+            var parms = (parameters ?? new Collection<IDbDataParameter>()).Select(this.StoreParameter).ToArray();
 
             // The returned ObjectResult can be enumerated only once.
             var result = this.ObjectContext.ExecuteStoreQuery<T>(sql, parms);

@@ -5,6 +5,7 @@ using Jalnotec.Account.WebApi.V1.Mappers.Interfaces;
 using Jalnotec.Core.Extensions;
 using Jalnotec.Core.Plugins.Utilities;
 using Jalnotec.Core.WebApi;
+using Jalnotec.Core.WebApi.Extensions;
 using Jalnotec.Core.WebApi.Interfaces;
 using System;
 using System.Net.Http;

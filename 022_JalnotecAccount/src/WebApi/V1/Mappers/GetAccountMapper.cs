@@ -3,6 +3,7 @@ using Jalnotec.Account.Services.Results;
 using Jalnotec.Account.WebApi.V1.ApiModels;
 using Jalnotec.Core.Extensions;
 using Jalnotec.Core.Plugins.Utilities;
+using Jalnotec.Core.WebApi.Extensions;
 using Jalnotec.Core.WebApi.Interfaces;
 using System.Linq;
 using System.Net.Http;

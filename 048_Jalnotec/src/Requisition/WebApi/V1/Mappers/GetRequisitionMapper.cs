@@ -3,6 +3,7 @@ using Jalnotec.Cart.WebApi.V1.ApiModels;
 using Jalnotec.Cart.WebApi.V1.Mappers.Interfaces;
 using Jalnotec.Core.Extensions;
 using Jalnotec.Core.Plugins.Utilities;
+using Jalnotec.Core.WebApi.Extensions;
 using Jalnotec.Core.WebApi.Interfaces;
 using Jalnotec.Requisition.Services.Parameters;
 using Jalnotec.Requisition.Services.Results;

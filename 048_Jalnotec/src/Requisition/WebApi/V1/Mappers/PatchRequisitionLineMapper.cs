@@ -4,6 +4,7 @@ using Jalnotec.Requisition.Services.Parameters;
 using Jalnotec.Requisition.Services.Results;
 using Jalnotec.Requisition.WebApi.V1.ApiModels;
 using Jalnotec.Requisition.WebApi.V1.Mappers.Interfaces;
+using System.Net.Http;
 using Net = System.Net.Http;
 
 namespace Jalnotec.Requisition.WebApi.V1.Mappers
