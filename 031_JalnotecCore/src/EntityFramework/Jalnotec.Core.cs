@@ -425,7 +425,8 @@ namespace Jalnotec.Core.EntityFramework
             {
                 var parameter = command.CreateParameter();
                 parameter.ParameterName = x.ParameterName;
-                parameter.Value = x.Value;
+                parameter.Value = x.Value ?? DBNull.Value;
+                parameter.Direction = x.Direction;
                 return (object)parameter;
             }).ToArray();
         }
@@ -601,7 +602,7 @@ namespace Jalnotec.Core.EntityFramework
             var original = this.ObjectContext.CommandTimeout;
             this.ObjectContext.CommandTimeout = commandTimeout;
 
-            var parms = (parameters ?? new Collection<IDbDataParameter>()).ToArray();
+            var parms = this.ToStoreParameters(parameters ?? new Collection<IDbDataParameter>());
 
             // The returned ObjectResult can be enumerated only once.
             var result = this.ObjectContext.ExecuteStoreQuery<T>(sql, parms);
