@@ -33,6 +33,7 @@ namespace Jalnotec.Tests.Common
             RuntimeHelpers.RunClassConstructor(typeof(Jalnotec.Core.Interfaces.Providers.ConnectionStringProvider).TypeHandle);
             RuntimeHelpers.RunClassConstructor(typeof(Jalnotec.Core.Providers.PrivateConnectionStringProvider).TypeHandle);
             RuntimeHelpers.RunClassConstructor(typeof(CyberSource.Clients.SoapClient).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof(Avalara.AvaTax.RestClient.AvaTaxClient).TypeHandle);
             try
             {
                 // Its error log opens the commerce database at once; without it only the geocoder's tests fail.

@@ -30,6 +30,15 @@ namespace Jalnotec.Plugins.Tax
         protected readonly AvalaraSettings AvalaraSettings;
         protected readonly TaxesSettings TaxesSettings;
 
+        public TaxCalculatorAvalara(IOrderLineUtilities orderLineUtilities, ICustomerOrderUtilities customerOrderUtilities, IProductUtilities productUtilities, AvalaraSettings avalaraSettings, TaxesSettings taxesSettings)
+        {
+            this.OrderLineUtilities = orderLineUtilities;
+            this.CustomerOrderUtilities = customerOrderUtilities;
+            this.productUtilities = productUtilities;
+            this.AvalaraSettings = avalaraSettings;
+            this.TaxesSettings = taxesSettings;
+        }
+
         private AvaTaxClient AvaTaxClient => avaTaxClient ?? (avaTaxClient = GetConfiguredTaxClient());
 
         public string TestConnection()
