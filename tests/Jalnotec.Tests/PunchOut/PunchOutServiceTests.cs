@@ -1,0 +1,117 @@
+namespace Jalnotec.Tests.PunchOut
+{
+    using System;
+    using System.Collections.Generic;
+    using System.IO;
+    using System.Linq;
+    using System.Web;
+    using Jalnotec.Core.Caching;
+    using Jalnotec.Core.Services;
+    using Jalnotec.Core.SystemSetting;
+    using Jalnotec.Data.Entities;
+    using Jalnotec.Data.Entities.Dtos;
+    using Jalnotec.IdentityServer.AspNetIdentity;
+    using Jalnotec.PunchOut.Services;
+    using Jalnotec.PunchOut.Services.Parameters;
+    using Jalnotec.Tests.Identity;
+    using Jalnotec.Tests.Data;
+    using Microsoft.AspNet.Identity.Owin;
+    using Moq;
+    using Xunit;
+
+    /// <summary>
+    /// The punch-out service as the container builds it (its handler chains and pipeline), on the test
+    /// database, in a request of the site's OWIN host, for a buyer set up as the admin sets one up: a
+    /// user in the PunchOut role whose password is the shared secret, with a default bill-to.
+    /// </summary>
+    [Collection(nameof(SignInPipelineTests))]
+    public class PunchOutServiceTests : IDisposable
+    {
+        private readonly string buyer = "po" + Guid.NewGuid().ToString("N").Substring(0, 10);
+        private readonly IPunchOutService service;
+
+        public PunchOutServiceTests()
+        {
+            // Settings are read through the cache key provider's table, which the test database lacks
+            // (README); every group answers its defaults.
+            SettingsGroupProvider.Current = new Mock<SettingsGroupProvider> { DefaultValue = DefaultValue.Mock }.Object;
+            var unitOfWork = TestDatabase.UnitOfWork();
+            var website = new Website { Name = "Punch-out " + this.buyer, DomainName = this.buyer + ".example", Theme = new Theme { Name = "Punch-out " + this.buyer } };
+            var currency = new Currency { CurrencyCode = "USD", Description = "US Dollar", CurrencySymbol = "$", IsDefault = true };
+            var billTo = new Customer { CustomerNumber = this.buyer, CompanyName = "Acme", IsBillTo = true, IsShipTo = true, IsActive = true };
+            unitOfWork.DataProvider.Insert(website);
+            unitOfWork.DataProvider.Insert(currency);
+            unitOfWork.DataProvider.Insert(billTo);
+            unitOfWork.Save();
+            var user = new UserProfile { UserName = this.buyer, FirstName = "Pat", LastName = "Buyer", Email = this.buyer + "@example.com", DefaultCustomerId = billTo.Id };
+            unitOfWork.DataProvider.Insert(user);
+            unitOfWork.Save();
+            billTo.UserProfiles.Add(user);
+            unitOfWork.Save();
+            TestDatabase.CacheManager.Setup(o => o.GetEntityListCacheValue<Website, WebsiteDto>()).Returns(new[] { new WebsiteDto(website) });
+            TestDatabase.CacheManager.Setup(o => o.GetEntityListCacheValue<Language, LanguageDto>()).Returns(new[] { new LanguageDto { Id = Guid.NewGuid(), LanguageCode = "en-us", IsDefault = true, WebsiteLanguages = { new WebsiteLanguageDto { WebsiteId = website.Id, IsDefault = true, IsLive = true } } } });
+            TestDatabase.CacheManager.Setup(o => o.GetEntityListCacheValue<Persona, PersonaDto>()).Returns(new[] { new PersonaDto { Id = Guid.NewGuid(), Name = "Default", IsDefault = true } });
+            TestDatabase.CacheManager.Setup(o => o.GetEntityListCacheValue<Currency, CurrencyDto>()).Returns(new[] { new CurrencyDto { Id = currency.Id, IsDefault = true, CurrencyCode = "USD" } });
+
+            var authentication = new IdentityAuthenticationService(null);
+            authentication.CreateUser(this.buyer, this.buyer + "@example.com", "Secret#42");
+            if (!authentication.RoleExists("PunchOut"))
+            {
+                authentication.CreateRole("PunchOut");
+            }
+
+            authentication.AddUserToRole(this.buyer, "PunchOut");
+
+            // A request as the site's OWIN host serves it: its environment, identity context and user manager,
+            // and the request's objects made before it starts (Mono reads no configuration inside a request
+            // that no host runs, README).
+            this.service = TestDatabase.Locator.GetInstance<IPunchOutService>();
+            var identity = IdentityDbContext.Create();
+            var userManager = new IdentityUserManager(new IdentityUserStore(identity));
+            new Jalnotec.Plugins.Caching.MemoryCacheManager().Contains(this.buyer);
+            AppDomain.CurrentDomain.SetData(".appPath", AppDomain.CurrentDomain.BaseDirectory);
+            AppDomain.CurrentDomain.SetData(".appVPath", "/");
+            HttpContext.Current = new HttpContext(new HttpRequest(string.Empty, $"http://{this.buyer}.example/api/v1/punchout/setuprequest", string.Empty), new HttpResponse(new StringWriter()));
+            foreach (var item in FallBackCache.PerRequestLifetimeManagerFallBackLifetime)
+            {
+                HttpContext.Current.Items[item.Key] = item.Value;
+            }
+
+            HttpContext.Current.Items["owin.Environment"] = new Dictionary<string, object>();
+            HttpContext.Current.GetOwinContext().Set(identity).Set(userManager);
+        }
+
+        public void Dispose()
+        {
+            HttpContext.Current = null;
+            new IdentityAuthenticationService(null).DeleteUser(this.buyer);
+            SettingsGroupProvider.ResetToDefault();
+        }
+
+        private string SetupRequestXml(string secret) =>
+            "<?xml version=\"1.0\" encoding=\"UTF-8\"?><!DOCTYPE cXML SYSTEM \"http://xml.cxml.org/schemas/cXML/1.2.014/cXML.dtd\">"
+            + "<cXML payloadID=\"1@buyer.example\" timestamp=\"2026-12-13T22:00:00Z\"><Header>"
+            + $"<From><Credential domain=\"NetworkID\"><Identity>{this.buyer}</Identity></Credential></From>"
+            + "<To><Credential domain=\"DUNS\"><Identity>supplier</Identity></Credential></To>"
+            + $"<Sender><Credential domain=\"NetworkID\"><Identity>{this.buyer}</Identity><SharedSecret>{secret}</SharedSecret></Credential><UserAgent>Procurement 1.0</UserAgent></Sender>"
+            + "</Header><Request><PunchOutSetupRequest operation=\"create\"><BuyerCookie>cookie-42</BuyerCookie>"
+            + "<BrowserFormPost><URL>http://buyer.example/return</URL></BrowserFormPost></PunchOutSetupRequest></Request></cXML>";
+
+        [Fact]
+        public void ASetupRequest_IsAnsweredWithTheStartUrlOfANewSession_AndAWrongSharedSecretIsRefused()
+        {
+            var service = this.service;
+
+            var refused = service.SetupRequest(new SetupRequestParameter { Xml = this.SetupRequestXml("wrong") });
+            Assert.Equal(ResultCode.Error, refused.ResultCode);
+            Assert.Contains("Error authenticating user", refused.Message);
+            TestDatabase.UnitOfWork(); // the next request's unit of work starts clean, as the site's does
+
+            var answered = service.SetupRequest(new SetupRequestParameter { Xml = this.SetupRequestXml("Secret#42") });
+            Assert.True(answered.ResultCode == ResultCode.Success, answered.Message);
+            var session = TestDatabase.UnitOfWork().GetRepository<PunchOutSession>().GetTable().Single(o => o.UserProfile.UserName == this.buyer);
+            Assert.Contains($"https://{this.buyer}.example/api/v1/punchout/sessionrequest?punchoutsessionid={session.Id}", answered.Xml);
+            Assert.Equal("cookie-42", session.BuyerCookie);
+        }
+    }
+}
