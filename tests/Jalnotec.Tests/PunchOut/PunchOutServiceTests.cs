@@ -4,6 +4,7 @@ namespace Jalnotec.Tests.PunchOut
     using System.Collections.Generic;
     using System.IO;
     using System.Linq;
+    using System.Text;
     using System.Web;
     using Jalnotec.Core.Caching;
     using Jalnotec.Core.Services;
@@ -51,7 +52,7 @@ namespace Jalnotec.Tests.PunchOut
             TestDatabase.CacheManager.Setup(o => o.GetEntityListCacheValue<Website, WebsiteDto>()).Returns(new[] { new WebsiteDto(website) });
             TestDatabase.CacheManager.Setup(o => o.GetEntityListCacheValue<Language, LanguageDto>()).Returns(new[] { new LanguageDto { Id = Guid.NewGuid(), LanguageCode = "en-us", IsDefault = true, WebsiteLanguages = { new WebsiteLanguageDto { WebsiteId = website.Id, IsDefault = true, IsLive = true } } } });
             TestDatabase.CacheManager.Setup(o => o.GetEntityListCacheValue<Persona, PersonaDto>()).Returns(new[] { new PersonaDto { Id = Guid.NewGuid(), Name = "Default", IsDefault = true } });
-            TestDatabase.CacheManager.Setup(o => o.GetEntityListCacheValue<Currency, CurrencyDto>()).Returns(new[] { new CurrencyDto { Id = currency.Id, IsDefault = true, CurrencyCode = "USD" } });
+            TestDatabase.CacheManager.Setup(o => o.GetEntityListCacheValue<Currency, CurrencyDto>()).Returns(new[] { new CurrencyDto { Id = currency.Id, IsDefault = true, CurrencyCode = "USD", WebsiteCurrencies = { new WebsiteCurrencyDto { WebsiteId = website.Id, CurrencyId = currency.Id, IsDefault = true, IsLive = true } } } });
 
             var authentication = new IdentityAuthenticationService(null);
             authentication.CreateUser(this.buyer, this.buyer + "@example.com", "Secret#42");
@@ -112,6 +113,38 @@ namespace Jalnotec.Tests.PunchOut
             var session = TestDatabase.UnitOfWork().GetRepository<PunchOutSession>().GetTable().Single(o => o.UserProfile.UserName == this.buyer);
             Assert.Contains($"https://{this.buyer}.example/api/v1/punchout/sessionrequest?punchoutsessionid={session.Id}", answered.Xml);
             Assert.Equal("cookie-42", session.BuyerCookie);
+        }
+            [Fact]
+        public void TheStartUrl_SignsTheBuyerInToTheSession_AndTheCartGoesBackAsTheOrderMessageForm()
+        {
+            var setup = this.service.SetupRequest(new SetupRequestParameter { Xml = this.SetupRequestXml("Secret#42") });
+            var sessionId = Guid.Parse(System.Text.RegularExpressions.Regex.Match(setup.Xml, "punchoutsessionid=([0-9a-f-]+)").Groups[1].Value);
+            TestDatabase.UnitOfWork();
+
+            var started = this.service.SessionRequest(new SessionRequestParameter { PunchOutSessionId = sessionId });
+            Assert.True(started.ResultCode == ResultCode.Success, started.Message);
+            Assert.Equal(this.buyer, HttpContext.Current.User.Identity.Name);
+            Assert.Equal(sessionId.ToString(), HttpContext.Current.Response.Cookies["PunchOutSessionId"].Value);
+            TestDatabase.UnitOfWork();
+
+            var transfer = this.service.PoRequisition(new PoRequisitionParameter());
+            Assert.True(transfer.ResultCode == ResultCode.Success, transfer.Message);
+            Assert.Contains("action='http://buyer.example/return'", transfer.Html);
+            var message = Encoding.UTF8.GetString(Convert.FromBase64String(System.Text.RegularExpressions.Regex.Match(transfer.Html, "name='cxml-base64' value='([^']+)'").Groups[1].Value));
+            Assert.Contains("<BuyerCookie>cookie-42</BuyerCookie>", message);
+            Assert.Contains("<PunchOutOrderMessageHeader", message);
+        }
+
+        [Fact]
+        public void AProfileTransactionRequest_IsAnsweredWithTheAddressesOfTheRequestsTheSiteTakes()
+        {
+            var xml = this.SetupRequestXml("Secret#42");
+            xml = xml.Substring(0, xml.IndexOf("<Request>")) + "<Request><ProfileRequest /></Request></cXML>";
+
+            var answered = this.service.ProfileTransactionRequest(new ProfileTransactionRequestParameter { Xml = xml });
+
+            Assert.True(answered.ResultCode == ResultCode.Success, answered.Message);
+            Assert.Contains($"<Transaction requestName=\"PunchOutSetupRequest\"><URL>https://{this.buyer}.example/api/v1/punchout/setuprequest</URL>", answered.Xml.Replace("\r", string.Empty).Replace("\n", string.Empty).Replace("  ", string.Empty));
         }
     }
 }
