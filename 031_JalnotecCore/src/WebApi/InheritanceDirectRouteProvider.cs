@@ -35,6 +35,17 @@ namespace Jalnotec.Core.WebApi
                 : base.GetControllerRouteFactories(controllerDescriptor);
         }
 
+        /// <summary>
+        /// The base controller's public generic helpers (Execute, ExecuteAsync) are no actions: a
+        /// method with type parameters can't be called from a request, and at such a prefix they
+        /// would answer a POST beside the controller's own action.
+        /// </summary>
+        public override IReadOnlyList<RouteEntry> GetDirectRoutes(HttpControllerDescriptor controllerDescriptor, IReadOnlyList<HttpActionDescriptor> actionDescriptors, IInlineConstraintResolver constraintResolver)
+        {
+            var actions = actionDescriptors.Where(o => !((o as ReflectedHttpActionDescriptor)?.MethodInfo.IsGenericMethodDefinition ?? false)).ToList();
+            return base.GetDirectRoutes(controllerDescriptor, actions, constraintResolver);
+        }
+
         private static RouteAttribute ClassRoute(HttpControllerDescriptor controllerDescriptor)
         {
             return controllerDescriptor.GetCustomAttributes<RouteAttribute>(false).FirstOrDefault();
