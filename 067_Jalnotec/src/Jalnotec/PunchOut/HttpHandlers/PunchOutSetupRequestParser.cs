@@ -1,3 +1,4 @@
+using Jalnotec.Core.Interfaces.Dependency;
 namespace Jalnotec.PunchOut.HttpHandlers
 {
     using System;
@@ -8,7 +9,7 @@ namespace Jalnotec.PunchOut.HttpHandlers
     using Jalnotec.Data.Entities;
     using Jalnotec.PunchOut.HttpHandlers.Interfaces;
 
-    public class PunchOutSetupRequestParser : IPunchOutSetupRequestParser
+    public class PunchOutSetupRequestParser : IPunchOutSetupRequestParser, IDependency
     {
         #region Fields
 
@@ -85,7 +86,7 @@ namespace Jalnotec.PunchOut.HttpHandlers
             this.ArgumentContract.AssertNotNull(xml, "xml");
             var punchOutRequestNode = xml.SelectSingleNode("cXML/Request/PunchOutSetupRequest");
 
-            var punchOutSessionMode = PunchOutSessionMode.Invalid;
+            var punchOutSessionMode = PunchOutSessionMode.Unknown;
 
             if (punchOutRequestNode != null)
             {

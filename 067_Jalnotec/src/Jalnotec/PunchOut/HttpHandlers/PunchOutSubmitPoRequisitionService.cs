@@ -1,3 +1,4 @@
+using Jalnotec.Core.Interfaces.Dependency;
 namespace Jalnotec.PunchOut.HttpHandlers
 {
     using System;
@@ -6,7 +7,7 @@ namespace Jalnotec.PunchOut.HttpHandlers
     using Jalnotec.Data.Entities;
     using Jalnotec.PunchOut.HttpHandlers.Interfaces;
 
-    public class PunchOutSubmitPoRequisitionService : IPunchOutSubmitPoRequisitionService
+    public class PunchOutSubmitPoRequisitionService : IPunchOutSubmitPoRequisitionService, IDependency
     {
         #region Fields
 
@@ -45,7 +46,7 @@ namespace Jalnotec.PunchOut.HttpHandlers
             PunchOutSessionMode punchOutSessionMode;
             Enum.TryParse(mode, true, out punchOutSessionMode);
 
-            if (mode.IsBlank() || punchOutSessionMode == PunchOutSessionMode.Invalid)
+            if (mode.IsBlank() || punchOutSessionMode == PunchOutSessionMode.Unknown)
             {
                 return this.PunchOutProviderMessageFactory.CreatePoRequisitionMessage(punchOutSession);
             }
