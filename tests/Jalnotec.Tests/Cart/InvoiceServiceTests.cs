@@ -10,6 +10,8 @@ namespace Jalnotec.Tests.Cart
     using Jalnotec.Invoice.Services;
     using Jalnotec.Invoice.Services.Parameters;
     using Jalnotec.Invoice.SystemSettings;
+    using Jalnotec.Order.Services;
+    using Jalnotec.Order.Services.Parameters;
     using Jalnotec.Order.SystemSettings;
     using Jalnotec.Tests.Data;
     using Moq;
@@ -17,7 +19,7 @@ namespace Jalnotec.Tests.Cart
     using Xunit;
 
     /// <summary>
-    /// The invoice list and one invoice: the invoice service as the container builds it (its handler
+    /// The invoice list, one invoice and one order: the invoice and order services as the container builds it (its handler
     /// chains found by the handler factory), on the stored invoice history of the test database.
     /// </summary>
     public class InvoiceServiceTests : IDisposable
@@ -61,6 +63,24 @@ namespace Jalnotec.Tests.Cart
             Assert.Equal(new[] { customerNumber + "I2", customerNumber + "I1" }, list.GetInvoiceResults.Select(o => o.InvoiceHistory.InvoiceNumber));
             Assert.Equal(10m, one.InvoiceHistory.InvoiceTotal);
             Assert.Equal(SubCode.InvoiceNotFound, other.SubCode);
+        }
+
+        [Fact]
+        public void OneOrder_IsFoundByItsWebOrderNumber_InTheBillTosOrderHistory()
+        {
+            var customerNumber = "C" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            var unitOfWork = TestDatabase.UnitOfWork();
+            unitOfWork.GetRepository<OrderHistory>().Insert(new OrderHistory { WebOrderNumber = customerNumber + "W1", ErpOrderNumber = customerNumber + "E1", CustomerNumber = customerNumber, OrderTotal = 84.5m, CurrencyCode = "USD", Status = "Submitted" });
+            unitOfWork.Save();
+            var siteContext = new Mock<ISiteContext>();
+            siteContext.Setup(o => o.WebsiteDto).Returns(new WebsiteDto { Id = Guid.NewGuid() });
+            siteContext.Setup(o => o.BillTo).Returns(new Customer { CustomerNumber = customerNumber });
+            Mock.Get(TestDatabase.Locator.GetInstance<ISiteContextService>("NonHttpSiteContextService")).Setup(o => o.GetSiteContext()).Returns(siteContext.Object);
+
+            var result = TestDatabase.Locator.GetInstance<IOrderService>().GetOrder(new GetOrderParameter(customerNumber + "W1"));
+
+            Assert.Equal(ResultCode.Success, result.ResultCode);
+            Assert.Equal(new object[] { customerNumber + "E1", 84.5m, "USD" }, new object[] { result.OrderHistory.ErpOrderNumber, result.OrderHistory.OrderTotal, result.Currency?.CurrencyCode });
         }
     }
 }
