@@ -5,9 +5,12 @@ namespace Jalnotec.Tests.Accounts
     using Jalnotec.Catalog.WebApi.V1;
     using Jalnotec.Core.EntityFramework;
     using Jalnotec.Core.Interfaces.Providers;
+    using Jalnotec.Core.Services;
+    using Jalnotec.Core.Services.Handlers;
     using Jalnotec.Dealers.Services.Handlers.Interfaces;
     using Jalnotec.Requisition.WebApi.V1;
     using Jalnotec.Tests.Data;
+    using Jalnotec.Websites.Services.Results;
     using Xunit;
 
     /// <summary>
@@ -55,11 +58,13 @@ INSERT INTO websitedealer (websiteid, dealerid) SELECT '{website}', id FROM d;")
 
         /// <summary>
         /// Products, categories and requisitions start with their controllers, which the container
-        /// makes only when their services and mappers have classes.
+        /// makes only when their services and mappers have classes; the settings list asks the
+        /// website's settings of the handler chain that answers GetSettingsParameter with them.
         /// </summary>
         [Fact]
-        public void TheContainer_MakesTheProductCategoryAndRequisitionControllers()
+        public void TheContainer_MakesTheProductCategoryAndRequisitionControllers_AndTheWebsiteSettingsChain()
         {
+            Assert.NotNull(TestDatabase.Locator.GetInstance<IHandlerFactory>().GetHandler<IHandler<GetSettingsParameter, GetWebsiteSettingsResult>>());
             Assert.NotNull(TestDatabase.Locator.GetInstance<ProductsV1Controller>());
             Assert.NotNull(TestDatabase.Locator.GetInstance<CategoriesV1Controller>());
             Assert.NotNull(TestDatabase.Locator.GetInstance<RequisitionsV1Controller>());
