@@ -4,6 +4,7 @@ namespace Jalnotec.Tests.Accounts
     using System.Linq;
     using Jalnotec.Catalog.WebApi.V1;
     using Jalnotec.Core.EntityFramework;
+    using Jalnotec.Core.Interfaces.Plugins.Catalog;
     using Jalnotec.Core.Interfaces.Providers;
     using Jalnotec.Core.Services;
     using Jalnotec.Core.Services.Handlers;
@@ -59,7 +60,8 @@ INSERT INTO websitedealer (websiteid, dealerid) SELECT '{website}', id FROM d;")
         /// <summary>
         /// Products, categories and requisitions start with their controllers, which the container
         /// makes only when their services and mappers have classes; the settings list asks the
-        /// website's settings of the handler chain that answers GetSettingsParameter with them.
+        /// website's settings of the handler chain that answers GetSettingsParameter with them; the
+        /// catalog's and autocomplete's steps take the catalog cache key provider.
         /// </summary>
         [Fact]
         public void TheContainer_MakesTheProductCategoryAndRequisitionControllers_AndTheWebsiteSettingsChain()
@@ -68,6 +70,7 @@ INSERT INTO websitedealer (websiteid, dealerid) SELECT '{website}', id FROM d;")
             Assert.NotNull(TestDatabase.Locator.GetInstance<ProductsV1Controller>());
             Assert.NotNull(TestDatabase.Locator.GetInstance<CategoriesV1Controller>());
             Assert.NotNull(TestDatabase.Locator.GetInstance<RequisitionsV1Controller>());
+            Assert.NotNull(TestDatabase.Locator.GetInstance<ICatalogCacheKeyProvider>());
         }
     }
 }
