@@ -291,7 +291,9 @@ namespace Jalnotec.Core.BootStrapper
 
             // An interface that another of them derives from (IHandler below IHandler<TIn, TOut>) is
             // no choice: which one comes first in GetInterfaces differs between runtimes.
-            serviceTypes = serviceTypes.Where(i => !serviceTypes.Any(o => o != i && i.IsAssignableFrom(o))).ToList();
+            // Among the rest, the class's own interface (IUrlService for UrlService) comes first, as the
+            // declaration order puts it on .NET.
+            serviceTypes = serviceTypes.Where(i => !serviceTypes.Any(o => o != i && i.IsAssignableFrom(o))).OrderBy(i => i.Name != "I" + dependency.Type.Name).ToList();
 
             // A type implementing only IHealthCheck falls back to registering as a health check,
             // named by its type name when unnamed.

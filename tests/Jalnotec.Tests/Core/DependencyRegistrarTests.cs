@@ -1,0 +1,48 @@
+namespace Jalnotec.Tests.Core
+{
+    using System;
+    using Jalnotec.Core.BootStrapper;
+    using Jalnotec.Core.Interfaces.Dependency;
+    using Moq;
+    using Xunit;
+
+    /// <summary>
+    /// A class with two service interfaces is registered under its own (IZoneService for
+    /// ZoneService), whatever order the runtime lists its interfaces in.
+    /// </summary>
+    public class DependencyRegistrarTests
+    {
+        public interface IClassicZoneService : IDependency
+        {
+        }
+
+        public interface IZoneService : IDependency
+        {
+        }
+
+        public class ZoneService : IClassicZoneService, IDependency, IZoneService
+        {
+        }
+
+        private class Registrar : DependencyRegistrar
+        {
+            public Registrar(IIocContainer container)
+                : base(container, typeof(System.Web.Mvc.IController))
+            {
+            }
+
+            public void Register(Type type) => this.RegisterDependencies(new[] { new Dependency(0, null, type) });
+        }
+
+        [Fact]
+        public void RegisterDependencies_TakesTheClassesOwnInterface()
+        {
+            var container = new Mock<IIocContainer>();
+
+            new Registrar(container.Object).Register(typeof(ZoneService));
+
+            container.Verify(o => o.RegisterType(typeof(IZoneService), typeof(ZoneService), null), Times.Once());
+            container.Verify(o => o.RegisterType(typeof(IClassicZoneService), It.IsAny<Type>(), It.IsAny<string>()), Times.Never());
+        }
+    }
+}
