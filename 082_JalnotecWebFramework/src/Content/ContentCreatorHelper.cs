@@ -34,6 +34,16 @@ namespace Jalnotec.WebFramework.Content
         }
 
         /// <summary>
+        /// A new, unsaved item of the class T under the parent, on the current website, created by no
+        /// administrator.
+        /// </summary>
+        public T InitializeItem<T>(string zone, int? parentKey, string template = "Standard")
+            where T : ContentItemModel
+        {
+            return (T)this.AdminService.CreateContentItem(typeof(T).Name, template, this.ContentContextProvider.CurrentWebsite.Id, null, parentKey, zone);
+        }
+
+        /// <summary>
         /// Stamps the item and every current field with one publish date, also used as the approval
         /// date, so the whole item goes live together.
         /// </summary>
@@ -46,9 +56,9 @@ namespace Jalnotec.WebFramework.Content
                 contentItemField.PublishOn = publishOn;
                 contentItemField.ApprovedOn = publishOn;
 
-                // Only editorial fields are moved to the default language, default persona and
+                // Only contextual fields are moved to the default language, default persona and
                 // default device type; other fields keep their context.
-                if (contentItemField.FieldType != FieldType.EDITORIAL)
+                if (contentItemField.FieldType != FieldType.Contextual)
                 {
                     continue;
                 }
