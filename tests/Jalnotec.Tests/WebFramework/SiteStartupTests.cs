@@ -19,7 +19,7 @@ namespace Jalnotec.Tests.WebFramework
         /// SiteStartup), against the test database, then resolves one MVC and one Web API controller of
         /// every namespace that has any through the container the boot filled.
         /// </summary>
-        [Fact(Skip = "The boot now runs in the site (build/run-site.sh), but requests still fail on 082's content services (IContentInitializer); and in the test process Mono's System.Web empties the connection strings once the boot touches its hosting.")]
+        [Fact(Skip = "The boot runs in the site (build/run-site.sh); in the test process Mono's System.Web empties the connection strings once the boot touches its hosting.")]
         public void Run_BootsTheSite_AndTheContainerResolvesAControllerOfEachPart()
         {
             AssemblyLocator.LoadAssemblies();
