@@ -4,7 +4,6 @@ namespace Jalnotec.ContentAdmin.Controllers
     using System.Web.Mvc;
 
     using Jalnotec.Admin;
-    using Jalnotec.Admin.CustomCKFinder;
     using Jalnotec.ContentAdmin.Models.DomainTransfer;
     using Jalnotec.Core.Interfaces.Dependency;
     using Jalnotec.Core.Plugins.Content;
@@ -19,9 +18,9 @@ namespace Jalnotec.ContentAdmin.Controllers
 
         protected readonly IContentModeProvider ContentModeProvider;
 
-        protected readonly ICustomCkFinderAuthenticationService CustomCkFinderAuthenticationService;
+        protected readonly ICkFinderAuthenticationService CustomCkFinderAuthenticationService;
 
-        public DomainTransferController(IAccessTokenProvider accessTokenProvider, IContentModeProvider contentModeProvider, ICustomCkFinderAuthenticationService customCkFinderAuthenticationService)
+        public DomainTransferController(IAccessTokenProvider accessTokenProvider, IContentModeProvider contentModeProvider, ICkFinderAuthenticationService customCkFinderAuthenticationService)
         {
             this.AccessTokenProvider = accessTokenProvider;
             this.ContentModeProvider = contentModeProvider;

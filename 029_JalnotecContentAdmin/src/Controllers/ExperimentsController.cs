@@ -689,7 +689,7 @@ namespace Jalnotec.ContentAdmin.Controllers
 
             // For click metrics, every existing arm needs a selector before the audience can be
             // set. Unset variants are skipped because && binds tighter than ||.
-            if (experiment.Metric == Experiment.MetricType.ClicksLinkOrButton.ToString())
+            if (experiment.Metric == Experiment.MetricType.ClickTracking.ToString())
             {
                 if (experiment.OriginalClickTrackingSelector.IsBlank() ||
                     experiment.Variant1ContentKey.HasValue && experiment.Variant1ClickTrackingSelector.IsBlank() ||
@@ -750,7 +750,7 @@ namespace Jalnotec.ContentAdmin.Controllers
             var viewModel = new SetAudienceViewModel
             {
                 Id = experiment.Id,
-                UsesClickTracking = experiment.Metric == Experiment.MetricType.ClicksLinkOrButton.ToString(),
+                UsesClickTracking = experiment.Metric == Experiment.MetricType.ClickTracking.ToString(),
                 IncludedAllocation = experiment.IncludedAllocation,
                 VariantAllocations = string.Join("|", allocations.ToArray())
             };
@@ -876,14 +876,14 @@ namespace Jalnotec.ContentAdmin.Controllers
 
             // The participant count matters for every end condition except Time, so it must be
             // positive there. A null count counts as 0.
-            if (model.EndCondition != Experiment.EndConditionType.Time && (model.NumberOfParticipants ?? 0) <= 0)
+            if (model.EndCondition != Experiment.EndConditionType.EndDate && (model.NumberOfParticipants ?? 0) <= 0)
             {
                 this.ModelState.AddModelError("NumberOfParticipants", "The experiment must include at least one visitor.");
             }
 
             // Every end condition other than Participants ends by time and so needs a future end
             // date after the start.
-            var hasTimeLimit = model.EndCondition != Experiment.EndConditionType.Participants;
+            var hasTimeLimit = model.EndCondition != Experiment.EndConditionType.NumberOfParticipants;
             if(hasTimeLimit && model.UtcStartOn != null && model.UtcEndOn != null && model.UtcStartOn > model.UtcEndOn)
             {
                 this.ModelState.AddModelError("EndOn", "The end date must be after the start date.");
@@ -907,15 +907,15 @@ namespace Jalnotec.ContentAdmin.Controllers
             experiment.EndCondition = model.EndCondition.ToString();
             // Whichever limit the end condition does not use is stored as null or 0, so stale
             // values do not linger.
-            experiment.EndOn = model.EndCondition != Experiment.EndConditionType.Participants ? model.UtcEndOn : (DateTimeOffset?)null;
-            experiment.NumberOfParticipants = model.EndCondition != Experiment.EndConditionType.Time ? model.NumberOfParticipants ?? 0 : 0;
+            experiment.EndOn = model.EndCondition != Experiment.EndConditionType.NumberOfParticipants ? model.UtcEndOn : (DateTimeOffset?)null;
+            experiment.NumberOfParticipants = model.EndCondition != Experiment.EndConditionType.EndDate ? model.NumberOfParticipants ?? 0 : 0;
 
             experiment.StartOn = model.UtcStartOn;
             // No start date means the experiment opens now. With a start date it is left
             // Scheduled.
             if (!experiment.StartOn.HasValue)
             {
-                experiment.Status = Experiment.StatusType.Open.ToString();
+                experiment.Status = Experiment.StatusType.Running.ToString();
                 experiment.StartedOn = DateTimeProvider.Current.Now;
             }
             else

@@ -68,7 +68,21 @@ namespace Jalnotec.Tests.Admin
             types.Setup(o => o.GetControllerTypes(It.IsAny<IAssembliesResolver>())).Returns(new[] { typeof(TaxExemptionsController) });
             config.Services.Replace(typeof(IHttpControllerTypeResolver), types.Object);
             new ConfigureOdataStartupTask(locator.GetInstance<IUnitOfWorkFactory>()).Run(null, config);
-            SpinWait.SpinUntil(() => config.Filters.Any(o => o.Instance is AdminApiMetadataFilter), TimeSpan.FromMinutes(2));
+            // The task maps the route on a pool thread; its last change to the configuration is the
+            // metadata filter (read here while it may still be adding it).
+            SpinWait.SpinUntil(
+                () =>
+                {
+                    try
+                    {
+                        return config.Filters.Any(o => o?.Instance is AdminApiMetadataFilter);
+                    }
+                    catch (InvalidOperationException)
+                    {
+                        return false;
+                    }
+                },
+                TimeSpan.FromMinutes(2));
             var admin = new Mock<IAdminContext>();
             admin.Setup(o => o.UserProfile).Returns(new AdminUserProfile { UserName = "odata" + Guid.NewGuid().ToString("N").Substring(0, 8) });
             admin.Setup(o => o.UserIsAllowedInConsole()).Returns(true);
