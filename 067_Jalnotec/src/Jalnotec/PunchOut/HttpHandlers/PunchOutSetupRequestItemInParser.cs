@@ -8,7 +8,7 @@ namespace Jalnotec.PunchOut.HttpHandlers
     using Jalnotec.Data.Entities;
     using Jalnotec.PunchOut.HttpHandlers.Interfaces;
 
-    public class PunchOutSetupRequestItemInParser : IPunchOutSetupRequestItemInParser
+    public class PunchOutSetupRequestItemInParser : IPunchOutSetupRequestItemInParser, IDependency
     {
         protected readonly IXmlHelper XmlHelper;
         protected readonly IArgumentContract ArgumentContract;
@@ -28,7 +28,7 @@ namespace Jalnotec.PunchOut.HttpHandlers
                 .AssertNotNull(xml, "xml");
 
             var selectedItemNodes = xml.SelectNodes(
-                punchOutSession.PunchOutSessionMode == PunchOutSessionMode.SelectedItem.ToString()
+                punchOutSession.PunchOutSessionMode == PunchOutSessionMode.Create.ToString()
                     ? "cXML/Request/PunchOutSetupRequest/SelectedItem/ItemID"
                     : "cXML/Request/PunchOutSetupRequest/ItemOut/ItemID");
 
