@@ -12,6 +12,9 @@ export DEBIAN_FRONTEND=noninteractive
 # SITE_PORT and FASTCGI_PORT (default 8080 and 9000) let several checkouts run a site each.
 port=${SITE_PORT:-8080}
 fcgi=${FASTCGI_PORT:-9000}
+# The Elasticsearch stand-in (stubs/Elasticsearch), which the search provider calls at request time:
+# ES_PORT, by default the site's port + 1120 (8080 -> 9200).
+es=${ES_PORT:-$((port + 1120))}
 
 missing=()
 command -v mono >/dev/null 2>&1 || missing+=(mono-complete)
@@ -44,8 +47,12 @@ cat >"$site/config/AppSettings.config" <<XML
 <appSettings>
   <add key="IdentityServerCertificatePassword" value="$(cat "$site/App_Data/JalnotecIdentityPassword.txt")" />
   <add key="IdentityServerUrl" value="http://127.0.0.1:$port/identity" />
+  <add key="ElasticsearchNextServerUrl" value="http://127.0.0.1:$es" />
 </appSettings>
 XML
+
+nohup python3 "$root/stubs/Elasticsearch/server.py" "$es" >"$run/elasticsearch.log" 2>&1 &
+echo $! >"$run/elasticsearch.pid"
 
 cat >"$run/nginx.conf" <<NGINX
 daemon on;

@@ -8,9 +8,8 @@ namespace Jalnotec.Catalog.Infrastructure
     using Jalnotec.Core.Providers;
 
     /// <summary>
-    /// Registered under the interface name so ICatalogCacheKeyProvider resolves to this class.
+    /// Registered without a name, so ICatalogCacheKeyProvider, which its callers take unnamed, resolves to this class.
     /// </summary>
-    [DependencyName(nameof(ICatalogCacheKeyProvider))]
     public class CatalogCacheKeyProvider : AbstractCacheKeyProvider, ICatalogCacheKeyProvider, IDependency
     {
         public CatalogCacheKeyProvider(
