@@ -9,7 +9,7 @@ carries X-Elastic-Product: Elasticsearch, which NEST checks on its first call.
 
     python3 stubs/Elasticsearch/server.py [port]     (default 9200; the provider's address setting points here)
 """
-import json, re, sys, threading
+import json, re, sys, threading, time
 from http.server import BaseHTTPRequestHandler, ThreadingHTTPServer
 from urllib.parse import urlparse, parse_qs
 
@@ -428,6 +428,9 @@ class Handler(BaseHTTPRequestHandler):
                     return self.answer(400, {"error": {"type": "resource_already_exists_exception", "reason": "index [%s] already exists" % names}, "status": 400})
                 indices[names] = {"docs": {}, "mappings": body.get("mappings", {}), "settings": body.get("settings", {}),
                                   "aliases": set(body.get("aliases", {})), "seq": 0}
+                # Milliseconds since the epoch, later for each newer index, as the index builder compares them.
+                created = max([int(time.time() * 1000)] + [int(d["settings"].get("creation_date", 0)) + 1 for d in indices.values()])
+                indices[names]["settings"]["creation_date"] = str(created)
                 return self.answer(200, {"acknowledged": True, "shards_acknowledged": True, "index": names})
             found = resolve(names)
             if not found:
