@@ -14,7 +14,7 @@ namespace Jalnotec.PunchOut.HttpHandlers
     using Jalnotec.Data.Repositories.Interfaces;
     using Jalnotec.PunchOut.HttpHandlers.Interfaces;
 
-    public class PunchOutProviderMessageFactory : IPunchOutProviderMessageFactory
+    public class PunchOutProviderMessageFactory : IPunchOutProviderMessageFactory, IDependency
     {
         protected readonly IDateFormatter DateFormatter;
         protected readonly IPayloadGenerator PayloadGenerator;
@@ -152,7 +152,7 @@ namespace Jalnotec.PunchOut.HttpHandlers
             xmlWriter.WriteEndElement(); // end Total
             xmlWriter.WriteEndElement(); // end PunchOutOrderMessageHeader
 
-            if (punchOutSession.PunchOutSessionMode != PunchOutSessionMode.ItemOut.ToString())
+            if (punchOutSession.PunchOutSessionMode != PunchOutSessionMode.Inspect.ToString())
             {
                 foreach (var orderLine in punchOutSession.CustomerOrder.OrderLines.OrderBy(o => o.Line))
                 {
