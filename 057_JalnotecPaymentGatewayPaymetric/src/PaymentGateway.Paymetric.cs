@@ -210,11 +210,15 @@ namespace Jalnotec.PaymentGateway.Paymetric
 
         private XiPayWSSoapClient CreateClient()
         {
-            var url = paymetricSettings.TestMode ? TestUrl : ProductionUrl;
+            // App setting PaymentGateway.Paymetric.Url points both elsewhere (e.g. a local stand-in).
+            var setting = Jalnotec.Common.Providers.AppSettingProvider.Current["PaymentGateway.Paymetric.Url"];
+            var url = setting != null ? new Uri(setting) : paymetricSettings.TestMode ? TestUrl : ProductionUrl;
             var endpoint = new EndpointAddress(url);
             // TransportWithMessageCredential means HTTPS for the transport, with the username and
             // password sent as SOAP message credentials.
-            var binding = new BasicHttpBinding { Security = new BasicHttpSecurity { Mode = BasicHttpSecurityMode.TransportWithMessageCredential } };
+            // A plain http address (the setting's local stand-in) takes no security: Mono's WCF
+            // lacks message credentials.
+            var binding = new BasicHttpBinding { Security = new BasicHttpSecurity { Mode = url.Scheme == Uri.UriSchemeHttp ? BasicHttpSecurityMode.None : BasicHttpSecurityMode.TransportWithMessageCredential } };
             var client = new XiPayWSSoapClient(binding, endpoint);
             client.ClientCredentials.UserName.UserName = paymetricSettings.Username;
             client.ClientCredentials.UserName.Password = paymetricSettings.Password;
@@ -231,7 +235,7 @@ namespace Jalnotec.PaymentGateway.Paymetric
         /// </summary>
         private static bool IsRefundOrCredit(TransactionType transactionType)
         {
-            return transactionType == TransactionType.OfflineCredit || transactionType == TransactionType.FullyReferencedCredit;
+            return transactionType == TransactionType.Credit;
         }
 
         /// <summary>
@@ -250,8 +254,7 @@ namespace Jalnotec.PaymentGateway.Paymetric
                     return PacketOperation.SaleOperation;
                 case TransactionType.Void:
                     return PacketOperation.VoidOperation;
-                case TransactionType.OfflineCredit:
-                case TransactionType.FullyReferencedCredit:
+                case TransactionType.Credit:
                     return PacketOperation.Authorization;
                 default:
                     // Any other type stops the request before anything is sent.

@@ -102,6 +102,9 @@ namespace PaymentGatewayStandIn
                     case "paystand":
                         reply = this.Paystand(segments.Skip(1).ToArray(), body);
                         break;
+                    case "paymetric":
+                        reply = this.Paymetric(body);
+                        break;
                     case "paywareconnect":
                         reply = this.PaywareConnect(body);
                         break;

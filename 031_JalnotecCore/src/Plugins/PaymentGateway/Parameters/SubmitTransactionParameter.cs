@@ -98,5 +98,8 @@ namespace Jalnotec.Core.Plugins.PaymentGateway.Parameters
 
         /// <summary>Set when the payment service sends a transaction again after a connection error.</summary>
         public bool IsResentTransaction { get; set; }
+
+        /// <summary>Values a gateway keeps while it builds its request (Paymetric's address line).</summary>
+        public Dictionary<string, string> Properties { get; } = new Dictionary<string, string>();
     }
 }

@@ -42,5 +42,11 @@ namespace Jalnotec.Core.Plugins.PaymentGateway.Results
         public bool Success { get; set; }
 
         public ICollection<string> ResponseMessages { get; set; }
+
+        /// <summary>Set by the gateways that say success or error this way (Paymetric).</summary>
+        public ResultCode ResultCode { get; set; }
+
+        /// <summary>Values a gateway hands back beside the answer (Paymetric's AddressLine1).</summary>
+        public Dictionary<string, string> Properties { get; } = new Dictionary<string, string>();
 	}
 }
