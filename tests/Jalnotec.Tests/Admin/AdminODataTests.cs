@@ -62,6 +62,8 @@ namespace Jalnotec.Tests.Admin
             // The administrator's roles: the sign-in's service reads them through settings whose
             // cache tables the test database lacks (README).
             var container = locator.GetInstance<IUnityContainer>();
+            // The others' tests take the real one again at the end.
+            var authenticationService = container.Registrations.Last(o => o.RegisteredType == typeof(IAuthenticationService) && o.Name == null).MappedToType;
             container.RegisterInstance(Mock.Of<IAuthenticationService>(o => o.GetRolesForUser(It.IsAny<string>()) == new List<RoleDto> { new RoleDto { RoleName = "BRARETIA_Admin" } }));
             var config = new HttpConfiguration { DependencyResolver = new UnityDependencyResolver(container.CreateChildContainer()) };
             var types = new Mock<IHttpControllerTypeResolver>();
@@ -116,6 +118,7 @@ namespace Jalnotec.Tests.Admin
                 {
                     AdminContext.Current = null;
                     unitOfWork.DataProvider.SetConfiguration(dataProviderConfiguration);
+                    container.RegisterType(typeof(IAuthenticationService), authenticationService);
                 }
             }
         }

@@ -71,6 +71,11 @@ namespace Jalnotec.Tests.Cart
             var customerNumber = "C" + Guid.NewGuid().ToString("N").Substring(0, 8);
             var unitOfWork = TestDatabase.UnitOfWork();
             unitOfWork.GetRepository<OrderHistory>().Insert(new OrderHistory { WebOrderNumber = customerNumber + "W1", ErpOrderNumber = customerNumber + "E1", CustomerNumber = customerNumber, OrderTotal = 84.5m, CurrencyCode = "USD", Status = "Submitted" });
+            if (!unitOfWork.GetRepository<Currency>().GetTable().Any(o => o.CurrencyCode == "USD"))
+            {
+                unitOfWork.GetRepository<Currency>().Insert(new Currency { CurrencyCode = "USD", Description = "US Dollar", CurrencySymbol = "$" });
+            }
+
             unitOfWork.Save();
             var siteContext = new Mock<ISiteContext>();
             siteContext.Setup(o => o.WebsiteDto).Returns(new WebsiteDto { Id = Guid.NewGuid() });

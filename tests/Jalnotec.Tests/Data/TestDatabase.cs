@@ -38,7 +38,9 @@ namespace Jalnotec.Tests.Data
                 {
                     // As the site's start: the tables and scripts first, then the registrations.
                     var assemblies = new ReadOnlyCollection<Assembly>(new[] { typeof(CommerceContext).Assembly });
-                    RunDatabaseScripts.Run(ConnectionStringProvider.Current, PrivateConnectionStringProvider.Current, new AssemblyProvider { Assemblies = assemblies, PotentialDependencyAssemblies = assemblies }, false);
+                    // The site's CacheTables.sql comes embedded in this assembly.
+                    var scripts = new ReadOnlyCollection<Assembly>(new[] { typeof(CommerceContext).Assembly, typeof(TestDatabase).Assembly });
+                    RunDatabaseScripts.Run(ConnectionStringProvider.Current, PrivateConnectionStringProvider.Current, new AssemblyProvider { Assemblies = scripts, PotentialDependencyAssemblies = scripts }, false);
                     // The program's assembly alone: this one's test doubles would register too.
                     foreach (var name in new[] { "allAssemblies", "potentialDependencyAssemblies" })
                     {
