@@ -260,7 +260,7 @@ namespace Jalnotec.WebFramework.Content.Services
             var publishedFields = this.ContentItemFieldRepository.GetPagedContentItemFields(publishedFieldsQueryable, allContentKeys);
             // Each distinct language, persona and device combination among published variant
             // fields gets its own retracted copy.
-            var contextModels = publishedFields.Where(o => o.FieldType == nameof(FieldType.Variant))
+            var contextModels = publishedFields.Where(o => o.FieldType == nameof(FieldType.Contextual))
                 .Select(o => new ContentContextModel { DeviceType = o.DeviceType, LanguageId = o.LanguageId.Value, PersonaId = o.PersonaId.Value })
                 .Distinct().ToList();
             // The null entry stands for invariant fields, which FindField handles separately.
@@ -313,11 +313,11 @@ namespace Jalnotec.WebFramework.Content.Services
             {
                 // A row with no PublishOn is preferred; otherwise the one with the latest
                 // PublishOn is taken. Names are matched case-insensitively.
-                var validField = fields.FirstOrDefault(o => o.ContentKey == contentKey && o.FieldName.EqualsIgnoreCase(fieldName) && o.FieldType == nameof(FieldType.Invariant) && o.PublishOn == null);
+                var validField = fields.FirstOrDefault(o => o.ContentKey == contentKey && o.FieldName.EqualsIgnoreCase(fieldName) && o.FieldType == nameof(FieldType.General) && o.PublishOn == null);
 
                 if (validField == null)
                 {
-                    validField = fields.Where(o => o.ContentKey == contentKey && o.FieldName.EqualsIgnoreCase(fieldName) && o.FieldType == nameof(FieldType.Invariant)).OrderByDescending(o => o.PublishOn).FirstOrDefault();
+                    validField = fields.Where(o => o.ContentKey == contentKey && o.FieldName.EqualsIgnoreCase(fieldName) && o.FieldType == nameof(FieldType.General)).OrderByDescending(o => o.PublishOn).FirstOrDefault();
                 }
 
                 return validField;
@@ -326,11 +326,11 @@ namespace Jalnotec.WebFramework.Content.Services
             // Variant fields must also match language, persona and device type; the device type is
             // compared case-insensitively.
             var result = fields.FirstOrDefault(o => o.ContentKey == contentKey && o.FieldName.EqualsIgnoreCase(fieldName)
-                                                    && o.FieldType == nameof(FieldType.Variant) && o.LanguageId == context.LanguageId
+                                                    && o.FieldType == nameof(FieldType.Contextual) && o.LanguageId == context.LanguageId
                                                     && o.PersonaId == context.PersonaId && o.DeviceType.EqualsIgnoreCase(context.DeviceType) && o.PublishOn == null);
             if (result == null)
             {
-                result = fields.Where(o => o.ContentKey == contentKey && o.FieldName.EqualsIgnoreCase(fieldName) && o.FieldType == nameof(FieldType.Variant) && o.LanguageId == context.LanguageId
+                result = fields.Where(o => o.ContentKey == contentKey && o.FieldName.EqualsIgnoreCase(fieldName) && o.FieldType == nameof(FieldType.Contextual) && o.LanguageId == context.LanguageId
                                            && o.PersonaId == context.PersonaId && o.DeviceType.EqualsIgnoreCase(context.DeviceType)).OrderByDescending(o => o.PublishOn).FirstOrDefault();
             }
 
