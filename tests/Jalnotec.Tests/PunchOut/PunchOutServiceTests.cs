@@ -146,5 +146,14 @@ namespace Jalnotec.Tests.PunchOut
             Assert.True(answered.ResultCode == ResultCode.Success, answered.Message);
             Assert.Contains($"<Transaction requestName=\"PunchOutSetupRequest\"><URL>https://{this.buyer}.example/api/v1/punchout/setuprequest</URL>", answered.Xml.Replace("\r", string.Empty).Replace("\n", string.Empty).Replace("  ", string.Empty));
         }
+            [Fact]
+        public void TheSetupRequestHandlersService_AnswersTheStartUrl()
+        {
+            var handlerService = TestDatabase.Locator.GetInstance<Jalnotec.PunchOut.HttpHandlers.Interfaces.IPunchOutSetupRequestService>();
+
+            var answer = handlerService.HandlePunchOutSetupRequest(this.SetupRequestXml("Secret#42"), "127.0.0.1", this.buyer + ".example");
+
+            Assert.Contains("punchoutsessionrequest.isch", answer);
+        }
     }
 }

@@ -7,7 +7,7 @@ using Jalnotec.Core.Plugins.EntityUtilities;
 using Jalnotec.Data.Entities;
 using Jalnotec.Data.Repositories.Interfaces;
 using Jalnotec.PunchOut.HttpHandlers.Interfaces;
-using CommonServiceLocator;
+using Jalnotec.Common.Dependencies;
 
 namespace Jalnotec.PunchOut.HttpHandlers
 {
@@ -15,10 +15,10 @@ namespace Jalnotec.PunchOut.HttpHandlers
 	{
 		protected readonly IArgumentContract ArgumentContract;
 		protected readonly IUnitOfWork UnitOfWork;
-		protected readonly IServiceLocator ServiceLocator;
+		protected readonly IDependencyLocator ServiceLocator;
 		protected readonly IOrderLineUtilities OrderLineUtilities;
 		
-		public PunchOutCustomerOrderFactory(IArgumentContract argumentContract, IUnitOfWorkFactory unitOfWorkFactory, IServiceLocator serviceLocator, IOrderLineUtilities orderLineUtilities)
+		public PunchOutCustomerOrderFactory(IArgumentContract argumentContract, IUnitOfWorkFactory unitOfWorkFactory, IDependencyLocator serviceLocator, IOrderLineUtilities orderLineUtilities)
 		{
 			ArgumentContract = argumentContract;
 			// Only the factory and locator are checked; a null argumentContract fails on this line
