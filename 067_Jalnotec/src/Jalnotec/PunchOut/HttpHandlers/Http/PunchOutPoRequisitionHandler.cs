@@ -40,7 +40,12 @@ namespace Jalnotec.PunchOut.HttpHandlers.Http
 
         private static void WriteResponse(HttpContext context, string cXmlPoMessage)
         {
-            context.Request.Headers.Add(XssKey, XssValue);
+            // Only the integrated pipeline lets a request's headers change (Mono's host has none).
+            if (HttpRuntime.UsingIntegratedPipeline)
+            {
+                context.Request.Headers.Add(XssKey, XssValue);
+            }
+
             context.Response.Headers.Add(XssKey, XssValue);
             context.Response.Write(cXmlPoMessage);            
         }
