@@ -2,6 +2,7 @@ namespace Jalnotec.Tests.Search
 {
     using System.Linq;
     using Jalnotec.Core.Plugins.Search;
+    using Jalnotec.Core.Interfaces.Plugins.SystemSetting;
     using Jalnotec.Data.Entities;
     using Jalnotec.Tests.Data;
     using Xunit;
@@ -24,6 +25,8 @@ namespace Jalnotec.Tests.Search
 
             setting.Value = "ElasticsearchNext";
             unitOfWork.Save();
+            // The provider caches the settings that other tests read before this one.
+            TestDatabase.Locator.GetInstance<ISystemSettingProvider>().ClearCache();
 
             var provider = TestDatabase.Locator.GetInstance<IProductSearchProvider>();
 
