@@ -73,8 +73,7 @@ namespace PostgreSql.EntityFramework
             foreach (var set in sets)
             {
                 var table = set.Table ?? set.Name;
-                var source = sets.FirstOrDefault(o => table.EndsWith("View", System.StringComparison.OrdinalIgnoreCase)
-                    && string.Equals((o.Table ?? o.Name) + "View", table, System.StringComparison.OrdinalIgnoreCase)
+                var source = sets.FirstOrDefault(o => string.Equals((o.Table ?? o.Name) + "View", table, System.StringComparison.OrdinalIgnoreCase)
                     && set.ElementType.Properties.All(p => o.ElementType.Properties.Any(q => string.Equals(q.Name, p.Name, System.StringComparison.OrdinalIgnoreCase))));
                 if (source != null)
                 {
