@@ -7,6 +7,8 @@ namespace Jalnotec.Data.Repositories
     using System.Data.Common;
     using System.Linq;
 
+    using Jalnotec.Core.EntityFramework;
+    using Jalnotec.Core.Interfaces.Providers;
     using Jalnotec.Data.Entities;
     using Jalnotec.Data.Extensions;
     using Jalnotec.Data.Repositories.Interfaces;
@@ -16,6 +18,24 @@ namespace Jalnotec.Data.Repositories
         public IEnumerable<Brand> GetByIds(IEnumerable<Guid> idList)
         {
             var brands = Enumerable.Empty<Brand>();
+            if (!DbConnectionFactory.IsSqlServer)
+            {
+                // The GetBrands procedure is SQL Server's: elsewhere the brands of the id list, by one parameter.
+                using (var connection = DbConnectionFactory.Create(ConnectionStringProvider.Current.ConnectionString))
+                {
+                    connection.Open();
+                    using (var command = connection.CreateCommand())
+                    {
+                        command.CommandText = "SELECT * FROM Brand WHERE Id = ANY(@IdList)";
+                        DbConnectionFactory.AddParameter(command, "IdList", idList.ToArray());
+                        using (var reader = command.ExecuteReader())
+                        {
+                            return this.DataProvider.CopyFromDbDataReader<Brand>(reader).ToArray();
+                        }
+                    }
+                }
+            }
+
             // Loads through the GetBrands stored procedure with the id list as one parameter and a
             // 90-second timeout.
             this.DataProvider.SqlExecuteStoredProcedure(

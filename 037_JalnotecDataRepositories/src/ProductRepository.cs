@@ -18,7 +18,7 @@ using System.Data.SqlClient;
 
 namespace Jalnotec.Data.Repositories
 {
-    public class ProductRepository : Repository<Product>, IProductRepository
+    public partial class ProductRepository : Repository<Product>, IProductRepository
     {
         public const string EnableBrandsSetting = "CatalogGeneralSettings_EnableBrands";
 
@@ -368,8 +368,7 @@ namespace Jalnotec.Data.Repositories
             // with a set the procedure actually returned for the same flags. Reading a set out of
             // order, or skipping a flag here but not in the procedure, shifts every later set onto
             // the wrong type.
-            DataProvider.SqlExecuteStoredProcedure(
-                "GetProductData",
+            Action<System.Data.Common.DbDataReader> read =
                 reader =>
                 {
                     // Products, unit-of-measure, kit section and kit option sets are always
@@ -555,8 +554,15 @@ namespace Jalnotec.Data.Repositories
 
                     //all the translation properties
                     result.TranslationProperties = DataProvider.CopyFromDbDataReader<TranslationProperty>(reader).GroupBy(o => o.ParentId).ToDictionary(o => o.Key, o => o.Select(p => p).ToList() as ICollection<TranslationProperty>);
-                },
-                parameters);
+                };
+            if (!Jalnotec.Core.EntityFramework.DbConnectionFactory.IsSqlServer)
+            {
+                RunGetProductData(parameter, read);
+            }
+            else
+            {
+                DataProvider.SqlExecuteStoredProcedure("GetProductData", read, parameters);
+            }
 
             return result;
         }

@@ -15,12 +15,13 @@ namespace Jalnotec.Common.Extensions
         }
 
         /// <summary>
-        /// The value stored under key, or defaultValue when the key is null or absent.
+        /// The value stored under key, or defaultValue when the key is null or absent, or the
+        /// dictionary is null (as a product data set that was not asked for).
         /// </summary>
         public static TValue NullableGetValueOrDefault<TKey, TValue>(this IDictionary<TKey, TValue> dictionary, TKey? key, TValue defaultValue = default(TValue))
             where TKey : struct
         {
-            return key.HasValue && dictionary.TryGetValue(key.Value, out var value) ? value : defaultValue;
+            return key.HasValue && dictionary != null && dictionary.TryGetValue(key.Value, out var value) ? value : defaultValue;
         }
 
         /// <summary>

@@ -37,15 +37,17 @@ namespace PostgreSql.EntityFramework
                     " AS SELECT " + string.Join(", ", view.Key.ElementType.Properties.Select(o => SqlGenerator.Quote(o.Name))) + " FROM " + SqlGenerator.TableName(view.Value) + "; END IF; END $$;");
             }
 
-            foreach (var set in sets.OfType<AssociationSet>().Where(o => o.AssociationSetEnds.All(e => !views.ContainsKey(e.EntitySet))))
+            var links = sets.OfType<AssociationSet>().Where(o => o.AssociationSetEnds.All(e => !views.ContainsKey(e.EntitySet)) && o.ElementType.ReferentialConstraints.Any()).ToList();
+            System.Func<AssociationSet, EntitySet> principalOf = o => o.AssociationSetEnds[o.ElementType.ReferentialConstraints[0].FromRole.Name].EntitySet;
+            System.Func<AssociationSet, string> columnsOf = o => SqlGenerator.TableName(o.AssociationSetEnds[o.ElementType.ReferentialConstraints[0].ToRole.Name].EntitySet) +
+                string.Join(",", o.ElementType.ReferentialConstraints[0].ToProperties.Select(p => p.Name));
+            // A column that links to several tables (a document's ParentId: its product's or its
+            // category's) holds one of their keys at a time: no foreign key stands on it.
+            var shared = new HashSet<string>(links.GroupBy(columnsOf).Where(o => o.Select(principalOf).Distinct().Count() > 1).Select(o => o.Key));
+            foreach (var set in links.Where(o => !shared.Contains(columnsOf(o))))
             {
-                var constraint = set.ElementType.ReferentialConstraints.FirstOrDefault();
-                if (constraint == null)
-                {
-                    continue;
-                }
-
-                var principal = set.AssociationSetEnds[constraint.FromRole.Name].EntitySet;
+                var constraint = set.ElementType.ReferentialConstraints[0];
+                var principal = principalOf(set);
                 var dependent = set.AssociationSetEnds[constraint.ToRole.Name].EntitySet;
                 var name = "fk_" + set.Name.ToLowerInvariant();
                 name = name.Length <= 63 ? name : name.Substring(0, 50) + "_" + Hash(name);

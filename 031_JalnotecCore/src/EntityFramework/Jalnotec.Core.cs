@@ -113,13 +113,15 @@ namespace Jalnotec.Core.EntityFramework
                             continue;
                         }
 
-                        // Convert.ChangeType cannot target Nullable<T> or turn a string into a
-                        // Guid. Nullables are therefore unwrapped first, and Guids are parsed from
-                        // text when the column does not already hold one. For example, an Int64
+                        // Convert.ChangeType cannot target Nullable<T>, turn a string into a Guid
+                        // or a date and time into a DateTimeOffset. Nullables are therefore
+                        // unwrapped first, Guids are parsed from text when the column does not
+                        // already hold one, and a provider's DateTime gets its offset. For example, an Int64
                         // column read into an int? property is converted to int.
                         var type = Nullable.GetUnderlyingType(property.PropertyType) ?? property.PropertyType;
 
-                        property.SetValue(item, type == typeof(Guid) ? (propertyValue is Guid ? (Guid)propertyValue : Guid.Parse(propertyValue.ToString())) : Convert.ChangeType(propertyValue, type));
+                        property.SetValue(item, type == typeof(Guid) ? (propertyValue is Guid ? (Guid)propertyValue : Guid.Parse(propertyValue.ToString()))
+                            : type == typeof(DateTimeOffset) && propertyValue is DateTime dateTime ? new DateTimeOffset(dateTime) : Convert.ChangeType(propertyValue, type));
                     }
                 }
 

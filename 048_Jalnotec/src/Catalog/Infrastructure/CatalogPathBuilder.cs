@@ -10,6 +10,7 @@ namespace Jalnotec.Catalog.Infrastructure
     using Jalnotec.Catalog.SystemSettings;
     using Jalnotec.Common.Dependencies;
     using Jalnotec.Core.Context;
+    using Jalnotec.Core.EntityFramework;
     using Jalnotec.Core.Interfaces.Data;
     using Jalnotec.Core.Interfaces.Dependency;
     using Jalnotec.Core.Interfaces.EnumTypes;
@@ -249,7 +250,14 @@ namespace Jalnotec.Catalog.Infrastructure
                         // root-first with "/", and leaves no slash before the top-level segment;
                         // for example "men/shoes/running".
                         return unitOfWork.DataProvider.SqlExecuteScalar<string>(
-                            @"DECLARE @CategoryPath NVARCHAR(2000)
+                            !DbConnectionFactory.IsSqlServer
+                            ? @"WITH RECURSIVE q AS (
+                            SELECT c.UrlSegment, c.Id, c.ParentId, 0 AS InverseDepth FROM Category c WHERE c.Id = @CategoryId
+                            UNION ALL
+                            SELECT c.UrlSegment, c.Id, c.ParentId, q.InverseDepth + 1 FROM Category c INNER JOIN q ON c.Id = q.ParentId AND q.InverseDepth < 10)
+                        SELECT string_agg(CASE WHEN q.ParentId IS NOT NULL THEN '/' ELSE '' END || COALESCE(NULLIF(tp.TranslatedValue, ''), q.UrlSegment), '' ORDER BY q.InverseDepth DESC)
+                        FROM q LEFT OUTER JOIN TranslationProperty tp ON tp.ParentTable = 'Category' AND tp.ParentId = q.Id AND tp.Name = 'urlSegment' AND tp.LanguageId = @LanguageId"
+                            : @"DECLARE @CategoryPath NVARCHAR(2000)
                         ;WITH q
                         AS (
                             SELECT c.UrlSegment, c.Id, c.ParentId, 0 AS InverseDepth, c.Id AS LeafId

@@ -1,0 +1,110 @@
+namespace Jalnotec.Tests.Catalog
+{
+    using System;
+    using System.Collections.Generic;
+    using System.Linq;
+    using Jalnotec.Catalog.Services.Pipelines;
+    using Jalnotec.Catalog.Services.Pipelines.Parameters;
+    using Jalnotec.Catalog.Services.Results;
+    using Jalnotec.Core.Interfaces.Data;
+    using Jalnotec.Core.Plugins.Catalog;
+    using Jalnotec.Data.Entities;
+    using Jalnotec.Data.Repositories.Interfaces;
+    using Jalnotec.Data.Repositories.Parameters;
+    using Jalnotec.Tests.Data;
+    using Xunit;
+
+    /// <summary>
+    /// The catalog's reads that stand on SQL Server's procedures and text, through the program's own
+    /// container on the test database (PostgreSQL): a product's data with its expands, brands by id, a
+    /// category's path, and whether a product's price shows.
+    /// </summary>
+    public class CatalogDatabaseTests
+    {
+        private static readonly string Key = Guid.NewGuid().ToString("N").Substring(0, 8);
+
+        private static T Insert<T>(IUnitOfWork unitOfWork, T entity) where T : class, IBusinessObject
+        {
+            unitOfWork.DataProvider.Insert(entity);
+            unitOfWork.Save();
+            return entity;
+        }
+
+        [Fact]
+        public void ProductData_BringsTheProductWithItsExpands_AndAVariantItsTraitValues()
+        {
+            var unitOfWork = TestDatabase.UnitOfWork();
+            var style = Insert(unitOfWork, new StyleClass { Name = "Color " + Key, Description = "Color" });
+            var trait = Insert(unitOfWork, new StyleTrait { StyleClassId = style.Id, Name = "Color" });
+            var red = Insert(unitOfWork, new StyleTraitValue { StyleTraitId = trait.Id, Value = "Red" });
+            var drill = Insert(unitOfWork, new Product { Name = "DRILL-" + Key, ErpNumber = "DRILL-" + Key, UnitOfMeasure = "EA", StyleClassId = style.Id, ActivateOn = DateTimeOffset.Now.AddDays(-1) });
+            var redDrill = Insert(unitOfWork, new Product { Name = "DRILL-R-" + Key, StyleParentId = drill.Id, ActivateOn = DateTimeOffset.Now.AddDays(-1) });
+            Insert(unitOfWork, new StyleTraitValueProduct { StyleTraitValueId = red.Id, ProductId = redDrill.Id });
+            Insert(unitOfWork, new ProductImage { ProductId = drill.Id, Name = "front", ImageType = "Static", LargeImagePath = "/drill.jpg" });
+            Insert(unitOfWork, new Specification { ProductId = drill.Id, Name = "Overview", Value = "Two speeds" });
+            Insert(unitOfWork, new Specification { ProductId = drill.Id, Name = "Retired", IsActive = false });
+            Insert(unitOfWork, new ProductUnitOfMeasure { ProductId = drill.Id, UnitOfMeasure = "BX", QtyPerBaseUnitOfMeasure = 4 });
+            Insert(unitOfWork, new Document { ParentId = drill.Id, ParentTable = "Product", Name = "Manual", FilePath = "/manual.pdf" });
+            var voltage = Insert(unitOfWork, new AttributeType { Name = "Voltage " + Key, Label = "Voltage" });
+            var volts = Insert(unitOfWork, new AttributeValue { AttributeTypeId = voltage.Id, Value = "18V" });
+            Insert(unitOfWork, new ProductAttributeValue { ProductId = drill.Id, AttributeValueId = volts.Id });
+
+            var repository = TestDatabase.UnitOfWork().GetTypedRepository<IProductRepository>();
+            var expands = new List<string> { "images", "documents", "specifications", "attributes", "varianttraits" };
+            var data = repository.GetProductData(new GetProductDataParameter(Guid.NewGuid(), Guid.NewGuid(), null, null, null, false, expands, null) { ProductIds = new[] { drill.Id } });
+            var child = repository.GetProductData(new GetProductDataParameter(Guid.NewGuid(), Guid.NewGuid(), null, null, null, false, null, null) { ProductIds = new[] { redDrill.Id }, GetChildTraitValues = true, GetParentProducts = true });
+
+            Assert.Equal("DRILL-" + Key, data.Products[drill.Id].Name);
+            Assert.Equal("/drill.jpg", data.ProductImages[drill.Id].Single().LargeImagePath);
+            Assert.Equal(new[] { "Two speeds" }, data.Specifications[drill.Id].Select(o => o.Value));
+            Assert.Equal(4, data.ProductUnitOfMeasures[drill.Id].Single().QtyPerBaseUnitOfMeasure);
+            Assert.Equal("/manual.pdf", data.Documents[drill.Id].Single().FilePath);
+            Assert.Equal(new object[] { "Voltage", "18V" }, data.Attributes[drill.Id].Select(o => new object[] { o.Label, o.Value }).Single());
+            Assert.Equal("Red", data.TraitValues[data.VariantTraits[style.Id].Single().Id].Single().Value);
+            Assert.Equal("Red", child.ChildTraitValues[redDrill.Id].Single().Value);
+            Assert.Equal(drill.Id, child.ParentProducts.Keys.Single());
+        }
+
+        [Fact]
+        public void BrandsById_AreTheBrandsOfTheList()
+        {
+            var unitOfWork = TestDatabase.UnitOfWork();
+            var acme = Insert(unitOfWork, new Brand { Name = "Acme " + Key, UrlSegment = "acme-" + Key });
+            Insert(unitOfWork, new Brand { Name = "Other " + Key, UrlSegment = "other-" + Key });
+
+            var brands = TestDatabase.UnitOfWork().GetTypedRepository<IBrandRepository>().GetByIds(new[] { acme.Id, Guid.NewGuid() }).ToList();
+
+            Assert.Equal(new[] { "Acme " + Key }, brands.Select(o => o.Name));
+            Assert.Equal(acme.CreatedOn.Date, brands.Single().CreatedOn.Date);
+        }
+
+        [Fact]
+        public void CategoryPath_JoinsTheUrlSegmentsFromTheRoot_TakingATranslationWhereThereIsOne()
+        {
+            var unitOfWork = TestDatabase.UnitOfWork();
+            var website = Insert(unitOfWork, new Website { Name = "Catalog " + Key, DomainName = Key + ".example", Theme = new Theme { Name = "Catalog " + Key } });
+            var language = Insert(unitOfWork, new Language { LanguageCode = "fr-" + Key.Substring(0, 2), Description = "French" });
+            var tools = Insert(unitOfWork, new Category { WebsiteId = website.Id, Name = "Tools", UrlSegment = "tools" });
+            var drills = Insert(unitOfWork, new Category { WebsiteId = website.Id, ParentId = tools.Id, Name = "Drills", UrlSegment = "drills" });
+            Insert(unitOfWork, new TranslationProperty { ParentId = tools.Id, ParentTable = "Category", Name = "urlSegment", LanguageId = language.Id, TranslatedValue = "outils" });
+
+            var pathBuilder = TestDatabase.Locator.GetInstance<ICatalogPathBuilder>();
+
+            Assert.Equal("tools/drills", pathBuilder.GetUrlSegmentSequence(drills, new Language { Id = Guid.NewGuid() }));
+            Assert.Equal("outils/drills", pathBuilder.GetUrlSegmentSequence(drills, language));
+        }
+
+        [Fact]
+        public void APrice_ShowsWhenPricesMayBeSeen_ButNotForAProductPricedByTheConfigurator()
+        {
+            var pipeline = TestDatabase.Locator.GetInstance<ICatalogPipeline>();
+            var settings = new GetProductSettingsResult { CanSeePrices = true, CanAddToCart = true };
+            var kit = new Product { IsConfigured = true };
+            var configured = new Product { IsConfigured = true, ConfigurationObjectId = Guid.NewGuid() };
+
+            Assert.True(pipeline.CanShowPrice(new CanShowPriceParameter(kit, settings)).CanShowPrice);
+            Assert.False(pipeline.CanShowPrice(new CanShowPriceParameter(configured, settings)).CanShowPrice);
+            Assert.False(pipeline.CanShowPrice(new CanShowPriceParameter(kit, new GetProductSettingsResult { CanAddToCart = true })).CanShowPrice);
+        }
+    }
+}
