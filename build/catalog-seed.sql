@@ -1,8 +1,9 @@
 -- A small catalog on the default website (DefaultWebsite.sql) to try the catalog's jobs on:
 --   psql -h 127.0.0.1 -U jalnotec -d jalnotec -f build/catalog-seed.sql
 -- A brand with a product line, a category tree, a drill with its images, specifications, attributes,
--- units of measure, a document, a cross-sell and a price break, a styled drill with two variants and a
--- configured kit. pg_temp.seed fills the other required columns of a row with blanks, zeros and false.
+-- units of measure, a document, a cross-sell and a price break, a styled drill with two variants, a
+-- configured kit and a default warehouse holding 12 of each. pg_temp.seed fills the other required
+-- columns of a row with blanks, zeros and false.
 \o /dev/null
 CREATE FUNCTION pg_temp.seed(t text, j jsonb) RETURNS void LANGUAGE plpgsql AS $$
 DECLARE d jsonb;
@@ -34,7 +35,12 @@ FROM (VALUES
 SELECT pg_temp.seed('categoryproduct', jsonb_build_object('categoryid', 'c0000000-0000-0000-0000-0000000000c2', 'productid', id, 'isprimarycategory', true))
 FROM product WHERE id::text LIKE 'c0000000-%' AND styleparentid IS NULL;
 SELECT pg_temp.seed('productimage', '{"productid": "c0000000-0000-0000-0000-000000000001", "name": "front", "imagetype": "Static", "smallimagepath": "/UserFiles/drill-s.jpg", "mediumimagepath": "/UserFiles/drill-m.jpg", "largeimagepath": "/UserFiles/drill-l.jpg", "alttext": "Drill"}');
-SELECT pg_temp.seed('specification', '{"productid": "c0000000-0000-0000-0000-000000000001", "name": "Overview", "description": "Overview", "value": "<p>Two speeds, 2 batteries.</p>", "isactive": true, "sortorder": 1}');
+SELECT pg_temp.seed('contentmanager', '{"id": "c0000000-0000-0000-0000-0000000000e2", "name": "Specification"}');
+SELECT pg_temp.seed('content', jsonb_build_object('contentmanagerid', 'c0000000-0000-0000-0000-0000000000e2', 'name', 'Overview', 'type', 'New',
+  'html', '<p>Two speeds, 2 batteries.</p>', 'revision', 1, 'devicetype', 'Desktop', 'languageid', '7f4ad0c2-53b5-4c39-9f36-6b1a1c9d0a03',
+  'personaid', (SELECT id FROM persona WHERE isdefault LIMIT 1), 'submittedforapprovalon', now() - interval '1 day',
+  'approvedon', now() - interval '1 day', 'publishtoproductionon', now() - interval '1 day'));
+SELECT pg_temp.seed('specification', '{"productid": "c0000000-0000-0000-0000-000000000001", "contentmanagerid": "c0000000-0000-0000-0000-0000000000e2", "name": "Overview", "description": "Overview", "value": "<p>Two speeds, 2 batteries.</p>", "isactive": true, "sortorder": 1}');
 SELECT pg_temp.seed('attributetype', '{"id": "c0000000-0000-0000-0000-0000000000a1", "name": "Voltage", "label": "Voltage", "isactive": true, "isfilter": true, "iscomparable": true, "includeonproduct": true}');
 SELECT pg_temp.seed('attributevalue', '{"id": "c0000000-0000-0000-0000-0000000000a2", "attributetypeid": "c0000000-0000-0000-0000-0000000000a1", "value": "18V", "isactive": true}');
 SELECT pg_temp.seed('productattributevalue', '{"productid": "c0000000-0000-0000-0000-000000000001", "attributevalueid": "c0000000-0000-0000-0000-0000000000a2"}');
@@ -45,6 +51,10 @@ SELECT pg_temp.seed('document', '{"parentid": "c0000000-0000-0000-0000-000000000
 SELECT pg_temp.seed('systemlistvalue', '{"id": "c0000000-0000-0000-0000-0000000000e1", "name": "CrossSell", "description": "Cross sell"}');
 SELECT pg_temp.seed('productrelatedproduct', '{"productid": "c0000000-0000-0000-0000-000000000001", "relatedproductid": "c0000000-0000-0000-0000-000000000002", "systemlistvalueid": "c0000000-0000-0000-0000-0000000000e1"}');
 SELECT pg_temp.seed('pricematrix', '{"recordtype": "Product", "productkeypart": "c0000000-0000-0000-0000-000000000001", "productid": "c0000000-0000-0000-0000-000000000001", "currencycode": "USD", "unitofmeasure": "EA", "calculationflags": "", "pricebasis01": "O", "adjustmenttype01": "A", "breakqty01": 1, "amount01": 95, "pricebasis02": "O", "adjustmenttype02": "A", "breakqty02": 10, "amount02": 90}');
+
+SELECT pg_temp.seed('warehouse', '{"id": "c0000000-0000-0000-0000-0000000000a9", "name": "MAIN", "description": "Main warehouse", "isdefault": true}');
+SELECT pg_temp.seed('productwarehouse', jsonb_build_object('productid', id, 'warehouseid', 'c0000000-0000-0000-0000-0000000000a9', 'erpqtyavailable', 12))
+FROM product WHERE id::text LIKE 'c0000000-%';
 
 SELECT pg_temp.seed('styletrait', '{"id": "c0000000-0000-0000-0000-0000000000d2", "styleclassid": "c0000000-0000-0000-0000-0000000000d1", "name": "Color", "description": "Color", "unselectedvalue": "Select a color"}');
 SELECT pg_temp.seed('styletraitvalue', v) FROM (VALUES

@@ -123,6 +123,9 @@ namespace Jalnotec.Core.BootStrapper
             // Registered first so later factories and the locator can resolve the same provider
             // instance.
             this.IocContainer.RegisterFactory(typeof(IAssemblyProvider), _ => this.assemblyProvider);
+            // AutoMapper's mapper, as its callers take it: the static one that the mapper startup
+            // tasks build (StaticMapper.Apply).
+            this.IocContainer.RegisterFactory(typeof(AutoMapper.IMapper), _ => AutoMapper.Mapper.Instance);
 
             this.IocContainer.SetHttpContextWrapper();
 

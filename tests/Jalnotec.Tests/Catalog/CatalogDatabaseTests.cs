@@ -3,8 +3,12 @@ namespace Jalnotec.Tests.Catalog
     using System;
     using System.Collections.Generic;
     using System.Linq;
+    using Jalnotec.Catalog.Services.Dtos;
+    using Jalnotec.Catalog.Services.Parameters;
     using Jalnotec.Catalog.Services.Pipelines;
     using Jalnotec.Catalog.Services.Pipelines.Parameters;
+    using Jalnotec.Catalog.Services.Pipelines.Pipes.CreateProductDtos;
+    using Jalnotec.Catalog.Services.Pipelines.Results;
     using Jalnotec.Catalog.Services.Results;
     using Jalnotec.Core.Interfaces.Data;
     using Jalnotec.Core.Plugins.Catalog;
@@ -12,6 +16,7 @@ namespace Jalnotec.Tests.Catalog
     using Jalnotec.Data.Repositories.Interfaces;
     using Jalnotec.Data.Repositories.Parameters;
     using Jalnotec.Tests.Data;
+    using Moq;
     using Xunit;
 
     /// <summary>
@@ -105,6 +110,26 @@ namespace Jalnotec.Tests.Catalog
             Assert.True(pipeline.CanShowPrice(new CanShowPriceParameter(kit, settings)).CanShowPrice);
             Assert.False(pipeline.CanShowPrice(new CanShowPriceParameter(configured, settings)).CanShowPrice);
             Assert.False(pipeline.CanShowPrice(new CanShowPriceParameter(kit, new GetProductSettingsResult { CanAddToCart = true })).CanShowPrice);
+        }
+
+        [Fact]
+        public void ProductDtos_OneForEachProductLeft_InTheKeptOrder_WithItsOwnPriceParameter()
+        {
+            var drill = new Product { Id = Guid.NewGuid() };
+            var bits = new Product { Id = Guid.NewGuid() };
+            var category = new Category { Id = Guid.NewGuid() };
+            var asked = new List<CreateProductDtoParameter>();
+            var pipeline = new Mock<ICatalogPipeline>();
+            pipeline.Setup(o => o.CreateProductDto(It.IsAny<CreateProductDtoParameter>())).Callback<CreateProductDtoParameter>(asked.Add).Returns<CreateProductDtoParameter>(o => new CreateProductDtoResult { ProductDto = new ProductDto { Id = o.Product.Id } });
+            var bitsPrice = new GetProductPriceParameter(bits.Id);
+            var parameter = new CreateProductDtosParameter { GetDocuments = true, GetProductPriceParameters = new List<GetProductPriceParameter> { bitsPrice } };
+            var result = new CreateProductDtosResult { Products = new List<Product> { drill, bits }, ProductIdsInOrder = new List<Guid> { bits.Id, Guid.NewGuid(), drill.Id }, Category = category };
+
+            new CreateEachProductDto(new Lazy<ICatalogPipeline>(() => pipeline.Object)).Execute(null, parameter, result);
+
+            Assert.Equal(new[] { bits.Id, drill.Id }, result.ProductDtos.Select(o => o.Id));
+            Assert.Equal(new[] { bitsPrice, null }, asked.Select(o => o.GetProductPriceParameter));
+            Assert.All(asked, o => Assert.True(o.GetDocuments && o.Category == category));
         }
     }
 }
