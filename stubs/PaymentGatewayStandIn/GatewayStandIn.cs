@@ -105,6 +105,9 @@ namespace PaymentGatewayStandIn
                     case "paymetric":
                         reply = this.Paymetric(body);
                         break;
+                    case "authorizedotnet":
+                        reply = this.AuthorizeDotNet(body);
+                        break;
                     case "paywareconnect":
                         reply = this.PaywareConnect(body);
                         break;

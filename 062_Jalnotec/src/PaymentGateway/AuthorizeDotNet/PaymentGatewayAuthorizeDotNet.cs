@@ -80,12 +80,12 @@ namespace Jalnotec.PaymentGateway.AuthorizeDotNet
             };
 
             getCustomerProfileResponse gatewayCustomerProfile = null;
-            // Profile handling runs only for Authorize and Capture; Settle, Credit and Void refer
+            // Profile handling runs only for Authorization and Sale; Capture, Credit and Void refer
             // to an earlier transaction by OriginalRequestToken instead.
             if (!parameter.CustomerProfileId.IsBlank())
             {
-                if (parameter.TransactionType == TransactionType.Authorize ||
-                    parameter.TransactionType == TransactionType.Capture)
+                if (parameter.TransactionType == TransactionType.Authorization ||
+                    parameter.TransactionType == TransactionType.Sale)
                 {
                     gatewayCustomerProfile = this.GetCustomer(this.authorizeDotNetClient, parameter.CustomerProfileId);
 
@@ -110,7 +110,7 @@ namespace Jalnotec.PaymentGateway.AuthorizeDotNet
             // is still sent.
             switch (parameter.TransactionType)
             {
-                case TransactionType.Authorize:
+                case TransactionType.Authorization:
 
                     request.transactionRequest = gatewayCustomerProfile == null
                         ? this.CreateAuthorizationRequest(parameter, false)
@@ -121,7 +121,7 @@ namespace Jalnotec.PaymentGateway.AuthorizeDotNet
                             parameter.PaymentProfileId,
                             false);
                     break;
-                case TransactionType.Capture:
+                case TransactionType.Sale:
 
                     request.transactionRequest = gatewayCustomerProfile == null
                         ? this.CreateAuthorizationRequest(parameter, true)
@@ -132,7 +132,7 @@ namespace Jalnotec.PaymentGateway.AuthorizeDotNet
                             parameter.PaymentProfileId,
                             true);
                     break;
-                case TransactionType.Settle:
+                case TransactionType.Capture:
 
                     request.transactionRequest = new transactionRequestType
                     {
@@ -296,7 +296,7 @@ namespace Jalnotec.PaymentGateway.AuthorizeDotNet
 
             var response = this.authorizeDotNetClient.DoRequest<getCustomerProfileRequest, getCustomerProfileResponse>(
                 request,
-                TransactionType.GetCustomerPaymentProfile
+                TransactionType.GetPaymentProfile
                 );
 
             // Only a profile whose ID matches exactly is used; if none matches, Success stays
@@ -380,7 +380,7 @@ namespace Jalnotec.PaymentGateway.AuthorizeDotNet
 
             var snappyResponse = this.authorizeDotNetClient.DoRequest<deleteCustomerPaymentProfileRequest, deleteCustomerPaymentProfileResponse>(
                 request,
-                TransactionType.Delete
+                TransactionType.RemovePaymentProfile
                 );
 
             // Success is taken only from the envelope result code, since a delete returns no
@@ -586,7 +586,7 @@ namespace Jalnotec.PaymentGateway.AuthorizeDotNet
                 customerProfileId = customerProfileId
             };
 
-            return client.DoRequest<getCustomerProfileRequest, getCustomerProfileResponse>(request, TransactionType.GetCustomerProfile);
+            return client.DoRequest<getCustomerProfileRequest, getCustomerProfileResponse>(request, TransactionType.GetPaymentProfile);
         }
 
         /// <summary>
@@ -610,8 +610,8 @@ namespace Jalnotec.PaymentGateway.AuthorizeDotNet
                 profile = customerProfile
             };
 
-            // The profile-creation request is sent tagged as TransactionType.GetCustomerProfile.
-            var result = client.DoRequest<createCustomerProfileRequest, createCustomerProfileResponse>(request, TransactionType.GetCustomerProfile);
+            // The profile-creation request is sent tagged as TransactionType.GetPaymentProfile.
+            var result = client.DoRequest<createCustomerProfileRequest, createCustomerProfileResponse>(request, TransactionType.GetPaymentProfile);
 
             // If the profile already exists, take its ID from the duplicate message
             // and set it for us to use in assigning the new payment profile etc.
@@ -667,7 +667,7 @@ namespace Jalnotec.PaymentGateway.AuthorizeDotNet
                 validationMode = this.gatewaySettings.TestMode ? validationModeEnum.testMode : validationModeEnum.liveMode
             };
 
-            return client.DoRequest<createCustomerPaymentProfileRequest, createCustomerPaymentProfileResponse>(request, TransactionType.CreateCustomerPaymentProfile);
+            return client.DoRequest<createCustomerPaymentProfileRequest, createCustomerPaymentProfileResponse>(request, TransactionType.StorePaymentProfile);
         }
 
         /// <summary>
@@ -686,7 +686,7 @@ namespace Jalnotec.PaymentGateway.AuthorizeDotNet
                 address = customerAddress
             };
 
-            return client.DoRequest<createCustomerShippingAddressRequest, createCustomerShippingAddressResponse>(request, TransactionType.GetCustomerProfile);
+            return client.DoRequest<createCustomerShippingAddressRequest, createCustomerShippingAddressResponse>(request, TransactionType.GetPaymentProfile);
         }
 
         /// <summary>

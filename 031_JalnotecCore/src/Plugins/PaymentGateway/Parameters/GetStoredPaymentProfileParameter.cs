@@ -10,5 +10,8 @@ namespace Jalnotec.Core.Plugins.PaymentGateway.Parameters
         public string CustomerProfileId { get; set; }
 
         public string PaymentProfileId { get; set; }
+
+        /// <summary>Gateway settings that take the place of the website's for this call.</summary>
+        public System.Collections.Generic.Dictionary<string, string> OverridePaymentGatewaySettings { get; set; }
     }
 }

@@ -26,5 +26,8 @@ namespace Jalnotec.Core.Plugins.PaymentGateway.Parameters
         /// place of the card number.
         /// </summary>
         public string InitTransactionToken { get; set; }
+
+        /// <summary>Gateway settings that take the place of the website's for this call.</summary>
+        public System.Collections.Generic.Dictionary<string, string> OverridePaymentGatewaySettings { get; set; }
     }
 }
