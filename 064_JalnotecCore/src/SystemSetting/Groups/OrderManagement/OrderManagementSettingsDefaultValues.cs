@@ -80,6 +80,11 @@ namespace Jalnotec.Core.SystemSetting.Groups.OrderManagement
         Vantiv = 90,
         ValorPay = 100,
         ValorPayV2 = 110,
+        // The iframes the saved-card step tells apart (048's AddPaymentProfile).
+        Xpapylo = 120,
+        ProfileTokenization = 130,
+        Sisow = 140,
+        PaypalDeprecated = 150,
     }
 
     public enum PaymetricIframeTemplateType

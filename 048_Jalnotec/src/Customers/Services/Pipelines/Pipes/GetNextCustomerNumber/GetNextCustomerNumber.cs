@@ -2,6 +2,7 @@ using System;
 using System.Collections.ObjectModel;
 using System.Data;
 using System.Data.SqlClient;
+using Jalnotec.Core.EntityFramework;
 using Jalnotec.Core.Interfaces.Data;
 using Jalnotec.Core.Interfaces.Providers;
 using Jalnotec.Core.Plugins.Pipelines;
@@ -40,7 +41,9 @@ namespace Jalnotec.Customers.Services.Pipelines.Pipes.GetNextCustomerNumber
 
                 // The table is emptied and one row inserted, so the identity value keeps rising
                 // while the table holds at most one row.
-                var nextNumberString = unitOfWork.DataProvider.SqlExecuteScalar<decimal>("DELETE FROM SeqCustomerNumber; INSERT INTO SeqCustomerNumber (Prefix) VALUES (@customerNumberPrefix); SELECT @@IDENTITY AS Count;", parms, 90);
+                var nextNumberString = unitOfWork.DataProvider.SqlExecuteScalar<decimal>(DbConnectionFactory.IsSqlServer
+                    ? "DELETE FROM SeqCustomerNumber; INSERT INTO SeqCustomerNumber (Prefix) VALUES (@customerNumberPrefix); SELECT @@IDENTITY AS Count;"
+                    : "DELETE FROM SeqCustomerNumber; INSERT INTO SeqCustomerNumber (Prefix) VALUES (@customerNumberPrefix) RETURNING CAST(SeqCustomerNumber AS numeric);", parms, 90);
 
                 var nextNumberInteger = SequencePrefixProvider.Current.AddPrefixIfNeeded(Convert.ToInt32(nextNumberString));
                 return new GetNextCustomerNumberResult

@@ -1,6 +1,7 @@
 using System.Collections.ObjectModel;
 using System.Data;
 using System.Data.SqlClient;
+using Jalnotec.Core.EntityFramework;
 using Jalnotec.Core.Interfaces.Data;
 using Jalnotec.Core.Plugins.Pipelines;
 using Jalnotec.Core.SystemSetting.Groups.AccountManagement;
@@ -44,7 +45,12 @@ namespace Jalnotec.Customers.Services.Pipelines.Pipes.GetNextCustomerSequence
             // Only sequences whose remainder after the prefix is numeric count; with none, the
             // result is 1. The read takes no locks, so two concurrent calls can return the same
             // value.
-            var count = unitOfWork.DataProvider.SqlExecuteScalar<int>(@"
+            var count = unitOfWork.DataProvider.SqlExecuteScalar<int>(!DbConnectionFactory.IsSqlServer ? @"
+                SELECT COALESCE(MAX(CAST(REPLACE(CustomerSequence, @customerSequencePrefix, '') AS INT)), 0) + 1 AS Count
+                FROM Customer
+                WHERE CustomerNumber = @customerNumber
+                    AND CustomerSequence LIKE @customerSequencePrefix || '%'
+                    AND REPLACE(CustomerSequence, @customerSequencePrefix, '') ~ '^[0-9]+$'" : @"
                 SELECT
                     ISNULL(MAX(CAST(REPLACE(CustomerSequence, @customerSequencePrefix,'') AS INT)),0) + 1 AS Count
                 FROM Customer WITH(NoLock)
