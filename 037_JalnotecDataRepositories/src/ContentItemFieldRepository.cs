@@ -6,6 +6,7 @@ namespace Jalnotec.Data.Repositories
     using System.Data;
     using System.Data.SqlClient;
     using System.Linq;
+    using Jalnotec.Core.EntityFramework;
     using Jalnotec.Data.Entities;
     using Jalnotec.Data.Extensions;
     using Jalnotec.Data.Repositories.Interfaces;
@@ -51,6 +52,17 @@ namespace Jalnotec.Data.Repositories
             if (dataTable.Rows.Count == 0)
             {
                 return Enumerable.Empty<ContentItemField>();
+            }
+
+            if (!DbConnectionFactory.IsSqlServer)
+            {
+                // The procedure's work without it: every field (as of publishOn) of each key that
+                // has a field newer than the key's date.
+                var newerThan = contentKeys.GroupBy(o => o.Key).ToDictionary(o => o.Key, o => o.First().Value);
+                var fields = this.GetPagedContentItemFields(this.GetTable().Where(o => publishOn == null || o.PublishOn <= publishOn), newerThan.Keys.ToList());
+                return fields.GroupBy(o => o.ContentKey)
+                    .Where(o => o.Any(f => f.PublishOn > newerThan[o.Key] || (publishOn == null && f.PublishOn == null)))
+                    .SelectMany(o => o).ToList();
             }
 
             // Sends the keys as a table-valued parameter of type dbo.ContentKeyPublishOnList; a

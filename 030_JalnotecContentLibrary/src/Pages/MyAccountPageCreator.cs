@@ -31,7 +31,7 @@ namespace Jalnotec.ContentLibrary.Pages
 
             // The quick-order panel goes in the view's "DashboardWidgets" zone, so the view must
             // be saved first.
-            var quickOrderPanel = this.InitializeWidget<QuickOrder>("DashboardWidgets", myAccountView);
+            var quickOrderPanel = this.InitializeWidget<Widgets.QuickOrder>("DashboardWidgets", myAccountView);
 
             this.SaveItem(quickOrderPanel, date);
 

@@ -1,6 +1,6 @@
 -- The rows a new database needs before the storefront answers: the default website on domain localhost,
--- its theme (the theme loader fills in its files at start), language, currency with its rate, and country, and its home
--- page. RunDatabaseScripts runs this once and records it in DatabaseScript.
+-- its theme (the theme loader fills in its files at start), language, currency with its rate, and country (the content creators make the home page
+-- and its pages at the first request). RunDatabaseScripts runs this once and records it in DatabaseScript.
 INSERT INTO theme (id, name, description, issystemtheme, requirescompilation, lasteditedversionnumber)
 VALUES ('7f4ad0c2-53b5-4c39-9f36-6b1a1c9d0a01', 'Responsive', 'Responsive', true, false, 0);
 
@@ -29,8 +29,3 @@ VALUES ('7f4ad0c2-53b5-4c39-9f36-6b1a1c9d0a05', '7f4ad0c2-53b5-4c39-9f36-6b1a1c9
 
 INSERT INTO websitecountry (websiteid, countryid)
 VALUES ('7f4ad0c2-53b5-4c39-9f36-6b1a1c9d0a05', '7f4ad0c2-53b5-4c39-9f36-6b1a1c9d0a02');
-
-INSERT INTO contentitem (contentkey, variantkey, class, path, name, pagecontentkey, variantname, ispage, sortorder, isretracted, zone,
-    synclinkedtochildren, istemplate, templateview, usedefaulttemplate, isdeleted, isdefaultvariant, isrollback, ismobileapppage, websiteid, publishon)
-VALUES (1, 1, 'HomePage', '1', 'Home', 1, 'Default', true, 0, false, '',
-    false, false, 'Standard', true, false, true, false, false, '7f4ad0c2-53b5-4c39-9f36-6b1a1c9d0a05', now());

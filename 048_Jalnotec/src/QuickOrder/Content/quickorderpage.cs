@@ -28,8 +28,8 @@ namespace Jalnotec.QuickOrder.Content
     /// <summary>
     /// Same sign-in rule as the order upload page, running at order 750 in the filter chain.
     /// </summary>
-    [DependencyName(Name = "IsAuthenticated")]
-    [DependencyOrder(Order = 750)]
+    [DependencyName("IsAuthenticated")]
+    [DependencyOrder(750)]
     public class QuickOrderPageIsAuthenticatedFilter : BaseFilter<QuickOrderPage>
     {
         protected readonly SecuritySettings SecuritySettings;
@@ -42,11 +42,11 @@ namespace Jalnotec.QuickOrder.Content
 
         public override FilterResult Execute(QuickOrderPage page)
         {
-            // Anonymous visitors pass unless access mode is login required or prospect created; a
-            // remembered user also counts as signed in.
-            if (SiteContext.Current.UserProfileDto == null && SiteContext.Current.RememberedUserProfileDto == null && (this.SecuritySettings.StorefrontAccess == StorefrontAccess.LoginRequired || this.SecuritySettings.StorefrontAccess == StorefrontAccess.ProspectCreated))
+            // Anonymous visitors pass unless sign-in is required to browse (this version has no
+            // prospect-created access mode); a remembered user also counts as signed in.
+            if (SiteContext.Current.UserProfileDto == null && SiteContext.Current.RememberedUserProfileDto == null && this.SecuritySettings.StorefrontAccess == StorefrontAccess.SignInRequiredToBrowse)
             {
-                return this.RedirectToSignIn(page);
+                return this.RedirectToSignIn(page, true);
             }
 
             return null;

@@ -5,6 +5,7 @@ using System.Linq;
 using Jalnotec.Core.Interfaces.Data;
 using Jalnotec.Core.Interfaces.Dependency;
 using Jalnotec.Core.Interfaces.Providers;
+using Jalnotec.Core.EntityFramework;
 using Jalnotec.Core.Providers;
 using Jalnotec.Data.Entities;
 using Jalnotec.Data.Repositories.Interfaces;
@@ -32,7 +33,9 @@ namespace Jalnotec.WebFramework.Content.Services
             // The table is emptied before each insert, so at most one row is ever in it and the
             // identity value is the only state kept. @@IDENTITY comes back as a decimal, which is
             // why it is read as one before the int conversion.
-            var nextContentKey = Convert.ToInt32(UnitOfWork.DataProvider.SqlExecuteScalar<decimal>("DELETE FROM SeqContentKey; INSERT INTO SeqContentKey DEFAULT VALUES; SELECT @@IDENTITY AS ContentKey;", (Collection<IDbDataParameter>)null, 90));
+            var nextContentKey = Convert.ToInt32(UnitOfWork.DataProvider.SqlExecuteScalar<decimal>(DbConnectionFactory.IsSqlServer
+                ? "DELETE FROM SeqContentKey; INSERT INTO SeqContentKey DEFAULT VALUES; SELECT @@IDENTITY AS ContentKey;"
+                : "WITH d AS (DELETE FROM SeqContentKey) INSERT INTO SeqContentKey DEFAULT VALUES RETURNING CAST(SeqContentKey AS numeric)", (Collection<IDbDataParameter>)null, 90));
             if (ContentItemRepository.GetTable().Any(o => o.ContentKey == nextContentKey || o.VariantKey == nextContentKey))
             {
                 // Only keys below 100000000 count toward the new maximum. Max throws when no row
@@ -44,6 +47,21 @@ namespace Jalnotec.WebFramework.Content.Services
                 // Uses the admin connection string because SET IDENTITY_INSERT needs more rights
                 // than the unit-of-work connection has. This write is not part of the unit of
                 // work.
+                if (!DbConnectionFactory.IsSqlServer)
+                {
+                    // The serial's next value follows the one set here, as the identity's does.
+                    using (var connection = DbConnectionFactory.Create(PrivateConnectionStringProvider.Current.AdminConnectionString))
+                    using (var command = connection.CreateCommand())
+                    {
+                        connection.Open();
+                        command.CommandText = "SELECT setval(pg_get_serial_sequence('seqcontentkey', 'seqcontentkey'), @nextContentKey)";
+                        DbConnectionFactory.AddParameter(command, "nextContentKey", nextContentKey);
+                        command.ExecuteScalar();
+                    }
+
+                    return SequencePrefixProvider.Current.AddPrefixIfNeeded(nextContentKey);
+                }
+
                 using (var sqlConnection = new System.Data.SqlClient.SqlConnection(PrivateConnectionStringProvider.Current.AdminConnectionString))
                 {
                     sqlConnection.Open();

@@ -1,0 +1,3 @@
+-- The content key sequence (ContentKeyProvider): a one-row identity table, as on SQL Server; the
+-- boot runs this once.
+CREATE TABLE IF NOT EXISTS dbo.seqcontentkey (seqcontentkey serial PRIMARY KEY);
