@@ -8,13 +8,20 @@ namespace Jalnotec.Tests.Search
     using System.Net.Http;
     using System.Threading;
     using System.Threading.Tasks;
+    using Jalnotec.Core.Context;
+    using Jalnotec.Core.Interfaces.Plugins.SystemSetting;
+    using Jalnotec.Core.Plugins.Search;
     using Jalnotec.Core.Plugins.Search.Enums;
+    using Jalnotec.Data.Entities;
+    using Jalnotec.Data.Entities.Dtos;
     using Jalnotec.Search.ElasticsearchNext;
     using Jalnotec.Search.ElasticsearchNext.Client;
     using Jalnotec.Search.ElasticsearchNext.DocumentTypes.Product;
     using Jalnotec.Search.Shared;
     using Jalnotec.Search.Shared.Model;
     using Jalnotec.Search.Shared.Model.Aggregation;
+    using Jalnotec.Tests.Data;
+    using Moq;
     using Xunit;
 
     /// <summary>
@@ -86,6 +93,65 @@ namespace Jalnotec.Tests.Search
             Assert.Equal("Blue hammer", response.Documents.Single().Name);
             var brands = ((AggregationContainer<ElasticsearchProduct>)response.Aggregations)["brands"].Items;
             Assert.Equal(new[] { "Acme:1", "Bolt:1" }, brands.Select(o => o.Key + ":" + o.DocCount).OrderBy(o => o));
+        }
+
+        [Fact]
+        public void Rebuild_IndexesTheActiveProductsOfTheDatabase_WithTheirCategoryAndPriceFacet()
+        {
+            var unitOfWork = TestDatabase.UnitOfWork();
+            var settings = unitOfWork.GetRepository<SystemSetting>();
+            foreach (var name in new[] { "SearchGeneral_SearchProviderName", "SearchGeneral_SearchIndexerName" })
+            {
+                var setting = settings.GetTable().FirstOrDefault(o => o.Name == name && o.WebsiteId == null);
+                if (setting == null)
+                {
+                    settings.Insert(setting = new SystemSetting { Name = name });
+                }
+
+                setting.Value = "ElasticsearchNext";
+            }
+
+            var language = unitOfWork.GetRepository<Language>().GetTable().FirstOrDefault();
+            if (language == null)
+            {
+                unitOfWork.GetRepository<Language>().Insert(language = new Language { LanguageCode = "en-us", Description = "English", CultureCode = "en-US", IsDefault = true });
+            }
+
+            var website = new Website { Name = "Search", Description = "Search", DomainName = "search", Key = "Search" + Guid.NewGuid().ToString("N"), IsActive = true, Theme = new Theme { Name = "Search" } };
+            var tools = new Category { Website = website, Name = "Tools", ShortDescription = "Tools", UrlSegment = "tools", ActivateOn = DateTimeOffset.Now.AddDays(-1) };
+            var erpNumber = "HAM-" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            var hammer = new Product { ErpNumber = erpNumber, Name = erpNumber, ShortDescription = "Claw hammer", UrlSegment = erpNumber, BasicListPrice = 275, ActivateOn = DateTimeOffset.Now.AddDays(-1) };
+            var retired = new Product { ErpNumber = erpNumber + "-OLD", Name = erpNumber + "-OLD", ShortDescription = "Old hammer", ActivateOn = DateTimeOffset.Now.AddDays(-9), DeactivateOn = DateTimeOffset.Now.AddDays(-1) };
+            unitOfWork.GetRepository<Website>().Insert(website);
+            unitOfWork.GetRepository<Category>().Insert(tools);
+            unitOfWork.GetRepository<Product>().Insert(hammer);
+            unitOfWork.GetRepository<Product>().Insert(retired);
+            unitOfWork.GetRepository<CategoryProduct>().Insert(new CategoryProduct { Category = tools, Product = hammer, IsPrimaryCategory = true });
+            unitOfWork.GetRepository<CategoryProduct>().Insert(new CategoryProduct { Category = tools, Product = retired, IsPrimaryCategory = true });
+            unitOfWork.Save();
+            TestDatabase.Locator.GetInstance<ISystemSettingProvider>().ClearCache();
+
+            // The job runs outside a request, in the site context of the language (its stop words).
+            var siteContext = new Mock<ISiteContext>();
+            siteContext.Setup(o => o.LanguageDto).Returns(new LanguageDto(language));
+            TestDatabase.CacheManager.Setup(o => o.GetEntityListCacheValue<Persona, PersonaDto>()).Returns(new[] { new PersonaDto { Id = Guid.NewGuid(), Name = "Default", IsDefault = true } });
+            var siteContextService = Mock.Get(TestDatabase.Locator.GetInstance<ISiteContextService>("NonHttpSiteContextService"));
+            siteContextService.Setup(o => o.GetSiteContext()).Returns(siteContext.Object);
+            try
+            {
+                TestDatabase.Locator.GetInstance<ISearchIndexBuilder>().Build(null);
+            }
+            finally
+            {
+                siteContextService.Reset();
+            }
+
+            var found = new ElasticsearchClient().NestElasticClient("product").Search<ElasticsearchProduct>(s => s.Query(q => q.Terms(t => t.Field("erpNumber").Terms(erpNumber, erpNumber + "-OLD"))));
+            var product = Assert.Single(found.Documents);
+            Assert.Equal(hammer.Id, product.ProductId);
+            Assert.Equal("Claw hammer", product.ShortDescription);
+            Assert.Equal(200, product.PriceFacet);
+            Assert.Contains(product.Categories, o => o.StartsWith(tools.Id.ToString()));
         }
     }
 }

@@ -185,7 +185,7 @@ namespace Jalnotec.Plugins.EntityUtilities
 
         public virtual bool IsCategoryActive(Guid websiteId, Guid categoryId)
         {
-            return this.IsCategoryActive(categoryId, this.GetActiveWebsiteCategoryDictionary(websiteId));
+            return this.IsCategoryActive(websiteId, categoryId, this.GetActiveWebsiteCategoryDictionary(websiteId));
         }
 
         public virtual bool IsCategoryActive(Guid categoryId)

@@ -7,6 +7,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Runtime;
+using Jalnotec.Core.EntityFramework;
 
 namespace Jalnotec.Search.Shared.DocumentTypes.Product.Index.SearchV2.Models;
 
@@ -272,6 +273,11 @@ internal sealed class Product : Model
         string connectionString,
         int lookbackMonthsForPurchaseHistoryBoosting)
     {
+        if (!DbConnectionFactory.IsSqlServer)
+        {
+            return ReadFromPostgreSql(logger, connectionString, lookbackMonthsForPurchaseHistoryBoosting);
+        }
+
         // The SQL batch is embedded in the assembly; the resource name is built from the namespace
         // parts, so renaming those namespaces breaks the lookup.
         using var query = Assembly.GetExecutingAssembly().GetManifestResourceStream(
@@ -291,6 +297,29 @@ internal sealed class Product : Model
         // only once.
         using var sqlDataReader = command.ExecuteReader(CommandBehavior.SequentialAccess);
         var deduper = new DeduperRecord(sqlDataReader, sqlDataReader.GetDateTimeOffset);
+
+        return ReadFromDatabase(logger, deduper);
+    }
+
+    /// <summary>The same read on PostgreSQL, through the batch Query.PostgreSql.sql beside Query.sql.</summary>
+    private static (Product[] Products, Language[] Languages) ReadFromPostgreSql(
+        Logger logger,
+        string connectionString,
+        int lookbackMonthsForPurchaseHistoryBoosting)
+    {
+        using var query = Assembly.GetExecutingAssembly().GetManifestResourceStream(
+            "Jalnotec.Search.Shared.DocumentTypes.Product.Index.SearchV2.Query.PostgreSql");
+        using var reader = new StreamReader(query);
+        using var connection = DbConnectionFactory.Create(connectionString);
+        using var command = connection.CreateCommand();
+        command.CommandText = reader.ReadToEnd();
+        command.CommandTimeout = (int)TimeSpan.FromHours(2).TotalSeconds;
+        DbConnectionFactory.AddParameter(command, "lookbackMonthsForPurchaseHistoryBoosting", lookbackMonthsForPurchaseHistoryBoosting);
+        connection.Open();
+        logger.Log("Starting query batch.");
+
+        using var dataReader = command.ExecuteReader(CommandBehavior.SequentialAccess);
+        var deduper = new DeduperRecord(dataReader, dataReader.GetFieldValue<DateTimeOffset>);
 
         return ReadFromDatabase(logger, deduper);
     }
