@@ -6,6 +6,8 @@ using Jalnotec.Core.SystemSetting;
 using Jalnotec.IdentityServer.Options;
 using Microsoft.AspNet.Identity;
 using Microsoft.AspNet.Identity.EntityFramework;
+using Microsoft.AspNet.Identity.Owin;
+using Microsoft.Owin.Security.DataProtection;
 
 namespace Jalnotec.IdentityServer.AspNetIdentity
 {
@@ -44,6 +46,8 @@ namespace Jalnotec.IdentityServer.AspNetIdentity
             this.UserLockoutEnabledByDefault = securitySettings.LockoutEnabled;
             this.MaxFailedAccessAttemptsBeforeLockout = securitySettings.MaxFailedAttemptsBeforeLockout;
             this.DefaultAccountLockoutTimeSpan = TimeSpan.FromMinutes(securitySettings.LockoutTimeInMinutes);
+            // Password reset and activation tokens (IdentityAuthenticationService).
+            this.UserTokenProvider = new DataProtectorTokenProvider<IdentityUser>(new DpapiDataProtectionProvider("Jalnotec").Create("ASP.NET Identity"));
         }
 
         /// <summary>

@@ -1,6 +1,7 @@
 namespace Jalnotec.Tests.Accounts
 {
     using System;
+    using System.Web;
     using Jalnotec.Account.SystemSettings;
     using Jalnotec.Core.SystemSetting;
     using Jalnotec.IdentityServer.AspNetIdentity;
@@ -45,6 +46,24 @@ namespace Jalnotec.Tests.Accounts
             Assert.True(this.service.ValidateUser(this.userName, "Secret#1"));
             Assert.False(this.service.ValidateUser(this.userName, "Secret#2"));
             Assert.False(this.service.ValidateUser("nobody" + this.userName, "Secret#1"));
+        }
+
+        /// <summary>
+        /// The forgotten-password email's link carries a reset token: it resets that user's password once
+        /// (an unknown user name has none); after the reset the same token no longer holds.
+        /// </summary>
+        [Fact]
+        public void TheResetLinksToken_ResetsThatUsersPasswordOnce()
+        {
+            Assert.Equal(string.Empty, this.service.CreateUser(this.userName, this.userName + "@example.com", "Secret#1"));
+            var url = this.service.GeneratePasswordResetUrl(this.userName, true);
+            var token = HttpUtility.ParseQueryString(url.Substring(url.IndexOf('?')))["resetToken"];
+
+            Assert.False(this.service.VerifyPasswordResetTokenForUser("admin", token));
+            Assert.True(this.service.VerifyPasswordResetTokenForUser(this.userName, token));
+            Assert.True(this.service.ResetPasswordForUser(this.userName, "Secret#2", token));
+            Assert.True(this.service.ValidateUser(this.userName, "Secret#2"));
+            Assert.False(this.service.VerifyPasswordResetTokenForUser(this.userName, token));
         }
     }
 }

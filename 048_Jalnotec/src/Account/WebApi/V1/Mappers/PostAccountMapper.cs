@@ -55,12 +55,12 @@ namespace Jalnotec.Account.WebApi.V1.Mappers
             // The result must carry both a BillTo and a ShipTo; either being null throws here.
             apiResult.BillToId = serviceResult.BillTo.Id;
             apiResult.ShipToId = serviceResult.ShipTo.Id;
-            // The link always targets the "current" user name, not the new account's own name.
+            // The link always targets the "current" account (the route's accountid), not the new account's own id.
             apiResult.Uri = this.UrlHelper.Link(
                 "AccountV1",
                 new
                 {
-                    userName = "current"
+                    accountid = "current"
                 },
                 request);
 
