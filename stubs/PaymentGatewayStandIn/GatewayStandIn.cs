@@ -108,6 +108,9 @@ namespace PaymentGatewayStandIn
                     case "authorizedotnet":
                         reply = this.AuthorizeDotNet(body);
                         break;
+                    case "cybersource":
+                        reply = this.CyberSource(body);
+                        break;
                     case "paywareconnect":
                         reply = this.PaywareConnect(body);
                         break;

@@ -13,6 +13,7 @@ namespace Jalnotec.PaymentGateway.CyberSource
     using System.Net;
     using Jalnotec.Core.Interfaces.Dependency;
     using Jalnotec.Common.Logging;
+    using Jalnotec.Common.Providers;
     using Jalnotec.PaymentGateway.CyberSource.CyberSourceService;
 
     /// <summary>
@@ -43,8 +44,10 @@ namespace Jalnotec.PaymentGateway.CyberSource
         {
             this.MerchantId = cyberSourceSettings.MerchantId;
             this.PaymentTokenizationEnabled = cyberSourceSettings.PaymentTokenizationEnabled;
-            this.ServiceUrl = cyberSourceSettings.SendToProduction ? "https://ics2wsa.ic3.com/commerce/1.x/transactionProcessor"
-                : "https://ics2wstesta.ic3.com/commerce/1.x/transactionProcessor";
+            // App setting PaymentGateway.CyberSource.Url points both elsewhere (e.g. a local stand-in).
+            this.ServiceUrl = AppSettingProvider.Current["PaymentGateway.CyberSource.Url"]
+                ?? (cyberSourceSettings.SendToProduction ? "https://ics2wsa.ic3.com/commerce/1.x/transactionProcessor"
+                : "https://ics2wstesta.ic3.com/commerce/1.x/transactionProcessor");
             this.TransactionKey = cyberSourceSettings.TransactionKey;
             this.AddProductsToRequest = cyberSourceSettings.AddProductsToRequest;
 
@@ -113,7 +116,7 @@ namespace Jalnotec.PaymentGateway.CyberSource
 
             request.merchantReferenceCode = parameter.ReferenceNumber;
 
-            if (parameter.TransactionType == TransactionType.Authorization || parameter.TransactionType == TransactionType.PriorAuthCapture)
+            if (parameter.TransactionType == TransactionType.Authorization || parameter.TransactionType == TransactionType.Sale)
             {
                 // The card is sent only when a number is present; a stored profile can stand in
                 // for it through the subscription ID below.
@@ -131,7 +134,7 @@ namespace Jalnotec.PaymentGateway.CyberSource
                 }
 
                 // This reads CardHolderName from CreditCard without a null check, so
-                // authorizations and prior auth captures need a card object even when paying by
+                // authorizations and sales need a card object even when paying by
                 // stored profile.
                 request.billTo = this.CreateBillTo(parameter.BillToAddress, parameter.CreditCard.CardHolderName, parameter.IpAddress);
                 request.shipTo = this.CreateShipTo(parameter.ShipToAddress);
@@ -174,7 +177,7 @@ namespace Jalnotec.PaymentGateway.CyberSource
             };
             request.paySubscriptionRetrieveService = new PaySubscriptionRetrieveService { run = "true" };
 
-            var replyMessage = this.CreateTransactionProcessorClient(TransactionType.PaySubscriptionRetrieve).runTransactionAsync(request).GetAwaiter().GetResult().replyMessage;
+            var replyMessage = this.CreateTransactionProcessorClient(TransactionType.GetPaymentProfile).runTransactionAsync(request).GetAwaiter().GetResult().replyMessage;
             // Only a decision of "accept", in any letter case, counts as success; any other
             // decision yields a reject message built from the reason code.
             result.Success = replyMessage.decision.EqualsIgnoreCase("accept");
@@ -211,7 +214,7 @@ namespace Jalnotec.PaymentGateway.CyberSource
             request.recurringSubscriptionInfo = new RecurringSubscriptionInfo { frequency = "on-demand" };
             request.paySubscriptionCreateService = new PaySubscriptionCreateService { run = "true" };
 
-            var replyMessage = this.CreateTransactionProcessorClient(TransactionType.PaySubscriptionCreate).runTransactionAsync(request).GetAwaiter().GetResult().replyMessage;
+            var replyMessage = this.CreateTransactionProcessorClient(TransactionType.StorePaymentProfile).runTransactionAsync(request).GetAwaiter().GetResult().replyMessage;
             var result = new StorePaymentProfileResult { Success = replyMessage.decision.EqualsIgnoreCase("accept") };
 
             if (result.Success)
@@ -239,7 +242,7 @@ namespace Jalnotec.PaymentGateway.CyberSource
             };
             request.paySubscriptionDeleteService = new PaySubscriptionDeleteService { run = "true" };
 
-            var replyMessage = this.CreateTransactionProcessorClient(TransactionType.PaySubscriptionDelete).runTransactionAsync(request).GetAwaiter().GetResult().replyMessage;
+            var replyMessage = this.CreateTransactionProcessorClient(TransactionType.RemovePaymentProfile).runTransactionAsync(request).GetAwaiter().GetResult().replyMessage;
             var result = new RemoveStoredPaymentProfileResult { Success = replyMessage.decision.EqualsIgnoreCase("accept") };
 
             if (!result.Success)
@@ -379,7 +382,7 @@ namespace Jalnotec.PaymentGateway.CyberSource
         /// <param name="request">The request.</param>
         protected virtual void SetupServices(SubmitTransactionParameter parameter, RequestMessage request)
         {
-            // Each transaction type switches on its own services. Prior auth capture runs
+            // Each transaction type switches on its own services. A sale runs
             // authorization and capture in one request. Follow-up types point at the earlier
             // request by its number and token. Types not listed add no service.
             switch (parameter.TransactionType)
@@ -390,7 +393,7 @@ namespace Jalnotec.PaymentGateway.CyberSource
                         run = "true"
                     };
                     break;
-                case TransactionType.PriorAuthCapture:
+                case TransactionType.Sale:
                     request.ccAuthService = new CCAuthService
                     {
                         run = "true"
@@ -431,7 +434,7 @@ namespace Jalnotec.PaymentGateway.CyberSource
 
                     request.orderRequestToken = parameter.OriginalRequestToken;
                     break;
-                case TransactionType.ReauthorizationReversal:
+                case TransactionType.Reversal:
                     request.ccAuthReversalService = new CCAuthReversalService() 
                     { 
                         run = "true", 

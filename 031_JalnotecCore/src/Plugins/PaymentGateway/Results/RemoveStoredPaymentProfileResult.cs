@@ -4,8 +4,7 @@ using Jalnotec.Core.Services;
 namespace Jalnotec.Core.Plugins.PaymentGateway.Results
 {
     /// <summary>
-    /// Result of removing a stored card profile. There is no constructor, so ResponseMessages
-    /// starts null and readers must allow for that.
+    /// Result of removing a stored card profile.
     /// </summary>
     public class RemoveStoredPaymentProfileResult
     {
@@ -16,7 +15,7 @@ namespace Jalnotec.Core.Plugins.PaymentGateway.Results
 
         public ICollection<ResultMessage> Messages { get; set; } = new List<ResultMessage>();
 
-        public ICollection<string> ResponseMessages { get; set; }
+        public ICollection<string> ResponseMessages { get; set; } = new List<string>();
 
         /// <summary>The gateway's response code and service id, which the payment service hands on.</summary>
         public string ResponseCode { get; set; }
