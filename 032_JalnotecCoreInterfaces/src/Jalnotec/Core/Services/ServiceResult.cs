@@ -301,5 +301,11 @@ namespace Jalnotec.Core.Services
         RequestProcessFailed = 19405,
         UnexpectedParameterError = 19406,
         CatalogToolException = 19407,
+
+        // Codes that the quote services (048) return, named as they name them, numbered from 19500.
+        UserExceedsDiscountThreshold = 19500,
+        Rfq_InvalidLinePrice = 19501,
+        Rfq_QuoteLine_QtyLessThanMinQty = 19502,
+        NoPriceFound = 19503,
     }
 }

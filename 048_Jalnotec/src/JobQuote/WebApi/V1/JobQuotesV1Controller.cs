@@ -14,7 +14,7 @@ namespace Jalnotec.JobQuote.WebApi.V1
 	/// All routes sit under api/v1/jobquotes and require a signed-in user through
 	/// RememberUserAuthorize.
 	/// </summary>
-	[Microsoft.AspNetCore.Mvc.Route("api/v1/jobquotes")]
+	[Route("api/v1/jobquotes")]
     [RememberUserAuthorize]
     public class JobQuotesV1Controller : BaseApiController
     {
@@ -41,7 +41,7 @@ namespace Jalnotec.JobQuote.WebApi.V1
         /// The route name JobQuotesV1 is what GetJobQuoteCollectionMapper passes to Link to build
         /// the collection Uri, so renaming it breaks that link.
         /// </summary>
-        [@Route("", Name = "JobQuotesV1")]
+        [Route("", Name = "JobQuotesV1")]
         [ResponseType(typeof(JobQuoteCollectionModel))]
         [HttpGet]
         public Task<IHttpActionResult> GetCollectionAsync(
@@ -54,7 +54,7 @@ namespace Jalnotec.JobQuote.WebApi.V1
         /// The route name JobQuoteV1 is used by GetJobQuoteMapper to build each quote's Uri with a
         /// jobQuoteId value, so the name and the parameter name must stay in step.
         /// </summary>
-        [@Route("{jobQuoteId}", Name = "JobQuoteV1")]
+        [Route("{jobQuoteId}", Name = "JobQuoteV1")]
         [ResponseType(typeof(JobQuoteModel))]
         [HttpGet]
         public Task<IHttpActionResult> GetAsync(string jobQuoteId)
@@ -66,8 +66,8 @@ namespace Jalnotec.JobQuote.WebApi.V1
         /// Both the route id and the request body are bound; only the body is passed on to the
         /// mapper and the update service.
         /// </summary>
-        [Microsoft.AspNetCore.Mvc.HttpPatch]
-        [@Route("{jobQuoteId}")]
+        [HttpPatch]
+        [Route("{jobQuoteId}")]
         [ResponseType(typeof(JobQuoteModel))]
         public Task<IHttpActionResult> PatchAsync(
             string jobQuoteId,

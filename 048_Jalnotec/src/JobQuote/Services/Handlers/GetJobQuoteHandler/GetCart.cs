@@ -43,7 +43,7 @@ namespace Jalnotec.JobQuote.Services.Handlers.GetJobQuoteHandler
             // error, so a non-job order id is treated like an unknown id.
             if (cartResult.ResultCode != ResultCode.Success || cartResult.Cart == null || cartResult.Cart.Type != "Job")
             {
-                return this.CreateErrorServiceResult<GetJobQuoteResult>(result, SubCode.ObjectNotFound, MessageProvider.Current.JobQuote_NotFound);
+                return this.CreateErrorServiceResult<GetJobQuoteResult>(result, SubCode.NotFound, MessageProvider.Current.JobQuote_NotFound);
             }
 
             // Checked only after the type check, so a caller without access to a non-job cart

@@ -40,7 +40,7 @@ namespace Jalnotec.JobQuote.Services.Handlers.UpdateJobQuoteHandler
             var orderQuantities = parameter.JobQuoteLineCollection.Where(o => o.QtyOrdered > 0).ToList();
             if (!orderQuantities.Any() || !this.ValidateQuantities(result.GetJobQuoteResult.Cart, orderQuantities, result.GetJobQuoteResult.OrderLineQtySold))
             {
-                return this.CreateErrorServiceResult(result, SubCode.ObjectNotFound, MessageProvider.Current.JobQuote_IncorrectQty);
+                return this.CreateErrorServiceResult(result, SubCode.NotFound, MessageProvider.Current.JobQuote_IncorrectQty);
             }
 
             return this.NextHandler.Execute(unitOfWork, parameter, result);

@@ -49,7 +49,7 @@ namespace Jalnotec.JobQuote.WebApi.V1.Mappers
             this.ObjectToObjectMapper.Map<CustomerOrder, JobQuoteModel>(cart, apiModel);
             if (cart.DefaultWarehouse != null)
             {
-                apiModel.DefaultWarehouse = new WarehouseModel(cart);
+                apiModel.DefaultWarehouse = WarehouseModel.From(cart.DefaultWarehouse);
             }
 
             // Pick-up orders show the warehouse address and all others the ship-to address; the

@@ -38,7 +38,7 @@ namespace Jalnotec.Rfq.Services.Handlers.GetQuoteLineHandler
             }
             else
             {
-                return this.CreateErrorServiceResult(result, SubCode.RfqQuoteLineNotFound, MessageProvider.Current.Rfq_QuoteLine_NotFound);
+                return this.CreateErrorServiceResult(result, SubCode.RfqServiceQuoteLineNotFound, MessageProvider.Current.Rfq_QuoteLine_NotFound);
             }
 
             return this.NextHandler.Execute(unitOfWork, parameter, result);

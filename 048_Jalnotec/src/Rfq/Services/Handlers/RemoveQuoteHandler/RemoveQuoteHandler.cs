@@ -26,7 +26,7 @@ namespace Jalnotec.Rfq.Services.Handlers.RemoveQuoteHandler
             var getResult = this.quoteService.GetQuote(new GetQuoteParameter(parameter.QuoteId));
             if (getResult.ResultCode != ResultCode.Success)
             {
-                return this.CreateErrorServiceResult(result, SubCode.RfqOrderNotFound, MessageProvider.Current.Rfq_OrderNotFound);
+                return this.CreateErrorServiceResult(result, SubCode.RfqServiceQuoteNotFound, MessageProvider.Current.Rfq_OrderNotFound);
             }
 
             result.GetQuoteResult = getResult;

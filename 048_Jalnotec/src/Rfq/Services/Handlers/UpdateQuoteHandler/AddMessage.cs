@@ -48,7 +48,7 @@ namespace Jalnotec.Rfq.Services.Handlers.UpdateQuoteHandler
 
             if (customerOrder?.PlacedByUserProfile == null)
             {
-                return CreateErrorServiceResult(result, SubCode.RfqOrderNotFound, MessageProvider.Current.Rfq_OrderNotFound);
+                return CreateErrorServiceResult(result, SubCode.RfqServiceQuoteNotFound, MessageProvider.Current.Rfq_OrderNotFound);
             }
 
             // Statuses without a verb produce no message.
@@ -71,7 +71,7 @@ namespace Jalnotec.Rfq.Services.Handlers.UpdateQuoteHandler
                 toUserProfile.HasRfqUpdates = true;
             }
 
-            this.messageService.AddMessage(new AddMessageParameter
+            this.messageService.AddMessage(new Jalnotec.Message.Services.Parameters.AddMessageParameter
             {
                 CustomerOrderId = customerOrder.Id,
                 Subject = subject,

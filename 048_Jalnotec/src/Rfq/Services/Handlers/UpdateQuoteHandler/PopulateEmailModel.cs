@@ -79,7 +79,7 @@ namespace Jalnotec.Rfq.Services.Handlers.UpdateQuoteHandler
             // dereferences PlacedByUserProfile directly.
             if (customerOrder?.PlacedByUserProfile == null)
             {
-                return CreateErrorServiceResult<UpdateQuoteResult>(result, SubCode.RfqOrderNotFound, MessageProvider.Current.Rfq_OrderNotFound);
+                return CreateErrorServiceResult<UpdateQuoteResult>(result, SubCode.RfqServiceQuoteNotFound, MessageProvider.Current.Rfq_OrderNotFound);
             }
 
             dynamic emailModel = new ExpandoObject();
@@ -127,7 +127,7 @@ namespace Jalnotec.Rfq.Services.Handlers.UpdateQuoteHandler
                 orderLineDto.ProductName = this.entityTranslationService.TranslateProperty<Product>(orderLine.Product, o => o.ShortDescription);
                 orderLineDto.Description = orderLine.Description;
                 orderLineDto.Qty = this.quantityFormatProvider.GetString(orderLine.QtyOrdered);
-                orderLineDto.Uom = this.translationLocalizer.Translate(TranslationDictionarySource.Unit, orderLine.UnitOfMeasure);
+                orderLineDto.Uom = this.translationLocalizer.Translate(TranslationDictionarySource.UnitOfMeasure, orderLine.UnitOfMeasure);
                 orderLineDto.Notes = orderLine.Notes;
                 orderLineDto.ImagePath = GetImagePath(orderLine.Product, websiteUrl);
                 orderLineDto.RequiresQuote = this.productUtilities.IsQuoteRequired(orderLine.Product);

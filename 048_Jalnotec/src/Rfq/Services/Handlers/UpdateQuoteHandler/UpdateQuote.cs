@@ -51,7 +51,7 @@ namespace Jalnotec.Rfq.Services.Handlers.UpdateQuoteHandler
             var quote = result.GetQuoteResult.Cart;
             if (quote == null)
             {
-                return CreateErrorServiceResult(result, SubCode.RfqOrderNotFound, MessageProvider.Current.Rfq_OrderNotFound);
+                return CreateErrorServiceResult(result, SubCode.RfqServiceQuoteNotFound, MessageProvider.Current.Rfq_OrderNotFound);
             }
 
             // A blank status, job name or false job flag leaves the stored value unchanged; the

@@ -84,7 +84,7 @@ namespace Jalnotec.Rfq.Services.Handlers.UpdateQuoteLineHandler
                     priceBreak.CalculationMethod == RfqCalculationMethod.Margin.ToString() &&
                     priceBreak.Percent >= 100))
             {
-                return this.CreateErrorServiceResult(result, SubCode.Rfq_InvalidDiscount, MessageProvider.Current.Rfq_InvalidDiscount);
+                return this.CreateErrorServiceResult(result, SubCode.RfqServiceInvalidDiscount, MessageProvider.Current.Rfq_InvalidDiscount);
             }
 
             // Compared with the minimum computed before this update.

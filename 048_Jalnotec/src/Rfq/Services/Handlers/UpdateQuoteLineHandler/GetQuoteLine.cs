@@ -35,7 +35,7 @@ namespace Jalnotec.Rfq.Services.Handlers.UpdateQuoteLineHandler
             if (result.QuoteLine == null)
             {
                 // Stops the chain; later handlers assume result.QuoteLine is set.
-                return this.CreateErrorServiceResult(result, SubCode.Rfq_QuoteLine_NotFound, MessageProvider.Current.Rfq_QuoteLine_NotFound);
+                return this.CreateErrorServiceResult(result, SubCode.RfqServiceQuoteLineNotFound, MessageProvider.Current.Rfq_QuoteLine_NotFound);
             }
 
             // Read before any change, so the minimum price used by CalculatePrices reflects the

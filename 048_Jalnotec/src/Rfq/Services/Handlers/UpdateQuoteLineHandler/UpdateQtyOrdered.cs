@@ -85,7 +85,7 @@ namespace Jalnotec.Rfq.Services.Handlers.UpdateQuoteLineHandler
             {
                 if (quoteLine.OrderLineRfq.MaxQty > 0 && roundedQuantity > quoteLine.OrderLineRfq.MaxQty)
                 {
-                    return this.CreateErrorServiceResult(result, SubCode.Rfq_QuoteLine_QtyGreaterThanMaxQty, MessageProvider.Current.Rfq_QuoteLine_QtyGreaterThanMaxQty);
+                    return this.CreateErrorServiceResult(result, SubCode.RfqServiceQuoteLineQtyGreaterThanMaxQty, MessageProvider.Current.Rfq_QuoteLine_QtyGreaterThanMaxQty);
                 }
 
                 // The first break quantity is the line's minimum quoted quantity.

@@ -6,6 +6,7 @@ using Jalnotec.Core.Interfaces.Dependency;
 using Jalnotec.Core.Interfaces.EnumTypes;
 using Jalnotec.Core.Plugins.Utilities;
 using Jalnotec.Core.WebApi;
+using Jalnotec.Core.WebApi.Extensions;
 using Jalnotec.Core.WebApi.Interfaces;
 using Jalnotec.Data.Entities.Extensions;
 using Jalnotec.Rfq.Services.Parameters;
@@ -60,7 +61,7 @@ namespace Jalnotec.Rfq.WebApi.V1.Mappers
                 }
                 if (o.DefaultWarehouse != null)
                 {
-                    rfqModel.DefaultWarehouse = new Jalnotec.Catalog.WebApi.V1.ApiModels.WarehouseModel(o);
+                    rfqModel.DefaultWarehouse = Jalnotec.Catalog.WebApi.V1.ApiModels.WarehouseModel.From(o.DefaultWarehouse);
                 }
 
                 rfqModel.Id = o.Id.ToString();

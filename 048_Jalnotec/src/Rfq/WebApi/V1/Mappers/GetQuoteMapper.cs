@@ -9,6 +9,7 @@ using Jalnotec.Core.Extensions;
 using Jalnotec.Core.Plugins.Pipelines;
 using Jalnotec.Core.Plugins.Utilities;
 using Jalnotec.Core.Services.Handlers;
+using Jalnotec.Core.WebApi.Extensions;
 using Jalnotec.Core.WebApi.Interfaces;
 using Jalnotec.Customers.Services.Parameters;
 using Jalnotec.Customers.Services.Results;
@@ -29,7 +30,7 @@ namespace Jalnotec.Rfq.WebApi.V1.Mappers
     using Jalnotec.Core.Interfaces.Dependency;
     using Jalnotec.Data.Entities.Dtos.Interfaces;
 
-    [DependencyName(Name = "Default V1 Get QuoteMapper")]
+    [DependencyName("Default V1 Get QuoteMapper")]
     public class GetQuoteMapper : IGetQuoteMapper
     {
         protected readonly ICurrencyFormatProvider CurrencyFormatProvider;
@@ -87,7 +88,7 @@ namespace Jalnotec.Rfq.WebApi.V1.Mappers
             // whatever the mappings set is kept.
             if (order.DefaultWarehouse != null)
             {
-                apiModel.DefaultWarehouse = new WarehouseModel(order);
+                apiModel.DefaultWarehouse = WarehouseModel.From(order.DefaultWarehouse);
             }
 
             // Totals are copied from the service result after the object mappings, so they

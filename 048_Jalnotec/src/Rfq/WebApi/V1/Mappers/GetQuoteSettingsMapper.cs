@@ -3,9 +3,6 @@ using Jalnotec.Core.Plugins.Pipelines;
 using Jalnotec.Core.Plugins.Utilities;
 using Jalnotec.Core.WebApi.Interfaces;
 using Jalnotec.Core.Services;
-using Jalnotec.Rfq.Pipelines;
-using Jalnotec.Rfq.Pipelines.Parameters;
-using Jalnotec.Rfq.Pipelines.Results;
 using Jalnotec.Rfq.Services.Results;
 using Jalnotec.Rfq.WebApi.V1.ApiModels;
 using Jalnotec.Rfq.WebApi.V1.Mappers.Interfaces;
@@ -14,7 +11,7 @@ namespace Jalnotec.Rfq.WebApi.V1.Mappers
 {
     using Jalnotec.Core.Interfaces.Dependency;
 
-    [DependencyName(Name = "Default V1 Get QuoteSettingsMapper")]
+    [DependencyName("Default V1 Get QuoteSettingsMapper")]
     public class GetQuoteSettingsMapper : IGetQuoteSettingsMapper
     {
         protected readonly IObjectToObjectMapper ObjectToObjectMapper;

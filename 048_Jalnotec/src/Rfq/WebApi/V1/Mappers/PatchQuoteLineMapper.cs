@@ -11,7 +11,7 @@ using Jalnotec.Rfq.WebApi.V1.Mappers.Interfaces;
 
 namespace Jalnotec.Rfq.WebApi.V1.Mappers
 {
-    [DependencyName(Name = "Default V1 Patch QuoteLineMapper")]
+    [DependencyName("Default V1 Patch QuoteLineMapper")]
     public class PatchQuoteLineMapper : IPatchQuoteLineMapper
     {
         protected readonly IGetQuoteLineMapper GetQuoteLineMapper;

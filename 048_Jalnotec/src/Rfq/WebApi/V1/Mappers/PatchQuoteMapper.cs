@@ -9,7 +9,7 @@ using Jalnotec.Rfq.WebApi.V1.Mappers.Interfaces;
 
 namespace Jalnotec.Rfq.WebApi.V1.Mappers
 {
-    [DependencyName(Name = "Default V1 Patch QuoteMapper")]
+    [DependencyName("Default V1 Patch QuoteMapper")]
     public class PatchQuoteMapper : IPatchQuoteMapper
     {
         protected readonly IGetQuoteMapper GetQuoteMapper;

@@ -11,7 +11,7 @@ using Jalnotec.Rfq.WebApi.V1.Mappers.Interfaces;
 
 namespace Jalnotec.Rfq.WebApi.V1.Mappers
 {
-    [DependencyName(Name = "Default V1 Post MessageMapper")]
+    [DependencyName("Default V1 Post MessageMapper")]
     public class PostMessageMapper : IPostMessageMapper
     {
         protected readonly IObjectToObjectMapper ObjectToObjectMapper;
