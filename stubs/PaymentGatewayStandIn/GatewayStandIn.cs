@@ -111,6 +111,9 @@ namespace PaymentGatewayStandIn
                     case "cybersource":
                         reply = this.CyberSource(body);
                         break;
+                    case "vantiv":
+                        reply = this.Vantiv(body);
+                        break;
                     case "paywareconnect":
                         reply = this.PaywareConnect(body);
                         break;
