@@ -114,8 +114,8 @@ namespace Jalnotec.PaymentGateway.Adyen
 
         public override SubmitTransactionResult SubmitTransaction(SubmitTransactionParameter parameter)
         {
-            if (paymentSettings.UsePaymentSettingsIFrame == PaymentGatewayIFrameType.AdyenDropIn &&
-                (parameter.TransactionType == TransactionType.Authorize ||
+            if (paymentSettings.UsePaymentSettingsIFrame == PaymentGatewayIFrameType.Adyen &&
+                (parameter.TransactionType == TransactionType.Authorization ||
                  parameter.TransactionType == TransactionType.Sale))
             {
                 // Transaction already authorized through Drop-in component, so just return success.
@@ -131,7 +131,7 @@ namespace Jalnotec.PaymentGateway.Adyen
             SubmitTransactionResult result;
             switch (parameter.TransactionType)
             {
-                case TransactionType.Authorize:
+                case TransactionType.Authorization:
                     var authoriseRequest = CreateAuthoriseRequest(parameter);
                     var authoriseResult = adyenClient.Authorize(authoriseRequest, parameter.TransactionType);
 
@@ -513,7 +513,7 @@ namespace Jalnotec.PaymentGateway.Adyen
             var result = new VerifyPaymentAuthenticationCallbackResult("invalid");
             var message = $"Adyen drop-in webhook for order \"{parameter.WebOrderNumber}\", ";
 
-            if (paymentSettings.UsePaymentSettingsIFrame != PaymentGatewayIFrameType.AdyenDropIn ||
+            if (paymentSettings.UsePaymentSettingsIFrame != PaymentGatewayIFrameType.Adyen ||
                 !HmacIsValid(parameter.GatewayRecommendation, adyenSettings.HmacKey, parameter.HmacSignature))
             {
                 LogHelper.For(this)
