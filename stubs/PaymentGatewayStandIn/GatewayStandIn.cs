@@ -111,6 +111,12 @@ namespace PaymentGatewayStandIn
                     case "cybersource":
                         reply = this.CyberSource(body);
                         break;
+                    case "vantiv":
+                        reply = this.Vantiv(body);
+                        break;
+                    case "adyen":
+                        reply = this.Adyen(segments.Skip(1).ToArray(), body, context.Request.Headers["x-API-key"]);
+                        break;
                     case "paywareconnect":
                         reply = this.PaywareConnect(body);
                         break;
