@@ -14,6 +14,9 @@ namespace Jalnotec.Site
     {
         public void Configuration(IAppBuilder app)
         {
+            // The API documentation's routes, before the site's own (its package's start runs first).
+            SwaggerConfig.Register(System.Web.Http.GlobalConfiguration.Configuration);
+
             new SiteStartup().Run(app);
 
             // The system resources' precompiled views (079), after the Razor engine that Application_Start

@@ -1,6 +1,8 @@
 namespace Jalnotec.IronPdf
 {
     using System;
+    using System.Collections.Generic;
+    using System.Linq;
     using System.Net;
     using System.Threading;
     using System.Threading.Tasks;
@@ -52,6 +54,37 @@ namespace Jalnotec.IronPdf
             await document.Stream.CopyToAsync(stream);
             // Rewinds the caller's stream so it can be read from the start; the stream must be
             // seekable.
+            stream.Position = 0;
+        }
+
+        public Task GeneratePdfAsync(string html, System.IO.Stream stream, PdfGeneratorOptions printOptions)
+        {
+            return GeneratePdfsAsync(new List<string> { html }, stream, printOptions);
+        }
+
+        /// <summary>
+        /// Each document on pages of its own, in one PDF; the margins (pixels, at 96 to the inch) and
+        /// the paper's width and height (inches) when given, else A4 with 15 mm margins.
+        /// </summary>
+        public async Task GeneratePdfsAsync(List<string> documents, System.IO.Stream stream, PdfGeneratorOptions printOptions)
+        {
+            var renderer = new HtmlToPdf();
+            renderer.PrintOptions.PaperSize = PdfPrintOptions.PdfPaperSize.A4;
+            renderer.PrintOptions.MarginTop = printOptions.PageMarginTop * 25.4 / 96 ?? 15;
+            renderer.PrintOptions.MarginRight = printOptions.PageMarginRight * 25.4 / 96 ?? 15;
+            renderer.PrintOptions.MarginBottom = printOptions.PageMarginBottom * 25.4 / 96 ?? 15;
+            renderer.PrintOptions.MarginLeft = printOptions.PageMarginLeft * 25.4 / 96 ?? 15;
+            if (printOptions.PageWidthAndHeight != null)
+            {
+                renderer.PrintOptions.SetCustomPaperSizeInInches(printOptions.PageWidthAndHeight.Item1, printOptions.PageWidthAndHeight.Item2);
+            }
+
+            renderer.PrintOptions.CssMediaType = printOptions.UsePrintStyles ? PdfPrintOptions.PdfCssMediaType.Print : PdfPrintOptions.PdfCssMediaType.Screen;
+
+            var proxy = GetProxy();
+            var document = global::IronPdf.PdfDocument.Merge(documents.Select(o => renderer.RenderHtmlAsPdf(o, printOptions.BaseUrl, proxy)).ToList());
+
+            await document.Stream.CopyToAsync(stream);
             stream.Position = 0;
         }
 
