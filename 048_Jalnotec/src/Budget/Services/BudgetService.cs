@@ -1,9 +1,3 @@
-using Jalnotec.Budget.Services.Handlers.GetBudget;
-using Jalnotec.Budget.Services.Handlers.GetBudgetCalendar;
-using Jalnotec.Budget.Services.Handlers.GetBudgetCalendarCollection;
-using Jalnotec.Budget.Services.Handlers.GetBudgetCollection;
-using Jalnotec.Budget.Services.Handlers.UpdateBudget;
-using Jalnotec.Budget.Services.Handlers.UpdateBudgetCalendar;
 using Jalnotec.Budget.Services.Parameters;
 using Jalnotec.Budget.Services.Results;
 using Jalnotec.Core.Interfaces.Data;

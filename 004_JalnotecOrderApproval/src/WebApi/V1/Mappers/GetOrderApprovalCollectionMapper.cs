@@ -8,6 +8,7 @@ namespace Jalnotec.OrderApproval.WebApi.V1.Mappers
     using Jalnotec.OrderApproval.WebApi.V1.Mappers.Interfaces;
     using Jalnotec.Core.WebApi.Interfaces;
     using Jalnotec.Core.Extensions;
+    using Jalnotec.Core.WebApi.Extensions;
     using Jalnotec.Core.Plugins.Utilities;
 
     /// <summary>
@@ -41,6 +42,35 @@ namespace Jalnotec.OrderApproval.WebApi.V1.Mappers
             serviceParameter.Status = "AwaitingApproval";
 
             return serviceParameter;
+        }
+
+        /// <summary>
+        /// Each cart awaiting approval as the cart list shows it, with its totals in its own currency and
+        /// its link to the one approval, and the page's links (written from the link helper and the model).
+        /// </summary>
+        public virtual OrderApprovalCollectionModel MapResult(GetCartCollectionResult serviceResult, HttpRequestMessage request)
+        {
+            var model = new OrderApprovalCollectionModel
+            {
+                Uri = this.GetLink(serviceResult, request, serviceResult.Page),
+                Pagination = new Jalnotec.Core.WebApi.PaginationModel(serviceResult)
+            };
+            model.Pagination.PrevPageUri = this.GetLink(serviceResult, request, serviceResult.Page - 1);
+            model.Pagination.NextPageUri = this.GetLink(serviceResult, request, serviceResult.Page + 1);
+
+            foreach (var cart in serviceResult.Carts)
+            {
+                var cartModel = this.ObjectToObjectMapper.Map<Jalnotec.Data.Entities.CustomerOrder, Jalnotec.Cart.WebApi.V1.ApiModels.CartModel>(cart);
+                serviceResult.CartPrices.TryGetValue(cart.Id, out var cartPrice);
+                cartModel.OrderSubTotal = cartPrice?.OrderSubTotal ?? decimal.Zero;
+                cartModel.OrderSubTotalDisplay = this.CurrencyFormatProvider.GetString(cartModel.OrderSubTotal, cart.Currency);
+                cartModel.OrderGrandTotal = cartPrice?.OrderGrandTotal ?? decimal.Zero;
+                cartModel.OrderGrandTotalDisplay = this.CurrencyFormatProvider.GetString(cartModel.OrderGrandTotal, cart.Currency);
+                cartModel.Uri = this.UrlHelper.Link("OrderApprovalV1", new { cartid = cart.Id }, request);
+                model.CartCollection.Add(cartModel);
+            }
+
+            return model;
         }
 
         protected virtual string GetLink(GetCartCollectionResult serviceResult, HttpRequestMessage request, int page)

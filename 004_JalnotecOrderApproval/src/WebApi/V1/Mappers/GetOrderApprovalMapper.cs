@@ -71,7 +71,7 @@ namespace Jalnotec.OrderApproval.WebApi.V1.Mappers
 
             if (cart.DefaultWarehouse != null)
             {
-                apiResult.DefaultWarehouse = new WarehouseModel(cart);
+                apiResult.DefaultWarehouse = WarehouseModel.From(cart.DefaultWarehouse);
             }
 
             // Totals come from the service result rather than the entity, and each display string

@@ -307,5 +307,10 @@ namespace Jalnotec.Core.Services
         Rfq_InvalidLinePrice = 19501,
         Rfq_QuoteLine_QtyLessThanMinQty = 19502,
         NoPriceFound = 19503,
+
+        // Codes that the requisition and budget services (048) return, named as they name them.
+        RequisitionDisabled = 19510,
+        ContextNotSet = 19511,
+        InvalidParameterValuesASR = 19512,
     }
 }

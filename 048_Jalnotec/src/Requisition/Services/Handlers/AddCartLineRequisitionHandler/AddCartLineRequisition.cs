@@ -14,6 +14,9 @@ using Jalnotec.Requisition.Services.Pipelines.Parameters;
 using Jalnotec.Requisition.Services.Pipelines.Results;
 using System.Collections.Generic;
 using System.Linq;
+using AddCartLineParameter = Jalnotec.Cart.Services.Parameters.AddCartLineParameter;
+using AddCartLineResult = Jalnotec.Cart.Services.Results.AddCartLineResult;
+using RemoveCartLineParameter = Jalnotec.Cart.Services.Pipelines.Parameters.RemoveCartLineParameter;
 
 namespace Jalnotec.Requisition.Services.Handlers.AddCartLineRequisitionHandler
 {
@@ -44,7 +47,7 @@ namespace Jalnotec.Requisition.Services.Handlers.AddCartLineRequisitionHandler
             }
         
             // Get the requisition order and its line
-            var getOrderLineRequisitionResult = this.requisitionPipeline.GetRequisitionOrder(new GetRequisitionOrderParameter(parameter.CartLineDto.RequisitionId, requisitionId: null, includeOrderLines: false));
+            var getOrderLineRequisitionResult = this.requisitionPipeline.GetRequisitionOrder(new GetRequisitionOrderParameter(requisitionLineId: parameter.CartLineDto.RequisitionId));
             // A failed lookup stops the chain with that sub-code and message, so neither the note
             // nor the draft removal happens.
             if (getOrderLineRequisitionResult.ResultCode != ResultCode.Success)

@@ -2,6 +2,8 @@ namespace Jalnotec.Requisition.Services.Handlers.UpdateCartSubmitForRequisitionH
 {
     using System;
     using System.Linq;
+    using AddCartLineParameter = Jalnotec.Cart.Services.Pipelines.Parameters.AddCartLineParameter;
+    using AddCartLineResult = Jalnotec.Cart.Services.Pipelines.Results.AddCartLineResult;
     using Jalnotec.Cart.Services.Parameters;
     using Jalnotec.Cart.Services.Pipelines;
     using Jalnotec.Cart.Services.Pipelines.Parameters;

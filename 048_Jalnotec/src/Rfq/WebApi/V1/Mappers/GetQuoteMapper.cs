@@ -30,7 +30,6 @@ namespace Jalnotec.Rfq.WebApi.V1.Mappers
     using Jalnotec.Core.Interfaces.Dependency;
     using Jalnotec.Data.Entities.Dtos.Interfaces;
 
-    [DependencyName("Default V1 Get QuoteMapper")]
     public class GetQuoteMapper : IGetQuoteMapper
     {
         protected readonly ICurrencyFormatProvider CurrencyFormatProvider;

@@ -11,7 +11,6 @@ namespace Jalnotec.Rfq.WebApi.V1.Mappers
 {
     using Jalnotec.Core.Interfaces.Dependency;
 
-    [DependencyName("Default V1 Get QuoteSettingsMapper")]
     public class GetQuoteSettingsMapper : IGetQuoteSettingsMapper
     {
         protected readonly IObjectToObjectMapper ObjectToObjectMapper;

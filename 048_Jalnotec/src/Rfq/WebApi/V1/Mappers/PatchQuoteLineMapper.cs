@@ -11,7 +11,6 @@ using Jalnotec.Rfq.WebApi.V1.Mappers.Interfaces;
 
 namespace Jalnotec.Rfq.WebApi.V1.Mappers
 {
-    [DependencyName("Default V1 Patch QuoteLineMapper")]
     public class PatchQuoteLineMapper : IPatchQuoteLineMapper
     {
         protected readonly IGetQuoteLineMapper GetQuoteLineMapper;

@@ -9,7 +9,6 @@ using Jalnotec.Rfq.WebApi.V1.Mappers.Interfaces;
 
 namespace Jalnotec.Rfq.WebApi.V1.Mappers
 {
-    [DependencyName("Default V1 Patch QuoteMapper")]
     public class PatchQuoteMapper : IPatchQuoteMapper
     {
         protected readonly IGetQuoteMapper GetQuoteMapper;

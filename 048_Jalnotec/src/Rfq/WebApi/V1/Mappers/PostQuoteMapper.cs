@@ -11,7 +11,6 @@ using Jalnotec.Core.Extensions;
 
 namespace Jalnotec.Rfq.WebApi.V1.Mappers
 {
-    [DependencyName("Default V1 Post QuoteMapper")]
     public class PostQuoteMapper : IPostQuoteMapper
     {
         protected readonly IGetQuoteMapper GetQuoteMapper;

@@ -32,7 +32,7 @@ namespace Jalnotec.Budget.Services.Pipelines.Pipes.GetAvailableBudgetBalancePipe
 
             // Ship-to enforcement requires a valid ship-to, and a missing one stops the pipeline
             // with NotFound.
-            if (billTo.BudgetEnforcementLevel == nameof(BudgetEnforcementLevel.CheckShipToByPO))
+            if (billTo.BudgetEnforcementLevel == nameof(BudgetEnforcementLevel.ShipTo))
             {
                 result.ShipTo = unitOfWork.GetRepository<Customer>().Get(parameter.ShipToId);
                 if (result.ShipTo == null)
@@ -40,7 +40,7 @@ namespace Jalnotec.Budget.Services.Pipelines.Pipes.GetAvailableBudgetBalancePipe
                     return PipelineHelper.CreateErrorPipelineResult<GetAvailableBudgetBalanceResult>(result, SubCode.NotFound, string.Format(MessageProvider.Current.Not_Found, "ShipTo"));
                 }
             }
-            else if (billTo.BudgetEnforcementLevel == nameof(BudgetEnforcementLevel.CheckUserByPO))
+            else if (billTo.BudgetEnforcementLevel == nameof(BudgetEnforcementLevel.User))
             {
                 result.UserProfile = unitOfWork.GetRepository<UserProfile>().Get(parameter.UserProfileId);
                 if (result.UserProfile == null)

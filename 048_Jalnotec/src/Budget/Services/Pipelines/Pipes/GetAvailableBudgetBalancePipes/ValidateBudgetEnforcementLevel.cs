@@ -46,7 +46,7 @@ namespace Jalnotec.Budget.Services.Pipelines.Pipes.GetAvailableBudgetBalancePipe
             // orders.
             if (!budgetsAndOrderApprovalSettings.BudgetsFromOnlineOnly)
             {
-                if (result.BillTo.BudgetEnforcementLevel == nameof(BudgetEnforcementLevel.CheckUserByPO))
+                if (result.BillTo.BudgetEnforcementLevel == nameof(BudgetEnforcementLevel.User))
                 {
                     // This mutates the loaded Customer entity inside the unit of work, so a later
                     // save could persist None.
