@@ -57,7 +57,13 @@ namespace PaymentGatewayStandIn
                         return AnetAnswer(name, null, null, new XElement(Anet + "customerProfileId", profileId), new XElement(Anet + "customerAddressId", id));
                     }
 
-                    this.Profiles[profileId + "/" + id] = Value(request, "paymentProfile", "payment", "creditCard", "cardNumber");
+                    var cardNumber = Value(request, "paymentProfile", "payment", "creditCard", "cardNumber");
+                    if (string.IsNullOrEmpty(cardNumber) || cardNumber.Length < 13)
+                    {
+                        return AnetAnswer(name, "E00015", "The field length is invalid for Card Number.");
+                    }
+
+                    this.Profiles[profileId + "/" + id] = cardNumber;
                     return AnetAnswer(name, null, null, new XElement(Anet + "customerProfileId", profileId), new XElement(Anet + "customerPaymentProfileId", id));
                 case "deleteCustomerPaymentProfileRequest":
                     return this.Profiles.TryRemove(profileId + "/" + Value(request, "customerPaymentProfileId"), out _)
