@@ -11,8 +11,8 @@ namespace Jalnotec.Core.EntityFramework.EntityMappings
             Property(e => e.Amount).HasPrecision(18, 5);
             Property(e => e.ConversionRate).HasPrecision(18, 5);
             Property(e => e.CurrencyAmount).HasPrecision(18, 5);
-            // One-to-one: an order line requires its gift card, while a card may have no line.
-            HasOptional(e => e.OrderLine).WithRequired(e => e.GiftCard);
+            // A card may have the order line it was bought on, through its OrderLineId.
+            HasOptional(e => e.OrderLine).WithMany().HasForeignKey(e => e.OrderLineId);
         }
     }
 }

@@ -36,6 +36,6 @@ namespace Jalnotec.Cart.Services.Results
 
         public bool IsRestricted { get; set; }
 
-        public ICollection<SectionOptionDto> SectionOptions { get; set; }
+        public ICollection<SectionOptionDto> SectionOptions { get; set; } = new List<SectionOptionDto>();
     }
 }

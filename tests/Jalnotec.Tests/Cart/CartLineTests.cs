@@ -1,0 +1,73 @@
+namespace Jalnotec.Tests.Cart
+{
+    using System;
+    using System.Linq;
+    using Jalnotec.Cart.Services;
+    using Jalnotec.Cart.Services.Dtos;
+    using Jalnotec.Cart.Services.Parameters;
+    using Jalnotec.Cart.Services.Results;
+    using Jalnotec.Catalog.Services.Dtos;
+    using Jalnotec.Core.Context;
+    using Jalnotec.Core.Services;
+    using Jalnotec.Core.Interfaces.Plugins.SystemSetting;
+    using Jalnotec.Data.Entities;
+    using Jalnotec.Data.Entities.Dtos;
+    using Jalnotec.Tests.Data;
+    using Moq;
+    using Xunit;
+
+    /// <summary>
+    /// A cart line added through the cart service as the container builds it (its handler chain and
+    /// the cart pipeline), saved on the test database as a line of the cart (an order line needs no
+    /// gift card).
+    /// </summary>
+    public class CartLineTests : IDisposable
+    {
+        public void Dispose() => Mock.Get(TestDatabase.Locator.GetInstance<ISiteContextService>("NonHttpSiteContextService")).Reset();
+
+        [Fact]
+        public void AProductAddedToTheCart_IsSavedAsALineOfTheCart()
+        {
+            var name = "L" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            var unitOfWork = TestDatabase.UnitOfWork();
+            var website = new Website { Name = name, DomainName = name + ".example", Theme = new Theme { Name = name } };
+            var currency = unitOfWork.GetRepository<Currency>().GetTable().FirstOrDefault(o => o.IsDefault) ?? new Currency { CurrencyCode = "USD", Description = "US Dollar", CurrencySymbol = "$", IsDefault = true };
+            var billTo = new Customer { CustomerNumber = name, CompanyName = "Acme", IsBillTo = true, IsShipTo = true, IsActive = true };
+            var product = new Product { ErpNumber = name, Name = "Widget", UrlSegment = name, UnitOfMeasure = "EA", BasicListPrice = 12.5m, MultipleSaleQty = 1, ActivateOn = DateTimeOffset.Now.AddDays(-1) };
+            var cart = new CustomerOrder { Status = "Cart", Type = "Order", OrderNumber = name, Customer = billTo, ShipTo = billTo, Website = website, Currency = currency };
+            if (currency.Id == Guid.Empty)
+            {
+                unitOfWork.DataProvider.Insert(currency);
+            }
+
+            unitOfWork.DataProvider.Insert(website);
+            unitOfWork.DataProvider.Insert(billTo);
+            unitOfWork.DataProvider.Insert(product);
+            unitOfWork.DataProvider.Insert(cart);
+            unitOfWork.Save();
+            // The settings cached before the new website hold none of its values.
+            TestDatabase.Locator.GetInstance<ISystemSettingProvider>().ClearCache();
+            TestDatabase.CacheManager.Setup(o => o.GetEntityListCacheValue<Currency, CurrencyDto>()).Returns(new[] { new CurrencyDto { Id = currency.Id, IsDefault = true, CurrencyCode = currency.CurrencyCode } });
+            var siteContext = new Mock<ISiteContext>();
+            siteContext.Setup(o => o.WebsiteDto).Returns(new WebsiteDto(website));
+            siteContext.Setup(o => o.CurrencyDto).Returns(new CurrencyDto { Id = currency.Id, CurrencyCode = currency.CurrencyCode });
+            siteContext.Setup(o => o.LanguageDto).Returns(new LanguageDto { Id = Guid.NewGuid(), LanguageCode = "en-us" });
+            siteContext.Setup(o => o.FulfillmentMethod).Returns("Ship");
+            siteContext.Setup(o => o.BillTo).Returns(billTo);
+            Mock.Get(TestDatabase.Locator.GetInstance<ISiteContextService>("NonHttpSiteContextService")).Setup(o => o.GetSiteContext()).Returns(siteContext.Object);
+
+            var result = TestDatabase.Locator.GetInstance<ICartService>().AddCartLine(new AddCartLineParameter(new CartLineDto { ProductId = product.Id, QtyOrdered = 2, UnitOfMeasure = "EA" })
+            {
+                GetCartResult = new GetCartResult { Cart = cart },
+                ProductDto = new ProductDto { Id = product.Id, CanAddToCart = true, UnitOfMeasure = "EA" }
+            });
+
+            Assert.True(result.ResultCode == ResultCode.Success, result.Message);
+            // Saved as the service's [Transaction] saves its unit of work (no interceptor does yet, README).
+            unitOfWork.Save();
+            var line = TestDatabase.UnitOfWork().GetRepository<OrderLine>().GetTable().Single(o => o.CustomerOrderId == cart.Id);
+            Assert.Equal(product.Id, line.ProductId);
+            Assert.Equal(2m, line.QtyOrdered);
+        }
+    }
+}
