@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Jalnotec.Common.Extensions;
 using Jalnotec.Core.Interfaces.Data;
 using Jalnotec.Core.Plugins.Emails;
 using Jalnotec.Data.Entities;
@@ -8,28 +7,23 @@ using Jalnotec.Data.Entities;
 namespace Jalnotec.Plugins.Emails
 {
     /// <summary>
-    /// The order approval email's recipients (004's SendApprovalEmail): the email of the approver that the
-    /// cart was sent to for approval, none when it has no approver or the approver no email.
+    /// The recipients of an order's approval email, written from its caller: the order's approver,
+    /// else the approver of the user who started the order.
     /// </summary>
     public class BuildApprovalEmailValues : IBuildApprovalEmailValues
     {
-        protected readonly IUnitOfWorkFactory UnitOfWorkFactory;
+        private readonly IUnitOfWork unitOfWork;
 
         public BuildApprovalEmailValues(IUnitOfWorkFactory unitOfWorkFactory)
         {
-            this.UnitOfWorkFactory = unitOfWorkFactory;
+            this.unitOfWork = unitOfWorkFactory.GetUnitOfWork();
         }
 
         public List<string> BuildOrderApprovalEmailToList(Guid customerOrderId)
         {
-            var emails = new List<string>();
-            var approver = this.UnitOfWorkFactory.GetUnitOfWork().GetRepository<CustomerOrder>().Get(customerOrderId)?.ApproverUserProfile;
-            if (approver != null && approver.Email.IsNotBlank())
-            {
-                emails.Add(approver.Email);
-            }
-
-            return emails;
+            var customerOrder = this.unitOfWork.GetRepository<CustomerOrder>().Get(customerOrderId);
+            var approver = customerOrder?.ApproverUserProfile ?? customerOrder?.InitiatedByUserProfile?.ApproverUserProfile;
+            return BuildEmailValues.Distinct(new[] { approver?.Email });
         }
     }
 }
