@@ -222,7 +222,7 @@ namespace Jalnotec.Integration.WebService
 
             switch (recurringType)
             {
-                case IntegrationRecurringType.Minute:
+                case IntegrationRecurringType.Minutes:
 
                     // The candidate is today at the anchor's hour and minute, with seconds
                     // dropped, so every minute-based run lands on a whole minute.
@@ -252,7 +252,7 @@ namespace Jalnotec.Integration.WebService
                     }
 
                     break;
-                case IntegrationRecurringType.Hourly:
+                case IntegrationRecurringType.Hours:
                     scheduleDateTime = new DateTime(
                         currentDate.Year,
                         currentDate.Month,
@@ -277,7 +277,7 @@ namespace Jalnotec.Integration.WebService
                     }
 
                     break;
-                case IntegrationRecurringType.Daily:
+                case IntegrationRecurringType.Days:
                     // Daily runs start from the anchor's own date, not today's, so the stride of
                     // RecurringInterval days keeps its phase. Example: anchor on the 1st, interval
                     // 3, now on the 5th gives the 7th.
@@ -298,7 +298,7 @@ namespace Jalnotec.Integration.WebService
                     }
 
                     break;
-                case IntegrationRecurringType.Monthly:
+                case IntegrationRecurringType.Months:
                     // Monthly runs keep the anchor's full time, seconds included, unlike the other
                     // cases, which reset seconds to zero.
                     scheduleDateTime = recurringDateTime;
@@ -380,8 +380,8 @@ namespace Jalnotec.Integration.WebService
                 {
                     if (!string.IsNullOrEmpty(genericParameter))
                     {
-                        if (!jobDefinition.StandardJobName.EqualsIgnoreCase(JobDefinitionStandardJobName.ImportOrderAcknowledgements.ToString())
-                            && !jobDefinition.StandardJobName.EqualsIgnoreCase(JobDefinitionStandardJobName.ImportFreightCalculation.ToString()))
+                        if (!jobDefinition.StandardJobName.EqualsIgnoreCase("ImportOrderAcknowledgements")
+                            && !jobDefinition.StandardJobName.EqualsIgnoreCase("ImportFreightCalculation"))
                         {
                             continue;
                         }
@@ -595,7 +595,7 @@ namespace Jalnotec.Integration.WebService
             // already marked as running when processing begins.
             integrationJob.StartDateTime = DateTimeProvider.Current.Now;
             integrationJob.Host = Dns.GetHostName();
-            integrationJob.Status = IntegrationJobStatus.Running.ToString();
+            integrationJob.Status = IntegrationJobStatus.InProgress.ToString();
             integrationJob = integrationWebServiceProxy.PreprocessIntegrationJob(integrationJob);
             var wisIntegrationJob = JsonTypeConverter.ConvertType<IntegrationJob, WIS.Broker.WebIntegrationService.IntegrationJob>(integrationJob);
             var dataSet = DependencyLocator.Current.GetInstance<IWindowsIntegrationBroker>().ProcessJobSteps(siteConnection, wisIntegrationJob);

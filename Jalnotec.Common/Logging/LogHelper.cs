@@ -8,7 +8,7 @@ namespace Jalnotec.Common.Logging
 	/// </summary>
 	public static class LogHelper
 	{
-		public static IJalnotecLogger For(object caller)
+		public static IJalnotecLogger For(this object caller)
 		{
 			return ForType(caller as Type ?? caller?.GetType() ?? typeof(LogHelper));
 		}

@@ -1,7 +1,8 @@
 // Stand-in for the unserved Z.EntityFramework.Plus package: the batch delete that the EF6 data
 // provider (031 EntityFrameworkDataProvider.BatchDelete) calls. It deletes, straight in the
 // database and without loading entities, the rows of an EF6 query's table whose key the query
-// returns, batch by batch (SQL Server syntax, the platform's database). Entities with a single-column
+// returns, batch by batch (SQL Server syntax, the platform's database; names unquoted on another
+// database, such as PostgreSQL, which folds them as its tables are named). Entities with a single-column
 // key only, as every IBusinessObject is.
 namespace Z.EntityFramework.Plus
 {
@@ -41,7 +42,7 @@ namespace Z.EntityFramework.Plus
 
 			var objectQuery = GetObjectQuery(query);
 			var context = objectQuery.Context;
-			var table = GetTable(context.MetadataWorkspace, typeof(T));
+			var table = GetTable(context.MetadataWorkspace, typeof(T), ((EntityConnection)context.Connection).StoreConnection.GetType().Name == "SqlConnection");
 
 			var parameter = Expression.Parameter(typeof(T), "o");
 			var key = Expression.Property(parameter, table.KeyProperty);
@@ -122,7 +123,7 @@ namespace Z.EntityFramework.Plus
 		/// The quoted table of an entity type and its key property and column, from the model's
 		/// mapping.
 		/// </summary>
-		private static MappedTable GetTable(MetadataWorkspace workspace, Type type)
+		private static MappedTable GetTable(MetadataWorkspace workspace, Type type, bool sqlServer)
 		{
 			var objectItems = (ObjectItemCollection)workspace.GetItemCollection(DataSpace.OSpace);
 			var objectType = workspace.GetItems<EntityType>(DataSpace.OSpace).Single(o => objectItems.GetClrType(o) == type);
@@ -149,14 +150,14 @@ namespace Z.EntityFramework.Plus
 
 			var storeSet = fragment.StoreEntitySet;
 			var tableName = storeSet.Table ?? storeSet.Name;
-			var name = string.IsNullOrEmpty(storeSet.Schema) ? Quote(tableName) : Quote(storeSet.Schema) + "." + Quote(tableName);
+			var name = string.IsNullOrEmpty(storeSet.Schema) ? Quote(tableName, sqlServer) : Quote(storeSet.Schema, sqlServer) + "." + Quote(tableName, sqlServer);
 
-			return new MappedTable { Name = name, KeyProperty = keyProperty, KeyColumn = name + "." + Quote(keyColumn) };
+			return new MappedTable { Name = name, KeyProperty = keyProperty, KeyColumn = name + "." + Quote(keyColumn, sqlServer) };
 		}
 
-		private static string Quote(string name)
+		private static string Quote(string name, bool sqlServer)
 		{
-			return "[" + name.Replace("]", "]]") + "]";
+			return sqlServer ? "[" + name.Replace("]", "]]") + "]" : name;
 		}
 
 		private class MappedTable

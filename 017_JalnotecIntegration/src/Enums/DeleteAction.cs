@@ -9,6 +9,8 @@ namespace Jalnotec.Integration.Enums
         SetField = 0,
         DeleteRecord = 1,
         Ignore = 2,
-        Update = 3        
+        Update = 3,
+        DeleteFromWebsiteForAddedRecords = 4,
+        AutoDisable = 5
     }
 }

@@ -68,6 +68,6 @@ namespace Jalnotec.Integration.WebService.Interfaces
 
         void FinishIntegrationJob(Guid integrationJobId);
 
-        void FailIntegrationJob(Guid integrationJobId, string failureMessage, Exception exception);
+        void FailIntegrationJob(Guid integrationJobId, string failureMessage, Exception exception = null);
     }
 }

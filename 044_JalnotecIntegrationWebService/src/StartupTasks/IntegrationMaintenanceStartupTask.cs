@@ -82,7 +82,7 @@ namespace Jalnotec.Integration.WebService.StartupTasks
                 // change is written by the Save below.
                 if (jobDefinition.RecurringType.IsBlank())
                 {
-                    jobDefinition.RecurringType = IntegrationRecurringType.Day.ToString();
+                    jobDefinition.RecurringType = IntegrationRecurringType.Days.ToString();
                 }
 
                 integrationJobSchedulingService.ScheduleRecurringJob(jobDefinition, now);

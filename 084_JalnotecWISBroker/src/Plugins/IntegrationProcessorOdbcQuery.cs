@@ -45,7 +45,7 @@ namespace Jalnotec.WIS.Broker.Plugins
 
             switch (valueType)
             {
-                case IntegrationParameterValueType.Integer:
+                case IntegrationParameterValueType.Number:
                     {
                         int newValue;
                         // Integer values that do not fit in an int are sent as Decimal instead.
@@ -64,8 +64,8 @@ namespace Jalnotec.WIS.Broker.Plugins
                         parameter.OdbcType = OdbcType.Bit;
                         break;
                     }
-                case IntegrationParameterValueType.Date:
-                case IntegrationParameterValueType.DateTime:
+                case IntegrationParameterValueType.SpecificDateTime:
+                case IntegrationParameterValueType.RelativeDateTime:
                 {
                     parameter.OdbcType = OdbcType.DateTime;
                     break;

@@ -44,7 +44,7 @@ namespace Jalnotec.WIS.Broker.Plugins
 
             switch (valueType)
             {
-                case IntegrationParameterValueType.Integer:
+                case IntegrationParameterValueType.Number:
                     int newValue;
                     // Values outside int range fall back to Decimal.
                     parameter.OleDbType = int.TryParse(parameterValue, NumberStyles.Any, CultureInfo.InvariantCulture, out newValue) ? OleDbType.Integer : OleDbType.Decimal;
@@ -55,8 +55,8 @@ namespace Jalnotec.WIS.Broker.Plugins
                 case IntegrationParameterValueType.Boolean:
                     parameter.OleDbType = OleDbType.Boolean;
                     break;
-                case IntegrationParameterValueType.Date:
-                case IntegrationParameterValueType.DateTime:
+                case IntegrationParameterValueType.SpecificDateTime:
+                case IntegrationParameterValueType.RelativeDateTime:
                     parameter.OleDbType = OleDbType.Date;
                     break;
             }

@@ -40,7 +40,7 @@ namespace Jalnotec.WIS.Broker.Plugins
 
       switch (valueType)
       {
-        case IntegrationParameterValueType.Numeric:
+        case IntegrationParameterValueType.Number:
           // Values that parse as int, such as "42", become Int; others, such as "3.5" or
           // out-of-range numbers, fall back to Decimal.
           sqlParameter.SqlDbType = int.TryParse(parameterValue, NumberStyles.Any, CultureInfo.InvariantCulture, out _)
@@ -48,7 +48,7 @@ namespace Jalnotec.WIS.Broker.Plugins
             : SqlDbType.Decimal;
           break;
 
-        case IntegrationParameterValueType.Text:
+        case IntegrationParameterValueType.String:
           sqlParameter.SqlDbType = SqlDbType.VarChar;
           break;
 
@@ -57,8 +57,8 @@ namespace Jalnotec.WIS.Broker.Plugins
           break;
 
         // Both date bounds share the same Date type.
-        case IntegrationParameterValueType.ToDate:
-        case IntegrationParameterValueType.FromDate:
+        case IntegrationParameterValueType.SpecificDateTime:
+        case IntegrationParameterValueType.RelativeDateTime:
           sqlParameter.SqlDbType = SqlDbType.Date;
           break;
       }

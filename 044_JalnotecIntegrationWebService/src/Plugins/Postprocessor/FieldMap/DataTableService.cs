@@ -349,7 +349,7 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor.FieldMap
         {
             foreach (var map in jobDefinitionStep.JobDefinitionStepFieldMaps)
             {
-                if (map.FieldType == IntegrationFieldType.FieldMap.ToString() && !table.Columns.Contains(map.FromProperty))
+                if (map.FieldType == IntegrationFieldType.Field.ToString() && !table.Columns.Contains(map.FromProperty))
                 {
                     throw new ArgumentException("The source DataTable did not contain a column named: " + map.FromProperty + ".");
                 }
@@ -699,7 +699,7 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor.FieldMap
                 // later mappings can rely on values set by earlier ones, such as the StyleParent
                 // needed by a StyleTraitValue lookup. Once a group reports failure, the later
                 // groups are skipped by the short-circuit.
-                var unprocessable = this.UpdateProperty(updatableMappings.Where(o => o.FieldType == IntegrationFieldType.FieldMap.ToString()), entityType, row, modelObject);
+                var unprocessable = this.UpdateProperty(updatableMappings.Where(o => o.FieldType == IntegrationFieldType.Field.ToString()), entityType, row, modelObject);
 
                 updatableMappings = jobDefinitionStep.JobDefinitionStepFieldMaps.Where(o => isNewObject || o.Overwrite);
                 unprocessable = unprocessable || this.UpdateProperty(updatableMappings.Where(o => o.FieldType == IntegrationFieldType.Lookup.ToString()), entityType, row, modelObject);
@@ -708,7 +708,7 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor.FieldMap
                 unprocessable = unprocessable || this.UpdateProperty(updatableMappings.Where(o => o.FieldType == IntegrationFieldType.ChildCollection.ToString()), entityType, row, modelObject);
 
                 updatableMappings = jobDefinitionStep.JobDefinitionStepFieldMaps.Where(o => isNewObject || o.Overwrite);
-                unprocessable = unprocessable || this.UpdateProperty(updatableMappings.Where(m => m.FieldType != IntegrationFieldType.FieldMap.ToString() && m.FieldType != IntegrationFieldType.Lookup.ToString() && m.FieldType != IntegrationFieldType.ChildCollection.ToString()), entityType, row, modelObject);
+                unprocessable = unprocessable || this.UpdateProperty(updatableMappings.Where(m => m.FieldType != IntegrationFieldType.Field.ToString() && m.FieldType != IntegrationFieldType.Lookup.ToString() && m.FieldType != IntegrationFieldType.ChildCollection.ToString()), entityType, row, modelObject);
 
                 // A row whose lookup raised an error is not counted or inserted, but its existing
                 // entity is still tracked and its changes go out with the page save.
@@ -888,15 +888,15 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor.FieldMap
         /// <summary>Update the IntegrationJob record statistics.</summary>
         protected virtual void UpdateRecordStatistics()
         {
-            using (var sqlConnection = new SqlConnection(this.ConnectionStringProvider.ConnectionString))
+            using (var sqlConnection = this.DbConnectionFactory.CreateConnection())
             {
                 using (var command = sqlConnection.CreateCommand())
                 {
                     sqlConnection.Open();
                     command.CommandText = "UPDATE IntegrationJob SET RecordsAdded = RecordsAdded + @InsertCount, RecordsModified = RecordsModified + @UpdateCount WHERE Id = @Id";
-                    command.Parameters.Add(new SqlParameter("@Id", this.IntegrationJobId));
-                    command.Parameters.Add(new SqlParameter("@InsertCount", this.InsertCounter));
-                    command.Parameters.Add(new SqlParameter("@UpdateCount", this.UpdateCounter));
+                    Core.EntityFramework.DbConnectionFactory.AddParameter(command, "@Id", this.IntegrationJobId);
+                    Core.EntityFramework.DbConnectionFactory.AddParameter(command, "@InsertCount", this.InsertCounter);
+                    Core.EntityFramework.DbConnectionFactory.AddParameter(command, "@UpdateCount", this.UpdateCounter);
                     command.ExecuteNonQuery();
                 }
             }
@@ -967,7 +967,7 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor.FieldMap
             // A FieldType that does not match any case is ignored.
             switch (stepMapping.FieldType.EnumParse<IntegrationFieldType>())
             {
-                case IntegrationFieldType.FieldMap:
+                case IntegrationFieldType.Field:
                     this.ProcessFields(row, stepMapping, entityType, modelObject);
                     break;
                 case IntegrationFieldType.StaticValue:
@@ -982,10 +982,10 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor.FieldMap
                 case IntegrationFieldType.ChildCollection:
                     this.ProcessChildCollections(row, stepMapping, entityType, modelObject);
                     break;
-                case IntegrationFieldType.ContentField:
+                case IntegrationFieldType.Content:
                     this.ContentFieldTypeMapper.Execute(this.UnitOfWork, row, modelObject, stepMapping.FromProperty, stepMapping.ToProperty, this.JobLogger);
                     break;
-                case IntegrationFieldType.TranslationProperty:
+                case IntegrationFieldType.FieldTranslation:
                     this.ProcessTranslationProperties(row, stepMapping, entityType, modelObject);
                     break;
             }
@@ -1135,11 +1135,11 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor.FieldMap
             {
                 switch (stepMapping.EmptyValueHandling.EnumParse<EmptyValueHandlingType>())
                 {
-                    case EmptyValueHandlingType.ClearValue:
+                    case EmptyValueHandlingType.Clear:
                         FieldMapHelper.SetPropertyValue(entityType, modelObject, stepMapping.ToProperty, null, this.TimeZone);
                         return;
 
-                    case EmptyValueHandlingType.SkipAndLog:
+                    case EmptyValueHandlingType.Log:
                         this.LogMissingLookup(row, stepMapping, lookupObjectKeyValues);
                         return;
                 }
@@ -1172,7 +1172,7 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor.FieldMap
 
             // ErrorRow raises InvalidDataException, which UpdateProperty turns into a rejected
             // row.
-            if (lookupErrorHandling == LookupErrorHandlingType.ErrorRow)
+            if (lookupErrorHandling == LookupErrorHandlingType.Error)
             {
                 throw new InvalidDataException(message);
             }
@@ -1775,7 +1775,7 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor.FieldMap
                     var lookupKeyValues = this.GetLookupObjectKeyValues(lookupType, stepMapping, row, null);
                     if (!this.ValidateLookupObjectKeyValues(lookupType, lookupKeyValues))
                     {
-                        if (stepMapping.EmptyValueHandling.EnumParse<EmptyValueHandlingType>() == EmptyValueHandlingType.SkipAndLog)
+                        if (stepMapping.EmptyValueHandling.EnumParse<EmptyValueHandlingType>() == EmptyValueHandlingType.Log)
                         {
                             this.LogMissingLookup(row, stepMapping, lookupKeyValues);
                         }
@@ -1807,7 +1807,7 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor.FieldMap
                             var websiteId = this.UnitOfWork.GetRepository<IntegrationJob>().Get(this.IntegrationJobId).WebsiteId;
                             this.SetKeyValue(keyValues, naturalKeyType, SettingsGroupProvider.Current.GetValueByName(stepMapping.FromProperty, websiteId));
                             break;
-                        case IntegrationFieldType.FieldMap:
+                        case IntegrationFieldType.Field:
                             this.SetKeyValue(keyValues, naturalKeyType, row[stepMapping.FromProperty].ToString());
                             break;
                         default:

@@ -133,7 +133,7 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor.FieldMap
                 {
                     switch (deleteAction)
                     {
-                        case Jalnotec.Integration.Enums.DeleteAction.DeleteFromWebsite:
+                        case Jalnotec.Integration.Enums.DeleteAction.DeleteRecord:
                         case Jalnotec.Integration.Enums.DeleteAction.DeleteFromWebsiteForAddedRecords:
                             DeleteRecord(repository, objectKey);
                             break;
@@ -527,12 +527,12 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor.FieldMap
             // compares like types. A value that does not parse throws.
             if (fieldType.IsAssignableFrom(typeof(bool)) || fieldType.IsAssignableFrom(typeof(bool?)))
             {
-                if (FieldMapHelper.IsTrueValue(value))
+                if (Jalnotec.Public.Integration.Helpers.Internal.FieldMapHelper.IsTrueValue(value))
                 {
                     return true;
                 }
 
-                if (FieldMapHelper.IsFalseValue(value))
+                if (Jalnotec.Public.Integration.Helpers.Internal.FieldMapHelper.IsFalseValue(value))
                 {
                     return false;
                 }

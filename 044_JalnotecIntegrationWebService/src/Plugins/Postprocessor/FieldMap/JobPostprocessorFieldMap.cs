@@ -170,7 +170,7 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor.FieldMap
 				tableSplit.TableName = table.TableName;
 
 				// pass current context (this contains user) to new threads because the parent context is the admin context
-				var userProfile = SiteContext.Current?.UserProfile;
+				var userProfile = SiteContext.Current?.UserProfileDto;
 
 				var thread = new Thread(() =>
 				{
@@ -181,7 +181,7 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor.FieldMap
 						// admin context.
 						SiteContext.SetSiteContext(new SiteContextDto(SiteContext.Current)
 						{
-							UserProfile = userProfile
+							UserProfileDto = userProfile
 						});
 
 						// need a new data table service to be used by the thread

@@ -1,0 +1,191 @@
+namespace Jalnotec.Tests.Integration
+{
+    using System;
+    using System.Data;
+    using System.IO;
+    using System.Linq;
+    using Jalnotec.Core.Context;
+    using Jalnotec.Data.Entities;
+    using Jalnotec.Integration.Enums;
+    using Jalnotec.Integration.WebService.Interfaces;
+    using Jalnotec.Tests.Data;
+    using Jalnotec.WIS.Broker;
+    using Jalnotec.WIS.Broker.Plugins;
+    using Moq;
+    using Xunit;
+
+    using Wis = Jalnotec.WIS.Broker.WebIntegrationService;
+
+    /// <summary>
+    /// Integration jobs on the test database, through the site's IWebServiceHandler and
+    /// postprocessors as the container gives them, and the service's ODBC query processor.
+    /// </summary>
+    public class IntegrationJobTests : IDisposable
+    {
+        /// <summary>A site context without a website or user, as the service's calls have it.</summary>
+        public IntegrationJobTests()
+        {
+            SiteContextService().Setup(o => o.GetSiteContext()).Returns(new Mock<ISiteContext>().Object);
+        }
+
+        public void Dispose() => SiteContextService().Reset();
+
+        [Fact]
+        public void ProductRefresh_QueuedJob_IsTakenReadOverOdbcAndAppliedByTheFieldMapPostprocessor()
+        {
+            var erpFile = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".db");
+            var number = "P-" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            Sqlite(erpFile, "create table products (erpnumber text, name text)", $"insert into products values ('{number}', 'Hex bolt M8')");
+            var definition = Define("OdbcQuery", "FieldMap", connection => connection.ConnectionString = "Driver=SQLite3;Database=" + erpFile);
+            var step = new JobDefinitionStep { Sequence = 1, Name = "Products", ObjectName = "Product", SelectClause = "erpnumber AS ERPNumber, name AS ShortDescription", FromClause = "products", DeleteAction = "Ignore" };
+            step.JobDefinitionStepFieldMaps.Add(new JobDefinitionStepFieldMap { FieldType = "Field", FromProperty = "ERPNumber", ToProperty = "ErpNumber", IsErpKey = true, Overwrite = true });
+            step.JobDefinitionStepFieldMaps.Add(new JobDefinitionStepFieldMap { FieldType = "Field", FromProperty = "ShortDescription", ToProperty = "ShortDescription", Overwrite = true });
+            definition.JobDefinitionSteps.Add(step);
+            var queued = Queue(definition, null);
+            var handler = TestDatabase.Locator.GetInstance<IWebServiceHandler>();
+
+            var taken = handler.GetIntegrationJob(false, definition.IntegrationConnection.Name);
+            Assert.Equal(queued, taken.Id);
+            // The service's side: the step's query over ODBC (the connection's password travels encrypted).
+            var wisStep = new Wis.JobDefinitionStep { Id = step.Id, Sequence = 1, ObjectName = "Product", SelectClause = step.SelectClause, FromClause = step.FromClause };
+            var wisJob = new Wis.IntegrationJob { Id = queued, IntegrationJobParameters = new Wis.IntegrationJobParameter[0], JobDefinition = new Wis.JobDefinition { IntegrationConnection = new Wis.IntegrationConnection { ConnectionString = "Driver=SQLite3;Database=" + erpFile, Password = global::Jalnotec.Common.Helpers.EncryptionHelper.EncryptAes(string.Empty) } } };
+            var results = new IntegrationProcessorOdbcQuery().Execute(new SiteConnection(), wisJob, wisStep);
+            handler.ProcessIntegrationJobResults(queued.ToString(), results);
+
+            var unitOfWork = TestDatabase.UnitOfWork();
+            var job = unitOfWork.GetRepository<IntegrationJob>().Get(queued);
+            Assert.True(unitOfWork.GetRepository<Product>().GetTable().Any(o => o.ErpNumber == number && o.ShortDescription == "Hex bolt M8"), string.Join("\n", job.IntegrationJobLogs.Select(o => o.Message)));
+            Assert.Equal(IntegrationJobStatus.Success.ToString(), job.Status);
+            Assert.Equal(1, job.RecordCount);
+            Assert.Equal(1, job.RecordsAdded);
+            Assert.Contains(job.IntegrationJobLogs, o => o.Message == "Finished transcribing data." && o.ModuleName == "Step 1 Products");
+            Assert.Equal(job.JobNumber.ToString(), unitOfWork.GetRepository<JobDefinition>().Get(definition.Id).LastRunJobNumber);
+            File.Delete(erpFile);
+        }
+
+        [Fact]
+        public void RecurringJob_WaitsForItsTime_AndItsEndQueuesTheNextRunOnTheSchedule()
+        {
+            var definition = Define(string.Empty, string.Empty, connection => { });
+            definition.RecurringJob = true;
+            definition.RecurringType = IntegrationRecurringType.Minutes.ToString();
+            definition.RecurringInterval = 15;
+            definition.RecurringStartDateTime = new DateTimeOffset(2020, 1, 1, 0, 5, 0, TimeSpan.Zero);
+            var later = Queue(definition, DateTimeOffset.Now.AddHours(1));
+            var handler = TestDatabase.Locator.GetInstance<IWebServiceHandler>();
+
+            Assert.Null(handler.GetIntegrationJob(false, definition.IntegrationConnection.Name));
+            var due = Queue(definition, DateTimeOffset.Now.AddSeconds(-1));
+            Assert.Equal(due, handler.GetIntegrationJob(false, definition.IntegrationConnection.Name).Id);
+            var unitOfWork = TestDatabase.UnitOfWork();
+            unitOfWork.GetRepository<IntegrationJob>().Delete(unitOfWork.GetRepository<IntegrationJob>().Get(later));
+            unitOfWork.Save();
+            handler.FinishIntegrationJob(due);
+
+            var next = TestDatabase.UnitOfWork().GetRepository<IntegrationJob>().GetTable()
+                .Single(o => o.JobDefinitionId == definition.Id && o.Status == "Queued").ScheduleDateTime.Value;
+            Assert.InRange(next, DateTimeOffset.Now, DateTimeOffset.Now.AddMinutes(15));
+            Assert.Equal(5, next.UtcDateTime.Minute % 15);
+        }
+
+        [Fact]
+        public void NightlyMaintenance_DeletesTheJobsAndLogsPastTheirRetention()
+        {
+            var definition = Define(string.Empty, "NightlyMaintenance", connection => { });
+            var old = Queue(definition, null);
+            var recent = Queue(definition, null);
+            var unitOfWork = TestDatabase.UnitOfWork();
+            foreach (var id in new[] { old, recent })
+            {
+                var job = unitOfWork.GetRepository<IntegrationJob>().Get(id);
+                job.StartDateTime = id == old ? DateTimeOffset.Now.AddDays(-30) : DateTimeOffset.Now;
+                job.IntegrationJobLogs.Add(new IntegrationJobLog { Sequence = 1, Message = "kept for the retention days" });
+            }
+
+            unitOfWork.Save();
+            var maintenance = Queue(definition, null);
+
+            TestDatabase.Locator.GetInstance<IWebServiceHandler>().ProcessIntegrationJobResults(maintenance.ToString(), new DataSet());
+
+            unitOfWork = TestDatabase.UnitOfWork();
+            Assert.Null(unitOfWork.GetRepository<IntegrationJob>().GetTable().FirstOrDefault(o => o.Id == old));
+            Assert.False(unitOfWork.GetRepository<IntegrationJobLog>().GetTable().Any(o => o.IntegrationJobId == old));
+            Assert.True(unitOfWork.GetRepository<IntegrationJobLog>().GetTable().Any(o => o.IntegrationJobId == recent));
+        }
+
+        [Fact]
+        public void ProcessIntegrationJobResults_WhenThePostprocessorFails_FailsTheJobWithAFatalLog()
+        {
+            var definition = Define(string.Empty, "NoSuchPostprocessor", connection => { });
+            var queued = Queue(definition, null);
+
+            TestDatabase.Locator.GetInstance<IWebServiceHandler>().ProcessIntegrationJobResults(queued.ToString(), new DataSet());
+
+            var job = TestDatabase.UnitOfWork().GetRepository<IntegrationJob>().Get(queued);
+            Assert.Equal(IntegrationJobStatus.Failure.ToString(), job.Status);
+            Assert.NotNull(job.EndDateTime);
+            Assert.Contains(job.IntegrationJobLogs, o => o.TypeName == "Fatal" && o.Message.StartsWith("Post processing failed: "));
+        }
+
+        [Fact]
+        public void JobLogger_CountsErrorsAndWarnings_AndReachesTheDefinitionsThreshold()
+        {
+            var definition = Define(string.Empty, string.Empty, connection => { });
+            definition.MaxErrorsBeforeFail = 2;
+            var queued = Queue(definition, null);
+            var handler = TestDatabase.Locator.GetInstance<IWebServiceHandler>();
+
+            Assert.True(handler.AddLogMessage(queued.ToString(), IntegrationJobLogType.Warn, "Processor\0a warning"));
+            Assert.True(handler.AddLogMessage(queued.ToString(), IntegrationJobLogType.Error, "one error"));
+            Assert.False(handler.ShouldFailJob(queued.ToString()));
+            Assert.True(handler.AddLogMessage(queued.ToString(), IntegrationJobLogType.Error, "two errors"));
+            Assert.True(handler.ShouldFailJob(queued.ToString()));
+            // Debug lines are kept only when the definition asks for them.
+            Assert.True(handler.AddLogMessage(queued.ToString(), IntegrationJobLogType.Debug, "not kept"));
+
+            var job = TestDatabase.UnitOfWork().GetRepository<IntegrationJob>().Get(queued);
+            Assert.Equal((2, 1), (job.ErrorCount, job.WarningCount));
+            Assert.Equal(new[] { "Processor", string.Empty, string.Empty }, job.IntegrationJobLogs.OrderBy(o => o.Sequence).Select(o => o.ModuleName));
+        }
+
+        private static Mock<ISiteContextService> SiteContextService() => Mock.Get(TestDatabase.Locator.GetInstance<ISiteContextService>("NonHttpSiteContextService"));
+
+        private static JobDefinition Define(string processor, string postprocessor, Action<IntegrationConnection> setConnection)
+        {
+            var connection = new IntegrationConnection { Name = "Test" + Guid.NewGuid().ToString("N"), TypeName = "Odbc" };
+            setConnection(connection);
+            return new JobDefinition { Name = "Job " + connection.Name, IntegrationConnection = connection, IntegrationProcessor = processor, PostProcessor = postprocessor };
+        }
+
+        /// <summary>Saves the definition (the first time) and queues a job of it, as the admin does.</summary>
+        private static Guid Queue(JobDefinition definition, DateTimeOffset? scheduleDateTime)
+        {
+            var unitOfWork = TestDatabase.UnitOfWork();
+            var job = new IntegrationJob { JobDefinitionId = definition.Id, ScheduleDateTime = scheduleDateTime };
+            if (definition.Id == Guid.Empty)
+            {
+                job.JobDefinition = definition;
+            }
+
+            unitOfWork.GetRepository<IntegrationJob>().Insert(job);
+            unitOfWork.Save();
+            return job.Id;
+        }
+
+        private static void Sqlite(string file, params string[] statements)
+        {
+            using (var connection = new System.Data.Odbc.OdbcConnection("Driver=SQLite3;Database=" + file))
+            {
+                connection.Open();
+                foreach (var statement in statements)
+                {
+                    using (var command = connection.CreateCommand())
+                    {
+                        command.CommandText = statement;
+                        command.ExecuteNonQuery();
+                    }
+                }
+            }
+        }
+    }
+}
