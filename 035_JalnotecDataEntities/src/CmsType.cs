@@ -13,5 +13,8 @@ namespace Jalnotec.Data.Entities
         /// </summary>
         [EnumAuthorize(AllowedRoles = new[] { "BRARETIA_System" })]
         Internal = 3,
+
+        // A site whose pages are its own Razor views under /Extensions (082's PdfViewProvider).
+        Razor = 4,
     }
 }

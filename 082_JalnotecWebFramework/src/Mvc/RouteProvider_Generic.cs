@@ -157,7 +157,7 @@ namespace Jalnotec.WebFramework.Mvc
                 name: "ContentRoute_microsite",
                 url: "{microsite}/{*url}",
                 defaults: new { controller = "Content", action = "GetByUrl" },
-                constraints: new { this.ContentUrlRouteConstraint, this.MicroSiteRouteConstraint });
+                constraints: new { url = this.ContentUrlRouteConstraint, this.MicroSiteRouteConstraint });
 
             // Content pages take precedence over every fixed controller path below when the
             // constraint matches the url.
@@ -165,7 +165,7 @@ namespace Jalnotec.WebFramework.Mvc
                name: "ContentRoute",
                url: "{*url}",
                defaults: new { controller = "Content", action = "GetByUrl" },
-               constraints: new { this.ContentUrlRouteConstraint });
+               constraints: new { url = this.ContentUrlRouteConstraint });
 
             this.MapRoute(routes, null, "AfterImpersonate", new { controller = "Account", action = "AfterImpersonate" });
             this.MapRoute(routes, null, "Account/{action}", new { controller = "Account", action = "Index" });

@@ -98,7 +98,8 @@ namespace Jalnotec.Tests.WebFramework
             Assert.Equal("SeoCatalog/SeoCatalogProduct", this.Resolve("some/page", "Googlebot/2.1"));
             this.search.Matches = (values, name) => true;
             Assert.Equal("Catalog/Search", this.Resolve("some/page"));
-            this.content.Matches = (values, name) => true;
+            // The content constraint finds the page by the URL it is handed under its parameter's name.
+            this.content.Matches = (values, name) => values[name] as string == "some/page";
             Assert.Equal("Content/GetByUrl", this.Resolve("some/page"));
             this.maintenance.Matches = (values, name) => true;
             Assert.Equal("Content/Maintenance", this.Resolve("some/page"));
