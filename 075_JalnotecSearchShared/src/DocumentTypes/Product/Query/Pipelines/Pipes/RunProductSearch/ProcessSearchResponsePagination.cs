@@ -9,10 +9,10 @@ namespace Jalnotec.Search.Shared.DocumentTypes.Product.Query.Pipelines.Pipes.Run
 	using Jalnotec.Search.Shared.DocumentTypes.Product.Query.Pipelines.Results;
 
 	/// <summary>
-	/// Shares the dependency name used by ProcessSearchResponse; the Order values keep the two
-	/// apart.
+	/// Runs after ProcessSearchResponse (by Order), under a name of its own: a pipe registered under
+	/// another pipe's name takes its place.
 	/// </summary>
-	[DependencyName("ProcessSearchResponse")]
+	[DependencyName("ProcessSearchResponsePagination")]
 	public sealed class ProcessSearchResponsePagination : IPipe<RunProductSearchParameter, RunProductSearchResult>, IMultiInstanceDependency
 	{
 		public int Order
