@@ -105,6 +105,18 @@ namespace PaymentGatewayStandIn
                     case "paymetric":
                         reply = this.Paymetric(body);
                         break;
+                    case "authorizedotnet":
+                        reply = this.AuthorizeDotNet(body);
+                        break;
+                    case "cybersource":
+                        reply = this.CyberSource(body);
+                        break;
+                    case "vantiv":
+                        reply = this.Vantiv(body);
+                        break;
+                    case "adyen":
+                        reply = this.Adyen(segments.Skip(1).ToArray(), body, context.Request.Headers["x-API-key"]);
+                        break;
                     case "paywareconnect":
                         reply = this.PaywareConnect(body);
                         break;
