@@ -7,6 +7,8 @@ namespace Jalnotec.Tests.Accounts
     using System.Net.Http;
     using System.Web.Http;
     using System.Web.Http.Results;
+    using Jalnotec.Account.WebApi.V1.ApiModels;
+    using Jalnotec.Account.WebApi.V1.Mappers;
     using Jalnotec.Core.Interfaces.Data;
     using Jalnotec.Core.Localization;
     using Jalnotec.Core.Plugins.Utilities;
@@ -87,6 +89,17 @@ namespace Jalnotec.Tests.Accounts
             var model = Assert.IsType<OkNegotiatedContentResult<MessageModel>>(answer).Content;
             Assert.True(model.IsRead);
             Assert.Equal(id, model.Id);
+        }
+
+        /// <summary>A new saved card goes to the service with the card's token, by which AddPaymentProfile stores it.</summary>
+        [Fact]
+        public void ANewPaymentProfile_PassesTheCardsTokenToTheService()
+        {
+            var parameter = new PostAccountPaymentProfileMapper(this.objectMapper, this.urlHelper.Object).MapParameter(
+                new AccountPaymentProfileModel { CardIdentifier = "tok-4111", SecurityCode = "123", CardType = "Visa", ExpirationDate = "12/29" },
+                new HttpRequestMessage(HttpMethod.Post, "http://localhost/api/v1/accounts/current/paymentprofiles"));
+
+            Assert.Equal(new[] { "tok-4111", "123", "Visa", "12/29" }, new[] { parameter.CardIdentifier, parameter.SecurityCode, parameter.CardType, parameter.ExpirationDate });
         }
 
         [Fact]

@@ -18,6 +18,11 @@ namespace Jalnotec.Account.WebApi.V1.ApiModels
 
         public string MaskedCardNumber { get; set; }
 
+        /// <summary>The card's token (or, by the payment settings' iframe, its number), which a new card is stored by.</summary>
+        public string CardIdentifier { get; set; }
+
+        public string SecurityCode { get; set; }
+
         public string ExpirationDate { get; set; }
 
         public bool IsDefault { get; set; }
