@@ -18,6 +18,11 @@ namespace Jalnotec.PaymentGateway.Spreedly.Dto
 		public bool RetainOnSuccess { get; set; }
 
 		public string OrderNumber { get; set; }
+
+		/// <summary>The buyer's browser details that a 3-D Secure payment sends.</summary>
+		public string BrowserInfo { get; set; }
+
+		public string CustomerPO { get; set; }
 	}
 
 	/// <summary>

@@ -117,6 +117,9 @@ namespace PaymentGatewayStandIn
                     case "adyen":
                         reply = this.Adyen(segments.Skip(1).ToArray(), body, context.Request.Headers["x-API-key"]);
                         break;
+                    case "spreedly":
+                        reply = this.Spreedly(segments.Skip(1).ToArray(), body, context.Request.Headers["Authorization"]);
+                        break;
                     case "paywareconnect":
                         reply = this.PaywareConnect(body);
                         break;

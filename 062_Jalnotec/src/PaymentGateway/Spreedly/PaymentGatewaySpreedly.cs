@@ -69,8 +69,8 @@ namespace Jalnotec.PaymentGateway.Spreedly
 
             switch (parameter.TransactionType)
             {
-                case TransactionType.Authorize:
-                case TransactionType.Purchase:
+                case TransactionType.Authorization:
+                case TransactionType.Sale:
                     if (parameter.CartStatus == "PendingPaymentValidation")
                     {
                         response = new TransactionBaseResponse
@@ -95,7 +95,7 @@ namespace Jalnotec.PaymentGateway.Spreedly
                             CustomerPO = parameter.CustomerPO
                         };
 
-                        response = parameter.TransactionType == TransactionType.Purchase ? this.spreedlyClient.Purchase(data) : this.spreedlyClient.Authorize(data);
+                        response = parameter.TransactionType == TransactionType.Sale ? this.spreedlyClient.Purchase(data) : this.spreedlyClient.Authorize(data);
                     }
 
                     break;

@@ -301,5 +301,8 @@ namespace Jalnotec.Core.Services
         RequestProcessFailed = 19405,
         UnexpectedParameterError = 19406,
         CatalogToolException = 19407,
+
+        /// <summary>The gateway asks the buyer for a 3-D Secure challenge before it answers (Spreedly's pending state).</summary>
+        GatewayThreeDSChallengeRequired = 19408,
     }
 }

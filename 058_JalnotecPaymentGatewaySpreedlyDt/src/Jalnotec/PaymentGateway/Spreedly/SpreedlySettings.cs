@@ -50,5 +50,17 @@ namespace Jalnotec.PaymentGateway.Spreedly
 			Description = "Enables using credit card tokens from the payment gateway that can be submitted to the ERP. This option should only be enabled if the ERP requires the payment card token to process a transaction as opposed to the authorization token.",
 			IsGlobal = false)]
 		public virtual bool PaymentTokenizationEnabled => GetValue<bool>(false);
+
+		[SettingsField(
+			DisplayName = "Environment Key",
+			Description = "The environment key that, with the access secret, signs in to the API",
+			IsGlobal = false)]
+		public virtual string EnvironmentKey => GetValue<string>(string.Empty);
+
+		[SettingsField(
+			DisplayName = "Failed Orders Email Address",
+			Description = "Receives a message when a 3-D Secure payment's order is not submitted",
+			IsGlobal = false)]
+		public virtual string FailedOrdersEmailAddress => GetValue<string>(string.Empty);
 	}
 }
