@@ -1,6 +1,6 @@
 -- The rows a new database needs before the storefront answers: the default website on domain localhost,
--- its theme (the theme loader fills in its files at start), language, currency with its rate, and country (the content creators make the home page
--- and its pages at the first request). RunDatabaseScripts runs this once and records it in DatabaseScript.
+-- its theme (the theme loader fills in its files at start), language, currency with its rate, and country
+-- (the content creators make the home page and its pages at the first request). RunDatabaseScripts runs this once and records it in DatabaseScript.
 INSERT INTO theme (id, name, description, issystemtheme, requirescompilation, lasteditedversionnumber)
 VALUES ('7f4ad0c2-53b5-4c39-9f36-6b1a1c9d0a01', 'Responsive', 'Responsive', true, false, 0);
 

@@ -31,6 +31,11 @@ namespace Jalnotec.Tests.Themes
             Assert.Equal("Standard", page.Name);
             Assert.Contains("[% zone 'Content' %]", page.HtmlContent);
             Assert.Equal("Standard", theme.ContentItemTemplates.Single(o => o.TemplateType == ContentItemTemplateType.Layout).Name);
+
+            // The widgets' templates, which the home page's zone renders (served at their ~/SystemResources path too).
+            var carousel = theme.ContentItemTemplates.Single(o => o.TemplateType == ContentItemTemplateType.Widget && o.ContentItemClass == "Carousel");
+            Assert.Contains("[% zone 'Carousel Slides' surroundWith: 'li' %]", carousel.HtmlContent);
+            Assert.Contains("[[Model.Drop.ProductCarouselId]]", resources.GetContent("~/SystemResources/Themes/Responsive/Views/Widgets/ProductCarousel/Standard.cshtml"));
         }
     }
 }
