@@ -91,7 +91,7 @@ namespace Jalnotec.Tests.Catalog
             var language = Insert(unitOfWork, new Language { LanguageCode = "fr-" + Key.Substring(0, 2), Description = "French" });
             var tools = Insert(unitOfWork, new Category { WebsiteId = website.Id, Name = "Tools", UrlSegment = "tools" });
             var drills = Insert(unitOfWork, new Category { WebsiteId = website.Id, ParentId = tools.Id, Name = "Drills", UrlSegment = "drills" });
-            Insert(unitOfWork, new TranslationProperty { ParentId = tools.Id, ParentTable = "Category", Name = "urlSegment", LanguageId = language.Id, TranslatedValue = "outils" });
+            Insert(unitOfWork, new TranslationProperty { ParentId = tools.Id, ParentTable = "Category", Name = "UrlSegment", LanguageId = language.Id, TranslatedValue = "outils" });
 
             var pathBuilder = TestDatabase.Locator.GetInstance<ICatalogPathBuilder>();
 

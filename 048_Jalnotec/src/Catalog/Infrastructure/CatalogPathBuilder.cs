@@ -256,7 +256,7 @@ namespace Jalnotec.Catalog.Infrastructure
                             UNION ALL
                             SELECT c.UrlSegment, c.Id, c.ParentId, q.InverseDepth + 1 FROM Category c INNER JOIN q ON c.Id = q.ParentId AND q.InverseDepth < 10)
                         SELECT string_agg(CASE WHEN q.ParentId IS NOT NULL THEN '/' ELSE '' END || COALESCE(NULLIF(tp.TranslatedValue, ''), q.UrlSegment), '' ORDER BY q.InverseDepth DESC)
-                        FROM q LEFT OUTER JOIN TranslationProperty tp ON tp.ParentTable = 'Category' AND tp.ParentId = q.Id AND tp.Name = 'urlSegment' AND tp.LanguageId = @LanguageId"
+                        FROM q LEFT OUTER JOIN TranslationProperty tp ON tp.ParentTable = 'Category' AND tp.ParentId = q.Id AND lower(tp.Name) = 'urlsegment' AND tp.LanguageId = @LanguageId"
                             : @"DECLARE @CategoryPath NVARCHAR(2000)
                         ;WITH q
                         AS (
