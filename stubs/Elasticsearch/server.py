@@ -131,6 +131,8 @@ def matches(doc, query):
     if kind in ("match", "match_phrase", "match_phrase_prefix", "match_bool_prefix"):
         field, spec = next(iter(body.items()))
         spec = spec if isinstance(spec, dict) else {"query": spec}
+        if field_name(field) in keywords:
+            return any(norm(v) == norm(spec.get("query", "")) for v in field_values(doc, field_name(field)))
         operator = "and" if kind.startswith("match_phrase") else spec.get("operator", "or")
         return text_match(doc, field, spec.get("query", ""), operator, prefix=kind.endswith("prefix"))
     if kind in ("multi_match", "query_string", "simple_query_string"):
@@ -298,8 +300,13 @@ def hit(doc, s):
     return {"_index": doc["_index"], "_type": "_doc", "_id": doc["_id"], "_score": s, "_source": source}
 
 
+keywords = set()  # the searched indices' keyword fields, which a match query takes whole
+
+
 def search(names, body, params):
     docs = [dict(d, _index=i, _id=k) for i in resolve(names) for k, d in indices[i]["docs"].items()]
+    keywords.clear()
+    keywords.update(f for i in resolve(names) for f, m in indices[i]["mappings"].get("properties", {}).items() if m.get("type") == "keyword")
     query = body.get("query")
     found = [d for d in docs if matches(d, query)]
     scored = [(score(d, query), d) for d in found]
