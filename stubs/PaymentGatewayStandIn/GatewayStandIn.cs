@@ -105,6 +105,21 @@ namespace PaymentGatewayStandIn
                     case "paymetric":
                         reply = this.Paymetric(body);
                         break;
+                    case "authorizedotnet":
+                        reply = this.AuthorizeDotNet(body);
+                        break;
+                    case "cybersource":
+                        reply = this.CyberSource(body);
+                        break;
+                    case "vantiv":
+                        reply = this.Vantiv(body);
+                        break;
+                    case "adyen":
+                        reply = this.Adyen(segments.Skip(1).ToArray(), body, context.Request.Headers["x-API-key"]);
+                        break;
+                    case "spreedly":
+                        reply = this.Spreedly(segments.Skip(1).ToArray(), body, context.Request.Headers["Authorization"]);
+                        break;
                     case "paywareconnect":
                         reply = this.PaywareConnect(body);
                         break;

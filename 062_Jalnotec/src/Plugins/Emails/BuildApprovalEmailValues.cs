@@ -7,24 +7,23 @@ using Jalnotec.Data.Entities;
 namespace Jalnotec.Plugins.Emails
 {
     /// <summary>
-    /// The addresses the order approval email goes to (written from its caller, 004's SendApprovalEmail):
-    /// the approver the cart was sent to, else the approver of the user who placed it; none when neither
-    /// has an email address.
+    /// The recipients of an order's approval email, written from its caller: the order's approver,
+    /// else the approver of the user who started the order.
     /// </summary>
     public class BuildApprovalEmailValues : IBuildApprovalEmailValues
     {
-        private readonly IUnitOfWorkFactory unitOfWorkFactory;
+        private readonly IUnitOfWork unitOfWork;
 
         public BuildApprovalEmailValues(IUnitOfWorkFactory unitOfWorkFactory)
         {
-            this.unitOfWorkFactory = unitOfWorkFactory;
+            this.unitOfWork = unitOfWorkFactory.GetUnitOfWork();
         }
 
         public List<string> BuildOrderApprovalEmailToList(Guid customerOrderId)
         {
-            var order = this.unitOfWorkFactory.GetUnitOfWork().GetRepository<CustomerOrder>().Get(customerOrderId);
-            var approver = order?.ApproverUserProfile ?? order?.PlacedByUserProfile?.ApproverUserProfile;
-            return string.IsNullOrWhiteSpace(approver?.Email) ? new List<string>() : new List<string> { approver.Email };
+            var customerOrder = this.unitOfWork.GetRepository<CustomerOrder>().Get(customerOrderId);
+            var approver = customerOrder?.ApproverUserProfile ?? customerOrder?.InitiatedByUserProfile?.ApproverUserProfile;
+            return BuildEmailValues.Distinct(new[] { approver?.Email });
         }
     }
 }

@@ -8,44 +8,45 @@ using Jalnotec.Data.Entities;
 namespace Jalnotec.Plugins.Emails
 {
     /// <summary>
-    /// The addresses of the order confirmation, quote and shipment emails (written from their callers: the
-    /// cart's SendConfirmationEmail, the quote's SendEmail, ShipmentConfirmationEmail): the user who placed
-    /// the order and the order's additional addresses (comma or semicolon separated); a shipment's are
-    /// those of the web order it names.
+    /// The recipients of the order, quote, shipment and approval emails, written from their callers:
+    /// the user who placed the order (the bill-to's address for a guest) with the order's additional
+    /// addresses; a shipment's are those of its web order.
     /// </summary>
     public class BuildEmailValues : IBuildEmailValues
     {
-        private readonly IUnitOfWorkFactory unitOfWorkFactory;
+        private readonly IUnitOfWork unitOfWork;
 
         public BuildEmailValues(IUnitOfWorkFactory unitOfWorkFactory)
         {
-            this.unitOfWorkFactory = unitOfWorkFactory;
+            this.unitOfWork = unitOfWorkFactory.GetUnitOfWork();
         }
 
-        public List<string> BuildOrderConfirmationEmailToList(Guid customerOrderId)
-        {
-            return Addresses(this.unitOfWorkFactory.GetUnitOfWork().GetRepository<CustomerOrder>().Get(customerOrderId));
-        }
+        public List<string> BuildOrderConfirmationEmailToList(Guid customerOrderId) =>
+            OrderEmails(this.unitOfWork.GetRepository<CustomerOrder>().Get(customerOrderId));
 
-        public List<string> BuildQuoteEmailToList(Guid customerOrderId)
-        {
-            return Addresses(this.unitOfWorkFactory.GetUnitOfWork().GetRepository<CustomerOrder>().Get(customerOrderId));
-        }
+        public List<string> BuildQuoteEmailToList(Guid customerOrderId) => this.BuildOrderConfirmationEmailToList(customerOrderId);
 
         public List<string> BuildShipmentEmailToList(Guid shipmentId)
         {
-            var unitOfWork = this.unitOfWorkFactory.GetUnitOfWork();
-            var shipment = unitOfWork.GetRepository<Shipment>().Get(shipmentId);
-            var orderNumber = shipment?.WebOrderNumber;
-            var order = string.IsNullOrEmpty(orderNumber) ? null : unitOfWork.GetRepository<CustomerOrder>().GetTable().FirstOrDefault(o => o.OrderNumber == orderNumber);
-            return Addresses(order);
+            var shipment = this.unitOfWork.GetRepository<Shipment>().Get(shipmentId);
+            return shipment == null
+                ? new List<string>()
+                : OrderEmails(this.unitOfWork.GetRepository<CustomerOrder>().GetTable().FirstOrDefault(o => o.OrderNumber == shipment.WebOrderNumber));
         }
 
-        private static List<string> Addresses(CustomerOrder order)
+        private static List<string> OrderEmails(CustomerOrder customerOrder)
         {
-            var addresses = new List<string> { order?.PlacedByUserProfile?.Email };
-            addresses.AddRange((order?.AdditionalEmails ?? string.Empty).Split(',', ';'));
-            return addresses.Where(o => !string.IsNullOrWhiteSpace(o)).Select(o => o.Trim()).Distinct(StringComparer.OrdinalIgnoreCase).ToList();
+            if (customerOrder == null)
+            {
+                return new List<string>();
+            }
+
+            var placedBy = customerOrder.PlacedByUserProfile ?? customerOrder.InitiatedByUserProfile;
+            var first = placedBy == null || placedBy.IsGuest ? customerOrder.Customer?.Email : placedBy.Email;
+            return Distinct(new[] { first }.Concat((customerOrder.AdditionalEmails ?? string.Empty).Split(',', ';')));
         }
+
+        internal static List<string> Distinct(IEnumerable<string> emails) =>
+            emails.Where(o => !string.IsNullOrWhiteSpace(o)).Select(o => o.Trim()).Distinct(StringComparer.OrdinalIgnoreCase).ToList();
     }
 }
