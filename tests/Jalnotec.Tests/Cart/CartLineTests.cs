@@ -7,6 +7,7 @@ namespace Jalnotec.Tests.Cart
     using Jalnotec.Cart.Services.Parameters;
     using Jalnotec.Cart.Services.Results;
     using Jalnotec.Catalog.Services.Dtos;
+    using Jalnotec.Core.Caching;
     using Jalnotec.Core.Context;
     using Jalnotec.Core.Services;
     using Jalnotec.Core.Interfaces.Plugins.SystemSetting;
@@ -21,9 +22,20 @@ namespace Jalnotec.Tests.Cart
     /// the cart pipeline), saved on the test database as a line of the cart (an order line needs no
     /// gift card).
     /// </summary>
+    [Collection(nameof(Jalnotec.Tests.Identity.SignInPipelineTests))]
     public class CartLineTests : IDisposable
     {
-        public void Dispose() => Mock.Get(TestDatabase.Locator.GetInstance<ISiteContextService>("NonHttpSiteContextService")).Reset();
+        private readonly object[] objectsBefore = FallBackCache.PerRequestLifetimeManagerFallBackLifetime.Keys.ToArray();
+
+        /// <summary>The request's objects made outside a request stay out of the later tests' requests.</summary>
+        public void Dispose()
+        {
+            Mock.Get(TestDatabase.Locator.GetInstance<ISiteContextService>("NonHttpSiteContextService")).Reset();
+            foreach (var key in FallBackCache.PerRequestLifetimeManagerFallBackLifetime.Keys.Except(this.objectsBefore).ToArray())
+            {
+                FallBackCache.PerRequestLifetimeManagerFallBackLifetime.Remove(key);
+            }
+        }
 
         [Fact]
         public void AProductAddedToTheCart_IsSavedAsALineOfTheCart()

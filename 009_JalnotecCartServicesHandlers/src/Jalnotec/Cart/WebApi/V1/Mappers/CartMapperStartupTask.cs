@@ -68,6 +68,15 @@ namespace Jalnotec.Cart.WebApi.V1.Mappers
                 .ForMember(x => x.BaseUnitOfMeasure, y => y.MapFrom(x => x.UnitOfMeasure))
                 .ForMember(x => x.BaseUnitOfMeasureDisplay, y => y.MapFrom(x => x.UnitOfMeasureDisplay))
                 .ForMember(x => x.Pricing, y => y.Ignore());
+
+            // The order history that a submitted order makes (CreateOrderHistory), as 048's profile maps it.
+            Mapper.CreateMap<CustomerOrder, OrderHistory>()
+                .ForMember(x => x.Id, y => y.Ignore())
+                .ForMember(x => x.CustomProperties, y => y.Ignore())
+                .ForMember(x => x.VmiLocationName, y => y.MapFrom(x => x.VmiLocation != null ? x.VmiLocation.Name : string.Empty));
+            Mapper.CreateMap<OrderLine, OrderHistoryLine>()
+                .ForMember(x => x.Id, y => y.Ignore())
+                .ForMember(x => x.CustomProperties, y => y.Ignore());
             StaticMapper.Apply();
         }
     }
