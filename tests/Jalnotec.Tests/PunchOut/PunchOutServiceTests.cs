@@ -136,6 +136,50 @@ namespace Jalnotec.Tests.PunchOut
         }
 
         [Fact]
+        public void AnOrderRequest_IsTurnedIntoAnOrderWithTheItemsAsItsLines()
+        {
+            // The cart's maps, as its start task records them (once, with the cart API tests').
+            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Jalnotec.Tests.Cart.CartApiTests).TypeHandle);
+            var unitOfWork = TestDatabase.UnitOfWork();
+            var product = new Product { ErpNumber = this.buyer, Name = "Widget", UrlSegment = this.buyer, UnitOfMeasure = "EA", BasicListPrice = 12.5m, MultipleSaleQty = 1, ActivateOn = DateTimeOffset.Now.AddDays(-1) };
+            unitOfWork.DataProvider.Insert(product);
+            // The order ships by the buyer's bill-to's ship via and is paid on its terms.
+            var shipVia = new ShipVia { Carrier = new Carrier { Name = this.buyer }, ErpShipCode = this.buyer, Description = "Ground", Enable = true };
+            unitOfWork.DataProvider.Insert(shipVia);
+            unitOfWork.DataProvider.Insert(new PaymentMethod { Name = this.buyer, Description = "On account", ActivateOn = DateTimeOffset.Now.AddDays(-1) });
+            var billTo = unitOfWork.GetRepository<Customer>().GetTable().Single(o => o.CustomerNumber == this.buyer);
+            billTo.ShipVia = shipVia;
+            billTo.TermsCode = this.buyer;
+            // The confirmation email's list and template, as the admin sets them up (the default templates' files are not read yet).
+            var emailList = unitOfWork.GetRepository<EmailList>().GetTable().FirstOrDefault(o => o.Name == "OrderConfirmation");
+            if (emailList == null)
+            {
+                var content = new Content { Html = "Order", Name = "OrderConfirmation", Language = new Language { LanguageCode = "en-us" }, Persona = new Persona { Name = "Default" }, DeviceType = "Desktop", ApprovedOn = DateTimeOffset.Now, PublishToProductionOn = DateTimeOffset.Now };
+                var template = new EmailTemplate { Name = "OrderConfirmation", ContentManager = new ContentManager { Name = "EmailTemplate", Contents = { content } } };
+                unitOfWork.DataProvider.Insert(new EmailList { Name = "OrderConfirmation", Description = "Order Confirmation", FromAddress = "orders@example.com", EmailTemplate = template });
+            }
+
+            unitOfWork.Save();
+            var setup = this.service.SetupRequest(new SetupRequestParameter { Xml = this.SetupRequestXml("Secret#42") });
+            var sessionId = System.Text.RegularExpressions.Regex.Match(setup.Xml, "punchoutsessionid=([0-9a-f-]+)").Groups[1].Value;
+            TestDatabase.UnitOfWork();
+            var xml = this.SetupRequestXml("Secret#42");
+            xml = xml.Substring(0, xml.IndexOf("<Request>")) + "<Request><OrderRequest><OrderRequestHeader orderID=\"PO-42\" orderDate=\"2026-12-14\" type=\"new\">"
+                + "<Total><Money currency=\"USD\">25.00</Money></Total></OrderRequestHeader><ItemOut quantity=\"2\" lineNumber=\"1\">"
+                + $"<ItemID><SupplierPartID>{this.buyer}</SupplierPartID><SupplierPartAuxiliaryID>{sessionId}</SupplierPartAuxiliaryID></ItemID>"
+                + "<ItemDetail><UnitPrice><Money currency=\"USD\">12.50</Money></UnitPrice><Description xml:lang=\"en\">Widget</Description><UnitOfMeasure>EA</UnitOfMeasure></ItemDetail>"
+                + "</ItemOut></OrderRequest></Request></cXML>";
+
+            var answered = this.service.OrderRequest(new OrderRequestParameter { Xml = xml });
+
+            Assert.True(answered.ResultCode == ResultCode.Success, answered.Message);
+            Assert.True(string.IsNullOrEmpty(answered.ErrorMessage), answered.ErrorMessage);
+            var orderId = answered.PunchOutOrderRequest.CustomerOrder.Id;
+            var order = TestDatabase.UnitOfWork().GetRepository<CustomerOrder>().Get(orderId);
+            Assert.Equal(new[] { (product.Id, 2m) }, order.OrderLines.Select(o => (o.ProductId, o.QtyOrdered)));
+        }
+
+        [Fact]
         public void AProfileTransactionRequest_IsAnsweredWithTheAddressesOfTheRequestsTheSiteTakes()
         {
             var xml = this.SetupRequestXml("Secret#42");
