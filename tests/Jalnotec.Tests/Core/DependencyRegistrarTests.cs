@@ -1,6 +1,7 @@
 namespace Jalnotec.Tests.Core
 {
     using System;
+    using System.Linq;
     using Jalnotec.Core.BootStrapper;
     using Jalnotec.Core.Interfaces.Dependency;
     using Moq;
@@ -37,6 +38,8 @@ namespace Jalnotec.Tests.Core
         [Fact]
         public void RegisterDependencies_TakesTheClassesOwnInterface()
         {
+            // The registrar logs its timings to the application log, whose table the model makes on first use.
+            Jalnotec.Tests.Data.TestDatabase.UnitOfWork().GetRepository<Jalnotec.Data.Entities.ApplicationLog>().GetTable().Count();
             var container = new Mock<IIocContainer>();
 
             new Registrar(container.Object).Register(typeof(ZoneService));
