@@ -52,11 +52,14 @@ namespace Jalnotec.Tests.Admin
             var locator = TestDatabase.Locator;
 
             Assert.IsType<HelpMenuController>(locator.GetInstance<System.Web.Mvc.IController>("admin:helpmenu"));
-            Assert.IsType<SystemSettingsController>(locator.GetInstance<System.Web.Mvc.IController>("admin:systemsettings"));
+            Assert.IsType<global::Jalnotec.Admin.Controllers.SystemSettingsController>(locator.GetInstance<System.Web.Mvc.IController>("admin:systemsettings"));
         }
 
-        [Fact]
-        public void TaxExemptions_AreListedPatchedAndDeleted_ForAConsoleAdministratorOnly()
+        /// <summary>
+        /// Maps the admin route over the given controllers as the start does, checks that a request
+        /// without an administrator is refused, then runs the job as a console administrator.
+        /// </summary>
+        private static void AsConsoleAdministrator(Type controller, string path, Action<HttpMessageInvoker> job)
         {
             var locator = TestDatabase.Locator;
             // The administrator's roles: the sign-in's service reads them through settings whose
@@ -67,7 +70,7 @@ namespace Jalnotec.Tests.Admin
             container.RegisterInstance(Mock.Of<IAuthenticationService>(o => o.GetRolesForUser(It.IsAny<string>()) == new List<RoleDto> { new RoleDto { RoleName = "BRARETIA_Admin" } }));
             var config = new HttpConfiguration { DependencyResolver = new UnityDependencyResolver(container.CreateChildContainer()) };
             var types = new Mock<IHttpControllerTypeResolver>();
-            types.Setup(o => o.GetControllerTypes(It.IsAny<IAssembliesResolver>())).Returns(new[] { typeof(TaxExemptionsController) });
+            types.Setup(o => o.GetControllerTypes(It.IsAny<IAssembliesResolver>())).Returns(new[] { controller });
             config.Services.Replace(typeof(IHttpControllerTypeResolver), types.Object);
             new ConfigureOdataStartupTask(locator.GetInstance<IUnitOfWorkFactory>()).Run(null, config);
             // The task maps the route on a pool thread; its last change to the configuration is the
@@ -89,21 +92,41 @@ namespace Jalnotec.Tests.Admin
             admin.Setup(o => o.UserProfile).Returns(new AdminUserProfile { UserName = "odata" + Guid.NewGuid().ToString("N").Substring(0, 8) });
             admin.Setup(o => o.UserIsAllowedInConsole()).Returns(true);
             admin.Setup(o => o.CanUserSeePiiData(It.IsAny<string>())).Returns(true);
-            var name = "Resale " + Guid.NewGuid().ToString("N").Substring(0, 8);
             // Outside a request the unit of work is one for all, and the controllers turn its lazy
             // loading off: the others' setting comes back at the end.
             var unitOfWork = TestDatabase.UnitOfWork();
             var dataProviderConfiguration = unitOfWork.DataProvider.GetConfiguration();
-            var exemption = new TaxExemption { Name = name, Description = "For resale" };
-            unitOfWork.GetRepository<TaxExemption>().Insert(exemption);
-            unitOfWork.Save();
             using (var invoker = new HttpMessageInvoker(new HttpServer(config)))
             {
                 AdminContext.Current = new Mock<IAdminContext>().Object;
-                Assert.Equal(HttpStatusCode.Unauthorized, Send(invoker, HttpMethod.Get, "taxexemptions").StatusCode);
+                Assert.Equal(HttpStatusCode.Unauthorized, Send(invoker, HttpMethod.Get, path).StatusCode);
                 AdminContext.Current = admin.Object;
                 try
                 {
+                    job(invoker);
+                }
+                finally
+                {
+                    AdminContext.Current = null;
+                    unitOfWork.DataProvider.SetConfiguration(dataProviderConfiguration);
+                    container.RegisterType(typeof(IAuthenticationService), authenticationService);
+                }
+            }
+        }
+
+        [Fact]
+        public void TaxExemptions_AreListedPatchedAndDeleted_ForAConsoleAdministratorOnly()
+        {
+            var name = "Resale " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            AsConsoleAdministrator(
+                typeof(TaxExemptionsController),
+                "taxexemptions",
+                invoker =>
+                {
+                    var unitOfWork = TestDatabase.UnitOfWork();
+                    var exemption = new TaxExemption { Name = name, Description = "For resale" };
+                    unitOfWork.GetRepository<TaxExemption>().Insert(exemption);
+                    unitOfWork.Save();
                     var listed = Send(invoker, HttpMethod.Get, $"taxexemptions?$filter=Name eq '{name}'&$orderby=Name&$top=5&$skip=0&$count=true");
                     var patched = Send(invoker, new HttpMethod("PATCH"), $"taxexemptions({exemption.Id})", "{\"Description\":\"Resale certificate\"}");
 
@@ -113,14 +136,38 @@ namespace Jalnotec.Tests.Admin
                     Assert.Equal(HttpStatusCode.NoContent, Send(invoker, HttpMethod.Delete, $"taxexemptions({exemption.Id})").StatusCode);
                     Assert.False(TestDatabase.UnitOfWork().GetRepository<TaxExemption>().GetTableAsNoTracking().Any(o => o.Id == exemption.Id));
                     Assert.Equal(HttpStatusCode.NotFound, Send(invoker, HttpMethod.Get, $"taxexemptions({exemption.Id})").StatusCode);
-                }
-                finally
+                });
+        }
+
+        [Fact]
+        public void SystemSettings_AreListedGotPatchedAndDeleted_ForAConsoleAdministratorOnly()
+        {
+            var name = "Admin:Test" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            AsConsoleAdministrator(
+                typeof(global::Jalnotec.Admin.Controllers.OData.SystemSettingsController),
+                "systemsettings",
+                invoker =>
                 {
-                    AdminContext.Current = null;
-                    unitOfWork.DataProvider.SetConfiguration(dataProviderConfiguration);
-                    container.RegisterType(typeof(IAuthenticationService), authenticationService);
-                }
-            }
+                    // A create fills its defaults from the request's signed-in user, which a test has
+                    // not (the running site's create is in the README).
+                    var unitOfWork = TestDatabase.UnitOfWork();
+                    var setting = new SystemSetting { Name = name, Value = "On" };
+                    unitOfWork.GetRepository<SystemSetting>().Insert(setting);
+                    unitOfWork.Save();
+                    var id = setting.Id;
+                    var listed = Send(invoker, HttpMethod.Get, $"systemsettings?$filter=Name eq '{name}'&$orderby=Name&$top=5&$count=true");
+                    var got = Send(invoker, HttpMethod.Get, $"systemsettings({id})");
+                    var patched = Send(invoker, new HttpMethod("PATCH"), $"systemsettings({id})", "{\"value\":\"Off\"}");
+
+                    Assert.Equal(1, (int)JObject.Parse(listed.Content.ReadAsStringAsync().Result)["@odata.count"]);
+                    // The serializer shows properties only to a request's signed-in user: here the answer alone.
+                    Assert.Equal(HttpStatusCode.OK, got.StatusCode);
+                    Assert.True(patched.IsSuccessStatusCode, patched.ToString());
+                    Assert.Equal("Off", TestDatabase.UnitOfWork().GetRepository<SystemSetting>().GetTableAsNoTracking().Single(o => o.Id == id).Value);
+                    Assert.Equal(HttpStatusCode.NoContent, Send(invoker, HttpMethod.Delete, $"systemsettings({id})").StatusCode);
+                    Assert.False(TestDatabase.UnitOfWork().GetRepository<SystemSetting>().GetTableAsNoTracking().Any(o => o.Id == id));
+                    Assert.Equal(HttpStatusCode.NotFound, Send(invoker, HttpMethod.Get, $"systemsettings({id})").StatusCode);
+                });
         }
     }
 }
