@@ -147,7 +147,8 @@ namespace Jalnotec.Tests.Search
             }
 
             var found = new ElasticsearchClient().NestElasticClient("product").Search<ElasticsearchProduct>(s => s.Query(q => q.Terms(t => t.Field("erpNumber").Terms(erpNumber, erpNumber + "-OLD"))));
-            var product = Assert.Single(found.Documents);
+            // One product, the deactivated one left out; the index holds a document of it for each language.
+            var product = Assert.Single(found.Documents.GroupBy(o => o.ProductId)).First();
             Assert.Equal(hammer.Id, product.ProductId);
             Assert.Equal("Claw hammer", product.ShortDescription);
             Assert.Equal(200, product.PriceFacet);
