@@ -61,10 +61,11 @@ namespace Jalnotec.Tests.Quotes
             this.Order("Q2", "QuoteRequested", other, billTo, website);
             this.Order("C1", "Cart", buyer, billTo, website, rep);
 
-            var mine = SignedIn(buyer, billTo).GetQuoteCollection(new GetQuoteCollectionParameter());
+            // A page size of its own: another test may leave the settings provider answering a default page size of 0.
+            var mine = SignedIn(buyer, billTo).GetQuoteCollection(new GetQuoteCollectionParameter { PageSize = 10 });
             Assert.Equal(new[] { requested.Id }, mine.QuoteCollection.Select(o => o.Id).ToArray());
 
-            var assigned = SignedIn(repUser, null).GetQuoteCollection(new GetQuoteCollectionParameter());
+            var assigned = SignedIn(repUser, null).GetQuoteCollection(new GetQuoteCollectionParameter { PageSize = 10 });
             Assert.Equal(new[] { requested.Id }, assigned.QuoteCollection.Select(o => o.Id).ToArray());
         }
     }
