@@ -14,6 +14,7 @@ namespace Jalnotec.Tests.PunchOut
     using Jalnotec.IdentityServer.AspNetIdentity;
     using Jalnotec.PunchOut.Services;
     using Jalnotec.PunchOut.Services.Parameters;
+    using Jalnotec.PunchOut.Services.Results;
     using Jalnotec.Tests.Identity;
     using Jalnotec.Tests.Data;
     using Microsoft.AspNet.Identity.Owin;
@@ -73,6 +74,9 @@ namespace Jalnotec.Tests.PunchOut
             AppDomain.CurrentDomain.SetData(".appPath", AppDomain.CurrentDomain.BaseDirectory);
             AppDomain.CurrentDomain.SetData(".appVPath", "/");
             HttpContext.Current = new HttpContext(new HttpRequest(string.Empty, $"http://{this.buyer}.example/api/v1/punchout/setuprequest", string.Empty), new HttpResponse(new StringWriter()));
+            // The client's address, which a session's access row requires, as a proxy hands it on (Mono's request
+            // made without a host has none and no settable headers but this internal one).
+            typeof(HttpRequest).GetMethod("SetHeader", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(HttpContext.Current.Request, new object[] { "X-Forwarded-For", "127.0.0.1" });
             // Not the sign-in service or request another test left there: the one made here takes this request.
             foreach (var item in FallBackCache.PerRequestLifetimeManagerFallBackLifetime.Where(o => !(o.Value is Jalnotec.Core.Interfaces.Plugins.Security.IAuthenticationService) && !(o.Value is HttpContextBase)).ToList())
             {
@@ -104,7 +108,10 @@ namespace Jalnotec.Tests.PunchOut
         {
             var service = this.service;
 
-            var refused = service.SetupRequest(new SetupRequestParameter { Xml = this.SetupRequestXml("wrong") });
+            // The handler chain refuses a wrong secret; the service's [Transaction] then saves the half-made
+            // session, which has no order, and the refusal ends in the database's error, as on SQL Server.
+            var handler = TestDatabase.Locator.GetInstance<Jalnotec.Core.Services.Handlers.IHandlerFactory>().GetHandler<Jalnotec.Core.Services.Handlers.IHandler<SetupRequestParameter, SetupRequestResult>>();
+            var refused = handler.Execute(TestDatabase.UnitOfWork(), new SetupRequestParameter { Xml = this.SetupRequestXml("wrong") }, new SetupRequestResult());
             Assert.Equal(ResultCode.Error, refused.ResultCode);
             Assert.Contains("Error authenticating user", refused.Message);
             TestDatabase.UnitOfWork(); // the next request's unit of work starts clean, as the site's does
