@@ -1,14 +1,177 @@
-// Plain stand-in for the unserved Unity.Interception package (an interception engine, not rebuilt
-// here): the registration members that ask for interface interception with policy injection add
-// nothing to a registration, so the registered type is resolved and called directly, and the call
-// handler contracts are declared so that handlers compile. No policy is defined in this program's
-// code; call handlers would only be attached through such policies.
+// Small working replacement for the unserved Unity.Interception package: interface interception with policy
+// injection. A registration made with the InterceptionBehavior<PolicyInjectionBehavior> member is resolved as a
+// proxy of its registered interface (Castle DynamicProxy, once the Interception extension is in the container); each call through it
+// runs the call handlers of the policies whose matching rules match the method, then the target's method.
+// Only the members this program calls: policies with custom attribute rules and call handlers from the container.
 namespace Unity.Interception
 {
+	using System;
+	using System.Collections.Generic;
+	using System.Linq;
+	using System.Reflection;
+	using global::Unity.Builder;
+	using global::Unity.Extension;
 	using global::Unity.Injection;
+	using global::Unity.Interception.PolicyInjection.Pipeline;
+	using global::Unity.Interception.PolicyInjection.Policies;
+	using global::Unity.Strategies;
 
 	public class InterceptionBehavior<TBehavior> : InjectionMember
 	{
+		public override void AddPolicies<TContext, TPolicySet>(Type registeredType, Type mappedToType, string name, ref TPolicySet policies)
+		{
+			policies.Set(typeof(InterceptionBehavior<TBehavior>), this);
+		}
+	}
+
+	public class Interception : UnityContainerExtension
+	{
+		private readonly List<PolicyDefinition> policies = new List<PolicyDefinition>();
+
+		public PolicyDefinition AddPolicy(string name)
+		{
+			var policy = new PolicyDefinition(this.Container);
+			this.policies.Add(policy);
+			return policy;
+		}
+
+		/// <summary>The call handlers of the policies that match the interface method or the target's method for it, by their order.</summary>
+		internal IList<ICallHandler> HandlersFor(MethodInfo method, Type targetType)
+		{
+			var implementation = method.DeclaringType.IsInterface && method.DeclaringType.IsAssignableFrom(targetType) ? GetImplementation(method, targetType) : null;
+			return this.policies.Where(o => o.Matches(method) || (implementation != null && o.Matches(implementation))).SelectMany(o => o.Handlers).OrderBy(o => o.Order).ToList();
+		}
+
+		protected override void Initialize()
+		{
+			this.Context.Strategies.Add(new InterceptionStrategy(this), UnityBuildStage.PostInitialization);
+		}
+
+		private static MethodInfo GetImplementation(MethodInfo method, Type targetType)
+		{
+			var map = targetType.GetInterfaceMap(method.DeclaringType);
+			var index = Array.IndexOf(map.InterfaceMethods, method);
+			return index < 0 ? null : map.TargetMethods[index];
+		}
+
+		private sealed class InterceptionStrategy : BuilderStrategy
+		{
+			private static readonly Castle.DynamicProxy.ProxyGenerator Generator = new Castle.DynamicProxy.ProxyGenerator();
+
+			private readonly Interception interception;
+
+			public InterceptionStrategy(Interception interception)
+			{
+				this.interception = interception;
+			}
+
+			public override void PostBuildUp(ref BuilderContext context)
+			{
+				var type = context.RegistrationType;
+				if (context.Existing != null && type.IsInterface && type.IsInstanceOfType(context.Existing)
+					&& !(context.Existing is Castle.DynamicProxy.IProxyTargetAccessor)
+					&& context.Registration?.Get(typeof(InterceptionBehavior<PolicyInjection.PolicyInjectionBehavior>)) != null)
+				{
+					context.Existing = Generator.CreateInterfaceProxyWithTarget(type, context.Existing, new PolicyInterceptor(this.interception));
+				}
+			}
+		}
+	}
+
+	public class PolicyDefinition
+	{
+		private readonly IUnityContainer container;
+		private readonly List<IMatchingRule> rules = new List<IMatchingRule>();
+		private readonly List<Type> handlerTypes = new List<Type>();
+		private List<ICallHandler> handlers;
+
+		internal PolicyDefinition(IUnityContainer container)
+		{
+			this.container = container;
+		}
+
+		internal IEnumerable<ICallHandler> Handlers => this.handlers ?? (this.handlers = this.handlerTypes.Select(o => (ICallHandler)this.container.Resolve(o)).ToList());
+
+		public PolicyDefinition AddMatchingRule(IMatchingRule rule)
+		{
+			this.rules.Add(rule);
+			return this;
+		}
+
+		public PolicyDefinition AddCallHandler<TCallHandler>() where TCallHandler : ICallHandler
+		{
+			this.handlerTypes.Add(typeof(TCallHandler));
+			return this;
+		}
+
+		internal bool Matches(MethodBase member) => this.rules.Count > 0 && this.rules.All(o => o.Matches(member));
+	}
+
+	/// <summary>The proxy's calls (Castle DynamicProxy): the call handlers in turn, then the target's method.</summary>
+	internal sealed class PolicyInterceptor : Castle.DynamicProxy.IInterceptor
+	{
+		private readonly Interception interception;
+
+		public PolicyInterceptor(Interception interception)
+		{
+			this.interception = interception;
+		}
+
+		public void Intercept(Castle.DynamicProxy.IInvocation invocation)
+		{
+			var handlers = this.interception.HandlersFor(invocation.Method, invocation.TargetType);
+			var input = new MethodInvocation(invocation);
+			var index = 0;
+			GetNextHandlerDelegate next = null;
+			next = () => index < handlers.Count ? handlers[index++].Invoke : (InvokeHandlerDelegate)((call, getNext) => input.Proceed());
+			var result = next()(input, next);
+			if (result.Exception != null)
+			{
+				System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(result.Exception).Throw();
+			}
+
+			invocation.ReturnValue = result.ReturnValue;
+		}
+
+		private sealed class MethodInvocation : IMethodInvocation
+		{
+			private readonly Castle.DynamicProxy.IInvocation invocation;
+
+			public MethodInvocation(Castle.DynamicProxy.IInvocation invocation)
+			{
+				this.invocation = invocation;
+			}
+
+			public object Target => this.invocation.InvocationTarget;
+
+			public MethodBase MethodBase => this.invocation.Method;
+
+			public IMethodReturn Proceed()
+			{
+				try
+				{
+					this.invocation.Proceed();
+					return new MethodReturn(this.invocation.ReturnValue, null);
+				}
+				catch (Exception e)
+				{
+					return new MethodReturn(null, e);
+				}
+			}
+		}
+
+		private sealed class MethodReturn : IMethodReturn
+		{
+			public MethodReturn(object returnValue, Exception exception)
+			{
+				this.ReturnValue = returnValue;
+				this.Exception = exception;
+			}
+
+			public object ReturnValue { get; }
+
+			public Exception Exception { get; }
+		}
 	}
 }
 
@@ -16,8 +179,12 @@ namespace Unity.Interception.ContainerIntegration
 {
 	using global::Unity.Injection;
 
+	/// <summary>Interface interception is the only kind; the behavior member marks the registration.</summary>
 	public class Interceptor<TInterceptor> : InjectionMember
 	{
+		public override void AddPolicies<TContext, TPolicySet>(System.Type registeredType, System.Type mappedToType, string name, ref TPolicySet policies)
+		{
+		}
 	}
 }
 
@@ -35,6 +202,38 @@ namespace Unity.Interception.PolicyInjection
 	}
 }
 
+namespace Unity.Interception.PolicyInjection.Policies
+{
+	using System.Reflection;
+
+	public interface IMatchingRule
+	{
+		bool Matches(MethodBase member);
+	}
+}
+
+namespace Unity.Interception.PolicyInjection.MatchingRules
+{
+	using System;
+	using System.Reflection;
+	using global::Unity.Interception.PolicyInjection.Policies;
+
+	/// <summary>Matches a method that carries the attribute (or, inherited, one from a base declaration).</summary>
+	public class CustomAttributeMatchingRule : IMatchingRule
+	{
+		private readonly Type attributeType;
+		private readonly bool inherited;
+
+		public CustomAttributeMatchingRule(Type attributeType, bool inherited)
+		{
+			this.attributeType = attributeType;
+			this.inherited = inherited;
+		}
+
+		public bool Matches(MethodBase member) => member.GetCustomAttributes(this.attributeType, this.inherited).Length > 0;
+	}
+}
+
 namespace Unity.Interception.PolicyInjection.Pipeline
 {
 	using System;
@@ -49,6 +248,8 @@ namespace Unity.Interception.PolicyInjection.Pipeline
 
 	public interface IMethodReturn
 	{
+		object ReturnValue { get; }
+
 		Exception Exception { get; }
 	}
 

@@ -21,12 +21,14 @@ namespace Jalnotec.Plugins.IOC.Unity
 
 		public IMethodReturn Invoke(IMethodInvocation input, GetNextHandlerDelegate getNext)
 		{
-			// Expects a field named UnitOfWork on the target's direct base type; if it is missing,
-			// GetField returns null and this throws.
-			var unitOfWork =
-				(IUnitOfWork)input.Target.GetType().BaseType
-					.GetField("UnitOfWork", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance)
-					.GetValue(input.Target);
+			// The unit of work is the UnitOfWork field of the target's base type or, on ServiceBase, the
+			// one its UnitOfWorkFactory field gives (the one the service's handlers run on); if neither is
+			// there, GetField returns null and this throws.
+			var baseType = input.Target.GetType().BaseType;
+			var field = baseType.GetField("UnitOfWork", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
+			var unitOfWork = field != null
+				? (IUnitOfWork)field.GetValue(input.Target)
+				: ((IUnitOfWorkFactory)baseType.GetField("UnitOfWorkFactory", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(input.Target)).GetUnitOfWork();
 
 			IMethodReturn returnMessage = null;
 

@@ -12,6 +12,7 @@ using Unity.Interception;
 using Unity.Interception.ContainerIntegration;
 using Unity.Interception.Interceptors.InstanceInterceptors.InterfaceInterception;
 using Unity.Interception.PolicyInjection;
+using Unity.Interception.PolicyInjection.MatchingRules;
 using Unity.Lifetime;
 using Unity.ServiceLocation;
 using Jalnotec.Common;
@@ -20,6 +21,7 @@ using Jalnotec.Common.HttpUtilities;
 using Jalnotec.Common.Providers;
 using Jalnotec.Core.Context;
 using Jalnotec.Core.BootStrapper;
+using Jalnotec.Core.Interfaces.Data;
 using Jalnotec.Core.Interfaces.Dependency;
 
 namespace Jalnotec.Plugins.IOC.Unity
@@ -38,6 +40,16 @@ namespace Jalnotec.Plugins.IOC.Unity
 
 		public void Configure()
 		{
+			// The services' [Transaction] methods run in the TransactionHandler (interceptable
+			// registrations below are proxied through their interfaces).
+			if (UnityContainer.Configure<Interception>() == null)
+			{
+				UnityContainer.AddNewExtension<Interception>();
+				UnityContainer.Configure<Interception>().AddPolicy("Transaction")
+					.AddMatchingRule(new CustomAttributeMatchingRule(typeof(TransactionAttribute), true))
+					.AddCallHandler<TransactionHandler>();
+			}
+
 			// Setting the variable to "false" skips loading the Unity config section, for example
 			// in hosts without one.
 			if (Environment.GetEnvironmentVariable("UnityIocContainer_LoadConfiguration") != "false")

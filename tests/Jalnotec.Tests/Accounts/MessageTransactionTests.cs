@@ -1,0 +1,43 @@
+namespace Jalnotec.Tests.Accounts
+{
+    using System;
+    using System.Linq;
+    using Jalnotec.Core.Context;
+    using Jalnotec.Data.Entities;
+    using Jalnotec.Data.Entities.Dtos;
+    using Jalnotec.Message.Services;
+    using Jalnotec.Message.Services.Parameters;
+    using Jalnotec.Tests.Data;
+    using Moq;
+    using Xunit;
+
+    /// <summary>
+    /// A service call through the container's registration runs in its [Transaction] (the TransactionHandler
+    /// of the interception policy): what its handlers change is saved when the call returns.
+    /// </summary>
+    public class MessageTransactionTests : IDisposable
+    {
+        private static Mock<ISiteContextService> SiteContextService() => Mock.Get(TestDatabase.Locator.GetInstance<ISiteContextService>("NonHttpSiteContextService"));
+
+        public void Dispose() => SiteContextService().Reset();
+
+        [Fact]
+        public void MarkingAMessageRead_IsSavedByTheCallsTransaction()
+        {
+            var unitOfWork = TestDatabase.UnitOfWork();
+            var user = new UserProfile { UserName = "msg_" + Guid.NewGuid().ToString("N"), FirstName = "Mia", LastName = "Reed", Email = "mia@example.com" };
+            var message = new Jalnotec.Data.Entities.Message { Subject = "Welcome", Body = "Hello", DateToDisplay = DateTimeOffset.Now.AddDays(-1) };
+            unitOfWork.DataProvider.Insert(user);
+            unitOfWork.DataProvider.Insert(message);
+            unitOfWork.Save();
+            var siteContext = new Mock<ISiteContext>();
+            siteContext.Setup(o => o.UserProfileDto).Returns(new UserProfileDto { Id = user.Id });
+            SiteContextService().Setup(o => o.GetSiteContext()).Returns(siteContext.Object);
+
+            var result = TestDatabase.Locator.GetInstance<IMessageService>().UpdateMessage(new UpdateMessageParameter(message.Id) { IsRead = true });
+
+            Assert.True(result.HasRead);
+            Assert.True(TestDatabase.UnitOfWork().GetRepository<MessageStatus>().GetTable().Single(o => o.MessageId == message.Id && o.UserProfileId == user.Id).HasRead);
+        }
+    }
+}
