@@ -146,16 +146,21 @@ namespace Unity.Interception
 
 			public MethodBase MethodBase => this.invocation.Method;
 
+			/// <summary>
+			/// Calls the target's method by reflection, not through Castle's invocation class: under Mono an
+			/// exception whose stack holds the frame of a generic method's invocation class (a type built by
+			/// Reflection.Emit) can't be formatted (its StackTrace throws). The target's exception comes back
+			/// in the return, as handlers expect.
+			/// </summary>
 			public IMethodReturn Proceed()
 			{
 				try
 				{
-					this.invocation.Proceed();
-					return new MethodReturn(this.invocation.ReturnValue, null);
+					return new MethodReturn(this.invocation.GetConcreteMethodInvocationTarget().Invoke(this.invocation.InvocationTarget, this.invocation.Arguments), null);
 				}
-				catch (Exception e)
+				catch (TargetInvocationException e) when (e.InnerException != null)
 				{
-					return new MethodReturn(null, e);
+					return new MethodReturn(null, e.InnerException);
 				}
 			}
 		}

@@ -3,10 +3,13 @@ namespace Jalnotec.Tests.Accounts
     using System;
     using System.Linq;
     using Jalnotec.Core.Context;
+    using Jalnotec.Core.Plugins.Pipelines;
     using Jalnotec.Data.Entities;
     using Jalnotec.Data.Entities.Dtos;
     using Jalnotec.Message.Services;
     using Jalnotec.Message.Services.Parameters;
+    using Jalnotec.PunchOut.Services.Pipelines.Parameters;
+    using Jalnotec.PunchOut.Services.Pipelines.Results;
     using Jalnotec.Tests.Data;
     using Moq;
     using Xunit;
@@ -38,6 +41,18 @@ namespace Jalnotec.Tests.Accounts
 
             Assert.True(result.HasRead);
             Assert.True(TestDatabase.UnitOfWork().GetRepository<MessageStatus>().GetTable().Single(o => o.MessageId == message.Id && o.UserProfileId == user.Id).HasRead);
+        }
+
+        [Fact]
+        public void AnExceptionThroughAnInterceptedGenericMethod_KeepsAStackTraceThatFormats()
+        {
+            // The pipe factory is intercepted and its method generic: under Mono a stack through the generic
+            // method's proxy invocation can't be formatted, and the site answered the host's error page.
+            var pipes = TestDatabase.Locator.GetInstance<IPipeAssemblyFactory>();
+
+            var thrown = Assert.ThrowsAny<System.Xml.XmlException>(() => pipes.ExecutePipeline(new CreatePunchOutSessionParameter { Xml = "not xml" }, new CreatePunchOutSessionResult()));
+
+            Assert.Contains("CreateXmlDocument", thrown.StackTrace);
         }
     }
 }

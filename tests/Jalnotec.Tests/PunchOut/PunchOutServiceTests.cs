@@ -37,6 +37,10 @@ namespace Jalnotec.Tests.PunchOut
             // Settings are read through the cache key provider's table, which the test database lacks
             // (README); every group answers its defaults.
             SettingsGroupProvider.Current = new Mock<SettingsGroupProvider> { DefaultValue = DefaultValue.Mock }.Object;
+            // A request of its own: what earlier tests resolved outside a request (the per-request fallback store,
+            // e.g. a null HttpContextBase that the sign-in service would then take) ends here, as the program
+            // ends its work off a request.
+            FallBackCache.Clear();
             var unitOfWork = TestDatabase.UnitOfWork();
             var website = new Website { Name = "Punch-out " + this.buyer, DomainName = this.buyer + ".example", Theme = new Theme { Name = "Punch-out " + this.buyer } };
             var currency = new Currency { CurrencyCode = "USD", Description = "US Dollar", CurrencySymbol = "$", IsDefault = true };
@@ -77,8 +81,7 @@ namespace Jalnotec.Tests.PunchOut
             // The client's address, which a session's access row requires, as a proxy hands it on (Mono's request
             // made without a host has none and no settable headers but this internal one).
             typeof(HttpRequest).GetMethod("SetHeader", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(HttpContext.Current.Request, new object[] { "X-Forwarded-For", "127.0.0.1" });
-            // Not the sign-in service or request another test left there: the one made here takes this request.
-            foreach (var item in FallBackCache.PerRequestLifetimeManagerFallBackLifetime.Where(o => !(o.Value is Jalnotec.Core.Interfaces.Plugins.Security.IAuthenticationService) && !(o.Value is HttpContextBase)).ToList())
+            foreach (var item in FallBackCache.PerRequestLifetimeManagerFallBackLifetime)
             {
                 HttpContext.Current.Items[item.Key] = item.Value;
             }
@@ -103,7 +106,7 @@ namespace Jalnotec.Tests.PunchOut
             + "</Header><Request><PunchOutSetupRequest operation=\"create\"><BuyerCookie>cookie-42</BuyerCookie>"
             + "<BrowserFormPost><URL>http://buyer.example/return</URL></BrowserFormPost></PunchOutSetupRequest></Request></cXML>";
 
-        [Fact(Skip = "Order-dependent in a full run: an earlier test leaves the sign-in service without the OWIN request (README, punch-out)")]
+        [Fact]
         public void ASetupRequest_IsAnsweredWithTheStartUrlOfANewSession_AndAWrongSharedSecretIsRefused()
         {
             var service = this.service;
@@ -122,7 +125,7 @@ namespace Jalnotec.Tests.PunchOut
             Assert.Contains($"https://{this.buyer}.example/api/v1/punchout/sessionrequest?punchoutsessionid={session.Id}", answered.Xml);
             Assert.Equal("cookie-42", session.BuyerCookie);
         }
-            [Fact(Skip = "Order-dependent in a full run: an earlier test leaves the sign-in service without the OWIN request (README, punch-out)")]
+            [Fact]
         public void TheStartUrl_SignsTheBuyerInToTheSession_AndTheCartGoesBackAsTheOrderMessageForm()
         {
             var setup = this.service.SetupRequest(new SetupRequestParameter { Xml = this.SetupRequestXml("Secret#42") });
@@ -143,7 +146,7 @@ namespace Jalnotec.Tests.PunchOut
             Assert.Contains("<PunchOutOrderMessageHeader", message);
         }
 
-        [Fact(Skip = "Order-dependent in a full run: an earlier test leaves the sign-in service without the OWIN request (README, punch-out)")]
+        [Fact]
         public void AnOrderRequest_IsTurnedIntoAnOrderWithTheItemsAsItsLines()
         {
             // The cart's maps, as its start task records them (once, with the cart API tests').
@@ -187,7 +190,7 @@ namespace Jalnotec.Tests.PunchOut
             Assert.Equal(new[] { (product.Id, 2m) }, order.OrderLines.Select(o => (o.ProductId, o.QtyOrdered)));
         }
 
-        [Fact(Skip = "Order-dependent in a full run: an earlier test leaves the sign-in service without the OWIN request (README, punch-out)")]
+        [Fact]
         public void AProfileTransactionRequest_IsAnsweredWithTheAddressesOfTheRequestsTheSiteTakes()
         {
             var xml = this.SetupRequestXml("Secret#42");
@@ -198,7 +201,7 @@ namespace Jalnotec.Tests.PunchOut
             Assert.True(answered.ResultCode == ResultCode.Success, answered.Message);
             Assert.Contains($"<Transaction requestName=\"PunchOutSetupRequest\"><URL>https://{this.buyer}.example/api/v1/punchout/setuprequest</URL>", answered.Xml.Replace("\r", string.Empty).Replace("\n", string.Empty).Replace("  ", string.Empty));
         }
-            [Fact(Skip = "Order-dependent in a full run: an earlier test leaves the sign-in service without the OWIN request (README, punch-out)")]
+            [Fact]
         public void TheSetupRequestHandlersService_AnswersTheStartUrl()
         {
             var handlerService = TestDatabase.Locator.GetInstance<Jalnotec.PunchOut.HttpHandlers.Interfaces.IPunchOutSetupRequestService>();
