@@ -75,8 +75,6 @@ namespace Jalnotec.Tests.Cart
             });
 
             Assert.True(result.ResultCode == ResultCode.Success, result.Message);
-            // Saved as the service's [Transaction] saves its unit of work (no interceptor does yet, README).
-            unitOfWork.Save();
             var line = TestDatabase.UnitOfWork().GetRepository<OrderLine>().GetTable().Single(o => o.CustomerOrderId == cart.Id);
             Assert.Equal(product.Id, line.ProductId);
             Assert.Equal(2m, line.QtyOrdered);

@@ -2,6 +2,7 @@ namespace Jalnotec.Tests.Cart
 {
     using System;
     using System.Linq;
+    using Jalnotec.Core.Caching;
     using Jalnotec.Core.Context;
     using Jalnotec.Core.Interfaces.Data;
     using Jalnotec.Core.Plugins.Cart;
@@ -43,6 +44,8 @@ namespace Jalnotec.Tests.Cart
 
         private static IPaymentService SignedIn()
         {
+            // A request of its own: not the card handling an earlier test resolved with the real settings (TokenEx).
+            FallBackCache.Clear();
             var billTo = new Customer { CustomerNumber = "C1001", ErpNumber = "E1001", Address1 = "1 Main St", City = "Springfield", PostalCode = "62701", Email = "pay@example.com" };
             var siteContext = new Mock<ISiteContext>();
             siteContext.Setup(o => o.WebsiteDto).Returns(new WebsiteDto { Id = Guid.NewGuid(), Name = "Storefront" });

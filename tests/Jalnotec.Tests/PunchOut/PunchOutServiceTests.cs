@@ -14,7 +14,6 @@ namespace Jalnotec.Tests.PunchOut
     using Jalnotec.IdentityServer.AspNetIdentity;
     using Jalnotec.PunchOut.Services;
     using Jalnotec.PunchOut.Services.Parameters;
-    using Jalnotec.PunchOut.Services.Results;
     using Jalnotec.Tests.Identity;
     using Jalnotec.Tests.Data;
     using Microsoft.AspNet.Identity.Owin;
@@ -111,10 +110,8 @@ namespace Jalnotec.Tests.PunchOut
         {
             var service = this.service;
 
-            // The handler chain refuses a wrong secret; the service's [Transaction] then saves the half-made
-            // session, which has no order, and the refusal ends in the database's error, as on SQL Server.
-            var handler = TestDatabase.Locator.GetInstance<Jalnotec.Core.Services.Handlers.IHandlerFactory>().GetHandler<Jalnotec.Core.Services.Handlers.IHandler<SetupRequestParameter, SetupRequestResult>>();
-            var refused = handler.Execute(TestDatabase.UnitOfWork(), new SetupRequestParameter { Xml = this.SetupRequestXml("wrong") }, new SetupRequestResult());
+            // Refused, and its [Transaction] saves no half-made session (it would have no order).
+            var refused = service.SetupRequest(new SetupRequestParameter { Xml = this.SetupRequestXml("wrong") });
             Assert.Equal(ResultCode.Error, refused.ResultCode);
             Assert.Contains("Error authenticating user", refused.Message);
             TestDatabase.UnitOfWork(); // the next request's unit of work starts clean, as the site's does

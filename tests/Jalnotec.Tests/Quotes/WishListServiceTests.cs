@@ -4,7 +4,6 @@ namespace Jalnotec.Tests.Quotes
     using System.Collections.Generic;
     using System.Linq;
     using Jalnotec.Core.Context;
-    using Jalnotec.Core.Interfaces.Data;
     using Jalnotec.Core.Services;
     using Jalnotec.Data.Entities;
     using Jalnotec.Data.Entities.Dtos;
@@ -58,21 +57,13 @@ namespace Jalnotec.Tests.Quotes
             return user.Id;
         }
 
-        // Saves the service's unit of work after each call, as the Transaction interception (Unity's,
-        // not served here) does.
-        private static T Saved<T>(T result)
-        {
-            TestDatabase.Locator.GetInstance<IUnitOfWorkFactory>().GetUnitOfWork().Save();
-            return result;
-        }
-
         [Fact]
         public void AWishList_IsCreatedOnceByName_ForTheSignedInShopper()
         {
             var userId = NewUser();
             var service = SignedIn(userId);
 
-            var added = Saved(service.AddWishList(new AddWishListParameter { Name = "Tools", Description = "for the shop" }));
+            var added = service.AddWishList(new AddWishListParameter { Name = "Tools", Description = "for the shop" });
             Assert.Equal(ResultCode.Success, added.ResultCode);
             Assert.Equal(new object[] { userId, "Tools" }, new object[] { added.WishList.UserProfileId, added.WishList.Name });
             Assert.Equal(SubCode.NameAlreadyExists, service.AddWishList(new AddWishListParameter { Name = "Tools" }).SubCode);

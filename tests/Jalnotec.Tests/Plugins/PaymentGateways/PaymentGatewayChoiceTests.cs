@@ -1,6 +1,7 @@
 namespace Jalnotec.Tests.Plugins.PaymentGateways
 {
     using System;
+    using Jalnotec.Core.Caching;
     using Jalnotec.Core.Plugins.PaymentGateway;
     using Jalnotec.Core.SystemSetting.Groups.OrderManagement;
     using Jalnotec.PaymentGateway.Adyen;
@@ -33,6 +34,8 @@ namespace Jalnotec.Tests.Plugins.PaymentGateways
         [InlineData("Adyen", typeof(PaymentGatewayAdyen))]
         public void TheSettingsGateway_IsTheOneOfThatName_AndPays(string name, Type type)
         {
+            // A request of its own: not the gateways or card handling earlier tests resolved with other settings.
+            FallBackCache.Clear();
             // A child of the start's container, so that these settings stay out of the other tests.
             var container = ((IUnityContainer)TestDatabase.Locator.GetInstance(typeof(IUnityContainer))).CreateChildContainer();
             var paymentSettings = new Mock<PaymentSettings>();

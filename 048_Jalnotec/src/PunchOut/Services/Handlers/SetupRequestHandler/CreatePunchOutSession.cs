@@ -1,3 +1,5 @@
+using System;
+using System.Linq;
 using Jalnotec.Core.Services;
 using Jalnotec.PunchOut.Services.Results;
 using Jalnotec.Data.Entities;
@@ -43,10 +45,19 @@ namespace Jalnotec.PunchOut.Services.Handlers.SetupRequestHandler
                 return this.CreateErrorServiceResult<SetupRequestResult>(result, SubCode.Exception, createPunchOutSessionResult.Message);
             }
 
-            // From here on, a failure still leaves the setup request inserted but unsaved, because
-            // the error return skips the save.
+            // A later step's refusal leaves the setup request inserted, but not the session the pipeline
+            // inserted with its items and extrinsics (purchase mode): the service's transaction saves what
+            // the chain leaves, and the session has no user or order yet.
             result.PunchOutSession = createPunchOutSessionResult.PunchOutSession;
-            return this.NextHandler.Execute(unitOfWork, parameter, result);
+            result = this.NextHandler.Execute(unitOfWork, parameter, result);
+            if (result.ResultCode != ResultCode.Success && result.PunchOutSession.PunchOutSessionMode.Equals(PunchOutSessionMode.Create.ToString(), StringComparison.OrdinalIgnoreCase))
+            {
+                result.PunchOutSession.PunchOutSessionItemIns.ToList().ForEach(unitOfWork.GetRepository<PunchOutSessionItemIn>().Delete);
+                result.PunchOutSession.PunchOutSessionExtrinsics.ToList().ForEach(unitOfWork.GetRepository<PunchOutSessionExtrinsic>().Delete);
+                unitOfWork.GetRepository<PunchOutSession>().Delete(result.PunchOutSession);
+            }
+
+            return result;
         }
     }
 }
