@@ -209,7 +209,7 @@ namespace Jalnotec.CKFinder
 		public Task<CKSource.FileSystem.FileInfo> GetFileInfoAsync(string path, CancellationToken cancellationToken)
 		{
 			return Task.Run(() =>
-				this.WrapWithLogging(
+				this.WrapWithLogging<CKSource.FileSystem.FileInfo>(
 					nameof(this.GetFileInfoAsync),
 					() =>
 					{

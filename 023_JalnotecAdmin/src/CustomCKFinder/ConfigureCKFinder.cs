@@ -7,6 +7,7 @@ using CKSource.CKFinder.Connector.Core.Factory;
 using CKSource.CKFinder.Connector.Core.ResizedImages;
 using CKSource.CKFinder.Connector.Host.Owin;
 using CKSource.FileSystem;
+using Jalnotec.CKFinder;
 using Jalnotec.Common.Dependencies;
 using Jalnotec.Common.HttpUtilities;
 using Jalnotec.Core.BootStrapper;

@@ -169,5 +169,21 @@ namespace Jalnotec.Tests.Admin
                     Assert.Equal(HttpStatusCode.NotFound, Send(invoker, HttpMethod.Get, $"systemsettings({id})").StatusCode);
                 });
         }
+
+        [Fact]
+        public void SystemSettings_Batch_SavesASettingsGroupsValues()
+        {
+            const string name = "SystemGeneral_OverwriteDuplicateMediaManagerFiles";
+            AsConsoleAdministrator(
+                typeof(global::Jalnotec.Admin.Controllers.OData.SystemSettingsController),
+                "systemsettings",
+                invoker =>
+                {
+                    var saved = Send(invoker, HttpMethod.Post, "systemsettings/Default.batch", "{\"settings\":[{\"name\":\"" + name + "\",\"value\":\"True\"}],\"websiteId\":null}");
+
+                    Assert.True(saved.IsSuccessStatusCode, saved.ToString());
+                    Assert.Equal("True", TestDatabase.UnitOfWork().GetRepository<SystemSetting>().GetTableAsNoTracking().Single(o => o.Name == name && o.WebsiteId == null).Value);
+                });
+        }
     }
 }

@@ -1,12 +1,19 @@
 namespace Jalnotec.Admin.Controllers.OData
 {
     using System;
+    using System.Collections.Generic;
+    using System.Web.Http;
 
     using Jalnotec.Admin.Attributes;
+    using Jalnotec.Admin.SystemSettings;
+    using Jalnotec.Common.Dependencies;
     using Jalnotec.Core.ApplicationDictionary;
     using Jalnotec.Core.Interfaces.Data;
+    using Jalnotec.Core.Interfaces.Plugins.SystemSetting;
+    using Jalnotec.Core.SystemSetting.Groups;
     using Jalnotec.Data.Entities;
 
+    using Microsoft.AspNet.OData;
     using Microsoft.AspNet.OData.Routing;
 
     /// <summary>
@@ -20,6 +27,25 @@ namespace Jalnotec.Admin.Controllers.OData
         public SystemSettingsController(IUnitOfWorkFactory unitOfWorkFactory, Lazy<IEntityDefinitionProvider> entityDefinitionProvider)
             : base(unitOfWorkFactory, entityDefinitionProvider)
         {
+        }
+
+        /// <summary>
+        /// The model's "batch" action: saves a settings group's values (each named as its group and
+        /// setting, "Group_Setting") for the website, or globally when none is given.
+        /// </summary>
+        [HttpPost]
+        public virtual IHttpActionResult Batch(ODataActionParameters parameters)
+        {
+            var websiteId = parameters.TryGetValue("websiteId", out var website) ? (Guid?)website : null;
+            foreach (var setting in (IEnumerable<SystemSettingDto>)parameters["settings"])
+            {
+                var names = setting.Name.Split('_');
+                var settingsGroup = (BaseSettingsGroup)DependencyLocator.Current.GetInstance<ISettingsGroup>(names[0] + "Settings");
+                settingsGroup.OverrideCurrentWebsite(websiteId);
+                settingsGroup.SetValue(setting.Value, names[1]);
+            }
+
+            return this.Ok();
         }
     }
 }
