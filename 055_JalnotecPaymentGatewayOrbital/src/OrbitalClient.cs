@@ -37,7 +37,7 @@ namespace Jalnotec.PaymentGateway.Orbital
 			// message for TokenEx and returns the URL actually sent to.
 			using (var requestMessage = new HttpRequestMessage(HttpMethod.Put, string.Empty) {Content = new StringContent(content)})
 			{
-				var finalUrl = tokenExUtilities.SetUpTokenExIfNecessary(requestMessage, url, TransactionType.Payment);
+				var finalUrl = tokenExUtilities.SetUpTokenExIfNecessary(requestMessage, url, TransactionType.ThreeDSAuthentication);
 
 				return this.DoRequest(finalUrl, requestMessage);
 			}

@@ -91,10 +91,10 @@ namespace Jalnotec.PaymentGateway.Orbital
             var client = this.GetClient(parameter.TransactionType);
             switch (parameter.TransactionType)
             {
-                case TransactionType.Authorize:
-                case TransactionType.AuthorizeAndCapture:
+                case TransactionType.Authorization:
+                case TransactionType.Sale:
                     var newOrderRequest = this.GetAuthorizationTransaction(parameter);
-                    newOrderRequest.transType = parameter.TransactionType == TransactionType.Authorize ? "A" : "AC";
+                    newOrderRequest.transType = parameter.TransactionType == TransactionType.Authorization ? "A" : "AC";
                     var newOrderResponse = client.NewOrderAsync(newOrderRequest).GetAwaiter().GetResult().@return;
 
                     submitTransactionResult = this.GetSubmitTransactionResult(
@@ -126,7 +126,7 @@ namespace Jalnotec.PaymentGateway.Orbital
                         reversalResponse.txRefNum,
                         reversalResponse.procStatusMessage);
                     break;
-                case TransactionType.Refund:
+                case TransactionType.Credit:
                     var refundRequest = this.GetRefundTransaction(parameter);
                     var refundResponse = client.NewOrderAsync(refundRequest).GetAwaiter().GetResult().@return;
 
@@ -181,7 +181,7 @@ namespace Jalnotec.PaymentGateway.Orbital
                 bin = this.orbitalSettings.Bin,
                 customerRefNum = parameter.PaymentProfileId
             };
-            var responseElement = this.GetClient(TransactionType.GetProfile).ProfileFetchAsync(requestElement).GetAwaiter().GetResult().@return;
+            var responseElement = this.GetClient(TransactionType.GetPaymentProfile).ProfileFetchAsync(requestElement).GetAwaiter().GetResult().@return;
             var result = new GetStoredPaymentProfileResult();
             if (responseElement.procStatus == "0")
             {
@@ -230,7 +230,7 @@ namespace Jalnotec.PaymentGateway.Orbital
             // A null customer profile id is sent as an empty string.
             requestElement.customerRefNum = parameter.CustomerProfileId ?? string.Empty;
 
-            var responseElement = this.GetClient(TransactionType.UpdateProfile).ProfileChangeAsync(requestElement).GetAwaiter().GetResult().@return;
+            var responseElement = this.GetClient(TransactionType.StorePaymentProfile).ProfileChangeAsync(requestElement).GetAwaiter().GetResult().@return;
 
             return new StorePaymentProfileResult
             {
@@ -265,7 +265,7 @@ namespace Jalnotec.PaymentGateway.Orbital
                 customerProfileOrderOverideInd = "NO"
             };
 
-            var responseElement = this.GetClient(TransactionType.CreateProfile).ProfileAddAsync(requestElement).GetAwaiter().GetResult().@return;
+            var responseElement = this.GetClient(TransactionType.StorePaymentProfile).ProfileAddAsync(requestElement).GetAwaiter().GetResult().@return;
 
             return new StorePaymentProfileResult
             {
@@ -285,7 +285,7 @@ namespace Jalnotec.PaymentGateway.Orbital
                 bin = this.orbitalSettings.Bin,
                 customerRefNum = parameter.PaymentProfileId
             };
-            var responseElement = this.GetClient(TransactionType.DeleteProfile).ProfileDeleteAsync(requestElement).GetAwaiter().GetResult().@return;
+            var responseElement = this.GetClient(TransactionType.RemovePaymentProfile).ProfileDeleteAsync(requestElement).GetAwaiter().GetResult().@return;
 
             return new RemoveStoredPaymentProfileResult
             {
@@ -326,7 +326,7 @@ namespace Jalnotec.PaymentGateway.Orbital
         {
             // Only the currency code is validated. The amount itself is sent without any
             // conversion.
-            if (!Core.Currency.CurrencyRegistry.TryGet(parameter.CurrencyCode, out _))
+            if (!Core.Plugins.CurrencyConverter.CurrencyRegistry.TryGet(parameter.CurrencyCode, out _))
             {
                 throw new ArgumentException("Not valid currency code!");
             }
@@ -498,9 +498,9 @@ namespace Jalnotec.PaymentGateway.Orbital
         protected virtual PaymentechGatewayPortTypeClient GetClient(TransactionType transactionType)
         {
             // A new client and binding are built for every call. BasicHttpBinding with transport
-            // security requires an HTTPS endpoint.
-            var soap = new System.ServiceModel.BasicHttpBinding(System.ServiceModel.BasicHttpSecurityMode.Transport);
+            // security requires an HTTPS endpoint; a plain http address (a local stand-in) takes none.
             var uri = new System.ServiceModel.EndpointAddress(this.orbitalSettings.Live ? this.orbitalSettings.LiveUrl : this.orbitalSettings.SandboxUrl);
+            var soap = new System.ServiceModel.BasicHttpBinding(uri.Uri.Scheme == Uri.UriSchemeHttp ? System.ServiceModel.BasicHttpSecurityMode.None : System.ServiceModel.BasicHttpSecurityMode.Transport);
             var client = new PaymentechGatewayPortTypeClient(soap, uri);
 
             // Each call is set up per transaction type so the card token handling can differ by

@@ -88,7 +88,7 @@ namespace Jalnotec.PaymentGateway.Orbital.PaymentechGateway {
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Tools.ServiceModel.Svcutil", "2.0.3")]
-    public class PaymentechGatewayPortTypeClient : System.ServiceModel.ClientBase<Jalnotec.PaymentGateway.Orbital.PaymentechGateway.PaymentechGatewayPortType>, Jalnotec.PaymentGateway.Orbital.PaymentechGateway.PaymentechGatewayPortType {
+    public class PaymentechGatewayPortTypeClient : System.ServiceModel.ClientBase<Jalnotec.PaymentGateway.Orbital.PaymentechGateway.PaymentechGatewayPortTypeSync>, Jalnotec.PaymentGateway.Orbital.PaymentechGateway.PaymentechGatewayPortType {
         
         public PaymentechGatewayPortTypeClient(EndpointConfiguration endpointConfiguration) : 
                 base(PaymentechGatewayPortTypeClient.GetBindingForEndpoint(endpointConfiguration), PaymentechGatewayPortTypeClient.GetEndpointAddress(endpointConfiguration)) {

@@ -303,6 +303,8 @@ namespace Jalnotec.Core.Services
         CatalogToolException = 19407,
         /// <summary>The gateway asks the buyer for a 3-D Secure challenge before it answers (Spreedly's pending state).</summary>
         GatewayThreeDSChallengeRequired = 19408,
+        /// <summary>A 3-D Secure request that the gateway (Orbital) refused or did not answer.</summary>
+        TransactionSubmissionError = 19409,
 
         // Codes that the quote services (048) return, named as they name them, numbered from 19500.
         UserExceedsDiscountThreshold = 19500,
