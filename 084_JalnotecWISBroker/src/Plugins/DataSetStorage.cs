@@ -6,11 +6,14 @@ namespace Jalnotec.WIS.Broker.Plugins
     using System.IO;
     using System.Linq;
     using Jalnotec.Common.Extensions;
+    using Jalnotec.Core.Interfaces.Dependency;
     using Jalnotec.WIS.Broker.Interfaces;
     using Jalnotec.WIS.Broker.WebIntegrationService;
 
-    /// <inheritdoc />
-    public class DataSetStorage : IDataSetStorage
+    /// <summary>
+    /// The broker's storage; its marker registers it in the site too, for the broker inside the site.
+    /// </summary>
+    public class DataSetStorage : IDataSetStorage, IDependency
     {
         /// <inheritdoc />
         public virtual System.Collections.Generic.ICollection<string> ExpiredFiles(DateTime dateBoundary, string path)

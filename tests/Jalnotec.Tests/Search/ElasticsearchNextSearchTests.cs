@@ -14,6 +14,8 @@ namespace Jalnotec.Tests.Search
     using Jalnotec.Core.Plugins.Search.Enums;
     using Jalnotec.Data.Entities;
     using Jalnotec.Data.Entities.Dtos;
+    using Jalnotec.Integration.WebService;
+    using Jalnotec.Integration.WebService.Interfaces;
     using Jalnotec.Search.ElasticsearchNext;
     using Jalnotec.Search.ElasticsearchNext.Client;
     using Jalnotec.Search.ElasticsearchNext.DocumentTypes.Product;
@@ -21,6 +23,8 @@ namespace Jalnotec.Tests.Search
     using Jalnotec.Search.Shared.Model;
     using Jalnotec.Search.Shared.Model.Aggregation;
     using Jalnotec.Tests.Data;
+    using Jalnotec.WIS.Broker.Interfaces;
+    using Jalnotec.WIS.Broker.Plugins;
     using Moq;
     using Xunit;
 
@@ -96,7 +100,7 @@ namespace Jalnotec.Tests.Search
         }
 
         [Fact]
-        public void Rebuild_IndexesTheActiveProductsOfTheDatabase_WithTheirCategoryAndPriceFacet()
+        public void RebuildJob_IndexesTheActiveProductsOfTheDatabase_WithTheirCategoryAndPriceFacet()
         {
             var unitOfWork = TestDatabase.UnitOfWork();
             var settings = unitOfWork.GetRepository<SystemSetting>();
@@ -137,14 +141,23 @@ namespace Jalnotec.Tests.Search
             TestDatabase.CacheManager.Setup(o => o.GetEntityListCacheValue<Persona, PersonaDto>()).Returns(new[] { new PersonaDto { Id = Guid.NewGuid(), Name = "Default", IsDefault = true } });
             var siteContextService = Mock.Get(TestDatabase.Locator.GetInstance<ISiteContextService>("NonHttpSiteContextService"));
             siteContextService.Setup(o => o.GetSiteContext()).Returns(siteContext.Object);
+            // The admin's rebuild queues the job; the site's own integration service runs it on its
+            // connection, and the job's postprocessor builds the indexes.
+            var connectionName = "Internal" + Guid.NewGuid().ToString("N");
+            var job = new IntegrationJob { Status = "Queued", RunStandalone = true, JobDefinition = new JobDefinition { Name = connectionName, PostProcessor = "RebuildSearchIndex", IntegrationConnection = new IntegrationConnection { Name = connectionName, RunsOn = "Internal" } } };
+            unitOfWork.GetRepository<IntegrationJob>().Insert(job);
+            unitOfWork.Save();
             try
             {
-                TestDatabase.Locator.GetInstance<ISearchIndexBuilder>().Build(null);
+                var connection = new SiteConnectionInternal(TestDatabase.Locator.GetInstance<IWebServiceHandler>()) { IntegrationConnectionName = connectionName };
+                ((WindowsIntegrationBroker)TestDatabase.Locator.GetInstance<IWindowsIntegrationBroker>()).ProcessNextIntegrationJob(connection, false);
             }
             finally
             {
                 siteContextService.Reset();
             }
+
+            Assert.Equal("Success", TestDatabase.UnitOfWork().GetRepository<IntegrationJob>().GetTableAsNoTracking().Single(o => o.Id == job.Id).Status);
 
             var found = new ElasticsearchClient().NestElasticClient("product").Search<ElasticsearchProduct>(s => s.Query(q => q.Terms(t => t.Field("erpNumber").Terms(erpNumber, erpNumber + "-OLD"))));
             // One product, the deactivated one left out; the index holds a document of it for each language.

@@ -10,6 +10,6 @@ namespace Jalnotec.Core.Interfaces.Plugins.RulesEngine
     /// </summary>
     public interface IRulesEngine : IDependency
     {
-        bool Execute(IBusinessObject objectToValidate, List<object> context);
+        bool Execute(IBusinessObject objectToValidate, List<object> context = null);
     }
 }

@@ -1,12 +1,13 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Data.SqlClient;
+using System.Data.Common;
 using System.Diagnostics;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
 using Jalnotec.Common.Providers;
+using Jalnotec.Core.EntityFramework;
 using Jalnotec.Core.Interfaces.Data;
 using Jalnotec.Core.Interfaces.Dependency;
 using Jalnotec.Core.Interfaces.Providers;
@@ -173,12 +174,13 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor
                 .Where(o => o.Personas.Any());
 
             // Rows are inserted through one raw SQL command outside the unit of work, so they do
-            // not go through its Save.
-            using (var connection = new SqlConnection(_connectionStringProvider.ConnectionString))
+            // not go through its Save; the connection is of the commerce database's provider.
+            using (var connection = DbConnectionFactory.Create(_connectionStringProvider.ConnectionString))
             {
                 connection.Open();
-                using (var command = new SqlCommand("INSERT INTO CategoryPersonaExtended (CategoryId, PersonaId) VALUES (@CategoryId, @PersonaId)", connection))
+                using (var command = connection.CreateCommand())
                 {
+                    command.CommandText = "INSERT INTO CategoryPersonaExtended (CategoryId, PersonaId) VALUES (@CategoryId, @PersonaId)";
                     // The set is reset on every rebuild and is shared across all categories and
                     // personas of one run.
                     this.processedCategories = new HashSet<Guid>();
@@ -199,7 +201,7 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor
         /// Inserts a row for the category and then recurses into child categories with the same
         /// persona.
         /// </summary>
-        protected virtual void CreateCategoryPersonaExtendeds(SqlCommand sqlCommand, Guid categoryId, Guid personaId, ref int count, IUnitOfWork unitOfWork)
+        protected virtual void CreateCategoryPersonaExtendeds(DbCommand sqlCommand, Guid categoryId, Guid personaId, ref int count, IUnitOfWork unitOfWork)
         {
             // if we've already processed this category, don't do it again
             if (!this.processedCategories.Add(categoryId))
@@ -209,8 +211,8 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor
 
             // The command object is reused, so parameters are cleared before each insert.
             sqlCommand.Parameters.Clear();
-            sqlCommand.Parameters.AddWithValue("@CategoryId", categoryId);
-            sqlCommand.Parameters.AddWithValue("@PersonaId", personaId);
+            DbConnectionFactory.AddParameter(sqlCommand, "@CategoryId", categoryId);
+            DbConnectionFactory.AddParameter(sqlCommand, "@PersonaId", personaId);
             sqlCommand.ExecuteNonQuery();
             count++;
 

@@ -113,7 +113,8 @@ namespace Jalnotec.Search.Shared.DocumentTypes.Product.Query.Pipelines.Pipes.For
 					attributeTypeFacetDto = new AttributeTypeFacetDto
 					{
 						AttributeTypeId = attributeValue.AttributeType.Id,
-						Name = attributeValue.AttributeType.Name
+						Name = attributeValue.AttributeType.Name,
+						AttributeValueFacets = new List<AttributeValueFacetDto>()
 					};
 
 					result.Add(attributeTypeFacetDto);
