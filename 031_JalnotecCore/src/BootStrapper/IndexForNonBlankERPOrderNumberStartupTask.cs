@@ -1,7 +1,9 @@
+using System.Data.Common;
 using System.Data.SqlClient;
 
 using Jalnotec.Common.Logging;
 using Jalnotec.Core.Interfaces.BootStrapper;
+using Jalnotec.Core.EntityFramework;
 using Jalnotec.Core.Interfaces.Dependency;
 using Jalnotec.Core.Interfaces.Providers;
 
@@ -38,15 +40,17 @@ CREATE UNIQUE INDEX IX_OrderHistory_ERPOrderNumber_Unique_NonBlank ON dbo.OrderH
 )
 WHERE ErpOrderNumber <> ''
 WITH (SORT_IN_TEMPDB = ON);";
+            // The same index on PostgreSQL, whose guard is IF NOT EXISTS.
+            const string CreateIndexPostgreSql = @"CREATE UNIQUE INDEX IF NOT EXISTS IX_OrderHistory_ERPOrderNumber_Unique_NonBlank ON dbo.OrderHistory (ERPOrderNumber) WHERE ErpOrderNumber <> ''";
 
             try
             {
-                using (var connection = new SqlConnection(this.connectionStringProvider.ConnectionString))
+                using (var connection = DbConnectionFactory.Create(this.connectionStringProvider.ConnectionString))
                 {
                     using (var command = connection.CreateCommand())
                     {
                         connection.Open();
-                        command.CommandText = CreateIndexSql;
+                        command.CommandText = DbConnectionFactory.IsSqlServer ? CreateIndexSql : CreateIndexPostgreSql;
                         command.ExecuteNonQuery();
                     }
                 }
@@ -55,7 +59,7 @@ WITH (SORT_IN_TEMPDB = ON);";
             {
                 LogHelper.For(this).Warn("OrderHistory table contains multiple records with the same (non-blank) ERPOrderNumber value. This can cause subtle inaccuracies in queries based on that data.");
             }
-            catch (SqlException exception)
+            catch (DbException exception)
             {
                 LogHelper.For(this).Warn("There was a problem verifiying and/or creating the index IX_OrderHistory_ERPOrderNumber_Unique_NonBlank", exception);
             }

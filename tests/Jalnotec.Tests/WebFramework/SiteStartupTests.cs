@@ -2,12 +2,16 @@ namespace Jalnotec.Tests.WebFramework
 {
     using System;
     using System.Collections.Generic;
+    using System.Diagnostics;
+    using System.IO;
     using System.Linq;
-    using System.Reflection;
+    using System.Web;
+    using System.Web.Hosting;
     using System.Web.Http.Controllers;
     using System.Web.Mvc;
     using Jalnotec.Common.Dependencies;
     using Jalnotec.Core.BootStrapper;
+    using Jalnotec.Tests.Common;
     using Jalnotec.WebFramework.Mvc;
     using Owin;
     using Xunit;
@@ -15,38 +19,84 @@ namespace Jalnotec.Tests.WebFramework
     public class SiteStartupTests
     {
         /// <summary>
-        /// Boots as the site does (the application start loads the assemblies, then the OWIN host runs
-        /// SiteStartup), against the test database, then resolves one MVC and one Web API controller of
-        /// every namespace that has any through the container the boot filled.
+        /// The boot in an ASP.NET application domain of its own, as the web host gives the site: its
+        /// configuration is the folder's Web.config (this assembly's, with the test database), and it
+        /// loads the program's assemblies, the site's among them, from the folder's bin (all of this
+        /// folder's but the tests', whose doubles would register; this class loads from a subfolder
+        /// that the locator does not read). The site's scripts give the test database its website.
         /// </summary>
-        [Fact(Skip = "The boot runs in the site (build/run-site.sh); in the test process Mono's System.Web empties the connection strings once the boot touches its hosting.")]
+        public class Boot : MarshalByRefObject
+        {
+            public string[] Run()
+            {
+                // As the site: the application start loads the assemblies, then the OWIN host runs the
+                // site's Startup, which runs SiteStartup, at the first request.
+                AssemblyLocator.LoadAssemblies();
+                HttpContext.Current = new HttpContext(new SimpleWorkerRequest(string.Empty, string.Empty, new StringWriter()));
+                new Jalnotec.Site.Startup().Configuration(new AppBuilder());
+
+                var controllers = typeof(SiteStartup).Assembly.GetTypes()
+                    .Where(o => o.IsClass && !o.IsAbstract && !o.ContainsGenericParameters && (typeof(IController).IsAssignableFrom(o) || typeof(IHttpController).IsAssignableFrom(o)))
+                    .GroupBy(o => string.Join(".", o.Namespace.Split('.').Take(2)) + (typeof(IController).IsAssignableFrom(o) ? " mvc" : " api"))
+                    .ToList();
+                var failures = new List<string>();
+                foreach (var part in controllers)
+                {
+                    var controller = part.First();
+                    try
+                    {
+                        if (!controller.IsInstanceOfType(DependencyLocator.Current.GetInstance(controller)))
+                        {
+                            failures.Add(part.Key + ": " + controller.FullName);
+                        }
+                    }
+                    catch (Exception exception)
+                    {
+                        failures.Add(part.Key + ": " + controller.FullName + ": " + exception.GetBaseException().Message);
+                    }
+                }
+
+                return new[] { BootStrapper.IsComplete + " " + controllers.Count }.Concat(failures).ToArray();
+            }
+        }
+
+        [Fact]
         public void Run_BootsTheSite_AndTheContainerResolvesAControllerOfEachPart()
         {
-            AssemblyLocator.LoadAssemblies();
-
-            new SiteStartup().Run(new AppBuilder());
-
-            Assert.True(BootStrapper.IsComplete);
-            var controllers = typeof(SiteStartup).Assembly.GetTypes()
-                .Where(o => o.IsClass && !o.IsAbstract && !o.ContainsGenericParameters && (typeof(IController).IsAssignableFrom(o) || typeof(IHttpController).IsAssignableFrom(o)))
-                .GroupBy(o => string.Join(".", o.Namespace.Split('.').Take(2)) + (typeof(IController).IsAssignableFrom(o) ? " mvc" : " api"))
-                .ToList();
-            Assert.NotEmpty(controllers);
-            var failures = new List<string>();
-            foreach (var part in controllers)
+            // The token server's certificate in App_Data, which the boot's IdentityServerStartupTask loads.
+            new CertificateHelperTests();
+            var tests = AppDomain.CurrentDomain.BaseDirectory;
+            var folder = Path.Combine(Path.GetTempPath(), "jalnotec-site-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Path.Combine(folder, "bin", "Jalnotec.Tests"));
+            var files = Directory.GetFiles(tests).Where(o => !Path.GetFileName(o).StartsWith("Jalnotec.Tests.", StringComparison.OrdinalIgnoreCase));
+            Link(Path.Combine(folder, "bin"), files.ToArray());
+            Link(Path.Combine(folder, "bin", "Jalnotec.Tests"), Path.Combine(tests, "Jalnotec.Tests.dll"));
+            Link(folder, Path.Combine(tests, "App_Data"));
+            File.Copy(Path.Combine(tests, "Jalnotec.Tests.dll.config"), Path.Combine(folder, "Web.config"));
+            try
             {
-                var controller = part.First();
-                try
-                {
-                    Assert.IsAssignableFrom(controller, DependencyLocator.Current.GetInstance(controller));
-                }
-                catch (Exception exception)
-                {
-                    failures.Add(part.Key + ": " + controller.FullName + ": " + exception.GetBaseException().Message);
-                }
-            }
+                var result = ((Boot)ApplicationHost.CreateApplicationHost(typeof(Boot), "/", folder)).Run();
 
-            Assert.Empty(failures);
+                Assert.StartsWith("True ", result[0]);
+                Assert.True(int.Parse(result[0].Split(' ')[1]) > 1);
+                Assert.Empty(result.Skip(1));
+            }
+            finally
+            {
+                // rm leaves the links' targets.
+                Run("rm", "-rf \"" + folder + "\"");
+            }
+        }
+
+        private static void Link(string folder, params string[] targets) =>
+            Run("ln", "-s " + string.Join(" ", targets.Select(o => "\"" + o + "\"")) + " \"" + folder + "\"");
+
+        private static void Run(string program, string arguments)
+        {
+            using (var process = Process.Start(new ProcessStartInfo(program, arguments) { UseShellExecute = false }))
+            {
+                process.WaitForExit();
+            }
         }
     }
 }
