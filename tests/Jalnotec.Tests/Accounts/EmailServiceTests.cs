@@ -6,9 +6,16 @@ namespace Jalnotec.Tests.Accounts
     using System.Net;
     using System.Net.Sockets;
     using System.Threading.Tasks;
+    using System.Web;
+    using Jalnotec.Account.Emails;
+    using Jalnotec.Core.Context;
     using Jalnotec.Core.Interfaces.Plugins.Emails;
+    using Jalnotec.Core.Interfaces.Plugins.Security;
+    using Jalnotec.Core.SystemSetting.Groups.SiteConfigurations;
+    using Jalnotec.Data.Entities.Dtos;
     using Jalnotec.Data.Entities;
     using Jalnotec.Tests.Data;
+    using Moq;
     using Xunit;
 
     /// <summary>
@@ -80,6 +87,53 @@ namespace Jalnotec.Tests.Accounts
             var stored = Stored(subject);
             Assert.Equal(new[] { "To ann@example.com", "From shop@example.com" }, stored.EmailMessageAddresses.Select(o => o.Type + " " + o.EmailAddress).OrderByDescending(o => o));
             Assert.NotNull(stored.EmailMessageDeliveryAttempts.Single().DeliveredDate);
+        }
+
+        /// <summary>
+        /// The activation email (PATCH api/v1/sessions/current with activateAccount) is stored, delivered,
+        /// and its link's token lets the user choose a password.
+        /// </summary>
+        [Fact]
+        public void TheActivationEmail_IsDelivered_WithALinkWhoseTokenSetsThePassword()
+        {
+            var userName = "act" + Guid.NewGuid().ToString("N").Substring(0, 10);
+            var authentication = TestDatabase.Locator.GetInstance<IAuthenticationService>();
+            Assert.Equal(string.Empty, authentication.CreateUser(userName, userName + "@example.com", "Secret#1x"));
+            // A new list's template content is made in the default language and persona (the test database may have none).
+            var unitOfWork = TestDatabase.UnitOfWork();
+            var language = unitOfWork.GetRepository<Language>().GetTable().FirstOrDefault();
+            var persona = unitOfWork.GetRepository<Persona>().GetTable().FirstOrDefault();
+            if (language == null)
+            {
+                unitOfWork.GetRepository<Language>().Insert(language = new Language { LanguageCode = "en-us", Description = "English", CultureCode = "en-US", IsDefault = true });
+            }
+
+            if (persona == null)
+            {
+                unitOfWork.GetRepository<Persona>().Insert(persona = new Persona { Name = "Default", IsDefault = true });
+            }
+
+            unitOfWork.Save();
+            TestDatabase.CacheManager.Setup(o => o.GetEntityListCacheValue<Language, LanguageDto>()).Returns(new[] { new LanguageDto(language) { IsDefault = true } });
+            TestDatabase.CacheManager.Setup(o => o.GetEntityListCacheValue<Persona, PersonaDto>()).Returns(new[] { new PersonaDto { Id = persona.Id, Name = persona.Name, IsDefault = true } });
+            Mock.Get(TestDatabase.Locator.GetInstance<EmailsSettings>()).SetupGet(o => o.DefaultEmail).Returns("shop@example.com");
+            var siteContextService = Mock.Get(TestDatabase.Locator.GetInstance<ISiteContextService>("NonHttpSiteContextService"));
+            siteContextService.Setup(o => o.GetSiteContext()).Returns(Mock.Of<ISiteContext>(o => o.WebsiteDto == new WebsiteDto { Id = Guid.NewGuid() }));
+            try
+            {
+                TestDatabase.Locator.GetInstance<IAccountActivationEmail>().Send(new UserProfile { UserName = userName, Email = userName + "@example.com", FirstName = "Ann" }, "http://shop.example/", null);
+            }
+            finally
+            {
+                siteContextService.Reset();
+            }
+
+            var stored = TestDatabase.UnitOfWork().GetRepository<EmailMessage>().GetTable().Single(o => o.EmailMessageAddresses.Any(a => a.EmailAddress == userName + "@example.com"));
+            Assert.NotNull(stored.EmailMessageDeliveryAttempts.Single().DeliveredDate);
+            var link = HttpUtility.HtmlDecode(stored.Body.Split('"')[1]);
+            Assert.StartsWith("http://shop.example/redirectTo/ResetPasswordPage?", link);
+            Assert.True(authentication.ResetPasswordForUser(userName, "Secret#2x", HttpUtility.ParseQueryString(link.Substring(link.IndexOf('?')))["resetToken"]));
+            authentication.DeleteUser(userName);
         }
 
         [Fact]
