@@ -2,6 +2,7 @@ using System.Web.Mvc;
 using Jalnotec.Core.Interfaces.Plugins.Security;
 using Jalnotec.Core.Security;
 using Jalnotec.Core.Context;
+using IAccessTokenProvider = Jalnotec.Core.Security.IAccessTokenProvider;
 
 namespace Jalnotec.Account
 {

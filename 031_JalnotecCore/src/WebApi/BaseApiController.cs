@@ -195,6 +195,17 @@ namespace Jalnotec.Core.WebApi
             return Jalnotec.Common.Dependencies.DependencyLocator.Current.GetInstance<Jalnotec.Core.SystemSetting.Groups.SystemSettings.PerformanceSettings>().FeederApisEnabled;
         }
 
+        /// <summary>
+        /// The synchronous form the controllers call (022's account ship-tos), as ExecuteAsync's below.
+        /// </summary>
+        public virtual IHttpActionResult Execute<TApiParameter, TServiceParameter, TServiceResult, TApiResult>(IWebApiMapper<TApiParameter, TServiceParameter, TServiceResult, TApiResult> mapper, Func<TServiceParameter, TServiceResult> serviceMethod, TApiParameter apiParameter)
+            where TServiceParameter : ParameterBase
+            where TServiceResult : ResultBase
+            where TApiResult : BaseModel
+        {
+            return this.Execute<IWebApiMapper<TApiParameter, TServiceParameter, TServiceResult, TApiResult>, TApiParameter, TServiceParameter, TServiceResult, TApiResult>(mapper, serviceMethod, apiParameter);
+        }
+
         #region Asynchronous operations
 
         /// <summary>
