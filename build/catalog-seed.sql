@@ -44,6 +44,7 @@ SELECT pg_temp.seed('specification', '{"productid": "c0000000-0000-0000-0000-000
 SELECT pg_temp.seed('attributetype', '{"id": "c0000000-0000-0000-0000-0000000000a1", "name": "Voltage", "label": "Voltage", "isactive": true, "isfilter": true, "iscomparable": true, "includeonproduct": true}');
 SELECT pg_temp.seed('attributevalue', '{"id": "c0000000-0000-0000-0000-0000000000a2", "attributetypeid": "c0000000-0000-0000-0000-0000000000a1", "value": "18V", "isactive": true}');
 SELECT pg_temp.seed('productattributevalue', '{"productid": "c0000000-0000-0000-0000-000000000001", "attributevalueid": "c0000000-0000-0000-0000-0000000000a2"}');
+SELECT pg_temp.seed('categoryattributetype', '{"categoryid": "c0000000-0000-0000-0000-0000000000c2", "attributetypeid": "c0000000-0000-0000-0000-0000000000a1", "isactive": true, "sortorder": 1}');
 SELECT pg_temp.seed('productunitofmeasure', u) FROM (VALUES
   ('{"productid": "c0000000-0000-0000-0000-000000000001", "unitofmeasure": "EA", "description": "Each", "qtyperbaseunitofmeasure": 1, "multiplesaleqty": 1, "isdefault": true}'::jsonb),
   ('{"productid": "c0000000-0000-0000-0000-000000000001", "unitofmeasure": "BX", "description": "Box of 4", "qtyperbaseunitofmeasure": 4, "multiplesaleqty": 1}')) AS units(u);

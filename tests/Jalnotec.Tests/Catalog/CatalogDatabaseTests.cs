@@ -131,5 +131,16 @@ namespace Jalnotec.Tests.Catalog
             Assert.Equal(new[] { bitsPrice, null }, asked.Select(o => o.GetProductPriceParameter));
             Assert.All(asked, o => Assert.True(o.GetDocuments && o.Category == category));
         }
+
+        [Fact]
+        public void SearchText_IsKept_UnlessItIsTheErpNumberOfAReplacedProduct()
+        {
+            var pipeline = TestDatabase.Locator.GetInstance<ICatalogPipeline>();
+            var unitOfWork = TestDatabase.UnitOfWork();
+            var retired = Insert(unitOfWork, new Product { ErpNumber = "OLD-" + Key, Name = "OLD-" + Key, ActivateOn = DateTimeOffset.Now.AddDays(-9), DeactivateOn = DateTimeOffset.Now.AddDays(-1) });
+
+            Assert.Equal("cordless drill", pipeline.CheckForReplacement(new CheckForReplacementParameter("cordless drill")).SearchCriteria);
+            Assert.Equal(retired.ErpNumber, pipeline.CheckForReplacement(new CheckForReplacementParameter(retired.ErpNumber)).SearchCriteria);
+        }
     }
 }
