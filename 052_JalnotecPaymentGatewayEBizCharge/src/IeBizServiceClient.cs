@@ -9,7 +9,7 @@ namespace Jalnotec.PaymentGateway.EBizCharge.EBizChargeService
 
     [GeneratedCode("Microsoft.Tools.ServiceModel.Svcutil", "2.0.3")]
     [DebuggerStepThrough]
-    public class IeBizServiceClient : ClientBase<IeBizService>, IeBizService
+    public class IeBizServiceClient : ClientBase<IeBizServiceSync>, IeBizService
     {
         public IeBizServiceClient()
             : base(IeBizServiceClient.GetDefaultBinding(), IeBizServiceClient.GetDefaultEndpointAddress())

@@ -120,6 +120,9 @@ namespace PaymentGatewayStandIn
                     case "spreedly":
                         reply = this.Spreedly(segments.Skip(1).ToArray(), body, context.Request.Headers["Authorization"]);
                         break;
+                    case "ebizcharge":
+                        reply = this.EBizCharge(body);
+                        break;
                     case "orbital":
                         reply = this.Orbital(body);
                         break;

@@ -44,8 +44,8 @@ namespace Jalnotec.PaymentGateway.EBizCharge
 
             // Stored profiles are used only for authorizations. Capture, void and credit always
             // take the plain path, where they refer back to the original sale by RefNum.
-            var shouldUsePaymentProfiles = this.SupportsStoredPaymentProfiles && (parameter.TransactionType == TransactionType.AuthorizeOnly
-                                                                                  || parameter.TransactionType == TransactionType.AuthorizeAndCapture);
+            var shouldUsePaymentProfiles = this.SupportsStoredPaymentProfiles && (parameter.TransactionType == TransactionType.Authorization
+                                                                                  || parameter.TransactionType == TransactionType.Sale);
             if (shouldUsePaymentProfiles)
             {
                 try
@@ -114,8 +114,8 @@ namespace Jalnotec.PaymentGateway.EBizCharge
 
             switch (parameter.TransactionType)
             {
-                case TransactionType.AuthorizeOnly:
-                case TransactionType.AuthorizeAndCapture:
+                case TransactionType.Authorization:
+                case TransactionType.Sale:
 
                     transactionRequestObject.AccountHolder = parameter.CreditCard.CardHolderName;
                     transactionRequestObject.CustomerID = parameter.CustomerNumber;
@@ -123,9 +123,9 @@ namespace Jalnotec.PaymentGateway.EBizCharge
                     transactionRequestObject.ShippingAddress = this.GetGwAddress(parameter.ShipToAddress);
                     transactionRequestObject.CreditCardData = this.GetCreditCard(parameter.CreditCard, parameter.BillToAddress, parameter.BypassCvv);
                     break;
-                case TransactionType.CaptureOnly:
-                case TransactionType.VoidOnly:
-                case TransactionType.CreditOnly:
+                case TransactionType.Capture:
+                case TransactionType.Void:
+                case TransactionType.Credit:
                     transactionRequestObject.RefNum = parameter.OriginalRequestToken;
                     break;
                 default:
@@ -163,7 +163,7 @@ namespace Jalnotec.PaymentGateway.EBizCharge
 
         public override GetStoredPaymentProfileResult GetStoredPaymentProfile(GetStoredPaymentProfileParameter parameter)
         {
-            var client = this.GetEBizServiceClient(TransactionType.GetStoredPaymentProfile);
+            var client = this.GetEBizServiceClient(TransactionType.GetPaymentProfile);
 
             try
             {
@@ -257,10 +257,10 @@ namespace Jalnotec.PaymentGateway.EBizCharge
             CreditCardAddressDto shipToAddress,
             string customerNumber)
         {
-            var nonPciClient =  this.GetEBizServiceClient(TransactionType.GetOrCreatePaymentProfile, false);
+            var nonPciClient =  this.GetEBizServiceClient(TransactionType.StorePaymentProfile, false);
             // The non-PCI client carries no TokenEx setup and handles customer data. The PCI
             // client is set up for TokenEx because it sends the tokenized card number and code.
-            var pciClient =  this.GetEBizServiceClient(TransactionType.GetOrCreatePaymentProfile);
+            var pciClient =  this.GetEBizServiceClient(TransactionType.StorePaymentProfile);
 
             var securityToken = this.GetSecurityToken();
             var (customerInternalId, customerToken, addressUpdated) = this.GetCustomer(securityToken, nonPciClient, billToAddress, shipToAddress, customerNumber);
@@ -355,7 +355,7 @@ namespace Jalnotec.PaymentGateway.EBizCharge
         public override RemoveStoredPaymentProfileResult RemoveStoredPaymentProfile(
             RemoveStoredPaymentProfileParameter parameter)
         {
-            var client = this.GetEBizServiceClient(TransactionType.RemoveStoredPaymentProfile);
+            var client = this.GetEBizServiceClient(TransactionType.RemovePaymentProfile);
 
             try
             {
@@ -451,19 +451,19 @@ namespace Jalnotec.PaymentGateway.EBizCharge
 
             switch (transactionType)
             {
-                case TransactionType.AuthorizeOnly:
+                case TransactionType.Authorization:
                     transactionTypeKey = "AuthOnly";
                     break;
-                case TransactionType.AuthorizeAndCapture:
+                case TransactionType.Sale:
                     transactionTypeKey = "Sale";
                     break;
-                case TransactionType.CaptureOnly:
+                case TransactionType.Capture:
                     transactionTypeKey = "Capture";
                     break;
-                case TransactionType.CreditOnly:
+                case TransactionType.Credit:
                     transactionTypeKey = "Credit";
                     break;
-                case TransactionType.VoidOnly:
+                case TransactionType.Void:
                     transactionTypeKey = "Void";
                     break;
                 default:
@@ -479,10 +479,11 @@ namespace Jalnotec.PaymentGateway.EBizCharge
         {
             // Transport security means HTTPS. The receive size is raised to int.MaxValue so large
             // responses are not rejected.
-            var basicHttpBinding = new BasicHttpBinding(BasicHttpSecurityMode.Transport);
+            // App setting PaymentGateway.EBizCharge.Url points it elsewhere (e.g. a local stand-in);
+            // a plain http address takes no transport security.
+            var endpointAddress = new EndpointAddress(Jalnotec.Common.Providers.AppSettingProvider.Current["PaymentGateway.EBizCharge.Url"] ?? @"https://soap.ebizcharge.net/eBizService.svc");
+            var basicHttpBinding = new BasicHttpBinding(endpointAddress.Uri.Scheme == Uri.UriSchemeHttp ? BasicHttpSecurityMode.None : BasicHttpSecurityMode.Transport);
             basicHttpBinding.MaxReceivedMessageSize = int.MaxValue;
-
-            var endpointAddress = new EndpointAddress(@"https://soap.ebizcharge.net/eBizService.svc");
 
             // A new client is built on every call, and none is closed here.
             var result = new IeBizServiceClient(basicHttpBinding, endpointAddress);
@@ -490,7 +491,7 @@ namespace Jalnotec.PaymentGateway.EBizCharge
             // setUpTokenEx defaults to true, so single-argument calls always set up TokenEx.
             if (setUpTokenEx)
             {
-                this.tokenExUtilities.SetUpTokenExIfNecessary<IeBizService>(result, transactionType);
+                this.tokenExUtilities.SetUpTokenExIfNecessary<IeBizServiceSync>(result, transactionType);
             }
 
             return result;

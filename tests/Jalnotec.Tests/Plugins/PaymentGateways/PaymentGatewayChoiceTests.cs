@@ -6,6 +6,7 @@ namespace Jalnotec.Tests.Plugins.PaymentGateways
     using Jalnotec.PaymentGateway.Adyen;
     using Jalnotec.PaymentGateway.AuthorizeDotNet;
     using Jalnotec.PaymentGateway.CyberSource;
+    using Jalnotec.PaymentGateway.EBizCharge;
     using Jalnotec.PaymentGateway.Orbital;
     using Jalnotec.PaymentGateway.Vantiv;
     using Jalnotec.Tests.Data;
@@ -33,6 +34,7 @@ namespace Jalnotec.Tests.Plugins.PaymentGateways
         [InlineData("Vantiv", typeof(PaymentGatewayVantiv))]
         [InlineData("Adyen", typeof(PaymentGatewayAdyen))]
         [InlineData("Orbital", typeof(PaymentGatewayOrbital))]
+        [InlineData("EBizCharge", typeof(PaymentGatewayEBizCharge))]
         public void TheSettingsGateway_IsTheOneOfThatName_AndPays(string name, Type type)
         {
             // A child of the start's container, so that these settings stay out of the other tests.
@@ -45,6 +47,7 @@ namespace Jalnotec.Tests.Plugins.PaymentGateways
             container.RegisterInstance(Mock.Of<CyberSourceSettings>(o => o.MerchantId == "merchant"));
             container.RegisterInstance(Mock.Of<VantivSettings>(o => o.SandboxUrl == "http://127.0.0.1:18091/vantiv" && o.ConnectionUsername == "user" && o.ReportGroup == "Web"));
             container.RegisterInstance(Mock.Of<AdyenSettings>(o => o.ApiKey == "api-key" && o.TestMode));
+            container.RegisterInstance(Mock.Of<EBizChargeSettings>(o => o.UserId == "user"));
             container.RegisterInstance(Mock.Of<OrbitalSettings>(o => o.SandboxUrl == "http://127.0.0.1:18091/orbital" && o.MerchantId == "M100" && o.Bin == "000001" && o.TerminalId == "001"));
 
             var gateway = container.Resolve<IPaymentGateway>(container.Resolve<PaymentSettings>().Gateway);
