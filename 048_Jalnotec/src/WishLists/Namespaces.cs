@@ -2,3 +2,4 @@
 // directives resolve.
 namespace Jalnotec.Catalog.Extensions { }
 namespace Jalnotec.Core.WebApi.MapperExtensions { }
+namespace Jalnotec.WishLists.Providers { }

@@ -3,15 +3,21 @@ namespace Jalnotec.Tests.Quotes
     using System;
     using System.Collections.Generic;
     using System.Linq;
+    using System.Net.Http;
+    using System.Web.Http;
+    using System.Web.Http.Results;
     using Jalnotec.Core.Context;
     using Jalnotec.Core.Interfaces.Data;
     using Jalnotec.Core.Services;
+    using Jalnotec.Core.WebApi;
     using Jalnotec.Data.Entities;
     using Jalnotec.Data.Entities.Dtos;
     using Jalnotec.Tests.Data;
     using Jalnotec.WishLists.Services;
     using Jalnotec.WishLists.Services.Parameters;
     using Jalnotec.WishLists.SystemSettings;
+    using Jalnotec.WishLists.WebApi.V1;
+    using Jalnotec.WishLists.WebApi.V1.ApiModels;
     using Moq;
     using Unity;
     using Xunit;
@@ -31,6 +37,9 @@ namespace Jalnotec.Tests.Quotes
             var settings = new Mock<WishlistsSettings>();
             settings.Setup(o => o.AllowMultiple).Returns(true);
             container.RegisterInstance(settings.Object);
+
+            // The maps as the start's mapper tasks build them (with 048's wish list profile).
+            Jalnotec.Core.WebApi.Extensions.StaticMapper.Apply();
         }
 
         // The shared container's site context answers no context again, as the other tests expect.
@@ -86,6 +95,24 @@ namespace Jalnotec.Tests.Quotes
             var result = SignedIn(Guid.Empty).AddWishList(new AddWishListParameter { Name = "Nobody's" });
 
             Assert.Equal(SubCode.WishListAccessIsForbidden, result.SubCode);
+        }
+
+        [Fact]
+        public void TheWishListEndpoint_AsTheContainerMakesIt_ListsTheShoppersLists()
+        {
+            var userId = NewUser();
+            Saved(SignedIn(userId).AddWishList(new AddWishListParameter { Name = "Garden" }));
+
+            // The controller takes the wish list PDF service (048, over 046's generator and the site's files).
+            var controller = TestDatabase.Locator.GetInstance<WishListsV1Controller>();
+            controller.Configuration = new HttpConfiguration();
+            controller.Configuration.MapHttpAttributeRoutes(new InheritanceDirectRouteProvider());
+            controller.Configuration.EnsureInitialized();
+            controller.Request = new HttpRequestMessage(HttpMethod.Get, "http://localhost/api/v1/wishlists");
+            controller.Request.SetConfiguration(controller.Configuration);
+
+            var model = Assert.IsType<OkNegotiatedContentResult<WishListCollectionModel>>(controller.GetCollectionAsync().Result).Content;
+            Assert.Equal(new[] { "Garden" }, model.WishListCollection.Select(o => o.Name).ToArray());
         }
     }
 }

@@ -112,7 +112,7 @@ namespace Jalnotec.Catalog.Services
                         new SendEmailListParameter
                         {
                             ToAddresses = new List<string> { currentUser.Email },
-                            Attachments = new List<AttachmentDto> { new Attachment(pdfStream, fileName, "application/pdf") },
+                            Attachments = new List<AttachmentDto> { new AttachmentDto(pdfStream, fileName, "application/pdf") },
                             UnitOfWork = unitOfWork,
                             EmailListId = emailList.Id,
                             TemplateModel = emailModel

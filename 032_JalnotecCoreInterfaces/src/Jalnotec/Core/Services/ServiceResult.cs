@@ -285,6 +285,7 @@ namespace Jalnotec.Core.Services
         Required = 19242,
         WishListAccessIsForbidden = 19243,
         WishListNameIsRequired = 19244,
+        InvalidUser = 19245,
 
         // Codes that the search parts (075) return, numbered from 19300.
         Exception = 19300,

@@ -51,6 +51,8 @@ namespace Jalnotec.Plugins.IOC.Unity
 			UnityContainer.RegisterType<IIocContainer, UnityIocContainer>();
 			UnityContainer.RegisterType<IServiceProvider, DefaultDependencyLocator>();
 			UnityContainer.RegisterType<Microsoft.Extensions.DependencyInjection.IServiceScopeFactory, UnityServiceScopeFactory>();
+			// The site's files, as the PDF services read them (their overlays).
+			UnityContainer.RegisterInstance<Microsoft.Extensions.FileProviders.IFileProvider>(new Microsoft.Extensions.FileProviders.PhysicalFileProvider(AppDomain.CurrentDomain.BaseDirectory));
 		}
 
 		public virtual void SetHttpContextWrapper()
