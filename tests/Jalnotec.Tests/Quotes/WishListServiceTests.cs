@@ -47,12 +47,13 @@ namespace Jalnotec.Tests.Quotes
 
         private static Mock<ISiteContextService> SiteContextService() => Mock.Get(TestDatabase.Locator.GetInstance<ISiteContextService>("NonHttpSiteContextService"));
 
-        private static IWishListService SignedIn(Guid userProfileId)
+        private static IWishListService SignedIn(Guid userProfileId, Customer billTo = null)
         {
             var siteContext = new Mock<ISiteContext>();
             siteContext.Setup(o => o.WebsiteDto).Returns(new WebsiteDto { Id = Guid.NewGuid() });
             siteContext.Setup(o => o.LanguageDto).Returns(new LanguageDto { Id = Guid.NewGuid(), LanguageCode = "en-us" });
             siteContext.Setup(o => o.UserProfileDto).Returns(userProfileId == Guid.Empty ? null : new UserProfileDto { Id = userProfileId });
+            siteContext.Setup(o => o.BillTo).Returns(billTo);
             SiteContextService().Setup(o => o.GetSiteContext()).Returns(siteContext.Object);
             return TestDatabase.Locator.GetInstance<IWishListService>();
         }
@@ -113,6 +114,25 @@ namespace Jalnotec.Tests.Quotes
 
             var model = Assert.IsType<OkNegotiatedContentResult<WishListCollectionModel>>(controller.GetCollectionAsync().Result).Content;
             Assert.Equal(new[] { "Garden" }, model.WishListCollection.Select(o => o.Name).ToArray());
+        }
+
+        [Fact]
+        public void SharingAListWithAllTheCustomersUsers_TiesItToTheBillTo_AndDeletingItRemovesIt()
+        {
+            var unitOfWork = TestDatabase.UnitOfWork();
+            var billTo = new Customer { CustomerNumber = "W" + Guid.NewGuid().ToString("N").Substring(0, 10), CompanyName = "Listing Co", IsBillTo = true, IsActive = true };
+            unitOfWork.DataProvider.Insert(billTo);
+            unitOfWork.Save();
+            var service = SignedIn(NewUser(), billTo);
+            var list = Saved(service.AddWishList(new AddWishListParameter { Name = "Shared" })).WishList;
+
+            var shared = Saved(service.UpdateWishList(new UpdateWishListParameter(list.Id) { Name = "Shared", ShareOption = "AllCustomerUsers", AllowEdit = true }));
+            Assert.Equal(ResultCode.Success, shared.ResultCode);
+            var stored = TestDatabase.UnitOfWork().GetRepository<WishList>().GetTable().Single(o => o.Id == list.Id);
+            Assert.Equal(new object[] { billTo.Id, "AllCustomerUsers", true }, new object[] { stored.CustomerId, stored.ShareOption, stored.AllowEdit });
+
+            Assert.Equal(ResultCode.Success, Saved(service.RemoveWishList(new RemoveWishListParameter(list.Id))).ResultCode);
+            Assert.False(TestDatabase.UnitOfWork().GetRepository<WishList>().GetTable().Any(o => o.Id == list.Id));
         }
     }
 }
