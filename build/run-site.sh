@@ -46,7 +46,7 @@ fi
 cat >"$site/config/AppSettings.config" <<XML
 <appSettings>
   <add key="IdentityServerCertificatePassword" value="$(cat "$site/App_Data/JalnotecIdentityPassword.txt")" />
-  <add key="IdentityServerUrl" value="http://127.0.0.1:$port/identity" />
+  <add key="IdentityServerUrl" value="http://localhost:$port/identity" />
   <add key="ElasticsearchNextServerUrl" value="http://127.0.0.1:$es" />
 </appSettings>
 XML
