@@ -27,6 +27,8 @@ namespace Jalnotec.Tests.WebFramework
         /// </summary>
         public class Boot : MarshalByRefObject
         {
+            public AppDomain Domain => AppDomain.CurrentDomain;
+
             public string[] Run()
             {
                 // As the site: the application start loads the assemblies, then the OWIN host runs the
@@ -73,9 +75,10 @@ namespace Jalnotec.Tests.WebFramework
             Link(Path.Combine(folder, "bin", "Jalnotec.Tests"), Path.Combine(tests, "Jalnotec.Tests.dll"));
             Link(folder, Path.Combine(tests, "App_Data"));
             File.Copy(Path.Combine(tests, "Jalnotec.Tests.dll.config"), Path.Combine(folder, "Web.config"));
+            var boot = (Boot)ApplicationHost.CreateApplicationHost(typeof(Boot), "/", folder);
             try
             {
-                var result = ((Boot)ApplicationHost.CreateApplicationHost(typeof(Boot), "/", folder)).Run();
+                var result = boot.Run();
 
                 Assert.StartsWith("True ", result[0]);
                 Assert.True(int.Parse(result[0].Split(' ')[1]) > 1);
@@ -83,6 +86,8 @@ namespace Jalnotec.Tests.WebFramework
             }
             finally
             {
+                // The site's background work (integration polling, the content cache warmer) stops with it.
+                AppDomain.Unload(boot.Domain);
                 // rm leaves the links' targets.
                 Run("rm", "-rf \"" + folder + "\"");
             }
