@@ -93,7 +93,7 @@ namespace Jalnotec.Tests.Quotes
         public void TheWishListEndpoint_AsTheContainerMakesIt_ListsTheShoppersLists()
         {
             var userId = NewUser();
-            Saved(SignedIn(userId).AddWishList(new AddWishListParameter { Name = "Garden" }));
+            SignedIn(userId).AddWishList(new AddWishListParameter { Name = "Garden" });
 
             // The controller takes the wish list PDF service (048, over 046's generator and the site's files).
             var controller = TestDatabase.Locator.GetInstance<WishListsV1Controller>();
@@ -115,14 +115,14 @@ namespace Jalnotec.Tests.Quotes
             unitOfWork.DataProvider.Insert(billTo);
             unitOfWork.Save();
             var service = SignedIn(NewUser(), billTo);
-            var list = Saved(service.AddWishList(new AddWishListParameter { Name = "Shared" })).WishList;
+            var list = service.AddWishList(new AddWishListParameter { Name = "Shared" }).WishList;
 
-            var shared = Saved(service.UpdateWishList(new UpdateWishListParameter(list.Id) { Name = "Shared", ShareOption = "AllCustomerUsers", AllowEdit = true }));
+            var shared = service.UpdateWishList(new UpdateWishListParameter(list.Id) { Name = "Shared", ShareOption = "AllCustomerUsers", AllowEdit = true });
             Assert.Equal(ResultCode.Success, shared.ResultCode);
             var stored = TestDatabase.UnitOfWork().GetRepository<WishList>().GetTable().Single(o => o.Id == list.Id);
             Assert.Equal(new object[] { billTo.Id, "AllCustomerUsers", true }, new object[] { stored.CustomerId, stored.ShareOption, stored.AllowEdit });
 
-            Assert.Equal(ResultCode.Success, Saved(service.RemoveWishList(new RemoveWishListParameter(list.Id))).ResultCode);
+            Assert.Equal(ResultCode.Success, service.RemoveWishList(new RemoveWishListParameter(list.Id)).ResultCode);
             Assert.False(TestDatabase.UnitOfWork().GetRepository<WishList>().GetTable().Any(o => o.Id == list.Id));
         }
     }
