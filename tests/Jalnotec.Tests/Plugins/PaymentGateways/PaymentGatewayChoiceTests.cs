@@ -1,6 +1,7 @@
 namespace Jalnotec.Tests.Plugins.PaymentGateways
 {
     using System;
+    using Jalnotec.Core.Caching;
     using Jalnotec.Core.Plugins.PaymentGateway;
     using Jalnotec.Core.SystemSetting.Groups.OrderManagement;
     using Jalnotec.PaymentGateway.Adyen;
@@ -37,7 +38,9 @@ namespace Jalnotec.Tests.Plugins.PaymentGateways
         [InlineData("EBizCharge", typeof(PaymentGatewayEBizCharge))]
         public void TheSettingsGateway_IsTheOneOfThatName_AndPays(string name, Type type)
         {
-            // A child of the start's container, so that these settings stay out of the other tests.
+            // A request of its own (no card handling an earlier test resolved), and a child of the start's
+            // container, so that these settings stay out of the other tests.
+            FallBackCache.Clear();
             var container = ((IUnityContainer)TestDatabase.Locator.GetInstance(typeof(IUnityContainer))).CreateChildContainer();
             var paymentSettings = new Mock<PaymentSettings>();
             paymentSettings.Setup(o => o.Gateway).Returns(name);
@@ -55,6 +58,7 @@ namespace Jalnotec.Tests.Plugins.PaymentGateways
 
             this.fixture.StandIn.SetApproving(true);
             Assert.True(gateway.SubmitTransaction(GatewayStandInFixture.Payment(TransactionType.Sale, "4111111111111111", 10m)).Success);
+            FallBackCache.Clear();
         }
     }
 }
