@@ -38,9 +38,9 @@ namespace Jalnotec.Tests.Plugins.PaymentGateways
         [InlineData("EBizCharge", typeof(PaymentGatewayEBizCharge))]
         public void TheSettingsGateway_IsTheOneOfThatName_AndPays(string name, Type type)
         {
-            // A request of its own: not the gateways or card handling earlier tests resolved with other settings.
+            // A request of its own (no card handling an earlier test resolved), and a child of the start's
+            // container, so that these settings stay out of the other tests.
             FallBackCache.Clear();
-            // A child of the start's container, so that these settings stay out of the other tests.
             var container = ((IUnityContainer)TestDatabase.Locator.GetInstance(typeof(IUnityContainer))).CreateChildContainer();
             var paymentSettings = new Mock<PaymentSettings>();
             paymentSettings.Setup(o => o.Gateway).Returns(name);
@@ -58,6 +58,7 @@ namespace Jalnotec.Tests.Plugins.PaymentGateways
 
             this.fixture.StandIn.SetApproving(true);
             Assert.True(gateway.SubmitTransaction(GatewayStandInFixture.Payment(TransactionType.Sale, "4111111111111111", 10m)).Success);
+            FallBackCache.Clear();
         }
     }
 }
