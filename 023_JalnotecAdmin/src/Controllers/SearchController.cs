@@ -164,8 +164,8 @@ namespace Jalnotec.Admin.Controllers
 
         protected virtual JobDefinition GetRebuildSearchIndexJob()
         {
-            var standardName = JobDefinitionStandardJobName.RebuildSearchIndex.ToString();
-            var displayName = JobDefinitionStandardJobName.RebuildSearchIndex.GetAttribute<DisplayAttribute>().Name;
+            var standardName = JobDefinitionStandardJobName.BuildSearchIndex_A.ToString();
+            var displayName = JobDefinitionStandardJobName.BuildSearchIndex_A.GetAttribute<DisplayAttribute>().Name;
             var jobDefinition = this.UnitOfWork.GetTypedRepository<IJobDefinitionRepository>().GetByStandardName(standardName);
             if (jobDefinition == null)
             {

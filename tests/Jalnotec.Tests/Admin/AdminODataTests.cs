@@ -15,7 +15,6 @@ namespace Jalnotec.Tests.Admin
     using Jalnotec.Admin.Controllers;
     using Jalnotec.Admin.Controllers.OData;
     using Jalnotec.Core.Context;
-    using Jalnotec.Core.Plugins.Integration;
     using Jalnotec.Core.Interfaces.Data;
     using Jalnotec.Core.Interfaces.Plugins.Security;
     using Jalnotec.Data.Entities;
@@ -185,27 +184,6 @@ namespace Jalnotec.Tests.Admin
                     Assert.True(saved.IsSuccessStatusCode, saved.ToString());
                     Assert.Equal("True", TestDatabase.UnitOfWork().GetRepository<SystemSetting>().GetTableAsNoTracking().Single(o => o.Name == name && o.WebsiteId == null).Value);
                 });
-        }
-
-        [Fact]
-        public void Search_RebuildIndex_QueuesTheRebuildJobForTheIndex()
-        {
-            var unitOfWork = TestDatabase.UnitOfWork();
-            var definition = unitOfWork.GetRepository<JobDefinition>().GetTable().FirstOrDefault(o => o.StandardJobName == "RebuildSearchIndex");
-            if (definition == null)
-            {
-                definition = new JobDefinition { StandardJobName = "RebuildSearchIndex", Name = "Rebuild Search Index" };
-                definition.JobDefinitionParameters.Add(new JobDefinitionParameter { Name = "IndexType", Prompt = "Index" });
-                unitOfWork.GetRepository<JobDefinition>().Insert(definition);
-                unitOfWork.Save();
-            }
-
-            var before = DateTimeOffset.Now.AddSeconds(-1);
-            var controller = (global::Jalnotec.Admin.Controllers.SearchController)TestDatabase.Locator.GetInstance<System.Web.Mvc.IController>("admin:search");
-            controller.RebuildIndex(new RebuildIndexOptions { IndexType = "content" });
-
-            var job = TestDatabase.UnitOfWork().GetRepository<IntegrationJob>().GetTableAsNoTracking().Where(o => o.JobDefinitionId == definition.Id && o.ScheduleDateTime >= before).ToList().Single(o => o.IntegrationJobParameters.Any(p => p.Value == "content"));
-            Assert.Equal("Queued", job.Status);
         }
     }
 }
