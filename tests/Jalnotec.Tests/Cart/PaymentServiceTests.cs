@@ -1,5 +1,6 @@
 namespace Jalnotec.Tests.Cart
 {
+    using Jalnotec.Core.Caching;
     using System;
     using System.Linq;
     using Jalnotec.Core.Context;
@@ -43,6 +44,8 @@ namespace Jalnotec.Tests.Cart
 
         private static IPaymentService SignedIn()
         {
+            // As a new request: the per-request instances that earlier tests made, with their settings, go.
+            FallBackCache.Clear();
             var billTo = new Customer { CustomerNumber = "C1001", ErpNumber = "E1001", Address1 = "1 Main St", City = "Springfield", PostalCode = "62701", Email = "pay@example.com" };
             var siteContext = new Mock<ISiteContext>();
             siteContext.Setup(o => o.WebsiteDto).Returns(new WebsiteDto { Id = Guid.NewGuid(), Name = "Storefront" });

@@ -1,5 +1,6 @@
 namespace Jalnotec.Tests.Plugins.PaymentGateways
 {
+    using Jalnotec.Core.Caching;
     using System;
     using Jalnotec.Core.Plugins.PaymentGateway;
     using Jalnotec.Core.SystemSetting.Groups.OrderManagement;
@@ -35,6 +36,8 @@ namespace Jalnotec.Tests.Plugins.PaymentGateways
         [InlineData("Orbital", typeof(PaymentGatewayOrbital))]
         public void TheSettingsGateway_IsTheOneOfThatName_AndPays(string name, Type type)
         {
+            // As a new request: the per-request instances that earlier tests made, with their settings, go.
+            FallBackCache.Clear();
             // A child of the start's container, so that these settings stay out of the other tests.
             var container = ((IUnityContainer)TestDatabase.Locator.GetInstance(typeof(IUnityContainer))).CreateChildContainer();
             var paymentSettings = new Mock<PaymentSettings>();
