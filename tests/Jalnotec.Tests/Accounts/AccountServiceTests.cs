@@ -1,0 +1,63 @@
+namespace Jalnotec.Tests.Accounts
+{
+    using System;
+    using System.Linq;
+    using Jalnotec.Account.Services;
+    using Jalnotec.Account.Services.Parameters;
+    using Jalnotec.Core.Context;
+    using Jalnotec.Data.Entities;
+    using Jalnotec.Data.Entities.Dtos;
+    using Jalnotec.Tests.Data;
+    using Moq;
+    using Xunit;
+
+    /// <summary>
+    /// The account service as the container builds it (048's chain), on the test database: the account
+    /// list (GET api/v1/accounts) holds the bill-to's users for its administrator, and only the caller for
+    /// another user.
+    /// </summary>
+    public class AccountServiceTests : IDisposable
+    {
+        private readonly string key = Guid.NewGuid().ToString("N").Substring(0, 10);
+
+        public void Dispose() => SiteContextService().Reset();
+
+        private static Mock<ISiteContextService> SiteContextService() => Mock.Get(TestDatabase.Locator.GetInstance<ISiteContextService>("NonHttpSiteContextService"));
+
+        private static string[] Accounts(UserProfile user, Customer billTo, string role)
+        {
+            var siteContext = new Mock<ISiteContext>();
+            siteContext.Setup(o => o.WebsiteDto).Returns(new WebsiteDto { Id = Guid.NewGuid() });
+            siteContext.Setup(o => o.UserProfileDto).Returns(new UserProfileDto { Id = user.Id, UserName = user.UserName });
+            siteContext.Setup(o => o.BillTo).Returns(billTo);
+            siteContext.Setup(o => o.LanguageDto).Returns(new LanguageDto { Id = Guid.NewGuid(), LanguageCode = "en-us" });
+            siteContext.Setup(o => o.IsUserInRole(role)).Returns(true);
+            SiteContextService().Setup(o => o.GetSiteContext()).Returns(siteContext.Object);
+            var result = TestDatabase.Locator.GetInstance<IAccountService>().GetAccountCollection(new GetAccountCollectionParameter { PageSize = 10 });
+            return result.GetAccountResults.Select(o => o.UserProfile.UserName).OrderBy(o => o).ToArray();
+        }
+
+        private UserProfile User(string name, Customer billTo)
+        {
+            var user = new UserProfile { UserName = name + this.key, FirstName = name, LastName = "A", Email = name + this.key + "@example.com" };
+            user.Customers.Add(billTo);
+            return user;
+        }
+
+        [Fact]
+        public void TheAccountList_HoldsTheBillTosUsersForItsAdministrator_AndOnlyTheCallerForABuyer()
+        {
+            var unitOfWork = TestDatabase.UnitOfWork();
+            var billTo = new Customer { CustomerNumber = "A" + this.key, IsBillTo = true, IsActive = true };
+            unitOfWork.DataProvider.Insert(billTo);
+            var admin = this.User("admin", billTo);
+            var buyer = this.User("buyer", billTo);
+            unitOfWork.DataProvider.Insert(admin);
+            unitOfWork.DataProvider.Insert(buyer);
+            unitOfWork.Save();
+
+            Assert.Equal(new[] { admin.UserName, buyer.UserName }, Accounts(admin, billTo, "Administrator"));
+            Assert.Equal(new[] { buyer.UserName }, Accounts(buyer, billTo, "Buyer1"));
+        }
+    }
+}
