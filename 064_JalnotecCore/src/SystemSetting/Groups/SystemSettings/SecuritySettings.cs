@@ -127,14 +127,14 @@ namespace Jalnotec.Core.SystemSetting.Groups.SystemSettings
                 "Restricted Countries",
                 () =>
                 {
+                    // The request's own unit of work: it stays open, as the request's entities are
+                    // tracked by it (closing it detached them in the middle of the request).
                     var unitOfWork = dependencyLocator.GetInstance<IUnitOfWorkFactory>().GetUnitOfWork();
                     // Case-insensitive comparison so a geocoder returning "us" still matches a
                     // stored "US".
-                    var result = new HashSet<string>(
+                    return new HashSet<string>(
                         unitOfWork.GetRepository<Country>().GetTableAsNoTracking().Where(c => c.BlockAnonymousTraffic).Select(c => c.Abbreviation),
                         StringComparer.OrdinalIgnoreCase);
-                    unitOfWork.Close();
-                    return result;
                 },
                 TimeSpan.FromMinutes(1));
 

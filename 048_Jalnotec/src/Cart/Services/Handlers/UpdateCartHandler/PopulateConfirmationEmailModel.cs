@@ -130,7 +130,7 @@ namespace Jalnotec.Cart.Services.Handlers.UpdateCartHandler
 
         private void PopulateOrderInfo(CustomerOrder customerOrder, dynamic emailModel)
         {
-            var isFullSetup = customerOrder.Website.CmsType.EqualsIgnoreCase(CmsType.FullSetup.ToString());
+            var isFullSetup = customerOrder.Website.CmsType.EqualsIgnoreCase(CmsType.Spire.ToString());
             var url = this.orderHistorySettings.AllowGuestOrderLookup
                 ? $"https://{customerOrder.Website.GetDefaultDomainName()}/OrderStatus{(isFullSetup ? $"/Details" : string.Empty)}?ordernumber={customerOrder.OrderNumber}&stEmail={customerOrder.STEmail}&stPostalCode={customerOrder.STPostalCode}"
                 : null;
