@@ -1,11 +1,14 @@
 namespace Jalnotec.Tests.Plugins.PaymentGateways
 {
     using System;
+    using Jalnotec.Core.Caching;
     using Jalnotec.Core.Plugins.PaymentGateway;
     using Jalnotec.Core.SystemSetting.Groups.OrderManagement;
     using Jalnotec.PaymentGateway.Adyen;
     using Jalnotec.PaymentGateway.AuthorizeDotNet;
     using Jalnotec.PaymentGateway.CyberSource;
+    using Jalnotec.PaymentGateway.EBizCharge;
+    using Jalnotec.PaymentGateway.Orbital;
     using Jalnotec.PaymentGateway.Vantiv;
     using Jalnotec.Tests.Data;
     using Moq;
@@ -31,8 +34,12 @@ namespace Jalnotec.Tests.Plugins.PaymentGateways
         [InlineData("CyberSource", typeof(PaymentGatewayCyberSource))]
         [InlineData("Vantiv", typeof(PaymentGatewayVantiv))]
         [InlineData("Adyen", typeof(PaymentGatewayAdyen))]
+        [InlineData("Orbital", typeof(PaymentGatewayOrbital))]
+        [InlineData("EBizCharge", typeof(PaymentGatewayEBizCharge))]
         public void TheSettingsGateway_IsTheOneOfThatName_AndPays(string name, Type type)
         {
+            // A request of its own: not the gateways or card handling earlier tests resolved with other settings.
+            FallBackCache.Clear();
             // A child of the start's container, so that these settings stay out of the other tests.
             var container = ((IUnityContainer)TestDatabase.Locator.GetInstance(typeof(IUnityContainer))).CreateChildContainer();
             var paymentSettings = new Mock<PaymentSettings>();
@@ -43,6 +50,8 @@ namespace Jalnotec.Tests.Plugins.PaymentGateways
             container.RegisterInstance(Mock.Of<CyberSourceSettings>(o => o.MerchantId == "merchant"));
             container.RegisterInstance(Mock.Of<VantivSettings>(o => o.SandboxUrl == "http://127.0.0.1:18091/vantiv" && o.ConnectionUsername == "user" && o.ReportGroup == "Web"));
             container.RegisterInstance(Mock.Of<AdyenSettings>(o => o.ApiKey == "api-key" && o.TestMode));
+            container.RegisterInstance(Mock.Of<EBizChargeSettings>(o => o.UserId == "user"));
+            container.RegisterInstance(Mock.Of<OrbitalSettings>(o => o.SandboxUrl == "http://127.0.0.1:18091/orbital" && o.MerchantId == "M100" && o.Bin == "000001" && o.TerminalId == "001"));
 
             var gateway = container.Resolve<IPaymentGateway>(container.Resolve<PaymentSettings>().Gateway);
             Assert.IsType(type, gateway);
