@@ -28,11 +28,10 @@ namespace Jalnotec.Tests.Cart
         {
             var container = (IUnityContainer)TestDatabase.Locator.GetInstance(typeof(IUnityContainer));
 
-            // Settings are read through the cache key provider's SQL Server text (README): the
-            // history settings answer as their defaults do (stored history, no real-time calls).
+            // The history settings answer stored history, no real-time calls; the others read the database (a
+            // mocked StorefrontApiSettings here gave every later list a page size of 0).
             container.RegisterInstance(new Mock<InvoiceHistorySettings>().Object);
             container.RegisterInstance(new Mock<OrderHistorySettings>().Object);
-            container.RegisterInstance(new Mock<StorefrontApiSettings>().Object);
         }
 
         public void Dispose() => Mock.Get(TestDatabase.Locator.GetInstance<ISiteContextService>("NonHttpSiteContextService")).Reset();
