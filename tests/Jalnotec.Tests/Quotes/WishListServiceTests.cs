@@ -42,6 +42,11 @@ namespace Jalnotec.Tests.Quotes
             Jalnotec.Core.WebApi.Extensions.StaticMapper.Apply();
         }
 
+        // Another test registers storefront API settings that answer a default page size of 0, which the list's
+        // paging divides by (RemoveWishList reads the list through it): these answer the setting's default, 8.
+        public WishListServiceTests() => ((IUnityContainer)TestDatabase.Locator.GetInstance(typeof(IUnityContainer)))
+            .RegisterInstance(Mock.Of<Jalnotec.Core.SystemSetting.Groups.SiteConfigurations.StorefrontApiSettings>(o => o.DefaultPageSize == 8));
+
         // The shared container's site context answers no context again, as the other tests expect.
         public void Dispose() => SiteContextService().Reset();
 
