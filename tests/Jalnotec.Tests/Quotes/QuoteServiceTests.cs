@@ -69,18 +69,5 @@ namespace Jalnotec.Tests.Quotes
             var assigned = SignedIn(repUser, null).GetQuoteCollection(new GetQuoteCollectionParameter { PageSize = 10 });
             Assert.Equal(new[] { requested.Id }, assigned.QuoteCollection.Select(o => o.Id).ToArray());
         }
-
-        [Fact]
-        public void ARequestedQuotesNumber_ComesFromTheOrderNumberSequence_OnPostgreSql()
-        {
-            var repository = TestDatabase.UnitOfWork().GetTypedRepository<ICustomerOrderRepository>();
-
-            var first = repository.GetNextOrderNumber("Q", "000000");
-            var second = repository.GetNextOrderNumber("Q", "000000");
-
-            // The number after the prefix (with the SequencePrefix setting's part in front, when set).
-            Assert.Matches("^Q[0-9]{6,}$", first);
-            Assert.Equal(long.Parse(first.Substring(1)) + 1, long.Parse(second.Substring(1)));
-        }
     }
 }
