@@ -17,9 +17,9 @@ namespace Jalnotec.Plugins.Caching
 
             if (httpContext != null)
             {
-                // A missing key yields null here, which fails the cast for value types, while the
-                // fallback path returns default(T).
-                return (T)httpContext.Items[key];
+                // A missing key yields default(T), as the fallback path does (a value type's null
+                // failed the cast).
+                return httpContext.Items.Contains(key) ? (T)httpContext.Items[key] : default(T);
             }
             
             if (!FallBackCache.PerRequestCacheManagerFallBackCache.TryGetValue(key, out object value))
