@@ -3,15 +3,20 @@ namespace Jalnotec.Tests.Quotes
     using System;
     using System.Collections.Generic;
     using System.Linq;
+    using System.Net.Http;
+    using System.Web.Http;
+    using System.Web.Http.Results;
     using Jalnotec.Core.Context;
-    using Jalnotec.Core.Interfaces.Data;
     using Jalnotec.Core.Services;
+    using Jalnotec.Core.WebApi;
     using Jalnotec.Data.Entities;
     using Jalnotec.Data.Entities.Dtos;
     using Jalnotec.Tests.Data;
     using Jalnotec.WishLists.Services;
     using Jalnotec.WishLists.Services.Parameters;
     using Jalnotec.WishLists.SystemSettings;
+    using Jalnotec.WishLists.WebApi.V1;
+    using Jalnotec.WishLists.WebApi.V1.ApiModels;
     using Moq;
     using Unity;
     using Xunit;
@@ -31,6 +36,9 @@ namespace Jalnotec.Tests.Quotes
             var settings = new Mock<WishlistsSettings>();
             settings.Setup(o => o.AllowMultiple).Returns(true);
             container.RegisterInstance(settings.Object);
+
+            // The maps as the start's mapper tasks build them (with 048's wish list profile).
+            Jalnotec.Core.WebApi.Extensions.StaticMapper.Apply();
         }
 
         // The shared container's site context answers no context again, as the other tests expect.
@@ -38,12 +46,13 @@ namespace Jalnotec.Tests.Quotes
 
         private static Mock<ISiteContextService> SiteContextService() => Mock.Get(TestDatabase.Locator.GetInstance<ISiteContextService>("NonHttpSiteContextService"));
 
-        private static IWishListService SignedIn(Guid userProfileId)
+        private static IWishListService SignedIn(Guid userProfileId, Customer billTo = null)
         {
             var siteContext = new Mock<ISiteContext>();
             siteContext.Setup(o => o.WebsiteDto).Returns(new WebsiteDto { Id = Guid.NewGuid() });
             siteContext.Setup(o => o.LanguageDto).Returns(new LanguageDto { Id = Guid.NewGuid(), LanguageCode = "en-us" });
             siteContext.Setup(o => o.UserProfileDto).Returns(userProfileId == Guid.Empty ? null : new UserProfileDto { Id = userProfileId });
+            siteContext.Setup(o => o.BillTo).Returns(billTo);
             SiteContextService().Setup(o => o.GetSiteContext()).Returns(siteContext.Object);
             return TestDatabase.Locator.GetInstance<IWishListService>();
         }
@@ -58,21 +67,13 @@ namespace Jalnotec.Tests.Quotes
             return user.Id;
         }
 
-        // Saves the service's unit of work after each call, as the Transaction interception (Unity's,
-        // not served here) does.
-        private static T Saved<T>(T result)
-        {
-            TestDatabase.Locator.GetInstance<IUnitOfWorkFactory>().GetUnitOfWork().Save();
-            return result;
-        }
-
         [Fact]
         public void AWishList_IsCreatedOnceByName_ForTheSignedInShopper()
         {
             var userId = NewUser();
             var service = SignedIn(userId);
 
-            var added = Saved(service.AddWishList(new AddWishListParameter { Name = "Tools", Description = "for the shop" }));
+            var added = service.AddWishList(new AddWishListParameter { Name = "Tools", Description = "for the shop" });
             Assert.Equal(ResultCode.Success, added.ResultCode);
             Assert.Equal(new object[] { userId, "Tools" }, new object[] { added.WishList.UserProfileId, added.WishList.Name });
             Assert.Equal(SubCode.NameAlreadyExists, service.AddWishList(new AddWishListParameter { Name = "Tools" }).SubCode);
@@ -86,6 +87,43 @@ namespace Jalnotec.Tests.Quotes
             var result = SignedIn(Guid.Empty).AddWishList(new AddWishListParameter { Name = "Nobody's" });
 
             Assert.Equal(SubCode.WishListAccessIsForbidden, result.SubCode);
+        }
+
+        [Fact]
+        public void TheWishListEndpoint_AsTheContainerMakesIt_ListsTheShoppersLists()
+        {
+            var userId = NewUser();
+            Saved(SignedIn(userId).AddWishList(new AddWishListParameter { Name = "Garden" }));
+
+            // The controller takes the wish list PDF service (048, over 046's generator and the site's files).
+            var controller = TestDatabase.Locator.GetInstance<WishListsV1Controller>();
+            controller.Configuration = new HttpConfiguration();
+            controller.Configuration.MapHttpAttributeRoutes(new InheritanceDirectRouteProvider());
+            controller.Configuration.EnsureInitialized();
+            controller.Request = new HttpRequestMessage(HttpMethod.Get, "http://localhost/api/v1/wishlists");
+            controller.Request.SetConfiguration(controller.Configuration);
+
+            var model = Assert.IsType<OkNegotiatedContentResult<WishListCollectionModel>>(controller.GetCollectionAsync().Result).Content;
+            Assert.Equal(new[] { "Garden" }, model.WishListCollection.Select(o => o.Name).ToArray());
+        }
+
+        [Fact]
+        public void SharingAListWithAllTheCustomersUsers_TiesItToTheBillTo_AndDeletingItRemovesIt()
+        {
+            var unitOfWork = TestDatabase.UnitOfWork();
+            var billTo = new Customer { CustomerNumber = "W" + Guid.NewGuid().ToString("N").Substring(0, 10), CompanyName = "Listing Co", IsBillTo = true, IsActive = true };
+            unitOfWork.DataProvider.Insert(billTo);
+            unitOfWork.Save();
+            var service = SignedIn(NewUser(), billTo);
+            var list = Saved(service.AddWishList(new AddWishListParameter { Name = "Shared" })).WishList;
+
+            var shared = Saved(service.UpdateWishList(new UpdateWishListParameter(list.Id) { Name = "Shared", ShareOption = "AllCustomerUsers", AllowEdit = true }));
+            Assert.Equal(ResultCode.Success, shared.ResultCode);
+            var stored = TestDatabase.UnitOfWork().GetRepository<WishList>().GetTable().Single(o => o.Id == list.Id);
+            Assert.Equal(new object[] { billTo.Id, "AllCustomerUsers", true }, new object[] { stored.CustomerId, stored.ShareOption, stored.AllowEdit });
+
+            Assert.Equal(ResultCode.Success, Saved(service.RemoveWishList(new RemoveWishListParameter(list.Id))).ResultCode);
+            Assert.False(TestDatabase.UnitOfWork().GetRepository<WishList>().GetTable().Any(o => o.Id == list.Id));
         }
     }
 }
