@@ -15,6 +15,7 @@ using Jalnotec.Common.Dependencies;
 using Jalnotec.Common.Helpers;
 using Jalnotec.Common.Providers;
 using Jalnotec.Core.Context;
+using Jalnotec.Core.EntityFramework;
 using Jalnotec.Core.Enums;
 using Jalnotec.Core.Interfaces.Data;
 using Jalnotec.Core.Interfaces.Dependency;
@@ -509,6 +510,16 @@ namespace Jalnotec.Integration.WebService
                 BEGIN TRANSACTION
                     INSERT INTO IntegrationJob (Id, Status, JobDefinitionId, IsRealTime, IsPreview, PreviewStepSequence, WebsiteId, ScheduleDateTime, RunStandalone, CreatedBy)
                         VALUES (@Id, 'Queued', @JobDefinitionId, @IsRealTIme, @IsPreview, @PreviewStepSequence, @WebsiteId, @ScheduleDateTime, @RunStandalone, @CreatedBy);";
+            var jobInsertLength = newRecordSqlStatement.Length;
+
+            // The same job row on PostgreSQL, whose schema has no defaults for the columns that SQL Server's fills.
+            const string JobInsertPostgreSql = @"
+                BEGIN TRANSACTION;
+                    INSERT INTO IntegrationJob (Id, IsActive, Status, JobDefinitionId, IsRealTime, IsPreview, PreviewStepSequence, WebsiteId, ScheduleDateTime, RunStandalone, CreatedBy, ModifiedBy,
+                        Duration, RecordCount, DataSize, Notes, ResultData, DatasetFileLocation, DeltaDataSetProcessed, FileProcessed, WarningCount, ErrorCount, RetryCounter, RetryStartingFrom,
+                        RecordsAdded, RecordsModified, RecordsDeleted, ExportObject, ExportQuery, ExportColumnList, SiteUrl, Host)
+                        VALUES (@Id, true, 'Queued', @JobDefinitionId, @IsRealTime, @IsPreview, @PreviewStepSequence, @WebsiteId, @ScheduleDateTime, @RunStandalone, @CreatedBy, @CreatedBy,
+                        0, 0, 0, '', '', '', false, false, 0, 0, 0, 0, 0, 0, 0, '', '', '', '', '');";
 
             // Parameter names get an index suffix so each inserted row binds its own values.
             // Example: two step parameters give @JobDefinitionStepParameterId0/@Value0 and
@@ -538,21 +549,18 @@ namespace Jalnotec.Integration.WebService
             }
 
             newRecordSqlStatement += Environment.NewLine + "COMMIT TRANSACTION";
+            var postgreSqlStatement = JobInsertPostgreSql + newRecordSqlStatement.Substring(jobInsertLength);
 
-            using (var sqlConnection = new SqlConnection(this.ConnectionStringProvider.ConnectionString))
+            using (var sqlConnection = DbConnectionFactory.Create(this.ConnectionStringProvider.ConnectionString))
             {
                 sqlConnection.Open();
-                var sqlCommand = new SqlCommand(newRecordSqlStatement, sqlConnection);
+                var sqlCommand = sqlConnection.CreateCommand();
+                sqlCommand.CommandText = DbConnectionFactory.IsSqlServer ? newRecordSqlStatement : postgreSqlStatement;
                 foreach (var dataParameter in sqlParams)
                 {
                     // Null values must be turned into DBNull, or SqlClient reports the parameter
                     // as not supplied.
-                    if (dataParameter.Value == null)
-                    {
-                        dataParameter.Value = DBNull.Value;
-                    }
-
-                    sqlCommand.Parameters.Add(dataParameter);
+                    DbConnectionFactory.AddParameter(sqlCommand, dataParameter.ParameterName, dataParameter.Value ?? DBNull.Value);
                 }
 
                 sqlCommand.ExecuteNonQuery();
@@ -618,13 +626,16 @@ namespace Jalnotec.Integration.WebService
 
             var watch = new Stopwatch();
             watch.Start();
-            using (var sqlConnection = new SqlConnection(this.ConnectionStringProvider.ConnectionString))
+            using (var sqlConnection = DbConnectionFactory.Create(this.ConnectionStringProvider.ConnectionString))
             {
                 sqlConnection.Open();
                 // NOLOCK lets the poll see the runner's changes without waiting on its locks; this
-                // connection is kept apart from the unit of work's.
-                var sqlCommand = new SqlCommand("SELECT EndDateTime FROM IntegrationJob WITH (NOLOCK) WHERE Id = @IntegrationJobId", sqlConnection);
-                sqlCommand.Parameters.AddWithValue("IntegrationJobId", integrationJob.Id);
+                // connection is kept apart from the unit of work's. PostgreSQL's readers take no locks.
+                var sqlCommand = sqlConnection.CreateCommand();
+                sqlCommand.CommandText = DbConnectionFactory.IsSqlServer
+                    ? "SELECT EndDateTime FROM IntegrationJob WITH (NOLOCK) WHERE Id = @IntegrationJobId"
+                    : "SELECT EndDateTime FROM IntegrationJob WHERE Id = @IntegrationJobId";
+                DbConnectionFactory.AddParameter(sqlCommand, "IntegrationJobId", integrationJob.Id);
 
                 var listening = true;
                 while (listening)

@@ -11,6 +11,12 @@ namespace Jalnotec.Common.Helpers
 	{
 		public static string ConvertDatasetToXml(DataSet dataSet)
 		{
+			// No data set (a job without initial data) is no text, which converts back to an empty data set.
+			if (dataSet == null)
+			{
+				return string.Empty;
+			}
+
 			using (var writer = new StringWriter())
 			{
 				dataSet.WriteXml(writer, XmlWriteMode.WriteSchema);

@@ -4,7 +4,14 @@ namespace Jalnotec.Tests.Integration
     using System.Data;
     using System.IO;
     using System.Linq;
+    using System.Threading;
+    using System.Threading.Tasks;
+    using Jalnotec.Cart.Services.Pipelines;
+    using Jalnotec.Cart.Services.Pipelines.Parameters;
     using Jalnotec.Core.Context;
+    using Jalnotec.Core.Enums;
+    using Jalnotec.Core.Plugins.Integration;
+    using Jalnotec.Data.Entities.Dtos;
     using Jalnotec.Data.Entities;
     using Jalnotec.Integration.Enums;
     using Jalnotec.Integration.WebService.Interfaces;
@@ -61,6 +68,54 @@ namespace Jalnotec.Tests.Integration
             Assert.Contains(job.IntegrationJobLogs, o => o.Message == "Finished transcribing data." && o.ModuleName == "Step 1 Products");
             Assert.Equal(job.JobNumber.ToString(), unitOfWork.GetRepository<JobDefinition>().Get(definition.Id).LastRunJobNumber);
             File.Delete(erpFile);
+        }
+
+        [Fact]
+        public void OrderSubmit_QueuesTheOrderSubmitJob_WhichTheServiceTakes()
+        {
+            var definition = Define(string.Empty, string.Empty, connection => { });
+            var unitOfWork = TestDatabase.UnitOfWork();
+            foreach (var other in unitOfWork.GetRepository<JobDefinition>().GetTable().Where(o => o.StandardJobName == "OrderSubmit"))
+            {
+                other.StandardJobName = string.Empty;
+            }
+
+            definition.StandardJobName = JobDefinitionStandardJobName.OrderSubmit.ToString();
+            unitOfWork.GetRepository<JobDefinition>().Insert(definition);
+            var website = OnWebsite(unitOfWork);
+
+            var result = TestDatabase.Locator.GetInstance<ICartPipeline>().SubmitOrderToErp(new SubmitOrderToErpParameter { OrderNumber = "W1001" });
+
+            Assert.Equal(Jalnotec.Core.Services.ResultCode.Success, result.ResultCode);
+            var taken = TestDatabase.Locator.GetInstance<IWebServiceHandler>().GetIntegrationJob(false, definition.IntegrationConnection.Name);
+            Assert.Equal((definition.Id, website.Id, "system"), (taken.JobDefinitionId, taken.WebsiteId.Value, taken.CreatedBy));
+        }
+
+        [Fact]
+        public void RealTimeJob_ReturnsOnceTheServiceHasRunIt()
+        {
+            var definition = Define(string.Empty, string.Empty, connection => { });
+            var unitOfWork = TestDatabase.UnitOfWork();
+            unitOfWork.GetRepository<JobDefinition>().Insert(definition);
+            OnWebsite(unitOfWork);
+            var handler = TestDatabase.Locator.GetInstance<IWebServiceHandler>();
+            // The service's real-time thread: it takes the job and sends its results.
+            var service = Task.Run(() =>
+            {
+                IntegrationJob taken;
+                while ((taken = handler.GetIntegrationJob(true, definition.IntegrationConnection.Name)) == null)
+                {
+                    Thread.Sleep(50);
+                }
+
+                handler.ProcessIntegrationJobResults(taken.Id.ToString(), new DataSet());
+                return taken.Id;
+            });
+
+            var job = TestDatabase.Locator.GetInstance<IIntegrationJobSchedulingService>().RunRealTimeIntegrationJob(definition.Name);
+
+            Assert.Equal(service.Result, job.Id);
+            Assert.Equal(IntegrationJobStatus.Success.ToString(), job.Status);
         }
 
         [Fact]
@@ -155,6 +210,19 @@ namespace Jalnotec.Tests.Integration
             var connection = new IntegrationConnection { Name = "Test" + Guid.NewGuid().ToString("N"), TypeName = "Odbc" };
             setConnection(connection);
             return new JobDefinition { Name = "Job " + connection.Name, IntegrationConnection = connection, IntegrationProcessor = processor, PostProcessor = postprocessor };
+        }
+
+        /// <summary>Saves the unit of work's rows with a new website, the site context's, which a job of the site records.</summary>
+        private static Website OnWebsite(global::Jalnotec.Core.Interfaces.Data.IUnitOfWork unitOfWork)
+        {
+            var name = "I" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            var website = new Website { Name = name, DomainName = name + ".example", Theme = new Theme { Name = name } };
+            unitOfWork.GetRepository<Website>().Insert(website);
+            unitOfWork.Save();
+            var siteContext = new Mock<ISiteContext>();
+            siteContext.Setup(o => o.WebsiteDto).Returns(new WebsiteDto(website));
+            SiteContextService().Setup(o => o.GetSiteContext()).Returns(siteContext.Object);
+            return website;
         }
 
         /// <summary>Saves the definition (the first time) and queues a job of it, as the admin does.</summary>
