@@ -136,7 +136,7 @@ namespace Jalnotec.WIS.Sap
                 // Empty values are skipped, so the function's own defaults stay in place.
                 foreach (var field in importTable.Fields.Where(p => !string.IsNullOrEmpty(p.Value)))
                 {
-                    if (field.ValueType == IntegrationParameterValueType.DateTime || field.ValueType == IntegrationParameterValueType.Date)
+                    if (field.ValueType == IntegrationParameterValueType.SpecificDateTime || field.ValueType == IntegrationParameterValueType.RelativeDateTime)
                     {
                         DateTime dateTime;
                         // A date that does not parse is dropped silently and no text value is sent
@@ -373,7 +373,7 @@ namespace Jalnotec.WIS.Sap
         /// Adds one field to the group it names, creating the group on first use. Groups match by
         /// name, ignoring case, and by kind, so "{X}" and "X" are separate.
         /// </summary>
-        protected virtual void ParseField(string fieldName, string fieldValue, System.Collections.Generic.List<SapTable> tables, IntegrationParameterValueType valueType = IntegrationParameterValueType.Text)
+        protected virtual void ParseField(string fieldName, string fieldValue, System.Collections.Generic.List<SapTable> tables, IntegrationParameterValueType valueType = IntegrationParameterValueType.String)
         {
             // Blank names are ignored, so an empty SelectClause entry adds nothing; a null name
             // throws.

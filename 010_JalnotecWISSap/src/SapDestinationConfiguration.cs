@@ -19,7 +19,7 @@ namespace Jalnotec.WIS.Sap
         {
             // Rejects every other connection type, so the processors fail before any connection is
             // attempted.
-            if (integrationConnection.TypeName != IntegrationConnectionType.SapDotNetConnection.ToString())
+            if (integrationConnection.TypeName != IntegrationConnectionType.SapDotNetConnector.ToString())
             {
                 throw new Exception("Only the SapDotNetConnection Integration Connection type is supported");
             }
