@@ -7,6 +7,7 @@ namespace Jalnotec.ContentLibrary
     using System.Reflection;
     using System.Timers;
     using System.Web;
+    using System.Web.Hosting;
     using System.Web.Mvc;
     using System.Web.Routing;
 
@@ -407,7 +408,8 @@ namespace Jalnotec.ContentLibrary
         {
             // Builds an HttpContext with no real connection, and its output goes into a
             // StringWriter that is discarded.
-            var httpRequest = new HttpRequest(string.Empty, url, string.Empty);
+            var httpContext = new HttpContext(new WarmerWorkerRequest(new Uri(url)));
+            var httpRequest = httpContext.Request;
             if (isAjaxRequest)
             {
                 // Marks the request as asynchronous through a cookie. The request's existing
@@ -426,7 +428,7 @@ namespace Jalnotec.ContentLibrary
                     ?.SetValue(httpRequest, cookies);
             }
 
-            HttpContext.Current = new HttpContext(httpRequest, new HttpResponse(new StringWriter()));
+            HttpContext.Current = httpContext;
         }
 
         private static void RemoveFakeRequestContext()
@@ -449,6 +451,30 @@ namespace Jalnotec.ContentLibrary
 
         internal class NullAbstractPage : AbstractPage
         {
+        }
+
+        /// <summary>
+        /// The fake request's worker: the warmed URL, no client address (so not local) and an output
+        /// that is discarded. Mono's HttpRequest reads IsLocal from its worker request, which a request
+        /// made without one lacks.
+        /// </summary>
+        private class WarmerWorkerRequest : SimpleWorkerRequest
+        {
+            private readonly Uri url;
+
+            public WarmerWorkerRequest(Uri url)
+                : base(url.AbsolutePath.TrimStart('/'), url.Query.TrimStart('?'), new StringWriter())
+            {
+                this.url = url;
+            }
+
+            public override string GetProtocol() => this.url.Scheme;
+
+            public override string GetServerName() => this.url.Host;
+
+            public override int GetLocalPort() => this.url.Port;
+
+            public override string GetRemoteAddress() => null;
         }
     }
 }

@@ -36,8 +36,10 @@ namespace Jalnotec.WebFramework
             // Stored in the per-request cache, so each request sees only its own page context.
             PerRequestCacheManager.Add("PageContext_Current", (object)new PageContext(page, controller, contentMode));
             // The callback reads Current when it is invoked, not when it is registered, so it
-            // follows whichever context is in place at that time.
-            DependencyLocator.Current.GetInstance<IContentModeProvider>().SetGetPageContextContentMode(() => Current.ContentMode);
+            // follows whichever context is in place at that time; where none is (a provider kept
+            // past its request, as the content cache warmer's), the provider's own mode.
+            var contentModeProvider = DependencyLocator.Current.GetInstance<IContentModeProvider>();
+            contentModeProvider.SetGetPageContextContentMode(() => Current?.ContentMode ?? contentModeProvider.CurrentContentMode);
         }
 
         public static IPageContext Current
