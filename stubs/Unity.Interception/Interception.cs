@@ -2,7 +2,7 @@
 // injection. A registration made with the InterceptionBehavior<PolicyInjectionBehavior> member is resolved as a
 // proxy of its registered interface (Castle DynamicProxy, once the Interception extension is in the container); each call through it
 // runs the call handlers of the policies whose matching rules match the method, then the target's method.
-// Only the members this program calls: policies with custom attribute rules and call handlers from the container.
+// Only the members this program calls: policies with custom attribute or namespace rules and call handlers from the container.
 namespace Unity.Interception
 {
 	using System;
@@ -236,6 +236,29 @@ namespace Unity.Interception.PolicyInjection.MatchingRules
 		}
 
 		public bool Matches(MethodBase member) => member.GetCustomAttributes(this.attributeType, this.inherited).Length > 0;
+	}
+
+	/// <summary>Matches a method whose type is in the namespace; a name ending in ".*" takes its sub-namespaces too.</summary>
+	public class NamespaceMatchingRule : IMatchingRule
+	{
+		private readonly string namespaceName;
+
+		public NamespaceMatchingRule(string namespaceName)
+		{
+			this.namespaceName = namespaceName;
+		}
+
+		public bool Matches(MethodBase member)
+		{
+			var name = member.DeclaringType?.Namespace ?? string.Empty;
+			if (!this.namespaceName.EndsWith(".*", StringComparison.Ordinal))
+			{
+				return name == this.namespaceName;
+			}
+
+			var parent = this.namespaceName.Substring(0, this.namespaceName.Length - 2);
+			return name == parent || name.StartsWith(parent + ".", StringComparison.Ordinal);
+		}
 	}
 }
 

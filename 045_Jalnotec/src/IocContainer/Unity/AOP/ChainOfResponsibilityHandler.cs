@@ -1,7 +1,7 @@
 using Jalnotec.Common.Providers;
 using Jalnotec.Core.Interfaces.Dependency;
 using Jalnotec.Core.Services.Exceptions;
-using Microsoft.Practices.Unity.InterceptionExtension;
+using Unity.Interception.PolicyInjection.Pipeline;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -23,6 +23,7 @@ using Jalnotec.Core.Context;
 using Jalnotec.Core.BootStrapper;
 using Jalnotec.Core.Interfaces.Data;
 using Jalnotec.Core.Interfaces.Dependency;
+using Jalnotec.IocContainer.Unity.AOP;
 
 namespace Jalnotec.Plugins.IOC.Unity
 {
@@ -45,6 +46,12 @@ namespace Jalnotec.Plugins.IOC.Unity
 			if (UnityContainer.Configure<Interception>() == null)
 			{
 				UnityContainer.AddNewExtension<Interception>();
+				// Each intercepted call of the program's services writes its performance log (debug level) and
+				// its duration (Prometheus, api/v1/admin/metrics) through 045's handlers, outside its transaction.
+				UnityContainer.Configure<Interception>().AddPolicy("Performance")
+					.AddMatchingRule(new NamespaceMatchingRule("Jalnotec.*"))
+					.AddCallHandler<PrometheusDurationHandler>()
+					.AddCallHandler<PerformanceLogHandler>();
 				UnityContainer.Configure<Interception>().AddPolicy("Transaction")
 					.AddMatchingRule(new CustomAttributeMatchingRule(typeof(TransactionAttribute), true))
 					.AddCallHandler<TransactionHandler>();
