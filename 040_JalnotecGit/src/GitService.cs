@@ -151,7 +151,7 @@ namespace Jalnotec.Git
         private void Clone()
         {
             CloneOptions options1 = new CloneOptions();
-            options1.CredentialsProvider = GetCredentialsProvider();
+            options1.FetchOptions.CredentialsProvider = GetCredentialsProvider();
             options1.BranchName = Branch;
             CloneOptions options = options1;
             Repository.Clone(Url, LocalRepositoryFilePath, options);
