@@ -46,7 +46,7 @@ namespace Jalnotec.Search.Shared
         /// Boosted and unboosted fields are passed separately; slop only matters for phrase-type
         /// queries.
         /// </summary>
-        SearchQuery MakeMultimatchQuery(Type entityType, string query, string analyzer, SearchOperator operation, SearchTextQueryType type, List<string> fieldsWithBoost, List<string> fieldsWithoutBoost, bool allMatch, int? slop = null, string boostName = null);
+        SearchQuery MakeMultimatchQuery(Type entityType, string query, string analyzer, SearchOperator operation, SearchTextQueryType type, List<string> fieldsWithBoost, List<string> fieldsWithoutBoost, bool allMatch = false, int? slop = null, string boostName = null);
         SearchQuery MakeMultimatchPrefixQuery(Type entityType, string query, List<string> fields);
         SearchQuery MakeMultiMatchFuzzyQuery(Type entityType, string query, List<string> fields);
         SearchQuery MakeMultiMatchPhraseQuery(Type entityType, string query, List<string> fields);

@@ -215,12 +215,17 @@ def aggregate(docs, aggs, typed=False):
             for doc in docs:
                 for value in set(map(lambda v: json.dumps(v), field_values(doc, field_name(terms["field"])))):
                     counts.setdefault(value, []).append(doc)
-            ordered = sorted(counts.items(), key=lambda kv: (-len(kv[1]), kv[0]))[:int(terms.get("size", 10))]
-            buckets = []
-            for key, members in ordered:
-                bucket = {"key": json.loads(key), "doc_count": len(members)}
-                bucket.update(aggregate(members, sub, typed))
-                buckets.append(bucket)
+            buckets = [dict({"key": json.loads(key), "doc_count": len(members)}, **aggregate(members, sub))
+                       for key, members in sorted(counts.items(), key=lambda kv: (-len(kv[1]), kv[0]))]
+            # "order": by the count, the key or a metric sub-aggregation's value, e.g. [{"max_score": "desc"}].
+            orders = terms.get("order") or []
+            for order in reversed(orders if isinstance(orders, list) else [orders]):
+                by, direction = next(iter(order.items()))
+                value = (lambda b: b["doc_count"]) if by == "_count" else (lambda b: b["key"]) if by in ("_key", "_term") \
+                    else (lambda b: b[by]["value"] if b[by]["value"] is not None else float("-inf"))
+                buckets.sort(key=value, reverse=direction == "desc")
+            buckets = [dict({"key": json.loads(key), "doc_count": len(counts[key])}, **aggregate(counts[key], sub, typed))
+                       for key in (json.dumps(b["key"]) for b in buckets[:int(terms.get("size", 10))])]
             result[name] = {"doc_count_error_upper_bound": 0, "sum_other_doc_count": 0, "buckets": buckets}
         elif "range" in spec:
             field = spec["range"]["field"]
@@ -239,13 +244,16 @@ def aggregate(docs, aggs, typed=False):
             result[name] = dict({"doc_count": len(docs)}, **aggregate(docs, sub, typed))
         elif any(k in spec for k in ("min", "max", "avg", "sum")):
             op = next(k for k in ("min", "max", "avg", "sum") if k in spec)
-            values = [float(v) for d in docs for v in field_values(d, spec[op]["field"])]
+            # A script of "_score" (as the brand search asks) takes each document's score.
+            values = [d.get("_score", 1.0) for d in docs] if "field" not in spec[op] \
+                else [float(v) for d in docs for v in field_values(d, spec[op]["field"])]
             value = {"min": min, "max": max, "sum": sum, "avg": lambda v: sum(v) / len(v)}[op](values) if values else None
             result[name] = {"value": value}
         elif "top_hits" in spec:
             size = int(spec["top_hits"].get("size", 3))
-            result[name] = {"hits": {"total": {"value": len(docs), "relation": "eq"}, "max_score": 1.0,
-                                     "hits": [hit(d, 1.0) for d in docs[:size]]}}
+            best = sorted(docs, key=lambda d: -d.get("_score", 1.0))
+            result[name] = {"hits": {"total": {"value": len(docs), "relation": "eq"}, "max_score": max([d.get("_score", 1.0) for d in docs], default=None),
+                                     "hits": [hit(d, d.get("_score", 1.0)) for d in best[:size]]}}
         if typed and name in result:
             if kind == "terms":
                 keys = [b["key"] for b in result[name]["buckets"]]
@@ -328,6 +336,8 @@ def search(names, body, params):
               "hits": {"total": {"value": len(shown), "relation": "eq"}, "max_score": max([s for s, _ in shown], default=None),
                        "hits": [hit(d, s) for s, d in shown[start:start + size]]}}
     aggs = body.get("aggs") or body.get("aggregations")
+    for s, d in scored:
+        d["_score"] = s
     if aggs:
         answer["aggregations"] = aggregate([d for _, d in scored], aggs, params.get("typed_keys") == "true")
     if body.get("suggest"):

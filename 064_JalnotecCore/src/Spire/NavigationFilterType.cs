@@ -8,5 +8,7 @@ namespace Jalnotec.Core.Spire
         RetrievingPage,
 
         RetrievingLinks,
+
+        PreMapping,
     }
 }

@@ -19,7 +19,11 @@ namespace Jalnotec.Tests.Search
     using Jalnotec.Search.ElasticsearchNext;
     using Jalnotec.Search.ElasticsearchNext.Client;
     using Jalnotec.Search.ElasticsearchNext.DocumentTypes.Product;
+    using Jalnotec.Core.SystemSetting.Groups.Search;
     using Jalnotec.Search.Shared;
+    using Jalnotec.Search.Shared.DocumentTypes.Product.Query.Pipelines.Parameters;
+    using Jalnotec.Search.Shared.DocumentTypes.Product.Query.Pipelines.Pipes.FormProductFilter;
+    using Jalnotec.Search.Shared.DocumentTypes.Product.Query.Pipelines.Results;
     using Jalnotec.Search.Shared.Model;
     using Jalnotec.Search.Shared.Model.Aggregation;
     using Jalnotec.Tests.Data;
@@ -97,6 +101,33 @@ namespace Jalnotec.Tests.Search
             Assert.Equal("Blue hammer", response.Documents.Single().Name);
             var brands = ((AggregationContainer<ElasticsearchProduct>)response.Aggregations)["brands"].Items;
             Assert.Equal(new[] { "Acme:1", "Bolt:1" }, brands.Select(o => o.Key + ":" + o.DocCount).OrderBy(o => o));
+        }
+
+        [Fact]
+        public async Task ProductSearch_ByAttributeValue_AnswersTheProductsWhoseFiltersStartWithIt()
+        {
+            var unitOfWork = TestDatabase.UnitOfWork();
+            var voltage = new AttributeType { Name = "Voltage" + Guid.NewGuid().ToString("N"), Label = "Voltage", IsActive = true };
+            var volts18 = new AttributeValue { AttributeType = voltage, Value = "18V", IsActive = true };
+            unitOfWork.GetRepository<AttributeType>().Insert(voltage);
+            unitOfWork.GetRepository<AttributeValue>().Insert(volts18);
+            unitOfWork.Save();
+            var client = new ElasticsearchClient();
+            var products = client.NestElasticClient("product");
+            products.Indices.Create(products.ConnectionSettings.DefaultIndex, c => c.Map<ElasticsearchProduct>(m => m.AutoMap()));
+            // The index's filter values as the indexer writes them: the value's id, then its value, sort order, type, ...
+            var filter = volts18.Id.ToString().ToUpper() + "þ18Vþ0þ" + voltage.Id.ToString().ToUpper() + "þVoltageþ0þ1þþ";
+            Nest.IndexManyExtensions.IndexMany(products, new[]
+            {
+                new ElasticsearchProduct { Id = "1", ProductId = Guid.NewGuid(), Name = "Drill 18V", Filters = new List<string> { filter } },
+                new ElasticsearchProduct { Id = "2", ProductId = Guid.NewGuid(), Name = "Drill 12V", Filters = new List<string>() },
+            });
+            var parameter = new FormProductFilterParameter(null, new ProductSearchParameter { AttributeValueIds = new List<string> { volts18.Id.ToString() } }) { SearchQueryBuilder = new ElasticsearchQueryBuilder(null, null, null) };
+
+            var result = new FormAttributeValueFilter().Execute(unitOfWork, parameter, new FormProductFilterResult { SearchGeneralSettings = new Mock<SearchGeneralSettings>().Object });
+            var response = await client.SearchAsync(typeof(ElasticsearchProduct), new SearchDescriptor<ElasticsearchProduct>().WithQuery(o => result.AttributeValueFilter).WithSize(10));
+
+            Assert.Equal("Drill 18V", response.Documents.Single().Name);
         }
 
         [Fact]

@@ -1,4 +1,9 @@
 using Jalnotec.Spire.Models;
+using Jalnotec.Common.Providers;
+using Jalnotec.Core.Context;
+using Jalnotec.Core.Spire;
+using Jalnotec.Data.Entities;
+using Newtonsoft.Json;
 using Jalnotec.Core.Interfaces.Plugins.Caching;
 using Jalnotec.Spire.Services;
 using Jalnotec.Core.Interfaces.Data;

@@ -1,4 +1,5 @@
 using System.Linq;
+using Jalnotec.Core.Context;
 using Jalnotec.Core.Plugins.Search.Enums;
 using Jalnotec.Search.Shared.DocumentTypes.Content.Query.Pipelines.Parameters;
 using Jalnotec.Search.Shared.DocumentTypes.Content.Query.Pipelines.Results;

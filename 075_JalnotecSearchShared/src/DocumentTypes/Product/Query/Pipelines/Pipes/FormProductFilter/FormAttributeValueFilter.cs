@@ -52,7 +52,7 @@ namespace Jalnotec.Search.Shared.DocumentTypes.Product.Query.Pipelines.Pipes.For
 							parameter.SearchQueryBuilder.MakeFieldQuery(
 								"Filters".ToCamelCase(),
 								attributeValueFacetDto.AttributeValueId.ToString().ToUpper(),
-								FieldMatch.Exact
+								FieldMatch.StartsWith
 							)
 						);
 					}
@@ -62,7 +62,7 @@ namespace Jalnotec.Search.Shared.DocumentTypes.Product.Query.Pipelines.Pipes.For
 							parameter.SearchQueryBuilder.MakeFieldQuery(
 								"AttributeFilters".ToCamelCase(),
 								attributeValueFacetDto.AttributeValueId.ToString().ToUpper(),
-								FieldMatch.Exact
+								FieldMatch.StartsWith
 							)
 						);
 
@@ -142,7 +142,7 @@ namespace Jalnotec.Search.Shared.DocumentTypes.Product.Query.Pipelines.Pipes.For
 			var attributeValueFilter = searchQueryBuilder.MakeFieldQuery(
 				$"{"ChildProducts".ToCamelCase()}.{"AttributeFilters".ToCamelCase()}",
 				attributeValueFacetDto.AttributeValueId.ToString().ToUpper(),
-				FieldMatch.Exact
+				FieldMatch.StartsWith
 			);
 
 			return searchQueryBuilder.MakeNestedBooleanQuery(

@@ -25,8 +25,8 @@ namespace Jalnotec.Search.Shared.DocumentTypes.Product.Query.Pipelines.Pipes.For
             // subcategories are not requested; every other case searches the tree.
             var filteringOnParents = parameter.ProductSearchParameter.SearchCriteria.IsBlank() && !parameter.ProductSearchParameter.IncludeSubcategories;
             var filterField = (filteringOnParents ? "Categories" : "CategoryTree").ToCamelCase();
-            // A phrase match is used, so the category id is matched as a whole value.
-            result.CategoryFilter = parameter.SearchQueryBuilder.MakeFieldQuery(filterField, categoryId.Value.ToString(), FieldMatch.Phrase);
+            // The id starts each value: "categories" holds the id, the website's id and the name.
+            result.CategoryFilter = parameter.SearchQueryBuilder.MakeFieldQuery(filterField, categoryId.Value.ToString(), FieldMatch.StartsWith);
             result.AllFilters.Add(result.CategoryFilter);
 
             return result;

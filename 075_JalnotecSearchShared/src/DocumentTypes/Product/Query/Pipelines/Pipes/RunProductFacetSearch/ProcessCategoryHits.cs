@@ -25,7 +25,7 @@ namespace Jalnotec.Search.Shared.DocumentTypes.Product.Query.Pipelines.Pipes.Run
                 return result;
             }
 
-            var categoryHits = result.ProductSearchFacetProcessor.ProcessCategoryFacets(result.AggregationHits);
+            var categoryHits = result.ProductSearchFacetProcessor.ProcessCategoryFacets(result.AggregationHits, parameter.ProductFacetSearchParameter.CategoryId);
             // With a category id, only hits for that category are kept, so the list holds zero or
             // more entries for it.
             if (parameter.ProductFacetSearchParameter.CategoryId is not null)
