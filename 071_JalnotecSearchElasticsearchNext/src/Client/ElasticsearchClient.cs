@@ -419,15 +419,19 @@ namespace Jalnotec.Search.ElasticsearchNext.Client
 			var containerDictionary = new AggregationContainer<T>(StringComparer.OrdinalIgnoreCase);
 			foreach (var aggregation in aggregations ?? new AggregationDictionary())
 			{
-				var queryAggregationResult = elasticsearchResponse.Aggregations.ToHitsTuples(aggregation.Key);
+				// Each page's bucket carries its best hits (the content search's top hits), which
+				// ProcessSearchResponse turns into the page's result.
+				var queryAggregationResult = elasticsearchResponse.Aggregations.ToKeyedBuckets(aggregation.Key);
 				containerDictionary[aggregation.Key] = new AggregationContainer<T>
 				{
-					Items = queryAggregationResult.Select(a => new SearchAggregateItem<T>
+					Items = queryAggregationResult?.Select(a => new SearchAggregateItem<T>
 					{
-
-						Key = a.Item1,
-
-						DocCount = a.Item2
+						Key = a.Key.ToString(),
+						TopHitAggregations = a.Keys.Where(o => a[o] is TopHitsAggregate).ToDictionary(o => o, o => new SearchTopHitsAggregate<T>
+						{
+							Items = a.TopHits(o).Hits<ElasticsearchContent>().Select(h => (ISearchHit<T>)new SearchHit<T> { Score = h.Score, Source = h.Source as T }).ToList()
+						}),
+						DocCount = a.DocCount.GetValueOrDefault()
 					}).ToList<ISearchAggregateItem<T>>()
 				};
 			}

@@ -18,9 +18,16 @@ namespace Jalnotec.Tests.Search
     using Jalnotec.Integration.WebService.Interfaces;
     using Jalnotec.Search.ElasticsearchNext;
     using Jalnotec.Search.ElasticsearchNext.Client;
+    using Jalnotec.Search.ElasticsearchNext.DocumentTypes.Content;
     using Jalnotec.Search.ElasticsearchNext.DocumentTypes.Product;
     using Jalnotec.Core.SystemSetting.Groups.Search;
+    using Jalnotec.Core.Interfaces.Plugins.Caching;
+    using Jalnotec.Core.Plugins.Search.Dtos;
     using Jalnotec.Search.Shared;
+    using Jalnotec.Search.Shared.DocumentTypes.Content;
+    using Jalnotec.Search.Shared.DocumentTypes.Content.Query.Pipelines.Parameters;
+    using Jalnotec.Search.Shared.DocumentTypes.Content.Query.Pipelines.Pipes.RunContentSearch;
+    using Jalnotec.Search.Shared.DocumentTypes.Content.Query.Pipelines.Results;
     using Jalnotec.Search.Shared.DocumentTypes.Product.Query.Pipelines.Parameters;
     using Jalnotec.Search.Shared.DocumentTypes.Product.Query.Pipelines.Pipes.FormProductFilter;
     using Jalnotec.Search.Shared.DocumentTypes.Product.Query.Pipelines.Results;
@@ -128,6 +135,30 @@ namespace Jalnotec.Tests.Search
             var response = await client.SearchAsync(typeof(ElasticsearchProduct), new SearchDescriptor<ElasticsearchProduct>().WithQuery(o => result.AttributeValueFilter).WithSize(10));
 
             Assert.Equal("Drill 18V", response.Documents.Single().Name);
+        }
+
+        [Fact]
+        public void ContentSearch_AnswersEachMatchingPageOnce_FromItsBestHit()
+        {
+            var unitOfWork = TestDatabase.UnitOfWork();
+            var client = new ElasticsearchClient();
+            Nest.IndexManyExtensions.IndexMany(client.NestElasticClient("content"), new[]
+            {
+                new ElasticsearchContent { Id = "1", Title = "About us", Url = "/AboutUs" },
+                new ElasticsearchContent { Id = "2", Title = "About us", Url = "/AboutUs" },
+                new ElasticsearchContent { Id = "3", Title = "Contact us", Url = "/ContactUs" },
+            });
+            var queryBuilder = new ElasticsearchQueryBuilder(null, null, null);
+            var mapper = new Mock<ISearchContentMapper>();
+            mapper.Setup(o => o.ToContentSearchResultDto(It.IsAny<ISearchObject>(), It.IsAny<ISiteContext>(), It.IsAny<double?>()))
+                .Returns((ISearchObject page, ISiteContext siteContext, double? score) => new ContentSearchResultDto { Title = ((ISearchContentObject)page).Title, Url = ((ISearchContentObject)page).Url });
+            var parameter = new RunContentSearchParameter(typeof(ElasticsearchContent), client, queryBuilder, mapper.Object, "about", 10);
+            var result = new RunContentSearchResult { PageSize = 10, Query = queryBuilder.MakeFieldQuery("title", "about"), Filter = queryBuilder.MakeBooleanQuery(new List<SearchQuery>(), Operation.And), SearchGeneralSettings = new Mock<SearchGeneralSettings>().Object };
+
+            result = new PerformSearch(new Mock<IPerRequestCacheManager>().Object).Execute(unitOfWork, parameter, result);
+            result = new ProcessSearchResponse().Execute(unitOfWork, parameter, result);
+
+            Assert.Equal("About us /AboutUs", result.ContentSearchResults.Select(o => o.Title + " " + o.Url).Single());
         }
 
         [Fact]
