@@ -62,13 +62,34 @@ def field_name(field):
     return re.sub(r"\.(keyword|raw|sort|ngram|search)$", "", field)
 
 
+def analysis(index):
+    """The index's synonym and stop filters (settings.analysis.filter), as every text field's analyzer
+    applies them here: a word maps to its group's first word ("a, b") or to the right side ("a => b"),
+    and stop words are dropped. Rules of several words in one term are left out."""
+    settings = indices.get(index, {}).get("settings", {})
+    filters = (settings.get("analysis") or settings.get("index", {}).get("analysis") or {}).get("filter", {})
+    canon, stop = {}, set()
+    for spec in filters.values():
+        if spec.get("type") in ("synonym", "synonym_graph"):
+            for rule in spec.get("synonyms") or []:
+                left, arrow, right = rule.partition("=>")
+                words = [t[0] for t in (tokens(x) for x in left.split(",")) if len(t) == 1]
+                target = tokens(right) if arrow else words[:1]
+                if words and len(target) == 1:
+                    canon.update((w, target[0]) for w in words)
+        elif spec.get("type") == "stop" and isinstance(spec.get("stopwords"), list):
+            stop.update(str(w).lower() for w in spec["stopwords"])
+    return lambda words: [canon.get(w, w) for w in words if w not in stop]
+
+
 def text_match(doc, field, query, operator="or", prefix=False):
-    words = tokens(query)
+    analyze = analysis(doc.get("_index"))
+    words = analyze(tokens(query))
     if not words:
         return False
     have = set()
     for value in field_values(doc, field_name(field)):
-        have.update(tokens(value))
+        have.update(analyze(tokens(value)))
     hits = [any(h.startswith(w) for h in have) if prefix else w in have for w in words]
     return all(hits) if operator.lower() == "and" else any(hits)
 
@@ -187,6 +208,14 @@ def score(doc, query):
                     values = field_values(doc, factor["field"]) or [factor.get("missing", 0)]
                     total += float(values[0] or 0) * float(factor.get("factor", 1))
         return total
+    if kind == "multi_match":
+        # Each matching field adds its boost ("shortDescription^5"): summed for most_fields and
+        # cross_fields, the best one otherwise.
+        prefix = body.get("type") in ("phrase_prefix", "bool_prefix")
+        weights = [float(f.partition("^")[2] or 1) for f in fields_of(body.get("fields"), doc)
+                   if text_match(doc, f, str(body.get("query", "")).replace("*", ""), body.get("operator", "or"), prefix)]
+        combined = sum(weights) if body.get("type") in ("most_fields", "cross_fields") else max(weights, default=0.0)
+        return float(body.get("boost", 1)) * combined
     spec = next(iter(body.values())) if isinstance(body, dict) and body else None
     boost = body.get("boost", spec.get("boost", 1) if isinstance(spec, dict) else 1) if isinstance(body, dict) else 1
     return float(boost or 1)
