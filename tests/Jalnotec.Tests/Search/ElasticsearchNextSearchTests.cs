@@ -20,6 +20,7 @@ namespace Jalnotec.Tests.Search
     using Jalnotec.Search.ElasticsearchNext.Client;
     using Jalnotec.Search.ElasticsearchNext.DocumentTypes.Content;
     using Jalnotec.Search.ElasticsearchNext.DocumentTypes.Product;
+    using Jalnotec.Search.ElasticsearchNext.TokenFilters;
     using Jalnotec.Core.SystemSetting.Groups.Search;
     using Jalnotec.Core.Interfaces.Plugins.Caching;
     using Jalnotec.Core.Plugins.Search.Dtos;
@@ -159,6 +160,42 @@ namespace Jalnotec.Tests.Search
             result = new ProcessSearchResponse().Execute(unitOfWork, parameter, result);
 
             Assert.Equal("About us /AboutUs", result.ContentSearchResults.Select(o => o.Title + " " + o.Url).Single());
+        }
+
+        [Fact]
+        public async Task Synonym_MadeInTheAdmin_FindsTheProductsOfItsWord()
+        {
+            var unitOfWork = TestDatabase.UnitOfWork();
+            unitOfWork.GetRepository<SearchSynonym>().Insert(new SearchSynonym { Word = "cordless", Synonym = "wireless", Bidirectional = false });
+            unitOfWork.Save();
+            var siteContext = new Mock<ISiteContext>();
+            siteContext.Setup(o => o.LanguageDto).Returns(new LanguageDto { Id = Guid.NewGuid() });
+            var siteContextService = Mock.Get(TestDatabase.Locator.GetInstance<ISiteContextService>("NonHttpSiteContextService"));
+            siteContextService.Setup(o => o.GetSiteContext()).Returns(siteContext.Object);
+            Nest.ITokenFilter synonyms;
+            try
+            {
+                // The index builder gives the index this filter; its analyzers apply it to the text fields.
+                synonyms = TestDatabase.Locator.GetInstance<ICustomTokenFilterCreator>("BraretiaSynonymTokenFilter").Create();
+            }
+            finally
+            {
+                siteContextService.Reset();
+            }
+
+            var client = new ElasticsearchClient();
+            var products = client.NestElasticClient("product");
+            products.Indices.Create(products.ConnectionSettings.DefaultIndex, c => c.Settings(o => o.Analysis(a => a.TokenFilters(t => t.UserDefined("braretiaSynonym", synonyms)))).Map<ElasticsearchProduct>(m => m.AutoMap()));
+            Nest.IndexManyExtensions.IndexMany(products, new[]
+            {
+                new ElasticsearchProduct { Id = "1", ProductId = Guid.NewGuid(), Name = "DRILL-100", ShortDescription = "Cordless drill" },
+                new ElasticsearchProduct { Id = "2", ProductId = Guid.NewGuid(), Name = "SAW-1", ShortDescription = "Band saw" },
+            });
+            var queryBuilder = new ElasticsearchQueryBuilder(null, null, null);
+
+            var response = await client.SearchAsync(typeof(ElasticsearchProduct), new SearchDescriptor<ElasticsearchProduct>().WithQuery(o => queryBuilder.MakeFieldQuery("shortDescription", "wireless")).WithSize(10));
+
+            Assert.Equal("DRILL-100", response.Documents.Single().Name);
         }
 
         [Fact]
