@@ -62,13 +62,34 @@ def field_name(field):
     return re.sub(r"\.(keyword|raw|sort|ngram|search)$", "", field)
 
 
+def analysis(index):
+    """The index's synonym and stop filters (settings.analysis.filter), as every text field's analyzer
+    applies them here: a word maps to its group's first word ("a, b") or to the right side ("a => b"),
+    and stop words are dropped. Rules of several words in one term are left out."""
+    settings = indices.get(index, {}).get("settings", {})
+    filters = (settings.get("analysis") or settings.get("index", {}).get("analysis") or {}).get("filter", {})
+    canon, stop = {}, set()
+    for spec in filters.values():
+        if spec.get("type") in ("synonym", "synonym_graph"):
+            for rule in spec.get("synonyms") or []:
+                left, arrow, right = rule.partition("=>")
+                words = [t[0] for t in (tokens(x) for x in left.split(",")) if len(t) == 1]
+                target = tokens(right) if arrow else words[:1]
+                if words and len(target) == 1:
+                    canon.update((w, target[0]) for w in words)
+        elif spec.get("type") == "stop" and isinstance(spec.get("stopwords"), list):
+            stop.update(str(w).lower() for w in spec["stopwords"])
+    return lambda words: [canon.get(w, w) for w in words if w not in stop]
+
+
 def text_match(doc, field, query, operator="or", prefix=False):
-    words = tokens(query)
+    analyze = analysis(doc.get("_index"))
+    words = analyze(tokens(query))
     if not words:
         return False
     have = set()
     for value in field_values(doc, field_name(field)):
-        have.update(tokens(value))
+        have.update(analyze(tokens(value)))
     hits = [any(h.startswith(w) for h in have) if prefix else w in have for w in words]
     return all(hits) if operator.lower() == "and" else any(hits)
 
@@ -187,6 +208,14 @@ def score(doc, query):
                     values = field_values(doc, factor["field"]) or [factor.get("missing", 0)]
                     total += float(values[0] or 0) * float(factor.get("factor", 1))
         return total
+    if kind == "multi_match":
+        # Each matching field adds its boost ("shortDescription^5"): summed for most_fields and
+        # cross_fields, the best one otherwise.
+        prefix = body.get("type") in ("phrase_prefix", "bool_prefix")
+        weights = [float(f.partition("^")[2] or 1) for f in fields_of(body.get("fields"), doc)
+                   if text_match(doc, f, str(body.get("query", "")).replace("*", ""), body.get("operator", "or"), prefix)]
+        combined = sum(weights) if body.get("type") in ("most_fields", "cross_fields") else max(weights, default=0.0)
+        return float(body.get("boost", 1)) * combined
     spec = next(iter(body.values())) if isinstance(body, dict) and body else None
     boost = body.get("boost", spec.get("boost", 1) if isinstance(spec, dict) else 1) if isinstance(body, dict) else 1
     return float(boost or 1)
@@ -215,12 +244,17 @@ def aggregate(docs, aggs, typed=False):
             for doc in docs:
                 for value in set(map(lambda v: json.dumps(v), field_values(doc, field_name(terms["field"])))):
                     counts.setdefault(value, []).append(doc)
-            ordered = sorted(counts.items(), key=lambda kv: (-len(kv[1]), kv[0]))[:int(terms.get("size", 10))]
-            buckets = []
-            for key, members in ordered:
-                bucket = {"key": json.loads(key), "doc_count": len(members)}
-                bucket.update(aggregate(members, sub, typed))
-                buckets.append(bucket)
+            buckets = [dict({"key": json.loads(key), "doc_count": len(members)}, **aggregate(members, sub))
+                       for key, members in sorted(counts.items(), key=lambda kv: (-len(kv[1]), kv[0]))]
+            # "order": by the count, the key or a metric sub-aggregation's value, e.g. [{"max_score": "desc"}].
+            orders = terms.get("order") or []
+            for order in reversed(orders if isinstance(orders, list) else [orders]):
+                by, direction = next(iter(order.items()))
+                value = (lambda b: b["doc_count"]) if by == "_count" else (lambda b: b["key"]) if by in ("_key", "_term") \
+                    else (lambda b: b[by]["value"] if b[by]["value"] is not None else float("-inf"))
+                buckets.sort(key=value, reverse=direction == "desc")
+            buckets = [dict({"key": json.loads(key), "doc_count": len(counts[key])}, **aggregate(counts[key], sub, typed))
+                       for key in (json.dumps(b["key"]) for b in buckets[:int(terms.get("size", 10))])]
             result[name] = {"doc_count_error_upper_bound": 0, "sum_other_doc_count": 0, "buckets": buckets}
         elif "range" in spec:
             field = spec["range"]["field"]
@@ -239,13 +273,16 @@ def aggregate(docs, aggs, typed=False):
             result[name] = dict({"doc_count": len(docs)}, **aggregate(docs, sub, typed))
         elif any(k in spec for k in ("min", "max", "avg", "sum")):
             op = next(k for k in ("min", "max", "avg", "sum") if k in spec)
-            values = [float(v) for d in docs for v in field_values(d, spec[op]["field"])]
+            # A script of "_score" (as the brand search asks) takes each document's score.
+            values = [d.get("_score", 1.0) for d in docs] if "field" not in spec[op] \
+                else [float(v) for d in docs for v in field_values(d, spec[op]["field"])]
             value = {"min": min, "max": max, "sum": sum, "avg": lambda v: sum(v) / len(v)}[op](values) if values else None
             result[name] = {"value": value}
         elif "top_hits" in spec:
             size = int(spec["top_hits"].get("size", 3))
-            result[name] = {"hits": {"total": {"value": len(docs), "relation": "eq"}, "max_score": 1.0,
-                                     "hits": [hit(d, 1.0) for d in docs[:size]]}}
+            best = sorted(docs, key=lambda d: -d.get("_score", 1.0))
+            result[name] = {"hits": {"total": {"value": len(docs), "relation": "eq"}, "max_score": max([d.get("_score", 1.0) for d in docs], default=None),
+                                     "hits": [hit(d, d.get("_score", 1.0)) for d in best[:size]]}}
         if typed and name in result:
             if kind == "terms":
                 keys = [b["key"] for b in result[name]["buckets"]]
@@ -328,6 +365,8 @@ def search(names, body, params):
               "hits": {"total": {"value": len(shown), "relation": "eq"}, "max_score": max([s for s, _ in shown], default=None),
                        "hits": [hit(d, s) for s, d in shown[start:start + size]]}}
     aggs = body.get("aggs") or body.get("aggregations")
+    for s, d in scored:
+        d["_score"] = s
     if aggs:
         answer["aggregations"] = aggregate([d for _, d in scored], aggs, params.get("typed_keys") == "true")
     if body.get("suggest"):
