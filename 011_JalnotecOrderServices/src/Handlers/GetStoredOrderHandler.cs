@@ -25,11 +25,12 @@ namespace Jalnotec.Order.Services.Handlers
         public override int Order => 550;
 
         /// <summary>
-        /// Runs at order 550; real-time requests skip the stored lookup and pass straight on.
+        /// Runs at order 550; real-time requests, and an order the caller handed in (the order list's),
+        /// skip the stored lookup and pass straight on.
         /// </summary>
         public override GetOrderResult Execute(IUnitOfWork unitOfWork, GetOrderParameter parameter, GetOrderResult result)
         {
-            if (result.IsRealTime)
+            if (result.IsRealTime || result.OrderHistory != null)
             {
                 return this.NextHandler.Execute(unitOfWork, parameter, result);
             }

@@ -49,5 +49,16 @@ namespace Jalnotec.Tests.Cart
             Assert.Equal(3, result.TotalCount);
             Assert.Equal(3, result.TotalPages);
         }
+
+        /// <summary>Each order of the list goes through the one-order chain with its history handed in (its ERP number may be blank).</summary>
+        [Fact]
+        public void AnOrderOfTheList_KeepsItsHistory_AndIsNotLookedUpByItsNumber()
+        {
+            var listed = new OrderHistory { WebOrderNumber = "W7", ErpOrderNumber = string.Empty };
+
+            var result = new GetStoredOrderHandler(null).Execute(null, new GetOrderParameter(listed.ErpOrderNumber), new GetOrderResult { OrderHistory = listed });
+
+            Assert.Same(listed, result.OrderHistory);
+        }
     }
 }
