@@ -19,7 +19,7 @@ namespace Jalnotec.Tests.Cart
     using Xunit;
 
     /// <summary>
-    /// The invoice list, one invoice and one order: the invoice and order services as the container builds it (its handler
+    /// The invoice list, one invoice, one order and its cancellation request: the invoice and order services as the container builds it (its handler
     /// chains found by the handler factory), on the stored invoice history of the test database.
     /// </summary>
     public class InvoiceServiceTests : IDisposable
@@ -85,6 +85,24 @@ namespace Jalnotec.Tests.Cart
 
             Assert.Equal(ResultCode.Success, result.ResultCode);
             Assert.Equal(new object[] { customerNumber + "E1", 84.5m, "USD" }, new object[] { result.OrderHistory.ErpOrderNumber, result.OrderHistory.OrderTotal, result.Currency?.CurrencyCode });
+        }
+
+        [Fact]
+        public void AnOrdersCancellationRequest_IsSavedAsItsStatus()
+        {
+            var customerNumber = "C" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            var unitOfWork = TestDatabase.UnitOfWork();
+            unitOfWork.GetRepository<OrderHistory>().Insert(new OrderHistory { WebOrderNumber = customerNumber + "W1", ErpOrderNumber = string.Empty, CustomerNumber = customerNumber, Status = "Submitted" });
+            unitOfWork.Save();
+            var siteContext = new Mock<ISiteContext>();
+            siteContext.Setup(o => o.WebsiteDto).Returns(new WebsiteDto { Id = Guid.NewGuid() });
+            siteContext.Setup(o => o.BillTo).Returns(new Customer { CustomerNumber = customerNumber });
+            Mock.Get(TestDatabase.Locator.GetInstance<ISiteContextService>("NonHttpSiteContextService")).Setup(o => o.GetSiteContext()).Returns(siteContext.Object);
+
+            var result = TestDatabase.Locator.GetInstance<IOrderService>().UpdateOrder(new UpdateOrderParameter(customerNumber + "W1") { Status = "CancellationRequested" });
+
+            Assert.Equal(ResultCode.Success, result.ResultCode);
+            Assert.Equal("CancellationRequested", TestDatabase.UnitOfWork().GetRepository<OrderHistory>().GetTableAsNoTracking().Single(o => o.CustomerNumber == customerNumber).Status);
         }
     }
 }
