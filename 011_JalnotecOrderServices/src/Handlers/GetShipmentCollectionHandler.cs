@@ -39,7 +39,7 @@ namespace Jalnotec.Order.Services.Handlers
                         || !isErpOrderNumberEmpty && s.ErpOrderNumber.Equals(parameter.ErpOrderNumber, System.StringComparison.OrdinalIgnoreCase));
 
             shipments = parameter.Sort.IsBlank() ? shipments.OrderBy(s => s.ShipmentNumber) : shipments.OrderBy(parameter.Sort);
-            result.Shipments = this.ApplyPaging(unitOfWork, parameter, result, shipments).Select(this.ShipmentHelper.MapShipmentToShipmentDto).ToList();
+            result.ShipmentDtos = this.ApplyPaging(unitOfWork, parameter, result, shipments).Select(this.ShipmentHelper.MapShipmentToShipmentDto).ToList();
 
             return this.NextHandler.Execute(unitOfWork, parameter, result);
         }

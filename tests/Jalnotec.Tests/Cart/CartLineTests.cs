@@ -5,6 +5,8 @@ namespace Jalnotec.Tests.Cart
     using Jalnotec.Cart.Services;
     using Jalnotec.Cart.Services.Dtos;
     using Jalnotec.Cart.Services.Parameters;
+    using Jalnotec.Cart.Services.Pipelines;
+    using RemoveCartLinesParameter = Jalnotec.Cart.Services.Pipelines.Parameters.RemoveCartLinesParameter;
     using Jalnotec.Cart.Services.Results;
     using Jalnotec.Catalog.Services.Dtos;
     using Jalnotec.Core.Caching;
@@ -78,6 +80,34 @@ namespace Jalnotec.Tests.Cart
             var line = TestDatabase.UnitOfWork().GetRepository<OrderLine>().GetTable().Single(o => o.CustomerOrderId == cart.Id);
             Assert.Equal(product.Id, line.ProductId);
             Assert.Equal(2m, line.QtyOrdered);
+        }
+
+        /// <summary>Removing a line (and emptying the cart, which removes them all) through the cart pipeline.</summary>
+        [Fact]
+        public void ALineRemovedFromTheCart_IsDeleted_AndTheOthersAreNumberedAgain()
+        {
+            var name = "R" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            var unitOfWork = TestDatabase.UnitOfWork();
+            var billTo = new Customer { CustomerNumber = name, CompanyName = "Acme", IsBillTo = true, IsShipTo = true, IsActive = true };
+            var website = new Website { Name = name, DomainName = name + ".example", Theme = new Theme { Name = name } };
+            var cart = new CustomerOrder { Status = "Cart", Type = "Order", OrderNumber = name, Customer = billTo, ShipTo = billTo, Website = website };
+            foreach (var line in new[] { 1, 2, 3 })
+            {
+                cart.OrderLines.Add(new OrderLine { Line = line, QtyOrdered = line, Website = website, Product = new Product { ErpNumber = name + line, Name = name + line, UrlSegment = name + line, UnitOfMeasure = "EA" } });
+            }
+
+            unitOfWork.DataProvider.Insert(cart);
+            unitOfWork.Save();
+            var second = cart.OrderLines.Single(o => o.Line == 2);
+            Mock.Get(TestDatabase.Locator.GetInstance<ISiteContextService>("NonHttpSiteContextService")).Setup(o => o.GetSiteContext()).Returns(Mock.Of<ISiteContext>(o => o.WebsiteDto == new WebsiteDto(website)));
+
+            var result = TestDatabase.Locator.GetInstance<ICartPipeline>().RemoveCartLines(new RemoveCartLinesParameter { Cart = cart, CartLines = new[] { second }, RenumberLines = true });
+            unitOfWork.Save();
+
+            Assert.True(result.ResultCode == ResultCode.Success, result.Message);
+            var lines = TestDatabase.UnitOfWork().GetRepository<OrderLine>().GetTable().Where(o => o.CustomerOrderId == cart.Id).OrderBy(o => o.Line).ToList();
+            Assert.Equal(new[] { (1, 1m), (2, 3m) }, lines.Select(o => (o.Line, o.QtyOrdered)));
+            Assert.True(cart.RecalculatePromotions && cart.RecalculateTax);
         }
     }
 }

@@ -13,13 +13,14 @@ namespace Jalnotec.Tests.Cart
     using Jalnotec.Order.Services;
     using Jalnotec.Order.Services.Parameters;
     using Jalnotec.Order.SystemSettings;
+    using Jalnotec.Order.WebApi.V1.Mappers;
     using Jalnotec.Tests.Data;
     using Moq;
     using Unity;
     using Xunit;
 
     /// <summary>
-    /// The invoice list, one invoice, one order and its cancellation request: the invoice and order services as the container builds it (its handler
+    /// The invoice list, one invoice, one order, its shipments and its cancellation request: the invoice and order services as the container builds it (its handler
     /// chains found by the handler factory), on the stored invoice history of the test database.
     /// </summary>
     public class InvoiceServiceTests : IDisposable
@@ -36,6 +37,14 @@ namespace Jalnotec.Tests.Cart
 
         public void Dispose() => Mock.Get(TestDatabase.Locator.GetInstance<ISiteContextService>("NonHttpSiteContextService")).Reset();
 
+        private static void SignInAs(string billToNumber)
+        {
+            var siteContext = new Mock<ISiteContext>();
+            siteContext.Setup(o => o.WebsiteDto).Returns(new WebsiteDto { Id = Guid.NewGuid() });
+            siteContext.Setup(o => o.BillTo).Returns(new Customer { CustomerNumber = billToNumber });
+            Mock.Get(TestDatabase.Locator.GetInstance<ISiteContextService>("NonHttpSiteContextService")).Setup(o => o.GetSiteContext()).Returns(siteContext.Object);
+        }
+
         [Fact]
         public void TheInvoiceList_HoldsTheBillTosInvoices_AndOneInvoiceIsFoundByNumber()
         {
@@ -48,10 +57,7 @@ namespace Jalnotec.Tests.Cart
 
             unitOfWork.GetRepository<InvoiceHistory>().Insert(new InvoiceHistory { InvoiceNumber = customerNumber + "X", CustomerNumber = "someone else" });
             unitOfWork.Save();
-            var siteContext = new Mock<ISiteContext>();
-            siteContext.Setup(o => o.WebsiteDto).Returns(new WebsiteDto { Id = Guid.NewGuid() });
-            siteContext.Setup(o => o.BillTo).Returns(new Customer { CustomerNumber = customerNumber });
-            Mock.Get(TestDatabase.Locator.GetInstance<ISiteContextService>("NonHttpSiteContextService")).Setup(o => o.GetSiteContext()).Returns(siteContext.Object);
+            SignInAs(customerNumber);
             var service = TestDatabase.Locator.GetInstance<IInvoiceService>();
 
             var list = service.GetInvoiceCollection(new GetInvoiceCollectionParameter { Sort = "InvoiceTotal DESC", Page = 1, PageSize = 10 });
@@ -76,15 +82,31 @@ namespace Jalnotec.Tests.Cart
             }
 
             unitOfWork.Save();
-            var siteContext = new Mock<ISiteContext>();
-            siteContext.Setup(o => o.WebsiteDto).Returns(new WebsiteDto { Id = Guid.NewGuid() });
-            siteContext.Setup(o => o.BillTo).Returns(new Customer { CustomerNumber = customerNumber });
-            Mock.Get(TestDatabase.Locator.GetInstance<ISiteContextService>("NonHttpSiteContextService")).Setup(o => o.GetSiteContext()).Returns(siteContext.Object);
+            SignInAs(customerNumber);
 
             var result = TestDatabase.Locator.GetInstance<IOrderService>().GetOrder(new GetOrderParameter(customerNumber + "W1"));
 
             Assert.Equal(ResultCode.Success, result.ResultCode);
             Assert.Equal(new object[] { customerNumber + "E1", 84.5m, "USD" }, new object[] { result.OrderHistory.ErpOrderNumber, result.OrderHistory.OrderTotal, result.Currency?.CurrencyCode });
+        }
+
+        [Fact]
+        public void AnOrdersShipments_AreFoundByItsWebOrderNumber_WithTheirPackages()
+        {
+            new OrderMapperStartupTask().Run(null, null);
+            var customerNumber = "C" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            var unitOfWork = TestDatabase.UnitOfWork();
+            unitOfWork.GetRepository<OrderHistory>().Insert(new OrderHistory { WebOrderNumber = customerNumber + "W1", CustomerNumber = customerNumber });
+            var shipment = new Shipment { ShipmentNumber = customerNumber + "S1", WebOrderNumber = customerNumber + "W1", ShipmentDate = DateTimeOffset.Now };
+            shipment.ShipmentPackages.Add(new ShipmentPackage { TrackingNumber = "TRK1" });
+            unitOfWork.GetRepository<Shipment>().Insert(shipment);
+            unitOfWork.Save();
+            SignInAs(customerNumber);
+
+            var result = TestDatabase.Locator.GetInstance<IOrderService>().GetOrder(new GetOrderParameter(customerNumber + "W1") { GetShipments = true });
+
+            Assert.Equal(customerNumber + "S1", result.Shipments.Single().ShipmentNumber);
+            Assert.Equal("TRK1", result.Shipments.Single().ShipmentPackages.Single().TrackingNumber);
         }
 
         [Fact]
@@ -94,10 +116,7 @@ namespace Jalnotec.Tests.Cart
             var unitOfWork = TestDatabase.UnitOfWork();
             unitOfWork.GetRepository<OrderHistory>().Insert(new OrderHistory { WebOrderNumber = customerNumber + "W1", ErpOrderNumber = string.Empty, CustomerNumber = customerNumber, Status = "Submitted" });
             unitOfWork.Save();
-            var siteContext = new Mock<ISiteContext>();
-            siteContext.Setup(o => o.WebsiteDto).Returns(new WebsiteDto { Id = Guid.NewGuid() });
-            siteContext.Setup(o => o.BillTo).Returns(new Customer { CustomerNumber = customerNumber });
-            Mock.Get(TestDatabase.Locator.GetInstance<ISiteContextService>("NonHttpSiteContextService")).Setup(o => o.GetSiteContext()).Returns(siteContext.Object);
+            SignInAs(customerNumber);
 
             var result = TestDatabase.Locator.GetInstance<IOrderService>().UpdateOrder(new UpdateOrderParameter(customerNumber + "W1") { Status = "CancellationRequested" });
 
