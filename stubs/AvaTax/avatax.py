@@ -5,12 +5,13 @@ taxes a transaction's lines (all but tax code "NT"), less its discount on the di
 the rate of the destination's region (the ship-to's, else the single location's) from its table.
 A destination without a street gets AddressRequired, a region without a rate FailedToValidate.
 
-    python3 avatax.py PORT [RATES]   RATES: REGION=PERCENT,...  (default below)"""
+    python3 avatax.py PORT [RATES]   RATES: REGION=PERCENT,... (a code or a name, as the order names it; default below)"""
 import json, sys
 from decimal import Decimal, ROUND_HALF_UP
 from http.server import BaseHTTPRequestHandler, HTTPServer
 
-RATES = "IL=6.25,NY=8.875,MN=6.875,CA=7.25,WA=6.5"
+RATES = ("IL=6.25,NY=8.875,MN=6.875,CA=7.25,WA=6.5,"
+         "Illinois=6.25,New York=8.875,Minnesota=6.875,California=7.25,Washington=6.5")
 
 
 def error(code, message):

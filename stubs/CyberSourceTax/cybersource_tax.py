@@ -5,7 +5,7 @@ service: it reads the SOAP request's items and ship-to, and answers ACCEPT with 
 (unit price x quantity) at the rate of the ship-to's state (else its country) from its rate table,
 or REJECT (reason 102) when neither is in the table.
 
-    python3 cybersource_tax.py PORT [RATES]   RATES: PLACE=PERCENT,...  (default below)"""
+    python3 cybersource_tax.py PORT [RATES]   RATES: PLACE=PERCENT,... (a code or a name; default below)"""
 import sys
 from xml.sax.saxutils import escape
 import xml.etree.ElementTree as ET
@@ -13,7 +13,8 @@ from decimal import Decimal, ROUND_HALF_UP
 from http.server import BaseHTTPRequestHandler, HTTPServer
 
 NS = "urn:schemas-cybersource-com:transaction-data"
-RATES = "IL=6.25,NY=8.875,MN=6.875,CA=7.25,US=5"
+RATES = ("IL=6.25,NY=8.875,MN=6.875,CA=7.25,US=5,"
+         "Illinois=6.25,New York=8.875,Minnesota=6.875,California=7.25")
 
 
 def text(node, name):

@@ -81,7 +81,8 @@ namespace Jalnotec.Tests.Plugins
                 }
             }
 
-            var stored = new SharedCacheParameter(SharedCacheRegion.Pricing, Guid.NewGuid().ToString());
+            // A long key, as UPS rating keys its reply by the whole request.
+            var stored = new SharedCacheParameter(SharedCacheRegion.Request, Guid.NewGuid() + new string('k', 1000));
             var missing = new SharedCacheParameter(SharedCacheRegion.Pricing, Guid.NewGuid().ToString());
 
             cache.AddOrUpdateAsync(new AddSharedCacheParameter<ProductPrice>(stored, new ProductPrice { BreakQty = 10, Price = 12.5m }), TimeSpan.FromMinutes(1)).Wait();

@@ -55,6 +55,9 @@ namespace Jalnotec.Cart.WebApi.V1.Mappers
                 .ForMember(x => x.LineCount, y => y.MapFrom(x => x.OrderLines.Count))
                 .ForMember(x => x.SalespersonName, y => y.MapFrom(x => x.Salesperson != null ? x.Salesperson.Name : string.Empty));
 
+            // The cart's tax rows (DualRate's state taxes), as 048's profile maps them; the mapper formats TaxAmountDisplay.
+            Mapper.CreateMap<CustomerOrderTax, CustomerOrderTaxDto>();
+
             Mapper.CreateMap<OrderLine, CartLineModel>()
                 .ForMember(x => x.Id, y => y.MapFrom(x => x.Id))
                 .ForMember(x => x.ShortDescription, y => y.MapFrom(x => x.Product.ShortDescription));
