@@ -38,7 +38,7 @@ namespace Jalnotec.Search.Shared.DocumentTypes.Product.Query.Pipelines.Pipes.For
                 // The same exact match as in the show filter, but with the last argument true.
                 nested.Add(
                     parameter.SearchQueryBuilder.MakeFieldQuery(
-                        nameof(IProductSearchObject.RestrictionGroups).ToCamelCase(),
+                        nameof(ISearchProductObject.RestrictionGroups).ToCamelCase(),
                         restrictionGroupId.ToString(),
                         Core.Plugins.Search.Enums.FieldMatch.Exact,
                         true));

@@ -46,7 +46,7 @@ namespace Jalnotec.Search.Shared.DocumentTypes.Product.Query.Pipelines.Pipes.For
             {
                 nested.Add(
                     parameter.SearchQueryBuilder.MakeFieldQuery(
-                        nameof(IProductSearchObject.RestrictionGroups).ToCamelCase(),
+                        nameof(ISearchProductObject.RestrictionGroups).ToCamelCase(),
                         restrictionGroupId.ToString(),
                         Core.Plugins.Search.Enums.FieldMatch.Exact,
                         false));
