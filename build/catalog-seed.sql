@@ -22,7 +22,7 @@ SELECT pg_temp.seed('category', '{"id": "c0000000-0000-0000-0000-0000000000c1", 
 SELECT pg_temp.seed('category', '{"id": "c0000000-0000-0000-0000-0000000000c2", "websiteid": "7f4ad0c2-53b5-4c39-9f36-6b1a1c9d0a05", "parentid": "c0000000-0000-0000-0000-0000000000c1", "name": "Drills", "shortdescription": "Drills", "urlsegment": "drills"}');
 SELECT pg_temp.seed('styleclass', '{"id": "c0000000-0000-0000-0000-0000000000d1", "name": "Color", "description": "Color", "isactive": true}');
 
-SELECT pg_temp.seed('product', p || '{"unitofmeasure": "EA", "unitofmeasuredescription": "Each", "brandid": "c0000000-0000-0000-0000-0000000000b1", "productlineid": "c0000000-0000-0000-0000-0000000000b2", "multiplesaleqty": 1, "qtypershippingpackage": 1, "shippingweight": 2}')
+SELECT pg_temp.seed('product', p || '{"unitofmeasure": "EA", "unitofmeasuredescription": "Each", "brandid": "c0000000-0000-0000-0000-0000000000b1", "productlineid": "c0000000-0000-0000-0000-0000000000b2", "multiplesaleqty": 1, "qtypershippingpackage": 1, "shippingweight": 2, "trackinventory": true}')
 FROM (VALUES
   ('{"id": "c0000000-0000-0000-0000-000000000001", "name": "DRILL-100", "erpnumber": "DRILL-100", "shortdescription": "Cordless drill 18V", "urlsegment": "drill-100", "basiclistprice": 100}'::jsonb),
   ('{"id": "c0000000-0000-0000-0000-000000000002", "name": "BIT-SET", "erpnumber": "BIT-SET", "shortdescription": "Drill bit set", "urlsegment": "bit-set", "basiclistprice": 20}'),

@@ -71,6 +71,29 @@ namespace Jalnotec.Tests.Catalog
         }
 
         [Fact]
+        public void StockOnHand_IsTheWarehousesAndItsAlternatesLessWhatIsOnOrder_ForProductsThatTrackInventory()
+        {
+            var unitOfWork = TestDatabase.UnitOfWork();
+            var alternate = Insert(unitOfWork, new Warehouse { Name = "ALT-" + Key, Description = "Alternate" });
+            var main = new Warehouse { Name = "MAIN-" + Key, Description = "Main" };
+            main.AlternateWarehouses.Add(alternate);
+            Insert(unitOfWork, main);
+            var other = Insert(unitOfWork, new Warehouse { Name = "OTHER-" + Key, Description = "Other" });
+            var drill = Insert(unitOfWork, new Product { Name = "STOCK-" + Key, ErpNumber = "STOCK-" + Key, TrackInventory = true });
+            var service = Insert(unitOfWork, new Product { Name = "SERVICE-" + Key, ErpNumber = "SERVICE-" + Key });
+            Insert(unitOfWork, new ProductWarehouse { ProductId = drill.Id, WarehouseId = main.Id, ErpQtyAvailable = 12, QtyOnOrder = 2 });
+            Insert(unitOfWork, new ProductWarehouse { ProductId = drill.Id, WarehouseId = alternate.Id, ErpQtyAvailable = 5 });
+            Insert(unitOfWork, new ProductWarehouse { ProductId = drill.Id, WarehouseId = other.Id, ErpQtyAvailable = 100 });
+            Insert(unitOfWork, new ProductWarehouse { ProductId = service.Id, WarehouseId = main.Id, ErpQtyAvailable = 7 });
+
+            var repository = TestDatabase.UnitOfWork().GetTypedRepository<IProductWarehouseRepository>();
+            var products = new[] { drill.Id, service.Id };
+
+            Assert.Equal(new Dictionary<Guid, decimal> { [drill.Id] = 10 }, repository.GetQtyOnHand(main.Id, products, false));
+            Assert.Equal(new Dictionary<Guid, decimal> { [drill.Id] = 15 }, repository.GetQtyOnHand(main.Id, products, true));
+        }
+
+        [Fact]
         public void BrandsById_AreTheBrandsOfTheList()
         {
             var unitOfWork = TestDatabase.UnitOfWork();
