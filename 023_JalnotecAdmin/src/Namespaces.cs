@@ -6,7 +6,6 @@ namespace Jalnotec.Admin.Controllers.ODataBase { }
 namespace Jalnotec.Admin.Controllers.ODataKeyExpanders { }
 namespace Jalnotec.Admin.Controllers.QueryBuilders { }
 namespace Jalnotec.Admin.ExpressionHelpers { }
-namespace Jalnotec.Admin.Extensions { }
 namespace Jalnotec.Admin.Helpers { }
 namespace Jalnotec.Admin.Results { }
 namespace Jalnotec.Admin.RouteConfig { }

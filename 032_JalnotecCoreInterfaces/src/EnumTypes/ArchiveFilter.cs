@@ -10,6 +10,10 @@ namespace Jalnotec.Core.Interfaces.EnumTypes
         Archived = 1,
         Both = 2,
         OnlyArchived = Archived,
-        All = Both
+        All = Both,
+        ArchivedOnly = Archived,
+        Only = Archived,
+        IncludeArchived = Both,
+        Include = Both
     }
 }

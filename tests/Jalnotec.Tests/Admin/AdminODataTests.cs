@@ -59,7 +59,7 @@ namespace Jalnotec.Tests.Admin
         /// Maps the admin route over the given controllers as the start does, checks that a request
         /// without an administrator is refused, then runs the job as a console administrator.
         /// </summary>
-        private static void AsConsoleAdministrator(Type controller, string path, Action<HttpMessageInvoker> job)
+        private static void AsConsoleAdministrator(Type[] controllers, string path, Action<HttpMessageInvoker> job)
         {
             var locator = TestDatabase.Locator;
             // The administrator's roles: the sign-in's service reads them through settings whose
@@ -70,7 +70,7 @@ namespace Jalnotec.Tests.Admin
             container.RegisterInstance(Mock.Of<IAuthenticationService>(o => o.GetRolesForUser(It.IsAny<string>()) == new List<RoleDto> { new RoleDto { RoleName = "BRARETIA_Admin" } }));
             var config = new HttpConfiguration { DependencyResolver = new UnityDependencyResolver(container.CreateChildContainer()) };
             var types = new Mock<IHttpControllerTypeResolver>();
-            types.Setup(o => o.GetControllerTypes(It.IsAny<IAssembliesResolver>())).Returns(new[] { controller });
+            types.Setup(o => o.GetControllerTypes(It.IsAny<IAssembliesResolver>())).Returns(controllers);
             config.Services.Replace(typeof(IHttpControllerTypeResolver), types.Object);
             new ConfigureOdataStartupTask(locator.GetInstance<IUnitOfWorkFactory>()).Run(null, config);
             // The task maps the route on a pool thread; its last change to the configuration is the
@@ -119,7 +119,7 @@ namespace Jalnotec.Tests.Admin
         {
             var name = "Resale " + Guid.NewGuid().ToString("N").Substring(0, 8);
             AsConsoleAdministrator(
-                typeof(TaxExemptionsController),
+                new[] { typeof(TaxExemptionsController) },
                 "taxexemptions",
                 invoker =>
                 {
@@ -144,7 +144,7 @@ namespace Jalnotec.Tests.Admin
         {
             var name = "Admin:Test" + Guid.NewGuid().ToString("N").Substring(0, 8);
             AsConsoleAdministrator(
-                typeof(global::Jalnotec.Admin.Controllers.OData.SystemSettingsController),
+                new[] { typeof(global::Jalnotec.Admin.Controllers.OData.SystemSettingsController) },
                 "systemsettings",
                 invoker =>
                 {
@@ -175,7 +175,7 @@ namespace Jalnotec.Tests.Admin
         {
             const string name = "SystemGeneral_OverwriteDuplicateMediaManagerFiles";
             AsConsoleAdministrator(
-                typeof(global::Jalnotec.Admin.Controllers.OData.SystemSettingsController),
+                new[] { typeof(global::Jalnotec.Admin.Controllers.OData.SystemSettingsController) },
                 "systemsettings",
                 invoker =>
                 {
@@ -183,6 +183,25 @@ namespace Jalnotec.Tests.Admin
 
                     Assert.True(saved.IsSuccessStatusCode, saved.ToString());
                     Assert.Equal("True", TestDatabase.UnitOfWork().GetRepository<SystemSetting>().GetTableAsNoTracking().Single(o => o.Name == name && o.WebsiteId == null).Value);
+                });
+        }
+
+        [Fact]
+        public void TheDealerRatingServiceAndPromotionResultLists_Answer()
+        {
+            AsConsoleAdministrator(
+                new[] { typeof(DealersController), typeof(RatingServicesController), typeof(PromotionResultTypesController) },
+                "dealers",
+                invoker =>
+                {
+                    var dealers = Send(invoker, HttpMethod.Get, "dealers?$top=1&$count=true");
+                    var ratingServices = Send(invoker, HttpMethod.Get, "ratingservices");
+                    var promotionResults = Send(invoker, HttpMethod.Get, "promotionresulttypes");
+
+                    Assert.True(dealers.IsSuccessStatusCode, dealers.ToString());
+                    Assert.Contains("\"Flat\"", ratingServices.Content.ReadAsStringAsync().Result);
+                    // Each result's parameters carry their labels, through the admin's localizer.
+                    Assert.Contains("\"label\"", promotionResults.Content.ReadAsStringAsync().Result, StringComparison.OrdinalIgnoreCase);
                 });
         }
     }

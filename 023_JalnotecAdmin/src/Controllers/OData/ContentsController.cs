@@ -242,17 +242,17 @@ namespace Jalnotec.Admin.Controllers.OData
 
         private bool ContentChangesIncludeApprovalUser(Delta<Content> delta, Content changedContent)
         {
-            return delta.PropertyChanged(nameof(Content.ApprovedByAdminUserProfileId)) && changedContent.ApprovedByAdminUserProfileId.HasValue;
+            return delta.PropertyChanged(nameof(Data.Entities.Content.ApprovedByAdminUserProfileId)) && changedContent.ApprovedByAdminUserProfileId.HasValue;
         }
 
         private bool ContentChangesIncludeApprovalDate(Delta<Content> delta, Content changedContent)
         {
-            return delta.PropertyChanged(nameof(Content.ApprovedOn)) && changedContent.ApprovedOn.HasValue;
+            return delta.PropertyChanged(nameof(Data.Entities.Content.ApprovedOn)) && changedContent.ApprovedOn.HasValue;
         }
 
         private bool ContentChangesIncludePublishDate(Delta<Content> delta, Content changedContent)
         {
-            return delta.PropertyChanged(nameof(Content.PublishToProductionOn)) && changedContent.PublishToProductionOn.HasValue;
+            return delta.PropertyChanged(nameof(Data.Entities.Content.PublishToProductionOn)) && changedContent.PublishToProductionOn.HasValue;
         }
 
         /// <summary>

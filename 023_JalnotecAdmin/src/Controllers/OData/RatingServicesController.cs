@@ -4,6 +4,7 @@ using System.Web;
 using System.Web.Http;
 using Jalnotec.Admin.Dtos;
 using Jalnotec.Common.Dependencies;
+using Jalnotec.Core.ApplicationDictionary;
 using Jalnotec.Core.Interfaces.Dependency;
 using Jalnotec.Core.Plugins.Shipping.RatingService;
 using Microsoft.AspNet.OData;

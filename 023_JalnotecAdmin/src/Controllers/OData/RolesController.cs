@@ -67,7 +67,7 @@ namespace Jalnotec.Admin.Controllers.OData
 				}
 			}
 
-			if (UnitOfWork.GetRepository<Website>().GetTable().All(o => o.CmsType == CmsType.SpireCms.ToString()))
+			if (UnitOfWork.GetRepository<Website>().GetTable().All(o => o.CmsType == CmsType.Spire.ToString()))
 			{
 				roles = roles.Where(o => !o.RoleName.EqualsIgnoreCase("BRARETIA_ContentEditor") & !o.RoleName.EqualsIgnoreCase("BRARETIA_ContentApprover") & !o.RoleName.EqualsIgnoreCase("BRARETIA_ContentAdmin") & !o.RoleName.EqualsIgnoreCase("BRARETIA_FrontEndDev")).ToArray();
 			}
