@@ -38,8 +38,16 @@ namespace Unity.Interception
 		/// <summary>The call handlers of the policies that match the interface method or the target's method for it, by their order.</summary>
 		internal IList<ICallHandler> HandlersFor(MethodInfo method, Type targetType)
 		{
+			return this.PoliciesFor(method, targetType).SelectMany(o => o.Handlers).OrderBy(o => o.Order).ToList();
+		}
+
+		/// <summary>Whether a policy matches a method of the interface (with those it inherits); none, and no proxy is made, as policy injection then has nothing to run.</summary>
+		internal bool AppliesTo(Type type, Type targetType) => type.GetMethods().Concat(type.GetInterfaces().SelectMany(o => o.GetMethods())).Any(o => this.PoliciesFor(o, targetType).Any());
+
+		private IEnumerable<PolicyDefinition> PoliciesFor(MethodInfo method, Type targetType)
+		{
 			var implementation = method.DeclaringType.IsInterface && method.DeclaringType.IsAssignableFrom(targetType) ? GetImplementation(method, targetType) : null;
-			return this.policies.Where(o => o.Matches(method) || (implementation != null && o.Matches(implementation))).SelectMany(o => o.Handlers).OrderBy(o => o.Order).ToList();
+			return this.policies.Where(o => o.Matches(method) || (implementation != null && o.Matches(implementation)));
 		}
 
 		protected override void Initialize()
@@ -70,7 +78,8 @@ namespace Unity.Interception
 				var type = context.RegistrationType;
 				if (context.Existing != null && type.IsInterface && type.IsInstanceOfType(context.Existing)
 					&& !(context.Existing is Castle.DynamicProxy.IProxyTargetAccessor)
-					&& context.Registration?.Get(typeof(InterceptionBehavior<PolicyInjection.PolicyInjectionBehavior>)) != null)
+					&& context.Registration?.Get(typeof(InterceptionBehavior<PolicyInjection.PolicyInjectionBehavior>)) != null
+					&& this.interception.AppliesTo(type, context.Existing.GetType()))
 				{
 					context.Existing = Generator.CreateInterfaceProxyWithTarget(type, context.Existing, new PolicyInterceptor(this.interception));
 				}

@@ -54,5 +54,16 @@ namespace Jalnotec.Tests.Accounts
 
             Assert.Contains("CreateXmlDocument", thrown.StackTrace);
         }
+
+        [Fact]
+        public void TheSettingsServices_AreFoundTyped_ByTheSettingsCollection()
+        {
+            // The settings collection casts each ISettingsService to its typed form and keys it by the class's
+            // name: a proxy of the bare interface (no [Transaction] to run on it) hid both.
+            var services = TestDatabase.Locator.GetAllInstances<Jalnotec.Core.Services.ISettingsService>().ToList();
+
+            Assert.Contains(services, o => o.GetType().Name == "WebsiteService");
+            Assert.All(services, o => Assert.IsAssignableFrom<Jalnotec.Core.Services.ISettingsService<Jalnotec.Core.Services.ResultBase>>(o));
+        }
     }
 }
