@@ -31,7 +31,7 @@ namespace Jalnotec.Admin.Controllers
             }
 
             var base64Pdf = this.GetBase64PdfFromPunchOutOrderRequest(punchOutOrderRequest);
-            return this.JsonResult(!string.IsNullOrEmpty(base64Pdf));
+            return this.JsonResult(!string.IsNullOrEmpty(base64Pdf), JsonRequestBehavior.AllowGet);
         }
 
         [HttpGet]

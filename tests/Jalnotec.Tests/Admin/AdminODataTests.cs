@@ -17,6 +17,7 @@ namespace Jalnotec.Tests.Admin
     using Jalnotec.Core.Context;
     using Jalnotec.Core.Interfaces.Data;
     using Jalnotec.Core.Interfaces.Plugins.Security;
+    using Jalnotec.Core.Plugins.Search;
     using Jalnotec.Data.Entities;
     using Jalnotec.Plugins.IOC.Unity;
     using Jalnotec.Tests.Data;
@@ -203,6 +204,35 @@ namespace Jalnotec.Tests.Admin
                     // Each result's parameters carry their labels, through the admin's localizer.
                     Assert.Contains("\"label\"", promotionResults.Content.ReadAsStringAsync().Result, StringComparison.OrdinalIgnoreCase);
                 });
+        }
+
+        [Fact]
+        public void ValidationTool_ChecksAProductsRestrictionsForACustomer_IndexedAndRealTime()
+        {
+            var unitOfWork = TestDatabase.UnitOfWork();
+            var number = "VT" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            var product = new Product { ErpNumber = number, Name = number, UrlSegment = number, UnitOfMeasure = "EA" };
+            var billTo = new Customer { CustomerNumber = number, CompanyName = "Acme", IsBillTo = true, IsActive = true };
+            // A group that hides the product from this bill-to, by its rows (the index tables) and its additions (real time).
+            var group = new RestrictionGroup { Name = number, IsActive = true, DisplayType = "Hide" };
+            group.Products.Add(product);
+            group.ProductAdditions.Add(product);
+            group.CustomerAdditions.Add(billTo);
+            group.RestrictionGroupCustomers.Add(new RestrictionGroupCustomer { Customer = billTo, ApplyWhenBillTo = true });
+            unitOfWork.GetRepository<RestrictionGroup>().Insert(group);
+            unitOfWork.Save();
+            // The index's product search is not asked when a group matches; the test database names no provider.
+            var container = TestDatabase.Locator.GetInstance<IUnityContainer>().CreateChildContainer();
+            container.RegisterInstance(Mock.Of<IProductSearchProvider>());
+            var controller = (ValidationToolController)container.Resolve<System.Web.Mvc.IController>("admin:validationtool");
+
+            var checkedResult = JArray.FromObject(((global::Jalnotec.WebFramework.Mvc.JsonCamelCaseResult)controller.CheckProductRestrictions(product.Id, billTo.Id, Guid.NewGuid())).Data);
+            var missing = JObject.FromObject(((global::Jalnotec.WebFramework.Mvc.JsonCamelCaseResult)controller.CheckProductRestrictions(Guid.NewGuid(), billTo.Id, Guid.NewGuid())).Data);
+
+            Assert.Equal(new[] { "indexedResult", "realTimeResult" }, checkedResult.Select(o => (string)o["Name"]));
+            Assert.All(checkedResult, o => Assert.Equal("Hide", (string)o["ActualVisibility"]));
+            Assert.False((bool)missing["Success"]);
+            Assert.Contains("was not found", (string)missing["Message"]);
         }
     }
 }
