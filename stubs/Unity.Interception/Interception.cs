@@ -2,7 +2,7 @@
 // injection. A registration made with the InterceptionBehavior<PolicyInjectionBehavior> member is resolved as a
 // proxy of its registered interface (Castle DynamicProxy, once the Interception extension is in the container); each call through it
 // runs the call handlers of the policies whose matching rules match the method, then the target's method.
-// Only the members this program calls: policies with custom attribute rules and call handlers from the container.
+// Only the members this program calls: policies with custom attribute or namespace rules and call handlers from the container.
 namespace Unity.Interception
 {
 	using System;
@@ -38,8 +38,16 @@ namespace Unity.Interception
 		/// <summary>The call handlers of the policies that match the interface method or the target's method for it, by their order.</summary>
 		internal IList<ICallHandler> HandlersFor(MethodInfo method, Type targetType)
 		{
+			return this.PoliciesFor(method, targetType).SelectMany(o => o.Handlers).OrderBy(o => o.Order).ToList();
+		}
+
+		/// <summary>Whether a policy matches a method of the interface (with those it inherits); none, and no proxy is made, as policy injection then has nothing to run.</summary>
+		internal bool AppliesTo(Type type, Type targetType) => type.GetMethods().Concat(type.GetInterfaces().SelectMany(o => o.GetMethods())).Any(o => this.PoliciesFor(o, targetType).Any());
+
+		private IEnumerable<PolicyDefinition> PoliciesFor(MethodInfo method, Type targetType)
+		{
 			var implementation = method.DeclaringType.IsInterface && method.DeclaringType.IsAssignableFrom(targetType) ? GetImplementation(method, targetType) : null;
-			return this.policies.Where(o => o.Matches(method) || (implementation != null && o.Matches(implementation))).SelectMany(o => o.Handlers).OrderBy(o => o.Order).ToList();
+			return this.policies.Where(o => o.Matches(method) || (implementation != null && o.Matches(implementation)));
 		}
 
 		protected override void Initialize()
@@ -70,7 +78,8 @@ namespace Unity.Interception
 				var type = context.RegistrationType;
 				if (context.Existing != null && type.IsInterface && type.IsInstanceOfType(context.Existing)
 					&& !(context.Existing is Castle.DynamicProxy.IProxyTargetAccessor)
-					&& context.Registration?.Get(typeof(InterceptionBehavior<PolicyInjection.PolicyInjectionBehavior>)) != null)
+					&& context.Registration?.Get(typeof(InterceptionBehavior<PolicyInjection.PolicyInjectionBehavior>)) != null
+					&& this.interception.AppliesTo(type, context.Existing.GetType()))
 				{
 					context.Existing = Generator.CreateInterfaceProxyWithTarget(type, context.Existing, new PolicyInterceptor(this.interception));
 				}
@@ -236,6 +245,29 @@ namespace Unity.Interception.PolicyInjection.MatchingRules
 		}
 
 		public bool Matches(MethodBase member) => member.GetCustomAttributes(this.attributeType, this.inherited).Length > 0;
+	}
+
+	/// <summary>Matches a method whose type is in the namespace; a name ending in ".*" takes its sub-namespaces too.</summary>
+	public class NamespaceMatchingRule : IMatchingRule
+	{
+		private readonly string namespaceName;
+
+		public NamespaceMatchingRule(string namespaceName)
+		{
+			this.namespaceName = namespaceName;
+		}
+
+		public bool Matches(MethodBase member)
+		{
+			var name = member.DeclaringType?.Namespace ?? string.Empty;
+			if (!this.namespaceName.EndsWith(".*", StringComparison.Ordinal))
+			{
+				return name == this.namespaceName;
+			}
+
+			var parent = this.namespaceName.Substring(0, this.namespaceName.Length - 2);
+			return name == parent || name.StartsWith(parent + ".", StringComparison.Ordinal);
+		}
 	}
 }
 

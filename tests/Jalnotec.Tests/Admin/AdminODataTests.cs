@@ -17,6 +17,7 @@ namespace Jalnotec.Tests.Admin
     using Jalnotec.Core.Context;
     using Jalnotec.Core.Interfaces.Data;
     using Jalnotec.Core.Interfaces.Plugins.Security;
+    using Jalnotec.Core.Plugins.Search;
     using Jalnotec.Data.Entities;
     using Jalnotec.Plugins.IOC.Unity;
     using Jalnotec.Tests.Data;
@@ -59,7 +60,7 @@ namespace Jalnotec.Tests.Admin
         /// Maps the admin route over the given controllers as the start does, checks that a request
         /// without an administrator is refused, then runs the job as a console administrator.
         /// </summary>
-        private static void AsConsoleAdministrator(Type controller, string path, Action<HttpMessageInvoker> job)
+        private static void AsConsoleAdministrator(Type[] controllers, string path, Action<HttpMessageInvoker> job)
         {
             var locator = TestDatabase.Locator;
             // The administrator's roles: the sign-in's service reads them through settings whose
@@ -70,7 +71,7 @@ namespace Jalnotec.Tests.Admin
             container.RegisterInstance(Mock.Of<IAuthenticationService>(o => o.GetRolesForUser(It.IsAny<string>()) == new List<RoleDto> { new RoleDto { RoleName = "BRARETIA_Admin" } }));
             var config = new HttpConfiguration { DependencyResolver = new UnityDependencyResolver(container.CreateChildContainer()) };
             var types = new Mock<IHttpControllerTypeResolver>();
-            types.Setup(o => o.GetControllerTypes(It.IsAny<IAssembliesResolver>())).Returns(new[] { controller });
+            types.Setup(o => o.GetControllerTypes(It.IsAny<IAssembliesResolver>())).Returns(controllers);
             config.Services.Replace(typeof(IHttpControllerTypeResolver), types.Object);
             new ConfigureOdataStartupTask(locator.GetInstance<IUnitOfWorkFactory>()).Run(null, config);
             // The task maps the route on a pool thread; its last change to the configuration is the
@@ -119,7 +120,7 @@ namespace Jalnotec.Tests.Admin
         {
             var name = "Resale " + Guid.NewGuid().ToString("N").Substring(0, 8);
             AsConsoleAdministrator(
-                typeof(TaxExemptionsController),
+                new[] { typeof(TaxExemptionsController) },
                 "taxexemptions",
                 invoker =>
                 {
@@ -144,7 +145,7 @@ namespace Jalnotec.Tests.Admin
         {
             var name = "Admin:Test" + Guid.NewGuid().ToString("N").Substring(0, 8);
             AsConsoleAdministrator(
-                typeof(global::Jalnotec.Admin.Controllers.OData.SystemSettingsController),
+                new[] { typeof(global::Jalnotec.Admin.Controllers.OData.SystemSettingsController) },
                 "systemsettings",
                 invoker =>
                 {
@@ -175,7 +176,7 @@ namespace Jalnotec.Tests.Admin
         {
             const string name = "SystemGeneral_OverwriteDuplicateMediaManagerFiles";
             AsConsoleAdministrator(
-                typeof(global::Jalnotec.Admin.Controllers.OData.SystemSettingsController),
+                new[] { typeof(global::Jalnotec.Admin.Controllers.OData.SystemSettingsController) },
                 "systemsettings",
                 invoker =>
                 {
@@ -184,6 +185,54 @@ namespace Jalnotec.Tests.Admin
                     Assert.True(saved.IsSuccessStatusCode, saved.ToString());
                     Assert.Equal("True", TestDatabase.UnitOfWork().GetRepository<SystemSetting>().GetTableAsNoTracking().Single(o => o.Name == name && o.WebsiteId == null).Value);
                 });
+        }
+
+        [Fact]
+        public void TheDealerRatingServiceAndPromotionResultLists_Answer()
+        {
+            AsConsoleAdministrator(
+                new[] { typeof(DealersController), typeof(RatingServicesController), typeof(PromotionResultTypesController) },
+                "dealers",
+                invoker =>
+                {
+                    var dealers = Send(invoker, HttpMethod.Get, "dealers?$top=1&$count=true");
+                    var ratingServices = Send(invoker, HttpMethod.Get, "ratingservices");
+                    var promotionResults = Send(invoker, HttpMethod.Get, "promotionresulttypes");
+
+                    Assert.True(dealers.IsSuccessStatusCode, dealers.ToString());
+                    Assert.Contains("\"Flat\"", ratingServices.Content.ReadAsStringAsync().Result);
+                    // Each result's parameters carry their labels, through the admin's localizer.
+                    Assert.Contains("\"label\"", promotionResults.Content.ReadAsStringAsync().Result, StringComparison.OrdinalIgnoreCase);
+                });
+        }
+
+        [Fact]
+        public void ValidationTool_ChecksAProductsRestrictionsForACustomer_IndexedAndRealTime()
+        {
+            var unitOfWork = TestDatabase.UnitOfWork();
+            var number = "VT" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            var product = new Product { ErpNumber = number, Name = number, UrlSegment = number, UnitOfMeasure = "EA" };
+            var billTo = new Customer { CustomerNumber = number, CompanyName = "Acme", IsBillTo = true, IsActive = true };
+            // A group that hides the product from this bill-to, by its rows (the index tables) and its additions (real time).
+            var group = new RestrictionGroup { Name = number, IsActive = true, DisplayType = "Hide" };
+            group.Products.Add(product);
+            group.ProductAdditions.Add(product);
+            group.CustomerAdditions.Add(billTo);
+            group.RestrictionGroupCustomers.Add(new RestrictionGroupCustomer { Customer = billTo, ApplyWhenBillTo = true });
+            unitOfWork.GetRepository<RestrictionGroup>().Insert(group);
+            unitOfWork.Save();
+            // The index's product search is not asked when a group matches; the test database names no provider.
+            var container = TestDatabase.Locator.GetInstance<IUnityContainer>().CreateChildContainer();
+            container.RegisterInstance(Mock.Of<IProductSearchProvider>());
+            var controller = (ValidationToolController)container.Resolve<System.Web.Mvc.IController>("admin:validationtool");
+
+            var checkedResult = JArray.FromObject(((global::Jalnotec.WebFramework.Mvc.JsonCamelCaseResult)controller.CheckProductRestrictions(product.Id, billTo.Id, Guid.NewGuid())).Data);
+            var missing = JObject.FromObject(((global::Jalnotec.WebFramework.Mvc.JsonCamelCaseResult)controller.CheckProductRestrictions(Guid.NewGuid(), billTo.Id, Guid.NewGuid())).Data);
+
+            Assert.Equal(new[] { "indexedResult", "realTimeResult" }, checkedResult.Select(o => (string)o["Name"]));
+            Assert.All(checkedResult, o => Assert.Equal("Hide", (string)o["ActualVisibility"]));
+            Assert.False((bool)missing["Success"]);
+            Assert.Contains("was not found", (string)missing["Message"]);
         }
     }
 }
