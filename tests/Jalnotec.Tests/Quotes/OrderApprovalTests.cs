@@ -3,7 +3,14 @@ namespace Jalnotec.Tests.Quotes
     using System;
     using System.Linq;
     using Jalnotec.Cart.Services;
+    using Jalnotec.Account.Services.Pipelines;
+    using Jalnotec.Budget.Services.Pipelines;
     using Jalnotec.Cart.Services.Parameters;
+    using Jalnotec.Cart.Services.Results;
+    using Jalnotec.Core.Interfaces.Localization;
+    using Jalnotec.Core.Plugins.EntityUtilities;
+    using Jalnotec.Core.SystemSetting.Groups.OrderManagement;
+    using Jalnotec.OrderApproval.Services.Handlers.GetCartApprovalHandler;
     using Jalnotec.Core.Context;
     using Jalnotec.Data.Entities;
     using Jalnotec.Data.Entities.Dtos;
@@ -57,6 +64,49 @@ namespace Jalnotec.Tests.Quotes
 
             Assert.True(result.ResultCode == Jalnotec.Core.Services.ResultCode.Success, result.SubCode + " " + result.Message);
             Assert.Equal(new[] { newer.Id, older.Id }, result.Carts.Select(o => o.Id).ToArray());
+        }
+
+        /// <summary>
+        /// The cart's approval step (004's SetRequiresApproval, with the container's account and budget pipelines):
+        /// a Buyer1's cart always waits for general approval; a Buyer2's only when its total is over what is
+        /// left of the bill-to's budget for the current period (enforced per customer, budgets on).
+        /// </summary>
+        [Fact]
+        public void ABuyer1sCart_WaitsForApproval_AndABuyer2sOnlyOverTheCustomersBudget()
+        {
+            var now = DateTimeOffset.Now;
+            var billTo = this.Saved(new Customer { CustomerNumber = "B" + this.key, CompanyName = "Budget Co", IsBillTo = true, IsActive = true, BudgetEnforcementLevel = "Customer", Currency = new Currency { CurrencyCode = this.key.Substring(3, 3), Description = "Budget dollars", CurrencySymbol = "$" } });
+            this.Saved(new BudgetCalendar { CustomerId = billTo.Id, FiscalYear = now.Year, Period1StartDate = new DateTimeOffset(now.Year, 1, 1, 0, 0, 0, now.Offset) });
+            this.Saved(new CustomerBudget { CustomerId = billTo.Id, FiscalYear = now.Year, Period1Budget = 100 });
+            var buyer = this.Saved(new UserProfile { UserName = "buyer" + this.key, FirstName = "Bob", LastName = "B", Email = "bob@example.com" });
+            var settings = Mock.Of<BudgetsAndOrderApprovalSettings>(o => o.BudgetManagementEnabled && o.BudgetsFromOnlineOnly);
+            var step = new SetRequiresApproval(
+                new Lazy<ITranslationLocalizer>(() => TestDatabase.Locator.GetInstance<ITranslationLocalizer>()),
+                new Lazy<IBudgetPipeline>(() => TestDatabase.Locator.GetInstance<IBudgetPipeline>()),
+                new Lazy<ICustomerOrderUtilities>(() => TestDatabase.Locator.GetInstance<ICustomerOrderUtilities>()),
+                new Lazy<IAccountPipeline>(() => TestDatabase.Locator.GetInstance<IAccountPipeline>()),
+                settings);
+            GetCartResult Cart(string role, decimal total)
+            {
+                var siteContext = new Mock<ISiteContext>();
+                siteContext.Setup(o => o.WebsiteDto).Returns(new WebsiteDto { Id = Guid.NewGuid() });
+                siteContext.Setup(o => o.LanguageDto).Returns(new LanguageDto { Id = Guid.NewGuid(), LanguageCode = "en-us" });
+                siteContext.Setup(o => o.UserProfileDto).Returns(new UserProfileDto { Id = buyer.Id, UserName = buyer.UserName });
+                siteContext.Setup(o => o.IsUserInRole(It.IsAny<string>())).Returns<string>(o => o == role);
+                siteContext.Setup(o => o.BillTo).Returns(billTo);
+                Mock.Get(TestDatabase.Locator.GetInstance<ISiteContextService>("NonHttpSiteContextService")).Setup(o => o.GetSiteContext()).Returns(siteContext.Object);
+                // The cart's total is its other charges alone.
+                var cart = new CustomerOrder { Id = Guid.NewGuid(), Customer = billTo, ShipTo = billTo, OtherCharges = total };
+                return step.Execute(TestDatabase.UnitOfWork(), new GetCartParameter(), new GetCartResult { Cart = cart });
+            }
+
+            var general = Cart("Buyer1", 10);
+            var overBudget = Cart("Buyer2", 190);
+            var withinBudget = Cart("Buyer2", 90);
+
+            Assert.True(general.RequiresApproval && overBudget.RequiresApproval, overBudget.Message);
+            Assert.Equal(new[] { "General Approval", "Over Budget" }, new[] { general.ApproverReason, overBudget.ApproverReason });
+            Assert.False(withinBudget.RequiresApproval);
         }
     }
 }

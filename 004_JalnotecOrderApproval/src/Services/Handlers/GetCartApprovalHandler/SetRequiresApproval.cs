@@ -62,13 +62,13 @@ namespace Jalnotec.OrderApproval.Services.Handlers.GetCartApprovalHandler
                 return this.NextHandler.Execute(unitOfWork, parameter, result);
             }
 
-            // When budgets are not limited to online orders, Always enforcement is switched to Off
+            // When budgets are not limited to online orders, user-level enforcement is switched to None
             // on the loaded customer, which then skips the budget check below.
             if (!this.budgetsAndOrderApprovalSettings.BudgetsFromOnlineOnly)
             {
-                if (result.Cart.Customer.BudgetEnforcementLevel == BudgetEnforcementLevel.Always.ToString())
+                if (result.Cart.Customer.BudgetEnforcementLevel == BudgetEnforcementLevel.User.ToString())
                 {
-                    result.Cart.Customer.BudgetEnforcementLevel = BudgetEnforcementLevel.Off.ToString();
+                    result.Cart.Customer.BudgetEnforcementLevel = BudgetEnforcementLevel.None.ToString();
                 }
             }
 
@@ -84,8 +84,8 @@ namespace Jalnotec.OrderApproval.Services.Handlers.GetCartApprovalHandler
             }
 
             // The budget check applies only to Buyer2 with budget management on and enforcement
-            // not Off; otherwise the flags are left as earlier handlers set them.
-            if (result.Cart.Customer.BudgetEnforcementLevel == BudgetEnforcementLevel.Off.ToString() ||
+            // not None; otherwise the flags are left as earlier handlers set them.
+            if (result.Cart.Customer.BudgetEnforcementLevel == BudgetEnforcementLevel.None.ToString() ||
                 !this.budgetsAndOrderApprovalSettings.BudgetManagementEnabled || !SiteContext.Current.IsUserInRole("Buyer2"))
             {
                 return this.NextHandler.Execute(unitOfWork, parameter, result);

@@ -317,5 +317,8 @@ namespace Jalnotec.Core.Services
         RequisitionDisabled = 19510,
         ContextNotSet = 19511,
         InvalidParameterValuesASR = 19512,
+
+        // The order approval's (004) submit of a cart that still waits for approval.
+        OperationNotValid = 19520,
     }
 }

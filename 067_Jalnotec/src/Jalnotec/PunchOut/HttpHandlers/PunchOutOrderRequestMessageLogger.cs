@@ -1,4 +1,4 @@
-using System.Data.SqlClient;
+using Jalnotec.Core.EntityFramework;
 using Jalnotec.Core.Interfaces.Dependency;
 using Jalnotec.Core.Interfaces.Providers;
 using Jalnotec.Data.Entities;
@@ -18,21 +18,21 @@ namespace Jalnotec.Punchout.HttpHandlers
         /// </summary>
         public virtual void AddPunchOutOrderRequestMessage(PunchOutOrderRequest punchOutOrderRequest, PunchOutOrderRequestMessageType messageType, string message)
         {
-            // Each call opens and disposes its own connection, so a message is committed even if
-            // the caller's transaction later rolls back.
-            using (var conn = new SqlConnection(ConnectionStringProvider.Current.ConnectionString))
+            // Each call opens and disposes its own connection (the commerce connection string's
+            // provider), so a message is committed even if the caller's transaction later rolls back.
+            using (var conn = DbConnectionFactory.Create(ConnectionStringProvider.Current.ConnectionString))
             using (var sqlCmd = conn.CreateCommand())
             {
                 conn.Open();
                 sqlCmd.CommandText = @"INSERT INTO PunchOutOrderRequestMessage (PunchOutOrderRequestId, ValidationMessageType, Message)
                                     VALUES (@PunchOutOrderRequestId, @ValidationMessageType, @Message)";
-                sqlCmd.Parameters.Add(new SqlParameter("@PunchOutOrderRequestId", punchOutOrderRequest.Id));
+                DbConnectionFactory.AddParameter(sqlCmd, "@PunchOutOrderRequestId", punchOutOrderRequest.Id);
                 // The enum is stored by name, for example "Warn", not by its numeric value, so
                 // renaming a member changes what readers of the table see.
-                sqlCmd.Parameters.Add(new SqlParameter("@ValidationMessageType", messageType.ToString()));
+                DbConnectionFactory.AddParameter(sqlCmd, "@ValidationMessageType", messageType.ToString());
                 // Parameters are bound rather than concatenated, so message text containing quotes
                 // is stored as given.
-                sqlCmd.Parameters.Add(new SqlParameter("@Message", message));
+                DbConnectionFactory.AddParameter(sqlCmd, "@Message", message);
                 sqlCmd.ExecuteNonQuery();
             }
         }
@@ -43,7 +43,7 @@ namespace Jalnotec.Punchout.HttpHandlers
         /// </summary>
         public virtual void AddPunchOutOrderRequestItemOutMessage(PunchOutOrderRequestItemOut punchOutOrderRequestItemOut, PunchOutOrderRequestMessageType messageType, string message)
         {
-            using (SqlConnection conn = new SqlConnection(ConnectionStringProvider.Current.ConnectionString))
+            using (var conn = DbConnectionFactory.Create(ConnectionStringProvider.Current.ConnectionString))
             using (var sqlCmd = conn.CreateCommand())
             {
                 conn.Open();
@@ -51,10 +51,10 @@ namespace Jalnotec.Punchout.HttpHandlers
                                     VALUES (@PunchOutOrderRequestId, @PunchOutOrderRequestItemOutId, @ValidationMessageType, @Message)";
                 // Uses the item's own request id rather than a separately passed request, so the
                 // row cannot point at a mismatched request.
-                sqlCmd.Parameters.Add(new SqlParameter("@PunchOutOrderRequestId", punchOutOrderRequestItemOut.PunchOutOrderRequestId));
-                sqlCmd.Parameters.Add(new SqlParameter("@PunchOutOrderRequestItemOutId", punchOutOrderRequestItemOut.Id));
-                sqlCmd.Parameters.Add(new SqlParameter("@ValidationMessageType", messageType.ToString()));
-                sqlCmd.Parameters.Add(new SqlParameter("@Message", message));
+                DbConnectionFactory.AddParameter(sqlCmd, "@PunchOutOrderRequestId", punchOutOrderRequestItemOut.PunchOutOrderRequestId);
+                DbConnectionFactory.AddParameter(sqlCmd, "@PunchOutOrderRequestItemOutId", punchOutOrderRequestItemOut.Id);
+                DbConnectionFactory.AddParameter(sqlCmd, "@ValidationMessageType", messageType.ToString());
+                DbConnectionFactory.AddParameter(sqlCmd, "@Message", message);
                 sqlCmd.ExecuteNonQuery();
             }
         }

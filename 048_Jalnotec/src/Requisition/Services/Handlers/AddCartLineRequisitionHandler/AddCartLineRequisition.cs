@@ -47,7 +47,7 @@ namespace Jalnotec.Requisition.Services.Handlers.AddCartLineRequisitionHandler
             }
         
             // Get the requisition order and its line
-            var getOrderLineRequisitionResult = this.requisitionPipeline.GetRequisitionOrder(new GetRequisitionOrderParameter(requisitionLineId: parameter.CartLineDto.RequisitionId));
+            var getOrderLineRequisitionResult = this.requisitionPipeline.GetRequisitionOrder(new GetRequisitionOrderParameter(requisitionId: parameter.CartLineDto.RequisitionId));
             // A failed lookup stops the chain with that sub-code and message, so neither the note
             // nor the draft removal happens.
             if (getOrderLineRequisitionResult.ResultCode != ResultCode.Success)

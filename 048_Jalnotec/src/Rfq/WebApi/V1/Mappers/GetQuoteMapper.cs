@@ -113,7 +113,7 @@ namespace Jalnotec.Rfq.WebApi.V1.Mappers
             apiModel.ShipTo = this.GetShipToMapper.MapResult(serviceResult.GetShipToResult, request);
             // The link uses apiModel.Id, which only the mappings above fill in, so this must stay
             // after them.
-            apiModel.Uri = this.UrlHelper.Link("QuoteV1", new { id = apiModel.Id }, request);
+            apiModel.Uri = this.UrlHelper.Link("QuoteV1", new { quoteId = apiModel.Id }, request);
             apiModel.IsEditable = serviceResult.IsEditable;
             apiModel.MessageCollection = this.ObjectToObjectMapper.Map<IList<RfqMessageDto>, List<MessageModel>>(serviceResult.MessageCollection);
             apiModel.CalculationMethods = this.ObjectToObjectMapper.Map<IList<CalculationMethodDto>, IList<CalculationMethod>>(serviceResult.CalculationMethods);
