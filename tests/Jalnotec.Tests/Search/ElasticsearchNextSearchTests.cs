@@ -18,8 +18,20 @@ namespace Jalnotec.Tests.Search
     using Jalnotec.Integration.WebService.Interfaces;
     using Jalnotec.Search.ElasticsearchNext;
     using Jalnotec.Search.ElasticsearchNext.Client;
+    using Jalnotec.Search.ElasticsearchNext.DocumentTypes.Content;
     using Jalnotec.Search.ElasticsearchNext.DocumentTypes.Product;
+    using Jalnotec.Search.ElasticsearchNext.TokenFilters;
+    using Jalnotec.Core.SystemSetting.Groups.Search;
+    using Jalnotec.Core.Interfaces.Plugins.Caching;
+    using Jalnotec.Core.Plugins.Search.Dtos;
     using Jalnotec.Search.Shared;
+    using Jalnotec.Search.Shared.DocumentTypes.Content;
+    using Jalnotec.Search.Shared.DocumentTypes.Content.Query.Pipelines.Parameters;
+    using Jalnotec.Search.Shared.DocumentTypes.Content.Query.Pipelines.Pipes.RunContentSearch;
+    using Jalnotec.Search.Shared.DocumentTypes.Content.Query.Pipelines.Results;
+    using Jalnotec.Search.Shared.DocumentTypes.Product.Query.Pipelines.Parameters;
+    using Jalnotec.Search.Shared.DocumentTypes.Product.Query.Pipelines.Pipes.FormProductFilter;
+    using Jalnotec.Search.Shared.DocumentTypes.Product.Query.Pipelines.Results;
     using Jalnotec.Search.Shared.Model;
     using Jalnotec.Search.Shared.Model.Aggregation;
     using Jalnotec.Tests.Data;
@@ -97,6 +109,93 @@ namespace Jalnotec.Tests.Search
             Assert.Equal("Blue hammer", response.Documents.Single().Name);
             var brands = ((AggregationContainer<ElasticsearchProduct>)response.Aggregations)["brands"].Items;
             Assert.Equal(new[] { "Acme:1", "Bolt:1" }, brands.Select(o => o.Key + ":" + o.DocCount).OrderBy(o => o));
+        }
+
+        [Fact]
+        public async Task ProductSearch_ByAttributeValue_AnswersTheProductsWhoseFiltersStartWithIt()
+        {
+            var unitOfWork = TestDatabase.UnitOfWork();
+            var voltage = new AttributeType { Name = "Voltage" + Guid.NewGuid().ToString("N"), Label = "Voltage", IsActive = true };
+            var volts18 = new AttributeValue { AttributeType = voltage, Value = "18V", IsActive = true };
+            unitOfWork.GetRepository<AttributeType>().Insert(voltage);
+            unitOfWork.GetRepository<AttributeValue>().Insert(volts18);
+            unitOfWork.Save();
+            var client = new ElasticsearchClient();
+            var products = client.NestElasticClient("product");
+            products.Indices.Create(products.ConnectionSettings.DefaultIndex, c => c.Map<ElasticsearchProduct>(m => m.AutoMap()));
+            // The index's filter values as the indexer writes them: the value's id, then its value, sort order, type, ...
+            var filter = volts18.Id.ToString().ToUpper() + "þ18Vþ0þ" + voltage.Id.ToString().ToUpper() + "þVoltageþ0þ1þþ";
+            Nest.IndexManyExtensions.IndexMany(products, new[]
+            {
+                new ElasticsearchProduct { Id = "1", ProductId = Guid.NewGuid(), Name = "Drill 18V", Filters = new List<string> { filter } },
+                new ElasticsearchProduct { Id = "2", ProductId = Guid.NewGuid(), Name = "Drill 12V", Filters = new List<string>() },
+            });
+            var parameter = new FormProductFilterParameter(null, new ProductSearchParameter { AttributeValueIds = new List<string> { volts18.Id.ToString() } }) { SearchQueryBuilder = new ElasticsearchQueryBuilder(null, null, null) };
+
+            var result = new FormAttributeValueFilter().Execute(unitOfWork, parameter, new FormProductFilterResult { SearchGeneralSettings = new Mock<SearchGeneralSettings>().Object });
+            var response = await client.SearchAsync(typeof(ElasticsearchProduct), new SearchDescriptor<ElasticsearchProduct>().WithQuery(o => result.AttributeValueFilter).WithSize(10));
+
+            Assert.Equal("Drill 18V", response.Documents.Single().Name);
+        }
+
+        [Fact]
+        public void ContentSearch_AnswersEachMatchingPageOnce_FromItsBestHit()
+        {
+            var unitOfWork = TestDatabase.UnitOfWork();
+            var client = new ElasticsearchClient();
+            Nest.IndexManyExtensions.IndexMany(client.NestElasticClient("content"), new[]
+            {
+                new ElasticsearchContent { Id = "1", Title = "About us", Url = "/AboutUs" },
+                new ElasticsearchContent { Id = "2", Title = "About us", Url = "/AboutUs" },
+                new ElasticsearchContent { Id = "3", Title = "Contact us", Url = "/ContactUs" },
+            });
+            var queryBuilder = new ElasticsearchQueryBuilder(null, null, null);
+            var mapper = new Mock<ISearchContentMapper>();
+            mapper.Setup(o => o.ToContentSearchResultDto(It.IsAny<ISearchObject>(), It.IsAny<ISiteContext>(), It.IsAny<double?>()))
+                .Returns((ISearchObject page, ISiteContext siteContext, double? score) => new ContentSearchResultDto { Title = ((ISearchContentObject)page).Title, Url = ((ISearchContentObject)page).Url });
+            var parameter = new RunContentSearchParameter(typeof(ElasticsearchContent), client, queryBuilder, mapper.Object, "about", 10);
+            var result = new RunContentSearchResult { PageSize = 10, Query = queryBuilder.MakeFieldQuery("title", "about"), Filter = queryBuilder.MakeBooleanQuery(new List<SearchQuery>(), Operation.And), SearchGeneralSettings = new Mock<SearchGeneralSettings>().Object };
+
+            result = new PerformSearch(new Mock<IPerRequestCacheManager>().Object).Execute(unitOfWork, parameter, result);
+            result = new ProcessSearchResponse().Execute(unitOfWork, parameter, result);
+
+            Assert.Equal("About us /AboutUs", result.ContentSearchResults.Select(o => o.Title + " " + o.Url).Single());
+        }
+
+        [Fact]
+        public async Task Synonym_MadeInTheAdmin_FindsTheProductsOfItsWord()
+        {
+            var unitOfWork = TestDatabase.UnitOfWork();
+            unitOfWork.GetRepository<SearchSynonym>().Insert(new SearchSynonym { Word = "cordless", Synonym = "wireless", Bidirectional = false });
+            unitOfWork.Save();
+            var siteContext = new Mock<ISiteContext>();
+            siteContext.Setup(o => o.LanguageDto).Returns(new LanguageDto { Id = Guid.NewGuid() });
+            var siteContextService = Mock.Get(TestDatabase.Locator.GetInstance<ISiteContextService>("NonHttpSiteContextService"));
+            siteContextService.Setup(o => o.GetSiteContext()).Returns(siteContext.Object);
+            Nest.ITokenFilter synonyms;
+            try
+            {
+                // The index builder gives the index this filter; its analyzers apply it to the text fields.
+                synonyms = TestDatabase.Locator.GetInstance<ICustomTokenFilterCreator>("BraretiaSynonymTokenFilter").Create();
+            }
+            finally
+            {
+                siteContextService.Reset();
+            }
+
+            var client = new ElasticsearchClient();
+            var products = client.NestElasticClient("product");
+            products.Indices.Create(products.ConnectionSettings.DefaultIndex, c => c.Settings(o => o.Analysis(a => a.TokenFilters(t => t.UserDefined("braretiaSynonym", synonyms)))).Map<ElasticsearchProduct>(m => m.AutoMap()));
+            Nest.IndexManyExtensions.IndexMany(products, new[]
+            {
+                new ElasticsearchProduct { Id = "1", ProductId = Guid.NewGuid(), Name = "DRILL-100", ShortDescription = "Cordless drill" },
+                new ElasticsearchProduct { Id = "2", ProductId = Guid.NewGuid(), Name = "SAW-1", ShortDescription = "Band saw" },
+            });
+            var queryBuilder = new ElasticsearchQueryBuilder(null, null, null);
+
+            var response = await client.SearchAsync(typeof(ElasticsearchProduct), new SearchDescriptor<ElasticsearchProduct>().WithQuery(o => queryBuilder.MakeFieldQuery("shortDescription", "wireless")).WithSize(10));
+
+            Assert.Equal("DRILL-100", response.Documents.Single().Name);
         }
 
         [Fact]
