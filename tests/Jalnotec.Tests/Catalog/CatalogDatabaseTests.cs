@@ -12,6 +12,7 @@ namespace Jalnotec.Tests.Catalog
     using Jalnotec.Catalog.Services.Results;
     using Jalnotec.Core.Interfaces.Data;
     using Jalnotec.Core.Plugins.Catalog;
+    using Jalnotec.Core.Plugins.EntityUtilities;
     using Jalnotec.Data.Entities;
     using Jalnotec.Data.Repositories.Interfaces;
     using Jalnotec.Data.Repositories.Parameters;
@@ -91,6 +92,21 @@ namespace Jalnotec.Tests.Catalog
 
             Assert.Equal(new Dictionary<Guid, decimal> { [drill.Id] = 10 }, repository.GetQtyOnHand(main.Id, products, false));
             Assert.Equal(new Dictionary<Guid, decimal> { [drill.Id] = 15 }, repository.GetQtyOnHand(main.Id, products, true));
+        }
+
+        [Fact]
+        public void AKitLoadedWithoutItsSections_AsTheCatalogListsLoadIt_IsConfiguredFromTheDatabasesSections()
+        {
+            var unitOfWork = TestDatabase.UnitOfWork();
+            var kit = Insert(unitOfWork, new Product { Name = "KIT-" + Key, ErpNumber = "KIT-" + Key, IsConfigured = true });
+            var battery = Insert(unitOfWork, new ProductKitSection { ProductId = kit.Id, SectionName = "Battery", Label = "Battery" });
+            var small = Insert(unitOfWork, new ProductKitSectionOption { ProductKitSectionId = battery.Id, Name = "2Ah", Description = "2Ah", Selected = true });
+            var large = Insert(unitOfWork, new ProductKitSectionOption { ProductKitSectionId = battery.Id, Name = "5Ah", Description = "5Ah", Price = 30, SortOrder = 1 });
+
+            var options = TestDatabase.Locator.GetInstance<IProductUtilities>().UpdateConfigDataSet(new Product { Id = kit.Id, IsConfigured = true }, new[] { large.Id })
+                .Tables["SectionOption"].Rows.Cast<System.Data.DataRow>();
+
+            Assert.Equal(new[] { small.Id + " False", large.Id + " True" }, options.Select(o => o["SectionOptionId"] + " " + o["Selected"]));
         }
 
         [Fact]

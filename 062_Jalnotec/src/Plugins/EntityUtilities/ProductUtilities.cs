@@ -13,6 +13,7 @@ using Jalnotec.Core.SystemSetting.Groups.OrderManagement;
 using Jalnotec.Data.Entities;
 using Jalnotec.Data.Entities.Dtos;
 using Jalnotec.Data.Entities.Dtos.Interfaces;
+using Jalnotec.Data.Extensions;
 
 namespace Jalnotec.Plugins.EntityUtilities
 {
@@ -105,7 +106,8 @@ namespace Jalnotec.Plugins.EntityUtilities
         /// <summary>
         /// The product's configuration sections and their options, as the pricing services and the
         /// cart read them: table ConfigSection and table SectionOption, with the options selected by
-        /// default.
+        /// default. A configured product that holds no sections, as the catalog's lists load them
+        /// (without proxies, so with no lazy loading), has them read from the database.
         /// </summary>
         public virtual DataSet GetConfigDataSet(Product product)
         {
@@ -126,7 +128,9 @@ namespace Jalnotec.Plugins.EntityUtilities
             options.Columns.Add("Selected", typeof(bool));
             options.Columns.Add("SortOrder", typeof(int));
 
-            foreach (var section in product.ProductKitSections.OrderBy(o => o.SortOrder))
+            var productKitSections = product.ProductKitSections.Count > 0 || !product.IsConfigured ? product.ProductKitSections
+                : this.UnitOfWork.GetRepository<ProductKitSection>().GetTableAsNoTracking().Include(o => o.ProductKitSectionOptions).Where(o => o.ProductId == product.Id).ToList();
+            foreach (var section in productKitSections.OrderBy(o => o.SortOrder))
             {
                 var sectionName = section.Label.IsBlank() ? section.SectionName : section.Label;
                 sections.Rows.Add(section.Id, sectionName, section.SortOrder);
