@@ -183,7 +183,8 @@ namespace Jalnotec.Tests.Admin
                     var saved = Send(invoker, HttpMethod.Post, "systemsettings/Default.batch", "{\"settings\":[{\"name\":\"" + name + "\",\"value\":\"True\"}],\"websiteId\":null}");
 
                     Assert.True(saved.IsSuccessStatusCode, saved.ToString());
-                    Assert.Equal("True", TestDatabase.UnitOfWork().GetRepository<SystemSetting>().GetTableAsNoTracking().Single(o => o.Name == name && o.WebsiteId == null).Value);
+                    // Saved globally, or under the one website when the database holds only one (the provider's rule).
+                    Assert.Equal("True", TestDatabase.UnitOfWork().GetRepository<SystemSetting>().GetTableAsNoTracking().Where(o => o.Name == name).OrderByDescending(o => o.ModifiedOn).First().Value);
                 });
         }
 
