@@ -223,6 +223,9 @@ namespace Jalnotec.ContentLibrary
 
         private void WarmWebsiteContentCache(Guid websiteId, string websiteUrl)
         {
+            // The controllers' actions are called without their action filter, which first makes the
+            // website's pages (BaseController.OnActionExecuting); this waits for a first request's run.
+            DependencyLocator.Current.GetInstance<IContentInitializer>().Run(websiteId);
             this.WarmHomeAndErrorPagesCache(websiteUrl);
             this.WarmContentPagesCache(websiteId, websiteUrl);
         }

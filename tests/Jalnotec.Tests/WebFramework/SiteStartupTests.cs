@@ -12,6 +12,8 @@ namespace Jalnotec.Tests.WebFramework
     using Jalnotec.Common.Dependencies;
     using Jalnotec.Core.BootStrapper;
     using Jalnotec.Tests.Common;
+    using Jalnotec.WebFramework.Content.Interfaces;
+    using Jalnotec.WebFramework.Content.Providers;
     using Jalnotec.WebFramework.Mvc;
     using Owin;
     using Xunit;
@@ -55,6 +57,20 @@ namespace Jalnotec.Tests.WebFramework
                     catch (Exception exception)
                     {
                         failures.Add(part.Key + ": " + controller.FullName + ": " + exception.GetBaseException().Message);
+                    }
+                }
+
+                // The content start (GET /) makes a page of each required creatable page type through its creator.
+                var creators = DependencyLocator.Current.GetInstance<IContentCreatorFactory>();
+                foreach (var pageType in DependencyLocator.Current.GetInstance<IContentItemTypeProvider>().GetTypes().Where(o => typeof(ICreatableContent).IsAssignableFrom(o) && !typeof(ICreatableOptionalContent).IsAssignableFrom(o)))
+                {
+                    try
+                    {
+                        typeof(IContentCreatorFactory).GetMethod("GetCreator").MakeGenericMethod(pageType).Invoke(creators, null);
+                    }
+                    catch (Exception exception)
+                    {
+                        failures.Add(pageType.FullName + ": " + exception.GetBaseException().Message);
                     }
                 }
 

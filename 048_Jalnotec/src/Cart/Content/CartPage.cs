@@ -45,7 +45,7 @@ namespace Jalnotec.Cart.Content
             // Migrate any WebCrossSell1_FeaturedProductsText HTML Content widgets and place them on the page
             this.CreateWidgetFromOldContentIfItExists("WebCrossSell1_FeaturedProductsText", "Content", page, dateTimeStamp.DateTime);
             var carousel = this.InitializeWidget<ProductCarousel>("Content", page);
-            carousel.CarouselType = ProductCarouselType.CrossSell;
+            carousel.CarouselType = ProductCarouselType.WebCrossSells;
             this.SaveItem(carousel, dateTimeStamp);
 
             // this creates the new recently viewed carousel

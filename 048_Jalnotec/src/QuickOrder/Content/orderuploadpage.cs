@@ -29,8 +29,8 @@ namespace Jalnotec.QuickOrder.Content
     /// Runs at order 750 among this page's filters; returning null lets the request continue to the
     /// next filter.
     /// </summary>
-    [DependencyName(Name = "IsAuthenticated")]
-    [DependencyOrder(Order = 750)]
+    [DependencyName("IsAuthenticated")]
+    [DependencyOrder(750)]
     public class OrderUploadPageIsAuthenticatedFilter : BaseFilter<OrderUploadPage>
     {
         protected readonly SecuritySettings SecuritySettings;
@@ -44,11 +44,11 @@ namespace Jalnotec.QuickOrder.Content
         public override FilterResult Execute(OrderUploadPage page)
         {
             // Only redirects when there is neither a signed-in nor a remembered user and the site
-            // requires login or creates prospects; any other access mode lets anonymous visitors
-            // through.
-            if (SiteContext.Current.UserProfileDto == null && SiteContext.Current.RememberedUserProfileDto == null && (this.SecuritySettings.StorefrontAccess == StorefrontAccess.LoginRequired || this.SecuritySettings.StorefrontAccess == StorefrontAccess.ProspectCreated))
+            // requires sign-in to browse (this version has no prospect-created access mode); any
+            // other access mode lets anonymous visitors through.
+            if (SiteContext.Current.UserProfileDto == null && SiteContext.Current.RememberedUserProfileDto == null && this.SecuritySettings.StorefrontAccess == StorefrontAccess.SignInRequiredToBrowse)
             {
-                return this.RedirectToSignIn(page);
+                return this.RedirectToSignIn(page, true);
             }
 
             return null;
@@ -58,7 +58,7 @@ namespace Jalnotec.QuickOrder.Content
     /// <summary>
     /// Blocks the page when order upload is turned off in cart settings, independent of sign-in.
     /// </summary>
-    [DependencyName(Name = "IsEnabled")]
+    [DependencyName("IsEnabled")]
     public class OrderUploadPageIsEnabledFilter : IsEnabledFilter<OrderUploadPage>
     {
         protected readonly CartSettings CartSettings;
