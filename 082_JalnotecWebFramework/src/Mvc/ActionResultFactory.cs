@@ -39,7 +39,7 @@ namespace Jalnotec.WebFramework.Mvc
                     {
                         controller = "RedirectTo",
                         action = "Index",
-                        type = "SignInPage",
+                        pageType = "SignInPage",
                         returnUrl,
                     }));
         }
@@ -62,7 +62,7 @@ namespace Jalnotec.WebFramework.Mvc
                     {
                         controller = "RedirectTo",
                         action = "Index",
-                        type = typeof(T).Name,
+                        pageType = typeof(T).Name,
                     }));
         }
 
@@ -74,7 +74,7 @@ namespace Jalnotec.WebFramework.Mvc
                     {
                         controller = "RedirectTo",
                         action = "Index",
-                        type = "HomePage",
+                        pageType = "HomePage",
                     }));
         }
 
@@ -86,7 +86,7 @@ namespace Jalnotec.WebFramework.Mvc
                     {
                         controller = "RedirectTo",
                         action = "Index",
-                        type = "MyAccountPage",
+                        pageType = "MyAccountPage",
                     }));
         }
 
@@ -104,7 +104,7 @@ namespace Jalnotec.WebFramework.Mvc
                     {
                         controller = "RedirectTo",
                         action = "Index",
-                        type = "ChangeCustomerPage",
+                        pageType = "ChangeCustomerPage",
                         returnUrl,
                     }));
         }
@@ -117,7 +117,7 @@ namespace Jalnotec.WebFramework.Mvc
                     {
                         controller = "RedirectTo",
                         action = "Index",
-                        type = "ExpiredResetPasswordLinkPage",
+                        pageType = "ExpiredResetPasswordLinkPage",
                     }));
         }
 
@@ -129,7 +129,7 @@ namespace Jalnotec.WebFramework.Mvc
                     {
                         controller = "RedirectTo",
                         action = "Index",
-                        type = "ExpiredAccountActivationLinkPage",
+                        pageType = "ExpiredAccountActivationLinkPage",
                     }));
         }
     }
