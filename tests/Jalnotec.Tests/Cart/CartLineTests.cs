@@ -9,6 +9,7 @@ namespace Jalnotec.Tests.Cart
     using RemoveCartLinesParameter = Jalnotec.Cart.Services.Pipelines.Parameters.RemoveCartLinesParameter;
     using Jalnotec.Cart.Services.Results;
     using Jalnotec.Catalog.Services.Dtos;
+    using Jalnotec.Catalog.Services.Results;
     using Jalnotec.Core.Caching;
     using Jalnotec.Core.Context;
     using Jalnotec.Core.Services;
@@ -39,16 +40,17 @@ namespace Jalnotec.Tests.Cart
             }
         }
 
-        [Fact]
-        public void AProductAddedToTheCart_IsSavedAsALineOfTheCart()
+        /// <summary>A saved cart of a new website and bill-to, two products, and the site context of that cart.</summary>
+        private static CustomerOrder SignedInCart(string prefix, out Product product, out Product second)
         {
-            var name = "L" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            var name = prefix + Guid.NewGuid().ToString("N").Substring(0, 8);
             var unitOfWork = TestDatabase.UnitOfWork();
             var website = new Website { Name = name, DomainName = name + ".example", Theme = new Theme { Name = name } };
             var currency = unitOfWork.GetRepository<Currency>().GetTable().FirstOrDefault(o => o.IsDefault) ?? new Currency { CurrencyCode = "USD", Description = "US Dollar", CurrencySymbol = "$", IsDefault = true };
             var billTo = new Customer { CustomerNumber = name, CompanyName = "Acme", IsBillTo = true, IsShipTo = true, IsActive = true };
-            var product = new Product { ErpNumber = name, Name = "Widget", UrlSegment = name, UnitOfMeasure = "EA", BasicListPrice = 12.5m, MultipleSaleQty = 1, ActivateOn = DateTimeOffset.Now.AddDays(-1) };
-            var cart = new CustomerOrder { Status = "Cart", Type = "Order", OrderNumber = name, Customer = billTo, ShipTo = billTo, Website = website, Currency = currency };
+            product = new Product { ErpNumber = name, Name = "Widget", UrlSegment = name, UnitOfMeasure = "EA", BasicListPrice = 12.5m, MultipleSaleQty = 1, ActivateOn = DateTimeOffset.Now.AddDays(-1) };
+            second = new Product { ErpNumber = name + "B", Name = "Bolt", UrlSegment = name + "B", UnitOfMeasure = "EA", BasicListPrice = 2m, MultipleSaleQty = 1, ActivateOn = DateTimeOffset.Now.AddDays(-1) };
+            var cart = new CustomerOrder { Status = "Cart", Type = "Order", OrderNumber = name, Customer = billTo, ShipTo = billTo, Website = website, Currency = currency, PlacedByUserName = name };
             if (currency.Id == Guid.Empty)
             {
                 unitOfWork.DataProvider.Insert(currency);
@@ -57,6 +59,7 @@ namespace Jalnotec.Tests.Cart
             unitOfWork.DataProvider.Insert(website);
             unitOfWork.DataProvider.Insert(billTo);
             unitOfWork.DataProvider.Insert(product);
+            unitOfWork.DataProvider.Insert(second);
             unitOfWork.DataProvider.Insert(cart);
             unitOfWork.Save();
             // The settings cached before the new website hold none of its values.
@@ -68,7 +71,15 @@ namespace Jalnotec.Tests.Cart
             siteContext.Setup(o => o.LanguageDto).Returns(new LanguageDto { Id = Guid.NewGuid(), LanguageCode = "en-us" });
             siteContext.Setup(o => o.FulfillmentMethod).Returns("Ship");
             siteContext.Setup(o => o.BillTo).Returns(billTo);
+            siteContext.Setup(o => o.UserProfileDto).Returns(new UserProfileDto { Id = Guid.NewGuid(), UserName = name });
             Mock.Get(TestDatabase.Locator.GetInstance<ISiteContextService>("NonHttpSiteContextService")).Setup(o => o.GetSiteContext()).Returns(siteContext.Object);
+            return cart;
+        }
+
+        [Fact]
+        public void AProductAddedToTheCart_IsSavedAsALineOfTheCart()
+        {
+            var cart = SignedInCart("L", out var product, out _);
 
             var result = TestDatabase.Locator.GetInstance<ICartService>().AddCartLine(new AddCartLineParameter(new CartLineDto { ProductId = product.Id, QtyOrdered = 2, UnitOfMeasure = "EA" })
             {
@@ -80,6 +91,27 @@ namespace Jalnotec.Tests.Cart
             var line = TestDatabase.UnitOfWork().GetRepository<OrderLine>().GetTable().Single(o => o.CustomerOrderId == cart.Id);
             Assert.Equal(product.Id, line.ProductId);
             Assert.Equal(2m, line.QtyOrdered);
+        }
+
+        /// <summary>Quick order: the batch adds each line to the one cart, which is priced once.</summary>
+        [Fact]
+        public void ManyLinesAddedAtOnce_AreEachSavedOnTheCart()
+        {
+            var cart = SignedInCart("B", out var product, out var second);
+            var products = new[] { product, second };
+
+            var result = TestDatabase.Locator.GetInstance<ICartService>().AddCartLineCollection(new AddCartLineCollectionParameter
+            {
+                CartId = cart.Id,
+                AddCartLineParameterCollection = products.Select(o => new AddCartLineParameter(new CartLineDto { ProductId = o.Id, QtyOrdered = 3, UnitOfMeasure = "EA" })).ToList(),
+                GetProductCollectionResult = new GetProductCollectionResult { Products = products, ProductDtos = products.Select(o => new ProductDto { Id = o.Id, CanAddToCart = true, UnitOfMeasure = "EA" }).ToList().AsReadOnly() }
+            });
+
+            Assert.True(result.ResultCode == ResultCode.Success, result.Message);
+            Assert.Equal(2, result.AddCartLineResultCollection.Count(o => o.ResultCode == ResultCode.Success));
+            var lines = TestDatabase.UnitOfWork().GetRepository<OrderLine>().GetTable().Where(o => o.CustomerOrderId == cart.Id).ToList();
+            Assert.Equal(new[] { product.Id, second.Id }.OrderBy(o => o), lines.Select(o => o.ProductId).OrderBy(o => o));
+            Assert.All(lines, o => Assert.Equal(3m, o.QtyOrdered));
         }
 
         /// <summary>Removing a line (and emptying the cart, which removes them all) through the cart pipeline.</summary>
