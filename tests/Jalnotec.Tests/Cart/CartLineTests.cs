@@ -13,6 +13,7 @@ namespace Jalnotec.Tests.Cart
     using Jalnotec.Core.Caching;
     using Jalnotec.Core.Context;
     using Jalnotec.Core.Services;
+    using Jalnotec.Core.WebApi.Extensions;
     using Jalnotec.Core.Interfaces.Plugins.SystemSetting;
     using Jalnotec.Data.Entities;
     using Jalnotec.Data.Entities.Dtos;
@@ -71,8 +72,11 @@ namespace Jalnotec.Tests.Cart
             siteContext.Setup(o => o.LanguageDto).Returns(new LanguageDto { Id = Guid.NewGuid(), LanguageCode = "en-us" });
             siteContext.Setup(o => o.FulfillmentMethod).Returns("Ship");
             siteContext.Setup(o => o.BillTo).Returns(billTo);
+            siteContext.Setup(o => o.WarehouseDto).Returns(new Jalnotec.Data.Entities.Dtos.WarehouseDto { Id = Guid.NewGuid() });
             siteContext.Setup(o => o.UserProfileDto).Returns(new UserProfileDto { Id = Guid.NewGuid(), UserName = name });
             Mock.Get(TestDatabase.Locator.GetInstance<ISiteContextService>("NonHttpSiteContextService")).Setup(o => o.GetSiteContext()).Returns(siteContext.Object);
+            // A cart's lines are read through the product collection's version 2 path, which maps with the static mapper the site's start builds.
+            StaticMapper.Apply();
             return cart;
         }
 
@@ -112,6 +116,24 @@ namespace Jalnotec.Tests.Cart
             var lines = TestDatabase.UnitOfWork().GetRepository<OrderLine>().GetTable().Where(o => o.CustomerOrderId == cart.Id).ToList();
             Assert.Equal(new[] { product.Id, second.Id }.OrderBy(o => o), lines.Select(o => o.ProductId).OrderBy(o => o));
             Assert.All(lines, o => Assert.Equal(3m, o.QtyOrdered));
+        }
+
+        /// <summary>A line's new quantity, through the cart service's update chain, is saved on the line.</summary>
+        [Fact]
+        public void ALinesQuantityUpdated_IsSavedOnTheLine()
+        {
+            var cart = SignedInCart("U", out var product, out _);
+            var added = TestDatabase.Locator.GetInstance<ICartService>().AddCartLine(new AddCartLineParameter(new CartLineDto { ProductId = product.Id, QtyOrdered = 2, UnitOfMeasure = "EA" })
+            {
+                GetCartResult = new GetCartResult { Cart = cart },
+                ProductDto = new ProductDto { Id = product.Id, CanAddToCart = true, UnitOfMeasure = "EA" }
+            });
+            var lineId = TestDatabase.UnitOfWork().GetRepository<OrderLine>().GetTable().Single(o => o.CustomerOrderId == cart.Id).Id;
+
+            var result = TestDatabase.Locator.GetInstance<ICartService>().UpdateCartLine(new UpdateCartLineParameter(new CartLineDto { OrderLineId = lineId, QtyOrdered = 7 }) { CartId = cart.Id });
+
+            Assert.True(added.ResultCode == ResultCode.Success && result.ResultCode == ResultCode.Success, added.Message + result.Message);
+            Assert.Equal(7m, TestDatabase.UnitOfWork().GetRepository<OrderLine>().Get(lineId).QtyOrdered);
         }
 
         /// <summary>Removing a line (and emptying the cart, which removes them all) through the cart pipeline.</summary>
