@@ -1,5 +1,6 @@
 namespace Jalnotec.Tests.Cart
 {
+    using Jalnotec.Cart.Services.Handlers.UpdateCartHandler;
     using Jalnotec.Cart.Services.Parameters;
     using Jalnotec.Cart.Services.Results;
     using Jalnotec.Core.Services.Handlers;
@@ -19,7 +20,10 @@ namespace Jalnotec.Tests.Cart
         [InlineData("Cart", "Cart")]
         public void ASubmitWithNothingForACardToPay_SubmitsACartHeldForPaymentValidation(string status, string expected)
         {
-            var step = TestDatabase.Locator.GetInstance<IHandler<UpdateCartParameter, UpdateCartResult>>("ChangeStatusToSubmittedAfterPayment");
+            // The container's instance is shared: once a test runs the whole chain, its next step is the
+            // rest of the chain (which needs a unit of work), so this runs the step on its own.
+            Assert.NotNull(TestDatabase.Locator.GetInstance<IHandler<UpdateCartParameter, UpdateCartResult>>("ChangeStatusToSubmittedAfterPayment"));
+            var step = new ChangeStatusToSubmittedAfterPayment();
             var cart = new CustomerOrder { Status = status, TermsCode = "Open Credit" };
 
             var result = step.Execute(null, new UpdateCartParameter { Status = "Submitted" }, new UpdateCartResult { GetCartResult = new GetCartResult { Cart = cart } });
