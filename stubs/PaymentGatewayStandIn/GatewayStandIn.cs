@@ -114,6 +114,9 @@ namespace PaymentGatewayStandIn
                     case "vantiv":
                         reply = this.Vantiv(body);
                         break;
+                    case "vantivexpress":
+                        reply = this.VantivExpress(body);
+                        break;
                     case "adyen":
                         reply = this.Adyen(segments.Skip(1).ToArray(), body, context.Request.Headers["x-API-key"]);
                         break;

@@ -370,85 +370,85 @@ namespace Jalnotec.PaymentGateway.VantivExpress.VantivExpressAccountService {
         // CODEGEN: Parameter 'credentials' requires additional schema information that cannot be captured using the parameter mode. The specific attribute is 'System.Xml.Serialization.XmlElementAttribute'.
         [System.ServiceModel.OperationContractAttribute(Action="https://services.elementexpress.com/PaymentAccountCreateWithTransID", ReplyAction="*")]
         [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true, Style=System.ServiceModel.OperationFormatStyle.Rpc, Use=System.ServiceModel.OperationFormatUse.Encoded)]
-        [return: System.ServiceModel.MessageParameterAttribute(Name="transaction", Namespace="http://services.elementexpress.com")]
+        [return: System.ServiceModel.MessageParameterAttribute(Name="transaction")]
         System.Threading.Tasks.Task<PaymentAccountCreateWithTransIDResponse> PaymentAccountCreateWithTransIDAsync(PaymentAccountCreateWithTransIDRequest request);
         
         // CODEGEN: Parameter 'credentials' requires additional schema information that cannot be captured using the parameter mode. The specific attribute is 'System.Xml.Serialization.XmlElementAttribute'.
         [System.ServiceModel.OperationContractAttribute(Action="https://services.elementexpress.com/PaymentAccountCreate", ReplyAction="*")]
         [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true, Style=System.ServiceModel.OperationFormatStyle.Rpc, Use=System.ServiceModel.OperationFormatUse.Encoded)]
-        [return: System.ServiceModel.MessageParameterAttribute(Name="transaction", Namespace="http://services.elementexpress.com")]
+        [return: System.ServiceModel.MessageParameterAttribute(Name="transaction")]
         System.Threading.Tasks.Task<PaymentAccountCreateResponse> PaymentAccountCreateAsync(PaymentAccountCreateRequest request);
         
         // CODEGEN: Parameter 'credentials' requires additional schema information that cannot be captured using the parameter mode. The specific attribute is 'System.Xml.Serialization.XmlElementAttribute'.
         [System.ServiceModel.OperationContractAttribute(Action="https://services.elementexpress.com/TokenCreate", ReplyAction="*")]
         [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true, Style=System.ServiceModel.OperationFormatStyle.Rpc, Use=System.ServiceModel.OperationFormatUse.Encoded)]
-        [return: System.ServiceModel.MessageParameterAttribute(Name="transaction", Namespace="http://services.elementexpress.com")]
+        [return: System.ServiceModel.MessageParameterAttribute(Name="transaction")]
         System.Threading.Tasks.Task<TokenCreateResponse1> TokenCreateAsync(TokenCreateRequest request);
         
         // CODEGEN: Parameter 'credentials' requires additional schema information that cannot be captured using the parameter mode. The specific attribute is 'System.Xml.Serialization.XmlElementAttribute'.
         [System.ServiceModel.OperationContractAttribute(Action="https://services.elementexpress.com/TokenCreateWithTransID", ReplyAction="*")]
         [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true, Style=System.ServiceModel.OperationFormatStyle.Rpc, Use=System.ServiceModel.OperationFormatUse.Encoded)]
-        [return: System.ServiceModel.MessageParameterAttribute(Name="transaction", Namespace="http://services.elementexpress.com")]
+        [return: System.ServiceModel.MessageParameterAttribute(Name="transaction")]
         System.Threading.Tasks.Task<TokenCreateWithTransIDResponse> TokenCreateWithTransIDAsync(TokenCreateWithTransIDRequest request);
         
         // CODEGEN: Parameter 'credentials' requires additional schema information that cannot be captured using the parameter mode. The specific attribute is 'System.Xml.Serialization.XmlElementAttribute'.
         [System.ServiceModel.OperationContractAttribute(Action="https://services.elementexpress.com/PaymentAccountUpdate", ReplyAction="*")]
         [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true, Style=System.ServiceModel.OperationFormatStyle.Rpc, Use=System.ServiceModel.OperationFormatUse.Encoded)]
-        [return: System.ServiceModel.MessageParameterAttribute(Name="transaction", Namespace="http://services.elementexpress.com")]
+        [return: System.ServiceModel.MessageParameterAttribute(Name="transaction")]
         System.Threading.Tasks.Task<PaymentAccountUpdateResponse> PaymentAccountUpdateAsync(PaymentAccountUpdateRequest request);
         
         // CODEGEN: Parameter 'credentials' requires additional schema information that cannot be captured using the parameter mode. The specific attribute is 'System.Xml.Serialization.XmlElementAttribute'.
         [System.ServiceModel.OperationContractAttribute(Action="https://services.elementexpress.com/PaymentAccountDelete", ReplyAction="*")]
         [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true, Style=System.ServiceModel.OperationFormatStyle.Rpc, Use=System.ServiceModel.OperationFormatUse.Encoded)]
-        [return: System.ServiceModel.MessageParameterAttribute(Name="transaction", Namespace="http://services.elementexpress.com")]
+        [return: System.ServiceModel.MessageParameterAttribute(Name="transaction")]
         System.Threading.Tasks.Task<PaymentAccountDeleteResponse> PaymentAccountDeleteAsync(PaymentAccountDeleteRequest request);
         
         // CODEGEN: Parameter 'credentials' requires additional schema information that cannot be captured using the parameter mode. The specific attribute is 'System.Xml.Serialization.XmlElementAttribute'.
         [System.ServiceModel.OperationContractAttribute(Action="https://services.elementexpress.com/PaymentAccountQuery", ReplyAction="*")]
         [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true, Style=System.ServiceModel.OperationFormatStyle.Rpc, Use=System.ServiceModel.OperationFormatUse.Encoded)]
-        [return: System.ServiceModel.MessageParameterAttribute(Name="transaction", Namespace="http://services.elementexpress.com")]
+        [return: System.ServiceModel.MessageParameterAttribute(Name="transaction")]
         System.Threading.Tasks.Task<PaymentAccountQueryResponse> PaymentAccountQueryAsync(PaymentAccountQueryRequest request);
         
         // CODEGEN: Parameter 'credentials' requires additional schema information that cannot be captured using the parameter mode. The specific attribute is 'System.Xml.Serialization.XmlElementAttribute'.
         [System.ServiceModel.OperationContractAttribute(Action="https://services.elementexpress.com/PaymentAccountQueryRecordCount", ReplyAction="*")]
         [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true, Style=System.ServiceModel.OperationFormatStyle.Rpc, Use=System.ServiceModel.OperationFormatUse.Encoded)]
-        [return: System.ServiceModel.MessageParameterAttribute(Name="transaction", Namespace="http://services.elementexpress.com")]
+        [return: System.ServiceModel.MessageParameterAttribute(Name="transaction")]
         System.Threading.Tasks.Task<PaymentAccountQueryRecordCountResponse> PaymentAccountQueryRecordCountAsync(PaymentAccountQueryRecordCountRequest request);
         
         // CODEGEN: Parameter 'credentials' requires additional schema information that cannot be captured using the parameter mode. The specific attribute is 'System.Xml.Serialization.XmlElementAttribute'.
         [System.ServiceModel.OperationContractAttribute(Action="https://services.elementexpress.com/PaymentAccountQueryTokenReport", ReplyAction="*")]
         [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true, Style=System.ServiceModel.OperationFormatStyle.Rpc, Use=System.ServiceModel.OperationFormatUse.Encoded)]
-        [return: System.ServiceModel.MessageParameterAttribute(Name="transaction", Namespace="http://services.elementexpress.com")]
+        [return: System.ServiceModel.MessageParameterAttribute(Name="transaction")]
         System.Threading.Tasks.Task<PaymentAccountQueryTokenReportResponse> PaymentAccountQueryTokenReportAsync(PaymentAccountQueryTokenReportRequest request);
         
         // CODEGEN: Parameter 'credentials' requires additional schema information that cannot be captured using the parameter mode. The specific attribute is 'System.Xml.Serialization.XmlElementAttribute'.
         [System.ServiceModel.OperationContractAttribute(Action="https://services.elementexpress.com/PaymentAccountAutoUpdate", ReplyAction="*")]
         [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true, Style=System.ServiceModel.OperationFormatStyle.Rpc, Use=System.ServiceModel.OperationFormatUse.Encoded)]
-        [return: System.ServiceModel.MessageParameterAttribute(Name="transaction", Namespace="http://services.elementexpress.com")]
+        [return: System.ServiceModel.MessageParameterAttribute(Name="transaction")]
         System.Threading.Tasks.Task<PaymentAccountAutoUpdateResponse> PaymentAccountAutoUpdateAsync(PaymentAccountAutoUpdateRequest request);
         
         // CODEGEN: Parameter 'credentials' requires additional schema information that cannot be captured using the parameter mode. The specific attribute is 'System.Xml.Serialization.XmlElementAttribute'.
         [System.ServiceModel.OperationContractAttribute(Action="https://services.elementexpress.com/ScheduledTaskDelete", ReplyAction="*")]
         [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true, Style=System.ServiceModel.OperationFormatStyle.Rpc, Use=System.ServiceModel.OperationFormatUse.Encoded)]
-        [return: System.ServiceModel.MessageParameterAttribute(Name="transaction", Namespace="http://services.elementexpress.com")]
+        [return: System.ServiceModel.MessageParameterAttribute(Name="transaction")]
         System.Threading.Tasks.Task<ScheduledTaskDeleteResponse> ScheduledTaskDeleteAsync(ScheduledTaskDeleteRequest request);
         
         // CODEGEN: Parameter 'credentials' requires additional schema information that cannot be captured using the parameter mode. The specific attribute is 'System.Xml.Serialization.XmlElementAttribute'.
         [System.ServiceModel.OperationContractAttribute(Action="https://services.elementexpress.com/ScheduledTaskQuery", ReplyAction="*")]
         [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true, Style=System.ServiceModel.OperationFormatStyle.Rpc, Use=System.ServiceModel.OperationFormatUse.Encoded)]
-        [return: System.ServiceModel.MessageParameterAttribute(Name="transaction", Namespace="http://services.elementexpress.com")]
+        [return: System.ServiceModel.MessageParameterAttribute(Name="transaction")]
         System.Threading.Tasks.Task<ScheduledTaskQueryResponse> ScheduledTaskQueryAsync(ScheduledTaskQueryRequest request);
         
         // CODEGEN: Parameter 'credentials' requires additional schema information that cannot be captured using the parameter mode. The specific attribute is 'System.Xml.Serialization.XmlElementAttribute'.
         [System.ServiceModel.OperationContractAttribute(Action="https://services.elementexpress.com/ScheduledTaskUpdate", ReplyAction="*")]
         [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true, Style=System.ServiceModel.OperationFormatStyle.Rpc, Use=System.ServiceModel.OperationFormatUse.Encoded)]
-        [return: System.ServiceModel.MessageParameterAttribute(Name="transaction", Namespace="http://services.elementexpress.com")]
+        [return: System.ServiceModel.MessageParameterAttribute(Name="transaction")]
         System.Threading.Tasks.Task<ScheduledTaskUpdateResponse> ScheduledTaskUpdateAsync(ScheduledTaskUpdateRequest request);
         
         // CODEGEN: Parameter 'credentials' requires additional schema information that cannot be captured using the parameter mode. The specific attribute is 'System.Xml.Serialization.XmlElementAttribute'.
         [System.ServiceModel.OperationContractAttribute(Action="https://services.elementexpress.com/ScheduledTaskRetry", ReplyAction="*")]
         [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true, Style=System.ServiceModel.OperationFormatStyle.Rpc, Use=System.ServiceModel.OperationFormatUse.Encoded)]
-        [return: System.ServiceModel.MessageParameterAttribute(Name="transaction", Namespace="http://services.elementexpress.com")]
+        [return: System.ServiceModel.MessageParameterAttribute(Name="transaction")]
         System.Threading.Tasks.Task<ScheduledTaskRetryResponse> ScheduledTaskRetryAsync(ScheduledTaskRetryRequest request);
     }
 
@@ -460,7 +460,7 @@ namespace Jalnotec.PaymentGateway.VantivExpress.VantivExpressAccountService {
     /// <remarks/>
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Tools.ServiceModel.Svcutil", "2.0.3")]
-    public partial class ExpressSoapClient : System.ServiceModel.ClientBase<ExpressSoap>, ExpressSoap {
+    public partial class ExpressSoapClient : System.ServiceModel.ClientBase<ExpressSoapSync>, ExpressSoap {
         
         /// <summary>
         /// Implement this partial method to configure the service endpoint.

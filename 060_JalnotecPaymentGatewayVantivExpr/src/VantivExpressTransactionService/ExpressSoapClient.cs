@@ -4,7 +4,7 @@ namespace Jalnotec.PaymentGateway.VantivExpress.VantivExpressTransactionService 
 
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Tools.ServiceModel.Svcutil", "2.0.3")]
-    public class ExpressSoapClient : ClientBase<ExpressSoap>, ExpressSoap
+    public class ExpressSoapClient : ClientBase<ExpressSoapSync>, ExpressSoap
     {
         
         public ExpressSoapClient(EndpointConfiguration endpointConfiguration) : 

@@ -87,7 +87,7 @@ namespace Jalnotec.PaymentGateway.VantivExpress
             Response response;
             switch (parameter.TransactionType)
             {
-                case TransactionType.Authorize:
+                case TransactionType.Authorization:
                     {
                         response = this.SubmitAuthorizationTransaction(parameter);
                         break;
@@ -117,7 +117,7 @@ namespace Jalnotec.PaymentGateway.VantivExpress
                         break;
                     }
 
-                case TransactionType.Reverse:
+                case TransactionType.Reversal:
                     {
                         response = this.SubmitReversalTransaction(parameter);
                         break;
@@ -136,7 +136,7 @@ namespace Jalnotec.PaymentGateway.VantivExpress
 
         public override GetStoredPaymentProfileResult GetStoredPaymentProfile(GetStoredPaymentProfileParameter parameter)
         {
-            VantivExpressAccountService.PaymentAccountQueryResponse response = this.GetAccountClient(TransactionType.GetStoredPaymentProfile)
+            VantivExpressAccountService.PaymentAccountQueryResponse response = this.GetAccountClient(TransactionType.GetPaymentProfile)
                 .PaymentAccountQueryAsync(this.GetAccountCredentials(), this.GetAccountApplication(), this.GetPaymentAccountParameters(parameter.PaymentProfileId), null).GetAwaiter().GetResult();
             XmlSerializer serializer = new XmlSerializer(typeof(PaymentProfileQueryData));
             GetStoredPaymentProfileResult result = new GetStoredPaymentProfileResult
@@ -207,7 +207,7 @@ namespace Jalnotec.PaymentGateway.VantivExpress
 
         public override RemoveStoredPaymentProfileResult RemoveStoredPaymentProfile(RemoveStoredPaymentProfileParameter parameter)
         {
-            VantivExpressAccountService.PaymentAccountDeleteResponse response = this.GetAccountClient(TransactionType.RemoveStoredPaymentProfile)
+            VantivExpressAccountService.PaymentAccountDeleteResponse response = this.GetAccountClient(TransactionType.RemovePaymentProfile)
                 .PaymentAccountDeleteAsync(this.GetAccountCredentials(), this.GetAccountApplication(), this.GetPaymentAccount(null, parameter.PaymentProfileId), null).GetAwaiter().GetResult();
 
             RemoveStoredPaymentProfileResult result = new RemoveStoredPaymentProfileResult
@@ -263,15 +263,15 @@ namespace Jalnotec.PaymentGateway.VantivExpress
 
         protected ExpressSoapClient GetClient(TransactionType transactionType)
         {
-            // Transport security means the endpoint URL must be https.
-            BasicHttpBinding binding = new BasicHttpBinding(BasicHttpSecurityMode.Transport);
-            // TransactionTimeout is in seconds and bounds only sending on transaction calls;
-            // account calls use the binding default.
-            binding.SendTimeout = TimeSpan.FromSeconds(VantivExpressSettings.TransactionTimeout);
             var endpoint =
                 new EndpointAddress(VantivExpressSettings.Live
                     ? VantivExpressSettings.LiveTransactionUrl
                     : VantivExpressSettings.SandboxTransactionUrl);
+            // Transport security for an https address; a plain http address takes none.
+            BasicHttpBinding binding = new BasicHttpBinding(endpoint.Uri.Scheme == Uri.UriSchemeHttp ? BasicHttpSecurityMode.None : BasicHttpSecurityMode.Transport);
+            // TransactionTimeout is in seconds and bounds only sending on transaction calls;
+            // account calls use the binding default.
+            binding.SendTimeout = TimeSpan.FromSeconds(VantivExpressSettings.TransactionTimeout);
             var client = new ExpressSoapClient(binding, endpoint);
             // The transaction type is passed so the token utility can decide per call whether
             // token handling is required.
@@ -282,11 +282,11 @@ namespace Jalnotec.PaymentGateway.VantivExpress
 
         protected VantivExpressAccountService.ExpressSoapClient GetAccountClient(TransactionType transactionType)
         {
-            BasicHttpBinding binding = new BasicHttpBinding(BasicHttpSecurityMode.Transport);
             var endpoint =
                 new EndpointAddress(VantivExpressSettings.Live
                     ? VantivExpressSettings.LiveAccountUrl
                     : VantivExpressSettings.SandboxAccountUrl);
+            BasicHttpBinding binding = new BasicHttpBinding(endpoint.Uri.Scheme == Uri.UriSchemeHttp ? BasicHttpSecurityMode.None : BasicHttpSecurityMode.Transport);
             var client = new VantivExpressAccountService.ExpressSoapClient(binding, endpoint);
             _tokenExUtilities.SetUpTokenExIfNecessary(client, transactionType);
 
@@ -352,7 +352,7 @@ namespace Jalnotec.PaymentGateway.VantivExpress
         protected virtual Response SubmitAuthorizationTransaction(SubmitTransactionParameter parameter)
         {
             return
-                this.GetClient(TransactionType.Authorize)
+                this.GetClient(TransactionType.Authorization)
                     .CreditCardAuthorizationAsync(
                         this.GetCredentials(),
                         this.GetApplication(),
@@ -414,7 +414,7 @@ namespace Jalnotec.PaymentGateway.VantivExpress
         protected virtual Response SubmitReversalTransaction(SubmitTransactionParameter parameter)
         {
             return
-                this.GetClient(TransactionType.Reverse)
+                this.GetClient(TransactionType.Reversal)
                     .CreditCardReversalAsync(
                         this.GetCredentials(),
                         this.GetApplication(),
@@ -471,7 +471,7 @@ namespace Jalnotec.PaymentGateway.VantivExpress
                 MarketCode = MarketCode.ECommerce,
                 TransactionAmount = parameter.Amount.ToString("0.00", CultureInfo.InvariantCulture),
                 TransactionID = parameter.OriginalRequestToken,
-                ReferenceNumber = parameter.CreditCardTransactionId?.ToString(),
+                ReferenceNumber = parameter.CreditCardTransactionId.ToString(),
                 TicketNumber = Regex.Match(parameter.ReferenceNumber, @"\d+").Value,
                 ReversalType = reversalType
             };

@@ -10,6 +10,7 @@ namespace Jalnotec.Tests.Plugins.PaymentGateways
     using Jalnotec.PaymentGateway.EBizCharge;
     using Jalnotec.PaymentGateway.Orbital;
     using Jalnotec.PaymentGateway.Vantiv;
+    using Jalnotec.PaymentGateway.VantivExpress;
     using Jalnotec.Tests.Data;
     using Moq;
     using Unity;
@@ -36,6 +37,7 @@ namespace Jalnotec.Tests.Plugins.PaymentGateways
         [InlineData("Adyen", typeof(PaymentGatewayAdyen))]
         [InlineData("Orbital", typeof(PaymentGatewayOrbital))]
         [InlineData("EBizCharge", typeof(PaymentGatewayEBizCharge))]
+        [InlineData("VantivExpress", typeof(PaymentGatewayVantivExpress))]
         public void TheSettingsGateway_IsTheOneOfThatName_AndPays(string name, Type type)
         {
             // A request of its own (no card handling an earlier test resolved), and a child of the start's
@@ -51,6 +53,7 @@ namespace Jalnotec.Tests.Plugins.PaymentGateways
             container.RegisterInstance(Mock.Of<VantivSettings>(o => o.SandboxUrl == "http://127.0.0.1:18091/vantiv" && o.ConnectionUsername == "user" && o.ReportGroup == "Web"));
             container.RegisterInstance(Mock.Of<AdyenSettings>(o => o.ApiKey == "api-key" && o.TestMode));
             container.RegisterInstance(Mock.Of<EBizChargeSettings>(o => o.UserId == "user"));
+            container.RegisterInstance(VantivExpressTests.Settings());
             container.RegisterInstance(Mock.Of<OrbitalSettings>(o => o.SandboxUrl == "http://127.0.0.1:18091/orbital" && o.MerchantId == "M100" && o.Bin == "000001" && o.TerminalId == "001"));
 
             var gateway = container.Resolve<IPaymentGateway>(container.Resolve<PaymentSettings>().Gateway);

@@ -4,6 +4,7 @@ namespace Jalnotec.PaymentGateway.VantivExpress.VantivExpressTransactionService 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Tools.ServiceModel.Svcutil", "2.0.3")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="https://transaction.elementexpress.com")]
+    [System.Xml.Serialization.XmlIncludeAttribute(typeof(PaymentAccount))]
     public class ExtendedParameters {
         
         private string keyField;
