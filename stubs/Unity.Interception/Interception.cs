@@ -6,6 +6,7 @@
 namespace Unity.Interception
 {
 	using System;
+	using System.Collections.Concurrent;
 	using System.Collections.Generic;
 	using System.Linq;
 	using System.Reflection;
@@ -28,21 +29,32 @@ namespace Unity.Interception
 	{
 		private readonly List<PolicyDefinition> policies = new List<PolicyDefinition>();
 
+		// The answers depend only on the types (and method) and the policies: kept until a policy changes.
+		private readonly ConcurrentDictionary<Tuple<Type, Type>, bool> applies = new ConcurrentDictionary<Tuple<Type, Type>, bool>();
+		private readonly ConcurrentDictionary<Tuple<MethodInfo, Type>, IList<ICallHandler>> handlers = new ConcurrentDictionary<Tuple<MethodInfo, Type>, IList<ICallHandler>>();
+
 		public PolicyDefinition AddPolicy(string name)
 		{
-			var policy = new PolicyDefinition(this.Container);
+			var policy = new PolicyDefinition(this.Container, this.PoliciesChanged);
 			this.policies.Add(policy);
+			this.PoliciesChanged();
 			return policy;
 		}
 
 		/// <summary>The call handlers of the policies that match the interface method or the target's method for it, by their order.</summary>
 		internal IList<ICallHandler> HandlersFor(MethodInfo method, Type targetType)
 		{
-			return this.PoliciesFor(method, targetType).SelectMany(o => o.Handlers).OrderBy(o => o.Order).ToList();
+			return this.handlers.GetOrAdd(Tuple.Create(method, targetType), key => this.PoliciesFor(method, targetType).SelectMany(o => o.Handlers).OrderBy(o => o.Order).ToList());
 		}
 
 		/// <summary>Whether a policy matches a method of the interface (with those it inherits); none, and no proxy is made, as policy injection then has nothing to run.</summary>
-		internal bool AppliesTo(Type type, Type targetType) => type.GetMethods().Concat(type.GetInterfaces().SelectMany(o => o.GetMethods())).Any(o => this.PoliciesFor(o, targetType).Any());
+		internal bool AppliesTo(Type type, Type targetType) => this.applies.GetOrAdd(Tuple.Create(type, targetType), key => type.GetMethods().Concat(type.GetInterfaces().SelectMany(o => o.GetMethods())).Any(o => this.PoliciesFor(o, targetType).Any()));
+
+		private void PoliciesChanged()
+		{
+			this.applies.Clear();
+			this.handlers.Clear();
+		}
 
 		private IEnumerable<PolicyDefinition> PoliciesFor(MethodInfo method, Type targetType)
 		{
@@ -90,13 +102,15 @@ namespace Unity.Interception
 	public class PolicyDefinition
 	{
 		private readonly IUnityContainer container;
+		private readonly Action changed;
 		private readonly List<IMatchingRule> rules = new List<IMatchingRule>();
 		private readonly List<Type> handlerTypes = new List<Type>();
 		private List<ICallHandler> handlers;
 
-		internal PolicyDefinition(IUnityContainer container)
+		internal PolicyDefinition(IUnityContainer container, Action changed)
 		{
 			this.container = container;
+			this.changed = changed;
 		}
 
 		internal IEnumerable<ICallHandler> Handlers => this.handlers ?? (this.handlers = this.handlerTypes.Select(o => (ICallHandler)this.container.Resolve(o)).ToList());
@@ -104,12 +118,14 @@ namespace Unity.Interception
 		public PolicyDefinition AddMatchingRule(IMatchingRule rule)
 		{
 			this.rules.Add(rule);
+			this.changed();
 			return this;
 		}
 
 		public PolicyDefinition AddCallHandler<TCallHandler>() where TCallHandler : ICallHandler
 		{
 			this.handlerTypes.Add(typeof(TCallHandler));
+			this.changed();
 			return this;
 		}
 
