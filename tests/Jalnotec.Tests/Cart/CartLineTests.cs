@@ -17,6 +17,8 @@ namespace Jalnotec.Tests.Cart
     using Jalnotec.Core.Interfaces.Plugins.SystemSetting;
     using Jalnotec.Data.Entities;
     using Jalnotec.Data.Entities.Dtos;
+    using Jalnotec.Promotions.Services;
+    using Jalnotec.Promotions.Services.Parameters;
     using Jalnotec.Tests.Data;
     using Moq;
     using Xunit;
@@ -134,6 +136,30 @@ namespace Jalnotec.Tests.Cart
 
             Assert.True(added.ResultCode == ResultCode.Success && result.ResultCode == ResultCode.Success, added.Message + result.Message);
             Assert.Equal(7m, TestDatabase.UnitOfWork().GetRepository<OrderLine>().Get(lineId).QtyOrdered);
+        }
+
+        /// <summary>A promotion code of the cart's website (as the admin saves one: live, with its result) gives its discount.</summary>
+        [Fact]
+        public void APromotionCodeAppliedToTheCart_GivesItsDiscount()
+        {
+            var cart = SignedInCart("P", out var product, out _);
+            var unitOfWork = TestDatabase.Locator.GetInstance<Jalnotec.Core.Interfaces.Data.IUnitOfWorkFactory>().GetUnitOfWork();
+            var promotion = new Promotion { Name = "Save " + cart.OrderNumber, PromoCode = cart.OrderNumber, IsLive = true, ActivateOn = DateTimeOffset.Now.AddDays(-1) };
+            promotion.PromotionResults.Add(new PromotionResult { PromotionResultType = "PercentOffOrder", Amount = 10, IsPercent = true });
+            promotion.Websites.Add(unitOfWork.GetRepository<Website>().Get(cart.WebsiteId));
+            unitOfWork.DataProvider.Insert(promotion);
+            unitOfWork.Save();
+            var added = TestDatabase.Locator.GetInstance<ICartService>().AddCartLine(new AddCartLineParameter(new CartLineDto { ProductId = product.Id, QtyOrdered = 2, UnitOfMeasure = "EA" })
+            {
+                GetCartResult = new GetCartResult { Cart = cart },
+                ProductDto = new ProductDto { Id = product.Id, CanAddToCart = true, UnitOfMeasure = "EA" }
+            });
+
+            var result = TestDatabase.Locator.GetInstance<IPromotionService>().AddPromotion(new AddPromotionParameter(cart.OrderNumber.ToLowerInvariant()) { CartId = cart.Id });
+
+            Assert.True(added.ResultCode == ResultCode.Success && result.ResultCode == ResultCode.Success, added.Message + result.Message);
+            Assert.Equal(2.5m, result.Promotion.Amount);
+            Assert.Equal(cart.OrderNumber, TestDatabase.UnitOfWork().GetRepository<OrderPromotionCode>().GetTable().Single(o => o.CustomerOrderId == cart.Id).Code, StringComparer.OrdinalIgnoreCase);
         }
 
         /// <summary>Removing a line (and emptying the cart, which removes them all) through the cart pipeline.</summary>

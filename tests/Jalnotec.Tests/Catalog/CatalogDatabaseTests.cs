@@ -4,6 +4,7 @@ namespace Jalnotec.Tests.Catalog
     using System.Collections.Generic;
     using System.Linq;
     using Jalnotec.Catalog.Services.Dtos;
+    using Jalnotec.Catalog.Services.Handlers.GetAutocompleteHandler;
     using Jalnotec.Catalog.Services.Parameters;
     using Jalnotec.Catalog.Services.Pipelines;
     using Jalnotec.Catalog.Services.Pipelines.Parameters;
@@ -13,6 +14,10 @@ namespace Jalnotec.Tests.Catalog
     using Jalnotec.Core.Interfaces.Data;
     using Jalnotec.Core.Plugins.Catalog;
     using Jalnotec.Core.Plugins.EntityUtilities;
+    using Jalnotec.Core.Plugins.Search;
+    using Jalnotec.Core.Plugins.Search.Dtos;
+    using Jalnotec.Catalog.SystemSettings;
+    using Jalnotec.Data.Entities.Dtos.Interfaces;
     using Jalnotec.Data.Entities;
     using Jalnotec.Data.Repositories.Interfaces;
     using Jalnotec.Data.Repositories.Parameters;
@@ -71,6 +76,26 @@ namespace Jalnotec.Tests.Catalog
             Assert.Equal(drill.Id, child.ParentProducts.Keys.Single());
         }
 
+        /// <summary>Compare (api/v1/products?productIds=..&amp;expand=attributes&amp;includeAttributes=comparable): each product with its comparable attributes.</summary>
+        [Fact]
+        public void ComparedProducts_EachBringTheirComparableAttributes_AndNoOthers()
+        {
+            var unitOfWork = TestDatabase.UnitOfWork();
+            var voltage = Insert(unitOfWork, new AttributeType { Name = "Volts " + Key, Label = "Voltage" });
+            var colour = Insert(unitOfWork, new AttributeType { Name = "Colour " + Key, Label = "Colour", IsComparable = false });
+            var products = new[] { "18V", "12V" }.Select(volts =>
+            {
+                var product = Insert(unitOfWork, new Product { Name = "CMP-" + volts + Key, ErpNumber = "CMP-" + volts + Key, ActivateOn = DateTimeOffset.Now.AddDays(-1) });
+                Insert(unitOfWork, new ProductAttributeValue { ProductId = product.Id, AttributeValueId = Insert(unitOfWork, new AttributeValue { AttributeTypeId = voltage.Id, Value = volts }).Id });
+                Insert(unitOfWork, new ProductAttributeValue { ProductId = product.Id, AttributeValueId = Insert(unitOfWork, new AttributeValue { AttributeTypeId = colour.Id, Value = "Red" }).Id });
+                return product.Id;
+            }).ToList();
+
+            var data = TestDatabase.UnitOfWork().GetTypedRepository<IProductRepository>().GetProductData(new GetProductDataParameter(Guid.NewGuid(), Guid.NewGuid(), null, null, null, false, new List<string> { "attributes" }, new List<string> { "comparable" }) { ProductIds = products });
+
+            Assert.Equal(new[] { "Voltage 18V", "Voltage 12V" }, products.Select(o => data.Attributes[o].Select(a => a.Label + " " + a.Value).Single()));
+        }
+
         [Fact]
         public void StockOnHand_IsTheWarehousesAndItsAlternatesLessWhatIsOnOrder_ForProductsThatTrackInventory()
         {
@@ -120,6 +145,23 @@ namespace Jalnotec.Tests.Catalog
 
             Assert.Equal(new[] { "Acme " + Key }, brands.Select(o => o.Name));
             Assert.Equal(acme.CreatedOn.Date, brands.Single().CreatedOn.Date);
+        }
+
+        /// <summary>Brand autocomplete (api/v1/autocomplete?query=): the search provider's brand hits, as many as the setting allows, become links to the brand's page or its product line's catalog.</summary>
+        [Fact]
+        public void BrandAutocomplete_LinksEachBrandHitToItsPage_OrToItsProductLinesCatalog()
+        {
+            var provider = new Mock<IProductSearchProvider>();
+            provider.Setup(o => o.GetBrandSearchResults("acm", 10, true)).Returns(new BrandSearchResult { Brands = new[] { new BrandSearchResultDto { Name = "Acme", UrlSegment = "acme" }, new BrandSearchResultDto { Name = "Acme", UrlSegment = "acme", ProductLineName = "Pro", ProductLineUrlSegment = "pro" } } });
+            var settings = Mock.Of<AutocompleteSettings>(o => o.BrandEnabled && o.BrandLimit == 30 && o.ProductLinesEnabled);
+            var pathBuilder = new Mock<ICatalogPathBuilder>();
+            pathBuilder.Setup(o => o.MakeBrandDetailUrlPath(It.IsAny<string>(), null, null)).Returns<string, Language, string>((brand, language, microsite) => "/Brands/" + brand);
+            pathBuilder.Setup(o => o.MakeBrandCatalogUrlPath(It.IsAny<string>(), It.IsAny<string>(), null, null, null, null)).Returns<string, string, ICategory, Product, Language, string>((brand, line, category, product, language, microsite) => "/Brands/" + brand + "/" + line);
+            var search = new GetAutocompleteBrandResults(provider.Object, settings) { NextHandler = new ProcessAutocompleteBrandsResults(pathBuilder.Object) };
+
+            var result = search.Execute(null, new GetAutocompleteParameter { Query = "acm" }, new GetAutocompleteResult());
+
+            Assert.Equal(new[] { "Acme /Brands/acme", "Acme Pro /Brands/acme/pro" }, result.Brands.Select(o => (o.Title + " " + o.ProductLineName).Trim() + " " + o.Url));
         }
 
         [Fact]
