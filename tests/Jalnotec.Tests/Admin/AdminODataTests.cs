@@ -208,6 +208,15 @@ namespace Jalnotec.Tests.Admin
         }
 
         [Fact]
+        public void SearchBoostAnalyzers_AreTheElasticsearchNextIndexersAnalyzers()
+        {
+            // The registration the SearchIndexerName setting "ElasticsearchNext" picks.
+            var analyzers = TestDatabase.Locator.GetInstance<ISearchCustomAnalyzer>("SearchGeneral_SearchIndexerName_ElasticsearchNext").GetSearchBoostAnalyzers();
+
+            Assert.Contains(analyzers, o => o.Name == "BraretiaIndexAnalyzer" && o.Value == "braretiaIndexAnalyzer");
+        }
+
+        [Fact]
         public void ValidationTool_ChecksAProductsRestrictionsForACustomer_IndexedAndRealTime()
         {
             var unitOfWork = TestDatabase.UnitOfWork();

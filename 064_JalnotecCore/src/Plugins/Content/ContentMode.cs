@@ -14,6 +14,9 @@ namespace Jalnotec.Core.Plugins.Content
         Staging,
         Live,
         // A page taking part in an A/B experiment (082's ContentItemActionResultHandler).
-        Experiment
+        Experiment,
+        // The content admin shell's modes: the storefront as a browser shows it, or as the mobile app does.
+        Normal,
+        MobileApp
     }
 }

@@ -137,7 +137,7 @@ namespace Jalnotec.WebFramework.Content.Services
 
             var fields = this.UnitOfWork.GetRepository<ContentItemField>().GetTable()
                 .Where(o => contentItemsKeyQuery.Contains(o.ContentKey))
-                .Where(o => o.FieldType == FieldType.Widget.ToString() && o.LanguageId == languageId && o.PersonaId == personaId && o.DeviceType == deviceType)
+                .Where(o => o.FieldType == FieldType.Contextual.ToString() && o.LanguageId == languageId && o.PersonaId == personaId && o.DeviceType == deviceType)
                 .Where(o => o.PublishOn == null && o.SubmittedForApprovalOn == null);
 
             if (isVariantKey)
@@ -173,7 +173,7 @@ namespace Jalnotec.WebFramework.Content.Services
 
             var pageWithChildren = this.ContentItemRepository.PageWithChildren(contentKey);
             var contentItemFieldRepository = this.UnitOfWork.GetRepository<ContentItemField>();
-            foreach (var field in contentItemFieldRepository.GetTable().Where(o => pageWithChildren.Any(p => p.ContentKey == o.ContentKey)).Where(o => o.FieldType == FieldType.Layout.ToString()).ToList())
+            foreach (var field in contentItemFieldRepository.GetTable().Where(o => pageWithChildren.Any(p => p.ContentKey == o.ContentKey)).Where(o => o.FieldType == FieldType.General.ToString()).ToList())
             {
                 // Layout fields that already have a publish date keep their existing state.
                 DateTimeOffset? publishOn = field.PublishOn;
@@ -427,7 +427,7 @@ namespace Jalnotec.WebFramework.Content.Services
             var contentItemFieldRepository = this.UnitOfWork.GetRepository<ContentItemField>();
             var contentItemFields = contentItemFieldRepository.GetTable()
                 .Where(o => contentItemsQuery.Any(p => p.ContentKey == o.ContentKey))
-                .Where(o => o.FieldType == FieldType.Widget.ToString() && o.LanguageId == languageId && o.PersonaId == personaId && o.DeviceType == deviceType);
+                .Where(o => o.FieldType == FieldType.Contextual.ToString() && o.LanguageId == languageId && o.PersonaId == personaId && o.DeviceType == deviceType);
 
             if (publishSharedFields && !publishNonSharedFields)
             {
@@ -566,7 +566,7 @@ namespace Jalnotec.WebFramework.Content.Services
 
             var query = isVariantKey ? this.ContentItemRepository.GetVariants(key) : this.ContentItemRepository.PageWithChildren(key);
             var contentItemFieldRepository = this.UnitOfWork.GetRepository<ContentItemField>();
-            var queryable = contentItemFieldRepository.GetTable().Where(o => query.Any(p => p.ContentKey == o.ContentKey)).Where(o => o.FieldType == FieldType.Layout.ToString());
+            var queryable = contentItemFieldRepository.GetTable().Where(o => query.Any(p => p.ContentKey == o.ContentKey)).Where(o => o.FieldType == FieldType.General.ToString());
             if (publishSharedFields && !publishNonSharedFields)
             {
                 queryable = queryable.Where(o => o.IsSharedField);
