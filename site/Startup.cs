@@ -22,6 +22,8 @@ namespace Jalnotec.Site
             // The system resources' precompiled views (079), after the Razor engine that Application_Start
             // leaves: "~/Views/Shared/_Zone.cshtml" answers at "~/SystemResources/Views/Shared/_Zone.cshtml".
             ViewEngines.Engines.Add(new PrecompiledMvcEngine(typeof(SiteStartup).Assembly, "~/SystemResources/"));
+            // The admin areas' precompiled views (079) at their own paths: "~/Areas/Admin/Views/Search/Indexing.cshtml".
+            ViewEngines.Engines.Add(new PrecompiledMvcEngine(typeof(SiteStartup).Assembly, "~/"));
         }
     }
 }

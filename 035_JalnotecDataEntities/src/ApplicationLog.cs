@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
+using Jalnotec.Common.Logging;
 using Jalnotec.Common.Providers;
 using Jalnotec.Core.Interfaces.Data;
 
@@ -38,6 +39,15 @@ namespace Jalnotec.Data.Entities
         [Required(AllowEmptyStrings = true)]
         [StringLength(255)]
         public virtual string Type { get; set; } = ApplicationLog.LogType.Information;
+
+        /// <summary>
+        /// A debug line of the application's log under its source (045's trace handler calls it): the
+        /// site's log writes it when its level takes debug lines.
+        /// </summary>
+        public static void Debug(string source, string message)
+        {
+            LogHelper.ForType(typeof(ApplicationLog)).Debug(message, source);
+        }
 
         /// <summary>
         /// String constants, not an enum, so Type stays free text in the database and these values

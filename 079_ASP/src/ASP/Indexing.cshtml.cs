@@ -2,7 +2,6 @@
 
 namespace ASP
 {
-    using Jalnotec.WebFramework.Routing.StringTranslation;
     using System;
     using System.Web.Mvc;
     using System.Web.Optimization;

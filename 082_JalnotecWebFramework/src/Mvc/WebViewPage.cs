@@ -3,6 +3,7 @@ using Jalnotec.Core.Plugins.Content;
 
 namespace Jalnotec.WebFramework.Mvc
 {
+    using System;
     using Jalnotec.Common.Dependencies;
     using Jalnotec.Core.Interfaces.Localization;
     using Jalnotec.WebFramework.Content;
@@ -42,6 +43,11 @@ namespace Jalnotec.WebFramework.Mvc
                 return (IContentHelper)this.Request.RequestContext.HttpContext.Items[ContentHelperKey];
             }
         }
+
+        /// <summary>
+        /// The admin views' labels: a keyword through the admin's translation localizer.
+        /// </summary>
+        public virtual Func<string, string> TS => keyword => this.AdminTranslationLocalizer.Translate(keyword);
 
         public virtual ContentMode ContentMode => Jalnotec.WebFramework.PageContext.Current.ContentMode;
 

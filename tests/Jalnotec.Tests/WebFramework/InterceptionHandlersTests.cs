@@ -14,12 +14,13 @@ namespace Jalnotec.Tests.WebFramework
 
     /// <summary>
     /// A call through an intercepted service of the container the start builds writes its performance log
-    /// (entering, and exiting with the time taken, even when the call fails) and its duration (045's handlers).
+    /// (entering, and exiting with the time taken, even when the call fails), its trace log and its duration
+    /// (045's handlers).
     /// </summary>
     public class InterceptionHandlersTests
     {
         [Fact]
-        public void ACallThroughAnInterceptedService_WritesItsPerformanceLogAndDuration()
+        public void ACallThroughAnInterceptedService_WritesItsPerformanceAndTraceLogsAndDuration()
         {
             var appender = new MemoryAppender();
             BasicConfigurator.Configure(log4net.LogManager.GetRepository(typeof(LogHelper).Assembly), appender);
@@ -30,6 +31,9 @@ namespace Jalnotec.Tests.WebFramework
             var lines = appender.GetEvents().Where(o => o.LoggerName.EndsWith("PerformanceLogHandler")).Select(o => (string)o.MessageObject).ToList();
             Assert.Contains("Entering ExecutePipeline...", lines);
             Assert.Contains(lines, o => o.StartsWith("Exiting ExecutePipeline ... Elapsed Milliseconds: "));
+            var trace = appender.GetEvents().Where(o => o.LoggerName.EndsWith(".ApplicationLog")).Select(o => (string)o.MessageObject).ToList();
+            Assert.Contains("Entering ExecutePipeline", trace);
+            Assert.Contains("Exiting ExecutePipeline", trace);
             using (var metrics = new MemoryStream())
             {
                 Metrics.DefaultRegistry.CollectAndExportAsTextAsync(metrics).GetAwaiter().GetResult();

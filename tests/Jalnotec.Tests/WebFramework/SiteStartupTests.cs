@@ -9,6 +9,7 @@ namespace Jalnotec.Tests.WebFramework
     using System.Web.Hosting;
     using System.Web.Http.Controllers;
     using System.Web.Mvc;
+    using System.Web.Routing;
     using Jalnotec.Common.Dependencies;
     using Jalnotec.Core.BootStrapper;
     using Jalnotec.Tests.Common;
@@ -72,6 +73,26 @@ namespace Jalnotec.Tests.WebFramework
                     {
                         failures.Add(pageType.FullName + ": " + exception.GetBaseException().Message);
                     }
+                }
+
+                // The admin's precompiled views (079) render through the site's view engines, as admin/search/indexing's.
+                try
+                {
+                    var route = new RouteData();
+                    route.Values["controller"] = "Search";
+                    route.DataTokens["area"] = "Admin";
+                    var context = new ControllerContext(new HttpContextWrapper(HttpContext.Current), route, DependencyLocator.Current.GetInstance<Jalnotec.Admin.Controllers.SearchController>());
+                    var view = ViewEngines.Engines.FindPartialView(context, "Indexing").View;
+                    var writer = new StringWriter();
+                    view.Render(new ViewContext(context, view, new ViewDataDictionary(), new TempDataDictionary(), writer), writer);
+                    if (!writer.ToString().Contains("id=\"tst_searchIndexingPage\"") || !writer.ToString().Contains(">Rebuild All<"))
+                    {
+                        failures.Add("Admin/Search/Indexing: " + writer);
+                    }
+                }
+                catch (Exception exception)
+                {
+                    failures.Add("Admin/Search/Indexing: " + exception.GetBaseException().Message);
                 }
 
                 return new[] { BootStrapper.IsComplete + " " + controllers.Count }.Concat(failures).ToArray();

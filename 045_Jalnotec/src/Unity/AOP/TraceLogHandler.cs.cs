@@ -1,7 +1,7 @@
 using Jalnotec.Data.Entities;
-using Microsoft.Practices.Unity.InterceptionExtension;
+using Unity.Interception.PolicyInjection.Pipeline;
 
-namespace Jalnotec.Unity.AOP
+namespace Jalnotec.IocContainer.Unity.AOP
 {
     public class TraceLogHandler: ICallHandler {
         public int Order { get; set; }

@@ -46,12 +46,13 @@ namespace Jalnotec.Plugins.IOC.Unity
 			if (UnityContainer.Configure<Interception>() == null)
 			{
 				UnityContainer.AddNewExtension<Interception>();
-				// Each intercepted call of the program's services writes its performance log (debug level) and
-				// its duration (Prometheus, api/v1/admin/metrics) through 045's handlers, outside its transaction.
+				// Each intercepted call of the program's services writes its performance and trace logs (debug level)
+				// and its duration (Prometheus, api/v1/admin/metrics) through 045's handlers, outside its transaction.
 				UnityContainer.Configure<Interception>().AddPolicy("Performance")
 					.AddMatchingRule(new NamespaceMatchingRule("Jalnotec.*"))
 					.AddCallHandler<PrometheusDurationHandler>()
-					.AddCallHandler<PerformanceLogHandler>();
+					.AddCallHandler<PerformanceLogHandler>()
+					.AddCallHandler<TraceLogHandler>();
 				UnityContainer.Configure<Interception>().AddPolicy("Transaction")
 					.AddMatchingRule(new CustomAttributeMatchingRule(typeof(TransactionAttribute), true))
 					.AddCallHandler<TransactionHandler>();
