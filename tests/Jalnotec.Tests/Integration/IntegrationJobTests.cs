@@ -40,34 +40,25 @@ namespace Jalnotec.Tests.Integration
         [Fact]
         public void ProductRefresh_QueuedJob_IsTakenReadOverOdbcAndAppliedByTheFieldMapPostprocessor()
         {
-            var erpFile = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".db");
             var number = "P-" + Guid.NewGuid().ToString("N").Substring(0, 8);
-            Sqlite(erpFile, "create table products (erpnumber text, name text)", $"insert into products values ('{number}', 'Hex bolt M8')");
-            var definition = Define("OdbcQuery", "FieldMap", connection => connection.ConnectionString = "Driver=SQLite3;Database=" + erpFile);
-            var step = new JobDefinitionStep { Sequence = 1, Name = "Products", ObjectName = "Product", SelectClause = "erpnumber AS ERPNumber, name AS ShortDescription", FromClause = "products", DeleteAction = "Ignore" };
-            step.JobDefinitionStepFieldMaps.Add(new JobDefinitionStepFieldMap { FieldType = "Field", FromProperty = "ERPNumber", ToProperty = "ErpNumber", IsErpKey = true, Overwrite = true });
-            step.JobDefinitionStepFieldMaps.Add(new JobDefinitionStepFieldMap { FieldType = "Field", FromProperty = "ShortDescription", ToProperty = "ShortDescription", Overwrite = true });
-            definition.JobDefinitionSteps.Add(step);
-            var queued = Queue(definition, null);
-            var handler = TestDatabase.Locator.GetInstance<IWebServiceHandler>();
+            var job = RefreshOverOdbc("Product", "products (erpnumber text, name text)", $"('{number}', 'Hex bolt M8')", "erpnumber AS ERPNumber, name AS ShortDescription", ("ERPNumber", "ErpNumber", true), ("ShortDescription", "ShortDescription", false));
 
-            var taken = handler.GetIntegrationJob(false, definition.IntegrationConnection.Name);
-            Assert.Equal(queued, taken.Id);
-            // The service's side: the step's query over ODBC (the connection's password travels encrypted).
-            var wisStep = new Wis.JobDefinitionStep { Id = step.Id, Sequence = 1, ObjectName = "Product", SelectClause = step.SelectClause, FromClause = step.FromClause };
-            var wisJob = new Wis.IntegrationJob { Id = queued, IntegrationJobParameters = new Wis.IntegrationJobParameter[0], JobDefinition = new Wis.JobDefinition { IntegrationConnection = new Wis.IntegrationConnection { ConnectionString = "Driver=SQLite3;Database=" + erpFile, Password = global::Jalnotec.Common.Helpers.EncryptionHelper.EncryptAes(string.Empty) } } };
-            var results = new IntegrationProcessorOdbcQuery().Execute(new SiteConnection(), wisJob, wisStep);
-            handler.ProcessIntegrationJobResults(queued.ToString(), results);
-
-            var unitOfWork = TestDatabase.UnitOfWork();
-            var job = unitOfWork.GetRepository<IntegrationJob>().Get(queued);
-            Assert.True(unitOfWork.GetRepository<Product>().GetTable().Any(o => o.ErpNumber == number && o.ShortDescription == "Hex bolt M8"), string.Join("\n", job.IntegrationJobLogs.Select(o => o.Message)));
-            Assert.Equal(IntegrationJobStatus.Success.ToString(), job.Status);
+            Assert.True(TestDatabase.UnitOfWork().GetRepository<Product>().GetTable().Any(o => o.ErpNumber == number && o.ShortDescription == "Hex bolt M8"), string.Join("\n", job.IntegrationJobLogs.Select(o => o.Message)));
             Assert.Equal(1, job.RecordCount);
             Assert.Equal(1, job.RecordsAdded);
             Assert.Contains(job.IntegrationJobLogs, o => o.Message == "Finished transcribing data." && o.ModuleName == "Step 1 Products");
-            Assert.Equal(job.JobNumber.ToString(), unitOfWork.GetRepository<JobDefinition>().Get(definition.Id).LastRunJobNumber);
-            File.Delete(erpFile);
+            Assert.Equal(job.JobNumber.ToString(), TestDatabase.UnitOfWork().GetRepository<JobDefinition>().Get(job.JobDefinitionId).LastRunJobNumber);
+        }
+
+        [Fact]
+        public void CustomerRefresh_QueuedJob_AppliesEachBillToAndShipToByNumberAndSequence()
+        {
+            var number = "C-" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            var job = RefreshOverOdbc("Customer", "customers (erpnumber text, erpsequence text, name text)", $"('{number}', '', 'Acme Supply'), ('{number}', '001', 'Acme Springfield')", "erpnumber AS CustomerNumber, erpsequence AS CustomerSequence, name AS CompanyName", ("CustomerNumber", "ErpNumber", true), ("CustomerSequence", "ErpSequence", true), ("CompanyName", "CompanyName", false));
+
+            var customers = TestDatabase.UnitOfWork().GetRepository<Customer>().GetTable().Where(o => o.ErpNumber == number).OrderBy(o => o.ErpSequence).ToList();
+            Assert.Equal(new[] { " Acme Supply", "001 Acme Springfield" }, customers.Select(o => o.ErpSequence + " " + o.CompanyName));
+            Assert.Equal(2, job.RecordsAdded);
         }
 
         [Fact]
@@ -238,6 +229,37 @@ namespace Jalnotec.Tests.Integration
             unitOfWork.GetRepository<IntegrationJob>().Insert(job);
             unitOfWork.Save();
             return job.Id;
+        }
+
+        /// <summary>
+        /// A refresh job of one step on an ERP table of a SQLite file: queued, taken by the site's
+        /// handler, read by the service's ODBC processor, and its results applied by the FieldMap postprocessor.
+        /// </summary>
+        private static IntegrationJob RefreshOverOdbc(string objectName, string table, string rows, string select, params (string From, string To, bool IsErpKey)[] maps)
+        {
+            var erpFile = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".db");
+            Sqlite(erpFile, "create table " + table, "insert into " + table.Split(' ')[0] + " values " + rows);
+            var definition = Define("OdbcQuery", "FieldMap", connection => connection.ConnectionString = "Driver=SQLite3;Database=" + erpFile);
+            var step = new JobDefinitionStep { Sequence = 1, Name = objectName + "s", ObjectName = objectName, SelectClause = select, FromClause = table.Split(' ')[0], DeleteAction = "Ignore" };
+            foreach (var map in maps)
+            {
+                step.JobDefinitionStepFieldMaps.Add(new JobDefinitionStepFieldMap { FieldType = "Field", FromProperty = map.From, ToProperty = map.To, IsErpKey = map.IsErpKey, Overwrite = true });
+            }
+
+            definition.JobDefinitionSteps.Add(step);
+            var queued = Queue(definition, null);
+            var handler = TestDatabase.Locator.GetInstance<IWebServiceHandler>();
+
+            Assert.Equal(queued, handler.GetIntegrationJob(false, definition.IntegrationConnection.Name).Id);
+            // The service's side: the step's query over ODBC (the connection's password travels encrypted).
+            var wisStep = new Wis.JobDefinitionStep { Id = step.Id, Sequence = 1, ObjectName = objectName, SelectClause = step.SelectClause, FromClause = step.FromClause };
+            var wisJob = new Wis.IntegrationJob { Id = queued, IntegrationJobParameters = new Wis.IntegrationJobParameter[0], JobDefinition = new Wis.JobDefinition { IntegrationConnection = new Wis.IntegrationConnection { ConnectionString = "Driver=SQLite3;Database=" + erpFile, Password = global::Jalnotec.Common.Helpers.EncryptionHelper.EncryptAes(string.Empty) } } };
+            handler.ProcessIntegrationJobResults(queued.ToString(), new IntegrationProcessorOdbcQuery().Execute(new SiteConnection(), wisJob, wisStep));
+            File.Delete(erpFile);
+
+            var job = TestDatabase.UnitOfWork().GetRepository<IntegrationJob>().Get(queued);
+            Assert.True(job.Status == IntegrationJobStatus.Success.ToString(), string.Join("\n", job.IntegrationJobLogs.Select(o => o.Message)));
+            return job;
         }
 
         private static void Sqlite(string file, params string[] statements)
