@@ -32,7 +32,7 @@ namespace Jalnotec.TaxCalculator.Vertex.SystemSettings
 		/// The drop-down lists the members of VertexTaxClientVersion, and V70 is used until another
 		/// is chosen.
 		/// </summary>
-		[SettingsField(DisplayName = "Version", Description = "The Vertex API version to use.", IsGlobal = false, ControlType = SystemSettingControlType.DropDownList)]
+		[SettingsField(DisplayName = "Version", Description = "The Vertex API version to use.", IsGlobal = false, ControlType = SystemSettingControlType.Dropdown)]
 		[PossibleValuesForEnum(typeof(VertexTaxClientVersion))]
 		public virtual VertexTaxClientVersion ClientVersion => GetValue(VertexTaxClientVersion.V70);
 	}

@@ -180,5 +180,38 @@ namespace Jalnotec.Tests.Plugins
             rules[1].CriteriaType = "CustomProperty";
             Assert.Equal(new[] { "cheap", "nut" }, engine.GetMatchingProducts(rules, all).Select(o => o.Name));
         }
+
+        [Fact]
+        public void DynamicCategory_Rebuild_LinksTheProductsItsRulesSelect_AndUnlinksTheOthers()
+        {
+            // The engine from the start's container, on the test database (PostgreSQL's statement).
+            var key = Guid.NewGuid().ToString("N").Substring(0, 8);
+            var unitOfWork = Jalnotec.Tests.Data.TestDatabase.UnitOfWork();
+            var website = new Website { Name = "Dynamic " + key, DomainName = key + ".example", Theme = new Theme { Name = "Dynamic " + key } };
+            var cheap = new Product { ErpNumber = key + "-A", Name = key + "-A", UrlSegment = key + "-a", BasicListPrice = 5 };
+            var dear = new Product { ErpNumber = key + "-B", Name = key + "-B", UrlSegment = key + "-b", BasicListPrice = 50 };
+            var nut = new Product { ErpNumber = key + "-C", Name = key + "-C", UrlSegment = key + "-c", BasicListPrice = 1 };
+            var ruleType = new RuleType { Name = "Category" };
+            var option = new RuleTypeOption { RuleType = ruleType, CriteriaType = "Object", CriteriaObject = "Product" };
+            var manager = new RuleManager { RuleType = ruleType, Name = "Category" };
+            foreach (var clause in new[] { Clause("Product", "ErpNumber", "Like", key + "-*", order: 1), Clause("Product", "BasicListPrice", "LessThan", "10", order: 2) })
+            {
+                clause.RuleTypeOption = option;
+                manager.RuleClauses.Add(clause);
+            }
+
+            var category = new Category { Website = website, Name = "Cheap " + key, UrlSegment = key, IsDynamic = true, RuleManager = manager };
+            unitOfWork.GetRepository<Website>().Insert(website);
+            unitOfWork.GetRepository<Category>().Insert(category);
+            unitOfWork.GetRepository<CategoryProduct>().Insert(new CategoryProduct { Category = category, Product = dear });
+            unitOfWork.GetRepository<Product>().Insert(cheap);
+            unitOfWork.GetRepository<Product>().Insert(nut);
+            unitOfWork.Save();
+
+            Assert.True(Jalnotec.Tests.Data.TestDatabase.Locator.GetInstance<IDynamicCategoryRulesEngine>().Execute(category));
+
+            var linked = unitOfWork.GetRepository<CategoryProduct>().GetTable().Where(o => o.CategoryId == category.Id).Select(o => o.ProductId).ToList();
+            Assert.Equal(new[] { cheap.Id, nut.Id }.OrderBy(o => o), linked.OrderBy(o => o));
+        }
     }
 }

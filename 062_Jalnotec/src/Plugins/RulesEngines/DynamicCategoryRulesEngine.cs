@@ -10,6 +10,7 @@ using System.Text;
 
 using Jalnotec.Common.Logging;
 using Jalnotec.Common.Providers;
+using Jalnotec.Core.EntityFramework;
 using Jalnotec.Core.Interfaces.Data;
 using Jalnotec.Core.Interfaces.EnumTypes;
 using Jalnotec.Core.Plugins.RulesEngine;
@@ -203,8 +204,11 @@ namespace Jalnotec.Plugins.RulesEngines
             }
 
             // Reads run at read uncommitted, so the rebuild and preview can see uncommitted
-            // product changes.
-            var query = new StringBuilder("set transaction isolation level read uncommitted;");
+            // product changes. On PostgreSQL (which reads committed rows only) the rebuild is one
+            // statement beside SQL Server's merge: the rules' products, the category's other rows
+            // deleted, the missing ones inserted.
+            var isSqlServer = DbConnectionFactory.IsSqlServer;
+            var query = new StringBuilder(isSqlServer ? "set transaction isolation level read uncommitted;" : string.Empty);
             if (queryOnly)
             {
                 // Preview selects whole product rows with no distinct, so attribute or custom
@@ -214,7 +218,9 @@ namespace Jalnotec.Plugins.RulesEngines
             else
             {
                 parameters.Add(new SqlParameter("@CategoryId", category.Id));
-                query.Append("set nocount on;\r\nmerge dbo.CategoryProduct target\r\nusing ( select distinct p.Id from dbo.Product p");
+                query.Append(isSqlServer
+                    ? "set nocount on;\r\nmerge dbo.CategoryProduct target\r\nusing ( select distinct p.Id from dbo.Product p"
+                    : "with source as ( select distinct p.Id from dbo.Product p");
             }
 
             var whereClause = new StringBuilder(" where");
@@ -255,6 +261,7 @@ namespace Jalnotec.Plugins.RulesEngines
                     var comparisonOperator = this.SqlComparisonOperation(rule.ComparisonOperator);
 
                     var value = rule.SimpleValue;
+                    var firstParameter = parameters.Count;
                     if (rule.ComparisonOperator == RuleClauseComparisonOperator.Like.ToString())
                     {
                         // Parameter names carry the current parameter count, which keeps them
@@ -327,6 +334,16 @@ namespace Jalnotec.Plugins.RulesEngines
                     switch (rule.CriteriaType)
                     {
                         case "Object":
+                            if (!isSqlServer)
+                            {
+                                // PostgreSQL compares no text with a number or a date: the values take the property's type.
+                                var converter = System.ComponentModel.TypeDescriptor.GetConverter(productType.GetProperty(rule.CriteriaProperty).PropertyType);
+                                foreach (var parameter in parameters.Skip(firstParameter))
+                                {
+                                    parameter.Value = converter.ConvertFromInvariantString((string)parameter.Value);
+                                }
+                            }
+
                             // CriteriaProperty is appended unquoted; it only reaches this point
                             // for Product rules whose name matched a Product property during
                             // validation.
@@ -347,7 +364,7 @@ namespace Jalnotec.Plugins.RulesEngines
                             // The attribute type column name is bracket-quoted with any closing
                             // bracket doubled, so the property name stays one identifier; the
                             // attribute name and compared value go in as parameters.
-                            whereClause.Append(" (a.[" + (rule.CriteriaProperty ?? string.Empty).Replace("]", "]]") + "] = " + criteriaNameParameter + " and av.Value " + comparisonOperator + " " + value + ")");
+                            whereClause.Append(" (a." + (isSqlServer ? "[" + (rule.CriteriaProperty ?? string.Empty).Replace("]", "]]") + "]" : "\"" + (rule.CriteriaProperty ?? string.Empty).ToLowerInvariant().Replace("\"", "\"\"") + "\"") + " = " + criteriaNameParameter + " and av.Value " + comparisonOperator + " " + value + ")");
                             joinPA = true;
                             break;
                         default:
@@ -387,13 +404,17 @@ namespace Jalnotec.Plugins.RulesEngines
 
             if (joinPA)
             {
-                // This text starts with no leading space and follows the product table or another
-                // join directly.
-                query.Append("left join ProductAttributeValue pav on pav.ProductId = p.Id\r\nleft join AttributeValue av on av.Id = pav.AttributeValueId\r\nleft join AttributeType a on a.Id = av.AttributeTypeId");
+                query.Append(" left join ProductAttributeValue pav on pav.ProductId = p.Id\r\nleft join AttributeValue av on av.Id = pav.AttributeValueId\r\nleft join AttributeType a on a.Id = av.AttributeTypeId");
             }
 
             query.Append(whereClause);
-            if (!queryOnly)
+            if (!queryOnly && !isSqlServer)
+            {
+                query.Append("), removed as ( delete from dbo.CategoryProduct target where target.CategoryId = @CategoryId and target.ProductId not in ( select Id from source ) )\r\n"
+                    + "insert into dbo.CategoryProduct ( CategoryId, ProductId, IsPrimaryCategory ) select @CategoryId, source.Id, false from source\r\n"
+                    + "where not exists ( select 1 from dbo.CategoryProduct target where target.ProductId = source.Id and target.CategoryId = @CategoryId );");
+            }
+            else if (!queryOnly)
             {
                 // The merge inserts CategoryProduct rows for matching products missing from the
                 // category, and deletes this category's rows whose product no longer matches; the

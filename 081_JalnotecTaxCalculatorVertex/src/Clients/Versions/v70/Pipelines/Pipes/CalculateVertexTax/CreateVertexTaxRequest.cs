@@ -142,7 +142,7 @@ namespace Jalnotec.TaxCalculator.Vertex.Clients.Versions.v70.Pipelines.Pipes.Cal
             //Product type code comes from the order line's tax code 1
             LineItemQSIType lineItem = new LineItemQSIType()
             {
-                Product = new Product()
+                Product = new VertexCalculateTax70.Product()
                 {
                     productClass = orderLine.TaxCode1,
                     Value = orderLine.Product.ErpNumber
