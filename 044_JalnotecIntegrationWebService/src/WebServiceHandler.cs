@@ -123,6 +123,14 @@ namespace Jalnotec.Integration.WebService
 
         public virtual IntegrationJob PreprocessIntegrationJob(IntegrationJob integrationJob)
         {
+            // The job's values of its step parameters go on those parameters' (unstored) Value, which
+            // the processors read (the SAP query, the customer submit).
+            var stepParameters = integrationJob.JobDefinition.JobDefinitionSteps.SelectMany(o => o.JobDefinitionStepParameters).ToList();
+            foreach (var jobParameter in integrationJob.IntegrationJobParameters.Where(o => o.JobDefinitionStepParameterId != null))
+            {
+                stepParameters.Where(o => o.Id == jobParameter.JobDefinitionStepParameterId).ToList().ForEach(o => o.Value = jobParameter.Value);
+            }
+
             var preprocessor = integrationJob.JobDefinition.PreProcessor;
             if (preprocessor.IsBlank() || preprocessor.EqualsIgnoreCase("None"))
             {

@@ -18,6 +18,7 @@ namespace Jalnotec.Tests.Integration
     using Jalnotec.Tests.Data;
     using Jalnotec.WIS.Broker;
     using Jalnotec.WIS.Broker.Plugins;
+    using Jalnotec.WIS.Sap;
     using Moq;
     using Xunit;
 
@@ -59,6 +60,57 @@ namespace Jalnotec.Tests.Integration
             var customers = TestDatabase.UnitOfWork().GetRepository<Customer>().GetTable().Where(o => o.ErpNumber == number).OrderBy(o => o.ErpSequence).ToList();
             Assert.Equal(new[] { " Acme Supply", "001 Acme Springfield" }, customers.Select(o => o.ErpSequence + " " + o.CompanyName));
             Assert.Equal(2, job.RecordsAdded);
+        }
+
+        [Fact]
+        public void SapCustomerRefresh_ReadsEachLevelByItsJobParameter_AndAppliesPayersAndShipTosRenumbered()
+        {
+            var soldTo = "S" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            var dataFile = Path.Combine(Path.GetTempPath(), soldTo + ".json");
+            var fields = new[] { "PARENTCUSTOMERNUMBER", "CHILDCUSTOMERNUMBER", "NAME" }.Select(o => new { name = o, type = "CHAR" });
+            File.WriteAllText(dataFile, Newtonsoft.Json.JsonConvert.SerializeObject(new
+            {
+                functions = new { Z_CUSTOMER_HIERARCHY = new { parameters = new object[] { new { name = "LEVEL", direction = "IMPORT", type = "CHAR" }, new { name = "NODES", direction = "TABLES", type = "TABLE", fields } }, reads = new { NODES = "hierarchy" } } },
+                data = new { hierarchy = new[] { new { LEVEL = "2", PARENTCUSTOMERNUMBER = soldTo, CHILDCUSTOMERNUMBER = soldTo + "P", NAME = "Payer" }, new { LEVEL = "3", PARENTCUSTOMERNUMBER = soldTo + "P", CHILDCUSTOMERNUMBER = "7", NAME = "Dock" } } }
+            }));
+            var job = new IntegrationJob { JobDefinition = Define("BapiQuery", "CustomerRefreshSap", connection => { }) };
+            using (var sap = new SapProcessorTests.SapStandIn(dataFile))
+            {
+                var definition = job.JobDefinition;
+                foreach (var level in new[] { 2, 3 })
+                {
+                    var step = new JobDefinitionStep { Sequence = level, Name = "Level " + level, ObjectName = "Customer", FromClause = "Z_CUSTOMER_HIERARCHY", SelectClause = "NODES.PARENTCUSTOMERNUMBER, NODES.CHILDCUSTOMERNUMBER, NODES.NAME", DeleteAction = "Ignore" };
+                    step.JobDefinitionStepParameters.Add(new JobDefinitionStepParameter { Name = "LEVEL", Sequence = 1 });
+                    step.JobDefinitionStepFieldMaps.Add(new JobDefinitionStepFieldMap { FieldType = "Field", FromProperty = "CHILDCUSTOMERNUMBER", ToProperty = "ErpNumber", IsErpKey = true, Overwrite = true });
+                    step.JobDefinitionStepFieldMaps.Add(new JobDefinitionStepFieldMap { FieldType = "StaticValue", FromProperty = string.Empty, ToProperty = "ErpSequence", IsErpKey = true, Overwrite = true });
+                    step.JobDefinitionStepFieldMaps.Add(new JobDefinitionStepFieldMap { FieldType = "Field", FromProperty = "NAME", ToProperty = "CompanyName", Overwrite = true });
+                    definition.JobDefinitionSteps.Add(step);
+                    job.IntegrationJobParameters.Add(new IntegrationJobParameter { JobDefinitionStepParameter = step.JobDefinitionStepParameters.Single(), Value = level.ToString() });
+                }
+
+                var unitOfWork = TestDatabase.UnitOfWork();
+                unitOfWork.GetRepository<IntegrationJob>().Insert(job);
+                unitOfWork.Save();
+                var handler = TestDatabase.Locator.GetInstance<IWebServiceHandler>();
+
+                // The job as the service gets it: each step with its parameters' values for this job.
+                var taken = handler.PreprocessIntegrationJob(handler.GetIntegrationJob(false, definition.IntegrationConnection.Name));
+                var wisJob = new Wis.IntegrationJob { Id = taken.Id, IntegrationJobParameters = new[] { new Wis.IntegrationJobParameter() }, JobDefinition = new Wis.JobDefinition { IntegrationConnection = sap.Connection(definition.IntegrationConnection.Name) } };
+                var results = new DataSet();
+                foreach (var step in taken.JobDefinition.JobDefinitionSteps)
+                {
+                    var parameters = step.JobDefinitionStepParameters.Select(o => new Wis.JobDefinitionStepParameter { Name = o.Name, Value = o.Value, ValueType = o.ValueType, Sequence = o.Sequence }).ToArray();
+                    results.Merge(new IntegrationProcessorBapiQuery().Execute(new Mock<SiteConnection>().Object, wisJob, new Wis.JobDefinitionStep { Sequence = step.Sequence, ObjectName = step.ObjectName, FromClause = step.FromClause, SelectClause = step.SelectClause, JobDefinitionStepParameters = parameters }));
+                }
+
+                handler.ProcessIntegrationJobResults(taken.Id.ToString(), results);
+            }
+
+            File.Delete(dataFile);
+            var customers = TestDatabase.UnitOfWork().GetRepository<Customer>().GetTable().Where(o => o.ErpNumber.Contains(soldTo)).OrderBy(o => o.ErpNumber).ToList();
+            var logs = TestDatabase.UnitOfWork().GetRepository<IntegrationJobLog>().GetTable().Where(o => o.IntegrationJobId == job.Id).Select(o => o.Message).ToList();
+            Assert.True(customers.Count == 2, string.Join("\n", logs));
+            Assert.Equal(new[] { "PY-" + soldTo + "P Payer", "SH-" + soldTo + "P-7 Dock" }, customers.Select(o => o.ErpNumber + " " + o.CompanyName));
         }
 
         [Fact]

@@ -26,44 +26,54 @@ namespace Jalnotec.Tests.Integration
         [Fact]
         public void BapiQuery_ReadsTheFunctionsTable_WithTheStepsImports()
         {
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            var port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-            var folder = AppDomain.CurrentDomain.BaseDirectory;
-            while (!Directory.Exists(Path.Combine(folder, "stubs", "Sap")))
+            using (var sap = new SapStandIn(null))
             {
-                folder = Path.GetDirectoryName(folder.TrimEnd(Path.DirectorySeparatorChar));
+                var step = new Wis.JobDefinitionStep
+                {
+                    Sequence = 1, ObjectName = "Product", FromClause = "BAPI_MATERIAL_GETLIST", SelectClause = "MATNRLIST.MATERIAL, MATNRLIST.MATL_DESC",
+                    JobDefinitionStepParameters = new[] { new Wis.JobDefinitionStepParameter { Name = "PLANT", Value = "1000", ValueType = "String", Sequence = 1 } }
+                };
+                var job = new Wis.IntegrationJob { Id = Guid.NewGuid(), IntegrationJobParameters = new[] { new Wis.IntegrationJobParameter { Value = "1000" } }, JobDefinition = new Wis.JobDefinition { IntegrationConnection = sap.Connection("SAP") } };
+                var site = new Mock<SiteConnection>();
+
+                var result = new IntegrationProcessorBapiQuery().Execute(site.Object, job, step);
+
+                site.Verify(o => o.AddLogMessage(It.IsAny<string>(), IntegrationJobLogType.Error, It.IsAny<string>()), Times.Never);
+                Assert.Equal(new[] { "SAP-1001 Hex bolt M8", "SAP-1002 Hex nut M8" }, result.Tables["1Product"].Rows.Cast<DataRow>().Select(o => o["MATERIAL"] + " " + o["MATL_DESC"]));
+            }
+        }
+
+        /// <summary>
+        /// stubs/Sap/sap.py on a free port of 127.0.0.1, with its default data file or the given one.
+        /// </summary>
+        internal sealed class SapStandIn : IDisposable
+        {
+            private readonly Process process;
+
+            public SapStandIn(string dataFile)
+            {
+                var listener = new TcpListener(IPAddress.Loopback, 0);
+                listener.Start();
+                this.Port = ((IPEndPoint)listener.LocalEndpoint).Port;
+                listener.Stop();
+                var folder = AppDomain.CurrentDomain.BaseDirectory;
+                while (!Directory.Exists(Path.Combine(folder, "stubs", "Sap")))
+                {
+                    folder = Path.GetDirectoryName(folder.TrimEnd(Path.DirectorySeparatorChar));
+                }
+
+                this.process = Process.Start(new ProcessStartInfo("python3", $"{Path.Combine(folder, "stubs", "Sap", "sap.py")} {this.Port} {dataFile}") { UseShellExecute = false });
+                for (var i = 0; i < 100 && !Listening(this.Port); i++)
+                {
+                    Thread.Sleep(100);
+                }
             }
 
-            using (var sap = Process.Start(new ProcessStartInfo("python3", $"{Path.Combine(folder, "stubs", "Sap", "sap.py")} {port}") { UseShellExecute = false }))
-            {
-                try
-                {
-                    for (var i = 0; i < 100 && !Listening(port); i++)
-                    {
-                        Thread.Sleep(100);
-                    }
+            public int Port { get; }
 
-                    var connection = new Wis.IntegrationConnection { Name = "SAP", TypeName = "SapDotNetConnector", Url = "127.0.0.1", AppServerService = port.ToString(), LogOn = "RFC", Password = EncryptionHelper.EncryptAes("secret") };
-                    var step = new Wis.JobDefinitionStep
-                    {
-                        Sequence = 1, ObjectName = "Product", FromClause = "BAPI_MATERIAL_GETLIST", SelectClause = "MATNRLIST.MATERIAL, MATNRLIST.MATL_DESC",
-                        JobDefinitionStepParameters = new[] { new Wis.JobDefinitionStepParameter { Name = "PLANT", Value = "1000", ValueType = "String", Sequence = 1 } }
-                    };
-                    var job = new Wis.IntegrationJob { Id = Guid.NewGuid(), IntegrationJobParameters = new[] { new Wis.IntegrationJobParameter { Value = "1000" } }, JobDefinition = new Wis.JobDefinition { IntegrationConnection = connection } };
-                    var site = new Mock<SiteConnection>();
+            public Wis.IntegrationConnection Connection(string name) => new Wis.IntegrationConnection { Name = name, TypeName = "SapDotNetConnector", Url = "127.0.0.1", AppServerService = this.Port.ToString(), LogOn = "RFC", Password = EncryptionHelper.EncryptAes("secret") };
 
-                    var result = new IntegrationProcessorBapiQuery().Execute(site.Object, job, step);
-
-                    site.Verify(o => o.AddLogMessage(It.IsAny<string>(), IntegrationJobLogType.Error, It.IsAny<string>()), Times.Never);
-                    Assert.Equal(new[] { "SAP-1001 Hex bolt M8", "SAP-1002 Hex nut M8" }, result.Tables["1Product"].Rows.Cast<DataRow>().Select(o => o["MATERIAL"] + " " + o["MATL_DESC"]));
-                }
-                finally
-                {
-                    sap.Kill();
-                }
-            }
+            public void Dispose() => this.process.Kill();
         }
 
         private static bool Listening(int port)
