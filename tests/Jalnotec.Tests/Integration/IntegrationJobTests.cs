@@ -18,6 +18,7 @@ namespace Jalnotec.Tests.Integration
     using Jalnotec.Tests.Data;
     using Jalnotec.WIS.Broker;
     using Jalnotec.WIS.Broker.Plugins;
+    using Jalnotec.WIS.Sap;
     using Moq;
     using Xunit;
 
@@ -40,34 +41,76 @@ namespace Jalnotec.Tests.Integration
         [Fact]
         public void ProductRefresh_QueuedJob_IsTakenReadOverOdbcAndAppliedByTheFieldMapPostprocessor()
         {
-            var erpFile = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".db");
             var number = "P-" + Guid.NewGuid().ToString("N").Substring(0, 8);
-            Sqlite(erpFile, "create table products (erpnumber text, name text)", $"insert into products values ('{number}', 'Hex bolt M8')");
-            var definition = Define("OdbcQuery", "FieldMap", connection => connection.ConnectionString = "Driver=SQLite3;Database=" + erpFile);
-            var step = new JobDefinitionStep { Sequence = 1, Name = "Products", ObjectName = "Product", SelectClause = "erpnumber AS ERPNumber, name AS ShortDescription", FromClause = "products", DeleteAction = "Ignore" };
-            step.JobDefinitionStepFieldMaps.Add(new JobDefinitionStepFieldMap { FieldType = "Field", FromProperty = "ERPNumber", ToProperty = "ErpNumber", IsErpKey = true, Overwrite = true });
-            step.JobDefinitionStepFieldMaps.Add(new JobDefinitionStepFieldMap { FieldType = "Field", FromProperty = "ShortDescription", ToProperty = "ShortDescription", Overwrite = true });
-            definition.JobDefinitionSteps.Add(step);
-            var queued = Queue(definition, null);
-            var handler = TestDatabase.Locator.GetInstance<IWebServiceHandler>();
+            var job = RefreshOverOdbc("Product", "products (erpnumber text, name text)", $"('{number}', 'Hex bolt M8')", "erpnumber AS ERPNumber, name AS ShortDescription", ("ERPNumber", "ErpNumber", true), ("ShortDescription", "ShortDescription", false));
 
-            var taken = handler.GetIntegrationJob(false, definition.IntegrationConnection.Name);
-            Assert.Equal(queued, taken.Id);
-            // The service's side: the step's query over ODBC (the connection's password travels encrypted).
-            var wisStep = new Wis.JobDefinitionStep { Id = step.Id, Sequence = 1, ObjectName = "Product", SelectClause = step.SelectClause, FromClause = step.FromClause };
-            var wisJob = new Wis.IntegrationJob { Id = queued, IntegrationJobParameters = new Wis.IntegrationJobParameter[0], JobDefinition = new Wis.JobDefinition { IntegrationConnection = new Wis.IntegrationConnection { ConnectionString = "Driver=SQLite3;Database=" + erpFile, Password = global::Jalnotec.Common.Helpers.EncryptionHelper.EncryptAes(string.Empty) } } };
-            var results = new IntegrationProcessorOdbcQuery().Execute(new SiteConnection(), wisJob, wisStep);
-            handler.ProcessIntegrationJobResults(queued.ToString(), results);
-
-            var unitOfWork = TestDatabase.UnitOfWork();
-            var job = unitOfWork.GetRepository<IntegrationJob>().Get(queued);
-            Assert.True(unitOfWork.GetRepository<Product>().GetTable().Any(o => o.ErpNumber == number && o.ShortDescription == "Hex bolt M8"), string.Join("\n", job.IntegrationJobLogs.Select(o => o.Message)));
-            Assert.Equal(IntegrationJobStatus.Success.ToString(), job.Status);
+            Assert.True(TestDatabase.UnitOfWork().GetRepository<Product>().GetTable().Any(o => o.ErpNumber == number && o.ShortDescription == "Hex bolt M8"), string.Join("\n", job.IntegrationJobLogs.Select(o => o.Message)));
             Assert.Equal(1, job.RecordCount);
             Assert.Equal(1, job.RecordsAdded);
             Assert.Contains(job.IntegrationJobLogs, o => o.Message == "Finished transcribing data." && o.ModuleName == "Step 1 Products");
-            Assert.Equal(job.JobNumber.ToString(), unitOfWork.GetRepository<JobDefinition>().Get(definition.Id).LastRunJobNumber);
-            File.Delete(erpFile);
+            Assert.Equal(job.JobNumber.ToString(), TestDatabase.UnitOfWork().GetRepository<JobDefinition>().Get(job.JobDefinitionId).LastRunJobNumber);
+        }
+
+        [Fact]
+        public void CustomerRefresh_QueuedJob_AppliesEachBillToAndShipToByNumberAndSequence()
+        {
+            var number = "C-" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            var job = RefreshOverOdbc("Customer", "customers (erpnumber text, erpsequence text, name text)", $"('{number}', '', 'Acme Supply'), ('{number}', '001', 'Acme Springfield')", "erpnumber AS CustomerNumber, erpsequence AS CustomerSequence, name AS CompanyName", ("CustomerNumber", "ErpNumber", true), ("CustomerSequence", "ErpSequence", true), ("CompanyName", "CompanyName", false));
+
+            var customers = TestDatabase.UnitOfWork().GetRepository<Customer>().GetTable().Where(o => o.ErpNumber == number).OrderBy(o => o.ErpSequence).ToList();
+            Assert.Equal(new[] { " Acme Supply", "001 Acme Springfield" }, customers.Select(o => o.ErpSequence + " " + o.CompanyName));
+            Assert.Equal(2, job.RecordsAdded);
+        }
+
+        [Fact]
+        public void SapCustomerRefresh_ReadsEachLevelByItsJobParameter_AndAppliesPayersAndShipTosRenumbered()
+        {
+            var soldTo = "S" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            var dataFile = Path.Combine(Path.GetTempPath(), soldTo + ".json");
+            var fields = new[] { "PARENTCUSTOMERNUMBER", "CHILDCUSTOMERNUMBER", "NAME" }.Select(o => new { name = o, type = "CHAR" });
+            File.WriteAllText(dataFile, Newtonsoft.Json.JsonConvert.SerializeObject(new
+            {
+                functions = new { Z_CUSTOMER_HIERARCHY = new { parameters = new object[] { new { name = "LEVEL", direction = "IMPORT", type = "CHAR" }, new { name = "NODES", direction = "TABLES", type = "TABLE", fields } }, reads = new { NODES = "hierarchy" } } },
+                data = new { hierarchy = new[] { new { LEVEL = "2", PARENTCUSTOMERNUMBER = soldTo, CHILDCUSTOMERNUMBER = soldTo + "P", NAME = "Payer" }, new { LEVEL = "3", PARENTCUSTOMERNUMBER = soldTo + "P", CHILDCUSTOMERNUMBER = "7", NAME = "Dock" } } }
+            }));
+            var job = new IntegrationJob { JobDefinition = Define("BapiQuery", "CustomerRefreshSap", connection => { }) };
+            using (var sap = new SapProcessorTests.SapStandIn(dataFile))
+            {
+                var definition = job.JobDefinition;
+                foreach (var level in new[] { 2, 3 })
+                {
+                    var step = new JobDefinitionStep { Sequence = level, Name = "Level " + level, ObjectName = "Customer", FromClause = "Z_CUSTOMER_HIERARCHY", SelectClause = "NODES.PARENTCUSTOMERNUMBER, NODES.CHILDCUSTOMERNUMBER, NODES.NAME", DeleteAction = "Ignore" };
+                    step.JobDefinitionStepParameters.Add(new JobDefinitionStepParameter { Name = "LEVEL", Sequence = 1 });
+                    step.JobDefinitionStepFieldMaps.Add(new JobDefinitionStepFieldMap { FieldType = "Field", FromProperty = "CHILDCUSTOMERNUMBER", ToProperty = "ErpNumber", IsErpKey = true, Overwrite = true });
+                    step.JobDefinitionStepFieldMaps.Add(new JobDefinitionStepFieldMap { FieldType = "StaticValue", FromProperty = string.Empty, ToProperty = "ErpSequence", IsErpKey = true, Overwrite = true });
+                    step.JobDefinitionStepFieldMaps.Add(new JobDefinitionStepFieldMap { FieldType = "Field", FromProperty = "NAME", ToProperty = "CompanyName", Overwrite = true });
+                    definition.JobDefinitionSteps.Add(step);
+                    job.IntegrationJobParameters.Add(new IntegrationJobParameter { JobDefinitionStepParameter = step.JobDefinitionStepParameters.Single(), Value = level.ToString() });
+                }
+
+                var unitOfWork = TestDatabase.UnitOfWork();
+                unitOfWork.GetRepository<IntegrationJob>().Insert(job);
+                unitOfWork.Save();
+                var handler = TestDatabase.Locator.GetInstance<IWebServiceHandler>();
+
+                // The job as the service gets it: each step with its parameters' values for this job.
+                var taken = handler.PreprocessIntegrationJob(handler.GetIntegrationJob(false, definition.IntegrationConnection.Name));
+                var wisJob = new Wis.IntegrationJob { Id = taken.Id, IntegrationJobParameters = new[] { new Wis.IntegrationJobParameter() }, JobDefinition = new Wis.JobDefinition { IntegrationConnection = sap.Connection(definition.IntegrationConnection.Name) } };
+                var results = new DataSet();
+                foreach (var step in taken.JobDefinition.JobDefinitionSteps)
+                {
+                    var parameters = step.JobDefinitionStepParameters.Select(o => new Wis.JobDefinitionStepParameter { Name = o.Name, Value = o.Value, ValueType = o.ValueType, Sequence = o.Sequence }).ToArray();
+                    results.Merge(new IntegrationProcessorBapiQuery().Execute(new Mock<SiteConnection>().Object, wisJob, new Wis.JobDefinitionStep { Sequence = step.Sequence, ObjectName = step.ObjectName, FromClause = step.FromClause, SelectClause = step.SelectClause, JobDefinitionStepParameters = parameters }));
+                }
+
+                handler.ProcessIntegrationJobResults(taken.Id.ToString(), results);
+            }
+
+            File.Delete(dataFile);
+            var customers = TestDatabase.UnitOfWork().GetRepository<Customer>().GetTable().Where(o => o.ErpNumber.Contains(soldTo)).OrderBy(o => o.ErpNumber).ToList();
+            var logs = TestDatabase.UnitOfWork().GetRepository<IntegrationJobLog>().GetTable().Where(o => o.IntegrationJobId == job.Id).Select(o => o.Message).ToList();
+            Assert.True(customers.Count == 2, string.Join("\n", logs));
+            Assert.Equal(new[] { "PY-" + soldTo + "P Payer", "SH-" + soldTo + "P-7 Dock" }, customers.Select(o => o.ErpNumber + " " + o.CompanyName));
         }
 
         [Fact]
@@ -238,6 +281,37 @@ namespace Jalnotec.Tests.Integration
             unitOfWork.GetRepository<IntegrationJob>().Insert(job);
             unitOfWork.Save();
             return job.Id;
+        }
+
+        /// <summary>
+        /// A refresh job of one step on an ERP table of a SQLite file: queued, taken by the site's
+        /// handler, read by the service's ODBC processor, and its results applied by the FieldMap postprocessor.
+        /// </summary>
+        private static IntegrationJob RefreshOverOdbc(string objectName, string table, string rows, string select, params (string From, string To, bool IsErpKey)[] maps)
+        {
+            var erpFile = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".db");
+            Sqlite(erpFile, "create table " + table, "insert into " + table.Split(' ')[0] + " values " + rows);
+            var definition = Define("OdbcQuery", "FieldMap", connection => connection.ConnectionString = "Driver=SQLite3;Database=" + erpFile);
+            var step = new JobDefinitionStep { Sequence = 1, Name = objectName + "s", ObjectName = objectName, SelectClause = select, FromClause = table.Split(' ')[0], DeleteAction = "Ignore" };
+            foreach (var map in maps)
+            {
+                step.JobDefinitionStepFieldMaps.Add(new JobDefinitionStepFieldMap { FieldType = "Field", FromProperty = map.From, ToProperty = map.To, IsErpKey = map.IsErpKey, Overwrite = true });
+            }
+
+            definition.JobDefinitionSteps.Add(step);
+            var queued = Queue(definition, null);
+            var handler = TestDatabase.Locator.GetInstance<IWebServiceHandler>();
+
+            Assert.Equal(queued, handler.GetIntegrationJob(false, definition.IntegrationConnection.Name).Id);
+            // The service's side: the step's query over ODBC (the connection's password travels encrypted).
+            var wisStep = new Wis.JobDefinitionStep { Id = step.Id, Sequence = 1, ObjectName = objectName, SelectClause = step.SelectClause, FromClause = step.FromClause };
+            var wisJob = new Wis.IntegrationJob { Id = queued, IntegrationJobParameters = new Wis.IntegrationJobParameter[0], JobDefinition = new Wis.JobDefinition { IntegrationConnection = new Wis.IntegrationConnection { ConnectionString = "Driver=SQLite3;Database=" + erpFile, Password = global::Jalnotec.Common.Helpers.EncryptionHelper.EncryptAes(string.Empty) } } };
+            handler.ProcessIntegrationJobResults(queued.ToString(), new IntegrationProcessorOdbcQuery().Execute(new SiteConnection(), wisJob, wisStep));
+            File.Delete(erpFile);
+
+            var job = TestDatabase.UnitOfWork().GetRepository<IntegrationJob>().Get(queued);
+            Assert.True(job.Status == IntegrationJobStatus.Success.ToString(), string.Join("\n", job.IntegrationJobLogs.Select(o => o.Message)));
+            return job;
         }
 
         private static void Sqlite(string file, params string[] statements)
