@@ -199,6 +199,35 @@ namespace Jalnotec.Tests.Search
         }
 
         [Fact]
+        public async Task FieldBoost_SetInTheAdmin_ReordersTheKeywordSearch()
+        {
+            var client = new ElasticsearchClient();
+            Nest.IndexManyExtensions.IndexMany(client.NestElasticClient("product"), new[]
+            {
+                new ElasticsearchProduct { Id = "1", ProductId = Guid.NewGuid(), Name = "DRILL-100", ShortDescription = "Cordless drill 18V" },
+                new ElasticsearchProduct { Id = "2", ProductId = Guid.NewGuid(), Name = "CASE-1", ShortDescription = "Carry case", MetaKeywords = "18V" },
+            });
+            // The admin's search boost rows, as the entity cache gives them to the boost helper.
+            var metaKeywords = new SearchBoostDto { EntityType = "Product", Query = "Field_metaKeywords", Value = 1 };
+            var boosts = new[] { new SearchBoostDto { EntityType = "Product", Query = "Field_shortDescription", Value = 5 }, metaKeywords };
+            TestDatabase.CacheManager.Setup(o => o.GetEntityListCacheValue<SearchBoost, SearchBoostDto>()).Returns(() => boosts);
+            try
+            {
+                var queryBuilder = TestDatabase.Locator.GetInstance<IElasticsearchQueryBuilder>();
+                Func<Task<string>> first = async () => (await client.SearchAsync(typeof(ElasticsearchProduct), new SearchDescriptor<ElasticsearchProduct>()
+                    .WithQuery(o => queryBuilder.MakeMultimatchQuery(typeof(Product), "18v", new List<string> { "shortDescription", "metaKeywords" })).WithSize(10))).Documents.First().Name;
+
+                Assert.Equal("DRILL-100", await first());
+                metaKeywords.Value = 20;
+                Assert.Equal("CASE-1", await first());
+            }
+            finally
+            {
+                TestDatabase.CacheManager.Setup(o => o.GetEntityListCacheValue<SearchBoost, SearchBoostDto>()).Returns(new SearchBoostDto[0]);
+            }
+        }
+
+        [Fact]
         public void RebuildJob_IndexesTheActiveProductsOfTheDatabase_WithTheirCategoryAndPriceFacet()
         {
             var unitOfWork = TestDatabase.UnitOfWork();
