@@ -12,7 +12,8 @@ from decimal import Decimal, ROUND_HALF_UP
 from http.server import BaseHTTPRequestHandler, HTTPServer
 
 NS = "urn:vertexinc:o-series:tps:7:0"
-RATES = "IL=6.25,NY=8.875,MN=6.875,CA=7.25,USA=5"
+RATES = ("IL=6.25,NY=8.875,MN=6.875,CA=7.25,USA=5,"
+         "Illinois=6.25,New York=8.875,Minnesota=6.875,California=7.25,United States=5")
 
 
 def text(node, path):

@@ -151,7 +151,7 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor
                 }
 
                 stopWatch.Stop();
-                JobLogger?.Info(string.Format(LoggingMessages.FinishedRefreshCategories, stopWatch.Elapsed));
+                JobLogger?.Info(LoggingMessages.FinishedRefreshCategories.FormatWith(stopWatch.Elapsed));
             }
         }
 
