@@ -1,37 +1,84 @@
 namespace Jalnotec.Tests.Quotes
 {
     using System;
+    using System.Collections.Generic;
+    using System.IO;
     using System.Linq;
+    using System.Web;
+    using Jalnotec.Cart.Services.Dtos;
+    using Jalnotec.Core.Caching;
+    using Jalnotec.ContentLibrary.Pages;
+    using Jalnotec.ContentLibrary.Widgets;
     using Jalnotec.Core.Context;
+    using Jalnotec.Core.Interfaces.Plugins.Caching;
+    using Jalnotec.Core.Interfaces.Plugins.SystemSetting;
+    using Jalnotec.Core.Plugins.Content;
+    using Jalnotec.Core.Plugins.Sso;
+    using Jalnotec.Core.Plugins.Utilities;
+    using Jalnotec.Core.Services;
+    using Jalnotec.Core.SystemSetting.Groups.SiteConfigurations;
+    using Jalnotec.Core.WebApi.Extensions;
+    using Jalnotec.Dashboard.Services.Handlers.GetDashboardPanelCollectionHandler;
+    using Jalnotec.Dashboard.Services.Parameters;
+    using Jalnotec.Dashboard.Services.Results;
     using Jalnotec.Data.Entities;
     using Jalnotec.Data.Entities.Dtos;
-    using Jalnotec.Data.Repositories.Interfaces;
+    using Jalnotec.Invoice.Content;
+    using Jalnotec.JobQuote.Services;
+    using Jalnotec.JobQuote.Services.Parameters;
+    using Jalnotec.MobileApp.Services.Handlers.GetMobileContentHandler;
+    using Jalnotec.MobileApp.Services.Parameters;
+    using Jalnotec.MobileApp.Services.Results;
+    using Jalnotec.Order.Content;
     using Jalnotec.Rfq.Services;
     using Jalnotec.Rfq.Services.Parameters;
     using Jalnotec.Tests.Data;
+    using Jalnotec.WebFramework.Content;
+    using Jalnotec.WebFramework.Content.Interfaces;
+    using Jalnotec.WebFramework.Routing;
     using Moq;
     using Xunit;
 
     /// <summary>
     /// The quote service as the container builds it (048's list chain found by the handler factory), on the
     /// test database: a buyer's list holds the open quotes they placed for their bill-to, and a sales rep's
-    /// the quotes assigned to them.
+    /// the quotes assigned to them; a quote requested from the cart, a job quote made an order, and the signed-in
+    /// buyer's dashboard and mobile app pages.
     /// </summary>
     public class QuoteServiceTests : IDisposable
     {
         private readonly string key = Guid.NewGuid().ToString("N").Substring(0, 10);
 
-        public void Dispose() => SiteContextService().Reset();
+        private readonly object[] objectsBefore = FallBackCache.PerRequestLifetimeManagerFallBackLifetime.Keys.ToArray();
+
+        /// <summary>No request, site context or request's objects of these tests stay for the later tests.</summary>
+        public void Dispose()
+        {
+            HttpContext.Current = null;
+            SiteContextService().Reset();
+            foreach (var key in FallBackCache.PerRequestLifetimeManagerFallBackLifetime.Keys.Except(this.objectsBefore).ToArray())
+            {
+                FallBackCache.PerRequestLifetimeManagerFallBackLifetime.Remove(key);
+            }
+        }
 
         private static Mock<ISiteContextService> SiteContextService() => Mock.Get(TestDatabase.Locator.GetInstance<ISiteContextService>("NonHttpSiteContextService"));
 
-        private static IQuoteService SignedIn(UserProfile user, Customer billTo)
+        private static IQuoteService SignedIn(UserProfile user, Customer billTo, Website website = null, Currency currency = null, Warehouse warehouse = null)
         {
             var siteContext = new Mock<ISiteContext>();
-            siteContext.Setup(o => o.WebsiteDto).Returns(new WebsiteDto { Id = Guid.NewGuid() });
-            siteContext.Setup(o => o.UserProfileDto).Returns(new UserProfileDto { Id = user.Id });
+            siteContext.Setup(o => o.WebsiteDto).Returns(website == null ? new WebsiteDto { Id = Guid.NewGuid() } : new WebsiteDto(website));
+            var language = TestDatabase.UnitOfWork().GetRepository<Language>().GetTable().FirstOrDefault(o => o.IsDefault);
+            siteContext.Setup(o => o.LanguageDto).Returns(new LanguageDto { Id = language?.Id ?? Guid.NewGuid(), LanguageCode = "en-us" });
+            siteContext.Setup(o => o.UserProfileDto).Returns(new UserProfileDto { Id = user.Id, UserName = user.UserName });
             siteContext.Setup(o => o.BillTo).Returns(billTo);
+            siteContext.Setup(o => o.ShipTo).Returns(billTo);
+            siteContext.Setup(o => o.FulfillmentMethod).Returns("Ship");
+            siteContext.Setup(o => o.CurrencyDto).Returns(currency == null ? null : new CurrencyDto { Id = currency.Id, CurrencyCode = currency.CurrencyCode, CurrencySymbol = currency.CurrencySymbol });
+            siteContext.Setup(o => o.WarehouseDto).Returns(new Jalnotec.Data.Entities.Dtos.WarehouseDto { Id = warehouse?.Id ?? Guid.NewGuid() });
             SiteContextService().Setup(o => o.GetSiteContext()).Returns(siteContext.Object);
+            // A cart's lines and the mobile widgets map with the static mapper the site's start builds.
+            StaticMapper.Apply();
             return TestDatabase.Locator.GetInstance<IQuoteService>();
         }
 
@@ -42,6 +89,20 @@ namespace Jalnotec.Tests.Quotes
             unitOfWork.DataProvider.Insert(entity);
             unitOfWork.Save();
             return entity;
+        }
+
+        /// <summary>The default currency and language, which a bill-to's cart reads through the entity cache (saved once if the test database has none).</summary>
+        private Currency DefaultCurrency()
+        {
+            var currency = TestDatabase.UnitOfWork().GetRepository<Currency>().GetTable().FirstOrDefault(o => o.IsDefault) ?? this.Saved(new Currency { CurrencyCode = "USD", Description = "US Dollar", CurrencySymbol = "$", IsDefault = true });
+            TestDatabase.CacheManager.Setup(o => o.GetEntityListCacheValue<Currency, CurrencyDto>()).Returns(new[] { new CurrencyDto { Id = currency.Id, IsDefault = true, CurrencyCode = currency.CurrencyCode } });
+            // And the default language and persona, which the quote's e-mail template is made in, and its sender.
+            var language = TestDatabase.UnitOfWork().GetRepository<Language>().GetTable().FirstOrDefault(o => o.IsDefault) ?? this.Saved(new Language { LanguageCode = "en-us", Description = "English", CultureCode = "en-US", IsDefault = true });
+            TestDatabase.CacheManager.Setup(o => o.GetEntityListCacheValue<Language, LanguageDto>()).Returns(new[] { new LanguageDto(language) { IsDefault = true } });
+            var persona = TestDatabase.UnitOfWork().GetRepository<Persona>().GetTable().FirstOrDefault(o => o.IsDefault) ?? this.Saved(new Persona { Name = "Default", IsDefault = true });
+            TestDatabase.CacheManager.Setup(o => o.GetEntityListCacheValue<Persona, PersonaDto>()).Returns(new[] { new PersonaDto { Id = persona.Id, Name = persona.Name, IsDefault = true } });
+            Mock.Get(TestDatabase.Locator.GetInstance<EmailsSettings>()).SetupGet(o => o.DefaultEmail).Returns("shop@example.com");
+            return currency;
         }
 
         private UserProfile User(string name) => this.Saved(new UserProfile { UserName = name + this.key, FirstName = name, LastName = "Q", Email = name + this.key + "@example.com" });
@@ -68,6 +129,124 @@ namespace Jalnotec.Tests.Quotes
 
             var assigned = SignedIn(repUser, null).GetQuoteCollection(new GetQuoteCollectionParameter { PageSize = 10 });
             Assert.Equal(new[] { requested.Id }, assigned.QuoteCollection.Select(o => o.Id).ToArray());
+        }
+
+        /// <summary>
+        /// Requesting a quote from the cart (POST api/v1/quotes): the signed-in buyer's cart on the site's website, in a
+        /// request (the quote's e-mail links to the request's host), becomes a requested quote with its number.
+        /// </summary>
+        [Fact]
+        public void RequestingAQuote_MakesTheBuyersCartARequestedQuote()
+        {
+            var website = this.Saved(new Website { Name = "Request " + this.key, DomainName = this.key + ".example", Theme = new Theme { Name = "Request " + this.key } });
+            // The bill-to's sales rep, whom the request is mailed to.
+            var rep = new Salesperson { SalespersonNumber = "R" + this.key, Name = "Rita Rep", Email = "rita@example.com", UserProfileId = this.User("rep").Id };
+            var billTo = this.Saved(new Customer { CustomerNumber = "Q" + this.key, CompanyName = "Quoting Co", IsBillTo = true, IsShipTo = true, IsActive = true, PrimarySalesperson = rep });
+            var buyer = this.User("buyer");
+            var currency = this.DefaultCurrency();
+            // The settings cached before the new website hold none of its values.
+            TestDatabase.Locator.GetInstance<ISystemSettingProvider>().ClearCache();
+            var line = new OrderLine { Line = 1, QtyOrdered = 2, UnitOfMeasure = "EA", WebsiteId = website.Id, Product = new Product { ErpNumber = "Q" + this.key, Name = "Drill", ShortDescription = "Drill", UrlSegment = "q" + this.key, UnitOfMeasure = "EA" } };
+            var cart = this.Saved(new CustomerOrder { OrderNumber = Guid.NewGuid().ToString(), Status = "Cart", Type = "Order", CustomerId = billTo.Id, ShipToId = billTo.Id, WebsiteId = website.Id, CurrencyId = currency.Id, InitiatedByUserProfileId = buyer.Id, PlacedByUserProfileId = buyer.Id, OrderDate = DateTimeOffset.Now, OrderLines = { line } });
+            var quotes = SignedIn(buyer, billTo, website, currency, this.Saved(new Warehouse { Name = "W" + this.key, Description = "Quotes" }));
+            // The request's objects are made before it (Mono reads no configuration inside a request that no host runs).
+            TestDatabase.UnitOfWork();
+            AppDomain.CurrentDomain.SetData(".appPath", AppDomain.CurrentDomain.BaseDirectory);
+            AppDomain.CurrentDomain.SetData(".appVPath", "/");
+            HttpContext.Current = new HttpContext(new HttpRequest(string.Empty, $"http://{website.DomainName}/api/v1/quotes", string.Empty), new HttpResponse(new StringWriter()));
+            foreach (var item in FallBackCache.PerRequestLifetimeManagerFallBackLifetime)
+            {
+                HttpContext.Current.Items[item.Key] = item.Value;
+            }
+
+            HttpContext.Current.Items[SiteContext.SiteContextCacheKey] = SiteContextService().Object.GetSiteContext();
+
+            var result = quotes.AddQuote(new AddQuoteParameter { Note = "By Friday" });
+
+            Assert.True(result.ResultCode == ResultCode.Success, result.SubCode + " " + result.Message);
+            var quote = TestDatabase.UnitOfWork().GetRepository<CustomerOrder>().Get(cart.Id);
+            Assert.Equal(("QuoteRequested", "Quote", rep.Id), (quote.Status, quote.Type, quote.SalespersonId));
+            Assert.NotEqual(cart.OrderNumber, quote.OrderNumber);
+        }
+
+        /// <summary>
+        /// A job quote turned into an order (PATCH api/v1/jobquotes/{id}): the buyer's accepted job makes a new job cart
+        /// with the quantity asked of its line, linked to the quote by its number.
+        /// </summary>
+        [Fact]
+        public void AnAcceptedJobQuote_IsTurnedIntoAnOrderOfTheQuantityAsked()
+        {
+            var website = this.Saved(new Website { Name = "Job " + this.key, DomainName = this.key + ".example", Theme = new Theme { Name = "Job " + this.key } });
+            var billTo = this.Saved(new Customer { CustomerNumber = "J" + this.key, CompanyName = "Job Co", IsBillTo = true, IsShipTo = true, IsActive = true });
+            var buyer = this.User("jobber");
+            var currency = this.DefaultCurrency();
+            // The settings cached before the new website hold none of its values.
+            TestDatabase.Locator.GetInstance<ISystemSettingProvider>().ClearCache();
+            var line = new OrderLine { Line = 1, QtyOrdered = 10, UnitOfMeasure = "EA", UnitNetPrice = 5, WebsiteId = website.Id, Product = new Product { ErpNumber = "J" + this.key, Name = "Pipe", ShortDescription = "Pipe", UrlSegment = "j" + this.key, UnitOfMeasure = "EA", MultipleSaleQty = 1 } };
+            var job = this.Order("J1", "JobAccepted", buyer, billTo, website);
+            var unitOfWork = TestDatabase.UnitOfWork();
+            var saved = unitOfWork.GetRepository<CustomerOrder>().Get(job.Id);
+            saved.Type = "Job";
+            saved.CurrencyId = currency.Id;
+            saved.OrderLines.Add(line);
+            unitOfWork.Save();
+            SignedIn(buyer, billTo, website, currency);
+
+            var result = TestDatabase.Locator.GetInstance<IJobQuoteService>().UpdateJobQuote(new UpdateJobQuoteParameter { JobQuoteId = job.Id, JobQuoteLineCollection = new[] { new CartLineDto { OrderLineId = line.Id, QtyOrdered = 4 } } });
+
+            Assert.True(result.ResultCode == ResultCode.Success, result.SubCode + " " + result.Message);
+            var order = TestDatabase.UnitOfWork().GetRepository<CustomerOrder>().GetTable().Single(o => o.ShipmentQuoteNumber == job.OrderNumber);
+            Assert.Equal(("Job", "Cart"), (order.Type, order.Status));
+            Assert.Equal(4m, order.OrderLines.Single().QtyOrdered);
+        }
+
+        /// <summary>
+        /// The dashboard's panels for a signed-in buyer (api/v1/dashboardpanels): 048's step makes one of each page under
+        /// My Account that navigation shows, with its title and address (the content tree as the content helper gives it).
+        /// </summary>
+        [Fact]
+        public void TheDashboard_HoldsAPanelOfEachMyAccountPageShownInNavigation()
+        {
+            SignedIn(this.User("dash"), null);
+            var content = new Mock<IContentHelper>();
+            content.Setup(o => o.GetPage<MyAccountPage>(false, null)).Returns(new GetPageResult<MyAccountPage> { Page = new MyAccountPage { VariantKey = 7 } });
+            var pages = new ContentPage[] { new OrdersPage { Title = "Orders", Url = "/MyAccount/Orders" }, new InvoicesPage { Title = "Invoices", Url = "/MyAccount/Invoices" }, new ContentPage { Title = "Hidden", Url = "/MyAccount/Hidden", ExcludeFromNavigation = true } };
+            content.Setup(o => o.GetChildPagesForVariantKey<ContentPage>(7, true)).Returns(new GetChildPagesResult<ContentPage>(pages.Select(o => new GetPageResult<ContentPage> { Page = o }).ToList()));
+            var step = new GetDashboardPanelCollection(content.Object, TestDatabase.Locator.GetInstance<IUrlProvider>(), Mock.Of<BilltrustSsoSettings>(), TestDatabase.Locator.GetInstance<IBillTrustProvider>());
+
+            var result = step.Execute(TestDatabase.UnitOfWork(), new GetDashboardPanelCollectionParameter(), new GetDashboardPanelCollectionResult());
+
+            Assert.Equal(new[] { "Orders /MyAccount/Orders", "Invoices /MyAccount/Invoices" }, result.DashboardPanels.Select(o => o.Text + " " + o.Url));
+        }
+
+        /// <summary>
+        /// The mobile app's content (api/v1/mobilecontent/{pageName}): 047's steps find the website's mobile page by name
+        /// on the test database and give its widgets as the app reads them.
+        /// </summary>
+        [Fact]
+        public void MobileContent_IsTheWebsitesMobilePageByName_WithItsWidgets()
+        {
+            var website = this.Saved(new Website { Name = "Mobile " + this.key, DomainName = this.key + ".example", Theme = new Theme { Name = "Mobile " + this.key } });
+            var contentKey = 800000000 + new Random().Next(1000000);
+            this.Saved(new ContentItem { ContentKey = contentKey, VariantKey = contentKey, Class = "MobileShopPage", Name = "Shop" + this.key, IsPage = true, IsMobileAppPage = true, WebsiteId = website.Id });
+            SignedIn(this.User("mobile"), null, website);
+            var page = new MobileShopPage { ContentKey = contentKey };
+            var widget = new MobileCarousel { ContentKey = contentKey + 1 };
+            var content = new Mock<IContentHelper>();
+            content.Setup(o => o.GetPageByVariantKey(contentKey, false)).Returns(new GetPageResult<AbstractPage> { Page = page });
+            content.Setup(o => o.GetAllWidgets(contentKey)).Returns(new List<AbstractWidget> { widget });
+            content.Setup(o => o.GetAllWidgets(contentKey + 1)).Returns(new List<AbstractWidget>());
+            var step = new GetPage(content.Object, TestDatabase.Locator.GetInstance<IContentModeProvider>(), TestDatabase.Locator.GetInstance<ICacheManager>())
+            {
+                NextHandler = new GetPageWidgets(content.Object, TestDatabase.Locator.GetInstance<IObjectToObjectMapper>())
+            };
+
+            var result = step.Execute(TestDatabase.UnitOfWork(), new GetMobileContentParameter { PageName = "Shop" + this.key }, new GetMobileContentResult());
+            var missing = step.Execute(TestDatabase.UnitOfWork(), new GetMobileContentParameter { PageName = "None" + this.key }, new GetMobileContentResult());
+
+            Assert.Same(page, result.Page);
+            Assert.Equal(new[] { (contentKey + 1, "MobileCarousel") }, result.Widgets.Select(o => (o.ContentKey, o.Class)));
+            Assert.Equal(SubCode.NotFound, missing.SubCode);
         }
     }
 }
