@@ -8,6 +8,8 @@ namespace Jalnotec.Tests.Content
     using Jalnotec.Tests.Data;
     using Jalnotec.WebFramework.Content.Models;
     using Jalnotec.WebFramework.Content.Services.Interfaces;
+    using Moq;
+    using Unity;
     using Xunit;
 
     /// <summary>
@@ -36,16 +38,17 @@ namespace Jalnotec.Tests.Content
         }
 
         [Fact]
-        public void TheShellsClearCache_EmptiesTheCache()
+        public void TheShellsClearCache_ClearsTheApplicationsCache()
         {
-            var cache = TestDatabase.Locator.GetInstance<ICacheManager>();
-            var name = "ClearCacheTest" + Guid.NewGuid().ToString("N");
-            cache.Add(name, "cached");
-            var shell = (global::Jalnotec.ContentAdmin.Controllers.ShellController)TestDatabase.Locator.GetInstance<System.Web.Mvc.IController>("contentadmin:shell");
+            // A cache of its own: the shared one holds what the other tests have cached.
+            var cache = new Mock<ICacheManager>();
+            var container = TestDatabase.Locator.GetInstance<IUnityContainer>().CreateChildContainer();
+            container.RegisterInstance(cache.Object);
+            var shell = (global::Jalnotec.ContentAdmin.Controllers.ShellController)container.Resolve<System.Web.Mvc.IController>("contentadmin:shell");
 
             shell.ClearCache();
 
-            Assert.Null(cache.Get<string>(name));
+            cache.Verify(o => o.Clear(), Times.Once);
         }
     }
 }
