@@ -35,6 +35,11 @@ namespace Jalnotec.JobQuote.Services.Handlers.UpdateJobQuoteHandler
             // per line used in the check below.
             result.GetJobQuoteResult = this._jobQuoteService.Value.GetJobQuote(
                 new GetJobQuoteParameter(parameter.JobQuoteId));
+            // An unknown job quote, or one the user may not see, answers the load's own error.
+            if (result.GetJobQuoteResult.ResultCode != ResultCode.Success)
+            {
+                return this.ErrorFromResult(result, result.GetJobQuoteResult);
+            }
 
             // Lines with zero or no quantity are dropped; if none remain the whole request fails.
             var orderQuantities = parameter.JobQuoteLineCollection.Where(o => o.QtyOrdered > 0).ToList();
