@@ -199,7 +199,9 @@ namespace Jalnotec.PunchOut.HttpHandlers
                     ShipViaId = customerOrder.ShipVia?.Id,
                     Notes = customerOrder.Notes,
                     PoNumber = customerOrder.CustomerPO,
-                    TermsCode = customerOrder.Customer.TermsCode
+                    TermsCode = customerOrder.Customer.TermsCode,
+                    // Paid on the bill-to's terms, as the order request's cart step submits it: a signed-in submit needs its method.
+                    PaymentMethod = customerOrder.Customer.TermsCode.IsNotBlank() ? new Jalnotec.Cart.Services.Dtos.PaymentMethodDto { Name = customerOrder.Customer.TermsCode } : null
                 });
 
             if (updateCartResult.ResultCode != ResultCode.Success)
@@ -697,7 +699,8 @@ namespace Jalnotec.PunchOut.HttpHandlers
                 return;
             }
 
-            var warehouseName = this.WarehouseService.GetDefaultWarehouse(new GetDefaultWarehouseParameter(this.UnitOfWork, customerOrder.Customer, customerOrder.ShipTo)).Name;
+            // None when no default warehouse resolves, as the order request's pricing step takes it.
+            var warehouseName = this.WarehouseService.GetDefaultWarehouse(new GetDefaultWarehouseParameter(this.UnitOfWork, customerOrder.Customer, customerOrder.ShipTo))?.Name;
             var productPricingResult = this.PricingPipeline.GetProductPricing(new GetProductPricingParameter(true)
             {
                 PricingServiceParameters = new Dictionary<Guid, Core.Interfaces.Plugins.Pricing.PricingServiceParameter>
