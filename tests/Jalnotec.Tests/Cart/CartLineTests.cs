@@ -64,6 +64,18 @@ namespace Jalnotec.Tests.Cart
             unitOfWork.DataProvider.Insert(product);
             unitOfWork.DataProvider.Insert(second);
             unitOfWork.DataProvider.Insert(cart);
+            // A cart's lines are read through the product collection, whose handlers take the search indexer and provider the settings name.
+            foreach (var setting in new[] { "SearchGeneral_SearchProviderName", "SearchGeneral_SearchIndexerName" })
+            {
+                var row = unitOfWork.GetRepository<SystemSetting>().GetTable().FirstOrDefault(o => o.Name == setting && o.WebsiteId == null);
+                if (row == null)
+                {
+                    unitOfWork.GetRepository<SystemSetting>().Insert(row = new SystemSetting { Name = setting });
+                }
+
+                row.Value = "ElasticsearchNext";
+            }
+
             unitOfWork.Save();
             // The settings cached before the new website hold none of its values.
             TestDatabase.Locator.GetInstance<ISystemSettingProvider>().ClearCache();
