@@ -154,6 +154,9 @@ namespace Jalnotec.Tests.Cart
         [Fact]
         public void APromotionCodeAppliedToTheCart_GivesItsDiscount()
         {
+            // A request of its own: a promotion engine that an earlier test made outside a request keeps the
+            // promotions it read then, before this one's was saved.
+            FallBackCache.PerRequestLifetimeManagerFallBackLifetime.Clear();
             var cart = SignedInCart("P", out var product, out _);
             var unitOfWork = TestDatabase.Locator.GetInstance<Jalnotec.Core.Interfaces.Data.IUnitOfWorkFactory>().GetUnitOfWork();
             var promotion = new Promotion { Name = "Save " + cart.OrderNumber, PromoCode = cart.OrderNumber, IsLive = true, ActivateOn = DateTimeOffset.Now.AddDays(-1) };
