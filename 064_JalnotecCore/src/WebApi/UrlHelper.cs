@@ -17,7 +17,8 @@ namespace Jalnotec.Core.WebApi
     {
         public string Link(string routeName, object routeValues, HttpRequestMessage request)
         {
-            return new global::System.Web.Http.Routing.UrlHelper(request).Link(routeName, routeValues);
+            // A call with no request (the catalog's page asks its API controller directly) links nowhere.
+            return request == null ? null : new global::System.Web.Http.Routing.UrlHelper(request).Link(routeName, routeValues);
         }
 
         public string CreateCdnLinkIfCdnIsEnabled(string baseLink)

@@ -1,6 +1,8 @@
 namespace Jalnotec.Catalog.Content
 {
     using System.Linq;
+    using System.Web.Http.Results;
+    using System.Web.Mvc;
 
     using Jalnotec.Catalog.SystemSettings;
     using Jalnotec.Catalog.WebApi.V1;
@@ -19,9 +21,6 @@ namespace Jalnotec.Catalog.Content
     using Jalnotec.WebFramework.Content;
     using Jalnotec.WebFramework.Content.Interfaces;
     using Jalnotec.WebFramework.Mvc;
-
-    using Microsoft.AspNetCore.Http;
-    using Microsoft.AspNetCore.Mvc;
 
     /// <summary>
     /// Sets this controller's position among registered dependencies to 900.
@@ -135,12 +134,12 @@ namespace Jalnotec.Catalog.Content
 
         /// <summary>
         /// Calls the API controller for this path and waits synchronously on the result; a result
-        /// that is not an ObjectResult, or a value of another type, gives null.
+        /// that is not a 200 with a catalog page gives null.
         /// </summary>
         protected virtual CatalogPageModel GetCatalogPageModel() =>
             (this.DependencyLocator.GetInstance<CategoriesV1Controller>()
                 .GetAsync(this.HttpContext.Request.Path)
-                .Result as ObjectResult)?.Value as CatalogPageModel;
+                .Result as OkNegotiatedContentResult<CatalogPageModel>)?.Content;
 
         public ActionResult Search(string criteria = null)
         {
