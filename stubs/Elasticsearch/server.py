@@ -50,6 +50,9 @@ def field_values(doc, path):
 
 
 def norm(value):
+    """A term as the index keeps it: text in lower case, a number as its text (100 and "100" are one term)."""
+    if isinstance(value, (int, float)) and not isinstance(value, bool):
+        return str(int(value)) if float(value).is_integer() else repr(float(value))
     return str(value).lower() if isinstance(value, (str, bool)) else value
 
 
@@ -374,7 +377,17 @@ def search(names, body, params):
     return answer
 
 
+def write_index(name):
+    """The index a write goes to: an alias of one index writes into that index, as Elasticsearch does."""
+    if name not in indices:
+        aliased = [index for index, data in indices.items() if name in data["aliases"]]
+        if len(aliased) == 1:
+            return aliased[0]
+    return name
+
+
 def put_doc(index, doc_id, source):
+    index = write_index(index)
     data = indices.setdefault(index, {"docs": {}, "mappings": {}, "settings": {}, "aliases": set(), "seq": 0})
     data["seq"] += 1
     if doc_id is None:
@@ -390,7 +403,7 @@ def bulk(text, default_index):
     items, i = [], 0
     while i < len(lines):
         action, meta = next(iter(json.loads(lines[i]).items()))
-        index = meta.get("_index", default_index)
+        index = write_index(meta.get("_index", default_index))
         if action == "delete":
             existed = indices.get(index, {}).get("docs", {}).pop(meta.get("_id"), None) is not None
             items.append({action: {"_index": index, "_id": meta.get("_id"), "status": 200 if existed else 404,

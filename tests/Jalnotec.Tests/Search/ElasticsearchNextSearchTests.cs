@@ -2,12 +2,17 @@ namespace Jalnotec.Tests.Search
 {
     using System;
     using System.Collections.Generic;
+    using System.Collections.Specialized;
     using System.Diagnostics;
     using System.IO;
     using System.Linq;
+    using System.Net;
     using System.Net.Http;
+    using System.Net.Sockets;
+    using System.Reflection;
     using System.Threading;
     using System.Threading.Tasks;
+    using Jalnotec.Common.Providers;
     using Jalnotec.Core.Context;
     using Jalnotec.Core.Interfaces.Plugins.SystemSetting;
     using Jalnotec.Core.Plugins.Search;
@@ -43,10 +48,13 @@ namespace Jalnotec.Tests.Search
     /// <summary>
     /// The ElasticsearchNext provider's client (071) answering a product search with the query model the
     /// search pipes build, against the Elasticsearch stand-in (stubs/Elasticsearch) that app setting
-    /// ElasticsearchNextServerUrl points at.
+    /// ElasticsearchNextServerUrl points at: a free port, chosen once a process (the client reads the
+    /// setting once), so that suites run side by side don't clash.
     /// </summary>
     public sealed class ElasticsearchNextSearchTests : IDisposable
     {
+        private static readonly string ServerUrl = FreeServerUrl();
+
         private readonly Process server;
 
         public ElasticsearchNextSearchTests()
@@ -57,14 +65,14 @@ namespace Jalnotec.Tests.Search
                 folder = folder.Parent;
             }
 
-            this.server = Process.Start(new ProcessStartInfo("python3", "\"" + Path.Combine(folder.FullName, "stubs", "Elasticsearch", "server.py") + "\" 19200") { UseShellExecute = false });
+            this.server = Process.Start(new ProcessStartInfo("python3", "\"" + Path.Combine(folder.FullName, "stubs", "Elasticsearch", "server.py") + "\" " + new Uri(ServerUrl).Port) { UseShellExecute = false });
             using (var http = new HttpClient())
             {
                 for (var tries = 0; ; tries++)
                 {
                     try
                     {
-                        http.GetStringAsync("http://127.0.0.1:19200/").GetAwaiter().GetResult();
+                        http.GetStringAsync(ServerUrl + "/").GetAwaiter().GetResult();
                         break;
                     }
                     catch (HttpRequestException) when (tries < 50)
@@ -79,6 +87,17 @@ namespace Jalnotec.Tests.Search
         {
             this.server.Kill();
             this.server.Dispose();
+        }
+
+        private static string FreeServerUrl()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            var url = "http://127.0.0.1:" + ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            var settings = (NameValueCollection)typeof(AppSettingProvider).GetField("settings", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(AppSettingProvider.Current);
+            settings["ElasticsearchNextServerUrl"] = url;
+            return url;
         }
 
         [Fact]
@@ -136,6 +155,25 @@ namespace Jalnotec.Tests.Search
             var response = await client.SearchAsync(typeof(ElasticsearchProduct), new SearchDescriptor<ElasticsearchProduct>().WithQuery(o => result.AttributeValueFilter).WithSize(10));
 
             Assert.Equal("Drill 18V", response.Documents.Single().Name);
+        }
+
+        [Fact]
+        public async Task ProductSearch_ByPriceFacet_AnswersTheProductsOfTheChosenPriceSteps()
+        {
+            var client = new ElasticsearchClient();
+            var products = client.NestElasticClient("product");
+            products.Indices.Create(products.ConnectionSettings.DefaultIndex, c => c.Map<ElasticsearchProduct>(m => m.AutoMap()));
+            Nest.IndexManyExtensions.IndexMany(products, new[]
+            {
+                new ElasticsearchProduct { Id = "1", ProductId = Guid.NewGuid(), Name = "BIT-SET", PriceFacet = 20 },
+                new ElasticsearchProduct { Id = "2", ProductId = Guid.NewGuid(), Name = "DRILL-100", PriceFacet = 100 },
+            });
+            var parameter = new FormProductFilterParameter(null, new ProductSearchParameter { PriceFilters = new List<int> { 100 } }) { SearchQueryBuilder = new ElasticsearchQueryBuilder(null, null, null) };
+
+            var result = new FormPriceRangeFilter().Execute(null, parameter, new FormProductFilterResult());
+            var response = await client.SearchAsync(typeof(ElasticsearchProduct), new SearchDescriptor<ElasticsearchProduct>().WithQuery(o => result.PriceRangeFilter).WithSize(10));
+
+            Assert.Equal("DRILL-100", response.Documents.Single().Name);
         }
 
         [Fact]

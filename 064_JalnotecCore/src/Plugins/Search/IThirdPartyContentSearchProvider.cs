@@ -1,0 +1,9 @@
+namespace Jalnotec.Core.Plugins.Search
+{
+    /// <summary>
+    /// A third-party search service's content search: the provider's members are the core's, so the setting that names the provider picks it.
+    /// </summary>
+    public interface IThirdPartyContentSearchProvider : IContentSearchProvider
+    {
+    }
+}
