@@ -266,7 +266,7 @@ namespace Jalnotec.Tests.Search
         }
 
         [Fact]
-        public void RebuildJob_IndexesTheActiveProductsOfTheDatabase_WithTheirCategoryAndPriceFacet()
+        public void RebuildJob_IndexesTheActiveProductsOfTheDatabase_WithTheirCategoryAndPriceFacet_AndAgainIntoTheAliasedIndex()
         {
             var unitOfWork = TestDatabase.UnitOfWork();
             var settings = unitOfWork.GetRepository<SystemSetting>();
@@ -317,6 +317,8 @@ namespace Jalnotec.Tests.Search
             {
                 var connection = new SiteConnectionInternal(TestDatabase.Locator.GetInstance<IWebServiceHandler>()) { IntegrationConnectionName = connectionName };
                 ((WindowsIntegrationBroker)TestDatabase.Locator.GetInstance<IWindowsIntegrationBroker>()).ProcessNextIntegrationJob(connection, false);
+                // The admin's rebuild of the product index alone writes into the index that the alias names.
+                TestDatabase.Locator.GetInstance<ISearchIndexBuilder>("SearchGeneral_SearchIndexerName_ElasticsearchNext").Build("product");
             }
             finally
             {
@@ -332,6 +334,9 @@ namespace Jalnotec.Tests.Search
             Assert.Equal("Claw hammer", product.ShortDescription);
             Assert.Equal(200, product.PriceFacet);
             Assert.Contains(product.Categories, o => o.StartsWith(tools.Id.ToString()));
+            var products = new ElasticsearchClient().NestElasticClient("product");
+            var index = Assert.Single(products.Indices.Get(products.ConnectionSettings.DefaultIndex).Indices);
+            Assert.NotEqual(products.ConnectionSettings.DefaultIndex, index.Key.Name);
         }
     }
 }
