@@ -9,8 +9,8 @@ namespace Jalnotec.Tests.Cart
     using Xunit;
 
     /// <summary>
-    /// The cart's shipping through the "Flat" rating service: each active ship via of the carrier is
-    /// priced by its flat fee or its rate tiers, plus the enabled charges, never below its minimum.
+    /// The cart's shipping through the "Flat" and "Percent" rating services: each active ship via of
+    /// the carrier is priced by its flat fee, its rate tiers or its percent, never below its minimum.
     /// </summary>
     public class ShippingRateTests
     {
@@ -40,6 +40,32 @@ namespace Jalnotec.Tests.Cart
             Assert.Equal(2, costs.Count);
             Assert.Equal(12m, costs.Single(o => o.ShipVia == ground).Cost);
             Assert.Equal(3m, costs.Single(o => o.ShipVia == tiered).Cost);
+        }
+
+        [Fact]
+        public void PercentRating_IsThePercentOfTheFreightableLines_PlusTheFee_NeverBelowTheMinimum()
+        {
+            var carrier = new Carrier();
+            var yesterday = DateTimeOffset.Now.AddDays(-1);
+            var ground = new ShipVia { Id = Guid.NewGuid(), Carrier = carrier, Enable = true, ActivateOn = yesterday, ChargeAmount = 4, FlatFee = 2 };
+            var floored = new ShipVia { Id = Guid.NewGuid(), Carrier = carrier, Enable = true, ActivateOn = yesterday, ChargeAmount = 1, MinimumFee = 5 };
+            var disabled = new ShipVia { Id = Guid.NewGuid(), Carrier = carrier, Enable = false, ActivateOn = yesterday, ChargeAmount = 50 };
+            foreach (var shipVia in new[] { ground, floored, disabled })
+            {
+                carrier.ShipVias.Add(shipVia);
+            }
+
+            var order = new CustomerOrder { Type = "Order" };
+            order.OrderLines.Add(new OrderLine { Id = Guid.NewGuid(), Product = new Product() });
+            // A line with its own shipping amount is not in the freightable total.
+            order.OrderLines.Add(new OrderLine { Id = Guid.NewGuid(), Product = new Product { ShippingAmountOverride = 3 } });
+            var lines = Mock.Of<IOrderLineUtilities>(o => o.GetIsActive(It.IsAny<OrderLine>()) == true && o.GetTotalNetPrice(It.IsAny<OrderLine>()) == 190m);
+
+            var costs = new RatingServicePercent(lines, Mock.Of<IProductUtilities>()).RateShipment(null, order, null, carrier).ShippingCosts;
+
+            Assert.Equal(2, costs.Count);
+            Assert.Equal(9.60m, costs.Single(o => o.ShipVia == ground).Cost);
+            Assert.Equal(5m, costs.Single(o => o.ShipVia == floored).Cost);
         }
     }
 }

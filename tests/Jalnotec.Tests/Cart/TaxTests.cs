@@ -15,15 +15,15 @@ namespace Jalnotec.Tests.Cart
     using Xunit;
 
     /// <summary>
-    /// The cart's tax through the "Standard" calculator and the order utilities it asks for the
-    /// taxable totals and the rates; the lines' prices and the promotions are stood in.
+    /// The cart's tax through the "Standard" and "DualRate" calculators and the order utilities they
+    /// ask for the taxable totals and the rates; the lines' prices and the promotions are stood in.
     /// </summary>
     public class TaxTests
     {
-        private readonly OrderLine taxedLine = new OrderLine { Id = Guid.NewGuid() };
-        private readonly OrderLine locallyTaxedLine = new OrderLine { Id = Guid.NewGuid() };
+        private readonly OrderLine taxedLine = new OrderLine { Id = Guid.NewGuid(), Product = new Product(), QtyOrdered = 2 };
+        private readonly OrderLine locallyTaxedLine = new OrderLine { Id = Guid.NewGuid(), Product = new Product() };
 
-        private CustomerOrder Calculate(TaxCalculationType type, decimal taxAmount = 0)
+        private CustomerOrder Calculate(TaxCalculationType type, decimal taxAmount = 0, bool dualRate = false)
         {
             var unitOfWork = new Mock<IUnitOfWork>();
             unitOfWork.Setup(o => o.GetRepository<LocalTaxRate>()).Returns(Mock.Of<IRepository<LocalTaxRate>>(o => o.GetTable() == new[]
@@ -47,13 +47,22 @@ namespace Jalnotec.Tests.Cart
             {
                 Website = new Website(),
                 STPostalCode = "62701",
-                ShipTo = new Customer { State = new State { TaxCode = "IL", TaxRate = 5, TaxFreight = true } },
+                ShipTo = new Customer { State = new State { Abbreviation = "IL", TaxCode = "IL", TaxRate = 5, TaxCode2 = "ILX", TaxRate2 = 1, TaxFreight = true } },
                 ShippingCharges = 8,
                 HandlingCharges = 2
             };
             order.OrderLines.Add(this.taxedLine);
             order.OrderLines.Add(this.locallyTaxedLine);
-            new TaxCalculatorStandard(unitOfWorkFactory, utilities, lines.Object, settings.Object).CalculateTax(null, order);
+            if (dualRate)
+            {
+                new TaxCalculatorDualRate(unitOfWorkFactory, utilities, lines.Object, settings.Object).CalculateTax(null, order);
+            }
+            else
+            {
+                new TaxCalculatorStandard(unitOfWorkFactory, utilities, lines.Object, settings.Object).CalculateTax(null, order);
+            }
+
+
             return order;
         }
 
@@ -75,6 +84,21 @@ namespace Jalnotec.Tests.Cart
 
             Assert.Equal(7.50m, order.LocalTax);
             Assert.Equal(0m, order.StateTax);
+        }
+
+        [Fact]
+        public void DualRate_AddsTheEnvironmentalFee_ThenARowForEachOfTheStatesRates_OnTheFee()
+        {
+            // 1.50 a unit for Illinois on the taxed line's product, 2 units.
+            this.taxedLine.Product.CustomProperties.Add(new CustomProperty { Name = "ehf_il", Value = "1.50" });
+
+            var order = this.Calculate(TaxCalculationType.Calculate, dualRate: true);
+
+            // State base: 100 + 10 freight + 3.00 fee = 113.
+            Assert.Equal(new[] { "EHF 3.00", "IL 5.65", "ILX 1.13" }, order.CustomerOrderTaxes.OrderBy(o => o.SortOrder).Select(o => $"{o.TaxCode} {o.TaxAmount:0.00}"));
+            Assert.Equal(9.78m, order.StateTax);
+            Assert.Equal(3.00m, order.LocalTax);
+            Assert.Equal("SPRINGFIELD", order.TaxCode1);
         }
     }
 }

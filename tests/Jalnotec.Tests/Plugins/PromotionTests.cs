@@ -43,7 +43,9 @@ namespace Jalnotec.Tests.Plugins
 
         private readonly List<Promotion> promotions = new List<Promotion>();
 
-        private readonly Product bolt = new Product { Id = Guid.NewGuid(), Name = "bolt" };
+        private readonly Product bolt = new Product { Id = Guid.NewGuid(), Name = "bolt", BrandId = Guid.NewGuid(), ProductLineId = Guid.NewGuid(), VendorId = Guid.NewGuid(), PriceCode = "HW" };
+
+        private readonly Guid category = Guid.NewGuid();
 
         private readonly Mock<IUnitOfWork> unitOfWork = new Mock<IUnitOfWork>();
 
@@ -89,6 +91,8 @@ namespace Jalnotec.Tests.Plugins
             this.unitOfWork.Setup(o => o.GetRepository<PromotionResult>()).Returns(resultRepository.Object);
             this.unitOfWork.Setup(o => o.GetRepository<Promotion>()).Returns(Mock.Of<IRepository<Promotion>>());
             this.unitOfWork.Setup(o => o.GetRepository<CustomerOrderPromotion>()).Returns(Mock.Of<IRepository<CustomerOrderPromotion>>());
+            // The bolt is in the category.
+            this.unitOfWork.Setup(o => o.GetTypedRepository<IProductRepository>()).Returns(Mock.Of<IProductRepository>(o => o.IsInCategory(this.bolt, this.category) == true));
             var unitOfWorkFactory = Mock.Of<IUnitOfWorkFactory>(o => o.GetUnitOfWork() == this.unitOfWork.Object);
 
             // The pricing pipeline prices each line at 20.
@@ -105,6 +109,14 @@ namespace Jalnotec.Tests.Plugins
             var services = new Mock<IDependencyLocator>();
             services.Setup(o => o.GetInstance<Jalnotec.Core.Plugins.PromotionEngine.IPromotionResultService>("DiscountProduct")).Returns(() => new DiscountProduct(pricingPipeline.Object, amounts));
             services.Setup(o => o.GetInstance<Jalnotec.Core.Plugins.PromotionEngine.IPromotionResultService>("PercentOffOrder")).Returns(() => new DiscountPercentOffOrder(pricingPipeline.Object, amounts));
+            services.Setup(o => o.GetInstance<Jalnotec.Core.Plugins.PromotionEngine.IPromotionResultService>("DiscountProductsInBrand")).Returns(() => new DiscountProductsInBrand(pricingPipeline.Object, amounts));
+            services.Setup(o => o.GetInstance<Jalnotec.Core.Plugins.PromotionEngine.IPromotionResultService>("DiscountProductsInCategory")).Returns(() => new DiscountProductsInCategory(pricingPipeline.Object, amounts));
+            services.Setup(o => o.GetInstance<Jalnotec.Core.Plugins.PromotionEngine.IPromotionResultService>("DiscountProductsInProductLine")).Returns(() => new DiscountProductsInProductLine(pricingPipeline.Object, amounts));
+            services.Setup(o => o.GetInstance<Jalnotec.Core.Plugins.PromotionEngine.IPromotionResultService>("DiscountProductsOfVendor")).Returns(() => new DiscountProductsOfVendor(pricingPipeline.Object, amounts));
+            services.Setup(o => o.GetInstance<Jalnotec.Core.Plugins.PromotionEngine.IPromotionResultService>("DiscountProductsWithPriceCode")).Returns(() => new DiscountProductsWithPriceCode(pricingPipeline.Object, amounts));
+            services.Setup(o => o.GetInstance<Jalnotec.Core.Plugins.PromotionEngine.IPromotionResultService>("SetProductPrice")).Returns(() => new SetProductPrice(pricingPipeline.Object, amounts));
+            services.Setup(o => o.GetInstance<Jalnotec.Core.Plugins.PromotionEngine.IPromotionResultService>("AmountOffShipping")).Returns(() => new DiscountAmountOffShipping(pricingPipeline.Object, amounts));
+            services.Setup(o => o.GetInstance<Jalnotec.Core.Plugins.PromotionEngine.IPromotionResultService>("PercentOffShipping")).Returns(() => new DiscountPercentOffShipping(pricingPipeline.Object, amounts));
             // The cart pipeline adds the free product's line to the cart.
             var cartPipeline = new Mock<ICartPipeline>();
             cartPipeline.Setup(o => o.AddCartLine(It.IsAny<AddCartLineParameter>())).Returns((AddCartLineParameter parameter) =>
@@ -203,6 +215,60 @@ namespace Jalnotec.Tests.Plugins
             Assert.Equal(15m, service.PercentOffOrder(new CustomerOrder()));
             service.PromotionResult = new PromotionResult { Amount = 0 };
             Assert.Throws<ArgumentOutOfRangeException>(() => service.PercentOffOrder(new CustomerOrder()));
+        }
+
+        [Theory]
+        [InlineData("DiscountProductsInBrand")]
+        [InlineData("DiscountProductsInCategory")]
+        [InlineData("DiscountProductsInProductLine")]
+        [InlineData("DiscountProductsOfVendor")]
+        [InlineData("DiscountProductsWithPriceCode")]
+        [InlineData("SetProductPrice")]
+        public void EachProductGroupResult_DiscountsTheLinesOfItsGroup_AndNoOther(string type)
+        {
+            // 25 percent off the bolt's group, or the bolt's price set to 15.
+            this.Promotion(string.Empty, new PromotionResult
+            {
+                PromotionResultType = type, Amount = type == "SetProductPrice" ? 15 : 25, IsPercent = true, BrandId = this.bolt.BrandId, ProductLineId = this.bolt.ProductLineId,
+                VendorId = this.bolt.VendorId, Code = "hw", Category = new Category { Id = this.category }, ProductId = this.bolt.Id
+            });
+            var nut = new Product { Id = Guid.NewGuid(), Name = "nut", BrandId = Guid.NewGuid(), ProductLineId = Guid.NewGuid(), VendorId = Guid.NewGuid(), PriceCode = "NUT" };
+            var order = this.Order("Dealer");
+            order.OrderLines.Add(new OrderLine { Id = Guid.NewGuid(), Product = nut, ProductId = nut.Id, QtyOrdered = 1, UnitNetPrice = 20 });
+
+            var dealer = this.Apply(order);
+            Assert.Equal(15m, dealer.OrderLines.Single(o => o.Product == this.bolt).UnitNetPrice);
+            Assert.Equal(20m, dealer.OrderLines.Single(o => o.Product == nut).UnitNetPrice);
+            Assert.Equal(dealer.OrderLines.Single(o => o.Product == this.bolt).Id, dealer.CustomerOrderPromotions.Single().OrderLineId);
+
+            Assert.Empty(this.Apply(this.Order("Retail")).CustomerOrderPromotions);
+        }
+
+        [Theory]
+        [InlineData("AmountOffShipping")]
+        [InlineData("PercentOffShipping")]
+        public void ShippingResult_IsTheOrdersPromotion_AndGivesItsAmountOnlyForItsShipVia(string type)
+        {
+            var ground = new ShipVia { Id = Guid.NewGuid() };
+            this.Promotion(string.Empty, new PromotionResult { PromotionResultType = type, Amount = 10, ShipVia = ground });
+            var order = this.Order("Dealer");
+            order.ShipViaId = ground.Id;
+
+            var dealer = this.Apply(order);
+            var applied = dealer.CustomerOrderPromotions.Single();
+            Assert.Null(applied.OrderLineId);
+            Assert.Equal(20m, dealer.OrderLines.Single().UnitNetPrice);
+
+            var service = new PluginLocator()
+                .Add<TaxesSettings>(Mock.Of<TaxesSettings>())
+                .Add(Mock.Of<IUnitOfWorkFactory>())
+                .Add(Mock.Of<IProductUtilities>())
+                .Run<Jalnotec.Core.Plugins.PromotionEngine.IPromotionResultService>(
+                    () => type == "AmountOffShipping" ? new DiscountAmountOffShipping(null, null) : (PromotionResultServiceBase)new DiscountPercentOffShipping(null, null));
+            service.PromotionResult = applied.PromotionResult;
+            Func<CustomerOrder, decimal> off = o => type == "AmountOffShipping" ? service.AmountOffShipping(o) : service.PercentOffShipping(o);
+            Assert.Equal(10m, off(order));
+            Assert.Equal(0m, off(new CustomerOrder { ShipVia = new ShipVia { Id = Guid.NewGuid() } }));
         }
     }
 }
