@@ -230,9 +230,9 @@ namespace Jalnotec.Common.Extensions
         }
 
         /// <summary>
-        /// A JSON object becomes an ExpandoObject, so its members can be read through dynamic.
+        /// A JSON object becomes an ExpandoObject, typed dynamic as its callers read its members.
         /// </summary>
-        public static ExpandoObject ToExpando(this string json)
+        public static dynamic ToExpando(this string json)
         {
             return JsonConvert.DeserializeObject<ExpandoObject>(json, new ExpandoObjectConverter());
         }

@@ -5,11 +5,13 @@ namespace Jalnotec.Tests.Plugins
     using System.IO;
     using System.Net.Sockets;
     using System.Threading;
+    using Jalnotec.Account.SystemSettings;
     using Jalnotec.Common.Dependencies;
     using Jalnotec.Common.HttpUtilities;
     using Jalnotec.Core.Interfaces.Data;
     using Jalnotec.Core.Plugins.GeocoderProvider;
     using Jalnotec.Core.SystemSetting;
+    using Jalnotec.Data.Entities;
     using Jalnotec.Data.Repositories.Interfaces;
     using Jalnotec.Plugins.Caching;
     using Jalnotec.Plugins.CurrentLocationProviders;
@@ -19,7 +21,9 @@ namespace Jalnotec.Tests.Plugins
 
     /// <summary>
     /// The current location from the client's address ("ByIp") through the "FreeGeoip" geocoder,
-    /// against its replacement stubs/FreeGeoip, started on 127.0.0.1:18094 (the setting ApiUrl).
+    /// against its replacement stubs/FreeGeoip, started on 127.0.0.1:18094 (the setting ApiUrl), and
+    /// from the ship-to's address ("ByShipTo") through the "Google" geocoder, against
+    /// stubs/GoogleGeocoder on 127.0.0.1:18095 (the setting GoogleApiUrl).
     /// </summary>
     public class GeocoderTests
     {
@@ -55,6 +59,51 @@ namespace Jalnotec.Tests.Plugins
                     Assert.Equal("Toronto", location.City);
                     Assert.Equal("CA", location.CountryAbbreviation);
                     Assert.Equal(43.6532m, location.Latitude);
+                }
+                finally
+                {
+                    SettingsGroupProvider.ResetToDefault();
+                    server.Kill();
+                }
+            }
+        }
+
+        [Fact]
+        public void ByShipTo_GeocodesTheShipTosAddress_ThroughGoogle_AndIsEmptyForAnUnknownPlace()
+        {
+            var root = AppDomain.CurrentDomain.BaseDirectory;
+            while (!Directory.Exists(Path.Combine(root, "stubs")))
+            {
+                root = Path.GetDirectoryName(root.TrimEnd(Path.DirectorySeparatorChar));
+            }
+
+            var provider = new Mock<SettingsGroupProvider>();
+            provider.Setup(o => o.Get<GoogleMapsApiSettings>(It.IsAny<Guid?>())).Returns(Mock.Of<GoogleMapsApiSettings>(o => o.GoogleApiUrl == "http://127.0.0.1:18095/maps/api/geocode/json?sensor=false"));
+            provider.Setup(o => o.Get<SiteConfigurationsGeneralSettings>(It.IsAny<Guid?>())).Returns(Mock.Of<SiteConfigurationsGeneralSettings>(o => o.GoogleApiKey == "key"));
+            var unitOfWork = Mock.Of<IUnitOfWork>(o => o.GetTypedRepository<IWebsiteRepository>() == Mock.Of<IWebsiteRepository>());
+            var geocoder = new GeocoderProviderGoogle(Mock.Of<IUnitOfWorkFactory>(o => o.GetUnitOfWork() == unitOfWork), new MemoryCacheManager(), null, Mock.Of<IHttpContextAccessor>());
+            var locator = Mock.Of<IDependencyLocator>(o => o.GetInstance<IGeocoderProvider>("Google") == geocoder);
+            var byShipTo = new CurrentLocationProviderByShipTo(new GeocoderProviderFactory(locator));
+            var minnesota = new State { Abbreviation = "MN" };
+
+            using (var server = Process.Start(new ProcessStartInfo("python3", Path.Combine(root, "stubs", "GoogleGeocoder", "google_geocoder.py") + " 18095") { UseShellExecute = false }))
+            {
+                SettingsGroupProvider.Current = provider.Object;
+                try
+                {
+                    for (var i = 0; i < 100 && !Listening(18095); i++)
+                    {
+                        Thread.Sleep(100);
+                    }
+
+                    var location = byShipTo.GetCurrentLocation(null, null, new Customer { Address1 = "1 Main St", City = "Minneapolis", State = minnesota, PostalCode = "55401" }, null);
+                    var nowhere = byShipTo.GetCurrentLocation(null, null, new Customer { Address1 = "1 Main St", City = "Nowhere", State = minnesota, PostalCode = "00000" }, null);
+
+                    Assert.Equal(44.9778m, location.Latitude);
+                    Assert.Equal(-93.2650m, location.Longitude);
+                    Assert.Equal("MN", location.StateAbbreviation);
+                    Assert.Equal(0m, nowhere.Latitude);
+                    Assert.Equal(string.Empty, nowhere.StateAbbreviation);
                 }
                 finally
                 {
