@@ -21,9 +21,9 @@ namespace Jalnotec.Tests.Plugins
 
     /// <summary>
     /// The current location from the client's address ("ByIp") through the "FreeGeoip" geocoder,
-    /// against its replacement stubs/FreeGeoip, started on 127.0.0.1:18094 (the setting ApiUrl), and
-    /// from the ship-to's address ("ByShipTo") through the "Google" geocoder, against
-    /// stubs/GoogleGeocoder on 127.0.0.1:18095 (the setting GoogleApiUrl).
+    /// against its replacement stubs/FreeGeoip (the setting ApiUrl), and from the ship-to's address
+    /// ("ByShipTo") through the "Google" geocoder, against stubs/GoogleGeocoder (the setting
+    /// GoogleApiUrl), each started on a free port of 127.0.0.1.
     /// </summary>
     public class GeocoderTests
     {
@@ -36,7 +36,8 @@ namespace Jalnotec.Tests.Plugins
                 root = Path.GetDirectoryName(root.TrimEnd(Path.DirectorySeparatorChar));
             }
 
-            var settings = Mock.Of<FreeGeoipSettings>(o => o.ApiUrl == "http://127.0.0.1:18094/json" && o.ApiKey == "key");
+            var port = FreePort();
+            var settings = Mock.Of<FreeGeoipSettings>(o => o.ApiUrl == $"http://127.0.0.1:{port}/json" && o.ApiKey == "key");
             var provider = new Mock<SettingsGroupProvider>();
             provider.Setup(o => o.Get<FreeGeoipSettings>(It.IsAny<Guid?>())).Returns(settings);
             var unitOfWork = Mock.Of<IUnitOfWork>(o => o.GetTypedRepository<IWebsiteRepository>() == Mock.Of<IWebsiteRepository>());
@@ -44,12 +45,12 @@ namespace Jalnotec.Tests.Plugins
             var locator = Mock.Of<IDependencyLocator>(o => o.GetInstance<IGeocoderProvider>("FreeGeoip") == geocoder);
             var byIp = new CurrentLocationProviderByIp(new GeocoderProviderFactory(locator));
 
-            using (var server = Process.Start(new ProcessStartInfo("python3", Path.Combine(root, "stubs", "FreeGeoip", "freegeoip.py") + " 18094") { UseShellExecute = false }))
+            using (var server = Process.Start(new ProcessStartInfo("python3", Path.Combine(root, "stubs", "FreeGeoip", "freegeoip.py") + " " + port) { UseShellExecute = false }))
             {
                 SettingsGroupProvider.Current = provider.Object;
                 try
                 {
-                    for (var i = 0; i < 100 && !Listening(18094); i++)
+                    for (var i = 0; i < 100 && !Listening(port); i++)
                     {
                         Thread.Sleep(100);
                     }
@@ -77,8 +78,9 @@ namespace Jalnotec.Tests.Plugins
                 root = Path.GetDirectoryName(root.TrimEnd(Path.DirectorySeparatorChar));
             }
 
+            var port = FreePort();
             var provider = new Mock<SettingsGroupProvider>();
-            provider.Setup(o => o.Get<GoogleMapsApiSettings>(It.IsAny<Guid?>())).Returns(Mock.Of<GoogleMapsApiSettings>(o => o.GoogleApiUrl == "http://127.0.0.1:18095/maps/api/geocode/json?sensor=false"));
+            provider.Setup(o => o.Get<GoogleMapsApiSettings>(It.IsAny<Guid?>())).Returns(Mock.Of<GoogleMapsApiSettings>(o => o.GoogleApiUrl == $"http://127.0.0.1:{port}/maps/api/geocode/json?sensor=false"));
             provider.Setup(o => o.Get<SiteConfigurationsGeneralSettings>(It.IsAny<Guid?>())).Returns(Mock.Of<SiteConfigurationsGeneralSettings>(o => o.GoogleApiKey == "key"));
             var unitOfWork = Mock.Of<IUnitOfWork>(o => o.GetTypedRepository<IWebsiteRepository>() == Mock.Of<IWebsiteRepository>());
             var geocoder = new GeocoderProviderGoogle(Mock.Of<IUnitOfWorkFactory>(o => o.GetUnitOfWork() == unitOfWork), new MemoryCacheManager(), null, Mock.Of<IHttpContextAccessor>());
@@ -86,12 +88,12 @@ namespace Jalnotec.Tests.Plugins
             var byShipTo = new CurrentLocationProviderByShipTo(new GeocoderProviderFactory(locator));
             var minnesota = new State { Abbreviation = "MN" };
 
-            using (var server = Process.Start(new ProcessStartInfo("python3", Path.Combine(root, "stubs", "GoogleGeocoder", "google_geocoder.py") + " 18095") { UseShellExecute = false }))
+            using (var server = Process.Start(new ProcessStartInfo("python3", Path.Combine(root, "stubs", "GoogleGeocoder", "google_geocoder.py") + " " + port) { UseShellExecute = false }))
             {
                 SettingsGroupProvider.Current = provider.Object;
                 try
                 {
-                    for (var i = 0; i < 100 && !Listening(18095); i++)
+                    for (var i = 0; i < 100 && !Listening(port); i++)
                     {
                         Thread.Sleep(100);
                     }
@@ -111,6 +113,15 @@ namespace Jalnotec.Tests.Plugins
                     server.Kill();
                 }
             }
+        }
+
+        private static int FreePort()
+        {
+            var listener = new TcpListener(System.Net.IPAddress.Loopback, 0);
+            listener.Start();
+            var port = ((System.Net.IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            return port;
         }
 
         private static bool Listening(int port)
