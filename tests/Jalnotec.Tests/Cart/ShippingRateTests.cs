@@ -9,8 +9,9 @@ namespace Jalnotec.Tests.Cart
     using Xunit;
 
     /// <summary>
-    /// The cart's shipping through the "Flat" and "Percent" rating services: each active ship via of
-    /// the carrier is priced by its flat fee, its rate tiers or its percent, never below its minimum.
+    /// The cart's shipping through the "Flat", "Percent" and "None" rating services: each active ship
+    /// via of the carrier is priced by its flat fee, its rate tiers or its percent, never below its
+    /// minimum, or at nothing.
     /// </summary>
     public class ShippingRateTests
     {
@@ -66,6 +67,21 @@ namespace Jalnotec.Tests.Cart
             Assert.Equal(2, costs.Count);
             Assert.Equal(9.60m, costs.Single(o => o.ShipVia == ground).Cost);
             Assert.Equal(5m, costs.Single(o => o.ShipVia == floored).Cost);
+        }
+
+        [Fact]
+        public void NoneRating_ChargesNothing_ForEachActiveShipVia()
+        {
+            var carrier = new Carrier();
+            var yesterday = DateTimeOffset.Now.AddDays(-1);
+            var willCall = new ShipVia { Id = Guid.NewGuid(), Carrier = carrier, Enable = true, ActivateOn = yesterday, FlatFee = 10 };
+            carrier.ShipVias.Add(willCall);
+            carrier.ShipVias.Add(new ShipVia { Id = Guid.NewGuid(), Carrier = carrier, Enable = true, ActivateOn = yesterday.AddDays(2) });
+
+            var costs = new RatingServiceNone().RateShipment(null, new CustomerOrder(), null, carrier).ShippingCosts;
+
+            Assert.Equal(willCall, costs.Single().ShipVia);
+            Assert.Equal(0m, costs.Single().Cost);
         }
     }
 }
