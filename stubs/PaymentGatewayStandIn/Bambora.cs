@@ -43,6 +43,12 @@ namespace PaymentGatewayStandIn
                 }
 
                 var newId = this.NewId();
+                if (type == "PAC")
+                {
+                    // The captured amount can be returned against the completion.
+                    this.Transactions[newId] = take;
+                }
+
                 return BamboraPayment(newId, type, take, request);
             }
 

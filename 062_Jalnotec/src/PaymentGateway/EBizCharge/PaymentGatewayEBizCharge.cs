@@ -177,6 +177,7 @@ namespace Jalnotec.PaymentGateway.EBizCharge
                     Success = true,
                     PaymentProfile = new PaymentProfileDto
                     {
+                        PaymentProfileId = parameter.PaymentProfileId,
                         Address1 = result.AvsStreet,
                         CardType = result.CardType,
                         MaskedCardNumber = result.CardNumber,

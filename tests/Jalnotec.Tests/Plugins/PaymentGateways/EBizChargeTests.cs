@@ -50,6 +50,7 @@ namespace Jalnotec.Tests.Plugins.PaymentGateways
 
             var profile = gateway.GetStoredPaymentProfile(new GetStoredPaymentProfileParameter { CustomerNumber = "EBIZ-C1", PaymentProfileId = stored.PaymentProfileId });
             Assert.Equal("XXXXXXXXXXXX1111", profile.PaymentProfile.MaskedCardNumber);
+            Assert.Equal(stored.PaymentProfileId, profile.PaymentProfile.PaymentProfileId);
 
             var sale = GatewayStandInFixture.Payment(TransactionType.Sale, "4111111111111111", 12m);
             sale.CustomerNumber = "EBIZ-C1";
