@@ -63,7 +63,7 @@ namespace Jalnotec.Integration.WebService.Controllers
             try
             {
                 IQueryable<Entities.IntegrationJob> jobs = unitOfWork.GetRepository<Entities.IntegrationJob>().GetTableAsNoTracking();
-                foreach (var path in new[] { "IntegrationJobParameters", "JobDefinition.IntegrationConnection", "JobDefinition.JobDefinitionParameters", "JobDefinition.JobDefinitionSteps.JobDefinitionStepFieldMaps", "JobDefinition.JobDefinitionSteps.JobDefinitionStepParameters", "JobDefinition.JobDefinitionSteps.IntegrationConnectionOverride" })
+                foreach (var path in new[] { "IntegrationJobParameters.JobDefinitionStepParameter", "IntegrationJobParameters.JobDefinitionParameter", "JobDefinition.IntegrationConnection", "JobDefinition.JobDefinitionParameters", "JobDefinition.JobDefinitionSteps.JobDefinitionStepFieldMaps", "JobDefinition.JobDefinitionSteps.JobDefinitionStepParameters", "JobDefinition.JobDefinitionSteps.IntegrationConnectionOverride" })
                 {
                     jobs = System.Data.Entity.QueryableExtensions.Include(jobs, path);
                 }

@@ -63,6 +63,40 @@ namespace Jalnotec.Tests.Integration
         }
 
         [Fact]
+        public void ProductRefresh_OnTheSqlQueryPreprocessor_WithAStepParameter_ReadsOnlyTheRowsTheJobsValueSelects()
+        {
+            var number = "P-" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            var erpFile = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".db");
+            Sqlite(erpFile, "create table items (itemno text, descr text)", $"insert into items values ('{number}', 'Wanted'), ('{number}-X', 'Not asked for')");
+            var definition = Define("OdbcQuery", "FieldMap", connection => { connection.ConnectionString = "Driver=SQLite3;Database=" + erpFile; connection.Password = global::Jalnotec.Common.Helpers.EncryptionHelper.EncryptAes(string.Empty); });
+            definition.PreProcessor = "SqlQuery";
+            var step = new JobDefinitionStep { Sequence = 1, Name = "Products", ObjectName = "Product", SelectClause = "itemno AS ERPNumber, descr AS ShortDescription", FromClause = "items", WhereClause = "itemno = @ItemNo", DeleteAction = "Ignore" };
+            step.JobDefinitionStepFieldMaps.Add(new JobDefinitionStepFieldMap { FieldType = "Field", FromProperty = "ERPNumber", ToProperty = "ErpNumber", IsErpKey = true, Overwrite = true });
+            step.JobDefinitionStepFieldMaps.Add(new JobDefinitionStepFieldMap { FieldType = "Field", FromProperty = "ShortDescription", ToProperty = "ShortDescription", Overwrite = true });
+            var parameter = new JobDefinitionStepParameter { Sequence = 1, Name = "ItemNo", ValueType = "String" };
+            step.JobDefinitionStepParameters.Add(parameter);
+            definition.JobDefinitionSteps.Add(step);
+            var unitOfWork = TestDatabase.UnitOfWork();
+            var queued = new IntegrationJob { JobDefinition = definition, Status = "Queued" };
+            queued.IntegrationJobParameters.Add(new IntegrationJobParameter { JobDefinitionStepParameter = parameter, Value = number });
+            unitOfWork.GetRepository<IntegrationJob>().Insert(queued);
+            unitOfWork.Save();
+
+            // The service's side: the job as the site's REST endpoint hands it out (its query built by the
+            // preprocessor, its parameters with their step parameters), and its step over ODBC.
+            var authentication = new Mock<global::Jalnotec.Core.Interfaces.Plugins.Security.IAuthenticationService>();
+            authentication.Setup(o => o.ValidateUser("admin_integration", "secret")).Returns(true);
+            var handler = TestDatabase.Locator.GetInstance<IWebServiceHandler>();
+            var controller = new global::Jalnotec.Integration.WebService.Controllers.IntegrationController(handler, authentication.Object, TestDatabase.Locator.GetInstance<global::Jalnotec.Core.Interfaces.Data.IUnitOfWorkFactory>());
+            var wisJob = controller.GetPreProcessedIntegrationJob(new global::Jalnotec.WIS.Broker.Service_References.RestApiClient.GetPreProcessedIntegrationJobParams { UserName = "admin_integration", Password = "secret", IntegrationJobId = queued.Id });
+            handler.ProcessIntegrationJobResults(queued.Id.ToString(), new IntegrationProcessorOdbcQuery().Execute(new SiteConnection(), wisJob, wisJob.JobDefinition.JobDefinitionSteps.Single()));
+            File.Delete(erpFile);
+
+            var products = TestDatabase.UnitOfWork().GetRepository<Product>().GetTable().Where(o => o.ErpNumber.StartsWith(number)).Select(o => o.ErpNumber).ToList();
+            Assert.Equal(new[] { number }, products);
+        }
+
+        [Fact]
         public void SapCustomerRefresh_ReadsEachLevelByItsJobParameter_AndAppliesPayersAndShipTosRenumbered()
         {
             var soldTo = "S" + Guid.NewGuid().ToString("N").Substring(0, 8);
