@@ -151,6 +151,13 @@ namespace Jalnotec.Plugins.Caching
             // default instance.
             MemoryCache.Default.Trim(100);
 
+            // Mono's Trim(100) leaves some entries behind (the content admin's clear kept the cached pages), so the rest
+            // are removed by key.
+            foreach (var key in MemoryCache.Default.Select(o => o.Key).ToList())
+            {
+                MemoryCache.Default.Remove(key);
+            }
+
             // Skips this frame so the log names the method that called Clear.
             var stackTrace = new StackTrace(1);
             var caller = stackTrace.GetFrame(0).GetMethod();
