@@ -5,7 +5,6 @@ namespace Jalnotec.Tests.Cart
     using Jalnotec.Core.Caching;
     using Jalnotec.Core.Context;
     using Jalnotec.Core.Interfaces.Data;
-    using Jalnotec.Core.Plugins.Cart;
     using Jalnotec.Core.Plugins.PaymentGateway;
     using Jalnotec.Core.Plugins.PaymentGateway.Dtos;
     using Jalnotec.Core.Services;
@@ -36,8 +35,6 @@ namespace Jalnotec.Tests.Cart
             container.RegisterInstance(settings.Object);
             container.RegisterInstance(new Mock<CheckoutSettings>().Object);
             container.RegisterInstance(new Mock<OrderManagementGeneralSettings>().Object);
-            // The cart provider is chosen by the providers settings, read the same way.
-            container.RegisterInstance(new Mock<ICartOrderProviderFactory> { DefaultValue = DefaultValue.Mock }.Object);
         }
 
         public void Dispose() => Mock.Get(TestDatabase.Locator.GetInstance<ISiteContextService>("NonHttpSiteContextService")).Reset();

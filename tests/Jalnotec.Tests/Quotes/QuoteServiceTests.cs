@@ -2,7 +2,9 @@ namespace Jalnotec.Tests.Quotes
 {
     using System;
     using System.Collections.Generic;
+    using System.IO;
     using System.Linq;
+    using System.Web;
     using Jalnotec.Cart.Services.Dtos;
     using Jalnotec.Core.Caching;
     using Jalnotec.ContentLibrary.Pages;
@@ -40,7 +42,7 @@ namespace Jalnotec.Tests.Quotes
     /// <summary>
     /// The quote service as the container builds it (048's list chain found by the handler factory), on the
     /// test database: a buyer's list holds the open quotes they placed for their bill-to, and a sales rep's
-    /// the quotes assigned to them; a job quote made an order, and the signed-in
+    /// the quotes assigned to them; a quote requested from the cart, a job quote made an order, and the signed-in
     /// buyer's dashboard and mobile app pages.
     /// </summary>
     public class QuoteServiceTests : IDisposable
@@ -49,9 +51,10 @@ namespace Jalnotec.Tests.Quotes
 
         private readonly object[] objectsBefore = FallBackCache.PerRequestLifetimeManagerFallBackLifetime.Keys.ToArray();
 
-        /// <summary>No site context or request's objects of these tests stay for the later tests.</summary>
+        /// <summary>No request, site context or request's objects of these tests stay for the later tests.</summary>
         public void Dispose()
         {
+            HttpContext.Current = null;
             SiteContextService().Reset();
             foreach (var key in FallBackCache.PerRequestLifetimeManagerFallBackLifetime.Keys.Except(this.objectsBefore).ToArray())
             {
@@ -61,17 +64,18 @@ namespace Jalnotec.Tests.Quotes
 
         private static Mock<ISiteContextService> SiteContextService() => Mock.Get(TestDatabase.Locator.GetInstance<ISiteContextService>("NonHttpSiteContextService"));
 
-        private static IQuoteService SignedIn(UserProfile user, Customer billTo, Website website = null, Currency currency = null)
+        private static IQuoteService SignedIn(UserProfile user, Customer billTo, Website website = null, Currency currency = null, Warehouse warehouse = null)
         {
             var siteContext = new Mock<ISiteContext>();
             siteContext.Setup(o => o.WebsiteDto).Returns(website == null ? new WebsiteDto { Id = Guid.NewGuid() } : new WebsiteDto(website));
-            siteContext.Setup(o => o.LanguageDto).Returns(new LanguageDto { Id = Guid.NewGuid(), LanguageCode = "en-us" });
+            var language = TestDatabase.UnitOfWork().GetRepository<Language>().GetTable().FirstOrDefault(o => o.IsDefault);
+            siteContext.Setup(o => o.LanguageDto).Returns(new LanguageDto { Id = language?.Id ?? Guid.NewGuid(), LanguageCode = "en-us" });
             siteContext.Setup(o => o.UserProfileDto).Returns(new UserProfileDto { Id = user.Id, UserName = user.UserName });
             siteContext.Setup(o => o.BillTo).Returns(billTo);
             siteContext.Setup(o => o.ShipTo).Returns(billTo);
             siteContext.Setup(o => o.FulfillmentMethod).Returns("Ship");
             siteContext.Setup(o => o.CurrencyDto).Returns(currency == null ? null : new CurrencyDto { Id = currency.Id, CurrencyCode = currency.CurrencyCode, CurrencySymbol = currency.CurrencySymbol });
-            siteContext.Setup(o => o.WarehouseDto).Returns(new Jalnotec.Data.Entities.Dtos.WarehouseDto { Id = Guid.NewGuid() });
+            siteContext.Setup(o => o.WarehouseDto).Returns(new Jalnotec.Data.Entities.Dtos.WarehouseDto { Id = warehouse?.Id ?? Guid.NewGuid() });
             SiteContextService().Setup(o => o.GetSiteContext()).Returns(siteContext.Object);
             // A cart's lines and the mobile widgets map with the static mapper the site's start builds.
             StaticMapper.Apply();
@@ -87,11 +91,17 @@ namespace Jalnotec.Tests.Quotes
             return entity;
         }
 
-        /// <summary>The default currency, which a bill-to's cart reads through the entity cache (saved once if the test database has none).</summary>
+        /// <summary>The default currency and language, which a bill-to's cart reads through the entity cache (saved once if the test database has none).</summary>
         private Currency DefaultCurrency()
         {
             var currency = TestDatabase.UnitOfWork().GetRepository<Currency>().GetTable().FirstOrDefault(o => o.IsDefault) ?? this.Saved(new Currency { CurrencyCode = "USD", Description = "US Dollar", CurrencySymbol = "$", IsDefault = true });
             TestDatabase.CacheManager.Setup(o => o.GetEntityListCacheValue<Currency, CurrencyDto>()).Returns(new[] { new CurrencyDto { Id = currency.Id, IsDefault = true, CurrencyCode = currency.CurrencyCode } });
+            // And the default language and persona, which the quote's e-mail template is made in, and its sender.
+            var language = TestDatabase.UnitOfWork().GetRepository<Language>().GetTable().FirstOrDefault(o => o.IsDefault) ?? this.Saved(new Language { LanguageCode = "en-us", Description = "English", CultureCode = "en-US", IsDefault = true });
+            TestDatabase.CacheManager.Setup(o => o.GetEntityListCacheValue<Language, LanguageDto>()).Returns(new[] { new LanguageDto(language) { IsDefault = true } });
+            var persona = TestDatabase.UnitOfWork().GetRepository<Persona>().GetTable().FirstOrDefault(o => o.IsDefault) ?? this.Saved(new Persona { Name = "Default", IsDefault = true });
+            TestDatabase.CacheManager.Setup(o => o.GetEntityListCacheValue<Persona, PersonaDto>()).Returns(new[] { new PersonaDto { Id = persona.Id, Name = persona.Name, IsDefault = true } });
+            Mock.Get(TestDatabase.Locator.GetInstance<EmailsSettings>()).SetupGet(o => o.DefaultEmail).Returns("shop@example.com");
             return currency;
         }
 
@@ -119,6 +129,44 @@ namespace Jalnotec.Tests.Quotes
 
             var assigned = SignedIn(repUser, null).GetQuoteCollection(new GetQuoteCollectionParameter { PageSize = 10 });
             Assert.Equal(new[] { requested.Id }, assigned.QuoteCollection.Select(o => o.Id).ToArray());
+        }
+
+        /// <summary>
+        /// Requesting a quote from the cart (POST api/v1/quotes): the signed-in buyer's cart on the site's website, in a
+        /// request (the quote's e-mail links to the request's host), becomes a requested quote with its number.
+        /// </summary>
+        [Fact]
+        public void RequestingAQuote_MakesTheBuyersCartARequestedQuote()
+        {
+            var website = this.Saved(new Website { Name = "Request " + this.key, DomainName = this.key + ".example", Theme = new Theme { Name = "Request " + this.key } });
+            // The bill-to's sales rep, whom the request is mailed to.
+            var rep = new Salesperson { SalespersonNumber = "R" + this.key, Name = "Rita Rep", Email = "rita@example.com", UserProfileId = this.User("rep").Id };
+            var billTo = this.Saved(new Customer { CustomerNumber = "Q" + this.key, CompanyName = "Quoting Co", IsBillTo = true, IsShipTo = true, IsActive = true, PrimarySalesperson = rep });
+            var buyer = this.User("buyer");
+            var currency = this.DefaultCurrency();
+            // The settings cached before the new website hold none of its values.
+            TestDatabase.Locator.GetInstance<ISystemSettingProvider>().ClearCache();
+            var line = new OrderLine { Line = 1, QtyOrdered = 2, UnitOfMeasure = "EA", WebsiteId = website.Id, Product = new Product { ErpNumber = "Q" + this.key, Name = "Drill", ShortDescription = "Drill", UrlSegment = "q" + this.key, UnitOfMeasure = "EA" } };
+            var cart = this.Saved(new CustomerOrder { OrderNumber = Guid.NewGuid().ToString(), Status = "Cart", Type = "Order", CustomerId = billTo.Id, ShipToId = billTo.Id, WebsiteId = website.Id, CurrencyId = currency.Id, InitiatedByUserProfileId = buyer.Id, PlacedByUserProfileId = buyer.Id, OrderDate = DateTimeOffset.Now, OrderLines = { line } });
+            var quotes = SignedIn(buyer, billTo, website, currency, this.Saved(new Warehouse { Name = "W" + this.key, Description = "Quotes" }));
+            // The request's objects are made before it (Mono reads no configuration inside a request that no host runs).
+            TestDatabase.UnitOfWork();
+            AppDomain.CurrentDomain.SetData(".appPath", AppDomain.CurrentDomain.BaseDirectory);
+            AppDomain.CurrentDomain.SetData(".appVPath", "/");
+            HttpContext.Current = new HttpContext(new HttpRequest(string.Empty, $"http://{website.DomainName}/api/v1/quotes", string.Empty), new HttpResponse(new StringWriter()));
+            foreach (var item in FallBackCache.PerRequestLifetimeManagerFallBackLifetime)
+            {
+                HttpContext.Current.Items[item.Key] = item.Value;
+            }
+
+            HttpContext.Current.Items[SiteContext.SiteContextCacheKey] = SiteContextService().Object.GetSiteContext();
+
+            var result = quotes.AddQuote(new AddQuoteParameter { Note = "By Friday" });
+
+            Assert.True(result.ResultCode == ResultCode.Success, result.SubCode + " " + result.Message);
+            var quote = TestDatabase.UnitOfWork().GetRepository<CustomerOrder>().Get(cart.Id);
+            Assert.Equal(("QuoteRequested", "Quote", rep.Id), (quote.Status, quote.Type, quote.SalespersonId));
+            Assert.NotEqual(cart.OrderNumber, quote.OrderNumber);
         }
 
         /// <summary>
