@@ -3,3 +3,4 @@
 namespace Jalnotec.ContentLibrary.Attributes { }
 namespace Jalnotec.ContentLibrary.ContentFiltering { }
 namespace Jalnotec.ContentLibrary.CreatorOperations { }
+namespace Jalnotec.ContentLibrary.Versioning.Enums { }

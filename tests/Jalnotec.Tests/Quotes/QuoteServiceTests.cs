@@ -5,6 +5,7 @@ namespace Jalnotec.Tests.Quotes
     using System.IO;
     using System.Linq;
     using System.Web;
+    using Jalnotec.Cart.Services;
     using Jalnotec.Cart.Services.Dtos;
     using Jalnotec.Core.Caching;
     using Jalnotec.ContentLibrary.Pages;
@@ -23,13 +24,14 @@ namespace Jalnotec.Tests.Quotes
     using Jalnotec.Dashboard.Services.Results;
     using Jalnotec.Data.Entities;
     using Jalnotec.Data.Entities.Dtos;
-    using Jalnotec.Invoice.Content;
     using Jalnotec.JobQuote.Services;
     using Jalnotec.JobQuote.Services.Parameters;
     using Jalnotec.MobileApp.Services.Handlers.GetMobileContentHandler;
     using Jalnotec.MobileApp.Services.Parameters;
     using Jalnotec.MobileApp.Services.Results;
     using Jalnotec.Order.Content;
+    using Jalnotec.Requisition.Services;
+    using Jalnotec.Rfq.Content;
     using Jalnotec.Rfq.Services;
     using Jalnotec.Rfq.Services.Parameters;
     using Jalnotec.Tests.Data;
@@ -204,21 +206,28 @@ namespace Jalnotec.Tests.Quotes
 
         /// <summary>
         /// The dashboard's panels for a signed-in buyer (api/v1/dashboardpanels): 048's step makes one of each page under
-        /// My Account that navigation shows, with its title and address (the content tree as the content helper gives it).
+        /// My Account that navigation shows, with its title and address (the content tree as the content helper gives it),
+        /// and 033's next step counts the buyer's open quotes on the quotes panel.
         /// </summary>
         [Fact]
-        public void TheDashboard_HoldsAPanelOfEachMyAccountPageShownInNavigation()
+        public void TheDashboard_HoldsAPanelOfEachMyAccountPageShownInNavigation_WithTheQuotesCounted()
         {
-            SignedIn(this.User("dash"), null);
+            var billTo = this.Saved(new Customer { CustomerNumber = "D" + this.key, CompanyName = "Dash Co", IsBillTo = true, IsActive = true });
+            var buyer = this.User("dash");
+            this.Order("D1", "QuoteRequested", buyer, billTo, this.Saved(new Website { Name = "Dash " + this.key, DomainName = this.key + ".example", Theme = new Theme { Name = "Dash " + this.key } }));
+            SignedIn(buyer, billTo);
             var content = new Mock<IContentHelper>();
             content.Setup(o => o.GetPage<MyAccountPage>(false, null)).Returns(new GetPageResult<MyAccountPage> { Page = new MyAccountPage { VariantKey = 7 } });
-            var pages = new ContentPage[] { new OrdersPage { Title = "Orders", Url = "/MyAccount/Orders" }, new InvoicesPage { Title = "Invoices", Url = "/MyAccount/Invoices" }, new ContentPage { Title = "Hidden", Url = "/MyAccount/Hidden", ExcludeFromNavigation = true } };
+            var pages = new ContentPage[] { new OrdersPage { Title = "Orders", Url = "/MyAccount/Orders" }, new RfqMyQuotesPage { Title = "Quotes", Url = "/MyAccount/Quotes" }, new ContentPage { Title = "Hidden", Url = "/MyAccount/Hidden", ExcludeFromNavigation = true } };
             content.Setup(o => o.GetChildPagesForVariantKey<ContentPage>(7, true)).Returns(new GetChildPagesResult<ContentPage>(pages.Select(o => new GetPageResult<ContentPage> { Page = o }).ToList()));
-            var step = new GetDashboardPanelCollection(content.Object, TestDatabase.Locator.GetInstance<IUrlProvider>(), Mock.Of<BilltrustSsoSettings>(), TestDatabase.Locator.GetInstance<IBillTrustProvider>());
+            var step = new GetDashboardPanelCollection(content.Object, TestDatabase.Locator.GetInstance<IUrlProvider>(), Mock.Of<BilltrustSsoSettings>(), TestDatabase.Locator.GetInstance<IBillTrustProvider>())
+            {
+                NextHandler = new SetUpDashboardPanelCollection(content.Object, new Lazy<IRequisitionService>(() => null), new Lazy<IQuoteService>(() => TestDatabase.Locator.GetInstance<IQuoteService>()), new Lazy<ICartService>(() => null))
+            };
 
             var result = step.Execute(TestDatabase.UnitOfWork(), new GetDashboardPanelCollectionParameter(), new GetDashboardPanelCollectionResult());
 
-            Assert.Equal(new[] { "Orders /MyAccount/Orders", "Invoices /MyAccount/Invoices" }, result.DashboardPanels.Select(o => o.Text + " " + o.Url));
+            Assert.Equal(new[] { "Orders /MyAccount/Orders False 0", "Quotes /MyAccount/Quotes True 1" }, result.DashboardPanels.Select(o => $"{o.Text} {o.Url} {o.IsPanel} {o.Count}"));
         }
 
         /// <summary>
