@@ -19,10 +19,14 @@ namespace Jalnotec.Order.Services.Handlers
 
         public override GetOrderCollectionResult Execute(IUnitOfWork unitOfWork, GetOrderCollectionParameter parameter, GetOrderCollectionResult result)
         {
-            // With no sort text the query keeps whatever order it already has.
+            // With no sort text, newest first, as the invoice list's sort step does (a page is taken only of a sorted query).
             if (!string.IsNullOrWhiteSpace(parameter.Sort))
             {
                 result.OrdersQuery = result.OrdersQuery.OrderBy(parameter.Sort);
+            }
+            else
+            {
+                result.OrdersQuery = result.OrdersQuery.OrderBy("OrderDate DESC,ErpOrderNumber DESC,WebOrderNumber DESC");
             }
 
             return this.NextHandler.Execute(unitOfWork, parameter, result);

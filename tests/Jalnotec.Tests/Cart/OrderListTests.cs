@@ -5,6 +5,7 @@ namespace Jalnotec.Tests.Cart
     using Jalnotec.Order.Services.Handlers;
     using Jalnotec.Order.Services.Parameters;
     using Jalnotec.Order.Services.Results;
+    using Jalnotec.Tests.Data;
     using Xunit;
 
     /// <summary>
@@ -48,6 +49,27 @@ namespace Jalnotec.Tests.Cart
             Assert.Equal(new[] { "W5" }, result.OrderHistoryCollection.Select(o => o.WebOrderNumber));
             Assert.Equal(3, result.TotalCount);
             Assert.Equal(3, result.TotalPages);
+        }
+
+        /// <summary>A list asked for with no sort (the storefront's first page) comes newest first from the database, which pages only a sorted query.</summary>
+        [Fact]
+        public void TheOrderList_WithNoSort_IsPagedNewestFirst()
+        {
+            var customerNumber = "OL" + System.Guid.NewGuid().ToString("N").Substring(0, 10);
+            var unitOfWork = TestDatabase.UnitOfWork();
+            var orders = unitOfWork.GetRepository<OrderHistory>();
+            orders.Insert(new OrderHistory { WebOrderNumber = customerNumber + "A", CustomerNumber = customerNumber, OrderDate = System.DateTime.Today.AddDays(-2) });
+            orders.Insert(new OrderHistory { WebOrderNumber = customerNumber + "B", CustomerNumber = customerNumber, OrderDate = System.DateTime.Today });
+            orders.Insert(new OrderHistory { WebOrderNumber = customerNumber + "C", CustomerNumber = customerNumber, OrderDate = System.DateTime.Today.AddDays(-1) });
+            unitOfWork.Save();
+            var sort = new GetOrderCollectionSortHandler();
+            var paging = new GetOrderCollectionPagingHandler();
+            sort.NextHandler = paging;
+            paging.NextHandler = new GetOrderCollectionToListHandler();
+
+            var result = sort.Execute(null, new GetOrderCollectionParameter { PageSize = 2, DefaultPageSize = 10 }, new GetOrderCollectionResult { OrdersQuery = orders.GetTable().Where(o => o.CustomerNumber == customerNumber) });
+
+            Assert.Equal(new[] { customerNumber + "B", customerNumber + "C" }, result.OrderHistoryCollection.Select(o => o.WebOrderNumber));
         }
 
         /// <summary>Each order of the list goes through the one-order chain with its history handed in (its ERP number may be blank).</summary>
