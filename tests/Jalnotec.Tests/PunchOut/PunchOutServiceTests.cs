@@ -143,20 +143,24 @@ namespace Jalnotec.Tests.PunchOut
             Assert.Contains("<PunchOutOrderMessageHeader", message);
         }
 
-        [Fact]
-        public void AnOrderRequest_IsTurnedIntoAnOrderWithTheItemsAsItsLines()
+        /// <summary>An order request of a session of the buyer for two of a new product, with what the order's submit needs.</summary>
+        private string OrderRequestXml(out Product product)
         {
             // The cart's maps, as its start task records them (once, with the cart API tests').
             System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Jalnotec.Tests.Cart.CartApiTests).TypeHandle);
             var unitOfWork = TestDatabase.UnitOfWork();
-            var product = new Product { ErpNumber = this.buyer, Name = "Widget", UrlSegment = this.buyer, UnitOfMeasure = "EA", BasicListPrice = 12.5m, MultipleSaleQty = 1, ActivateOn = DateTimeOffset.Now.AddDays(-1) };
+            product = new Product { ErpNumber = this.buyer, Name = "Widget", UrlSegment = this.buyer, UnitOfMeasure = "EA", BasicListPrice = 12.5m, MultipleSaleQty = 1, ActivateOn = DateTimeOffset.Now.AddDays(-1) };
             unitOfWork.DataProvider.Insert(product);
             // The order ships by the buyer's bill-to's ship via and is paid on its terms.
-            var shipVia = new ShipVia { Carrier = new Carrier { Name = this.buyer }, ErpShipCode = this.buyer, Description = "Ground", Enable = true };
+            var shipVia = new ShipVia { Carrier = new Carrier { Name = this.buyer, RatingService = "Flat", Enable = true }, ErpShipCode = this.buyer, ShipCode = this.buyer, Description = "Ground", Enable = true, ActivateOn = DateTimeOffset.Now.AddDays(-1), FlatFee = 10 };
             unitOfWork.DataProvider.Insert(shipVia);
             unitOfWork.DataProvider.Insert(new PaymentMethod { Name = this.buyer, Description = "On account", ActivateOn = DateTimeOffset.Now.AddDays(-1) });
             var billTo = unitOfWork.GetRepository<Customer>().GetTable().Single(o => o.CustomerNumber == this.buyer);
             billTo.ShipVia = shipVia;
+            // The handler's order takes the ship via of the bill-to's ship code, and keeps it if its carrier rates the order.
+            billTo.ShipCode = shipVia.ErpShipCode;
+            billTo.Carriers.Add(shipVia.Carrier);
+            unitOfWork.GetRepository<Website>().GetTable().Single(o => o.DomainName == this.buyer + ".example").Carriers.Add(shipVia.Carrier);
             billTo.TermsCode = this.buyer;
             // The confirmation email's list and template, as the admin sets them up (the default templates' files are not read yet).
             var emailList = unitOfWork.GetRepository<EmailList>().GetTable().FirstOrDefault(o => o.Name == "OrderConfirmation");
@@ -168,6 +172,8 @@ namespace Jalnotec.Tests.PunchOut
             }
 
             unitOfWork.Save();
+            // The settings cached before the buyer's website hold none of its values.
+            TestDatabase.Locator.GetInstance<Jalnotec.Core.Interfaces.Plugins.SystemSetting.ISystemSettingProvider>().ClearCache();
             var setup = this.service.SetupRequest(new SetupRequestParameter { Xml = this.SetupRequestXml("Secret#42") });
             var sessionId = System.Text.RegularExpressions.Regex.Match(setup.Xml, "punchoutsessionid=([0-9a-f-]+)").Groups[1].Value;
             TestDatabase.UnitOfWork();
@@ -177,6 +183,13 @@ namespace Jalnotec.Tests.PunchOut
                 + $"<ItemID><SupplierPartID>{this.buyer}</SupplierPartID><SupplierPartAuxiliaryID>{sessionId}</SupplierPartAuxiliaryID></ItemID>"
                 + "<ItemDetail><UnitPrice><Money currency=\"USD\">12.50</Money></UnitPrice><Description xml:lang=\"en\">Widget</Description><UnitOfMeasure>EA</UnitOfMeasure></ItemDetail>"
                 + "</ItemOut></OrderRequest></Request></cXML>";
+            return xml;
+        }
+
+        [Fact]
+        public void AnOrderRequest_IsTurnedIntoAnOrderWithTheItemsAsItsLines()
+        {
+            var xml = this.OrderRequestXml(out var product);
 
             var answered = this.service.OrderRequest(new OrderRequestParameter { Xml = xml });
 
@@ -185,6 +198,34 @@ namespace Jalnotec.Tests.PunchOut
             var orderId = answered.PunchOutOrderRequest.CustomerOrder.Id;
             var order = TestDatabase.UnitOfWork().GetRepository<CustomerOrder>().Get(orderId);
             Assert.Equal(new[] { (product.Id, 2m) }, order.OrderLines.Select(o => (o.ProductId, o.QtyOrdered)));
+        }
+
+        [Fact]
+        public void TheOrderRequestHandlersService_AnswersOkAndMakesTheOrder()
+        {
+            var xml = this.OrderRequestXml(out var product);
+            var handlerService = TestDatabase.Locator.GetInstance<Jalnotec.PunchOut.HttpHandlers.Interfaces.IPunchOutOrderRequestService>();
+            // Each line's product is checked for visibility in the search index (the stand-in), where the product stands for the buyer's website.
+            var website = TestDatabase.UnitOfWork().GetRepository<Website>().GetTable().Single(o => o.DomainName == this.buyer + ".example");
+            string answer;
+            using (var server = Jalnotec.Tests.Search.ElasticsearchNextSearchTests.StartServer())
+            {
+                try
+                {
+                    Nest.IndexManyExtensions.IndexMany(new Jalnotec.Search.ElasticsearchNext.Client.ElasticsearchClient().NestElasticClient("product"), new[] { new Jalnotec.Search.ElasticsearchNext.DocumentTypes.Product.ElasticsearchProduct { Id = product.Id.ToString(), ProductId = product.Id, LanguageCode = "en-us", DefaultVisibility = "Show", Websites = new List<string> { website.Id.ToString() } } });
+
+                    answer = handlerService.HandlePunchOutOrderMessage(xml, "127.0.0.1", this.buyer + ".example");
+                }
+                finally
+                {
+                    server.Kill();
+                }
+            }
+
+            Assert.True(answer.Contains("<Status code=\"200\""), answer);
+            var request = TestDatabase.UnitOfWork().GetRepository<PunchOutOrderRequest>().GetTable().Single(o => o.UserProfile.UserName == this.buyer);
+            Assert.Equal(new[] { (product.Id, 2m) }, request.CustomerOrder.OrderLines.Select(o => (o.ProductId, o.QtyOrdered)));
+            Assert.Equal("Completed", request.Status); // no warning: the product is visible
         }
 
         [Fact]

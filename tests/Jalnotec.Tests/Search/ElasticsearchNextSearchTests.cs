@@ -51,13 +51,19 @@ namespace Jalnotec.Tests.Search
 
         public ElasticsearchNextSearchTests()
         {
+            this.server = StartServer();
+        }
+
+        /// <summary>Starts the stand-in where the test App.config's ElasticsearchNextServerUrl points, and waits for its answer.</summary>
+        internal static Process StartServer()
+        {
             var folder = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
             while (!File.Exists(Path.Combine(folder.FullName, "stubs", "Elasticsearch", "server.py")))
             {
                 folder = folder.Parent;
             }
 
-            this.server = Process.Start(new ProcessStartInfo("python3", "\"" + Path.Combine(folder.FullName, "stubs", "Elasticsearch", "server.py") + "\" 19200") { UseShellExecute = false });
+            var server = Process.Start(new ProcessStartInfo("python3", "\"" + Path.Combine(folder.FullName, "stubs", "Elasticsearch", "server.py") + "\" 19200") { UseShellExecute = false });
             using (var http = new HttpClient())
             {
                 for (var tries = 0; ; tries++)
@@ -73,6 +79,8 @@ namespace Jalnotec.Tests.Search
                     }
                 }
             }
+
+            return server;
         }
 
         public void Dispose()
