@@ -59,13 +59,19 @@ namespace Jalnotec.Tests.Search
 
         public ElasticsearchNextSearchTests()
         {
+            this.server = StartServer();
+        }
+
+        /// <summary>Starts the stand-in where ElasticsearchNextServerUrl points (ServerUrl), and waits for its answer.</summary>
+        internal static Process StartServer()
+        {
             var folder = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
             while (!File.Exists(Path.Combine(folder.FullName, "stubs", "Elasticsearch", "server.py")))
             {
                 folder = folder.Parent;
             }
 
-            this.server = Process.Start(new ProcessStartInfo("python3", "\"" + Path.Combine(folder.FullName, "stubs", "Elasticsearch", "server.py") + "\" " + new Uri(ServerUrl).Port) { UseShellExecute = false });
+            var server = Process.Start(new ProcessStartInfo("python3", "\"" + Path.Combine(folder.FullName, "stubs", "Elasticsearch", "server.py") + "\" " + new Uri(ServerUrl).Port) { UseShellExecute = false });
             using (var http = new HttpClient())
             {
                 for (var tries = 0; ; tries++)
@@ -81,6 +87,8 @@ namespace Jalnotec.Tests.Search
                     }
                 }
             }
+
+            return server;
         }
 
         public void Dispose()
