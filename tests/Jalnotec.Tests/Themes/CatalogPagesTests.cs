@@ -11,10 +11,13 @@ namespace Jalnotec.Tests.Themes
     using Jalnotec.Catalog.WebApi.V1.ApiModels;
     using Jalnotec.Catalog.WebApi.V1.Mappers.Interfaces;
     using Jalnotec.Common.Dependencies;
+    using Jalnotec.Core.BootStrapper;
     using Jalnotec.Core.Context;
     using Jalnotec.Core.Interfaces.Data;
     using Jalnotec.Core.Plugins.Utilities;
+    using Jalnotec.Data.Entities.Dtos;
     using Jalnotec.Tests.Data;
+    using Jalnotec.WebFramework.Content.Interfaces;
     using Moq;
     using Xunit;
 
@@ -52,5 +55,25 @@ namespace Jalnotec.Tests.Themes
             Assert.True(model.NeedRedirect);
             Assert.Equal("/Catalog/tools/drills/drill-200", model.RedirectUrl);
         }
-    }
+    
+
+        /// <summary>
+        /// A product page's title, meta data and canonical URL come from its catalog page: 048's ProductDetailPreparer,
+        /// found for the page's type as ContentHelper finds a page's preparer.
+        /// </summary>
+        [Fact]
+        public void AProductPage_TakesItsTitleAndCanonicalUrl_FromItsCatalogPage()
+        {
+            var siteContext = new Mock<ISiteContext>();
+            siteContext.Setup(o => o.WebsiteDto).Returns(new WebsiteDto { DomainName = "Shop.example; www.shop.example" });
+            Mock.Get(TestDatabase.Locator.GetInstance<ISiteContextService>("NonHttpSiteContextService")).Setup(o => o.GetSiteContext()).Returns(siteContext.Object);
+            var page = new ProductDetailPage { CatalogPage = new CatalogPageModel { Title = "Cordless drill 18V", MetaDescription = "An 18V drill", CanonicalPath = "Catalog/tools/drills/drill-100" } };
+
+            var preparer = TestDatabase.Locator.GetInstance<IHierarchicalGenericTypeLocator>().LocateInstanceFor(typeof(ProductDetailPage), typeof(IContentItemPreparer<>));
+            ((IContentItemPreparer<ProductDetailPage>)preparer).Prepare(page);
+
+            Assert.Equal(new[] { "Cordless drill 18V", "An 18V drill" }, new[] { page.Title, page.MetaDescription });
+            Assert.Equal("https://shop.example/Catalog/tools/drills/drill-100", page.CanonicalUrl);
+        }
+}
 }

@@ -89,6 +89,12 @@ namespace Jalnotec.Tests.WebFramework
                     {
                         failures.Add("Admin/Search/Indexing: " + writer);
                     }
+
+                    // A plain GET of it answers the admin's shell (ReturnIndexForNonAjaxRequests), a system resource.
+                    if (ViewEngines.Engines.FindView(context, "~/Areas/Admin/Views/Shared/Index.cshtml", null).View == null)
+                    {
+                        failures.Add("Admin/Shared/Index: not found");
+                    }
                 }
                 catch (Exception exception)
                 {

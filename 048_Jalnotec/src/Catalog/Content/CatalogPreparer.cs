@@ -13,7 +13,7 @@ namespace Jalnotec.Catalog.Content
     using Jalnotec.Core.WebApi.Interfaces;
     using Jalnotec.WebFramework.Content;
 
-	using Microsoft.AspNetCore.Mvc;
+	using System.Web.Http.Results;
 
 	using IUrlHelper = Jalnotec.Core.WebApi.Interfaces.IUrlHelper;
 
@@ -23,7 +23,7 @@ namespace Jalnotec.Catalog.Content
         protected readonly IUnitOfWork UnitOfWork;
 
         public CatalogPreparer(IUnitOfWorkFactory unitOfWorkFactory, ITranslationLocalizer translationLocalizer, IDependencyLocator dependencyLocator, SecuritySettings securitySettings, IUrlHelper urlHelper)
-            : base(translationLocalizer, securitySettings, urlHelper)
+            : base(translationLocalizer)
         {
             this.DependencyLocator = dependencyLocator;
             this.UnitOfWork = unitOfWorkFactory.GetUnitOfWork();
@@ -42,7 +42,7 @@ namespace Jalnotec.Catalog.Content
         /// </summary>
         protected virtual CatalogPageModel GetCategoryInfo() =>
 			(this.DependencyLocator.GetInstance<CategoriesV1Controller>()
-				.GetAsync(HttpContextProvider.Current.HttpContext.Request.Path).Result as ObjectResult)?.Value as CatalogPageModel;
+				.GetAsync(HttpContextProvider.Current.HttpContext.Request.Path).Result as OkNegotiatedContentResult<CatalogPageModel>)?.Content;
 
         protected virtual string CreateAbsoluteUrl(string path)
         {
