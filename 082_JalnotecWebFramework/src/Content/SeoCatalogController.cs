@@ -111,7 +111,7 @@ namespace Jalnotec.WebFramework.Content
                 var siteContext = SiteContext.Current;
                 return siteContext.UserProfileDto == null
                     && siteContext.RememberedUserProfileDto == null
-                    && SecuritySettings.StorefrontAccess == StorefrontAccess.Catalog;
+                    && SecuritySettings.StorefrontAccess == StorefrontAccess.SignInRequiredToBrowse;
             }
         }
 

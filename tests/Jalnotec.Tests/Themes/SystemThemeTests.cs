@@ -36,6 +36,9 @@ namespace Jalnotec.Tests.Themes
             var carousel = theme.ContentItemTemplates.Single(o => o.TemplateType == ContentItemTemplateType.Widget && o.ContentItemClass == "Carousel");
             Assert.Contains("[% zone 'Carousel Slides' surroundWith: 'li' %]", carousel.HtmlContent);
             Assert.Contains("[[Model.Drop.ProductCarouselId]]", resources.GetContent("~/SystemResources/Themes/Responsive/Views/Widgets/ProductCarousel/Standard.cshtml"));
+
+            // The pages SeoCatalogController renders for a search crawler.
+            Assert.Equal(new[] { "SeoProductDetail", "SeoProductList" }, theme.ContentItemTemplates.Where(o => o.TemplateType == ContentItemTemplateType.SeoPage).Select(o => o.Name).OrderBy(o => o));
         }
     }
 }
