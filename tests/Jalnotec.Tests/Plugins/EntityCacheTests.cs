@@ -6,6 +6,7 @@ namespace Jalnotec.Tests.Plugins
     using Jalnotec.Core.EntityFramework;
     using Jalnotec.Core.Interfaces.Providers;
     using Jalnotec.Core.Plugins.Caching;
+    using Jalnotec.Core.Providers;
     using Jalnotec.Data.Entities;
     using Jalnotec.Data.Entities.Dtos;
     using Jalnotec.Tests.Data;
@@ -72,6 +73,26 @@ namespace Jalnotec.Tests.Plugins
                 unitOfWork.GetRepository<Currency>().Delete(saved);
                 unitOfWork.Save();
             }
+        }
+
+        /// <summary>
+        /// The index rebuild resets the category menu's key (CategoryMenuCacheStartupTask rebuilds the
+        /// menu when the key changes): the entity cache must serve the new suffix, not the old one.
+        /// </summary>
+        [Fact]
+        public void CategoryMenuKey_ChangesAfterAReset_ThroughTheEntityCache()
+        {
+            Assert.NotNull(TestDatabase.Locator);
+            var manager = new EntityCacheManager(Mock.Of<IHostEnvironment>(), ConnectionStringProvider.Current);
+            var provider = new CategoryMenuCacheKeyProvider(null, manager, ConnectionStringProvider.Current);
+            var before = provider.BuildKey("Menu");
+            Assert.Equal(before, provider.BuildKey("Menu"));
+
+            provider.Reset();
+            var after = provider.BuildKey("Menu");
+
+            Assert.NotEqual(before, after);
+            Assert.Equal(after, provider.BuildKey("Menu"));
         }
     }
 }
