@@ -634,9 +634,13 @@ namespace Jalnotec.Core.Plugins.Caching
                     }
 
                     // Replaces the whole dictionary in one step, so readers see either the old set
-                    // or the new one.
-                    EntityCache[entityName] = entityTable;
-                    EntityCacheState[entityName] = currentCacheId;
+                    // or the new one; the set and its Guid are stored together, so a slower load of
+                    // older rows can't leave them beside the newer Guid, which no timer would reload.
+                    lock (EntityCacheState)
+                    {
+                        EntityCache[entityName] = entityTable;
+                        EntityCacheState[entityName] = currentCacheId;
+                    }
                 }
             }
         }
@@ -644,8 +648,12 @@ namespace Jalnotec.Core.Plugins.Caching
         protected void CacheEntityList(string entityName, Guid currentCacheId)
         {
             var configuration = this.CacheableEntities[entityName];
-            EntityListCache[entityName] = configuration.GetListToCache.Invoke();
-            EntityCacheState[entityName] = currentCacheId;
+            var list = configuration.GetListToCache.Invoke();
+            lock (EntityCacheState)
+            {
+                EntityListCache[entityName] = list;
+                EntityCacheState[entityName] = currentCacheId;
+            }
         }
 
         /// <summary>
