@@ -136,7 +136,7 @@ namespace Jalnotec.Integration.WebService.Helpers
         /// String.Replace swaps every copy at once, so a repeated placeholder is resolved on its
         /// first match. The value is inserted into the SQL text as is.
         /// </summary>
-        private static string ReplaceSystemSettings(IntegrationJob integrationJob, string sqlString)
+        internal static string ReplaceSystemSettings(IntegrationJob integrationJob, string sqlString)
         {
             Guid? websiteId = integrationJob.WebsiteId;
             var regex = new Regex("({[^}]*})");

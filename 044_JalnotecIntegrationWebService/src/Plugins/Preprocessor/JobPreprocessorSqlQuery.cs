@@ -1,12 +1,11 @@
 namespace Jalnotec.Integration.WebService.PlugIns.Preprocessor
 {
     using System.Linq;
-    using System.Text.RegularExpressions;
 
     using Jalnotec.Core.Interfaces.Data;
     using Jalnotec.Core.Interfaces.Dependency;
-    using Jalnotec.Core.SystemSetting;
     using Jalnotec.Data.Entities;
+    using Jalnotec.Integration.WebService.Helpers;
     using Jalnotec.Integration.WebService.Interfaces;
 
     /// <summary>
@@ -54,12 +53,7 @@ namespace Jalnotec.Integration.WebService.PlugIns.Preprocessor
 
         protected virtual string ReplaceSystemSettings(string sqlString)
         {
-            foreach (Match match in Regex.Matches(sqlString, "({[^}]*})"))
-            {
-                sqlString = sqlString.Replace(match.Value, SettingsGroupProvider.Current.GetValueByName(match.Value.Trim('{', '}'), this.IntegrationJob.WebsiteId));
-            }
-
-            return sqlString;
+            return PostprocessorQueryHelper.ReplaceSystemSettings(this.IntegrationJob, sqlString);
         }
     }
 }
