@@ -126,6 +126,9 @@ namespace PaymentGatewayStandIn
                     case "ebizcharge":
                         reply = this.EBizCharge(body);
                         break;
+                    case "cenpos":
+                        reply = this.Cenpos(body);
+                        break;
                     case "orbital":
                         reply = this.Orbital(body);
                         break;

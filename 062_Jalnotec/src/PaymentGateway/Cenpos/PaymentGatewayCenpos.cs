@@ -10,6 +10,7 @@ using Calmelor.ABI.CenPOS.Client.Tokens.v6.v8.Common.Requests;
 using Calmelor.ABI.CenPOS.Client.Tokens.v6.v8.Common.Responses;
 using Jalnotec.Common.Helpers;
 using Jalnotec.Common.Logging;
+using Jalnotec.Common.Providers;
 using Jalnotec.Core.Interfaces.Data;
 using Jalnotec.Core.Interfaces.Dependency;
 using Jalnotec.Core.Plugins.PaymentGateway;
@@ -159,7 +160,7 @@ namespace Jalnotec.PaymentGateway.Cenpos
             };
 
             Calmelor.ABI.CenPOS.Client.Tokens.v6.v8.Common.Responses.GetTokenResponse tokenResponse
-                = this.GetTokenCenposClient(TransactionType.GetProfile).GetTokenAsync(tokenRequest).GetAwaiter().GetResult();
+                = this.GetTokenCenposClient(TransactionType.GetPaymentProfile).GetTokenAsync(tokenRequest).GetAwaiter().GetResult();
 
             var result = new GetStoredPaymentProfileResult { Success = tokenResponse.Result == 0 };
             if (!result.Success)
@@ -209,7 +210,7 @@ namespace Jalnotec.PaymentGateway.Cenpos
                 },
             };
             AddCardTokenResponse tokenResponse =
-                this.GetTokenCenposClient(TransactionType.AddCardToken).AddCardTokenAsync(tokenRequest).GetAwaiter().GetResult();
+                this.GetTokenCenposClient(TransactionType.StorePaymentProfile).AddCardTokenAsync(tokenRequest).GetAwaiter().GetResult();
 
             // Result codes 3 and 606 are counted as success alongside 0, so the token id and last
             // four digits are read from those responses too.
@@ -246,7 +247,7 @@ namespace Jalnotec.PaymentGateway.Cenpos
             };
 
             Calmelor.ABI.CenPOS.Client.Tokens.v6.v8.Common.Responses.DeleteCardTokenResponse tokenResponse
-                = this.GetTokenCenposClient(TransactionType.DeleteCardToken).DeleteCardTokenAsync(tokenRequest).Result;
+                = this.GetTokenCenposClient(TransactionType.RemovePaymentProfile).DeleteCardTokenAsync(tokenRequest).Result;
 
             var result = new RemoveStoredPaymentProfileResult { Success = tokenResponse.Result == 0 };
             if (!result.Success)
@@ -278,11 +279,11 @@ namespace Jalnotec.PaymentGateway.Cenpos
                     str = "Void";
                     break;
 
-                case TransactionType.Refund:
+                case TransactionType.Credit:
                     str = "Refund";
                     break;
 
-                case TransactionType.ForceSale:
+                case TransactionType.Capture:
                     str = "SpecialForce";
                     break;
             }
@@ -303,10 +304,10 @@ namespace Jalnotec.PaymentGateway.Cenpos
 
             switch (parameter.TransactionType)
             {
-                // Force sale and refund are tied to the earlier transaction through its reference
+                // A capture (force sale) and a credit (refund) are tied to the earlier transaction through its reference
                 // number, so no card data is sent, only the amount.
-                case TransactionType.ForceSale:
-                case TransactionType.Refund:
+                case TransactionType.Capture:
+                case TransactionType.Credit:
                     creditCardRequest.ReferenceNumber = parameter.OriginalRequestToken;
                     creditCardRequest.Amount = parameter.Amount;
                     break;
@@ -392,10 +393,10 @@ namespace Jalnotec.PaymentGateway.Cenpos
 
             // The array is sized from the collection count, and the counter fills it in
             // enumeration order, so each line lands in its own slot.
-            level3Data.Products = new Product[orderLines.Count];
+            level3Data.Products = new Level3.Product[orderLines.Count];
             foreach (OrderLine orderLine in orderLines)
             {
-                level3Data.Products[counter] = new Product
+                level3Data.Products[counter] = new Level3.Product
                 {
                     LineItemTotal = orderLine.TotalNetPrice,
                     UnitCost = orderLine.UnitNetPrice,
@@ -487,11 +488,24 @@ namespace Jalnotec.PaymentGateway.Cenpos
             this.MerchantId = overrideService.GetOverrideSettingValueIfExists(nameof(this.MerchantId), this.cenposSettings.MerchantId);
         }
 
+        /// <summary>
+        /// App setting PaymentGateway.Cenpos.Url points both hosts elsewhere (e.g. a local stand-in),
+        /// keeping the service's path; a plain http address takes no transport security.
+        /// </summary>
+        private static string ServiceUrl(string url)
+        {
+            var host = AppSettingProvider.Current["PaymentGateway.Cenpos.Url"];
+            return host == null ? url : host.TrimEnd('/') + new Uri(url).AbsolutePath;
+        }
+
         protected virtual TransactionalClient GetTransactionalCenposClient(TransactionType transactionType)
         {
             // Transport security means HTTPS. Size and reader quotas are raised to their maximums
             // so that large responses are not rejected.
-            var httpBinding = new BasicHttpBinding(BasicHttpSecurityMode.Transport)
+            // Test mode selects the staging endpoint; otherwise the production endpoint is used.
+            // The token client makes the same choice.
+            var remoteAddress = new EndpointAddress(ServiceUrl(!this.cenposSettings.TestMode ? PaymentGatewayCenpos.ProductionTransactionUrl : PaymentGatewayCenpos.TestTransactionUrl));
+            var httpBinding = new BasicHttpBinding(remoteAddress.Uri.Scheme == Uri.UriSchemeHttp ? BasicHttpSecurityMode.None : BasicHttpSecurityMode.Transport)
             {
                 MaxReceivedMessageSize = int.MaxValue,
                 MaxBufferSize = int.MaxValue,
@@ -499,10 +513,6 @@ namespace Jalnotec.PaymentGateway.Cenpos
                 AllowCookies = true,
                 Name = "BasicHttpBinding_Transactional"
             };
-            // Test mode selects the staging endpoint; otherwise the production endpoint is used.
-            // The token client makes the same choice.
-            string address = !this.cenposSettings.TestMode ? PaymentGatewayCenpos.ProductionTransactionUrl : PaymentGatewayCenpos.TestTransactionUrl;
-            var remoteAddress = new EndpointAddress(address);
             var transactionalClient = new TransactionalClient(httpBinding, remoteAddress);
 
             this.tokenExUtilities.SetUpTokenExIfNecessary(transactionalClient, transactionType);
@@ -512,7 +522,8 @@ namespace Jalnotec.PaymentGateway.Cenpos
 
         protected virtual TokensClient GetTokenCenposClient(TransactionType transactionType)
         {
-            var basicHttpBinding = new BasicHttpBinding(BasicHttpSecurityMode.Transport)
+            var endpointAddress = new EndpointAddress(ServiceUrl(!this.cenposSettings.TestMode ? PaymentGatewayCenpos.ProductionTokenUrl : PaymentGatewayCenpos.TestTokenUrl));
+            var basicHttpBinding = new BasicHttpBinding(endpointAddress.Uri.Scheme == Uri.UriSchemeHttp ? BasicHttpSecurityMode.None : BasicHttpSecurityMode.Transport)
             {
                 MaxReceivedMessageSize = int.MaxValue,
                 MaxBufferSize = int.MaxValue,
@@ -520,8 +531,6 @@ namespace Jalnotec.PaymentGateway.Cenpos
                 AllowCookies = true
             };
 
-            string address = !this.cenposSettings.TestMode ? PaymentGatewayCenpos.ProductionTokenUrl : PaymentGatewayCenpos.TestTokenUrl;
-            var endpointAddress = new EndpointAddress(address);
             var tokensClient = new TokensClient(basicHttpBinding, endpointAddress);
 
             // The transaction type decides whether any TokenEx setup is applied to this client.

@@ -6,6 +6,7 @@ namespace Jalnotec.Tests.Plugins.PaymentGateways
     using Jalnotec.Core.SystemSetting.Groups.OrderManagement;
     using Jalnotec.PaymentGateway.Adyen;
     using Jalnotec.PaymentGateway.AuthorizeDotNet;
+    using Jalnotec.PaymentGateway.Cenpos;
     using Jalnotec.PaymentGateway.CyberSource;
     using Jalnotec.PaymentGateway.EBizCharge;
     using Jalnotec.PaymentGateway.Orbital;
@@ -38,6 +39,7 @@ namespace Jalnotec.Tests.Plugins.PaymentGateways
         [InlineData("Orbital", typeof(PaymentGatewayOrbital))]
         [InlineData("EBizCharge", typeof(PaymentGatewayEBizCharge))]
         [InlineData("VantivExpress", typeof(PaymentGatewayVantivExpress))]
+        [InlineData("Cenpos", typeof(PaymentGatewayCenpos))]
         public void TheSettingsGateway_IsTheOneOfThatName_AndPays(string name, Type type)
         {
             // A request of its own (no card handling an earlier test resolved), and a child of the start's
@@ -54,6 +56,7 @@ namespace Jalnotec.Tests.Plugins.PaymentGateways
             container.RegisterInstance(Mock.Of<AdyenSettings>(o => o.ApiKey == "api-key" && o.TestMode));
             container.RegisterInstance(Mock.Of<EBizChargeSettings>(o => o.UserId == "user"));
             container.RegisterInstance(VantivExpressTests.Settings());
+            container.RegisterInstance(CenposTests.Settings());
             container.RegisterInstance(Mock.Of<OrbitalSettings>(o => o.SandboxUrl == "http://127.0.0.1:18091/orbital" && o.MerchantId == "M100" && o.Bin == "000001" && o.TerminalId == "001"));
 
             var gateway = container.Resolve<IPaymentGateway>(container.Resolve<PaymentSettings>().Gateway);

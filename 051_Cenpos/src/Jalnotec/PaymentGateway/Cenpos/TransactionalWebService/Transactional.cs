@@ -449,7 +449,7 @@ namespace Jalnotec.PaymentGateway.Cenpos.TransactionalWebService {
 
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Tools.ServiceModel.Svcutil", "2.0.3")]
-    public class TransactionalClient : System.ServiceModel.ClientBase<Transactional>, Transactional {
+    public class TransactionalClient : System.ServiceModel.ClientBase<TransactionalSync>, Transactional {
 
         public TransactionalClient() : 
                 base(TransactionalClient.GetDefaultBinding(), TransactionalClient.GetDefaultEndpointAddress()) {
