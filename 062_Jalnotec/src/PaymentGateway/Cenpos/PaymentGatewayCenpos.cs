@@ -500,11 +500,11 @@ namespace Jalnotec.PaymentGateway.Cenpos
 
         protected virtual TransactionalClient GetTransactionalCenposClient(TransactionType transactionType)
         {
-            // Transport security means HTTPS. Size and reader quotas are raised to their maximums
-            // so that large responses are not rejected.
             // Test mode selects the staging endpoint; otherwise the production endpoint is used.
             // The token client makes the same choice.
             var remoteAddress = new EndpointAddress(ServiceUrl(!this.cenposSettings.TestMode ? PaymentGatewayCenpos.ProductionTransactionUrl : PaymentGatewayCenpos.TestTransactionUrl));
+            // Transport security means HTTPS. Size and reader quotas are raised to their maximums
+            // so that large responses are not rejected.
             var httpBinding = new BasicHttpBinding(remoteAddress.Uri.Scheme == Uri.UriSchemeHttp ? BasicHttpSecurityMode.None : BasicHttpSecurityMode.Transport)
             {
                 MaxReceivedMessageSize = int.MaxValue,
