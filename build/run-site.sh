@@ -12,7 +12,7 @@ export DEBIAN_FRONTEND=noninteractive
 # SITE_PORT and FASTCGI_PORT (default 8080 and 9000) let several checkouts run a site each.
 port=${SITE_PORT:-8080}
 fcgi=${FASTCGI_PORT:-9000}
-# The Elasticsearch stand-in (stubs/Elasticsearch), which the search provider calls at request time:
+# The Elasticsearch stand-in (stubs/Elasticsearch), which the search provider and the admin's log list call:
 # ES_PORT, by default the site's port + 1120 (8080 -> 9200).
 es=${ES_PORT:-$((port + 1120))}
 
@@ -48,6 +48,7 @@ cat >"$site/config/AppSettings.config" <<XML
   <add key="IdentityServerCertificatePassword" value="$(cat "$site/App_Data/JalnotecIdentityPassword.txt")" />
   <add key="IdentityServerUrl" value="http://localhost:$port/identity" />
   <add key="ElasticsearchNextServerUrl" value="http://127.0.0.1:$es" />
+  <add key="SpireLogsServerUrl" value="http://127.0.0.1:$es" />
 </appSettings>
 XML
 

@@ -11,7 +11,7 @@ carries X-Elastic-Product: Elasticsearch, which NEST checks on its first call.
 """
 import json, re, sys, threading, time
 from http.server import BaseHTTPRequestHandler, ThreadingHTTPServer
-from urllib.parse import urlparse, parse_qs
+from urllib.parse import urlparse, parse_qs, unquote
 
 lock = threading.Lock()
 indices = {}   # name -> {"docs": {id: source}, "mappings": {}, "settings": {}, "aliases": set(), "seq": 0}
@@ -443,7 +443,7 @@ class Handler(BaseHTTPRequestHandler):
     def handle_any(self):
         url = urlparse(self.path)
         params = {k: v[0] for k, v in parse_qs(url.query).items()}
-        parts = [p for p in url.path.split("/") if p]
+        parts = [unquote(p) for p in url.path.split("/") if p]
         length = int(self.headers.get("Content-Length") or 0)
         raw = self.rfile.read(length).decode("utf-8") if length else ""
         method = self.command
@@ -518,7 +518,8 @@ class Handler(BaseHTTPRequestHandler):
             if doc_id in docs:
                 return self.answer(200, {"_index": index, "_type": "_doc", "_id": doc_id, "_version": 1, "found": True, "_source": docs[doc_id]})
             return self.answer(404, {"_index": index, "_type": "_doc", "_id": doc_id, "found": False})
-        if not found and names != "_all" and action not in ("_alias", "_aliases"):
+        # A wildcard that matches no index is no error (Elasticsearch's allow_no_indices).
+        if not found and names != "_all" and "*" not in names and action not in ("_alias", "_aliases"):
             return self.missing(names)
         if action == "_search":
             return self.answer(200, search(",".join(found) or "_none_", body, params))

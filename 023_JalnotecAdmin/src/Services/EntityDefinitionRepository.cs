@@ -5,6 +5,7 @@ namespace Jalnotec.Admin.Services
     using System.IO;
     using System.Linq;
 
+    using Jalnotec.Admin.ElasticSearchLogs;
     using Jalnotec.Common.Providers;
     using Jalnotec.Core.BootStrapper;
     using Jalnotec.Data.Entities;
@@ -13,14 +14,14 @@ namespace Jalnotec.Admin.Services
 
     /// <summary>
     /// Entity definitions as JSON: a saved one in App_Data/EntityDefinitions (or the extension's
-    /// Modules/EntityDefinitions) comes first; the program's own entities otherwise have the
-    /// definition that the generator makes from their class.
+    /// Modules/EntityDefinitions) comes first; the program's own entities, and the log documents the
+    /// admin lists (ElasticSearchLog), otherwise have the definition that the generator makes from their class.
     /// </summary>
     public class EntityDefinitionRepository : IEntityDefinitionRepository
     {
         internal static readonly Lazy<IDictionary<string, Type>> EntityTypes = new Lazy<IDictionary<string, Type>>(() =>
             typeof(EntityBase).Assembly.GetTypesWithLoaderExceptions()
-                .Where(o => typeof(EntityBase).IsAssignableFrom(o) && !o.IsAbstract && o.Namespace == typeof(EntityBase).Namespace)
+                .Where(o => !o.IsAbstract && ((typeof(EntityBase).IsAssignableFrom(o) && o.Namespace == typeof(EntityBase).Namespace) || typeof(ElasticSearchLog).IsAssignableFrom(o)))
                 .GroupBy(o => o.Name)
                 .ToDictionary(o => o.Key, o => o.First(), StringComparer.OrdinalIgnoreCase));
 

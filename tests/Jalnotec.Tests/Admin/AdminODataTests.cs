@@ -2,9 +2,11 @@ namespace Jalnotec.Tests.Admin
 {
     using System;
     using System.Collections.Generic;
+    using System.Collections.Specialized;
     using System.Linq;
     using System.Net;
     using System.Net.Http;
+    using System.Reflection;
     using System.Text;
     using System.Threading;
     using System.Web.Http;
@@ -14,6 +16,8 @@ namespace Jalnotec.Tests.Admin
     using Jalnotec.Admin.Attributes;
     using Jalnotec.Admin.Controllers;
     using Jalnotec.Admin.Controllers.OData;
+    using Jalnotec.Common.Providers;
+    using Jalnotec.Core.ApplicationDictionary;
     using Jalnotec.Core.Context;
     using Jalnotec.Core.Interfaces.Data;
     using Jalnotec.Core.Interfaces.Plugins.Security;
@@ -21,6 +25,7 @@ namespace Jalnotec.Tests.Admin
     using Jalnotec.Data.Entities;
     using Jalnotec.Plugins.IOC.Unity;
     using Jalnotec.Tests.Data;
+    using Jalnotec.Tests.Search;
 
     using Moq;
 
@@ -60,7 +65,7 @@ namespace Jalnotec.Tests.Admin
         /// Maps the admin route over the given controllers as the start does, checks that a request
         /// without an administrator is refused, then runs the job as a console administrator.
         /// </summary>
-        private static void AsConsoleAdministrator(Type[] controllers, string path, Action<HttpMessageInvoker> job)
+        private static void AsConsoleAdministrator(Type[] controllers, string path, Action<HttpMessageInvoker> job, HttpStatusCode refused = HttpStatusCode.Unauthorized)
         {
             var locator = TestDatabase.Locator;
             // The administrator's roles: the sign-in's service reads them through settings whose
@@ -100,7 +105,7 @@ namespace Jalnotec.Tests.Admin
             using (var invoker = new HttpMessageInvoker(new HttpServer(config)))
             {
                 AdminContext.Current = new Mock<IAdminContext>().Object;
-                Assert.Equal(HttpStatusCode.Unauthorized, Send(invoker, HttpMethod.Get, path).StatusCode);
+                Assert.Equal(refused, Send(invoker, HttpMethod.Get, path).StatusCode);
                 AdminContext.Current = admin.Object;
                 try
                 {
@@ -205,6 +210,46 @@ namespace Jalnotec.Tests.Admin
                     // Each result's parameters carry their labels, through the admin's localizer.
                     Assert.Contains("\"label\"", promotionResults.Content.ReadAsStringAsync().Result, StringComparison.OrdinalIgnoreCase);
                 });
+        }
+
+        [Fact]
+        public void ApplicationEsLogs_ListsTheApplicationsDocumentsOfTheLogIndex_WhichHaveAnEntityDefinition()
+        {
+            // The log index on the Elasticsearch stand-in: an application's document and an integration job's.
+            var settings = (NameValueCollection)typeof(AppSettingProvider).GetField("settings", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(AppSettingProvider.Current);
+            using (var server = ElasticsearchNextSearchTests.StartServer())
+            using (var http = new WebClient { Headers = { [HttpRequestHeader.ContentType] = "application/json" } })
+            {
+                try
+                {
+                    settings["SpireLogsServerUrl"] = settings["ElasticsearchNextServerUrl"];
+                    settings["SpireLogsIndexPattern"] = "logs-*";
+                    http.UploadString(settings["SpireLogsServerUrl"] + "/logs-app/_doc/a1", "PUT", "{\"source\":\"applicationLog\"}");
+                    http.UploadString(settings["SpireLogsServerUrl"] + "/logs-app/_doc/j1", "PUT", "{\"source\":\"integrationJob\"}");
+                    AsConsoleAdministrator(
+                        new[] { typeof(ApplicationEsLogsController) },
+                        "applicationeslogs",
+                        invoker =>
+                        {
+                            var listed = Send(invoker, HttpMethod.Get, "applicationeslogs?$orderby=Id&$count=true");
+                            var read = Send(invoker, HttpMethod.Get, "applicationeslogs('a1')");
+
+                            Assert.Equal(1, (int)JObject.Parse(listed.Content.ReadAsStringAsync().Result)["@odata.count"]);
+                            Assert.Equal(HttpStatusCode.OK, read.StatusCode);
+                            Assert.Equal(HttpStatusCode.NotFound, Send(invoker, HttpMethod.Get, "applicationeslogs('missing')").StatusCode);
+                        },
+                        // The controller's own refusal, HttpException(401), reaches the site's exception handler, which
+                        // negotiates without the OData formatters, an OData controller's only ones.
+                        HttpStatusCode.NotAcceptable);
+                }
+                finally
+                {
+                    server.Kill();
+                }
+            }
+
+            // The serializer shows a signed-in user a document's properties by its entity definition.
+            Assert.Contains(TestDatabase.Locator.GetInstance<IEntityDefinitionProvider>().GetByName("ApplicationEsLog").Properties, o => o.Name == "Source" && !o.IsHidden);
         }
 
         [Fact]
