@@ -126,6 +126,9 @@ namespace PaymentGatewayStandIn
                     case "ebizcharge":
                         reply = this.EBizCharge(body);
                         break;
+                    case "paypal":
+                        reply = this.PayPal(context.Request.HttpMethod, context.Request.Url.Query, body);
+                        break;
                     case "orbital":
                         reply = this.Orbital(body);
                         break;
@@ -146,6 +149,11 @@ namespace PaymentGatewayStandIn
             var bytes = Encoding.UTF8.GetBytes(reply.Body);
             context.Response.StatusCode = reply.Status;
             context.Response.ContentType = reply.ContentType;
+            if (reply.Location != null)
+            {
+                context.Response.RedirectLocation = reply.Location;
+            }
+
             context.Response.ContentLength64 = bytes.Length;
             context.Response.OutputStream.Write(bytes, 0, bytes.Length);
             context.Response.Close();
@@ -185,6 +193,9 @@ namespace PaymentGatewayStandIn
             public string ContentType { get; }
 
             public string Body { get; }
+
+            /// <summary>Where a redirect (302) sends the browser.</summary>
+            public string Location { get; set; }
         }
     }
 }

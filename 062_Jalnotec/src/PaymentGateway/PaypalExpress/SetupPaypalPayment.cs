@@ -6,6 +6,7 @@ using Jalnotec.Common.Helpers;
 using Jalnotec.Core.Interfaces.Data;
 using Jalnotec.Core.Interfaces.Dependency;
 using Jalnotec.Core.Plugins.PaymentGateway;
+using Jalnotec.Core.Services.Handlers;
 using Jalnotec.Core.SystemSetting.Groups.Infrastructure;
 using Jalnotec.Core.SystemSetting.Groups.OrderManagement;
 using Jalnotec.Data.Entities;

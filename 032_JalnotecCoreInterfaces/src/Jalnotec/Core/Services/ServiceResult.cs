@@ -306,6 +306,8 @@ namespace Jalnotec.Core.Services
         GatewayThreeDSChallengeRequired = 19408,
         /// <summary>A 3-D Secure request that the gateway (Orbital) refused or did not answer.</summary>
         TransactionSubmissionError = 19409,
+        /// <summary>The payment gateway refused to set up a payment on its own pages (PayPal Express).</summary>
+        PaymentFailed = 19410,
 
         // Codes that the quote services (048) return, named as they name them, numbered from 19500.
         UserExceedsDiscountThreshold = 19500,
