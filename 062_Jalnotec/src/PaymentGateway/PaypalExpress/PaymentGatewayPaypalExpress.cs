@@ -135,7 +135,8 @@ namespace Jalnotec.PaymentGateway.PaypalExpress
             }
 
             // The behavior that we want from a DoExpressCheckoutPayment call is equivalent to a PayPal PaymentActionCodeType.Authorization
-            if (transactionType == TransactionType.Bill)
+            // (the checkout's submit asks for an Authorization where the settings submit no sale).
+            if (transactionType == TransactionType.Bill || transactionType == TransactionType.Authorization)
             {
                 return PaymentActionCodeType.Authorization;
             }
