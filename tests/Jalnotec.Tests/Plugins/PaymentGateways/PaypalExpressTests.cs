@@ -49,7 +49,7 @@ namespace Jalnotec.Tests.Plugins.PaymentGateways
 
             var payerId = approvedReturn.Split('&').Single(o => o.StartsWith("PayerID=")).Substring(8);
             Assert.StartsWith("https://shop.example/ReviewAndPay?token=" + setUp.ResponseToken, approvedReturn);
-            var payment = GatewayStandInFixture.Payment(TransactionType.Sale, null, 42.5m);
+            var payment = GatewayStandInFixture.Payment(TransactionType.Authorization, null, 42.5m);
             payment.CreditCard = new CreditCardDto { CardType = "PayPal", CardHolderName = payerId, SecurityCode = setUp.ResponseToken };
 
             this.fixture.StandIn.SetApproving(false);
