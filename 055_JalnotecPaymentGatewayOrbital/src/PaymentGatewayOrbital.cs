@@ -64,7 +64,9 @@ namespace Jalnotec.PaymentGateway.Orbital
             // The 3-D Secure base URL is built once, at construction, from the Live and MerchantId
             // values in effect at that moment. A website override applied later in
             // SubmitTransaction does not change it.
-            this.base3DSecureUrl = $"https://paymentsvcs.com/api/rest/version/62/merchant/{Get3DSecureMerchantId(this.orbitalSettings.Live, this.orbitalSettings.MerchantId)}/order/";
+            // App setting PaymentGateway.Orbital3DSecure.Url points it elsewhere (e.g. a local stand-in).
+            var threeDSecureService = Jalnotec.Common.Providers.AppSettingProvider.Current["PaymentGateway.Orbital3DSecure.Url"] ?? "https://paymentsvcs.com/api/rest/version/62";
+            this.base3DSecureUrl = $"{threeDSecureService}/merchant/{Get3DSecureMerchantId(this.orbitalSettings.Live, this.orbitalSettings.MerchantId)}/order/";
         }
 
         public override SubmitTransactionResult SubmitTransaction(SubmitTransactionParameter parameter)

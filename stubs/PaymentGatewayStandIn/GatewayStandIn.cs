@@ -129,6 +129,9 @@ namespace PaymentGatewayStandIn
                     case "paypal":
                         reply = this.PayPal(context.Request.HttpMethod, context.Request.Url.Query, body);
                         break;
+                    case "orbital3ds":
+                        reply = this.Orbital3DSecure(context.Request.HttpMethod, segments.Skip(1).ToArray(), body, context.Request.Headers["Authorization"]);
+                        break;
                     case "orbital":
                         reply = this.Orbital(body);
                         break;

@@ -1,9 +1,15 @@
 namespace Jalnotec.Tests.Plugins.PaymentGateways
 {
+    using System;
+    using System.Collections.Specialized;
     using System.Linq;
+    using System.Web;
     using Jalnotec.Common.HttpUtilities;
+    using Jalnotec.Core.Context;
     using Jalnotec.Core.Plugins.PaymentGateway;
     using Jalnotec.Core.Plugins.PaymentGateway.Parameters;
+    using Jalnotec.Core.Services;
+    using Jalnotec.Data.Entities.Dtos;
     using Jalnotec.PaymentGateway.Orbital;
     using Moq;
     using PaymentGatewayStandIn;
@@ -60,6 +66,30 @@ namespace Jalnotec.Tests.Plugins.PaymentGateways
             var remove = new RemoveStoredPaymentProfileParameter { PaymentProfileId = stored.PaymentProfileId };
             Assert.True(this.gateway.RemoveStoredPaymentProfile(remove).Success);
             Assert.False(this.gateway.RemoveStoredPaymentProfile(remove).Success);
+        }
+
+        [Fact]
+        public void ThreeDSecure_IsInitiated_ThePayerAuthenticated_AndItsResultRead_ButNotForAnUnsupportedCard()
+        {
+            var settings = Mock.Of<OrbitalSettings>(o => o.MerchantId == "M100" && o.Enable3DSecure && o.ApiKey3DSecure == "3ds-key");
+            var request = Mock.Of<HttpRequestBase>(o => o.Url == new Uri("http://shop.example/checkout") && o.Headers == new NameValueCollection());
+            var gateway = new PaymentGatewayOrbital(settings, GatewayStandInFixture.TokenEx(), new OrbitalClient(settings, GatewayStandInFixture.TokenEx(), new HttpClientProvider()), Mock.Of<IHttpContextAccessor>(o => o.HttpContext.Request == request));
+            var siteContext = Mock.Of<ISiteContext>(o => o.CurrencyDto == new CurrencyDto { CurrencyCode = "USD" });
+            AddPaymentAuthenticationParameter Authentication(string card, string transaction) => new AddPaymentAuthenticationParameter(siteContext, transaction, card, 12, 2030, "30.50", "PAY", null, null, "USD", false, "WEB3DS");
+
+            var authenticated = gateway.AddPaymentAuthentication(Authentication("4111111111111111", "T1"));
+            Assert.True(authenticated.ResultCode == ResultCode.Success, string.Join(";", authenticated.Messages.Select(o => o.Message)));
+            Assert.Equal("http://127.0.0.1:18091/orbital3ds/merchant/TESTM100/order/WEB3DS/transaction/T1", authenticated.Url);
+            Assert.Equal("2", authenticated.ThreeDs.AuthenticationVersion);
+            Assert.Equal("05", authenticated.ThreeDs.AcsEci);
+
+            var read = gateway.GetPaymentAuthentication(new GetPaymentAuthenticationParameter { TransactionId = "T1", WebOrderNumber = "WEB3DS" });
+            Assert.Equal("SUCCESS", read.Result);
+            Assert.Equal(authenticated.ThreeDs.AuthenticationToken, read.ThreeDs.AuthenticationToken);
+
+            var unsupported = gateway.AddPaymentAuthentication(Authentication(GatewayStandIn.DeclineCard, "T2"));
+            Assert.Equal(ResultCode.Error, unsupported.ResultCode);
+            Assert.StartsWith("Authentication Status: AUTHENTICATION_NOT_SUPPORTED", unsupported.Messages.First().Message);
         }
     }
 }

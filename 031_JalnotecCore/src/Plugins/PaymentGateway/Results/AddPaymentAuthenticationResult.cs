@@ -4,7 +4,7 @@ using Jalnotec.Core.Services;
 namespace Jalnotec.Core.Plugins.PaymentGateway.Results
 {
     /// <summary>
-    /// Outcome of starting a payment authentication; Url starts as the gateway's endpoint and
+    /// Outcome of starting a payment authentication; Url is the order's transaction at the gateway's endpoint and
     /// Overridden marks a failed check that the settings let proceed.
     /// </summary>
     public class AddPaymentAuthenticationResult : ResultBase
@@ -13,7 +13,8 @@ namespace Jalnotec.Core.Plugins.PaymentGateway.Results
         {
             this.TransactionId = transactionId;
             this.WebOrderNumber = webOrderNumber;
-            this.Url = url;
+            // The order's transaction under the gateway's order endpoint (Orbital's 3-D Secure calls).
+            this.Url = string.IsNullOrEmpty(url) ? url : url + webOrderNumber + "/transaction/" + transactionId;
         }
 
         public string TransactionId { get; set; }

@@ -5,7 +5,7 @@ namespace Jalnotec.Core.Plugins.PaymentGateway.Results
 {
     /// <summary>
     /// State of an authentication: Result is the gateway's word for it (such as PENDING or
-    /// SUCCESS); Url starts as the gateway's endpoint.
+    /// SUCCESS); Url is the order's transaction at the gateway's endpoint.
     /// </summary>
     public class GetPaymentAuthenticationResult : ResultBase
     {
@@ -13,7 +13,8 @@ namespace Jalnotec.Core.Plugins.PaymentGateway.Results
         {
             this.TransactionId = transactionId;
             this.WebOrderNumber = webOrderNumber;
-            this.Url = url;
+            // The order's transaction under the gateway's order endpoint (Orbital's 3-D Secure calls).
+            this.Url = string.IsNullOrEmpty(url) ? url : url + webOrderNumber + "/transaction/" + transactionId;
         }
 
         public string TransactionId { get; set; }
