@@ -129,6 +129,12 @@ namespace PaymentGatewayStandIn
                     case "cenpos":
                         reply = this.Cenpos(body);
                         break;
+                    case "paypal":
+                        reply = this.PayPal(context.Request.HttpMethod, context.Request.Url.Query, body);
+                        break;
+                    case "orbital3ds":
+                        reply = this.Orbital3DSecure(context.Request.HttpMethod, segments.Skip(1).ToArray(), body, context.Request.Headers["Authorization"]);
+                        break;
                     case "orbital":
                         reply = this.Orbital(body);
                         break;
@@ -149,6 +155,11 @@ namespace PaymentGatewayStandIn
             var bytes = Encoding.UTF8.GetBytes(reply.Body);
             context.Response.StatusCode = reply.Status;
             context.Response.ContentType = reply.ContentType;
+            if (reply.Location != null)
+            {
+                context.Response.RedirectLocation = reply.Location;
+            }
+
             context.Response.ContentLength64 = bytes.Length;
             context.Response.OutputStream.Write(bytes, 0, bytes.Length);
             context.Response.Close();
@@ -188,6 +199,9 @@ namespace PaymentGatewayStandIn
             public string ContentType { get; }
 
             public string Body { get; }
+
+            /// <summary>Where a redirect (302) sends the browser.</summary>
+            public string Location { get; set; }
         }
     }
 }
