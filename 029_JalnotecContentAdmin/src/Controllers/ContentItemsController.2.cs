@@ -11,20 +11,13 @@ using Jalnotec.Core.Interfaces.Dependency;
 using Jalnotec.Core.Interfaces.Plugins.Caching;
 using Jalnotec.Core.Interfaces.Plugins.Emails;
 using Jalnotec.Core.Interfaces.Security;
-using Jalnotec.Core.Plugins.Generator.Content;
 using Jalnotec.Core.Plugins.Localization;
 using Jalnotec.Data.Entities;
 using Jalnotec.Data.Extensions;
 using Jalnotec.WebFramework.Attributes;
-using Jalnotec.WebFramework.Content.Events;
-using Jalnotec.WebFramework.Content.Interactions.Interfaces;
-using Jalnotec.WebFramework.Content.Metadata.Interfaces;
 using Jalnotec.WebFramework.Content.Models;
 using Jalnotec.WebFramework.Mvc;
-using Jalnotec.WebFramework.Routing.Interfaces;
-using Jalnotec.WebFramework.Security;
 using Newtonsoft.Json;
-using FileUploadModel = Jalnotec.ContentAdmin.Models.ContentItems.FileUploadModel;
 
 namespace Jalnotec.ContentAdmin.Controllers
 {

@@ -178,7 +178,7 @@ namespace Jalnotec.ContentAdmin.Controllers
                     var contentKeys = ContentItemRepository.GetContentKeysForVariant(keyInfo.VariantKey);
                     foreach (var contentKey in contentKeys)
                     {
-                        set.AddRange(PublishInfoService.GetModifiedContexts(contentKey, modifiedContentOnly: modifiedSharedFields, noFilter: modifiedPageFields));
+                        set.AddRange(PublishInfoService.GetModifiedContexts(contentKey, getSharedFields: modifiedSharedFields, getNonSharedFields: modifiedPageFields));
                     }
 
                     // Distinct removes contexts returned for more than one content key of the
@@ -187,7 +187,7 @@ namespace Jalnotec.ContentAdmin.Controllers
                 }
                 else
                 {
-                    modifiedPageContext.ModifiedContexts = PublishInfoService.GetModifiedContexts(modifiedPageContext.Page.ContentKey, modifiedContentOnly: modifiedSharedFields, noFilter: modifiedPageFields);
+                    modifiedPageContext.ModifiedContexts = PublishInfoService.GetModifiedContexts(modifiedPageContext.Page.ContentKey, getSharedFields: modifiedSharedFields, getNonSharedFields: modifiedPageFields);
                 }
 
                 if (keyInfo.IsRootVariant)

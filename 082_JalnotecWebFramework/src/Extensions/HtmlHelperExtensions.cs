@@ -499,6 +499,33 @@ namespace Jalnotec.WebFramework.Extensions
             return DependencyLocator.Current.GetInstance<IJsonWebTokenProvider>().GetCurrentJsonWebToken();
         }
 
+        /// <summary>
+        /// One item of a posted list (written from the publish views' calls): the fields written
+        /// inside the using block are named collectionName[index].Field, and the hidden
+        /// collectionName.index names that index, so the model binder reads the items in any order.
+        /// </summary>
+        public static IDisposable BeginCollectionItem(this HtmlHelper htmlHelper, string collectionName)
+        {
+            var index = Guid.NewGuid().ToString();
+            htmlHelper.ViewContext.Writer.Write($"<input type=\"hidden\" name=\"{collectionName}.index\" autocomplete=\"off\" value=\"{index}\" />");
+            var templateInfo = htmlHelper.ViewData.TemplateInfo;
+            var previousPrefix = templateInfo.HtmlFieldPrefix;
+            templateInfo.HtmlFieldPrefix = $"{collectionName}[{index}]";
+            return new CollectionItemScope(() => templateInfo.HtmlFieldPrefix = previousPrefix);
+        }
+
+        private class CollectionItemScope : IDisposable
+        {
+            private readonly Action onDispose;
+
+            public CollectionItemScope(Action onDispose)
+            {
+                this.onDispose = onDispose;
+            }
+
+            public void Dispose() => this.onDispose();
+        }
+
         public static bool IsNet6OrGreater(this HtmlHelper htmlHelper) => false;
 
         /// <summary>

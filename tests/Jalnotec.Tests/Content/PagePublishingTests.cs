@@ -6,6 +6,7 @@ namespace Jalnotec.Tests.Content
     using Jalnotec.Core.Interfaces.Plugins.Caching;
     using Jalnotec.Data.Entities;
     using Jalnotec.Tests.Data;
+    using Jalnotec.WebFramework.Content.Interfaces;
     using Jalnotec.WebFramework.Content.Models;
     using Jalnotec.WebFramework.Content.Services.Interfaces;
     using Moq;
@@ -35,6 +36,39 @@ namespace Jalnotec.Tests.Content
             var saved = TestDatabase.UnitOfWork().GetRepository<ContentItem>().GetTableAsNoTracking().Single(o => o.ContentKey == key);
             Assert.Equal(publishOn, saved.PublishOn);
             Assert.Equal(publishOn, TestDatabase.UnitOfWork().GetRepository<ContentItemField>().GetTableAsNoTracking().Single(o => o.Id == field.Id).PublishOn);
+        }
+
+        [Fact]
+        public void ContentItemsPublishMultiple_PublishesAPagesEditedWidgetField()
+        {
+            var key = new Random().Next(100000000, int.MaxValue - 2);
+            var unitOfWork = TestDatabase.UnitOfWork();
+            var website = new Website { Name = "Publish " + key, DomainName = key + ".example", Theme = new Theme { Name = "Publish " + key } };
+            unitOfWork.DataProvider.Insert(website);
+            unitOfWork.Save();
+            var items = unitOfWork.GetRepository<ContentItem>();
+            items.Insert(new ContentItem { ContentKey = key, VariantKey = key + 1, Path = (key + 1).ToString(), PageContentKey = key, WebsiteId = website.Id, Class = "ContentPage", Name = "Page" + key, IsPage = true, IsDefaultVariant = true, PublishOn = DateTimeOffset.Now.AddDays(-1) });
+            items.Insert(new ContentItem { ContentKey = key + 2, ParentKey = key, PageContentKey = key, WebsiteId = website.Id, Class = "RichContent", Zone = "Content", PublishOn = DateTimeOffset.Now.AddDays(-1) });
+            // The widget's field as the admin API saves an edit: a draft, not yet published.
+            var field = new ContentItemField { ContentKey = key + 2, FieldName = "Body", FieldType = "General", DeviceType = string.Empty, StringValue = "<p>Edited</p>" };
+            unitOfWork.GetRepository<ContentItemField>().Insert(field);
+            unitOfWork.Save();
+            // The signed-in content administrator, whom a request's admin context gives.
+            var administrator = new AdminUserProfile { Id = Guid.NewGuid() };
+            var context = new Mock<IContentContextProvider>();
+            context.Setup(o => o.CurrentUserProfile).Returns(administrator);
+            var container = TestDatabase.Locator.GetInstance<IUnityContainer>().CreateChildContainer();
+            container.RegisterInstance(context.Object);
+            var controller = (global::Jalnotec.ContentAdmin.Controllers.ContentItemsController)container.Resolve<System.Web.Mvc.IController>("contentadmin:contentitems");
+
+            // The publish list's row for the page's layout and general fields, as its form posts it.
+            var result = controller.PublishMultiple(new[] { new KeyContentContextModel { Key = key, DeviceType = "N/A" } }, null, null);
+
+            Assert.IsType<System.Web.Mvc.JsonResult>(result);
+            var published = TestDatabase.UnitOfWork().GetRepository<ContentItemField>().GetTableAsNoTracking().Single(o => o.Id == field.Id);
+            Assert.True(published.PublishOn <= DateTimeOffset.Now);
+            Assert.Equal(administrator.Id, published.ApprovedById);
+            Assert.False(TestDatabase.UnitOfWork().GetRepository<ContentPageState>().GetTableAsNoTracking().Any(o => o.ContentKey == key && o.IsUnpublished));
         }
 
         [Fact]
