@@ -5,6 +5,7 @@ namespace Jalnotec.Tests.Content
     using System.Linq;
     using Jalnotec.Core.Interfaces.Plugins.Caching;
     using Jalnotec.Data.Entities;
+    using Jalnotec.ContentAdmin.Models.ContentItems;
     using Jalnotec.Tests.Data;
     using Jalnotec.WebFramework.Content.Interfaces;
     using Jalnotec.WebFramework.Content.Models;
@@ -57,12 +58,21 @@ namespace Jalnotec.Tests.Content
             var administrator = new AdminUserProfile { Id = Guid.NewGuid() };
             var context = new Mock<IContentContextProvider>();
             context.Setup(o => o.CurrentUserProfile).Returns(administrator);
+            context.Setup(o => o.CurrentWebsite).Returns(website);
+            context.Setup(o => o.IsUserContentApprover).Returns(true);
+            context.Setup(o => o.CurrentDateTimeProvider).Returns(Jalnotec.Common.Providers.DateTimeProvider.Current);
             var container = TestDatabase.Locator.GetInstance<IUnityContainer>().CreateChildContainer();
             container.RegisterInstance(context.Object);
             var controller = (global::Jalnotec.ContentAdmin.Controllers.ContentItemsController)container.Resolve<System.Web.Mvc.IController>("contentadmin:contentitems");
 
-            // The publish list's row for the page's layout and general fields, as its form posts it.
-            var result = controller.PublishMultiple(new[] { new KeyContentContextModel { Key = key, DeviceType = "N/A" } }, null, null);
+            // The page state marks the edited page unpublished (as the shell's redopagestateforkey does),
+            // and the publish list offers its row for the page's layout and general fields.
+            container.Resolve<IPageStateService>().UpdateAll(key + 1);
+            var list = (PublishMultipleViewModel)((System.Web.Mvc.PartialViewResult)controller.PublishMultiple()).Model;
+            var row = list.ModifiedPages.Single(o => o.Page.ContentKey == key).ModifiedContexts.Single();
+            Assert.True(row.IsPlaceholderForModifiedLayout);
+
+            var result = controller.PublishMultiple(new[] { new KeyContentContextModel(row, row.Key) }, null, null);
 
             Assert.IsType<System.Web.Mvc.JsonResult>(result);
             var published = TestDatabase.UnitOfWork().GetRepository<ContentItemField>().GetTableAsNoTracking().Single(o => o.Id == field.Id);
