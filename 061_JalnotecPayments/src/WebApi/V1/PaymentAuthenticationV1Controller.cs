@@ -11,7 +11,7 @@ namespace Jalnotec.Payments.WebApi.V1 {
     using Jalnotec.Common.Logging;
     using Jalnotec.Common.Providers;
     using Jalnotec.Core.Context;
-    using Jalnotec.Core.Currency;
+    using Jalnotec.Core.Plugins.CurrencyConverter;
     using Jalnotec.Core.Interfaces.Data;
     using Jalnotec.Core.Interfaces.Plugins.SystemSetting;
     using Jalnotec.Core.Plugins.PaymentGateway;
@@ -178,7 +178,7 @@ namespace Jalnotec.Payments.WebApi.V1 {
         {
             var refundData = new AddPaymentTransactionParameter()
             {
-                TransactionType = TransactionType.Refund,
+                TransactionType = TransactionType.Credit,
                 ReferenceNumber = parameter.OrderNumber,
                 OriginalRequestNumber = parameter.OrderNumber,
                 OriginalRequestToken = parameter.PspReference,
