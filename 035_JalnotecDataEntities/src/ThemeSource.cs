@@ -14,7 +14,8 @@ namespace Jalnotec.Data.Entities
 		{
 			Unknown = 0,
 			Success = 1,
-			Failure = 2
+			Failure = 2,
+			NoChanges = 3
 		}
 
 		public string Name { get; set; } = string.Empty;

@@ -109,6 +109,11 @@ namespace Jalnotec.Core.BootStrapper
         }
 
         /// <summary>
+        /// The site's Extensions.dll, or null where there is none (or before loading finishes).
+        /// </summary>
+        public static Assembly GetExtensionsAssembly() => AssemblyLocator.extensionsAssembly;
+
+        /// <summary>
         /// Before loading finishes this hands out empty collections and a null extensions assembly.
         /// </summary>
         internal static AssemblyProvider GetAssemblyProvider()

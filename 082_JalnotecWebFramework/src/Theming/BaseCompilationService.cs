@@ -256,14 +256,14 @@ namespace Jalnotec.WebFramework.Theming
                     Name = o.FrontEndResource.Name,
                     RelativePath = o.FrontEndResource.RelativePath.Replace(Path.AltDirectorySeparatorChar, Path.DirectorySeparatorChar).TrimStart(Path.DirectorySeparatorChar),
                     Content =  previewResources != null && previewResources.Contains(o.FrontEndResource.Id) ? o.FrontEndResource.LastEditedContent : o.NewestContent,
-                    IsTypeScriptDefinition = o.FrontEndResource.Language.EqualsIgnoreCase(FrontEndResourceLanguage.Typescript.ToString())
+                    IsTypeScriptDefinition = o.FrontEndResource.Language.EqualsIgnoreCase(FrontEndResourceLanguage.TypeScript.ToString())
                 }).ToList();
         }
 
         protected IEnumerable<FrontEndResourceLanguage> FrontEndResourceLanguagesThatRequireRecompile => new List<FrontEndResourceLanguage>
     {
-        FrontEndResourceLanguage.Scss,
-        FrontEndResourceLanguage.Typescript,
+        FrontEndResourceLanguage.SCSS,
+        FrontEndResourceLanguage.TypeScript,
         FrontEndResourceLanguage.Less
     };
 
@@ -314,7 +314,7 @@ namespace Jalnotec.WebFramework.Theming
                 // Rebuilds the source path by swapping the generated extension for the source
                 // language extension, so output must keep the source folder layout and file base
                 // name or no resource will match.
-                var relativePath = Path.Combine(relativeDirectoryPath, fileNameNoExtension + "." + FrontEndResource.GetExtensionForLanguageType(ResourceLanguage));
+                var relativePath = Path.Combine(relativeDirectoryPath, fileNameNoExtension + "." + FrontEndResource.GetExtensionForLanguageType(ResourceLanguage.ToString().ToEnum<global::Jalnotec.Data.Entities.FrontEndResourceLanguage>()));
                 var resource = resources.SingleOrDefault(o => o.RelativePath.EqualsIgnoreCase(relativePath));
                 if (resource == null)
                 {

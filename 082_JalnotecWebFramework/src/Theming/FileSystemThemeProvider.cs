@@ -19,8 +19,7 @@ namespace Jalnotec.WebFramework.Theming
         private readonly Dictionary<string, Guid> themeIdByName = new Dictionary<string, Guid>(StringComparer.OrdinalIgnoreCase);
 
         /// <summary>
-        /// Adding the same id or a name that differs only in case throws from Dictionary.Add, and
-        /// this happens after all setup has run.
+        /// A theme added again (a theme source's reload) replaces the one held under its id and name.
         /// </summary>
         public void Add(ThemeDto themeDto, Guid themeId)
         {
@@ -40,8 +39,8 @@ namespace Jalnotec.WebFramework.Theming
 
             SetupDefaultLayout(themeDto, fileSystemTheme);
 
-            themes.Add(themeId, fileSystemTheme);
-            themeIdByName.Add(themeDto.Name, themeId);
+            themes[themeId] = fileSystemTheme;
+            themeIdByName[themeDto.Name] = themeId;
         }
 
         private void SetupViews(ThemeDto themeDto, FileSystemTheme fileSystemTheme)

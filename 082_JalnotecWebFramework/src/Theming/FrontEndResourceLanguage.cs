@@ -10,6 +10,7 @@ namespace Jalnotec.WebFramework.Theming
         CSS,
         TypeScript,
         JavaScript,
-        TypeScriptDefinition
+        TypeScriptDefinition,
+        Less
     }
 }

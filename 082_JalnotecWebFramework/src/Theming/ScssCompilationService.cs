@@ -18,7 +18,7 @@ namespace Jalnotec.WebFramework.Theming
     {
         protected override string GeneratedFileExtension { get; } = ".css";
 
-        protected override FrontEndResourceLanguage ResourceLanguage { get; } = FrontEndResourceLanguage.Scss;
+        protected override FrontEndResourceLanguage ResourceLanguage { get; } = FrontEndResourceLanguage.SCSS;
 
         protected override string CompilableFilesDirectoryName { get; } = "ScssFiles";
 
@@ -60,7 +60,7 @@ namespace Jalnotec.WebFramework.Theming
                 .GetRepository<ThemeVersionResource>()
                 .GetTableAsNoTracking()
                 .Where(o => o.ThemeVersionId == themeVersionId && o.FrontEndResourceId.HasValue)
-                .Where(o => o.FrontEndResource.Language == FrontEndResourceLanguage.Scss.ToString());
+                .Where(o => o.FrontEndResource.Language == FrontEndResourceLanguage.SCSS.ToString());
         }
 
         protected override ApplicationOutput CompileResources(string baseDirectory, string baseFilesDirectory, string compiledFilesDirectory, IList<ResourceData> resources)

@@ -26,7 +26,7 @@ namespace Jalnotec.WebFramework.Theming
             this.FileSystemThemeProvider = fileSystemThemeProvider;
         }
 
-        public void LoadIntoDatabase(ThemeDto themeDto)
+        public void LoadIntoDatabase(ThemeDto themeDto, ThemeSource themeSource = null)
         {
             // Rebuilt so that lookups are case-insensitive whatever dictionary the caller
             // supplied; duplicate keys that differ only in case throw here.
@@ -35,14 +35,16 @@ namespace Jalnotec.WebFramework.Theming
 
             var unitOfWork = this.UnitOfWorkFactory.GetUnitOfWork();
             var themeRepository = unitOfWork.GetRepository<Theme>();
-            // Only themes with no source id are matched; more than one such match throws.
-            var theme = themeRepository.GetTable().Where(o => o.Name == themeDto.Name).SingleOrDefault(o => o.ThemeSourceId == null);
+            // Only themes of the same source (or of none) are matched; more than one such match throws.
+            var themeSourceId = themeSource?.Id;
+            var theme = themeRepository.GetTable().Where(o => o.Name == themeDto.Name).SingleOrDefault(o => o.ThemeSourceId == themeSourceId);
             if (theme == null)
             {
                 theme = new Theme
                 {
                     Name = themeDto.Name,
-                    IsSystemTheme = true,
+                    IsSystemTheme = themeSource?.IsSystemThemeSource ?? true,
+                    ThemeSourceId = themeSourceId,
                     Description = themeDto.Description ?? string.Empty,
                     ThemeLocation = themeDto.ThemeLocation,
                     ThemeType = this.LegacySystemResourceFileProvider.IsSystemResourcePath(themeDto.ThemeLocation) ? ThemeType.FileSystem.ToString() : ThemeType.DatabaseFromFiles.ToString()

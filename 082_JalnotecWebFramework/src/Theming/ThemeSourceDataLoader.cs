@@ -9,6 +9,7 @@ using Jalnotec.Common.Providers;
 using Jalnotec.Core.BootStrapper;
 using Jalnotec.Core.Interfaces.Data;
 using Jalnotec.Core.SystemSetting.Groups.SystemSettings;
+using Jalnotec.Core.Utilities;
 using Jalnotec.Data.Entities;
 using Jalnotec.WebFramework.Content;
 using Jalnotec.WebFramework.Mvc;
@@ -172,7 +173,7 @@ namespace Jalnotec.WebFramework.Theming
             var localRepositoryPath = this.GetLocalRepositoryPath(themeSource);
 
             var gitService = themeSource.IsSystemThemeSource
-                ? GitServiceFactory.Create(localRepositoryPath, themeSource.Url, themeSource.Username, HostingEnvironment.MapPath("~/App_Data/ssh/" + themeSource.Name + "/id_rsa.pub"), HostingEnvironment.MapPath("~/App_Data/ssh/" + themeSource.Name + "/id_rsa"), string.Empty, themeSource.Branch)
+                ? GitServiceFactory.Create(localRepositoryPath, themeSource.Url, themeSource.Username, PathProvider.Current.MapPath("~/App_Data/ssh/" + themeSource.Name + "/id_rsa.pub"), PathProvider.Current.MapPath("~/App_Data/ssh/" + themeSource.Name + "/id_rsa"), string.Empty, themeSource.Branch)
                 : GitServiceFactory.Create(localRepositoryPath, themeSource.Url, themeSource.Username, EncryptionHelper.DecryptAes(themeSource.Password), themeSource.Branch);
 
             // Skips the pull only when the working copy is clean, the head matches the last
@@ -228,7 +229,10 @@ namespace Jalnotec.WebFramework.Theming
                 // throws on the index of -1.
                 filePath = "~" + themeManifestPath.Substring(filePath.IndexOf("/App_Data/ThemeSources/")).Replace(@"\", "/");
 
-                var themeDto = this.ThemeParser.ParseTheme(filePath, themeSourceLocation);
+                // Parsed from the site's root, as LoadCMSDataStartupTask parses the themes on disk: the
+                // templates are read from their files by path, and a path cut down to the source's own
+                // folders names no file of the site.
+                var themeDto = this.ThemeParser.ParseTheme(filePath, "~/");
                 this.ThemeLoader.LoadIntoDatabase(themeDto, themeSource);
             }
 
@@ -263,7 +267,7 @@ namespace Jalnotec.WebFramework.Theming
         private string GetLocalRepositoryPath(ThemeSource themeSource)
         {
             var themeSourceLocation = themeSource.GetThemeSourceLocation();
-            return HostingEnvironment.MapPath(themeSourceLocation);
+            return PathProvider.Current.MapPath(themeSourceLocation);
         }
     }
 }
