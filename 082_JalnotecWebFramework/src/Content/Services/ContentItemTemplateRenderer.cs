@@ -38,6 +38,7 @@ namespace Jalnotec.WebFramework.Content.Services
         protected readonly IContentHelper ContentHelper;
         protected readonly IFileSystemThemeProvider FileSystemThemeProvider;
         protected readonly IExperimentManager ExperimentManager;
+        protected readonly IContentCacheKeyProvider ContentCacheKeyProvider;
         /// <summary>
         /// Format slot {0} takes "page" or "widget".
         /// </summary>
@@ -52,7 +53,8 @@ namespace Jalnotec.WebFramework.Content.Services
             IPerRequestCacheManager perRequestCacheManager, 
             IContentHelper contentHelper, 
             IFileSystemThemeProvider fileSystemThemeProvider,
-            IExperimentManager experimentManager)
+            IExperimentManager experimentManager,
+            IContentCacheKeyProvider contentCacheKeyProvider)
         {
             this.TemplateRenderer = templateRenderer;
             this.CacheManager = cacheManager;
@@ -63,6 +65,7 @@ namespace Jalnotec.WebFramework.Content.Services
             this.ContentHelper = contentHelper;
             this.FileSystemThemeProvider = fileSystemThemeProvider;
             this.ExperimentManager = experimentManager;
+            this.ContentCacheKeyProvider = contentCacheKeyProvider;
         }
 
         public string RenderNavigationMenu(NavigationMenuItemDrop navigationMenuItemDrop)
@@ -279,8 +282,9 @@ namespace Jalnotec.WebFramework.Content.Services
             }
 
             // A missing file is cached as a sentinel string so repeated misses skip the disk
-            // check; the sentinel becomes null again on return.
-            var virtualFile = CacheManager.GetOrAdd("VirtualFile_" + path, LoadFileWithCaching);
+            // check; the sentinel becomes null again on return. The key is the content's, so a theme
+            // loaded again (a theme source's pull resets the content keys) is read anew.
+            var virtualFile = CacheManager.GetOrAdd(ContentCacheKeyProvider.BuildKey("VirtualFile_" + path), LoadFileWithCaching);
 
             return virtualFile != "FILE_RESULT_WAS_NULL" ? virtualFile : null;
 

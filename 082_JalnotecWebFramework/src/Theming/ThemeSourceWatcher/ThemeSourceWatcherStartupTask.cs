@@ -8,14 +8,16 @@ using Owin;
 namespace Jalnotec.WebFramework.Theming.ThemeSourceWatcher
 {
     /// <summary>
-    /// Starts the singleton watcher that ThemeSourceWatcherShutdownTask stops, after the themes on
-    /// disk are loaded (LoadCMSDataStartupTask, order 50).
+    /// After the themes on disk (LoadCMSDataStartupTask, order 50), loads the themes of the theme
+    /// sources' local copies, then starts the singleton watcher that ThemeSourceWatcherShutdownTask
+    /// stops.
     /// </summary>
     [BootStrapperOrder(999)]
     public class ThemeSourceWatcherStartupTask : IStartupTask, IMultiInstanceDependency, IDependency, IExtension
     {
         public void Run(IAppBuilder app, HttpConfiguration config)
         {
+            DependencyLocator.Current.GetInstance<IThemeSourceDataLoader>().ReloadAllThemes();
             DependencyLocator.Current.GetInstance<IThemeSourceWatcher>().StartThemeSourceWatcher();
         }
     }
