@@ -24,6 +24,8 @@ namespace Jalnotec.Tests.Core
             unitOfWork = TestDatabase.UnitOfWork();
             unitOfWork.GetRepository<OrderHistory>().Insert(new OrderHistory { WebOrderNumber = number + "D", ErpOrderNumber = number, Status = "Submitted" });
             Assert.ThrowsAny<Exception>(() => unitOfWork.Save());
+            // The unit of work outside a request is one for all: the refused order leaves it.
+            unitOfWork.Clear();
         }
     }
 }
