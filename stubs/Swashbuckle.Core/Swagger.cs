@@ -176,12 +176,13 @@ namespace Swashbuckle.Swagger
 
 			var itemType = type.IsArray ? type.GetElementType() : type.GetInterfaces().Concat(new[] { type })
 				.Where(o => o.IsGenericType && o.GetGenericTypeDefinition() == typeof(IEnumerable<>)).Select(o => o.GetGenericArguments()[0]).FirstOrDefault();
-			if (itemType != null)
+			// A type that lists its own kind (Json.NET's JToken) is any object, not an array of itself.
+			if (itemType != null && itemType != type)
 			{
 				return new Schema { type = "array", items = this.GetOrRegister(itemType) };
 			}
 
-			if (type == typeof(object) || type.IsInterface || typeof(System.Net.Http.HttpContent).IsAssignableFrom(type))
+			if (type == typeof(object) || type.IsInterface || itemType == type || typeof(System.Net.Http.HttpContent).IsAssignableFrom(type))
 			{
 				return new Schema { type = "object" };
 			}

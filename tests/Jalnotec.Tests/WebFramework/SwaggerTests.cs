@@ -17,7 +17,7 @@ namespace Jalnotec.Tests.WebFramework
         public string Get(int id) => "thing";
 
         [Route("")]
-        public string Post([FromBody] string name) => name;
+        public string Post([FromBody] JObject thing) => (string)thing["name"];
     }
 
     /// <summary>The one controller of the test's API.</summary>
