@@ -22,8 +22,8 @@ namespace Jalnotec.Cart.Services.Handlers
     using Jalnotec.Payments.Services.Parameters;
 
     /// <summary>
-    /// Builds payment options. It runs at Order 700, after the create-result step (550) has set
-    /// ShowPoNumber and ShowCreditCard.
+    /// Builds payment options. It runs at Order 1550, after the settings step (PopulateSettings, 1500)
+    /// has set ShowPoNumber and ShowCreditCard.
     /// </summary>
     [DependencyName("GetCartPaymentOptionsHandler")]
     public class GetCartPaymentOptionsHandler : HandlerBase<GetCartParameter, GetCartResult>
@@ -42,7 +42,7 @@ namespace Jalnotec.Cart.Services.Handlers
         protected readonly Lazy<IPaymentService> PaymentService;
         protected readonly CheckoutSettings CheckoutSettings;
 
-        public override int Order => 700;
+        public override int Order => 1550;
 
         public override GetCartResult Execute(IUnitOfWork unitOfWork, GetCartParameter parameter, GetCartResult result)
         {

@@ -111,6 +111,27 @@ namespace Jalnotec.Tests.Cart
             Assert.Equal(2m, line.QtyOrdered);
         }
 
+        /// <summary>The checkout's payment step: the cart's payment options, read after the cart's settings, list the bill-to's terms method and the card methods.</summary>
+        [Fact]
+        public void TheCartsPaymentOptions_ListTheBillTosTermsAndTheCardMethods()
+        {
+            var cart = SignedInCart("P", out _, out _);
+            var unitOfWork = TestDatabase.UnitOfWork();
+            var terms = new PaymentMethod { Name = cart.OrderNumber, Description = "On account", ActivateOn = DateTimeOffset.Now.AddDays(-1) };
+            var card = new PaymentMethod { Name = cart.OrderNumber + "CC", Description = "Card", IsCreditCard = true, ActivateOn = DateTimeOffset.Now.AddDays(-1) };
+            unitOfWork.GetRepository<PaymentMethod>().Insert(terms);
+            unitOfWork.GetRepository<PaymentMethod>().Insert(card);
+            unitOfWork.Save();
+            cart.Customer.TermsCode = terms.Name;
+
+            var result = TestDatabase.Locator.GetInstance<ICartService>().GetCart(new GetCartParameter { CartId = cart.Id, GetPaymentOptions = true });
+
+            Assert.True(result.ResultCode == ResultCode.Success, result.Message);
+            var names = result.PaymentOptions.PaymentMethods.Select(o => o.Name).ToList();
+            Assert.Contains(terms.Name, names);
+            Assert.Contains(card.Name, names);
+        }
+
         /// <summary>Quick order: the batch adds each line to the one cart, which is priced once.</summary>
         [Fact]
         public void ManyLinesAddedAtOnce_AreEachSavedOnTheCart()
