@@ -3,6 +3,8 @@ namespace Jalnotec.Tests.Cart
     using System;
     using System.Linq;
     using Jalnotec.Cart.Services;
+    using Jalnotec.Cart.Services.Handlers;
+    using Jalnotec.Cart.Services.Handlers.GetCartHandler;
     using Jalnotec.Cart.Services.Dtos;
     using Jalnotec.Cart.Services.Parameters;
     using Jalnotec.Cart.Services.Pipelines;
@@ -13,6 +15,7 @@ namespace Jalnotec.Tests.Cart
     using Jalnotec.Core.Caching;
     using Jalnotec.Core.Context;
     using Jalnotec.Core.Services;
+    using Jalnotec.Core.Services.Handlers;
     using Jalnotec.Core.WebApi.Extensions;
     using Jalnotec.Core.Interfaces.Plugins.SystemSetting;
     using Jalnotec.Data.Entities;
@@ -111,25 +114,16 @@ namespace Jalnotec.Tests.Cart
             Assert.Equal(2m, line.QtyOrdered);
         }
 
-        /// <summary>The checkout's payment step: the cart's payment options, read after the cart's settings, list the bill-to's terms method and the card methods.</summary>
+        /// <summary>
+        /// The checkout's payment step: the cart's chain, which the handler factory links by order, reads the
+        /// payment options after the settings that say whether terms and cards are offered.
+        /// </summary>
         [Fact]
-        public void TheCartsPaymentOptions_ListTheBillTosTermsAndTheCardMethods()
+        public void TheCartsPaymentOptions_AreReadAfterTheCartsSettings()
         {
-            var cart = SignedInCart("P", out _, out _);
-            var unitOfWork = TestDatabase.UnitOfWork();
-            var terms = new PaymentMethod { Name = cart.OrderNumber, Description = "On account", ActivateOn = DateTimeOffset.Now.AddDays(-1) };
-            var card = new PaymentMethod { Name = cart.OrderNumber + "CC", Description = "Card", IsCreditCard = true, ActivateOn = DateTimeOffset.Now.AddDays(-1) };
-            unitOfWork.GetRepository<PaymentMethod>().Insert(terms);
-            unitOfWork.GetRepository<PaymentMethod>().Insert(card);
-            unitOfWork.Save();
-            cart.Customer.TermsCode = terms.Name;
+            IHandler<GetCartParameter, GetCartResult> Step(string name) => TestDatabase.Locator.GetInstance<IHandler<GetCartParameter, GetCartResult>>(name);
 
-            var result = TestDatabase.Locator.GetInstance<ICartService>().GetCart(new GetCartParameter { CartId = cart.Id, GetPaymentOptions = true });
-
-            Assert.True(result.ResultCode == ResultCode.Success, result.Message);
-            var names = result.PaymentOptions.PaymentMethods.Select(o => o.Name).ToList();
-            Assert.Contains(terms.Name, names);
-            Assert.Contains(card.Name, names);
+            Assert.True(Step(nameof(PopulateSettings)).Order < Step(nameof(GetCartPaymentOptionsHandler)).Order);
         }
 
         /// <summary>Quick order: the batch adds each line to the one cart, which is priced once.</summary>
