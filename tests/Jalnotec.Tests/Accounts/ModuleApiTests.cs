@@ -91,6 +91,34 @@ namespace Jalnotec.Tests.Accounts
             Assert.Equal(id, model.Id);
         }
 
+        /// <summary>
+        /// A new message (POST api/v1/messages) and a message marked read answer their link by the route's own
+        /// value, messageid: a POST's link is the message's address, and a PATCH's carries no "?id=".
+        /// </summary>
+        [Fact]
+        public void ANewOrReadMessagesLink_IsTheMessagesAddress()
+        {
+            // The site's routes, as its start maps them (the admin's OData attributes ask the container).
+            Assert.NotNull(Jalnotec.Tests.Data.TestDatabase.Locator);
+            var configuration = new HttpConfiguration();
+            configuration.MapHttpAttributeRoutes(new Jalnotec.Core.WebApi.InheritanceDirectRouteProvider());
+            configuration.EnsureInitialized();
+            var id = Guid.NewGuid();
+            var post = new HttpRequestMessage(HttpMethod.Post, "http://localhost/api/v1/messages");
+            post.SetConfiguration(configuration);
+            post.SetRouteData(configuration.Routes.GetRouteData(post));
+            var patch = new HttpRequestMessage(new HttpMethod("PATCH"), "http://localhost/api/v1/messages/" + id);
+            patch.SetConfiguration(configuration);
+            patch.SetRouteData(configuration.Routes.GetRouteData(patch));
+            var urlHelper = new Jalnotec.Core.WebApi.UrlHelper();
+
+            var added = new PostMessageMapper(this.objectMapper, urlHelper).MapResult(new AddMessageResult { MessageDto = new Jalnotec.Message.Services.Dtos.MessageDto { Id = id } }, post);
+            var read = new PatchMessageMapper(this.objectMapper, urlHelper).MapResult(new UpdateMessageResult { MessageId = id, HasRead = true }, patch);
+
+            Assert.Equal("http://localhost/api/v1/messages/" + id, added.Uri);
+            Assert.Equal("http://localhost/api/v1/messages/" + id, read.Uri);
+        }
+
         /// <summary>A new saved card goes to the service with the card's token, by which AddPaymentProfile stores it.</summary>
         [Fact]
         public void ANewPaymentProfile_PassesTheCardsTokenToTheService()
