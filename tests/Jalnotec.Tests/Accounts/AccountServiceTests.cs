@@ -24,7 +24,7 @@ namespace Jalnotec.Tests.Accounts
 
         private static Mock<ISiteContextService> SiteContextService() => Mock.Get(TestDatabase.Locator.GetInstance<ISiteContextService>("NonHttpSiteContextService"));
 
-        private static string[] Accounts(UserProfile user, Customer billTo, string role)
+        private static string[] Accounts(UserProfile user, Customer billTo, string role, bool isAdministration = false)
         {
             var siteContext = new Mock<ISiteContext>();
             siteContext.Setup(o => o.WebsiteDto).Returns(new WebsiteDto { Id = Guid.NewGuid() });
@@ -33,7 +33,7 @@ namespace Jalnotec.Tests.Accounts
             siteContext.Setup(o => o.LanguageDto).Returns(new LanguageDto { Id = Guid.NewGuid(), LanguageCode = "en-us" });
             siteContext.Setup(o => o.IsUserInRole(role)).Returns(true);
             SiteContextService().Setup(o => o.GetSiteContext()).Returns(siteContext.Object);
-            var result = TestDatabase.Locator.GetInstance<IAccountService>().GetAccountCollection(new GetAccountCollectionParameter { PageSize = 10 });
+            var result = TestDatabase.Locator.GetInstance<IAccountService>().GetAccountCollection(new GetAccountCollectionParameter { PageSize = 10, IsAdministration = isAdministration });
             return result.GetAccountResults.Select(o => o.UserProfile.UserName).OrderBy(o => o).ToArray();
         }
 
@@ -58,6 +58,9 @@ namespace Jalnotec.Tests.Accounts
 
             Assert.Equal(new[] { admin.UserName, buyer.UserName }, Accounts(admin, billTo, "Administrator"));
             Assert.Equal(new[] { buyer.UserName }, Accounts(buyer, billTo, "Buyer1"));
+
+            // The user administration (?expand=administration) lists each user once.
+            Assert.Equal(new[] { admin.UserName, buyer.UserName }, Accounts(admin, billTo, "Administrator", true));
         }
     }
 }
