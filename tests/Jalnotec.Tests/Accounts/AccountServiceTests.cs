@@ -4,6 +4,8 @@ namespace Jalnotec.Tests.Accounts
     using System.Linq;
     using Jalnotec.Account.Services;
     using Jalnotec.Account.Services.Parameters;
+    using Jalnotec.Account.Services.Pipelines;
+    using Jalnotec.Account.Services.Pipelines.Parameters;
     using Jalnotec.Core.Context;
     using Jalnotec.Data.Entities;
     using Jalnotec.Data.Entities.Dtos;
@@ -61,6 +63,29 @@ namespace Jalnotec.Tests.Accounts
 
             // The user administration (?expand=administration) lists each user once.
             Assert.Equal(new[] { admin.UserName, buyer.UserName }, Accounts(admin, billTo, "Administrator", true));
+        }
+
+        /// <summary>
+        /// Unassigning a ship-to from a user (PATCH api/v1/accounts/{id}/shiptos with assign false) runs the
+        /// account pipeline's UnassignCustomer: the user's link to it is gone once saved.
+        /// </summary>
+        [Fact]
+        public void UnassigningAShipTo_RemovesTheUsersLinkToIt()
+        {
+            var unitOfWork = TestDatabase.UnitOfWork();
+            var billTo = new Customer { CustomerNumber = "U" + this.key, IsBillTo = true, IsActive = true };
+            var shipTo = new Customer { CustomerNumber = "U" + this.key, CustomerSequence = "002", IsShipTo = true, IsActive = true };
+            unitOfWork.DataProvider.Insert(billTo);
+            unitOfWork.DataProvider.Insert(shipTo);
+            var user = this.User("ship", billTo);
+            user.Customers.Add(shipTo);
+            unitOfWork.DataProvider.Insert(user);
+            unitOfWork.Save();
+
+            TestDatabase.Locator.GetInstance<IAccountPipeline>().UnassignCustomer(new UnassignCustomerParameter(user, shipTo));
+            unitOfWork.Save();
+
+            Assert.Equal(new[] { billTo.Id }, TestDatabase.UnitOfWork().GetRepository<Customer>().GetTable().Where(o => o.UserProfiles.Any(u => u.Id == user.Id)).Select(o => o.Id).ToArray());
         }
     }
 }
