@@ -3,6 +3,7 @@ namespace Jalnotec.Account.WebApi.V1.ApiModels
     using Jalnotec.Catalog.WebApi.V1.ApiModels;
     using Jalnotec.Core.WebApi;
     using System;
+    using System.Collections.Generic;
 
     /// <summary>
     /// An account as the API shows and takes it.
@@ -28,6 +29,32 @@ namespace Jalnotec.Account.WebApi.V1.ApiModels
         public bool? RequiresActivation { get; set; }
 
         public string Approver { get; set; }
+
+        public string Role { get; set; }
+
+        public string RoleTranslated { get; set; }
+
+        public string VmiRole { get; set; }
+
+        public string VmiRoleTranslated { get; set; }
+
+        public bool? IsSubscribed { get; set; }
+
+        public bool CanApproveOrders { get; set; }
+
+        public bool CanViewApprovalOrders { get; set; }
+
+        public string DefaultLocation { get; set; }
+
+        public ICollection<string> AvailableApprovers { get; set; }
+
+        public ICollection<string> AvailableRoles { get; set; }
+
+        public IDictionary<string, string> AvailableRolesTranslated { get; set; }
+
+        public bool SetDefaultCustomer { get; set; }
+
+        public Guid? DefaultCustomerId { get; set; }
 
         public string ActivationStatus { get; set; }
 
