@@ -14,6 +14,7 @@ namespace Jalnotec.Tests.Quotes
     using Jalnotec.Tests.Data;
     using Jalnotec.WishLists.Services;
     using Jalnotec.WishLists.Services.Parameters;
+    using Jalnotec.WishLists.Services.Results;
     using Jalnotec.WishLists.SystemSettings;
     using Jalnotec.WishLists.WebApi.V1;
     using Jalnotec.WishLists.WebApi.V1.ApiModels;
@@ -110,6 +111,42 @@ namespace Jalnotec.Tests.Quotes
 
             var model = Assert.IsType<OkNegotiatedContentResult<WishListCollectionModel>>(controller.GetCollectionAsync().Result).Content;
             Assert.Equal(new[] { "Garden" }, model.WishListCollection.Select(o => o.Name).ToArray());
+        }
+
+        /// <summary>
+        /// Changing a line (PATCH api/v1/wishlists/{id}/wishlistlines/{lineId}) sets its quantity and notes and,
+        /// moved to the top, renumbers the list; removing a line closes the gap (both on PostgreSQL's statement).
+        /// </summary>
+        [Fact]
+        public void ALineMovedToTheTop_RenumbersTheList_AndARemovedLineLeavesNoGap()
+        {
+            var userId = NewUser();
+            var list = SignedIn(userId).AddWishList(new AddWishListParameter { Name = "Moves" }).WishList;
+            var unitOfWork = TestDatabase.UnitOfWork();
+            var lines = Enumerable.Range(1, 3).Select(i =>
+            {
+                var number = "WL" + i + Guid.NewGuid().ToString("N").Substring(0, 8);
+                var product = new Product { ErpNumber = number, Name = number, UrlSegment = number, UnitOfMeasure = "EA" };
+                unitOfWork.DataProvider.Insert(product);
+                unitOfWork.Save();
+                var line = new WishListProduct { WishListId = list.Id, ProductId = product.Id, QtyOrdered = 1, UnitOfMeasure = "EA", Notes = string.Empty, SortOrder = i };
+                unitOfWork.DataProvider.Insert(line);
+                return line;
+            }).ToArray();
+            unitOfWork.Save();
+            int[] SortOrders() => lines.Select(o => unitOfWork.GetRepository<WishListProduct>().GetTable().Where(p => p.Id == o.Id).Select(p => p.SortOrder).SingleOrDefault()).ToArray();
+
+            var update = new Jalnotec.WishLists.Services.Handlers.UpdateWishListLineHandler.UpdateWishListLine(null) { NextHandler = new Jalnotec.WishLists.Services.Handlers.UpdateWishListLineHandler.ReorderWishListLines() };
+            var updated = update.Execute(unitOfWork, new UpdateWishListLineParameter(list.Id, lines[2].Id) { Qty = 4, Notes = "four", SortOrder = 1, GetWishListResult = new GetWishListResult { WishList = list } }, new UpdateWishListLineResult());
+
+            Assert.Equal(ResultCode.Success, updated.ResultCode);
+            Assert.Equal((4m, "four"), (updated.WishListLine.QtyOrdered, updated.WishListLine.Notes));
+            Assert.Equal(new[] { 2, 3, 1 }, SortOrders());
+
+            unitOfWork.GetRepository<WishListProduct>().Delete(lines[0]);
+            new Jalnotec.WishLists.Services.Handlers.RemoveWishListLineHandler.ReorderWishListLines().Execute(unitOfWork, new RemoveWishListLineParameter(list.Id, lines[0].Id), new RemoveWishListLineResult());
+
+            Assert.Equal(new[] { 0, 2, 1 }, SortOrders());
         }
 
         [Fact]

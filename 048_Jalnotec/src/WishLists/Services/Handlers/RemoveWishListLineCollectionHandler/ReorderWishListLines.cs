@@ -3,6 +3,7 @@ namespace Jalnotec.WishLists.Services.Handlers.RemoveWishListLineCollectionHandl
     using System.Collections.ObjectModel;
     using System.Data;
     using System.Data.SqlClient;
+    using Jalnotec.Core.EntityFramework;
     using Jalnotec.Core.Interfaces.Data;
     using Jalnotec.Core.Interfaces.Dependency;
     using Jalnotec.Core.Services.Handlers;
@@ -32,8 +33,9 @@ namespace Jalnotec.WishLists.Services.Handlers.RemoveWishListLineCollectionHandl
 
             // Example: if the remaining sort orders are 1, 3 and 7, they become 1, 2 and 3, and
             // their relative order is kept.
+            // PostgreSQL updates no CTE: its statement numbers the rows in a subquery.
             unitOfWork.DataProvider.SqlExecuteNonQuery(
-                @"WITH cte AS
+                !DbConnectionFactory.IsSqlServer ? "UPDATE WishListProduct SET SortOrder = n.RowNumber FROM (SELECT Id, ROW_NUMBER() OVER (ORDER BY SortOrder) AS RowNumber FROM WishListProduct WHERE WishListId = @wishListId) n WHERE WishListProduct.Id = n.Id" : @"WITH cte AS
                     (
                         SELECT *, ROW_NUMBER() OVER (ORDER BY SortOrder) AS RowNumber
                         FROM WishListProduct

@@ -1,3 +1,4 @@
+using Jalnotec.Core.EntityFramework;
 using Jalnotec.Core.Interfaces.Data;
 using Jalnotec.Core.Interfaces.Dependency;
 using Jalnotec.Core.Services.Handlers;
@@ -27,8 +28,9 @@ namespace Jalnotec.WishLists.Services.Handlers.RemoveWishListLineHandler
         new SqlParameter("wishListId", parameter.WishListId)
       };
       // Renumbers the remaining lines 1..n in their existing order. For example, sort orders 1, 2,
-      // 4, 5 become 1, 2, 3, 4. The command timeout is 90.
-      unitOfWork.DataProvider.SqlExecuteNonQuery("WITH cte AS\r\n                    (\r\n                        SELECT *, ROW_NUMBER() OVER (ORDER BY SortOrder) AS RowNumber\r\n                        FROM WishListProduct\r\n                        WHERE WishListId = @wishListId\r\n                    )\r\n                    UPDATE cte SET SortOrder = RowNumber", parameters, 90, true);
+      // 4, 5 become 1, 2, 3, 4. The command timeout is 90. PostgreSQL updates no CTE: its statement
+      // numbers the rows in a subquery.
+      unitOfWork.DataProvider.SqlExecuteNonQuery(!DbConnectionFactory.IsSqlServer ? "UPDATE WishListProduct SET SortOrder = n.RowNumber FROM (SELECT Id, ROW_NUMBER() OVER (ORDER BY SortOrder) AS RowNumber FROM WishListProduct WHERE WishListId = @wishListId) n WHERE WishListProduct.Id = n.Id" : "WITH cte AS\r\n                    (\r\n                        SELECT *, ROW_NUMBER() OVER (ORDER BY SortOrder) AS RowNumber\r\n                        FROM WishListProduct\r\n                        WHERE WishListId = @wishListId\r\n                    )\r\n                    UPDATE cte SET SortOrder = RowNumber", parameters, 90, true);
       return this.NextHandler.Execute(unitOfWork, parameter, result);
     }
   }

@@ -2,10 +2,14 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
+using Jalnotec.Common.Providers;
+using Jalnotec.Core.Context;
+using Jalnotec.Core.EntityFramework;
 using Jalnotec.Core.Interfaces.Data;
 using Jalnotec.Core.Interfaces.Dependency;
 using Jalnotec.Core.Interfaces.EnumTypes;
 using Jalnotec.Core.Interfaces.Localization;
+using Jalnotec.Core.Providers;
 using Jalnotec.Core.Services;
 using Jalnotec.Core.Services.Handlers;
 using Jalnotec.Data.Entities;
@@ -16,6 +20,61 @@ using Jalnotec.WishLists.Services.Results;
 
 namespace Jalnotec.WishLists.Services.Handlers.UpdateWishListLineHandler
 {
+	/// <summary>
+	/// Loads the list (the caller's, when it passes one) and its line, and sets the line's quantity,
+	/// unit, notes and sort order; a new sort order has the lines reordered at 850. Written from the
+	/// steps after it and the line removal's steps (no file held the chain's first steps).
+	/// </summary>
+	[DependencyName("UpdateWishListLine")]
+	public sealed class UpdateWishListLine : HandlerBase<UpdateWishListLineParameter, UpdateWishListLineResult>
+	{
+		private readonly IWishListService wishListService;
+
+		public UpdateWishListLine(IWishListService wishListService)
+		{
+			this.wishListService = wishListService;
+		}
+
+		public override int Order { get; } = 500;
+
+		public override UpdateWishListLineResult Execute(IUnitOfWork unitOfWork, UpdateWishListLineParameter parameter, UpdateWishListLineResult result)
+		{
+			result.GetWishListResult = parameter.GetWishListResult ?? this.wishListService.GetWishList(new GetWishListParameter { WishListId = parameter.WishListId, ExcludeListLines = true });
+			if (result.GetWishListResult.ResultCode != ResultCode.Success)
+			{
+				return this.CreateErrorServiceResult(result, result.GetWishListResult.SubCode, result.GetWishListResult.Message);
+			}
+
+			var wishList = result.GetWishListResult.WishList;
+			result.WishListLine = unitOfWork.GetRepository<WishListProduct>().Get(parameter.WishListLineId);
+			if (result.WishListLine == null || result.WishListLine.WishListId != wishList.Id)
+			{
+				return this.CreateErrorServiceResult(result, SubCode.NotFound, MessageProvider.Current.Lists_Line_NotFound);
+			}
+
+			// As the line's removal: the list allows editing or the caller owns it.
+			var userProfileId = (SiteContext.Current.UserProfileDto ?? SiteContext.Current.RememberedUserProfileDto).Id;
+			if (!wishList.AllowEdit && wishList.UserProfileId != userProfileId)
+			{
+				return this.CreateErrorServiceResult(result, SubCode.Forbidden, MessageProvider.Current.Forbidden);
+			}
+
+			result.WishListLine.QtyOrdered = parameter.Qty ?? result.WishListLine.QtyOrdered;
+			result.WishListLine.UnitOfMeasure = parameter.UnitOfMeasure ?? result.WishListLine.UnitOfMeasure;
+			result.WishListLine.Notes = parameter.Notes ?? result.WishListLine.Notes;
+			if (parameter.SortOrder > 0 && parameter.SortOrder != result.WishListLine.SortOrder)
+			{
+				parameter.ReorderLines = true;
+				parameter.OldSortOrder = result.WishListLine.SortOrder;
+				result.WishListLine.SortOrder = parameter.SortOrder;
+			}
+
+			wishList.ModifiedByUserProfileId = userProfileId;
+			wishList.ModifiedOn = DateTimeProvider.Current.Now;
+			return this.NextHandler.Execute(unitOfWork, parameter, result);
+		}
+	}
+
 	/// <summary>
 	/// Builds the line's display result after the line entity has been changed; runs at order 800,
 	/// before reordering at 850.
@@ -124,8 +183,9 @@ namespace Jalnotec.WishLists.Services.Handlers.UpdateWishListLineHandler
 			}
 
 			// Closes gaps and duplicates left by the shifts: sort orders 1, 3, 3, 7 become 1, 2,
-			// 3, 4. Ties keep whatever order ROW_NUMBER gives them.
-			unitOfWork.DataProvider.SqlExecuteNonQuery(@"WITH cte AS
+			// 3, 4. Ties keep whatever order ROW_NUMBER gives them. PostgreSQL updates no CTE: its
+			// statement numbers the rows in a subquery.
+			unitOfWork.DataProvider.SqlExecuteNonQuery(!DbConnectionFactory.IsSqlServer ? "UPDATE WishListProduct SET SortOrder = n.RowNumber FROM (SELECT Id, ROW_NUMBER() OVER (ORDER BY SortOrder) AS RowNumber FROM WishListProduct WHERE WishListId = @wishListId) n WHERE WishListProduct.Id = n.Id" : @"WITH cte AS
                     (
                         SELECT *, ROW_NUMBER() OVER (ORDER BY SortOrder) AS RowNumber
                         FROM WishListProduct
