@@ -8,6 +8,7 @@ using System.Threading;
 using Jalnotec.Catalog.Services.Dtos;
 using Jalnotec.Common.Logging;
 using Jalnotec.Common.Providers;
+using Jalnotec.Core.EntityFramework;
 using Jalnotec.Core.Interfaces.Data;
 using Jalnotec.Core.Interfaces.Dependency;
 using Jalnotec.Core.Interfaces.Plugins.Caching;
@@ -182,9 +183,11 @@ namespace Jalnotec.RealTimeInventory.Services
                 new SqlParameter("@lowStockQuantity", _inventorySettings.LowStockQuantity)
             };
             // One numbered parameter is added per warehouse id, so ids are never inlined into the
-            // SQL text. An empty WarehouseIds list yields "IN ()", which is not valid SQL.
+            // SQL text. An empty WarehouseIds list yields "IN ()", which is not valid SQL; without
+            // a list (the request named none, which the handler lets through) every warehouse is
+            // asked, of which the query keeps the cart's website's.
             var warehouseIdParameterNames = new List<string>();
-            foreach (var warehouseId in cartInventoryParameter.WarehouseIds)
+            foreach (var warehouseId in cartInventoryParameter.WarehouseIds ?? UnitOfWorkFactory.GetUnitOfWork().GetRepository<Warehouse>().GetTable().Select(o => o.Id).ToList())
             {
                 var parameterName = $"@warehouseId{warehouseIdParameterNames.Count}";
                 warehouseIdParameterNames.Add(parameterName);
@@ -195,8 +198,42 @@ namespace Jalnotec.RealTimeInventory.Services
             // is ranked 1 (ok) < 2 (short) < 3 (low), so MAX takes the worst line, and the outer
             // CASE swaps 2 and 3 into message types. The low-stock threshold comes from safety
             // stock, then the product's own level, then the setting. Quote-required products are
-            // ignored.
-            var sqlQuery = $@"
+            // ignored. PostgreSQL's statement is the same query in its words (COALESCE, booleans, now()).
+            var sqlQuery = !DbConnectionFactory.IsSqlServer ? $@"
+            SELECT pwa.WarehouseId AS ""WarehouseId"",
+                CASE MAX(pwa.Availability) WHEN 1 THEN 1 WHEN 2 THEN 3 WHEN 3 THEN 2 END AS ""AvailabilityMessageType""
+            FROM
+                (SELECT pwd.WarehouseId,
+                    CASE
+                        WHEN NOT pwd.TrackInventory THEN 1
+                        WHEN pwd.QtyAvailable < pwd.QtyOrdered THEN 3
+                        WHEN pwd.QtyAvailable <= pwd.LowStockQty THEN 2
+                        ELSE 1
+                    END AS Availability
+                FROM
+                    (SELECT w.Id AS WarehouseId, pqo.ProductId, p.TrackInventory, pqo.QtyOrdered,
+                        COALESCE(pw.ErpQtyAvailable, 0) - COALESCE(pw.QtyOnOrder, 0) AS QtyAvailable,
+                        CASE
+                            WHEN pw.SafetyStock > 0 THEN pw.SafetyStock
+                            WHEN p.LowStockLevel > 0 THEN p.LowStockLevel
+                            ELSE @lowStockQuantity
+                        END AS LowStockQty
+                    FROM
+                        (SELECT ol.WebSiteId, ol.ProductId, SUM(ol.QtyOrdered * COALESCE(puom.QtyPerBaseUnitOfMeasure, 1)) AS QtyOrdered
+                        FROM OrderLine ol
+                            LEFT JOIN ProductUnitOfMeasure puom ON puom.ProductId = ol.ProductId AND puom.UnitOfMeasure = ol.UnitOfMeasure
+                        WHERE ol.CustomerOrderId = @cartId
+                        GROUP BY ol.WebSiteId, ol.ProductId) AS pqo
+                        CROSS JOIN Warehouse w
+                        INNER JOIN Product p ON p.Id = pqo.ProductId
+                        INNER JOIN WarehouseWebsite ww ON ww.WarehouseId = w.Id AND ww.WebSiteId = pqo.WebSiteId
+                        LEFT JOIN ProductWarehouse pw ON pqo.ProductId = pw.ProductId AND w.Id = pw.WarehouseId
+                    WHERE (w.DeactivateOn IS NULL OR w.DeactivateOn > now())
+                        AND NOT p.IsQuoteRequired
+                        AND w.Id IN ({string.Join(",", warehouseIdParameterNames)})
+                    ) AS pwd
+                ) AS pwa
+            GROUP BY pwa.WarehouseId" : $@"
             SELECT
                 pwa.WarehouseId,
                 CASE MAX(pwa.[Availability])
