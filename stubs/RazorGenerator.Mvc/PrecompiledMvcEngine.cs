@@ -31,6 +31,10 @@ namespace RazorGenerator.Mvc
             this.MasterLocationFormats = this.ViewLocationFormats;
             this.AreaMasterLocationFormats = this.AreaViewLocationFormats;
             this.FileExtensions = new[] { "cshtml" };
+
+            // MVC's view location cache keys a found path by the engine's type, not its instance: two
+            // engines over other base paths would take each other's paths. The lookup is a dictionary's.
+            this.ViewLocationCache = DefaultViewLocationCache.Null;
         }
 
         protected override bool FileExists(ControllerContext controllerContext, string virtualPath)
