@@ -82,6 +82,8 @@ namespace Jalnotec.Tests.WebFramework
                     route.Values["controller"] = "Search";
                     route.DataTokens["area"] = "Admin";
                     var context = new ControllerContext(new HttpContextWrapper(HttpContext.Current), route, DependencyLocator.Current.GetInstance<Jalnotec.Admin.Controllers.SearchController>());
+                    // Looked up twice, as a URL's two requests: the second goes through MVC's view location cache.
+                    ViewEngines.Engines.FindPartialView(context, "Indexing");
                     var view = ViewEngines.Engines.FindPartialView(context, "Indexing").View;
                     var writer = new StringWriter();
                     view.Render(new ViewContext(context, view, new ViewDataDictionary(), new TempDataDictionary(), writer), writer);
