@@ -9,7 +9,7 @@ namespace Jalnotec.Brands.Content
     /// One shared page renders every brand, so it has no fixed URL of its own.
     /// </summary>
     [SkipContentPageUrlValidation]
-    public class BrandDetailPage : BrandPage, ICreatableOptionalContent
+    public class BrandDetailPage : BrandPage, ICreatableOptionalContent, ICreatableContent
     {
         public override string Url
         {

@@ -7,7 +7,6 @@ using Jalnotec.Brands.Services.Parameters;
 using Jalnotec.Catalog.SystemSettings;
 using Jalnotec.Common.Extensions;
 using Jalnotec.Core.Context;
-using Jalnotec.Core.Context.Services;
 using Jalnotec.Core.Interfaces.Data;
 using Jalnotec.Core.Interfaces.Dependency;
 using Jalnotec.Core.Plugins.Catalog;
@@ -19,7 +18,8 @@ using Jalnotec.Data.Entities.Extensions;
 using Jalnotec.WebFramework.Content;
 using Jalnotec.WebFramework.Content.Interfaces;
 using Jalnotec.WebFramework.Mvc;
-using Microsoft.AspNetCore.Mvc;
+using System.Web.Mvc;
+using Jalnotec.Core.Interfaces.Plugins.Caching;
 
 namespace Jalnotec.Brands.Controllers
 {
@@ -30,7 +30,7 @@ namespace Jalnotec.Brands.Controllers
         protected readonly IContentItemActionResultHandler ContentItemActionResultHandler;
         protected readonly IExperimentManager ExperimentManager;
         protected readonly IBrandService BrandService;
-        protected readonly ICatalogContextService CatalogContextService;
+        protected readonly IPerRequestCacheManager PerRequestCacheManager;
         protected readonly ICatalogPathBuilder CatalogPathBuilder;
         protected readonly CatalogUrlSettings CatalogUrlSettings;
         protected readonly ISiteContextService SiteContextService;
@@ -41,7 +41,7 @@ namespace Jalnotec.Brands.Controllers
             IContentItemActionResultHandler contentItemActionResultHandler,
             IExperimentManager experimentManager,
             IBrandService brandService,
-            ICatalogContextService catalogContextService,
+            IPerRequestCacheManager perRequestCacheManager,
             ICatalogPathBuilder catalogPathBuilder,
             CatalogUrlSettings catalogUrlSettings,
             ISiteContextServiceFactory siteContextServiceFactory)
@@ -51,7 +51,7 @@ namespace Jalnotec.Brands.Controllers
             ContentItemActionResultHandler = contentItemActionResultHandler;
             ExperimentManager = experimentManager;
             BrandService = brandService;
-            CatalogContextService = catalogContextService;
+            PerRequestCacheManager = perRequestCacheManager;
             CatalogPathBuilder = catalogPathBuilder;
             CatalogUrlSettings = catalogUrlSettings;
             SiteContextService = siteContextServiceFactory.GetSiteContextService();
@@ -101,7 +101,7 @@ namespace Jalnotec.Brands.Controllers
                     // redirect loop.
                     if (!path.ToString().EndsWithIgnoreCase(redirectLocation))
                     {
-                        return Redirect(redirectLocation + HttpContext.Request.Url().Query);
+                        return Redirect(redirectLocation + HttpContext.Request.Url.Query);
                     }
 
                     var brandsPage = ContentHelper.GetPage<BrandsPage>().Page;
@@ -122,12 +122,12 @@ namespace Jalnotec.Brands.Controllers
             {
                 // Any other spelling of the brand path redirects to its DetailPagePath, keeping
                 // the query string.
-                return Redirect(brandResult.GetBrandResult.DetailPagePath + HttpContext.Request.Url().Query);
+                return Redirect(brandResult.GetBrandResult.DetailPagePath + HttpContext.Request.Url.Query);
             }
 
             // Setting the brand in the catalog context must happen before the page is resolved, so
             // brand widgets can read it.
-            CatalogContextService.SetCatalogContext(new CatalogContext
+            PerRequestCacheManager.Add(CatalogContext.CacheKey, new CatalogContext
             {
                 BrandId = brandResult.GetBrandResult.Id
             });

@@ -20,7 +20,7 @@ namespace Jalnotec.ContentLibrary.ContentFields
         /// Each value is both key and display text, e.g. {"S","M"} gives S→S and M→M. A null array
         /// throws.
         /// </summary>
-        public DropDownContentFieldAttribute(string[] possibleValues) : this()
+        public DropDownContentFieldAttribute(params string[] possibleValues) : this()
         {
             this.Options = possibleValues.Select(o => new KeyValuePair<string, string>(o, o)).ToArray();
         }

@@ -82,13 +82,13 @@ namespace Jalnotec.ContentLibrary.Widgets
 
         /// <summary>
         /// &amp;&amp; binds tighter than ||: a signed-in or remembered user is always allowed;
-        /// otherwise only when storefront access is none of Everyone, OrderEntry or All.
+        /// otherwise only when storefront access asks no sign-in.
         /// </summary>
         protected virtual bool IsQuickOrderAllowed() =>
             SiteContext.Current.UserProfileDto != null ||
             SiteContext.Current.RememberedUserProfileDto != null ||
-            SecuritySettings.StorefrontAccess != StorefrontAccess.Everyone &&
-            SecuritySettings.StorefrontAccess != StorefrontAccess.OrderEntry &&
-            SecuritySettings.StorefrontAccess != StorefrontAccess.All;
+            SecuritySettings.StorefrontAccess != StorefrontAccess.SignInRequiredToBrowse &&
+            SecuritySettings.StorefrontAccess != StorefrontAccess.SignInRequiredToAddToCart &&
+            SecuritySettings.StorefrontAccess != StorefrontAccess.SignInRequiredToAddToCartOrSeePrices;
     }
 }

@@ -4,6 +4,7 @@ namespace Jalnotec.ContentLibrary
 
     using Jalnotec.ContentLibrary.Filters;
     using Jalnotec.ContentLibrary.Pages;
+    using Jalnotec.Core.Context;
     using Jalnotec.Core.Interfaces.Dependency;
     using Jalnotec.Data.Entities;
     using Jalnotec.WebFramework.Content;
@@ -20,23 +21,23 @@ namespace Jalnotec.ContentLibrary
         {
         }
 
-        public override FilterResult Execute(ContentPage page, IContextProvider contextProvider)
+        public override FilterResult Execute(ContentPage page)
         {
-            var currentWebsite = contextProvider.CurrentWebSite;
+            var currentWebsite = SiteContext.Current.WebsiteDto;
             // The change-customer and sign-in pages are exempt, otherwise the redirects below
             // would send users back to a page that redirects them again.
             if (currentWebsite != null && currentWebsite.IsRestricted && page is not Jalnotec.Account.Content.ChangeCustomerPage && page is not
 Jalnotec.Account.Content.SignInPage)
             {
-                if (contextProvider.CurrentUserProfile == null)
+                if (SiteContext.Current.UserProfileDto == null)
                 {
                     return this.RedirectToSignIn(page, true);
                 }
 
-                var customer = contextProvider.CurrentCustomer;
+                var customer = SiteContext.Current.BillTo;
                 // An account with no allowed storefronts fails this check, since All is true on an
                 // empty list.
-                if (customer == null || customer.AllowedWebSites.ToList().All(o => o.Id != currentWebsite.Id))
+                if (customer == null || customer.Websites.ToList().All(o => o.Id != currentWebsite.Id))
                 {
                     return this.RedirectToChangeCustomerPage(page, true);
                 }

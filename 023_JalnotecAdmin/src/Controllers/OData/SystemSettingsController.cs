@@ -2,16 +2,21 @@ namespace Jalnotec.Admin.Controllers.OData
 {
     using System;
     using System.Collections.Generic;
+    using System.Reflection;
     using System.Web.Http;
 
     using Jalnotec.Admin.Attributes;
     using Jalnotec.Admin.SystemSettings;
     using Jalnotec.Common.Dependencies;
+    using Jalnotec.Common.Extensions;
+    using Jalnotec.Core.Context;
+    using Jalnotec.Core.SystemSetting;
     using Jalnotec.Core.ApplicationDictionary;
     using Jalnotec.Core.Interfaces.Data;
     using Jalnotec.Core.Interfaces.Plugins.SystemSetting;
     using Jalnotec.Core.SystemSetting.Groups;
     using Jalnotec.Data.Entities;
+    using Jalnotec.WebFramework.Content.Interfaces;
 
     using Microsoft.AspNet.OData;
     using Microsoft.AspNet.OData.Routing;
@@ -43,6 +48,13 @@ namespace Jalnotec.Admin.Controllers.OData
                 var settingsGroup = (BaseSettingsGroup)DependencyLocator.Current.GetInstance<ISettingsGroup>(names[0] + "Settings");
                 settingsGroup.OverrideCurrentWebsite(websiteId);
                 settingsGroup.SetValue(setting.Value, names[1]);
+                // A setting marked RunOptionalCreators (Catalog's EnableBrands) makes the optional pages (the brand
+                // pages) when it is set to that value.
+                var runOptionalCreators = settingsGroup.GetType().GetProperty(names[1])?.GetCustomAttribute<RunOptionalCreatorsAttribute>();
+                if (runOptionalCreators != null && runOptionalCreators.ValueForExecution.EqualsIgnoreCase(setting.Value))
+                {
+                    DependencyLocator.Current.GetInstance<IContentInitializer>().RunOptional(websiteId ?? SiteContext.Current.WebsiteDto.Id);
+                }
             }
 
             return this.Ok();

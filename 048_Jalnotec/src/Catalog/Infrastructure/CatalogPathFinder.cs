@@ -78,7 +78,7 @@ namespace Jalnotec.Catalog.Infrastructure
                     var websiteCategoryIdsQuery = unitOfWork.GetRepository<Category>().GetTableAsNoTracking().Where(o => o.WebsiteId == websiteId).Select(o => o.Id);
                     var languageIdsForCategoriesQuery = unitOfWork.GetRepository<TranslationProperty>().GetTableAsNoTracking()
                         .Where(o => websiteCategoryIdsQuery.Contains(o.ParentId) && o.ParentTable == table && o.Name == "UrlSegment" && o.TranslatedValue == path)
-                        .Select(o => o.LanguageId);
+                        .Select(o => (Guid?)o.LanguageId);
 
                     // Union removes duplicates in the database; a null language id becomes
                     // Guid.Empty before the set is built.

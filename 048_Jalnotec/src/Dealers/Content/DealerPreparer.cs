@@ -81,8 +81,8 @@ namespace Jalnotec.Dealers.Content
 
             // Blocks on the async controller call and expects it to return an ObjectResult
             // wrapping a DealerModel.
-            var result = service.GetAsync(src).Result as Microsoft.AspNetCore.Mvc.ObjectResult;
-            return result.Value as DealerModel;
+            var result = service.GetAsync(src).Result as System.Web.Http.Results.OkNegotiatedContentResult<DealerModel>;
+            return result?.Content;
         }
     }
 }

@@ -3,7 +3,7 @@ using Jalnotec.WebFramework.Content.Attributes;
 
 namespace Jalnotec.JobQuote.Content
 {
-    using Jalnotec.Data.Entities;
+    using Jalnotec.Catalog.Services.Dtos;
 
     /// <summary>
     /// Can be placed only on the job quote detail page.
@@ -15,9 +15,9 @@ namespace Jalnotec.JobQuote.Content
         /// Exposes the availability enum values as ints so the view can compare them with the
         /// numbers on each cart line.
         /// </summary>
-        public int AvailabilityMessage_NoMessage => (int)CartLine.DisplayAvailabilityMessage.NoMessage;
-        public int AvailabilityMessage_Available => (int)CartLine.DisplayAvailabilityMessage.Available;
-        public int AvailabilityMessage_OutOfStock => (int)CartLine.DisplayAvailabilityMessage.OutOfStock;
-        public int AvailabilityMessage_LowStock => (int)CartLine.DisplayAvailabilityMessage.LowStock;
+        public int AvailabilityMessage_NoMessage => (int)AvailabilityMessageType.NoMessage;
+        public int AvailabilityMessage_Available => (int)AvailabilityMessageType.Available;
+        public int AvailabilityMessage_OutOfStock => (int)AvailabilityMessageType.OutOfStock;
+        public int AvailabilityMessage_LowStock => (int)AvailabilityMessageType.LowStock;
     }
 }

@@ -3,7 +3,7 @@ using Jalnotec.Core.Interfaces.Dependency;
 using Jalnotec.PunchOut.Services.Pipelines;
 using Jalnotec.PunchOut.Services.Pipelines.Parameters;
 using Jalnotec.WebFramework.Content;
-using Microsoft.AspNetCore.Mvc;
+using System.Web.Mvc;
 
 namespace Jalnotec.PunchOut.Content
 {

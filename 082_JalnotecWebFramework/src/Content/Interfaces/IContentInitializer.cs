@@ -9,5 +9,10 @@ namespace Jalnotec.WebFramework.Content.Interfaces
     public interface IContentInitializer : IDependency
     {
         void Run(Guid websiteId);
+
+        /// <summary>
+        /// Makes the optional pages (ICreatableOptionalContent) whose creators find their parents.
+        /// </summary>
+        void RunOptional(Guid websiteId);
     }
 }

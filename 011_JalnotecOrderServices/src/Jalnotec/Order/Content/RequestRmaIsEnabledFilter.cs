@@ -2,6 +2,8 @@ using Jalnotec.WebFramework.Content;
 using Jalnotec.WebFramework.Mvc;
 using Jalnotec.Core.Interfaces.Data;
 using Jalnotec.Data.Entities;
+using Jalnotec.Common.Dependencies;
+using Jalnotec.Order.SystemSettings;
 
 namespace Jalnotec.Order.Content
 {
@@ -16,9 +18,16 @@ namespace Jalnotec.Order.Content
         {
         }
 
-        protected override string WebSiteConfigurationName
+        protected virtual string WebSiteConfigurationName
         {
             get { return "RMA_Enabled"; }
+        }
+
+        public override FilterResult Execute(RequestRmaPage page)
+        {
+            // This version keeps the website's RMA_Enabled as the order history setting RmaEnabled
+            // (OrderHistory_RmaEnabled), which gives the order settings their AllowRma.
+            return DependencyLocator.Current.GetInstance<OrderHistorySettings>().RmaEnabled ? null : this.NotEnabledResult();
         }
     }
 }
