@@ -27,6 +27,8 @@ namespace Jalnotec.Tests.Admin
     using Jalnotec.Tests.Data;
     using Jalnotec.Tests.Search;
 
+    using Microsoft.OData.Edm;
+
     using Moq;
 
     using Newtonsoft.Json.Linq;
@@ -59,6 +61,20 @@ namespace Jalnotec.Tests.Admin
 
             Assert.IsType<HelpMenuController>(locator.GetInstance<System.Web.Mvc.IController>("admin:helpmenu"));
             Assert.IsType<global::Jalnotec.Admin.Controllers.SystemSettingsController>(locator.GetInstance<System.Web.Mvc.IController>("admin:systemsettings"));
+        }
+
+        [Fact]
+        public void EveryEntitySetOfTheAdminModel_HasItsODataController()
+        {
+            // The route names a set's controller by the set's name; the program's assembly holds them all.
+            var assembly = typeof(ODataEdmModelProvider).Assembly;
+            var config = new HttpConfiguration();
+            config.Services.Replace(typeof(IAssembliesResolver), Mock.Of<IAssembliesResolver>(o => o.GetAssemblies() == new List<Assembly> { assembly }));
+            var controllers = new DefaultHttpControllerSelector(config).GetControllerMapping();
+            var entitySets = ODataEdmModelProvider.EdmModel.EntityContainer.EntitySets().Where(o => typeof(EntityBase).IsAssignableFrom(assembly.GetType(o.EntityType().FullTypeName()))).Select(o => o.Name).ToList();
+
+            Assert.Contains("Brands", entitySets);
+            Assert.Empty(entitySets.Where(o => !controllers.ContainsKey(o) || !typeof(Microsoft.AspNet.OData.ODataController).IsAssignableFrom(controllers[o].ControllerType)));
         }
 
         /// <summary>

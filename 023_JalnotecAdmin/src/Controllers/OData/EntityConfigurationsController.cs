@@ -1,0 +1,25 @@
+namespace Jalnotec.Admin.Controllers.OData
+{
+    using System;
+
+    using Jalnotec.Admin.Attributes;
+    using Jalnotec.Core.ApplicationDictionary;
+    using Jalnotec.Core.Interfaces.Data;
+    using Jalnotec.Data.Entities;
+
+    using Microsoft.AspNet.OData.Routing;
+
+    /// <summary>
+    /// OData endpoints for entity configurations: the model's entity set EntityConfigurations, through the base controller's
+    /// reads and writes (written for the set the admin model names and no controller served).
+    /// </summary>
+    [ODataRoutePrefix("entityconfigurations")]
+    [AdminApiAuthorization(typeof(EntityConfiguration))]
+    public class EntityConfigurationsController : ODataBaseController<EntityConfiguration>
+    {
+        public EntityConfigurationsController(IUnitOfWorkFactory unitOfWorkFactory, Lazy<IEntityDefinitionProvider> entityDefinitionProvider)
+            : base(unitOfWorkFactory, entityDefinitionProvider)
+        {
+        }
+    }
+}

@@ -1,0 +1,25 @@
+namespace Jalnotec.Admin.Controllers.OData
+{
+    using System;
+
+    using Jalnotec.Admin.Attributes;
+    using Jalnotec.Core.ApplicationDictionary;
+    using Jalnotec.Core.Interfaces.Data;
+    using Jalnotec.Data.Entities;
+
+    using Microsoft.AspNet.OData.Routing;
+
+    /// <summary>
+    /// OData endpoints for vendors: the model's entity set Vendors, through the base controller's
+    /// reads and writes (written for the set the admin model names and no controller served).
+    /// </summary>
+    [ODataRoutePrefix("vendors")]
+    [AdminApiAuthorization(typeof(Vendor))]
+    public class VendorsController : ODataBaseController<Vendor>
+    {
+        public VendorsController(IUnitOfWorkFactory unitOfWorkFactory, Lazy<IEntityDefinitionProvider> entityDefinitionProvider)
+            : base(unitOfWorkFactory, entityDefinitionProvider)
+        {
+        }
+    }
+}
