@@ -74,7 +74,7 @@ namespace Jalnotec.Tests.Admin
             var entitySets = ODataEdmModelProvider.EdmModel.EntityContainer.EntitySets().Where(o => typeof(EntityBase).IsAssignableFrom(assembly.GetType(o.EntityType().FullTypeName()))).Select(o => o.Name).ToList();
 
             Assert.Contains("Brands", entitySets);
-            Assert.Empty(entitySets.Where(o => !controllers.ContainsKey(o) || !typeof(Microsoft.AspNet.OData.ODataController).IsAssignableFrom(controllers[o].ControllerType)));
+            Assert.DoesNotContain(entitySets, o => !controllers.ContainsKey(o) || !typeof(Microsoft.AspNet.OData.ODataController).IsAssignableFrom(controllers[o].ControllerType));
         }
 
         /// <summary>
@@ -158,6 +158,29 @@ namespace Jalnotec.Tests.Admin
                     Assert.Equal(HttpStatusCode.NoContent, Send(invoker, HttpMethod.Delete, $"taxexemptions({exemption.Id})").StatusCode);
                     Assert.False(TestDatabase.UnitOfWork().GetRepository<TaxExemption>().GetTableAsNoTracking().Any(o => o.Id == exemption.Id));
                     Assert.Equal(HttpStatusCode.NotFound, Send(invoker, HttpMethod.Get, $"taxexemptions({exemption.Id})").StatusCode);
+                });
+        }
+
+        [Fact]
+        public void ASaveThatBreaksAForeignKey_AnswersAsABadBody()
+        {
+            var name = "Line " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            AsConsoleAdministrator(
+                new[] { typeof(ProductLinesController), typeof(BrandsController) },
+                "productlines",
+                invoker =>
+                {
+                    var unitOfWork = TestDatabase.UnitOfWork();
+                    var brand = new Brand { Name = name, UrlSegment = name.Replace(' ', '-') };
+                    var line = new ProductLine { Name = name, Brand = brand };
+                    unitOfWork.GetRepository<ProductLine>().Insert(line);
+                    unitOfWork.Save();
+                    var refused = Send(invoker, new HttpMethod("PATCH"), $"productlines({line.Id})", "{\"brandId\":\"" + Guid.NewGuid() + "\"}");
+
+                    Assert.Equal(HttpStatusCode.BadRequest, refused.StatusCode);
+                    Assert.Contains("foreign key", (string)JObject.Parse(refused.Content.ReadAsStringAsync().Result)["error"]["innererror"]["message"]);
+                    Assert.Equal(brand.Id, TestDatabase.UnitOfWork().GetRepository<ProductLine>().GetTableAsNoTracking().Single(o => o.Id == line.Id).BrandId);
+                    Assert.Equal(HttpStatusCode.NoContent, Send(invoker, HttpMethod.Delete, $"brands({brand.Id})").StatusCode);
                 });
         }
 

@@ -109,7 +109,14 @@ namespace Jalnotec.Admin.Controllers.OData
 
             this.Repository.Insert(entity);
 
-            this.UnitOfWork.Save();
+            try
+            {
+                this.UnitOfWork.Save();
+            }
+            catch (DbUpdateException exception)
+            {
+                return this.SaveRefused(exception);
+            }
 
             // Runs after Save, so the hook sees the stored entity.
             this.PostPost(entity);
@@ -152,6 +159,10 @@ namespace Jalnotec.Admin.Controllers.OData
 
                 throw;
             }
+            catch (DbUpdateException exception)
+            {
+                return this.SaveRefused(exception);
+            }
 
             this.PostPatch(delta, entity);
 
@@ -190,6 +201,10 @@ namespace Jalnotec.Admin.Controllers.OData
                 }
 
                 throw;
+            }
+            catch (DbUpdateException exception)
+            {
+                return this.SaveRefused(exception);
             }
 
             this.PostPut(delta, entity);
@@ -379,6 +394,17 @@ namespace Jalnotec.Admin.Controllers.OData
             // Custom properties whose ParentId is this entity are removed in the same unit of
             // work, so one Save commits both.
             this.DeleteCustomProperties(entity.Id);
+        }
+
+        /// <summary>
+        /// A save that the database refuses (a foreign key naming no row, a duplicate, a missing value)
+        /// answers as a bad body does: 400 with the database's message. The refused change is dropped.
+        /// </summary>
+        protected IHttpActionResult SaveRefused(DbUpdateException exception)
+        {
+            this.UnitOfWork.Clear(true);
+            this.ModelState.AddModelError(typeof(T).Name, exception.GetBaseException().Message);
+            return this.BadRequest(this.ModelState);
         }
 
         protected virtual bool EntityExists(Guid key)
