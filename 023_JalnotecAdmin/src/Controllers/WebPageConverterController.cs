@@ -7,6 +7,7 @@ namespace Jalnotec.Admin.Controllers
     using Jalnotec.Admin.Attributes;
     using Jalnotec.Admin.Controllers.Attributes;
     using Jalnotec.Admin.Services;
+    using Jalnotec.ContentLibrary;
     using Jalnotec.Core.Context;
     using Jalnotec.Core.Interfaces.Dependency;
 

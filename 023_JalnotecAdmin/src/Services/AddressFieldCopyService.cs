@@ -2,6 +2,7 @@ using Jalnotec.Core.Interfaces.Dependency;
 using Jalnotec.Core.Services;
 using Jalnotec.Data.Entities;
 using Jalnotec.Core.Services.CopyServices;
+using ICopyServiceFactory = Jalnotec.Core.Services.ICopyServiceFactory;
 
 namespace Jalnotec.Admin.Services
 {

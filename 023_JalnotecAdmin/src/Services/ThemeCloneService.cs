@@ -7,6 +7,7 @@ using Jalnotec.Core.Interfaces.Data;
 using Jalnotec.Core.Interfaces.Dependency;
 using Jalnotec.Core.Services;
 using Jalnotec.Core.Services.CopyServices;
+using ICopyServiceFactory = Jalnotec.Core.Services.ICopyServiceFactory;
 using Jalnotec.Data.Entities;
 using Jalnotec.Data.Extensions;
 

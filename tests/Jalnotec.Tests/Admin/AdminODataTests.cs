@@ -301,6 +301,45 @@ namespace Jalnotec.Tests.Admin
         }
 
         [Fact]
+        public void Translations_GiveTheAdminsLabelsAndLanguage()
+        {
+            var controller = TestDatabase.Locator.GetInstance<System.Web.Mvc.IController>("admin:translations");
+
+            var answer = JObject.FromObject(((global::Jalnotec.WebFramework.Mvc.JsonCamelCaseResult)((TranslationsController)controller).Index()).Data);
+
+            Assert.Equal("enUS", (string)answer["LanguageCode"]);
+            Assert.Empty(answer["Labels"]);
+        }
+
+        [Fact]
+        public void Themes_ListEachWidgetClassWithTheThemesDefaultTemplate()
+        {
+            var unitOfWork = TestDatabase.UnitOfWork();
+            var widgetClass = "Widget" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            var theme = new Theme { Name = "Theme " + widgetClass };
+            var template = new ContentItemTemplate { ContentItemClass = widgetClass, Group = "Widgets", Name = "Standard", IsDefault = true, LastEditedVersionNumber = 3, Theme = theme };
+            unitOfWork.GetRepository<ContentItemTemplate>().Insert(template);
+            unitOfWork.Save();
+            var controller = (global::Jalnotec.Admin.Controllers.ThemesController)TestDatabase.Locator.GetInstance<System.Web.Mvc.IController>("admin:themes");
+            try
+            {
+                var rows = ((IEnumerable<object>)((global::Jalnotec.WebFramework.Mvc.JsonCamelCaseResult)controller.WidgetTemplates(theme.Id)).Data).Cast<global::Jalnotec.Admin.Models.WidgetTemplateModel>().ToList();
+                var row = rows.Single(o => o.ContentItemClass == widgetClass);
+
+                Assert.Equal("Widgets/Standard", row.TemplateName);
+                Assert.Equal(template.Id, row.ContentItemTemplateId);
+                Assert.Equal(3, row.VersionNumber);
+                Assert.Equal(string.Empty, ((IEnumerable<object>)((global::Jalnotec.WebFramework.Mvc.JsonCamelCaseResult)controller.WidgetTemplates(Guid.NewGuid())).Data).Cast<global::Jalnotec.Admin.Models.WidgetTemplateModel>().Single(o => o.ContentItemClass == widgetClass).TemplateName);
+            }
+            finally
+            {
+                unitOfWork.GetRepository<ContentItemTemplate>().Delete(template);
+                unitOfWork.GetRepository<Theme>().Delete(theme);
+                unitOfWork.Save();
+            }
+        }
+
+        [Fact]
         public void ValidationTool_ChecksAProductsRestrictionsForACustomer_IndexedAndRealTime()
         {
             var unitOfWork = TestDatabase.UnitOfWork();
