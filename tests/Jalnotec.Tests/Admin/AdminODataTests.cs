@@ -292,6 +292,36 @@ namespace Jalnotec.Tests.Admin
         }
 
         [Fact]
+        public void EntityDefinitionsAndForms_AreListed_ForAConsoleAdministratorOnly()
+        {
+            var forms = TestDatabase.Locator.GetInstance<global::Jalnotec.Admin.FormBuilder.IFormRepository>();
+            var form = new global::Jalnotec.Admin.FormBuilder.Form { Id = Guid.NewGuid(), Name = "brands" + Guid.NewGuid().ToString("N").Substring(0, 8), EntityDefinitionName = "Brand" };
+            forms.Save(form);
+            try
+            {
+                AsConsoleAdministrator(
+                    new[] { typeof(EntityDefinitionsController), typeof(FormsController) },
+                    "forms",
+                    invoker =>
+                    {
+                        var definitions = Send(invoker, HttpMethod.Get, "entitydefinitions?$filter=Name eq 'Brand'&$count=true");
+                        var listed = Send(invoker, HttpMethod.Get, $"forms?$filter=Id eq {form.Id}&$count=true");
+
+                        Assert.Equal(1, (int)JObject.Parse(definitions.Content.ReadAsStringAsync().Result)["@odata.count"]);
+                        Assert.Equal(1, (int)JObject.Parse(listed.Content.ReadAsStringAsync().Result)["@odata.count"]);
+                        Assert.Equal(HttpStatusCode.OK, Send(invoker, HttpMethod.Get, "entitydefinitions('Brand')").StatusCode);
+                        Assert.Equal(HttpStatusCode.NotFound, Send(invoker, HttpMethod.Get, $"forms({Guid.NewGuid()})").StatusCode);
+                    },
+                    // Their own refusal, as the other answer types' controllers (above).
+                    HttpStatusCode.NotAcceptable);
+            }
+            finally
+            {
+                forms.ClearJson(form.Name);
+            }
+        }
+
+        [Fact]
         public void SearchBoostAnalyzers_AreTheElasticsearchNextIndexersAnalyzers()
         {
             // The registration the SearchIndexerName setting "ElasticsearchNext" picks.
