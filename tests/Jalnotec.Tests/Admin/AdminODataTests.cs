@@ -166,7 +166,7 @@ namespace Jalnotec.Tests.Admin
         {
             var name = "Line " + Guid.NewGuid().ToString("N").Substring(0, 8);
             AsConsoleAdministrator(
-                new[] { typeof(ProductLinesController), typeof(BrandsController) },
+                new[] { typeof(ProductLinesController), typeof(BrandsController), typeof(SalespersonsController) },
                 "productlines",
                 invoker =>
                 {
@@ -181,6 +181,17 @@ namespace Jalnotec.Tests.Admin
                     Assert.Contains("foreign key", (string)JObject.Parse(refused.Content.ReadAsStringAsync().Result)["error"]["innererror"]["message"]);
                     Assert.Equal(brand.Id, TestDatabase.UnitOfWork().GetRepository<ProductLine>().GetTableAsNoTracking().Single(o => o.Id == line.Id).BrandId);
                     Assert.Equal(HttpStatusCode.NoContent, Send(invoker, HttpMethod.Delete, $"brands({brand.Id})").StatusCode);
+
+                    // A delete of a row that another still names.
+                    var customer = new Customer { CustomerNumber = name, CompanyName = name, PrimarySalesperson = new Salesperson { SalespersonNumber = name, Name = name } };
+                    unitOfWork.GetRepository<Customer>().Insert(customer);
+                    unitOfWork.Save();
+                    unitOfWork.Clear(true);
+                    var named = Send(invoker, HttpMethod.Delete, $"salespersons({customer.PrimarySalespersonId})");
+
+                    Assert.Equal(HttpStatusCode.BadRequest, named.StatusCode);
+                    Assert.Contains("foreign key", named.Content.ReadAsStringAsync().Result);
+                    Assert.True(TestDatabase.UnitOfWork().GetRepository<Salesperson>().GetTableAsNoTracking().Any(o => o.Id == customer.PrimarySalespersonId));
                 });
         }
 

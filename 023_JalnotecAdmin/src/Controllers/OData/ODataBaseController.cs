@@ -225,7 +225,14 @@ namespace Jalnotec.Admin.Controllers.OData
 
             this.PerformDelete(entity);
 
-            this.UnitOfWork.Save();
+            try
+            {
+                this.UnitOfWork.Save();
+            }
+            catch (DbUpdateException exception)
+            {
+                return this.SaveRefused(exception);
+            }
 
             this.PostDelete(entity);
 
@@ -397,8 +404,8 @@ namespace Jalnotec.Admin.Controllers.OData
         }
 
         /// <summary>
-        /// A save that the database refuses (a foreign key naming no row, a duplicate, a missing value)
-        /// answers as a bad body does: 400 with the database's message. The refused change is dropped.
+        /// A save that the database refuses (a foreign key naming no row or a row still named, a duplicate,
+        /// a missing value) answers as a bad body does: 400 with the database's message. The refused change is dropped.
         /// </summary>
         protected IHttpActionResult SaveRefused(DbUpdateException exception)
         {
