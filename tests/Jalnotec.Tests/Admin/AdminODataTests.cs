@@ -27,6 +27,8 @@ namespace Jalnotec.Tests.Admin
     using Jalnotec.Tests.Data;
     using Jalnotec.Tests.Search;
 
+    using Microsoft.OData.Edm;
+
     using Moq;
 
     using Newtonsoft.Json.Linq;
@@ -59,6 +61,20 @@ namespace Jalnotec.Tests.Admin
 
             Assert.IsType<HelpMenuController>(locator.GetInstance<System.Web.Mvc.IController>("admin:helpmenu"));
             Assert.IsType<global::Jalnotec.Admin.Controllers.SystemSettingsController>(locator.GetInstance<System.Web.Mvc.IController>("admin:systemsettings"));
+        }
+
+        [Fact]
+        public void EveryEntitySetOfTheAdminModel_HasItsODataController()
+        {
+            // The route names a set's controller by the set's name; the program's assembly holds them all.
+            var assembly = typeof(ODataEdmModelProvider).Assembly;
+            var config = new HttpConfiguration();
+            config.Services.Replace(typeof(IAssembliesResolver), Mock.Of<IAssembliesResolver>(o => o.GetAssemblies() == new List<Assembly> { assembly }));
+            var controllers = new DefaultHttpControllerSelector(config).GetControllerMapping();
+            var entitySets = ODataEdmModelProvider.EdmModel.EntityContainer.EntitySets().Where(o => typeof(EntityBase).IsAssignableFrom(assembly.GetType(o.EntityType().FullTypeName()))).Select(o => o.Name).ToList();
+
+            Assert.Contains("Brands", entitySets);
+            Assert.DoesNotContain(entitySets, o => !controllers.ContainsKey(o) || !typeof(Microsoft.AspNet.OData.ODataController).IsAssignableFrom(controllers[o].ControllerType));
         }
 
         /// <summary>
@@ -142,6 +158,40 @@ namespace Jalnotec.Tests.Admin
                     Assert.Equal(HttpStatusCode.NoContent, Send(invoker, HttpMethod.Delete, $"taxexemptions({exemption.Id})").StatusCode);
                     Assert.False(TestDatabase.UnitOfWork().GetRepository<TaxExemption>().GetTableAsNoTracking().Any(o => o.Id == exemption.Id));
                     Assert.Equal(HttpStatusCode.NotFound, Send(invoker, HttpMethod.Get, $"taxexemptions({exemption.Id})").StatusCode);
+                });
+        }
+
+        [Fact]
+        public void ASaveThatBreaksAForeignKey_AnswersAsABadBody()
+        {
+            var name = "Line " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            AsConsoleAdministrator(
+                new[] { typeof(ProductLinesController), typeof(BrandsController), typeof(SalespersonsController) },
+                "productlines",
+                invoker =>
+                {
+                    var unitOfWork = TestDatabase.UnitOfWork();
+                    var brand = new Brand { Name = name, UrlSegment = name.Replace(' ', '-') };
+                    var line = new ProductLine { Name = name, Brand = brand };
+                    unitOfWork.GetRepository<ProductLine>().Insert(line);
+                    unitOfWork.Save();
+                    var refused = Send(invoker, new HttpMethod("PATCH"), $"productlines({line.Id})", "{\"brandId\":\"" + Guid.NewGuid() + "\"}");
+
+                    Assert.Equal(HttpStatusCode.BadRequest, refused.StatusCode);
+                    Assert.Contains("foreign key", (string)JObject.Parse(refused.Content.ReadAsStringAsync().Result)["error"]["innererror"]["message"]);
+                    Assert.Equal(brand.Id, TestDatabase.UnitOfWork().GetRepository<ProductLine>().GetTableAsNoTracking().Single(o => o.Id == line.Id).BrandId);
+                    Assert.Equal(HttpStatusCode.NoContent, Send(invoker, HttpMethod.Delete, $"brands({brand.Id})").StatusCode);
+
+                    // A delete of a row that another still names.
+                    var customer = new Customer { CustomerNumber = name, CompanyName = name, PrimarySalesperson = new Salesperson { SalespersonNumber = name, Name = name } };
+                    unitOfWork.GetRepository<Customer>().Insert(customer);
+                    unitOfWork.Save();
+                    unitOfWork.Clear(true);
+                    var named = Send(invoker, HttpMethod.Delete, $"salespersons({customer.PrimarySalespersonId})");
+
+                    Assert.Equal(HttpStatusCode.BadRequest, named.StatusCode);
+                    Assert.Contains("foreign key", named.Content.ReadAsStringAsync().Result);
+                    Assert.True(TestDatabase.UnitOfWork().GetRepository<Salesperson>().GetTableAsNoTracking().Any(o => o.Id == customer.PrimarySalespersonId));
                 });
         }
 
@@ -253,12 +303,81 @@ namespace Jalnotec.Tests.Admin
         }
 
         [Fact]
+        public void EntityDefinitionsAndForms_AreListed_ForAConsoleAdministratorOnly()
+        {
+            var forms = TestDatabase.Locator.GetInstance<global::Jalnotec.Admin.FormBuilder.IFormRepository>();
+            var form = new global::Jalnotec.Admin.FormBuilder.Form { Id = Guid.NewGuid(), Name = "brands" + Guid.NewGuid().ToString("N").Substring(0, 8), EntityDefinitionName = "Brand" };
+            forms.Save(form);
+            try
+            {
+                AsConsoleAdministrator(
+                    new[] { typeof(EntityDefinitionsController), typeof(FormsController) },
+                    "forms",
+                    invoker =>
+                    {
+                        var definitions = Send(invoker, HttpMethod.Get, "entitydefinitions?$filter=Name eq 'Brand'&$count=true");
+                        var listed = Send(invoker, HttpMethod.Get, $"forms?$filter=Id eq {form.Id}&$count=true");
+
+                        Assert.Equal(1, (int)JObject.Parse(definitions.Content.ReadAsStringAsync().Result)["@odata.count"]);
+                        Assert.Equal(1, (int)JObject.Parse(listed.Content.ReadAsStringAsync().Result)["@odata.count"]);
+                        Assert.Equal(HttpStatusCode.OK, Send(invoker, HttpMethod.Get, "entitydefinitions('Brand')").StatusCode);
+                        Assert.Equal(HttpStatusCode.NotFound, Send(invoker, HttpMethod.Get, $"forms({Guid.NewGuid()})").StatusCode);
+                    },
+                    // Their own refusal, as the other answer types' controllers (above).
+                    HttpStatusCode.NotAcceptable);
+            }
+            finally
+            {
+                forms.ClearJson(form.Name);
+            }
+        }
+
+        [Fact]
         public void SearchBoostAnalyzers_AreTheElasticsearchNextIndexersAnalyzers()
         {
             // The registration the SearchIndexerName setting "ElasticsearchNext" picks.
             var analyzers = TestDatabase.Locator.GetInstance<ISearchCustomAnalyzer>("SearchGeneral_SearchIndexerName_ElasticsearchNext").GetSearchBoostAnalyzers();
 
             Assert.Contains(analyzers, o => o.Name == "BraretiaIndexAnalyzer" && o.Value == "braretiaIndexAnalyzer");
+        }
+
+        [Fact]
+        public void Translations_GiveTheAdminsLabelsAndLanguage()
+        {
+            var controller = TestDatabase.Locator.GetInstance<System.Web.Mvc.IController>("admin:translations");
+
+            var answer = JObject.FromObject(((global::Jalnotec.WebFramework.Mvc.JsonCamelCaseResult)((TranslationsController)controller).Index()).Data);
+
+            Assert.Equal("enUS", (string)answer["LanguageCode"]);
+            Assert.Empty(answer["Labels"]);
+        }
+
+        [Fact]
+        public void Themes_ListEachWidgetClassWithTheThemesDefaultTemplate()
+        {
+            var unitOfWork = TestDatabase.UnitOfWork();
+            var widgetClass = "Widget" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            var theme = new Theme { Name = "Theme " + widgetClass };
+            var template = new ContentItemTemplate { ContentItemClass = widgetClass, Group = "Widgets", Name = "Standard", IsDefault = true, LastEditedVersionNumber = 3, Theme = theme };
+            unitOfWork.GetRepository<ContentItemTemplate>().Insert(template);
+            unitOfWork.Save();
+            var controller = (global::Jalnotec.Admin.Controllers.ThemesController)TestDatabase.Locator.GetInstance<System.Web.Mvc.IController>("admin:themes");
+            try
+            {
+                var rows = ((IEnumerable<object>)((global::Jalnotec.WebFramework.Mvc.JsonCamelCaseResult)controller.WidgetTemplates(theme.Id)).Data).Cast<global::Jalnotec.Admin.Models.WidgetTemplateModel>().ToList();
+                var row = rows.Single(o => o.ContentItemClass == widgetClass);
+
+                Assert.Equal("Widgets/Standard", row.TemplateName);
+                Assert.Equal(template.Id, row.ContentItemTemplateId);
+                Assert.Equal(3, row.VersionNumber);
+                Assert.Equal(string.Empty, ((IEnumerable<object>)((global::Jalnotec.WebFramework.Mvc.JsonCamelCaseResult)controller.WidgetTemplates(Guid.NewGuid())).Data).Cast<global::Jalnotec.Admin.Models.WidgetTemplateModel>().Single(o => o.ContentItemClass == widgetClass).TemplateName);
+            }
+            finally
+            {
+                unitOfWork.GetRepository<ContentItemTemplate>().Delete(template);
+                unitOfWork.GetRepository<Theme>().Delete(theme);
+                unitOfWork.Save();
+            }
         }
 
         [Fact]
