@@ -44,7 +44,7 @@ namespace ASP
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("RazorGenerator", "2.0.0.0")]
     [System.Web.WebPages.PageVirtualPathAttribute("~/Views/Shared/_PageLayout.cshtml")]
-    public class _Views_Shared__PageLayout_cshtml : Jalnotec.WebFramework.Mvc.WebViewPage<object>
+    public class _Views_Shared__PageLayout_cshtml : Jalnotec.WebFramework.Mvc.WebViewPage<dynamic>
     {
         public _Views_Shared__PageLayout_cshtml()
         {
