@@ -5,6 +5,7 @@ namespace Jalnotec.Order.Services.Handlers
     using Jalnotec.Core.Context;
     using Jalnotec.Core.Interfaces.Data;
     using Jalnotec.Core.Interfaces.Dependency;
+    using Jalnotec.Core.Services;
     using Jalnotec.Core.Services.Handlers;
     using Jalnotec.Data.Entities;
     using Jalnotec.Data.Extensions;
@@ -40,6 +41,10 @@ namespace Jalnotec.Order.Services.Handlers
             OrderHistory orderHistory = this.GetOrderHistory(unitOfWork, SiteContext.Current.BillTo, parameter);
 
             result = this.GetOrderHelper.Value.PopulateGetOrderResult(orderHistory, parameter, result, unitOfWork);
+            if (result.ResultCode != ResultCode.Success)
+            {
+                return result;
+            }
 
             return this.NextHandler.Execute(unitOfWork, parameter, result);
         }

@@ -90,6 +90,17 @@ namespace Jalnotec.Tests.Cart
             Assert.Equal(new object[] { customerNumber + "E1", 84.5m, "USD" }, new object[] { result.OrderHistory.ErpOrderNumber, result.OrderHistory.OrderTotal, result.Currency?.CurrencyCode });
         }
 
+        /// <summary>An order number the bill-to has no order under ends the chain as not found (its later steps read the order).</summary>
+        [Fact]
+        public void AnUnknownOrderNumber_IsNotFound()
+        {
+            SignInAs("C" + Guid.NewGuid().ToString("N").Substring(0, 8));
+
+            var result = TestDatabase.Locator.GetInstance<IOrderService>().GetOrder(new GetOrderParameter("ZNOPE99") { GetOrderLines = true });
+
+            Assert.Equal(SubCode.NotFound, result.SubCode);
+        }
+
         [Fact]
         public void AnOrdersShipments_AreFoundByItsWebOrderNumber_WithTheirPackages()
         {
