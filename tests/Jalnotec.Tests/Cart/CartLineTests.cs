@@ -114,6 +114,18 @@ namespace Jalnotec.Tests.Cart
             Assert.Equal(2m, line.QtyOrdered);
         }
 
+        /// <summary>An unknown product id adds no line: the product collection finds none for it (it searched with no filter, and the cart took the first product).</summary>
+        [Fact]
+        public void AnUnknownProductId_IsNotFound_AndAddsNoLine()
+        {
+            var cart = SignedInCart("N", out _, out _);
+
+            var result = TestDatabase.Locator.GetInstance<ICartService>().AddCartLine(new AddCartLineParameter(new CartLineDto { ProductId = Guid.NewGuid(), QtyOrdered = 1, UnitOfMeasure = "EA" }) { GetCartResult = new GetCartResult { Cart = cart } });
+
+            Assert.Equal(SubCode.EntityNotFound, result.SubCode);
+            Assert.False(TestDatabase.UnitOfWork().GetRepository<OrderLine>().GetTable().Any(o => o.CustomerOrderId == cart.Id));
+        }
+
         /// <summary>
         /// The checkout's payment step: the cart's chain, which the handler factory links by order, reads the
         /// payment options after the settings that say whether terms and cards are offered.

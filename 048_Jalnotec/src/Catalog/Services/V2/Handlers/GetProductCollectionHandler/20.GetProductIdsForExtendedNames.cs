@@ -52,9 +52,13 @@ namespace Jalnotec.Catalog.Services.V2.Handlers.GetProductCollectionHandler
                 return this.CreateErrorServiceResult(result, checkForReplacementResult.SubCode, checkForReplacementResult.Message);
             }
 
-            // ProductIds is overwritten, so later handlers see only resolved ids, and an empty
-            // list when nothing matched.
+            // ProductIds is overwritten, so later handlers see only resolved ids; when nothing
+            // matched the collection is empty, and no later step searches without the ids.
             parameter.ProductIds = GetProductIdsParameter(unitOfWork, this.productUtilities.Value, parameter);
+            if (parameter.ProductIds.Count == 0)
+            {
+                return result;
+            }
 
             return this.NextHandler.Execute(unitOfWork, parameter, result);
         }
