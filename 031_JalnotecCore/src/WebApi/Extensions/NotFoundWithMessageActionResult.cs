@@ -31,7 +31,8 @@ namespace Jalnotec.Core.WebApi.Extensions
         {
             return new HttpResponseMessage(HttpStatusCode.NotFound)
                        {
-                           Content = new StringContent(Message),
+                           // No content for no message: Mono's response stream refuses to write an empty one.
+                           Content = Message.Length == 0 ? null : new StringContent(Message),
                            RequestMessage = Request
                        };
         }

@@ -48,7 +48,8 @@ namespace Jalnotec.Invoice.Controllers
             {
                 this.GeneratePdf(invoiceNumber, pdfStream);
                 Response.AppendHeader("Content-Disposition", "inline; filename=invoice_" + invoiceNumber + ".pdf");
-                return File(pdfStream.ToArray(), "application/pdf");
+                // A stream of the bytes, as the order's: Mono's response stream refuses to write an empty array.
+                return File(new MemoryStream(pdfStream.ToArray()), "application/pdf");
             }
         }
 

@@ -46,8 +46,9 @@ namespace Jalnotec.Order.Controllers
 
                 var fileName = "order_" + orderNumber + ".pdf";
                 Response.AppendHeader("Content-Disposition", "inline; filename=" + fileName);
-                // ToArray copies the bytes before the using block disposes the stream.
-                return File(pdfStream.ToArray(), "application/pdf");
+                // ToArray copies the bytes before the using block disposes the stream; a stream of them, as
+                // Mono's response stream refuses to write an empty array (an order not found: no PDF).
+                return File(new MemoryStream(pdfStream.ToArray()), "application/pdf");
             }
         }
 
