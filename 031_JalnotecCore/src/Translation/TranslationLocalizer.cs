@@ -9,7 +9,7 @@ namespace Jalnotec.Core.Translation
 
     /// <summary>
     /// Translates keywords through the translation dictionary, in the given language or the site
-    /// context's; a keyword with no translation stands for itself.
+    /// context's; a keyword with no translation stands for itself (a label less its context suffix).
     /// </summary>
     public class TranslationLocalizer : ITranslationLocalizer
     {
@@ -35,7 +35,15 @@ namespace Jalnotec.Core.Translation
             }
 
             var translation = this.unitOfWorkFactory.GetUnitOfWork().GetTypedRepository<ITranslationDictionaryRepository>().GetOrCreateCachedByKeyword(languageId, sourceType, keyword);
-            return string.IsNullOrEmpty(translation) ? keyword : translation;
+            if (!string.IsNullOrEmpty(translation))
+            {
+                return translation;
+            }
+
+            // An untranslated label stands for itself less the context after its last underscore, as the
+            // themes write them ('QTY_quantity' is "QTY", 'To_date' is "To").
+            var context = sourceType == TranslationDictionarySource.Label ? keyword.LastIndexOf('_') : -1;
+            return context > 0 ? keyword.Substring(0, context) : keyword;
         }
 
         public string Translate(TranslationDictionarySource sourceType, string keyword) => this.Translate(SiteContext.Current.LanguageDto.Id, sourceType, keyword);

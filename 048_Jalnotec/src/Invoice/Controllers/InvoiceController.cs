@@ -64,6 +64,7 @@ namespace Jalnotec.Invoice.Controllers
             InvoiceModel invoice = this.GetInvoiceMapper.MapResult(invoiceResult, null);
             dynamic invoiceModel = invoice.ToJson().ToExpando();
             invoiceModel.InvoiceDateDisplay = invoice.InvoiceDate.ToShortDateString();
+            invoiceModel.DueDateDisplay = invoice.DueDate.ToShortDateString();
             invoiceModel.LogoImagePath = this.UnitOfWork.GetTypedRepository<IWebsiteRepository>()
                 .GetLogoImagePath(SiteContext.Current.WebsiteDto.Id, this.WebsiteUtilities.WebsiteUri(SiteContext.Current.WebsiteDto));
 
