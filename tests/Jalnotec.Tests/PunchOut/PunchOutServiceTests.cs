@@ -138,9 +138,10 @@ namespace Jalnotec.Tests.PunchOut
             var transfer = this.service.PoRequisition(new PoRequisitionParameter());
             Assert.True(transfer.ResultCode == ResultCode.Success, transfer.Message);
             Assert.Contains("action='http://buyer.example/return'", transfer.Html);
-            var message = Encoding.UTF8.GetString(Convert.FromBase64String(System.Text.RegularExpressions.Regex.Match(transfer.Html, "name='cxml-base64' value='([^']+)'").Groups[1].Value));
-            Assert.Contains("<BuyerCookie>cookie-42</BuyerCookie>", message);
-            Assert.Contains("<PunchOutOrderMessageHeader", message);
+            // Read as the buyer reads the bytes: by the encoding that their declaration names.
+            var message = System.Xml.Linq.XDocument.Load(System.Xml.XmlReader.Create(new System.IO.MemoryStream(Convert.FromBase64String(System.Text.RegularExpressions.Regex.Match(transfer.Html, "name='cxml-base64' value='([^']+)'").Groups[1].Value)), new System.Xml.XmlReaderSettings { DtdProcessing = System.Xml.DtdProcessing.Ignore }));
+            Assert.Equal("cookie-42", message.Descendants("BuyerCookie").Single().Value);
+            Assert.Single(message.Descendants("PunchOutOrderMessageHeader"));
         }
 
         /// <summary>An order request of a session of the buyer for two of a new product, with what the order's submit needs.</summary>

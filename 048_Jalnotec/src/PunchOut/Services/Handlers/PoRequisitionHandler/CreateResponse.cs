@@ -77,15 +77,16 @@ namespace Jalnotec.PunchOut.Services.Handlers.PoRequisitionHandler
 
         private static string GetXml(Jalnotec.Data.Entities.PunchOutSession punchOutSession, string currencyCode, string customerOrderSubtotal)
         {
-            var stringBuilder = new StringBuilder();
+            // Bytes, not a string builder: a writer over a string declares utf-16, and the message goes as UTF-8.
+            var stream = new System.IO.MemoryStream();
 
             var xmlWriter = XmlWriter.Create(
-                stringBuilder,
+                stream,
                 new XmlWriterSettings
                 {
                     Indent = true,
                     OmitXmlDeclaration = false,
-                    Encoding = Encoding.UTF8
+                    Encoding = new UTF8Encoding(false)
                 });
 
             // Start Xml
@@ -221,7 +222,7 @@ namespace Jalnotec.PunchOut.Services.Handlers.PoRequisitionHandler
             xmlWriter.Flush();
             xmlWriter.Close();
 
-            return stringBuilder.ToString();
+            return Encoding.UTF8.GetString(stream.ToArray());
         }
 
         /// <summary>
