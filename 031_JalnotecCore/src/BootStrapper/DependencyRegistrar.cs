@@ -370,6 +370,13 @@ namespace Jalnotec.Core.BootStrapper
             }
 
             this.IocContainer.RegisterType(serviceType, dependency.Type, dependency.Name);
+            // A task that starts and shuts down (CategoryMenuCacheStartupTask) is found in both lists: the
+            // service type chosen above left it out of the other.
+            foreach (var other in serviceTypes.Where(o => o != serviceType && this.multiInstanceDependencyInterface.IsAssignableFrom(o)))
+            {
+                this.IocContainer.RegisterType(other, dependency.Type, dependency.Name);
+            }
+
             // Adds a keyless factory that picks the named implementation from the current system
             // setting.
             this.RegisterSystemSettingFactory(serviceType, dependency);

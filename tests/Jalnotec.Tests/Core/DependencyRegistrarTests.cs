@@ -47,5 +47,18 @@ namespace Jalnotec.Tests.Core
             container.Verify(o => o.RegisterType(typeof(IZoneService), typeof(ZoneService), null), Times.Once());
             container.Verify(o => o.RegisterType(typeof(IClassicZoneService), It.IsAny<Type>(), It.IsAny<string>()), Times.Never());
         }
+
+        /// <summary>A task that starts and shuts down (the category menu cache's timer) is in both lists of tasks.</summary>
+        [Fact]
+        public void RegisterDependencies_AStartupTaskThatShutsDownToo_IsBoth()
+        {
+            Jalnotec.Tests.Data.TestDatabase.UnitOfWork().GetRepository<Jalnotec.Data.Entities.ApplicationLog>().GetTable().Count();
+            var container = new Mock<IIocContainer>();
+
+            new Registrar(container.Object).Register(typeof(Jalnotec.Core.Plugins.Caching.CategoryMenuCacheStartupTask));
+
+            container.Verify(o => o.RegisterType(typeof(IStartupTask), typeof(Jalnotec.Core.Plugins.Caching.CategoryMenuCacheStartupTask), It.IsAny<string>()), Times.Once());
+            container.Verify(o => o.RegisterType(typeof(IShutdownTask), typeof(Jalnotec.Core.Plugins.Caching.CategoryMenuCacheStartupTask), It.IsAny<string>()), Times.Once());
+        }
     }
 }
