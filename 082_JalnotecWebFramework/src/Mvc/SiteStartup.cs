@@ -71,6 +71,9 @@ namespace Jalnotec.WebFramework.Mvc
                 // only sees the bare configuration.
                 ConfigureWepApiFilters?.Invoke(config);
                 config.DependencyResolver = new UnityDependencyResolver(unityIocContainer.UnityContainer);
+                // The API answers by the camelCase names that the theme's templates read (product.productDetailUrl),
+                // and a [Serializable] DTO (ProductPriceDto) by its properties, not its fields.
+                config.Formatters.JsonFormatter.SerializerSettings.ContractResolver = new Newtonsoft.Json.Serialization.DefaultContractResolver { NamingStrategy = new Newtonsoft.Json.Serialization.CamelCaseNamingStrategy() };
                 // The API controllers answer through their route attributes, which base controllers
                 // pass on to the controllers that derive from them.
                 config.MapHttpAttributeRoutes(new InheritanceDirectRouteProvider());

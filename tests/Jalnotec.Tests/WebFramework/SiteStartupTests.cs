@@ -101,6 +101,13 @@ namespace Jalnotec.Tests.WebFramework
                     failures.Add("Admin/Search/Indexing: " + exception.GetBaseException().Message);
                 }
 
+                // The API's JSON names, as the theme's templates read them: camelCase, a [Serializable] DTO's by its properties.
+                var json = Newtonsoft.Json.JsonConvert.SerializeObject(new Jalnotec.Core.Plugins.Pricing.ProductPriceDto { UnitNetPrice = 9.5m }, System.Web.Http.GlobalConfiguration.Configuration.Formatters.JsonFormatter.SerializerSettings);
+                if (!json.Contains("\"unitNetPrice\":9.5"))
+                {
+                    failures.Add("JSON names: " + json);
+                }
+
                 return new[] { BootStrapper.IsComplete + " " + controllers.Count }.Concat(failures).ToArray();
             }
         }
