@@ -181,6 +181,10 @@ namespace Jalnotec.Core.Plugins.DataAnnotation
 {
 }
 
+namespace Jalnotec.Core.Plugins.Dependency
+{
+}
+
 namespace Jalnotec.Core.Plugins.DependencyInjection
 {
 }

@@ -149,5 +149,13 @@ namespace IdentityServer3.Core.Configuration
         public IdentityServerServiceFactory Factory { get; set; }
 
         public bool RequireSsl { get; set; }
+
+        public AuthenticationOptions AuthenticationOptions { get; set; } = new AuthenticationOptions();
+    }
+
+    public class AuthenticationOptions
+    {
+        /// <summary>Adds the outside identity providers' middleware to the token server's pipeline; they sign in as the given type.</summary>
+        public Action<Owin.IAppBuilder, string> IdentityProviders { get; set; }
     }
 }

@@ -1,7 +1,7 @@
 // Stand-in for the token server IdentityServer3 and its token validation (assemblies IdentityServer3,
-// IdentityServer3.AccessTokenValidation): the OWIN middleware that serves the token endpoint under the
-// path it is mapped to, and the one that checks a request's bearer token and makes its subject the
-// request's user.
+// IdentityServer3.AccessTokenValidation): the OWIN middleware that serves the token and authorization
+// endpoints under the path it is mapped to, and the one that checks a request's bearer token and
+// makes its subject the request's user.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -12,6 +12,8 @@ using IdentityServer3.AccessTokenValidation;
 using IdentityServer3.Core.Configuration;
 using IdentityServer3.Core.Endpoints;
 using IdentityServer3.Core.Services.Default;
+using Microsoft.Owin.Security;
+using Microsoft.Owin.Security.Cookies;
 using AppFunc = System.Func<System.Collections.Generic.IDictionary<string, object>, System.Threading.Tasks.Task>;
 
 namespace IdentityServer3.AccessTokenValidation
@@ -34,14 +36,25 @@ namespace Owin
 {
     public static class IdentityServerExtensions
     {
-        /// <summary>Serves connect/token below the path the builder is mapped to; other requests go on.</summary>
+        /// <summary>
+        /// Serves connect/token and connect/authorize below the path the builder is mapped to, with the
+        /// token server's session and external cookies (passive, on that path) and the outside
+        /// identity providers' middleware; other requests go on.
+        /// </summary>
         public static IAppBuilder UseIdentityServer(this IAppBuilder app, IdentityServerOptions options)
         {
+            var path = options.IssuerUri == null ? "/" : new Uri(options.IssuerUri).AbsolutePath;
+            app.UseCookieAuthentication(new CookieAuthenticationOptions { AuthenticationType = AuthorizeEndpoint.PrimaryAuthenticationType, AuthenticationMode = AuthenticationMode.Passive, CookiePath = path });
+            app.UseCookieAuthentication(new CookieAuthenticationOptions { AuthenticationType = AuthorizeEndpoint.ExternalAuthenticationType, AuthenticationMode = AuthenticationMode.Passive, CookiePath = path, ExpireTimeSpan = TimeSpan.FromMinutes(10) });
+            options.AuthenticationOptions?.IdentityProviders?.Invoke(app, AuthorizeEndpoint.ExternalAuthenticationType);
             var endpoint = new TokenEndpoint(options);
+            var authorize = new AuthorizeEndpoint(options);
             return app.Use(new Func<AppFunc, AppFunc>(next => environment =>
                 "/connect/token".Equals(environment["owin.RequestPath"] as string, StringComparison.OrdinalIgnoreCase)
                     ? endpoint.InvokeAsync(environment)
-                    : next(environment)));
+                    : "/connect/authorize".Equals(environment["owin.RequestPath"] as string, StringComparison.OrdinalIgnoreCase)
+                        ? authorize.InvokeAsync(environment)
+                        : next(environment)));
         }
 
         /// <summary>

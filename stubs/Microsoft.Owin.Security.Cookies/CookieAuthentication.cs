@@ -26,6 +26,9 @@ namespace Microsoft.Owin.Security.Cookies
     {
         public string AuthenticationType { get; set; } = "Cookies";
 
+        /// <summary>Passive: the cookie is written and read on demand, and makes no request's user.</summary>
+        public AuthenticationMode AuthenticationMode { get; set; }
+
         public string CookieName { get; set; }
 
         public string CookieDomain { get; set; }
@@ -157,7 +160,7 @@ namespace Owin
                 var writers = environment.TryGetValue(AuthenticationManager.WritersKey, out var registered) ? (List<IAuthenticationCookieWriter>)registered : new List<IAuthenticationCookieWriter>();
                 writers.Add(handler);
                 environment[AuthenticationManager.WritersKey] = writers;
-                var identity = handler.Authenticate(environment);
+                var identity = options.AuthenticationMode == AuthenticationMode.Active ? handler.Authenticate(environment) : null;
                 if (identity != null)
                 {
                     new OwinContext(environment).Authentication.User = new ClaimsPrincipal(identity);

@@ -1,7 +1,6 @@
 using Jalnotec.Core.Helpers;
 using Jalnotec.Core.Security;
 using Microsoft.Owin;
-using Microsoft.Owin.Security.OAuth;
 using Owin;
 
 namespace Jalnotec.IdentityServer.Startup

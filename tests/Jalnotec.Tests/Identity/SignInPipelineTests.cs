@@ -36,7 +36,8 @@ namespace Jalnotec.Tests.Identity
             settings.SetupGet(s => s.PasswordMinimumRequiredLength).Returns(8);
             settings.SetupGet(s => s.LockoutEnabled).Returns(true);
             settings.SetupGet(s => s.MaxFailedAttemptsBeforeLockout).Returns(5);
-            var provider = new Mock<SettingsGroupProvider>();
+            // Other groups (the OpenID Connect sign-in's, read at the token server's start) as their defaults.
+            var provider = new Mock<SettingsGroupProvider> { DefaultValue = DefaultValue.Mock };
             provider.Setup(p => p.Get<StorefrontSecuritySettings>(It.IsAny<Guid?>())).Returns(settings.Object);
             SettingsGroupProvider.Current = provider.Object;
             this.manager = new IdentityUserManager(new IdentityUserStore(IdentityDbContext.Create()), settings.Object);

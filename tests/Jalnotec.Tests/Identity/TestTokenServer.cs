@@ -5,6 +5,8 @@ namespace Jalnotec.Tests.Identity
     using System.Threading.Tasks;
     using Jalnotec.IdentityServer;
     using Jalnotec.Tests.Common;
+    using Jalnotec.Tests.Data;
+    using Xunit;
     using Owin;
     using AppFunc = System.Func<System.Collections.Generic.IDictionary<string, object>, System.Threading.Tasks.Task>;
 
@@ -18,6 +20,8 @@ namespace Jalnotec.Tests.Identity
         {
             // Makes App_Data/insiteidentity.pfx when it is missing.
             new CertificateHelperTests();
+            // The start's container, which the token server's outside identity providers are read through.
+            Assert.NotNull(TestDatabase.Locator);
             var app = new AppBuilder();
             new IdentityServerStartupTask().Run(app, null);
             return (AppFunc)app.Build(typeof(AppFunc));
