@@ -1,8 +1,9 @@
+using System.Net;
+using System.Net.Http;
+using System.Web.Http.Controllers;
+using System.Web.Http.Filters;
 using Jalnotec.Common.Dependencies;
 using Jalnotec.Core.Plugins.ReCaptcha;
-using Microsoft.AspNetCore.Mvc;
-using Microsoft.AspNetCore.Mvc.Filters;
-using System.Threading.Tasks;
 
 namespace Jalnotec.Core.WebApi
 {
@@ -11,17 +12,17 @@ namespace Jalnotec.Core.WebApi
         public string? Location { get; set; }
 
         /// <summary>
-        /// On a failed check the action is short-circuited with 403, since base only runs the
-        /// action while Result is unset.
+        /// On a failed check the action is short-circuited with 403, since Web API only runs the
+        /// action while Response is unset.
         /// </summary>
-        public override Task OnActionExecutionAsync(ActionExecutingContext context, ActionExecutionDelegate next)
+        public override void OnActionExecuting(HttpActionContext actionContext)
         {
             if (!DependencyLocator.Current.GetInstance<IReCaptchaService>().ValidateRequest(this.Location))
             {
-                context.Result = new ForbidResult();
+                actionContext.Response = actionContext.Request.CreateResponse(HttpStatusCode.Forbidden);
             }
 
-            return base.OnActionExecutionAsync(context, next);
-        } 
+            base.OnActionExecuting(actionContext);
+        }
     }
 }

@@ -322,5 +322,8 @@ namespace Jalnotec.Core.Services
 
         // The order approval's (004) submit of a cart that still waits for approval.
         OperationNotValid = 19520,
+
+        // Codes that the email (tell a friend) and VMI services (048) return, named as they name them, numbered from 19600.
+        EmailRequired = 19600,
     }
 }

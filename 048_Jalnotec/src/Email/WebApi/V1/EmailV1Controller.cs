@@ -1,7 +1,7 @@
+using System.Web.Http;
 using System.Web.Http.Description;
 using Jalnotec.Core.WebApi;
 using Jalnotec.Core.WebApi.Interfaces;
-using Microsoft.AspNetCore.Mvc;
 using Jalnotec.Core.Plugins.Utilities;
 using Jalnotec.Email.Services;
 using Jalnotec.Email.WebApi.V1.ApiModels;
@@ -32,8 +32,8 @@ namespace Jalnotec.Email.WebApi.V1
 
         [HttpGet]
         [Route("", Name = "EmailsV1")]
-        [ResponseType(typeof(OkResult))]
-        public IActionResult Get()
+        [ResponseType(typeof(System.Web.Http.Results.OkResult))]
+        public IHttpActionResult Get()
         {
             return Ok();
         }
@@ -42,7 +42,7 @@ namespace Jalnotec.Email.WebApi.V1
         [Route("tellafriend", Name = "EmailsV1TellAFriend")]
         [ResponseType(typeof(TellAFriendModel))]
         [ValidateReCaptcha(Location = "ShareProduct")]
-        public IActionResult PostTellAFriend([FromBody]TellAFriendModel tellAFriendModel)
+        public IHttpActionResult PostTellAFriend([FromBody]TellAFriendModel tellAFriendModel)
         {
             return this.Execute(this._postTellAFriendMapper, this._tellAFriendService.TellAFriend, tellAFriendModel);
         }
@@ -51,7 +51,7 @@ namespace Jalnotec.Email.WebApi.V1
         [Route("contactUs", Name = "EmailsV1ContactUs")]
         [ResponseType(typeof(ContactUsModel))]
         [ValidateReCaptcha(Location = "ContactUs")]
-        public IActionResult PostContactUs([FromBody]ContactUsModel contactUsModel)
+        public IHttpActionResult PostContactUs([FromBody]ContactUsModel contactUsModel)
         {
             contactUsModel.FirstName = contactUsModel.FirstName.StripHtmlTags();
             contactUsModel.LastName = contactUsModel.LastName.StripHtmlTags();
