@@ -12,6 +12,11 @@ namespace Jalnotec.Core.Plugins.Search.Dtos
 
         public string Name { get; set; }
 
+        /// <summary>
+        /// The translated name, which the product search's TranslateAttributes step fills.
+        /// </summary>
+        public string NameDisplay { get; set; }
+
         public int SortOrder { get; set; }
 
         public bool IsAutoTypeFacet { get; set; }

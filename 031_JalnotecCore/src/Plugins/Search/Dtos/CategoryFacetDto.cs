@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 
 namespace Jalnotec.Core.Plugins.Search.Dtos
 {
@@ -18,5 +19,10 @@ namespace Jalnotec.Core.Plugins.Search.Dtos
         public int Depth { get; set; }
 
         public bool Selected { get; set; }
+
+        /// <summary>
+        /// The facets of its subcategories; the search's facets come as one flat list, so it is empty there.
+        /// </summary>
+        public List<CategoryFacetDto> SubCategoryDtos { get; set; } = new List<CategoryFacetDto>();
     }
 }

@@ -34,7 +34,7 @@ namespace Jalnotec.Catalog.Services.Pipelines.Pipes.PerformProductSearch
                 if (priceRangeDto?.PriceFacets != null)
                 {
                     foreach (var priceFacetDto in priceRangeDto.PriceFacets)
-                        priceFacetDto.Selected = parameter.ProductSearchParameter.PriceFilters.Contains(priceFacetDto.MinimumPrice);
+                        priceFacetDto.Selected = parameter.ProductSearchParameter.PriceFilters.Contains((int)priceFacetDto.MinimumAmount);
                 }
             }
             return result;

@@ -33,10 +33,10 @@ namespace Jalnotec.Catalog.Services.Pipelines.Pipes.PerformProductSearch
                 return result;
             foreach (var attributeTypeDto in result.ProductSearchResult.AttributeTypeDtos)
             {
-                attributeTypeDto.NameDisplay = this.translationLocalizer.Value.Translate(TranslationDictionarySource.AttributeTypeName, attributeTypeDto.Name);
+                attributeTypeDto.NameDisplay = this.translationLocalizer.Value.Translate(TranslationDictionarySource.Attribute, attributeTypeDto.Name);
                 foreach (var facetDto in attributeTypeDto.AttributeValueFacets)
                 {
-                    facetDto.ValueDisplay = this.translationLocalizer.Value.Translate(TranslationDictionarySource.AttributeValueValue, facetDto.Value);
+                    facetDto.ValueDisplay = this.translationLocalizer.Value.Translate(TranslationDictionarySource.AttributeValue, facetDto.Value);
                     // Selected flags are left unchanged when no attribute filter was sent; ids are
                     // compared as strings.
                     if (parameter.ProductSearchParameter.AttributeValueIds != null)

@@ -22,8 +22,7 @@ namespace Jalnotec.Catalog.WebApi.V2.ApiModels.Product
             this.AttributeTypeId = attributeTypeFacetDto.AttributeTypeId;
             this.Name = attributeTypeFacetDto.Name;
             this.NameDisplay = attributeTypeFacetDto.NameDisplay;
-            // The dto member Sort is exposed under the name SortOrder.
-            this.SortOrder = attributeTypeFacetDto.Sort;
+            this.SortOrder = attributeTypeFacetDto.SortOrder;
             this.AttributeValueFacets = attributeTypeFacetDto.AttributeValueFacets.Select(o => new AttributeValueFacetModel(o)).ToArray();
         }
 
