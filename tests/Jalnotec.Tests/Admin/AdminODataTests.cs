@@ -21,11 +21,13 @@ namespace Jalnotec.Tests.Admin
     using Jalnotec.Core.Context;
     using Jalnotec.Core.Interfaces.Data;
     using Jalnotec.Core.Interfaces.Plugins.Security;
+    using Jalnotec.Core.Interfaces.Plugins.SystemSetting;
     using Jalnotec.Core.Plugins.Search;
     using Jalnotec.Data.Entities;
     using Jalnotec.Plugins.IOC.Unity;
     using Jalnotec.Tests.Data;
     using Jalnotec.Tests.Search;
+    using Jalnotec.WebFramework.Content.Interfaces;
 
     using Microsoft.OData.Edm;
 
@@ -241,6 +243,52 @@ namespace Jalnotec.Tests.Admin
                     // Saved globally, or under the one website when the database holds only one (the provider's rule).
                     Assert.Equal("True", TestDatabase.UnitOfWork().GetRepository<SystemSetting>().GetTableAsNoTracking().Where(o => o.Name == name).OrderByDescending(o => o.ModifiedOn).First().Value);
                 });
+        }
+
+        [Fact]
+        public void SystemSettings_Batch_EnablingBrands_RunsTheOptionalCreatorsForTheWebsite()
+        {
+            var container = TestDatabase.Locator.GetInstance<IUnityContainer>();
+            var contentInitializer = container.Registrations.Last(o => o.RegisteredType == typeof(IContentInitializer) && o.Name == null).MappedToType;
+            var initializer = new Mock<IContentInitializer>();
+            container.RegisterInstance(initializer.Object);
+            // A website of its own: the setting is saved per website.
+            var website = new Website { Name = "Brands", Description = "Brands", DomainName = "brands", Key = "Brands" + Guid.NewGuid().ToString("N"), IsActive = true, Theme = new Theme { Name = "Brands" } };
+            var unitOfWork = TestDatabase.UnitOfWork();
+            unitOfWork.GetRepository<Website>().Insert(website);
+            unitOfWork.Save();
+            var websiteId = website.Id;
+            try
+            {
+                AsConsoleAdministrator(
+                    new[] { typeof(global::Jalnotec.Admin.Controllers.OData.SystemSettingsController) },
+                    "systemsettings",
+                    invoker =>
+                    {
+                        var off = Send(invoker, HttpMethod.Post, "systemsettings/Default.batch", "{\"settings\":[{\"name\":\"CatalogGeneral_EnableBrands\",\"value\":\"false\"}],\"websiteId\":\"" + websiteId + "\"}");
+                        Assert.True(off.IsSuccessStatusCode, off.ToString());
+                        initializer.Verify(o => o.RunOptional(It.IsAny<Guid>()), Times.Never);
+                        var on = Send(invoker, HttpMethod.Post, "systemsettings/Default.batch", "{\"settings\":[{\"name\":\"CatalogGeneral_EnableBrands\",\"value\":\"true\"}],\"websiteId\":\"" + websiteId + "\"}");
+                        Assert.True(on.IsSuccessStatusCode, on.ToString());
+                        initializer.Verify(o => o.RunOptional(websiteId), Times.Once);
+                    });
+            }
+            finally
+            {
+                container.RegisterType(typeof(IContentInitializer), contentInitializer);
+                unitOfWork = TestDatabase.UnitOfWork();
+                foreach (var setting in unitOfWork.GetRepository<SystemSetting>().GetTable().Where(o => o.WebsiteId == websiteId).ToList())
+                {
+                    unitOfWork.GetRepository<SystemSetting>().Delete(setting);
+                }
+
+                unitOfWork.Save();
+                var themeId = website.ThemeId;
+                unitOfWork.GetRepository<Website>().Delete(unitOfWork.GetRepository<Website>().Get(websiteId));
+                unitOfWork.GetRepository<Theme>().Delete(unitOfWork.GetRepository<Theme>().Get(themeId));
+                unitOfWork.Save();
+                TestDatabase.Locator.GetInstance<ISystemSettingProvider>().ClearCache();
+            }
         }
 
         [Fact]

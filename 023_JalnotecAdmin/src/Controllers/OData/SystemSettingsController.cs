@@ -53,6 +53,8 @@ namespace Jalnotec.Admin.Controllers.OData
                 var runOptionalCreators = settingsGroup.GetType().GetProperty(names[1])?.GetCustomAttribute<RunOptionalCreatorsAttribute>();
                 if (runOptionalCreators != null && runOptionalCreators.ValueForExecution.EqualsIgnoreCase(setting.Value))
                 {
+                    // The creators read the site context (the website's pages), which an admin request uses only so.
+                    SiteContext.AllowForAdmin();
                     DependencyLocator.Current.GetInstance<IContentInitializer>().RunOptional(websiteId ?? SiteContext.Current.WebsiteDto.Id);
                 }
             }
