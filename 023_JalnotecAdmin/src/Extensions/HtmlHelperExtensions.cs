@@ -10,9 +10,9 @@ namespace Jalnotec.Admin.Extensions
     /// </summary>
     public static class HtmlHelperExtensions
     {
-        public static MvcHtmlString FormControl(this HtmlHelper htmlHelper, Func<object, HelperResult> label, Func<object, HelperResult> control)
+        public static MvcHtmlString FormControl(this HtmlHelper htmlHelper, Func<object, HelperResult> item, Func<object, HelperResult> control)
         {
-            return new MvcHtmlString("<div class=\"grid-block form-control\"><div class=\"medium-3 grid-block\">" + label(null)
+            return new MvcHtmlString("<div class=\"grid-block form-control\"><div class=\"medium-3 grid-block\">" + item(null)
                 + "</div><div class=\"medium-9 grid-block vertical form-control__control-padding\">" + control(null) + "</div></div>");
         }
     }

@@ -141,7 +141,7 @@ WriteLiteral(" data-bind=\"visible: true,\r\n        css: { editingMode: $root.C
 
             
             #line 18 "/Areas/ContentAdmin/Views/Shell/Index.cshtml"
-Write(ContentMode.EditMode);
+Write(ContentMode.Editing);
 
             
             #line default
@@ -261,7 +261,7 @@ WriteLiteral(" data-bind=\"css: { selected: CurrentContentMode() == \'");
 
             
             #line 41 "/Areas/ContentAdmin/Views/Shell/Index.cshtml"
-                                                                                 Write(ContentMode.EditMode);
+                                                                                 Write(ContentMode.Editing);
 
             
             #line default
@@ -271,7 +271,7 @@ WriteLiteral("\', isNotClickable: ShellIsRefreshing() }\"");
 WriteAttribute("href", Tuple.Create(" href=\"", 2150), Tuple.Create("\"", 2243)
             
             #line 41 "/Areas/ContentAdmin/Views/Shell/Index.cshtml"
-, Tuple.Create(Tuple.Create("", 2157), Tuple.Create<System.Object, System.Int32>(Url.Action("SwitchToContentMode", "Shell", new { contentMode = ContentMode.EditMode })
+, Tuple.Create(Tuple.Create("", 2157), Tuple.Create<System.Object, System.Int32>(Url.Action("SwitchToContentMode", "Shell", new { contentMode = ContentMode.Editing })
             
             #line default
             #line hidden
@@ -290,7 +290,7 @@ WriteLiteral(" data-bind=\"visible: !IsMobileApp(), css: { selected: CurrentCont
 
             
             #line 42 "/Areas/ContentAdmin/Views/Shell/Index.cshtml"
-                                                                                                                                         Write(ContentMode.PreviewMode);
+                                                                                                                                         Write(ContentMode.Previewing);
 
             
             #line default
@@ -300,7 +300,7 @@ WriteLiteral("\', isNotClickable: ShellIsRefreshing() }\"");
 WriteAttribute("href", Tuple.Create(" href=\"", 2501), Tuple.Create("\"", 2597)
             
             #line 42 "/Areas/ContentAdmin/Views/Shell/Index.cshtml"
-, Tuple.Create(Tuple.Create("", 2508), Tuple.Create<System.Object, System.Int32>(Url.Action("SwitchToContentMode", "Shell", new { contentMode = ContentMode.PreviewMode })
+, Tuple.Create(Tuple.Create("", 2508), Tuple.Create<System.Object, System.Int32>(Url.Action("SwitchToContentMode", "Shell", new { contentMode = ContentMode.Previewing })
             
             #line default
             #line hidden
@@ -855,7 +855,7 @@ WriteLiteral(">Edit rollback date.</a>\r\n            <!-- /ko -->\r\n\r\n      
 
             
             #line 186 "/Areas/ContentAdmin/Views/Shell/Index.cshtml"
-                                                                                                                                                                                                                                                                    Write(ContentMode.EditMode);
+                                                                                                                                                                                                                                                                    Write(ContentMode.Editing);
 
             
             #line default
@@ -864,7 +864,7 @@ WriteLiteral("\' || $root.CurrentContentMode() == \'");
 
             
             #line 186 "/Areas/ContentAdmin/Views/Shell/Index.cshtml"
-                                                                                                                                                                                                                                                                                                                     Write(ContentMode.PreviewMode);
+                                                                                                                                                                                                                                                                                                                     Write(ContentMode.Previewing);
 
             
             #line default
@@ -894,7 +894,7 @@ WriteLiteral(">\r\n                    <!-- ko if: ExperimentStatus() == \"Draft
 
             
             #line 189 "/Areas/ContentAdmin/Views/Shell/Index.cshtml"
-                                                                                                                   Write(ContentMode.EditMode);
+                                                                                                                   Write(ContentMode.Editing);
 
             
             #line default
@@ -903,7 +903,7 @@ WriteLiteral("\' || $root.CurrentContentMode() == \'");
 
             
             #line 189 "/Areas/ContentAdmin/Views/Shell/Index.cshtml"
-                                                                                                                                                         Write(ContentMode.PreviewMode);
+                                                                                                                                                         Write(ContentMode.Previewing);
 
             
             #line default
@@ -1095,7 +1095,7 @@ WriteLiteral(" data-bind=\"visible: $root.CurrentContentMode() == \'");
 
             
             #line 236 "/Areas/ContentAdmin/Views/Shell/Index.cshtml"
-                                                                    Write(ContentMode.EditMode);
+                                                                    Write(ContentMode.Editing);
 
             
             #line default
@@ -1213,7 +1213,7 @@ WriteLiteral(" data-bind=\"css: { selected: $root.CurrentContentMode() == \'");
 
             
             #line 252 "/Areas/ContentAdmin/Views/Shell/Index.cshtml"
-                                                                                                           Write(ContentMode.EditMode);
+                                                                                                           Write(ContentMode.Editing);
 
             
             #line default
@@ -1222,7 +1222,7 @@ WriteLiteral("\', isNotClickable: $root.ShellIsRefreshing() || $root.CurrentCont
 
             
             #line 252 "/Areas/ContentAdmin/Views/Shell/Index.cshtml"
-                                                                                                                                                                                                               Write(ContentMode.EditMode);
+                                                                                                                                                                                                               Write(ContentMode.Editing);
 
             
             #line default
@@ -1232,7 +1232,7 @@ WriteLiteral("\' }\"");
 WriteAttribute("href", Tuple.Create(" href=\"", 21325), Tuple.Create("\"", 21418)
             
             #line 252 "/Areas/ContentAdmin/Views/Shell/Index.cshtml"
-, Tuple.Create(Tuple.Create("", 21332), Tuple.Create<System.Object, System.Int32>(Url.Action("SwitchToContentMode", "Shell", new { contentMode = ContentMode.EditMode })
+, Tuple.Create(Tuple.Create("", 21332), Tuple.Create<System.Object, System.Int32>(Url.Action("SwitchToContentMode", "Shell", new { contentMode = ContentMode.Editing })
             
             #line default
             #line hidden
@@ -1251,7 +1251,7 @@ WriteLiteral(" data-bind=\"css: { selected: $root.CurrentContentMode() == \'");
 
             
             #line 253 "/Areas/ContentAdmin/Views/Shell/Index.cshtml"
-                                                                                                                Write(ContentMode.PreviewMode);
+                                                                                                                Write(ContentMode.Previewing);
 
             
             #line default
@@ -1260,7 +1260,7 @@ WriteLiteral("\', isNotClickable: $root.ShellIsRefreshing() || $root.CurrentCont
 
             
             #line 253 "/Areas/ContentAdmin/Views/Shell/Index.cshtml"
-                                                                                                                                                                                                                  Write(ContentMode.PreviewMode);
+                                                                                                                                                                                                                  Write(ContentMode.Previewing);
 
             
             #line default
@@ -1270,7 +1270,7 @@ WriteLiteral("\' }\"");
 WriteAttribute("href", Tuple.Create(" href=\"", 21716), Tuple.Create("\"", 21812)
             
             #line 253 "/Areas/ContentAdmin/Views/Shell/Index.cshtml"
-, Tuple.Create(Tuple.Create("", 21723), Tuple.Create<System.Object, System.Int32>(Url.Action("SwitchToContentMode", "Shell", new { contentMode = ContentMode.PreviewMode })
+, Tuple.Create(Tuple.Create("", 21723), Tuple.Create<System.Object, System.Int32>(Url.Action("SwitchToContentMode", "Shell", new { contentMode = ContentMode.Previewing })
             
             #line default
             #line hidden
@@ -1426,7 +1426,7 @@ WriteLiteral(">\r\n                <li data-bind=\"css: $data.BaseCssClass, attr
 
             
             #line 294 "/Areas/ContentAdmin/Views/Shell/Index.cshtml"
-                                                                      Write(ContentMode.EditMode);
+                                                                      Write(ContentMode.Editing);
 
             
             #line default

@@ -397,7 +397,7 @@ WriteLiteral("\r\n");
 
     
     #line 73 "..\..\Areas\ContentAdmin\Views\Experiments\Summary.cshtml"
-           if (Model.EndCondition == Experiment.EndConditionType.DateOrParticipants)
+           if (Model.EndCondition == Experiment.EndConditionType.Either)
             {
 
 #line default
@@ -431,7 +431,7 @@ WriteLiteral(" visitors</span>\r\n");
     
     #line 75 "..\..\Areas\ContentAdmin\Views\Experiments\Summary.cshtml"
             }
-            else if (Model.EndCondition == Experiment.EndConditionType.Date)
+            else if (Model.EndCondition == Experiment.EndConditionType.EndDate)
             {
 
 #line default
@@ -456,7 +456,7 @@ WriteLiteral("></span>\r\n");
     
     #line 78 "..\..\Areas\ContentAdmin\Views\Experiments\Summary.cshtml"
             }
-            else if (Model.EndCondition == Experiment.EndConditionType.Participants)
+            else if (Model.EndCondition == Experiment.EndConditionType.NumberOfParticipants)
             {
 
 #line default

@@ -45,9 +45,12 @@ namespace Jalnotec.WebFramework.Mvc
         }
 
         /// <summary>
-        /// The admin views' labels: a keyword through the admin's translation localizer.
+        /// The admin views' labels: a keyword through the admin's translation localizer, with the arguments
+        /// some views hand it put in its placeholders.
         /// </summary>
-        public virtual Func<string, string> TS => keyword => this.AdminTranslationLocalizer.Translate(keyword);
+        public virtual Translation TS => (keyword, args) => args == null || args.Length == 0 ? this.AdminTranslationLocalizer.Translate(keyword) : string.Format(this.AdminTranslationLocalizer.Translate(keyword), args);
+
+        public delegate string Translation(string keyword, params object[] args);
 
         public virtual ContentMode ContentMode => Jalnotec.WebFramework.PageContext.Current.ContentMode;
 

@@ -97,6 +97,16 @@ namespace Jalnotec.Tests.WebFramework
                     {
                         failures.Add("Admin/Shared/Index: not found");
                     }
+
+                    // The content admin's shell (contentadmin/shell/index) and its layout, a system resource.
+                    var shell = new RouteData();
+                    shell.Values["controller"] = "Shell";
+                    shell.DataTokens["area"] = "ContentAdmin";
+                    if (ViewEngines.Engines.FindView(new ControllerContext(context.HttpContext, shell, context.Controller), "Index", null).View == null
+                        || !HostingEnvironment.VirtualPathProvider.FileExists("~/Areas/ContentAdmin/Views/Shared/_BaseLayout.cshtml"))
+                    {
+                        failures.Add("ContentAdmin/Shell/Index: not found");
+                    }
                 }
                 catch (Exception exception)
                 {

@@ -17,6 +17,8 @@ namespace Jalnotec.Core.Plugins.Content
         Experiment,
         // The content admin shell's modes: the storefront as a browser shows it, or as the mobile app does.
         Normal,
-        MobileApp
+        MobileApp,
+        // The shell's publish preview, which its view names; no provider here sets it.
+        PublishPreview
     }
 }
