@@ -16,7 +16,7 @@ namespace Jalnotec.Core.BootStrapper
 
     /// <summary>
     /// First creates the tables of the program's EF6 model that the database lacks (through the
-    /// provider the connection string names). Then runs the .sql scripts that the loaded assemblies (not the dynamic ones, which hold none) embed, in the order of their resource names,
+    /// provider the connection string names). Then runs the .sql scripts that the loaded assemblies (not the dynamic ones, which hold none) embed (not the nightly maintenance's, which the job runs), in the order of their resource names,
     /// on the admin connection, and records each one in the DatabaseScript table so that it runs
     /// once. A script's batches are split on GO lines and run in one transaction.
     /// </summary>
@@ -29,7 +29,7 @@ namespace Jalnotec.Core.BootStrapper
             CreateTables(privateConnectionStringProvider.AdminConnectionString ?? connectionStringProvider.ConnectionString, assemblyProvider);
             var scripts = assemblyProvider.Assemblies
                 .Where(a => !a.IsDynamic)
-                .SelectMany(a => a.GetManifestResourceNames().Where(n => n.EndsWith(".sql", StringComparison.OrdinalIgnoreCase)).Select(n => new { Assembly = a, Name = n }))
+                .SelectMany(a => a.GetManifestResourceNames().Where(n => n.EndsWith(".sql", StringComparison.OrdinalIgnoreCase) && !n.Contains(".Postprocessor.DatabaseScripts.")).Select(n => new { Assembly = a, Name = n }))
                 .OrderBy(o => o.Name, StringComparer.OrdinalIgnoreCase)
                 .ToList();
             if (!scripts.Any())

@@ -72,7 +72,7 @@ namespace Jalnotec.WIS.Broker.Plugins
 					case LookupErrorHandlingType.Warning:
 						this.JobLogger.Warn(message);
 						return;
-					case LookupErrorHandlingType.Information:
+					case LookupErrorHandlingType.Ignore:
 						this.JobLogger.Info(message);
 						return;
 					// Any value outside the three handled levels is logged as a warning.

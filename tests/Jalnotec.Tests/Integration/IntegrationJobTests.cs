@@ -234,6 +234,11 @@ namespace Jalnotec.Tests.Integration
                 job.IntegrationJobLogs.Add(new IntegrationJobLog { Sequence = 1, Message = "kept for the retention days" });
             }
 
+            // Custom properties: one of the definition (kept), one whose parent no longer exists (deleted by the embedded script).
+            var orphan = new CustomProperty { ParentId = Guid.NewGuid(), ParentTable = "JobDefinition", Name = "Orphan" };
+            var kept = new CustomProperty { ParentId = definition.Id, ParentTable = "JobDefinition", Name = "Kept" };
+            unitOfWork.GetRepository<CustomProperty>().Insert(orphan);
+            unitOfWork.GetRepository<CustomProperty>().Insert(kept);
             unitOfWork.Save();
             var maintenance = Queue(definition, null);
 
@@ -243,6 +248,60 @@ namespace Jalnotec.Tests.Integration
             Assert.Null(unitOfWork.GetRepository<IntegrationJob>().GetTable().FirstOrDefault(o => o.Id == old));
             Assert.False(unitOfWork.GetRepository<IntegrationJobLog>().GetTable().Any(o => o.IntegrationJobId == old));
             Assert.True(unitOfWork.GetRepository<IntegrationJobLog>().GetTable().Any(o => o.IntegrationJobId == recent));
+            Assert.Equal(new[] { kept.Id }, unitOfWork.GetRepository<CustomProperty>().GetTable().Where(o => o.Id == orphan.Id || o.Id == kept.Id).Select(o => o.Id).ToList());
+            Assert.Contains(unitOfWork.GetRepository<IntegrationJobLog>().GetTable().Where(o => o.IntegrationJobId == maintenance).Select(o => o.Message).ToList(), o => o == "Orphaned custom property cleanup completed successfully.");
+        }
+
+        [Fact]
+        public void JobStatusReport_MailsTheJobsSinceItsLookBack_AndFailsOnALookBackThatIsNoNumber()
+        {
+            var client = "Acme" + Guid.NewGuid().ToString("N").Substring(0, 8);
+
+            var report = Report(client, "24");
+            var failed = Report(client, "a day");
+
+            Assert.True(report.Status == IntegrationJobStatus.Success.ToString(), string.Join("\n", report.Logs));
+            var mail = TestDatabase.UnitOfWork().GetRepository<EmailMessage>().GetTable().Single(o => o.Subject.StartsWith(client + " Integration Status Report - "));
+            Assert.Contains(client + " Test: integration status since", mail.Body);
+            Assert.Equal(IntegrationJobStatus.Failure.ToString(), failed.Status);
+            Assert.Contains("The LookBackHours attribute must be a double.", failed.Logs);
+        }
+
+        [Fact]
+        public void FlatFileDelete_DeletesTheStepsPatternsUnderTheConnectionsFolder_AndRefusesAPathOutsideIt()
+        {
+            var folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"))).FullName;
+            foreach (var file in new[] { "orders1.csv", "orders2.csv", "items.csv" })
+            {
+                File.WriteAllText(Path.Combine(folder, file), "a,b");
+            }
+
+            var site = new Mock<SiteConnection>();
+            site.Setup(o => o.AddLogMessage(It.IsAny<string>(), It.IsAny<IntegrationJobLogType>(), It.IsAny<string>())).Returns(true);
+            var job = new Wis.IntegrationJob { Id = Guid.NewGuid(), JobDefinition = new Wis.JobDefinition { IntegrationConnection = new Wis.IntegrationConnection { TypeName = "FlatFile", Url = folder } } };
+            var step = new Wis.JobDefinitionStep { FromClause = "orders*.csv, /etc/passwd" };
+
+            new IntegrationProcessorFlatFileDelete(new FileFinder()).Execute(site.Object, job, step);
+
+            Assert.Equal(new[] { "items.csv" }, Directory.GetFiles(folder).Select(Path.GetFileName));
+            site.Verify(o => o.AddLogMessage(job.Id.ToString(), IntegrationJobLogType.Info, It.Is<string>(m => m.EndsWith("Deleted 2 files."))));
+            site.Verify(o => o.AddLogMessage(job.Id.ToString(), IntegrationJobLogType.Error, It.Is<string>(m => m.Contains("/etc/passwd contains directory information"))));
+            Directory.Delete(folder, true);
+        }
+
+        [Fact]
+        public void CsdApiRefresh_MakesTheStepsWhereClauseWithItsSettingsTheWholeQuery()
+        {
+            var definition = Define("DisplayDataset", string.Empty, connection => { });
+            definition.PreProcessor = "CSDApiRefresh";
+            definition.JobDefinitionSteps.Add(new JobDefinitionStep { Sequence = 1, Name = "Customers", ObjectName = "Customer", FromClause = "customers", WhereClause = "/sxapi/customers?days={AbandonedCarts_HoursBeforeSendingReminder}" });
+            var queued = Queue(definition, null);
+            var handler = TestDatabase.Locator.GetInstance<IWebServiceHandler>();
+
+            var job = handler.PreprocessIntegrationJob(handler.GetIntegrationJob(false, definition.IntegrationConnection.Name));
+
+            Assert.Equal(queued, job.Id);
+            Assert.Equal("/sxapi/customers?days=24", job.JobDefinition.JobDefinitionSteps.Single().IntegrationQuery);
         }
 
         [Fact]
@@ -278,6 +337,50 @@ namespace Jalnotec.Tests.Integration
             var job = TestDatabase.UnitOfWork().GetRepository<IntegrationJob>().Get(queued);
             Assert.Equal((2, 1), (job.ErrorCount, job.WarningCount));
             Assert.Equal(new[] { "Processor", string.Empty, string.Empty }, job.IntegrationJobLogs.OrderBy(o => o.Sequence).Select(o => o.ModuleName));
+        }
+
+        /// <summary>A job status report job with its four parameters, run by the site's handler as the service's results come.</summary>
+        private static (string Status, System.Collections.Generic.List<string> Logs) Report(string client, string lookBackHours)
+        {
+            var definition = Define(string.Empty, "JobStatusReport", connection => { });
+            definition.NotifyEmail = "ops@example.com";
+            var job = new IntegrationJob { JobDefinition = definition };
+            foreach (var (name, value) in new[] { ("LookBackHours", lookBackHours), ("IgnoreJobs", string.Empty), ("ClientName", client), ("Environment", "Test") })
+            {
+                var parameter = new JobDefinitionParameter { Name = name, Sequence = definition.JobDefinitionParameters.Count + 1 };
+                definition.JobDefinitionParameters.Add(parameter);
+                job.IntegrationJobParameters.Add(new IntegrationJobParameter { JobDefinitionParameter = parameter, Value = value });
+            }
+
+            var unitOfWork = TestDatabase.UnitOfWork();
+            unitOfWork.GetRepository<IntegrationJob>().Insert(job);
+            // The report is sent from the application setting DefaultEmailAddress.
+            var from = unitOfWork.GetRepository<SystemSetting>().GetTable().FirstOrDefault(o => o.Name == "DefaultEmailAddress" && o.WebsiteId == null);
+            if (from == null)
+            {
+                unitOfWork.GetRepository<SystemSetting>().Insert(from = new SystemSetting { Name = "DefaultEmailAddress" });
+            }
+
+            from.Value = string.IsNullOrEmpty(from.Value) ? "integration@example.com" : from.Value;
+            // The template the report makes is content of the default language and persona (as the entity cache lists them).
+            var language = unitOfWork.GetRepository<Language>().GetTable().FirstOrDefault(o => o.IsDefault) ?? new Language { LanguageCode = "en-us", Description = "English", CultureCode = "en-US", IsDefault = true };
+            var persona = unitOfWork.GetRepository<Persona>().GetTable().FirstOrDefault(o => o.IsDefault) ?? new Persona { Name = "Default", IsDefault = true };
+            if (language.Id == Guid.Empty)
+            {
+                unitOfWork.GetRepository<Language>().Insert(language);
+            }
+
+            if (persona.Id == Guid.Empty)
+            {
+                unitOfWork.GetRepository<Persona>().Insert(persona);
+            }
+
+            TestDatabase.CacheManager.Setup(o => o.GetEntityListCacheValue<Language, LanguageDto>()).Returns(() => new[] { new LanguageDto { Id = language.Id, LanguageCode = language.LanguageCode, IsDefault = true } });
+            TestDatabase.CacheManager.Setup(o => o.GetEntityListCacheValue<Persona, PersonaDto>()).Returns(() => new[] { new PersonaDto { Id = persona.Id, Name = persona.Name, IsDefault = true } });
+            unitOfWork.Save();
+            TestDatabase.Locator.GetInstance<IWebServiceHandler>().ProcessIntegrationJobResults(job.Id.ToString(), new DataSet());
+            var run = TestDatabase.UnitOfWork().GetRepository<IntegrationJob>().Get(job.Id);
+            return (run.Status, run.IntegrationJobLogs.Select(o => o.Message).ToList());
         }
 
         private static Mock<ISiteContextService> SiteContextService() => Mock.Get(TestDatabase.Locator.GetInstance<ISiteContextService>("NonHttpSiteContextService"));

@@ -15,6 +15,7 @@ using Jalnotec.Common.Providers;
 using Jalnotec.Core.Interfaces.Data;
 using Jalnotec.Core.Interfaces.Dependency;
 using Jalnotec.Core.Interfaces.Plugins.Caching;
+using Jalnotec.Core.EntityFramework;
 using Jalnotec.Core.Interfaces.Providers;
 using Jalnotec.Core.Plugins.PaymentGateway;
 using Jalnotec.Core.Providers;
@@ -877,13 +878,13 @@ WHERE [Id] IN (
     {
       try
       {
-        using var cleanupStream = Assembly.GetExecutingAssembly().GetManifestResourceStream("Jalnotec.Integration.WebService.Plugins.Postprocessor.DatabaseScripts.CustomPropertyOrphanedDataCleanUp.sql");
+        // On PostgreSQL the same clean-up is the script beside it.
+        using var cleanupStream = Assembly.GetExecutingAssembly().GetManifestResourceStream("Jalnotec.Integration.WebService.Plugins.Postprocessor.DatabaseScripts.CustomPropertyOrphanedDataCleanUp" + (DbConnectionFactory.IsSqlServer ? ".sql" : ".PostgreSql.sql"));
         using var sr = new StreamReader(cleanupStream);
-        using var conn = new SqlConnection(ConnectionStringProvider.ConnectionString);
-        using var sqlCommand = new SqlCommand(sr.ReadToEnd(), conn)
-        {
-          CommandTimeout = (int)(TimeSpan.FromMinutes(30)).TotalSeconds
-        };
+        using var conn = DbConnectionFactory.Create(ConnectionStringProvider.ConnectionString);
+        using var sqlCommand = conn.CreateCommand();
+        sqlCommand.CommandText = sr.ReadToEnd();
+        sqlCommand.CommandTimeout = (int)(TimeSpan.FromMinutes(30)).TotalSeconds;
 
         this.JobLogger.Info("Cleaning up orphaned custom properties.");
         try

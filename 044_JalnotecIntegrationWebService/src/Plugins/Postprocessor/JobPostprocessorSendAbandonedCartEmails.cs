@@ -114,7 +114,7 @@ public class JobPostprocessorSendAbandonedCartEmails : IJobPostprocessor
       // Counts the matching carts once, up front, to bound the paging loop. The filter's cutoff
       // time is computed here and computed again for each page query.
       var customerOrderCount = this.UnitOfWork.GetRepository<CustomerOrder>().GetTableAsNoTracking().Count(this.GetWhereExpression());
-      var emailList = this.UnitOfWork.GetTypedRepository<IEmailListRepository>().GetOrCreateByName("AbandonedCart");
+      var emailList = this.UnitOfWork.GetTypedRepository<IEmailListRepository>().GetOrCreateByName("AbandonedCart", string.Empty);
       var cartUrl = "/RedirectTo/CartPage";
       var totalEmailsSentCount = 0;
       for (var i = 0; i <= customerOrderCount; i += this.PageSize)
@@ -235,7 +235,7 @@ public class JobPostprocessorSendAbandonedCartEmails : IJobPostprocessor
       // 3 displayed this is 2; with 3 lines it is null.
       emailModel.NotIncludedProductsCount = orderLineCount <= this.DisplayedOrderLineCount ? (int?)null : orderLineCount - this.DisplayedOrderLineCount;
       emailModel.CartUrl = websiteUrl + cartUrl;
-      emailModel.UnsubscribeLabel = language == null ? this.TranslationLocalizer.TranslateLabel("Unsubscribe") : this.TranslationLocalizer.Translate(language.Id, Jalnotec.Core.Interfaces.EnumTypes.TranslationDictionarySource.Server, "Unsubscribe");
+      emailModel.UnsubscribeLabel = language == null ? this.TranslationLocalizer.TranslateLabel("Unsubscribe") : this.TranslationLocalizer.Translate(language.Id, Jalnotec.Core.Interfaces.EnumTypes.TranslationDictionarySource.Label, "Unsubscribe");
       emailModel.UnsubscribeUrl = this.GetUnsubscribeUrl(websiteUrl, customerOrder);
       emailModel.OrderLines = new List<ExpandoObject>();
       foreach (var item in expandedOrderLines)

@@ -10,7 +10,7 @@ namespace Jalnotec.Integration.WebService.PlugIns.Preprocessor
     /// The factory resolves this class by this exact name.
     /// </summary>
     [DependencyName("CSDApiRefresh")]
-    [IntegrationConnector(IntegrationConnectorType = IntegrationConnectorType.CSDApiRefresh)]
+    [IntegrationConnector(IntegrationConnectorType = IntegrationConnectorType.CloudSuiteDistribution)]
     public class JobPreprocessorCSDApiRefresh : JobPreprocessorSqlQuery
     {
         public JobPreprocessorCSDApiRefresh(IUnitOfWorkFactory unitOfWorkFactory) : base(unitOfWorkFactory)

@@ -29,7 +29,7 @@ namespace Jalnotec.Integration.WebService.PlugIns.Pipelines.Pipes.JobStatusRepor
             // Any value that is not a number fails the step instead of quietly using the default.
             if (!double.TryParse(lookBackHours, out var lookBackHoursValue))
             {
-                return PipelineHelper.CreateErrorPipelineResult(result, SubCode.AddNotEntityLogError, ExceptionMessages.LookBackHoursNeedToBeDouble);
+                return PipelineHelper.CreateErrorPipelineResult(result, SubCode.GeneralFailure, ExceptionMessages.LookBackHoursNeedToBeDouble);
             }
 
             // Subtracts from the current time, for example 24 hours back from noon gives noon the

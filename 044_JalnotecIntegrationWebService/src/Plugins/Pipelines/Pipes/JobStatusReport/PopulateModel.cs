@@ -54,18 +54,17 @@ namespace Jalnotec.Integration.WebService.PlugIns.Pipelines.Pipes.JobStatusRepor
             // Only unfinished jobs are grouped here, so a status group exists only for a status
             // that has at least one job. These groups are not sorted, unlike the name groups.
             model.RealTimeJobsGroupByStatus = GetJobsForEmail(realTimeJobsAll
-                .Where(o => o.Status != IntegrationJobStatus.Completed.ToString())
+                .Where(o => o.Status != IntegrationJobStatus.Success.ToString())
                 .GroupBy(o => o.Status), statuses);
             model.BatchJobsGroupByStatus = GetJobsForEmail(batchJobsAll
-                .Where(o => o.Status != IntegrationJobStatus.Completed.ToString())
+                .Where(o => o.Status != IntegrationJobStatus.Success.ToString())
                 .GroupBy(o => o.Status), statuses);
             model.ClientName = clientName;
             model.Environment = environment;
             model.LookBackDate = result.LookBackDate;
             // Integer count over the job total as a double, times 100, rounded by Convert.ToInt32
-            // (banker's rounding): 7 of 9 completed gives 77.78, so 78. With no jobs this is 0/0 =
-            // NaN, and Convert.ToInt32 throws on NaN.
-            model.PercentSuccess = Convert.ToInt32(result.Jobs.Count(o => o.Status == IntegrationJobStatus.Completed.ToString()) / (double)result.Jobs.Count * 100);
+            // (banker's rounding): 7 of 9 successful gives 77.78, so 78. With no jobs it is 0.
+            model.PercentSuccess = result.Jobs.Count == 0 ? 0 : Convert.ToInt32(result.Jobs.Count(o => o.Status == IntegrationJobStatus.Success.ToString()) / (double)result.Jobs.Count * 100);
             model.Statuses = statuses;
             // Both order counts query the database, counting orders modified on or after the
             // look-back date, not only orders created then.
