@@ -19,6 +19,7 @@ namespace Jalnotec.Site
                 c.ApiKey("access_token");
                 c.OperationFilter(new CategoryTag());
                 c.OperationFilter(new AccessTokenSecurityRequirements());
+                c.SchemaFilter(new ComplexRequestObjectSchemaFilter());
                 c.CustomProvider(provider => new CachingSwaggerProvider(provider));
             });
         }

@@ -187,7 +187,7 @@ namespace Swashbuckle.Swagger
 				return new Schema { type = "object" };
 			}
 
-			var name = type.FullName ?? type.Name;
+			var name = FriendlyId(type);
 			if (!this.Definitions.ContainsKey(name))
 			{
 				var schema = new Schema { type = "object", properties = new SortedDictionary<string, Schema>() };
@@ -204,6 +204,19 @@ namespace Swashbuckle.Swagger
 			}
 
 			return new Schema { @ref = "#/definitions/" + name };
+		}
+
+		/// <summary>A definition's name: the type's full name, a generic type's with its arguments' in brackets
+		/// (System.Collections.Generic.KeyValuePair[System.String,System.Int32]), as schema filters match it.</summary>
+		private static string FriendlyId(Type type)
+		{
+			if (!type.IsGenericType)
+			{
+				return type.FullName ?? type.Name;
+			}
+
+			var name = type.Name.Substring(0, type.Name.IndexOf('`'));
+			return type.Namespace + "." + name + "[" + string.Join(",", type.GetGenericArguments().Select(FriendlyId)) + "]";
 		}
 	}
 }

@@ -6,6 +6,7 @@ namespace Jalnotec.Tests.WebFramework
     using System.Web.Http;
     using System.Web.Http.Dispatcher;
     using Jalnotec.Swagger;
+    using Jalnotec.WishLists.WebApi.V1.ApiModels;
     using Newtonsoft.Json.Linq;
     using Swashbuckle.Application;
     using Xunit;
@@ -20,10 +21,22 @@ namespace Jalnotec.Tests.WebFramework
         public string Post([FromBody] JObject thing) => (string)thing["name"];
     }
 
+    [RoutePrefix("api/v1/widgetlists")]
+    public class WidgetListsV1Controller : ApiController
+    {
+        [Route("")]
+        public string Post([FromBody] WishListModel list) => list.Name;
+    }
+
     /// <summary>The one controller of the test's API.</summary>
     public class ControllerTypes : IHttpControllerTypeResolver
     {
         public ICollection<Type> GetControllerTypes(IAssembliesResolver assembliesResolver) => new[] { typeof(WidgetThingsV1Controller) };
+    }
+
+    public class ListControllerTypes : IHttpControllerTypeResolver
+    {
+        public ICollection<Type> GetControllerTypes(IAssembliesResolver assembliesResolver) => new[] { typeof(WidgetListsV1Controller) };
     }
 
     /// <summary>
@@ -60,6 +73,26 @@ namespace Jalnotec.Tests.WebFramework
                 Assert.NotNull(get["security"][0]["access_token"]);
                 Assert.Null(document["paths"]["/api/v1/widgetthings"]["post"]["security"]);
                 Assert.Contains("POST /api/v1/widgetthings", client.GetStringAsync("http://localhost/swagger").GetAwaiter().GetResult());
+            }
+        }
+
+        [Fact]
+        public void SwaggerDocs_ShowARequestModelsKeyValuePairListsInline_ThroughTheSitesSchemaFilter()
+        {
+            var config = new HttpConfiguration();
+            Jalnotec.Site.SwaggerConfig.Register(config);
+            config.Services.Replace(typeof(IHttpControllerTypeResolver), new ListControllerTypes());
+            config.MapHttpAttributeRoutes();
+            config.EnsureInitialized();
+
+            using (var client = new HttpClient(new HttpServer(config)))
+            {
+                var document = JObject.Parse(client.GetStringAsync("http://swagger-lists/swagger/docs/storefront-v1").GetAwaiter().GetResult());
+
+                var properties = document["definitions"][typeof(WishListModel).FullName]["properties"];
+                Assert.Null(properties["SendDayOfWeekPossibleValues"]["items"]["$ref"]);
+                Assert.Equal("string", (string)properties["SendDayOfWeekPossibleValues"]["items"]["properties"]["string"]["type"]);
+                Assert.Equal("string", (string)properties["SendDayOfMonthPossibleValues"]["items"]["properties"]["int32"]["type"]);
             }
         }
     }
