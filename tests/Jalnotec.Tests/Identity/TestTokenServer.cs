@@ -3,6 +3,7 @@ namespace Jalnotec.Tests.Identity
     using System;
     using System.Collections.Generic;
     using System.Threading.Tasks;
+    using Jalnotec.Core.Interfaces.Plugins.SystemSetting;
     using Jalnotec.IdentityServer;
     using Jalnotec.Tests.Common;
     using Jalnotec.Tests.Data;
@@ -22,6 +23,8 @@ namespace Jalnotec.Tests.Identity
             new CertificateHelperTests();
             // The start's container, which the token server's outside identity providers are read through.
             Assert.NotNull(TestDatabase.Locator);
+            // Its start reads each website's settings: websites that other tests made after the cache was built need it reloaded.
+            TestDatabase.Locator.GetInstance<ISystemSettingProvider>().ClearCache();
             var app = new AppBuilder();
             new IdentityServerStartupTask().Run(app, null);
             return (AppFunc)app.Build(typeof(AppFunc));
