@@ -17,9 +17,8 @@ namespace Jalnotec.Rfq.Content
         private readonly IUnitOfWork unitOfWork;
 
         public RfqQuoteDetailsPagePreparer(
-            IContextProvider contextProvider,
             ITranslationLocalizer translationLocalizer,
-            IUnitOfWorkFactory unitOfWorkFactory) : base(contextProvider, translationLocalizer)
+            IUnitOfWorkFactory unitOfWorkFactory) : base(translationLocalizer)
         {
             this.unitOfWork = unitOfWorkFactory.GetUnitOfWork();
         }

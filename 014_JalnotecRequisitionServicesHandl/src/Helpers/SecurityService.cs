@@ -59,7 +59,7 @@ namespace Jalnotec.Requisition.Services.Handlers.Helpers
             if (!this.RequisitionsSettings.Enabled)
             {
                 result.ResultCode = ResultCode.Error;
-                result.SubCode = SubCode.Disabled;
+                result.SubCode = SubCode.NotEnabled;
                 result.Messages.Add(new ResultMessage
                 {
                   Message = string.Format(MessageProvider.Current.Not_Enabled, "Requisitions")

@@ -1,6 +1,9 @@
 namespace Jalnotec.Tests.Search
 {
     using System.Linq;
+    using Jalnotec.Catalog.Services.Parameters;
+    using Jalnotec.Catalog.Services.Results;
+    using Jalnotec.Core.Services.Handlers;
     using Jalnotec.Core.Plugins.Pipelines;
     using Jalnotec.Search.Shared.DocumentTypes.Product.Query.Pipelines.Parameters;
     using Jalnotec.Search.Shared.DocumentTypes.Product.Query.Pipelines.Pipes.RunProductSearch;
@@ -18,6 +21,18 @@ namespace Jalnotec.Tests.Search
 
             Assert.Contains(typeof(ProcessSearchResponse), pipes);
             Assert.Contains(typeof(ProcessSearchResponsePagination), pipes);
+        }
+
+        [Fact]
+        public void ProductSearch_RunsThePreviouslyPurchasedAndSponsoredSteps_AndAutocompleteEachStepOnce()
+        {
+            var pipes = TestDatabase.Locator.GetAllInstances<IPipe<RunProductSearchParameter, RunProductSearchResult>>().Select(o => o.GetType()).ToList();
+            var autocomplete = TestDatabase.Locator.GetAllInstances<IHandler<GetAutocompleteParameter, GetAutocompleteResult>>().Select(o => o.Order).ToList();
+
+            Assert.Contains(typeof(FormPreviouslyPurchasedProductQuery), pipes);
+            Assert.Contains(typeof(PerformSponsoredSearch), pipes);
+            Assert.Contains(typeof(ProcessSponsoredSearchResponse), pipes);
+            Assert.Equal(autocomplete.Distinct().OrderBy(o => o), autocomplete.OrderBy(o => o));
         }
     }
 }

@@ -171,9 +171,9 @@ namespace Jalnotec.Catalog.Services.Handlers.Helpers
             bool? customerProductInclude = null;
             // Null means no restriction; true includes products limited by customer group, false
             // any other restricted mode.
-            if (customerProductsInclude != CustomerProductsIncludeType.AllProducts)
+            if (customerProductsInclude != CustomerProductsIncludeType.Ignore)
             {
-                customerProductInclude = customerProductsInclude == CustomerProductsIncludeType.IncludeLimitedByCustomerGroupProducts;
+                customerProductInclude = customerProductsInclude == CustomerProductsIncludeType.True;
             }
 
             return customerProductInclude;

@@ -35,8 +35,8 @@ namespace Jalnotec.Search.Shared.DocumentTypes.Product.Query.Pipelines.Pipes.Run
             string value = parameter.SiteContext.BillTo.Id.ToString();
             List<SearchQuery> searchQueries = new List<SearchQuery>
             {
-                result.SearchQueryBuilder.MakeFieldQuery("CustomersFrequentlyPurchased".ToCamelCase(), value, FieldMatch.AllWords, formatted: false),
-                result.SearchQueryBuilder.MakeFieldQuery("CustomersLessFrequentlyPurchased".ToCamelCase(), value, FieldMatch.AllWords, formatted: false)
+                result.SearchQueryBuilder.MakeFieldQuery("CustomersFrequentlyPurchased".ToCamelCase(), value, FieldMatch.AllWords),
+                result.SearchQueryBuilder.MakeFieldQuery("CustomersLessFrequentlyPurchased".ToCamelCase(), value, FieldMatch.AllWords)
             };
 
             // Combined with OR, so a product qualifies if it appears in either the frequently or

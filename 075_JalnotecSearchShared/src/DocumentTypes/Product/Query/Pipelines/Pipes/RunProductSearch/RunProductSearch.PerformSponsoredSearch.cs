@@ -38,8 +38,7 @@ namespace Jalnotec.Search.Shared.DocumentTypes.Product.Query.Pipelines.Pipes.Run
             var sponsoredSearchQuery = result.SearchQueryBuilder.MakeTermQuery(
                 "IsSponsored".ToCamelCase(),
                 value: true,
-                findInNestedDocuments: false,
-                "Boolean");
+                fieldType: "Boolean");
 
             ISearchDescriptor<ISearchProductObject> sponsoredSearchDescriptor = new SearchDescriptor<ISearchProductObject>();
             // With brands enabled, a product also counts as sponsored when its product line or
@@ -49,14 +48,12 @@ namespace Jalnotec.Search.Shared.DocumentTypes.Product.Query.Pipelines.Pipes.Run
                 var sponsoredSearchProductLineQuery = result.SearchQueryBuilder.MakeTermQuery(
                     "ProductLineIsSponsored".ToCamelCase(),
                     value: true,
-                    findInNestedDocuments: false,
-                    "Boolean");
+                    fieldType: "Boolean");
 
                 var sponsoredSearchBrandQuery = result.SearchQueryBuilder.MakeTermQuery(
                     "BrandIsSponsored".ToCamelCase(),
                     value: true,
-                    findInNestedDocuments: false,
-                    "Boolean");
+                    fieldType: "Boolean");
 
                 var sponsoredSearchDocumentTypeCombinedQuery = result.SearchQueryBuilder.MakeBooleanQuery(
                     new List<SearchQuery> { sponsoredSearchQuery, sponsoredSearchProductLineQuery, sponsoredSearchBrandQuery },

@@ -41,7 +41,7 @@ namespace Jalnotec.Search.Shared.DocumentTypes.Product.Query.Pipelines.Pipes.Run
             result.ExcludeSponsoredProductsFilter = result.SearchQueryBuilder.MakeFieldMultivalueQuery(
                 "ProductId".ToCamelCase(),
                 sponsoredProductIds,
-                negateQuery: true);
+                not: true);
 
             // Runs before the main search, so sponsored products come ahead of the regular
             // results.
