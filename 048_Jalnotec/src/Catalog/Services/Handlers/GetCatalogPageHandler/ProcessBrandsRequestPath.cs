@@ -61,7 +61,7 @@ namespace Jalnotec.Catalog.Services.Handlers.GetCatalogPageHandler
             var enumerator = new Queue<string>(catalogPathBuilder.RemoveUrlPathPrefixes(HttpUtility.UrlDecode(parameter.Path)).TrimStart('/').TrimEnd('/').Split('/'));
             var brandSegment = enumerator.Dequeue();
             var brand = unitOfWork.GetTypedRepository<IBrandRepository>().GetByUrlSegment(brandSegment);
-            var facetSearchResult = brand == null ? null : productSearchProvider.GetProductFacets(new ProductFacetSearchParameter { BrandIds = new List<Guid> { brand.Id }, WebsiteId = SiteContext.Current.WebsiteDto.Id, SearchType = ProductFacetSearchType.Default.ToString() });
+            var facetSearchResult = brand == null ? null : productSearchProvider.GetProductFacets(new ProductFacetSearchParameter { BrandIds = new List<Guid> { brand.Id }, WebsiteId = SiteContext.Current.WebsiteDto.Id, SearchType = ProductFacetSearchType.Brand.ToString() });
             // The brand is exposed only when the facet search returns at least one facet for it; a
             // brand with no matching products leaves Brand null even though routing continues.
             result.Brand = facetSearchResult?.Facets.Any() == true ? brand : null;
@@ -117,7 +117,7 @@ namespace Jalnotec.Catalog.Services.Handlers.GetCatalogPageHandler
                 // segment itself, otherwise the one after the root.
                 if ((flag ? catalogOrProductLineRoot : enumerator.Dequeue()).EqualsIgnoreCase("all") && enumerator.Count <= 0)
                 {
-                    result.BrandFinalBreadCrumb = new NavLinkDto { LinkText = translationLocalizer.Translate(TranslationDictionarySource.Storefront, "Shop All Products") };
+                    result.BrandFinalBreadCrumb = new NavLinkDto { LinkText = translationLocalizer.Translate(TranslationDictionarySource.Label, "Shop All Products") };
                 }
             }
             // Passes on only when no earlier step set a failing result code.
