@@ -2,8 +2,8 @@
 // (connect/authorize) of the implicit flow, for sign-in through an outside identity provider only (the
 // stand-in has no sign-in page). A request naming a provider (acr_values "idp:<type>") that has no
 // session of the token server is challenged to that provider's middleware, which comes back here
-// with the outside identity in the external cookie; that identity becomes the session (cookie
-// "idsrv": its subject, name, provider), and the browser goes to the client's redirect URI with an
+// with the outside identity in the external cookie; the user service maps it to its user, which
+// becomes the session (cookie "idsrv": its subject, name, provider), and the browser goes to the client's redirect URI with an
 // identity token and an access token in the fragment, signed by the token server's certificate.
 using System;
 using System.Collections.Generic;
@@ -16,6 +16,7 @@ using System.Threading.Tasks;
 using System.Web;
 using IdentityServer3.Core.Configuration;
 using IdentityServer3.Core.Models;
+using IdentityServer3.Core.Services;
 using IdentityServer3.Core.Services.Default;
 using Microsoft.IdentityModel.Tokens;
 using Microsoft.Owin;
@@ -63,7 +64,19 @@ namespace IdentityServer3.Core.Endpoints
                 authentication.SignOut(ExternalAuthenticationType);
                 if (external != null)
                 {
-                    session = Session(external, idp);
+                    var context = new ExternalAuthenticationContext
+                    {
+                        ExternalIdentity = new ExternalIdentity { Provider = idp, ProviderId = external.FindFirst("sub")?.Value, Claims = external.Claims.ToList() },
+                        SignInMessage = new SignInMessage { ClientId = client.ClientId, AcrValues = acrValues.ToList() }
+                    };
+                    await this.options.Factory.Resolve<IUserService>().AuthenticateExternalAsync(context);
+                    if (context.AuthenticateResult == null || context.AuthenticateResult.IsError)
+                    {
+                        await Answer(environment, 403, "The sign-in was refused: " + (context.AuthenticateResult?.ErrorMessage ?? "the outside identity has no user here."));
+                        return;
+                    }
+
+                    session = Session((ClaimsIdentity)context.AuthenticateResult.User.Identity, idp);
                     authentication.SignIn(session);
                 }
                 else if (idp != null && authentication.GetAuthenticationTypes(d => d.AuthenticationType == idp).Any())
@@ -105,19 +118,15 @@ namespace IdentityServer3.Core.Endpoints
             ((IDictionary<string, string[]>)environment["owin.ResponseHeaders"])["Location"] = new[] { redirectUri + "#" + fragment };
         }
 
-        /// <summary>
-        /// The token server's session for an outside identity: its subject, its user name (the
-        /// provider's preferred_username, else its e-mail, else its name) and the provider.
-        /// </summary>
-        private static ClaimsIdentity Session(ClaimsIdentity external, string idp)
+        /// <summary>The token server's session for the user that the user service found: its subject, its name and the provider.</summary>
+        private static ClaimsIdentity Session(ClaimsIdentity user, string idp)
         {
-            var name = external.FindFirst("preferred_username")?.Value ?? external.FindFirst("email")?.Value ?? external.Name;
             return new ClaimsIdentity(
                 new[]
                 {
-                    new Claim("sub", external.FindFirst("sub")?.Value ?? name),
-                    new Claim(ClaimTypes.Name, name),
-                    new Claim("idp", idp ?? external.FindFirst("iss")?.Value),
+                    new Claim("sub", user.FindFirst("sub").Value),
+                    new Claim(ClaimTypes.Name, user.FindFirst("name").Value),
+                    new Claim("idp", idp),
                     new Claim("amr", "external")
                 },
                 PrimaryAuthenticationType);

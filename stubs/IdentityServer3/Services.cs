@@ -1,5 +1,6 @@
 // Stand-in for the token server IdentityServer3 (assembly IdentityServer3): the user service contract
-// through which it checks a user's name and password, and the contexts it passes.
+// through which it checks a user's name and password or an outside provider's identity, and the
+// contexts it passes.
 using System.Collections.Generic;
 using System.Linq;
 using System.Security.Claims;
@@ -39,6 +40,24 @@ namespace IdentityServer3.Core.Models
         public string ErrorMessage { get; }
 
         public bool IsError => this.ErrorMessage != null;
+    }
+
+    public class ExternalIdentity
+    {
+        public string Provider { get; set; }
+
+        public string ProviderId { get; set; }
+
+        public IEnumerable<Claim> Claims { get; set; } = Enumerable.Empty<Claim>();
+    }
+
+    public class ExternalAuthenticationContext
+    {
+        public ExternalIdentity ExternalIdentity { get; set; }
+
+        public SignInMessage SignInMessage { get; set; }
+
+        public AuthenticateResult AuthenticateResult { get; set; }
     }
 
     public class LocalAuthenticationContext
@@ -85,6 +104,9 @@ namespace IdentityServer3.Core.Services
     public interface IUserService
     {
         Task AuthenticateLocalAsync(LocalAuthenticationContext context);
+
+        /// <summary>Maps an outside provider's identity to the token server's user (its result's subject and name).</summary>
+        Task AuthenticateExternalAsync(ExternalAuthenticationContext context);
 
         Task GetProfileDataAsync(ProfileDataRequestContext context);
 

@@ -116,7 +116,7 @@ namespace Jalnotec.IdentityServer.Controllers
 				identity.RemoveClaim(partialLoginReturnUrl);
 			}
 
-			var isConsoleCMS = SiteContext.Current.WebsiteDto.CmsType == CmsType.ContentLibrary.ToString();
+			var isConsoleCMS = SiteContext.Current.WebsiteDto.CmsType == CmsType.Spire.ToString();
 
 			if (addSessionResult.ResultCode != ResultCode.Success)
 			{

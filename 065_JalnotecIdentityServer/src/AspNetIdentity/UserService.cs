@@ -10,8 +10,8 @@ namespace Jalnotec.IdentityServer.AspNetIdentity
 {
     /// <summary>
     /// The token server's user service: checks a user name and password through the program's user
-    /// manager (its store and SqlPasswordHasher), counting failures toward the lockout, and issues the
-    /// user's preferred_username and role claims.
+    /// manager (its store and SqlPasswordHasher), counting failures toward the lockout, finds the user
+    /// of an outside provider's identity, and issues the user's preferred_username and role claims.
     /// </summary>
     public class UserService : IUserService
     {
@@ -56,6 +56,24 @@ namespace Jalnotec.IdentityServer.AspNetIdentity
             }
 
             context.AuthenticateResult = new AuthenticateResult(user.Id, user.UserName, await this.GetClaims(user));
+        }
+
+        /// <summary>
+        /// An outside provider's user is the user of the same name here (the provider's
+        /// preferred_username, else its e-mail): no user is made for it.
+        /// </summary>
+        public virtual async Task AuthenticateExternalAsync(ExternalAuthenticationContext context)
+        {
+            var claims = context.ExternalIdentity.Claims.ToList();
+            var name = (claims.FirstOrDefault(c => c.Type == "preferred_username") ?? claims.FirstOrDefault(c => c.Type == "email"))?.Value;
+            var user = name == null ? null : await this.UserManager.FindByNameAsync(name);
+            if (user == null || await this.UserManager.IsLockedOutAsync(user.Id))
+            {
+                context.AuthenticateResult = new AuthenticateResult("No user here is known by the outside identity, or it is locked out.");
+                return;
+            }
+
+            context.AuthenticateResult = new AuthenticateResult(user.Id, user.UserName, await this.GetClaims(user), context.ExternalIdentity.Provider, "external");
         }
 
         public virtual async Task GetProfileDataAsync(ProfileDataRequestContext context)

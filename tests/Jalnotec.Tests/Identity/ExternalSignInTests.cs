@@ -14,14 +14,19 @@ namespace Jalnotec.Tests.Identity
     using System.Threading.Tasks;
     using System.Web;
     using IdentityServer3.Core.Configuration;
+    using Jalnotec.Account.SystemSettings;
+    using Jalnotec.Core.Interfaces.Providers;
     using Jalnotec.Core.Security;
     using Jalnotec.Core.SystemSetting;
     using Jalnotec.Data.Entities;
     using Jalnotec.IdentityServer;
+    using Jalnotec.IdentityServer.AspNetIdentity;
     using Jalnotec.IdentityServer.Startup;
     using Jalnotec.IdentityServer.SystemSettings;
     using Jalnotec.Tests.Common;
     using Jalnotec.Tests.Data;
+    using Microsoft.AspNet.Identity;
+    using Microsoft.AspNet.Identity.EntityFramework;
     using Microsoft.Owin;
     using Moq;
     using Owin;
@@ -33,8 +38,8 @@ namespace Jalnotec.Tests.Identity
     /// stubs/OpenIdProvider), through the token server with the outside providers that the site's start
     /// joins to it (ConfigureIdentityServer), for a website
     /// whose OpenID Connect settings are enabled: the token server's authorize request goes to the
-    /// provider, whose answer makes the token server's session of that user, which the storefront's
-    /// callback reads; a wrong password at the provider comes back refused.
+    /// provider, whose answer makes the token server's session of the user of that name, which the
+    /// storefront's callback reads; a wrong password at the provider comes back refused.
     /// </summary>
     [Collection(nameof(SignInPipelineTests))]
     public class ExternalSignInTests : IDisposable
@@ -42,6 +47,8 @@ namespace Jalnotec.Tests.Identity
         private const string Secret = "a-client-secret-of-at-least-32-bytes";
 
         private readonly string key = Guid.NewGuid().ToString("N").Substring(0, 10);
+        private readonly string userName = "ann" + Guid.NewGuid().ToString("N").Substring(0, 8);
+        private readonly IdentityUserManager manager;
         private readonly Website website;
         private readonly Process provider;
         private readonly string providerUrl;
@@ -54,6 +61,8 @@ namespace Jalnotec.Tests.Identity
             this.website = new Website { Name = "Sso " + this.key, DomainName = this.key + ".example", Theme = new Theme { Name = "Sso " + this.key } };
             unitOfWork.DataProvider.Insert(this.website);
             unitOfWork.Save();
+            this.manager = new IdentityUserManager(new IdentityUserStore(IdentityDbContext.Create()), new Mock<StorefrontSecuritySettings>().Object);
+            Assert.True(this.manager.Create(new IdentityUser(this.userName) { Email = this.userName + "@example.com" }, "Secret#1").Succeeded);
 
             var listener = new TcpListener(IPAddress.Loopback, 0);
             listener.Start();
@@ -61,7 +70,7 @@ namespace Jalnotec.Tests.Identity
             listener.Stop();
             this.providerUrl = "http://127.0.0.1:" + port;
             var script = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", "..", "stubs", "OpenIdProvider", "openid_provider.py");
-            this.provider = Process.Start(new ProcessStartInfo("python3", $"\"{script}\" {port} --client shop:{Secret} --user ann:Secret1:ann@example.com") { UseShellExecute = false });
+            this.provider = Process.Start(new ProcessStartInfo("python3", $"\"{script}\" {port} --client shop:{Secret} --user {this.userName}:Secret1") { UseShellExecute = false });
             for (var tries = 0; tries < 50 && !this.ProviderAnswers(); tries++)
             {
                 Thread.Sleep(100);
@@ -84,6 +93,8 @@ namespace Jalnotec.Tests.Identity
         {
             SettingsGroupProvider.ResetToDefault();
             ConfigureIdentityServer.OpenIdConnectAuthenticationOptions.Clear();
+            this.manager.Delete(this.manager.FindByName(this.userName));
+            this.manager.Dispose();
             this.provider.Kill();
             this.provider.Dispose();
             var unitOfWork = TestDatabase.UnitOfWork();
@@ -95,12 +106,14 @@ namespace Jalnotec.Tests.Identity
         public async Task TheProvidersUser_ComesBackWithTheTokenServersSession_AndAWrongPasswordComesBackRefused()
         {
             // The token server as the start sets it up (which runs once a process, for TestTokenServer).
+            var factory = new IdentityServerServiceFactory().UseInMemoryClients(Clients.Get()).UseInMemoryScopes(Scopes.Get());
+            factory.ConfigureUserService(ConnectionStringProvider.Current.ConnectionStringName);
             var app = new AppBuilder();
             app.Map("/identity", identityServer => identityServer.UseIdentityServer(new IdentityServerOptions
             {
                 IssuerUri = IdentityServerUrlProvider.GetIdentityServerUrl(),
                 SigningCertificate = Certificate.Get(),
-                Factory = new IdentityServerServiceFactory().UseInMemoryClients(Clients.Get()).UseInMemoryScopes(Scopes.Get()),
+                Factory = factory,
                 AuthenticationOptions = new AuthenticationOptions { IdentityProviders = ConfigureIdentityServer.IdentityProviders }
             }));
             var pipeline = (AppFunc)app.Build(typeof(AppFunc));
@@ -113,11 +126,11 @@ namespace Jalnotec.Tests.Identity
             Assert.Equal(302, signIn.Item1);
             Assert.StartsWith(this.providerUrl + "/authorize?", signIn.Item2);
 
-            var refused = await this.Send(pipeline, "POST", "/identity/externalcallback", await AnswerOfProvider(signIn.Item2, "wrong"));
+            var refused = await this.Send(pipeline, "POST", "/identity/externalcallback", await this.AnswerOfProvider(signIn.Item2, "wrong"));
             Assert.Equal(403, refused.Item1);
             Assert.False(this.cookies.ContainsKey(".AspNet.idsrv.external"));
 
-            var answered = await this.Send(pipeline, "POST", "/identity/externalcallback", await AnswerOfProvider(signIn.Item2, "Secret1"));
+            var answered = await this.Send(pipeline, "POST", "/identity/externalcallback", await this.AnswerOfProvider(signIn.Item2, "Secret1"));
             Assert.Equal(302, answered.Item1);
             Assert.Equal(authorize, answered.Item2);
             var tokens = await this.Send(pipeline, "GET", authorize);
@@ -127,18 +140,18 @@ namespace Jalnotec.Tests.Identity
             var environment = this.Environment("GET", "/identity/externalcallback", null, new Mock<HttpContextBase>());
             await pipeline(environment);
             var session = await new OwinContext(environment).Authentication.AuthenticateAsync("idsrv");
-            Assert.Equal("ann", session.Identity.Name);
+            Assert.Equal(this.userName, session.Identity.Name);
             Assert.Equal(idp, session.Identity.FindFirst("idp").Value);
         }
 
-        /// <summary>The provider's page signs ann in with the password; its answer is the form it posts back.</summary>
-        private static async Task<string> AnswerOfProvider(string signInUrl, string password)
+        /// <summary>The provider's page signs the user in with the password; its answer is the form it posts back.</summary>
+        private async Task<string> AnswerOfProvider(string signInUrl, string password)
         {
             using (var client = new HttpClient())
             {
                 var query = HttpUtility.ParseQueryString(new Uri(signInUrl).Query);
                 var form = query.AllKeys.ToDictionary(k => k, k => query[k]);
-                form["username"] = "ann";
+                form["username"] = this.userName;
                 form["password"] = password;
                 form["action"] = "signin";
                 var page = await (await client.PostAsync(signInUrl.Substring(0, signInUrl.IndexOf('?')), new FormUrlEncodedContent(form))).Content.ReadAsStringAsync();
