@@ -1357,6 +1357,86 @@ namespace Jalnotec.Core.Providers
             get { return this.GetMessage("Vmi_VmiNotEnabled_BadRequest", "Vendor managed inventory is not enabled."); }
         }
 
+        public string Cart_AlternateCart_InvalidCustomer
+        {
+            get { return this.GetMessage("Cart_AlternateCart_InvalidCustomer", "The cart can only hold products for one customer; this VMI location belongs to another."); }
+        }
+
+        public string VmiLocationUpload_NoLocationsFoundToAdd
+        {
+            get { return this.GetMessage("VmiLocationUpload_NoLocationsFoundToAdd", "No locations were found to add."); }
+        }
+
+        public string Vmi_BinCountNotFound
+        {
+            get { return this.GetMessage("Vmi_BinCountNotFound", "Bin count not found."); }
+        }
+
+        public string Vmi_EmptyCount_BadRequest
+        {
+            get { return this.GetMessage("Vmi_EmptyCount_BadRequest", "A count is required."); }
+        }
+
+        public string Vmi_EmptyNote_BadRequest
+        {
+            get { return this.GetMessage("Vmi_EmptyNote_BadRequest", "A note is required."); }
+        }
+
+        public string Vmi_NegativeCount_BadRequest
+        {
+            get { return this.GetMessage("Vmi_NegativeCount_BadRequest", "A count cannot be negative."); }
+        }
+
+        public string Vmi_ProductNotInBin_BadRequest
+        {
+            get { return this.GetMessage("Vmi_ProductNotInBin_BadRequest", "The product is not in this bin."); }
+        }
+
+        public string Vmi_VmiBinMinimumQtyMustBeLessThanOrEqualToMaximumQty
+        {
+            get { return this.GetMessage("Vmi_VmiBinMinimumQtyMustBeLessThanOrEqualToMaximumQty", "The minimum quantity must be less than or equal to the maximum quantity."); }
+        }
+
+        public string Vmi_VmiBinMinimumQuantityMustBeGreaterThanZero
+        {
+            get { return this.GetMessage("Vmi_VmiBinMinimumQuantityMustBeGreaterThanZero", "The minimum quantity must be greater than zero."); }
+        }
+
+        public string Vmi_VmiBinNotFound
+        {
+            get { return this.GetMessage("Vmi_VmiBinNotFound", "VMI bin not found."); }
+        }
+
+        public string Vmi_VmiBinNumberMustBeLessThanOrEqualTo25Characters
+        {
+            get { return this.GetMessage("Vmi_VmiBinNumberMustBeLessThanOrEqualTo25Characters", "The bin number must be 25 characters or less."); }
+        }
+
+        public string Vmi_VmiBinWithAnyProductAlreadyExists
+        {
+            get { return this.GetMessage("Vmi_VmiBinWithAnyProductAlreadyExists", "Location {0} already has a bin {1}."); }
+        }
+
+        public string Vmi_VmiBinsFromMultipleLocations_BadRequest
+        {
+            get { return this.GetMessage("Vmi_VmiBinsFromMultipleLocations_BadRequest", "The cart can only hold products from the bins of one VMI location."); }
+        }
+
+        public string Vmi_VmiLocationDuplicate
+        {
+            get { return this.GetMessage("Vmi_VmiLocationDuplicate", "A VMI location with this name already exists for this customer."); }
+        }
+
+        public string Vmi_VmiLocationNotFound
+        {
+            get { return this.GetMessage("Vmi_VmiLocationNotFound", "VMI location not found."); }
+        }
+
+        public string Vmi_VmiNoteNotFound
+        {
+            get { return this.GetMessage("Vmi_VmiNoteNotFound", "VMI note not found."); }
+        }
+
         /// <summary>
         /// Replaces the shared instance for the whole process, not just the current request. Every
         /// later read of Current, on any thread, sees the new provider.

@@ -325,5 +325,6 @@ namespace Jalnotec.Core.Services
 
         // Codes that the email (tell a friend) and VMI services (048) return, named as they name them, numbered from 19600.
         EmailRequired = 19600,
+        InvalidField = 19601,
     }
 }

@@ -66,7 +66,7 @@ namespace Jalnotec.Catalog.Tests.WebApi.V1.Mappers
             // The unit's description is translated when present; otherwise the raw unit of measure
             // code is translated. For example, description "Case" plus "/12" displays as
             // "Case/12".
-            var unitOfMeasureLabel = translationLocalizer.Translate(Core.Interfaces.EnumTypes.TranslationDictionarySource.JsonTranslation,
+            var unitOfMeasureLabel = translationLocalizer.Translate(Core.Interfaces.EnumTypes.TranslationDictionarySource.UnitOfMeasure,
                 productUnitOfMeasure == null || productUnitOfMeasure.Description.IsBlank() ? serviceResult.VmiBin?.UnitOfMeasure : productUnitOfMeasure.Description);
 
             return new VmiBinModel
