@@ -32,6 +32,10 @@ namespace Jalnotec.ContentAdmin.Controllers
 
         protected readonly IContentCacheKeyProvider ContentCacheKeyProvider;
 
+        protected readonly IRestoreService RestoreService;
+
+        protected readonly IRollbackService RollbackService;
+
         public ContentItemsController(
             IUnitOfWorkFactory unitOfWorkFactory,
             IContentContextProvider contentContextProvider,
@@ -39,7 +43,9 @@ namespace Jalnotec.ContentAdmin.Controllers
             IPagePublishingService pagePublishingService,
             IPageStateService pageStateService,
             IRetrievalService retrievalService,
-            IContentCacheKeyProvider contentCacheKeyProvider)
+            IContentCacheKeyProvider contentCacheKeyProvider,
+            IRestoreService restoreService,
+            IRollbackService rollbackService)
             : base(unitOfWorkFactory)
         {
             this.ContentContextProvider = contentContextProvider;
@@ -48,6 +54,8 @@ namespace Jalnotec.ContentAdmin.Controllers
             this.PageStateService = pageStateService;
             this.RetrievalService = retrievalService;
             this.ContentCacheKeyProvider = contentCacheKeyProvider;
+            this.RestoreService = restoreService;
+            this.RollbackService = rollbackService;
         }
 
         protected IContentItemRepository ContentItemRepository => this.UnitOfWork.GetTypedRepository<IContentItemRepository>();

@@ -19,7 +19,7 @@ namespace Jalnotec.Spire.NavigationFilters
         {
             // A page can opt out through its general field, and the caller can opt out through the
             // parameter. Either one is enough, and a null page counts as no opt-out.
-            var excludeFromSignInRequired = parameter.Page?.GetGeneralFieldValue<bool>("excludeFromSignInRequired") ?? false;
+            var excludeFromSignInRequired = parameter.Page?.GetGeneralFieldValue("excludeFromSignInRequired", false) ?? false;
             excludeFromSignInRequired = excludeFromSignInRequired || parameter.ExcludeFromSignInRequired;
             // A remembered user counts as signed in for browsing.
             if (parameter.SiteContext.UserProfileDto == null && parameter.SiteContext.RememberedUserProfileDto == null

@@ -26,7 +26,7 @@ namespace Jalnotec.WebFramework.Mvc
 
             // Defaults to requiring SSL, so any lookup failure other than a missing local site
             // still forces https.
-            var httpsMode = HttpsMode.SslRequired;
+            var httpsMode = HttpsMode.Always;
             try
             {
                 var httpContext = authorizationContext.RequestContext.HttpContext;
@@ -41,15 +41,15 @@ namespace Jalnotec.WebFramework.Mvc
                 // keeps the SSL-required default.
                 if (authorizationContext.HttpContext.Request.IsLocal)
                 {
-                    httpsMode = HttpsMode.SslOptional;
+                    httpsMode = HttpsMode.Never;
                 }
             }
 
-            if (httpsMode == HttpsMode.SslRequired)
+            if (httpsMode == HttpsMode.Always)
             {
                 RedirectToSecure(authorizationContext);
             }
-            else if (httpsMode == HttpsMode.SslOptional)
+            else if (httpsMode == HttpsMode.Never)
             {
                 RedirectToInsecure(authorizationContext);
             }

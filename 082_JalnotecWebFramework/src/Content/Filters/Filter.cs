@@ -61,7 +61,8 @@ namespace Jalnotec.WebFramework.Content.Filters
 
             foreach (var requiredRole in this.RequiredRoles)
             {
-                if (!contextProvider.CurrentUserProfile.HasRole(requiredRole))
+                // The profile's roles are the admin context's (the context that gives CurrentUserProfile).
+                if (!Jalnotec.Common.Dependencies.DependencyLocator.Current.GetInstance<Jalnotec.Core.Context.IAdminContext>().IsUserInRole(requiredRole))
                     continue;
 
                 hasRole = true;

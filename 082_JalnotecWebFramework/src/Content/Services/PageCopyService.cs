@@ -241,7 +241,7 @@ namespace Jalnotec.WebFramework.Content.Services
                 // Contextual groups are split per language, device and persona, so each context
                 // keeps its own latest version. A context that has no rows for this field yields
                 // an empty list, and nothing is saved for it.
-                if (fields.First().FieldType == FieldType.Standard.ToString())
+                if (fields.First().FieldType == FieldType.General.ToString())
                 {
                     copyFields(fields);
                 }

@@ -367,7 +367,7 @@ namespace Jalnotec.WebFramework.Content.Services
         {
             // Only contexts that had contextual fields on the restore date are checked. LanguageId
             // and PersonaId are read with .Value, so a null there throws.
-            var distinctContexts = contentFieldsOnRestoreToDate.Where(o => o.FieldType == FieldType.Context.ToString()).Select(o => new ContentContextModel
+            var distinctContexts = contentFieldsOnRestoreToDate.Where(o => o.FieldType == FieldType.Contextual.ToString()).Select(o => new ContentContextModel
             {
                 DeviceType = o.DeviceType,
                 LanguageId = o.LanguageId.Value,
@@ -399,7 +399,7 @@ namespace Jalnotec.WebFramework.Content.Services
                     }
                 }
 
-                var contextualFieldsToConsider = currentContentItemFieldsToConsider.Where(o => o.ContentKey == contentKey && o.FieldType == FieldType.Context.ToString()).AsQueryable();
+                var contextualFieldsToConsider = currentContentItemFieldsToConsider.Where(o => o.ContentKey == contentKey && o.FieldType == FieldType.Contextual.ToString()).AsQueryable();
                 contextualFieldsToConsider = limitFields(contextualFieldsToConsider);
                 foreach (var fieldName in contextualFieldsToConsider.Select(o => o.FieldName).Distinct().ToList())
                 {
@@ -425,7 +425,7 @@ namespace Jalnotec.WebFramework.Content.Services
         {
             // Contexts here come from the current fields, with null language or persona replaced
             // by the defaults. If those defaults are missing, the restore fails.
-            var distinctContexts = currentPossibleContentItemFields.Where(o => o.FieldType == FieldType.Context.ToString()).Select(o => new ContentContextModel
+            var distinctContexts = currentPossibleContentItemFields.Where(o => o.FieldType == FieldType.Contextual.ToString()).Select(o => new ContentContextModel
             {
                 DeviceType = o.DeviceType,
                 LanguageId = o.LanguageId ?? this.ContentContextProvider.DefaultLanguage?.Id ?? throw new Exception("No default language found."),
@@ -451,7 +451,7 @@ namespace Jalnotec.WebFramework.Content.Services
                     }
                 }
 
-                var contextualFieldsToConsider = currentContentItemFieldsToConsider.Where(o => o.ContentKey == contentKey && o.FieldType == FieldType.Context.ToString()).AsQueryable();
+                var contextualFieldsToConsider = currentContentItemFieldsToConsider.Where(o => o.ContentKey == contentKey && o.FieldType == FieldType.Contextual.ToString()).AsQueryable();
                 contextualFieldsToConsider = limitFields(contextualFieldsToConsider);
                 foreach (var fieldName in contextualFieldsToConsider.Select(o => o.FieldName).Distinct().ToList())
                 {
@@ -493,10 +493,10 @@ namespace Jalnotec.WebFramework.Content.Services
 
         private ContentItemField FindContextualField(IList<ContentItemField> fields, int contentKey, string fieldName, ContentContextModel context)
         {
-            var matchingPublished = fields.FirstOrDefault(o => o.ContentKey == contentKey && o.FieldName.EqualsIgnoreCase(fieldName) && o.LanguageId == context.LanguageId && o.PersonaId == context.PersonaId && o.DeviceType.EqualsIgnoreCase(context.DeviceType) && o.FieldType == FieldType.Context.ToString() && o.PublishOn == null);
+            var matchingPublished = fields.FirstOrDefault(o => o.ContentKey == contentKey && o.FieldName.EqualsIgnoreCase(fieldName) && o.LanguageId == context.LanguageId && o.PersonaId == context.PersonaId && o.DeviceType.EqualsIgnoreCase(context.DeviceType) && o.FieldType == FieldType.Contextual.ToString() && o.PublishOn == null);
             if (matchingPublished == null)
             {
-                matchingPublished = fields.Where(o => o.ContentKey == contentKey && o.FieldName.EqualsIgnoreCase(fieldName) && o.LanguageId == context.LanguageId && o.PersonaId == context.PersonaId && o.DeviceType.EqualsIgnoreCase(context.DeviceType) && o.FieldType == FieldType.Context.ToString()).OrderByDescending(o => o.PublishOn).FirstOrDefault();
+                matchingPublished = fields.Where(o => o.ContentKey == contentKey && o.FieldName.EqualsIgnoreCase(fieldName) && o.LanguageId == context.LanguageId && o.PersonaId == context.PersonaId && o.DeviceType.EqualsIgnoreCase(context.DeviceType) && o.FieldType == FieldType.Contextual.ToString()).OrderByDescending(o => o.PublishOn).FirstOrDefault();
             }
 
             return matchingPublished;

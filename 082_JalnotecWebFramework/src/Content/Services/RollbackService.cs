@@ -22,6 +22,7 @@ namespace Jalnotec.WebFramework.Content.Services
         protected readonly IPagePublishingService PagePublishingService;
         protected readonly IContentItemFieldRepository ContentItemFieldRepository;
         protected readonly IPageStateService PageStateService;
+        protected readonly IPublishInfoService PublishInfoService;
 
         public RollbackService(
             IUnitOfWorkFactory unitOfWorkFactory,
@@ -30,7 +31,8 @@ namespace Jalnotec.WebFramework.Content.Services
             IContentContextProvider contentContextProvider,
             IContentCacheKeyProvider contentCacheKeyProvider,
             IPagePublishingService pagePublishingService,
-            IPageStateService pageStateService)
+            IPageStateService pageStateService,
+            IPublishInfoService publishInfoService)
             : base(unitOfWorkFactory)
         {
             this.ContentItemFieldRepository = this.UnitOfWork.GetTypedRepository<IContentItemFieldRepository>();
@@ -40,6 +42,7 @@ namespace Jalnotec.WebFramework.Content.Services
             this.ContentCacheKeyProvider = contentCacheKeyProvider;
             this.PagePublishingService = pagePublishingService;
             this.PageStateService = pageStateService;
+            this.PublishInfoService = publishInfoService;
         }
 
         public void Rollback(int key, DateTime rollbackDate, bool publishNow)
@@ -87,7 +90,7 @@ namespace Jalnotec.WebFramework.Content.Services
 
             // Only a date on which the variant was actually published can be restored to. Any
             // other date throws before anything is deleted.
-            if (!this.PagePublishingService.HasPublishedDate(variantKey, rollbackDate))
+            if (!this.PublishInfoService.HasPublishedDate(variantKey, rollbackDate))
             {
                 throw new ArgumentException(
                     $"The root variant with a variantKey of {variantKey} did not have a published date of {rollbackDate} that it could be restored to.");
@@ -141,7 +144,7 @@ namespace Jalnotec.WebFramework.Content.Services
 
             this.ValidateContentKeyIsForPage(this.ContentItemRepository, contentKey);
 
-            if (!this.PagePublishingService.HasPublishedDate(contentKey, rollbackDate))
+            if (!this.PublishInfoService.HasPublishedDate(contentKey, rollbackDate))
             {
                 throw new ArgumentException(
                     $"The page with a contentKey of {contentKey} did not have a published date of {rollbackDate} that it could be restored to.");

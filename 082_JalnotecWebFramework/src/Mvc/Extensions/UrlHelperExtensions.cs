@@ -94,7 +94,7 @@ namespace Jalnotec.WebFramework.Mvc.Extensions
                 return navLinkDto.Url;
             }
 
-            var virtualPathForArea = RouteCollectionExtensions.GetVirtualPathForArea(RouteTable.Routes, urlHelper.RequestContext, navLinkDto.RouteValues);
+            var virtualPathForArea = System.Web.Mvc.RouteCollectionExtensions.GetVirtualPathForArea(RouteTable.Routes, urlHelper.RequestContext, navLinkDto.RouteValues);
             if (virtualPathForArea != null)
             {
                 return virtualPathForArea.VirtualPath;

@@ -245,7 +245,7 @@ namespace System.Web.Mvc.Html
             var endDate = experiment.EndOn != null ? (experiment.EndOn.Value.UtcDateTime - new DateTime(1970, 1, 1)).TotalMilliseconds : 0;
             // EndCondition is stored as the enum name. Any other value throws out of
             // ConvertToShellModel.
-            if (experiment.EndCondition == Experiment.EndConditionType.EitherEndDateOrNumberOfParticipants.ToString())
+            if (experiment.EndCondition == Experiment.EndConditionType.Either.ToString())
             {
                 return $"This experiment is active until <span class=\"clientDateTimeWithoutSecondsDisplay\" data-utcDate=\"{endDate}\"></span> or it receives {experiment.NumberOfParticipants} visitors.";
             }
