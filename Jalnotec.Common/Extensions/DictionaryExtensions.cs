@@ -15,6 +15,15 @@ namespace Jalnotec.Common.Extensions
         }
 
         /// <summary>
+        /// The value stored under key, or defaultValue when it is absent, as the framework of another
+        /// version offers.
+        /// </summary>
+        public static TValue GetValueOrDefault<TKey, TValue>(this IDictionary<TKey, TValue> dictionary, TKey key, TValue defaultValue)
+        {
+            return dictionary.TryGetValue(key, out var value) ? value : defaultValue;
+        }
+
+        /// <summary>
         /// The value stored under key, or defaultValue when the key is null or absent, or the
         /// dictionary is null (as a product data set that was not asked for).
         /// </summary>

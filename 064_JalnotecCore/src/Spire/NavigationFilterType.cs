@@ -10,5 +10,7 @@ namespace Jalnotec.Core.Spire
         RetrievingLinks,
 
         PreMapping,
+
+        Sitemap,
     }
 }

@@ -33,7 +33,7 @@ namespace Jalnotec.Spire.Services
             return !unitOfWork
                 .GetRepository<Page>()
                 .GetTableAsNoTracking()
-                .Any(o => o.WebsiteId == siteContext.WebsiteDto.Id);
+                .Any(o => o.Node.WebsiteId == siteContext.WebsiteDto.Id);
         }
 
         public void SaveInitialPages(IUnitOfWork unitOfWork, ISiteContext siteContext, ICollection<PageModel> pageModels)
@@ -57,7 +57,7 @@ namespace Jalnotec.Spire.Services
 
                 foreach (var pageModel in pageModels)
                 {
-                    this.pageService.SavePage(unitOfWork, pageModel, now);
+                    this.pageService.SavePage(unitOfWork, pageModel, false, now);
                 }
 
                 unitOfWork.CommitTransaction();

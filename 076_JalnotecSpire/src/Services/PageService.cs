@@ -269,10 +269,10 @@ namespace Jalnotec.Spire.Services
                 unitOfWork.BeginTransaction();
                 // Every page state and page on the node, variants included, is removed and
                 // replaced by one default page.
-                unitOfWork.GetRepository<PageState>().BatchDelete(o => o.NodeId == node.Id);
+                unitOfWork.GetRepository<PageState>().BatchDelete(o => o.NodeId == node.Id, 3000);
 
                 IRepository<Page> pageRepository = unitOfWork.GetRepository<Page>();
-                pageRepository.BatchDelete(o => o.NodeId == node.Id);
+                pageRepository.BatchDelete(o => o.NodeId == node.Id, 3000);
 
                 Page page = pageRepository.Create();
                 node.Pages.Add(page);

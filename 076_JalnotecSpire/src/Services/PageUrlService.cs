@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using Jalnotec.Common.Extensions;
 using Jalnotec.Common.Logging;
 using Jalnotec.Core.Extensions;
 using Jalnotec.Core.Interfaces.Data;

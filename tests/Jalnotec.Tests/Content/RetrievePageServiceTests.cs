@@ -53,6 +53,10 @@ namespace Jalnotec.Tests.Content
             Assert.Equal("/" + type, service.GetUrlByTypeAndLanguageId(TestDatabase.UnitOfWork(), siteContext.Object, type));
             Assert.Null(service.GetPageByUrl(TestDatabase.UnitOfWork(), siteContext.Object, "/" + type + "-draft").Page);
             Assert.Equal(HttpStatusCode.NotFound, service.GetPageByType(TestDatabase.UnitOfWork(), siteContext.Object, type + "x").StatusCode);
+
+            // 076's content API lists the page's link (ContentController.PageLinks) by its address in force.
+            var link = Assert.Single(TestDatabase.Locator.GetInstance<IPageLinkService>().GetLinks(TestDatabase.UnitOfWork(), siteContext.Object));
+            Assert.Equal(new object[] { node.Id, "/" + type }, new object[] { link.Id, link.Url });
         }
     }
 }
