@@ -64,17 +64,18 @@ namespace Jalnotec.Tests.Admin
         }
 
         [Fact]
-        public void EveryEntitySetOfTheAdminModel_HasItsODataController()
+        public void EveryEntitySetOfTheAdminModel_AnswersThroughTheAdminRoute()
         {
             // The route names a set's controller by the set's name; the program's assembly holds them all.
             var assembly = typeof(ODataEdmModelProvider).Assembly;
-            var config = new HttpConfiguration();
-            config.Services.Replace(typeof(IAssembliesResolver), Mock.Of<IAssembliesResolver>(o => o.GetAssemblies() == new List<Assembly> { assembly }));
-            var controllers = new DefaultHttpControllerSelector(config).GetControllerMapping();
+            var controllers = assembly.GetTypes().Where(o => typeof(Microsoft.AspNet.OData.ODataController).IsAssignableFrom(o) && !o.IsAbstract).ToArray();
             var entitySets = ODataEdmModelProvider.EdmModel.EntityContainer.EntitySets().Where(o => typeof(EntityBase).IsAssignableFrom(assembly.GetType(o.EntityType().FullTypeName()))).Select(o => o.Name).ToList();
 
             Assert.Contains("Brands", entitySets);
-            Assert.DoesNotContain(entitySets, o => !controllers.ContainsKey(o) || !typeof(Microsoft.AspNet.OData.ODataController).IsAssignableFrom(controllers[o].ControllerType));
+            AsConsoleAdministrator(
+                controllers,
+                "brands",
+                invoker => Assert.Empty(entitySets.Where(o => Send(invoker, HttpMethod.Get, o + "?$top=1").StatusCode == HttpStatusCode.NotFound)));
         }
 
         /// <summary>
