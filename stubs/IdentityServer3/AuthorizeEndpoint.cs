@@ -3,7 +3,7 @@
 // stand-in has no sign-in page). A request naming a provider (acr_values "idp:<type>") that has no
 // session of the token server is challenged to that provider's middleware, which comes back here
 // with the outside identity in the external cookie; the user service maps it to its user, which
-// becomes the session (cookie "idsrv": its subject, name, provider), and the browser goes to the client's redirect URI with an
+// becomes the session (cookie "idsrv": its claims, name, provider), and the browser goes to the client's redirect URI with an
 // identity token and an access token in the fragment, signed by the token server's certificate.
 using System;
 using System.Collections.Generic;
@@ -93,6 +93,7 @@ namespace IdentityServer3.Core.Endpoints
             }
 
             var claims = new List<Claim> { new Claim("sub", session.FindFirst("sub").Value), new Claim("preferred_username", session.Name), new Claim("idp", session.FindFirst("idp").Value) };
+            claims.AddRange(session.FindAll("role").Select(r => new Claim("role", r.Value)));
             var accessToken = AccessTokens.Write(this.options.IssuerUri, client.ClientId, scopes.Where(s => s != "openid"), claims, client.AccessTokenLifetime, this.options.SigningCertificate);
             var now = DateTime.UtcNow;
             var identityClaims = claims.ToList();
@@ -118,18 +119,14 @@ namespace IdentityServer3.Core.Endpoints
             ((IDictionary<string, string[]>)environment["owin.ResponseHeaders"])["Location"] = new[] { redirectUri + "#" + fragment };
         }
 
-        /// <summary>The token server's session for the user that the user service found: its subject, its name and the provider.</summary>
+        /// <summary>The token server's session for the user that the user service found: its claims (subject, roles, ...), its name and the provider.</summary>
         private static ClaimsIdentity Session(ClaimsIdentity user, string idp)
         {
-            return new ClaimsIdentity(
-                new[]
-                {
-                    new Claim("sub", user.FindFirst("sub").Value),
-                    new Claim(ClaimTypes.Name, user.FindFirst("name").Value),
-                    new Claim("idp", idp),
-                    new Claim("amr", "external")
-                },
-                PrimaryAuthenticationType);
+            var claims = user.Claims.Where(c => c.Type != "name" && c.Type != "idp" && c.Type != "amr").Select(c => new Claim(c.Type, c.Value)).ToList();
+            claims.Add(new Claim(ClaimTypes.Name, user.FindFirst("name").Value));
+            claims.Add(new Claim("idp", idp));
+            claims.Add(new Claim("amr", "external"));
+            return new ClaimsIdentity(claims, PrimaryAuthenticationType);
         }
 
         private static async Task Answer(IDictionary<string, object> environment, int statusCode, string text)
