@@ -15,8 +15,7 @@ namespace Jalnotec.Catalog.Controllers
     using Jalnotec.WebFramework.Attributes;
     using Jalnotec.WebFramework.Mvc;
 
-	using Microsoft.AspNetCore.Mvc;
-	using Microsoft.AspNetCore.Mvc.Rendering;
+	using System.Web.Mvc;
 
 	/// <summary>
 	/// Only staff in one of these three roles can reach the product, customer and warehouse lookups
@@ -48,7 +47,7 @@ namespace Jalnotec.Catalog.Controllers
 			if (products.Any())
 			{
 				// Falls back to the ERP description when the short description is blank.
-				var productResults = products.Select(p => new { label = p.ShortDescription.IsBlank() ? p.ErpDescription : p.ShortDescription, value = p.Id }).ToList();
+				var productResults = products.ToList().Select(p => new { label = p.ShortDescription.IsBlank() ? p.ErpDescription : p.ShortDescription, value = p.Id }).ToList();
 				return this.JsonResult(productResults);
 			}
 
@@ -65,7 +64,7 @@ namespace Jalnotec.Catalog.Controllers
 			if (customers.Any())
 			{
 				// GetFormattedAddress is a C# method, so it runs on each row after it is fetched.
-				var customerResults = customers.Select(c =>
+				var customerResults = customers.ToList().Select(c =>
 				        new { label = this.GetFormattedAddress(c), value = c.Id }).ToList();
 
 				return this.JsonResult(customerResults);
@@ -88,7 +87,7 @@ namespace Jalnotec.Catalog.Controllers
 			return this.JsonResult(null);
 		}
 
-		public JsonResult JsonResult(object data) => new JsonResult(data);
+		public JsonResult JsonResult(object data) => new JsonResult { Data = data, JsonRequestBehavior = JsonRequestBehavior.AllowGet };
 
         protected List<IPricingService> PricingServices { get; set; }
 

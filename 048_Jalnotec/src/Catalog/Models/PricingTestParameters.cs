@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using Microsoft.AspNetCore.Mvc.Rendering;
+using System.Web.Mvc;
 using System.ComponentModel.DataAnnotations;
 
 namespace Jalnotec.Catalog.Models
