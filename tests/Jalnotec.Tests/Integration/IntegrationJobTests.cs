@@ -362,7 +362,19 @@ namespace Jalnotec.Tests.Integration
             }
 
             from.Value = string.IsNullOrEmpty(from.Value) ? "integration@example.com" : from.Value;
-            // The template the report makes is content of the default language and persona (as the entity cache lists them).
+            DefaultContent(unitOfWork);
+            unitOfWork.Save();
+            TestDatabase.Locator.GetInstance<IWebServiceHandler>().ProcessIntegrationJobResults(job.Id.ToString(), new DataSet());
+            var run = TestDatabase.UnitOfWork().GetRepository<IntegrationJob>().Get(job.Id);
+            return (run.Status, run.IntegrationJobLogs.Select(o => o.Message).ToList());
+        }
+
+        /// <summary>
+        /// The default language and persona, as the entity cache lists them: a default email template is made as
+        /// their content.
+        /// </summary>
+        private static void DefaultContent(global::Jalnotec.Core.Interfaces.Data.IUnitOfWork unitOfWork)
+        {
             var language = unitOfWork.GetRepository<Language>().GetTable().FirstOrDefault(o => o.IsDefault) ?? new Language { LanguageCode = "en-us", Description = "English", CultureCode = "en-US", IsDefault = true };
             var persona = unitOfWork.GetRepository<Persona>().GetTable().FirstOrDefault(o => o.IsDefault) ?? new Persona { Name = "Default", IsDefault = true };
             if (language.Id == Guid.Empty)
@@ -377,10 +389,6 @@ namespace Jalnotec.Tests.Integration
 
             TestDatabase.CacheManager.Setup(o => o.GetEntityListCacheValue<Language, LanguageDto>()).Returns(() => new[] { new LanguageDto { Id = language.Id, LanguageCode = language.LanguageCode, IsDefault = true } });
             TestDatabase.CacheManager.Setup(o => o.GetEntityListCacheValue<Persona, PersonaDto>()).Returns(() => new[] { new PersonaDto { Id = persona.Id, Name = persona.Name, IsDefault = true } });
-            unitOfWork.Save();
-            TestDatabase.Locator.GetInstance<IWebServiceHandler>().ProcessIntegrationJobResults(job.Id.ToString(), new DataSet());
-            var run = TestDatabase.UnitOfWork().GetRepository<IntegrationJob>().Get(job.Id);
-            return (run.Status, run.IntegrationJobLogs.Select(o => o.Message).ToList());
         }
 
         private static Mock<ISiteContextService> SiteContextService() => Mock.Get(TestDatabase.Locator.GetInstance<ISiteContextService>("NonHttpSiteContextService"));
