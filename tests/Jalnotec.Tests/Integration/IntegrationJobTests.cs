@@ -268,6 +268,56 @@ namespace Jalnotec.Tests.Integration
         }
 
         [Fact]
+        public void SendAbandonedCartEmails_MailsTheOwnerOfACartLeftLongerThanTheSetting_Once()
+        {
+            var key = Guid.NewGuid().ToString("N").Substring(0, 8);
+            var unitOfWork = TestDatabase.UnitOfWork();
+            var website = OnWebsite(unitOfWork);
+            var authentication = new global::Jalnotec.IdentityServer.AspNetIdentity.IdentityAuthenticationService(null);
+            authentication.CreateUser("cart" + key, "cart" + key + "@example.com", "Secret#42");
+            var user = new UserProfile { UserName = "cart" + key, FirstName = "Sam", LastName = "Shopper", Email = "cart" + key + "@example.com" };
+            var billTo = new Customer { CustomerNumber = "A" + key, CompanyName = "Acme", IsBillTo = true, IsShipTo = true, IsActive = true };
+            var line = new OrderLine { Line = 1, QtyOrdered = 3, UnitOfMeasure = "EA", UnitNetPrice = 2.5m, WebsiteId = website.Id, Product = new Product { ErpNumber = "A" + key, Name = "Hex bolt", ShortDescription = "Hex bolt M8", UrlSegment = "a" + key, UnitOfMeasure = "EA" } };
+            unitOfWork.GetRepository<UserProfile>().Insert(user);
+            unitOfWork.GetRepository<Customer>().Insert(billTo);
+            unitOfWork.Save();
+            var cart = new CustomerOrder { OrderNumber = "A" + key, Status = "Cart", Type = "Order", CustomerId = billTo.Id, ShipToId = billTo.Id, WebsiteId = website.Id, InitiatedByUserProfileId = user.Id, OrderDate = DateTimeOffset.Now, Currency = new Currency { CurrencyCode = key.Substring(0, 3), Description = "Cart dollars", CurrencySymbol = "$" }, OrderLines = { line } };
+            unitOfWork.GetRepository<CustomerOrder>().Insert(cart);
+            unitOfWork.GetRepository<SystemSetting>().Insert(new SystemSetting { Name = "AbandonedCarts_EnableAbandonedCartEmailReminders", Value = "true", WebsiteId = website.Id });
+            DefaultContent(unitOfWork);
+            // The list the job mails through, from its own address.
+            unitOfWork.GetTypedRepository<global::Jalnotec.Data.Repositories.Interfaces.IEmailListRepository>().GetOrCreateByName("AbandonedCart", string.Empty).FromAddress = "shop@example.com";
+            unitOfWork.Save();
+            TestDatabase.Locator.GetInstance<global::Jalnotec.Core.Interfaces.Plugins.SystemSetting.ISystemSettingProvider>().ClearCache();
+            // The job's labels are translated in the site context's language.
+            Mock.Get(SiteContextService().Object.GetSiteContext()).Setup(o => o.LanguageDto).Returns(TestDatabase.CacheManager.Object.GetEntityListCacheValue<Language, LanguageDto>().First());
+            // Left two days ago (a save stamps ModifiedOn now).
+            using (var connection = global::Jalnotec.Core.EntityFramework.DbConnectionFactory.Create(global::Jalnotec.Core.Interfaces.Providers.ConnectionStringProvider.Current.ConnectionString))
+            using (var command = connection.CreateCommand())
+            {
+                connection.Open();
+                command.CommandText = "UPDATE CustomerOrder SET ModifiedOn = @ModifiedOn WHERE Id = @Id";
+                global::Jalnotec.Core.EntityFramework.DbConnectionFactory.AddParameter(command, "@ModifiedOn", DateTimeOffset.Now.AddDays(-2));
+                global::Jalnotec.Core.EntityFramework.DbConnectionFactory.AddParameter(command, "@Id", cart.Id);
+                command.ExecuteNonQuery();
+            }
+
+            var definition = Define(string.Empty, "SendAbandonedCartEmails", connection => { });
+            var first = Queue(definition, null);
+            TestDatabase.Locator.GetInstance<IWebServiceHandler>().ProcessIntegrationJobResults(first.ToString(), new DataSet());
+            TestDatabase.Locator.GetInstance<IWebServiceHandler>().ProcessIntegrationJobResults(Queue(definition, null).ToString(), new DataSet());
+
+            authentication.DeleteUser("cart" + key);
+            unitOfWork = TestDatabase.UnitOfWork();
+            var logs = unitOfWork.GetRepository<IntegrationJobLog>().GetTable().Where(o => o.IntegrationJobId == first).OrderBy(o => o.Sequence).Select(o => o.Message).ToList();
+            var mails = unitOfWork.GetRepository<EmailMessage>().GetTable().Where(o => o.EmailMessageAddresses.Any(a => a.EmailAddress == user.Email)).ToList();
+            Assert.True(mails.Count == 1, string.Join("\n", logs));
+            Assert.Equal("Still interested in Hex bolt M8 on " + website.Name + "?", mails[0].Subject);
+            Assert.Contains("Hex bolt M8 (A" + key + ")", mails[0].Body);
+            Assert.True(unitOfWork.GetRepository<CustomerOrder>().Get(cart.Id).ReminderSent);
+        }
+
+        [Fact]
         public void FlatFileDelete_DeletesTheStepsPatternsUnderTheConnectionsFolder_AndRefusesAPathOutsideIt()
         {
             var folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"))).FullName;
