@@ -26,7 +26,8 @@ namespace Jalnotec.Integration.WebService.Helpers
             DataSet dataSet = null)
         {
             string integrationQuery;
-            using (var connection = new SqlConnection(ConnectionStringProvider.Current.ConnectionString))
+            // The site's own database, through the connection its provider names (SQL Server or PostgreSQL).
+            using (var connection = Jalnotec.Core.EntityFramework.DbConnectionFactory.Create(ConnectionStringProvider.Current.ConnectionString))
             {
                 integrationQuery = "SELECT " + jobDefinitionStep.SelectClause;
                 integrationQuery += !string.IsNullOrEmpty(jobDefinitionStep.FromClause) ? " FROM " + jobDefinitionStep.FromClause : string.Empty;
@@ -40,15 +41,14 @@ namespace Jalnotec.Integration.WebService.Helpers
                     integrationQuery = ApplyPaging(jobDefinitionStep, integrationQuery);
                 }
 
-                var sqlDataAdapter = new SqlDataAdapter(integrationQuery, connection)
-                {
-                    SelectCommand = { CommandTimeout = 0 }
-                };
+                var sqlDataAdapter = new { SelectCommand = connection.CreateCommand() };
+                sqlDataAdapter.SelectCommand.CommandText = integrationQuery;
+                sqlDataAdapter.SelectCommand.CommandTimeout = 0;
 
                 if (applyPaging)
                 {
-                    sqlDataAdapter.SelectCommand.Parameters.AddWithValue("@Page", page.Value);
-                    sqlDataAdapter.SelectCommand.Parameters.AddWithValue("@PageSize", pageSize.Value);
+                    Jalnotec.Core.EntityFramework.DbConnectionFactory.AddParameter(sqlDataAdapter.SelectCommand, "@Page", page.Value);
+                    Jalnotec.Core.EntityFramework.DbConnectionFactory.AddParameter(sqlDataAdapter.SelectCommand, "@PageSize", pageSize.Value);
                 }
 
                 try

@@ -77,7 +77,7 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor.ThreePlenish
             JobDefinitionStep jobDefinitionStep,
             CancellationToken cancellationToken)
         {
-            DataTable table = PostprocessorQueryHelper.GetBraretiaDataSet(this.IntegrationJob, jobDefinitionStep, this.JobLogger, new int?(), new int?(), (string) null).Tables[0];
+            DataTable table = PostprocessorQueryHelper.GetBraretiaDataSet(this.IntegrationJob, jobDefinitionStep, this.JobLogger, new int?(), new int?(), (DataSet) null).Tables[0];
             if (table.Rows.Count < 1)
             {
                 // This message says product processing although vendors are being skipped.
@@ -91,7 +91,7 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor.ThreePlenish
                 this.CheckForRequiredColumn(table.Columns, "VendorNumber");
                 int i = 0;
                 int count = table.Rows.Count;
-                this.JobLogger.Info(string.Format("Starting processing for {0} records.", (object) count), (object) jobDefinitionStep);
+                this.JobLogger.Info(string.Format("Starting processing for {0} records.", (object) count), jobDefinitionStep);
                 while (i < count)
                 {
                     // The logger threshold ends the whole job with an exception, so many row
@@ -176,7 +176,7 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor.ThreePlenish
             {
                 string str = ExceptionMessageHelper.GetFullErrorMessage(ex);
                 string message = this.AppendRowInError(dataRow, string.Format("Row {0} threw exception: {1}", (object) rowNumber, (object) str));
-                this.JobLogger.Error(message, (object) jobDefinitionStep);
+                this.JobLogger.Error(message, jobDefinitionStep);
             }
         }
 
@@ -184,7 +184,7 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor.ThreePlenish
             JobDefinitionStep jobDefinitionStep,
             CancellationToken cancellationToken)
         {
-            DataTable table = PostprocessorQueryHelper.GetBraretiaDataSet(this.IntegrationJob, jobDefinitionStep, this.JobLogger, new int?(), new int?(), (string) null).Tables[0];
+            DataTable table = PostprocessorQueryHelper.GetBraretiaDataSet(this.IntegrationJob, jobDefinitionStep, this.JobLogger, new int?(), new int?(), (DataSet) null).Tables[0];
             if (table.Rows.Count < 1)
             {
                 this.JobLogger.Info("There are no products in dataset.  Skipping product processing.");
@@ -197,7 +197,7 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor.ThreePlenish
                 this.CheckForRequiredColumn(table.Columns, "BasicListPrice");
                 int i = 0;
                 int count = table.Rows.Count;
-                this.JobLogger.Info(string.Format("Starting processing for {0} records.", (object) count), (object) jobDefinitionStep);
+                this.JobLogger.Info(string.Format("Starting processing for {0} records.", (object) count), jobDefinitionStep);
                 while (i < count)
                 {
                     if (this.JobLogger.ThresholdReached())
@@ -269,7 +269,7 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor.ThreePlenish
             {
                 string str1 = ExceptionMessageHelper.GetFullErrorMessage(ex);
                 string message = this.AppendRowInError(dataRow, string.Format("Row {0} threw exception: {1}", (object) rowNumber, (object) str1));
-                this.JobLogger.Error(message, (object) jobDefinitionStep);
+                this.JobLogger.Error(message, jobDefinitionStep);
             }
         }
 
