@@ -20,7 +20,7 @@ namespace Jalnotec.IdentityServer
     /// <summary>
     /// Starts the token server at the address of the IdentityServerUrl setting, with the program's
     /// clients, scopes, user service and signing certificate, and checks the bearer token of each
-    /// request for the storefront and admin APIs. Each request gets its own identity context, user
+    /// request for the storefront and admin APIs. Its clients are SsoClientRepository's, which the admin changes. Each request gets its own identity context, user
     /// manager and sign-in manager, and runs as the user its sign-in cookie names. The token server
     /// signs in through the outside identity providers that ConfigureIdentityServer adds.
     /// </summary>
@@ -32,7 +32,7 @@ namespace Jalnotec.IdentityServer
             var identityServerUrl = IdentityServerUrlProvider.GetIdentityServerUrl();
             SecurityOptions.IssuerUri = identityServerUrl;
 
-            var factory = new IdentityServerServiceFactory().UseInMemoryClients(Clients.Get()).UseInMemoryScopes(Scopes.Get());
+            var factory = new IdentityServerServiceFactory().UseInMemoryClients(SsoClientRepository.TokenServerClients()).UseInMemoryScopes(Scopes.Get());
             factory.ConfigureUserService(ConnectionStringProvider.Current.ConnectionStringName);
             DependencyLocator.Current.GetInstance<IInjectOidcFactoryStartup>().Execute(factory);
             var certificate = Certificate.Get();

@@ -127,7 +127,8 @@ namespace IdentityServer3.Core.Configuration
     {
         public static IdentityServerServiceFactory UseInMemoryClients(this IdentityServerServiceFactory factory, IEnumerable<Client> clients)
         {
-            factory.Clients = clients.ToList();
+            // Kept as given and read at each request, so a client store's later changes count.
+            factory.Clients = clients;
             return factory;
         }
 

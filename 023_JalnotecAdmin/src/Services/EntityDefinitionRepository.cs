@@ -15,13 +15,13 @@ namespace Jalnotec.Admin.Services
     /// <summary>
     /// Entity definitions as JSON: a saved one in App_Data/EntityDefinitions (or the extension's
     /// Modules/EntityDefinitions) comes first; the program's own entities, and the log documents the
-    /// admin lists (ElasticSearchLog), otherwise have the definition that the generator makes from their class.
+    /// admin lists (ElasticSearchLog, SpireLog), otherwise have the definition that the generator makes from their class.
     /// </summary>
     public class EntityDefinitionRepository : IEntityDefinitionRepository
     {
         internal static readonly Lazy<IDictionary<string, Type>> EntityTypes = new Lazy<IDictionary<string, Type>>(() =>
             typeof(EntityBase).Assembly.GetTypesWithLoaderExceptions()
-                .Where(o => !o.IsAbstract && ((typeof(EntityBase).IsAssignableFrom(o) && o.Namespace == typeof(EntityBase).Namespace) || typeof(ElasticSearchLog).IsAssignableFrom(o)))
+                .Where(o => !o.IsAbstract && ((typeof(EntityBase).IsAssignableFrom(o) && o.Namespace == typeof(EntityBase).Namespace) || typeof(ElasticSearchLog).IsAssignableFrom(o) || o == typeof(SpireLogs.SpireLog)))
                 .GroupBy(o => o.Name)
                 .ToDictionary(o => o.Key, o => o.First(), StringComparer.OrdinalIgnoreCase));
 

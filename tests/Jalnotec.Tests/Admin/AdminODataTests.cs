@@ -24,10 +24,13 @@ namespace Jalnotec.Tests.Admin
     using Jalnotec.Core.Interfaces.Plugins.SystemSetting;
     using Jalnotec.Core.Plugins.Search;
     using Jalnotec.Data.Entities;
+    using Jalnotec.IdentityServer;
     using Jalnotec.Plugins.IOC.Unity;
     using Jalnotec.Tests.Data;
     using Jalnotec.Tests.Search;
     using Jalnotec.WebFramework.Content.Interfaces;
+
+    using IdentityServer3.Core.Models;
 
     using Microsoft.OData.Edm;
 
@@ -117,6 +120,7 @@ namespace Jalnotec.Tests.Admin
             admin.Setup(o => o.UserProfile).Returns(new AdminUserProfile { UserName = "odata" + Guid.NewGuid().ToString("N").Substring(0, 8) });
             admin.Setup(o => o.UserIsAllowedInConsole()).Returns(true);
             admin.Setup(o => o.CanUserSeePiiData(It.IsAny<string>())).Returns(true);
+            admin.Setup(o => o.IsUserInRole("BRARETIA_Admin")).Returns(true);
             // Outside a request the unit of work is one for all, and the controllers turn its lazy
             // loading off: the others' setting comes back at the end.
             var unitOfWork = TestDatabase.UnitOfWork();
@@ -349,6 +353,74 @@ namespace Jalnotec.Tests.Admin
 
             // The serializer shows a signed-in user a document's properties by its entity definition.
             Assert.Contains(TestDatabase.Locator.GetInstance<IEntityDefinitionProvider>().GetByName("ApplicationEsLog").Properties, o => o.Name == "Source" && !o.IsHidden);
+        }
+
+        [Fact]
+        public void SpireLogs_ListTheLogDocumentsOfTheSpireContainersOfTheNamespace()
+        {
+            // The log index on the Elasticsearch stand-in: a Spire container's entry, another container's, one with no level.
+            var settings = (NameValueCollection)typeof(AppSettingProvider).GetField("settings", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(AppSettingProvider.Current);
+            using (var server = ElasticsearchNextSearchTests.StartServer())
+            using (var http = new WebClient { Headers = { [HttpRequestHeader.ContentType] = "application/json" } })
+            {
+                try
+                {
+                    settings["SpireLogsServerUrl"] = settings["ElasticsearchNextServerUrl"];
+                    settings["SpireLogsIndexPattern"] = "logs-*";
+                    settings["SpireLogsNamespaceName"] = "shop";
+                    const string Entry = "{{\"@timestamp\":\"2026-12-01T10:00:00Z\",{0}\"message\":\"m\",\"kubernetes\":{{\"namespace_name\":\"shop\",\"container_name\":\"{1}\"}}}}";
+                    http.UploadString(settings["SpireLogsServerUrl"] + "/logs-spire/_doc/s1", "PUT", string.Format(Entry, "\"level\":\"Error\",", "spire-web"));
+                    http.UploadString(settings["SpireLogsServerUrl"] + "/logs-spire/_doc/s2", "PUT", string.Format(Entry, "\"level\":\"Error\",", "nginx"));
+                    http.UploadString(settings["SpireLogsServerUrl"] + "/logs-spire/_doc/s3", "PUT", string.Format(Entry, string.Empty, "spire-web"));
+                    AsConsoleAdministrator(
+                        new[] { typeof(SpireLogsController) },
+                        "spirelogs",
+                        invoker =>
+                        {
+                            // The namespace and container are read from the fields the mapping names for them.
+                            var listed = JObject.Parse(Send(invoker, HttpMethod.Get, "spirelogs?$count=true").Content.ReadAsStringAsync().Result);
+
+                            Assert.Equal(1, (int)listed["@odata.count"]);
+                            Assert.Equal(HttpStatusCode.OK, Send(invoker, HttpMethod.Get, "spirelogs('s1')").StatusCode);
+                            Assert.Equal(HttpStatusCode.NotFound, Send(invoker, HttpMethod.Get, "spirelogs('s2')").StatusCode);
+                        },
+                        HttpStatusCode.NotAcceptable);
+                }
+                finally
+                {
+                    settings.Remove("SpireLogsNamespaceName");
+                    server.Kill();
+                }
+            }
+
+            Assert.Contains(TestDatabase.Locator.GetInstance<IEntityDefinitionProvider>().GetByName("SpireLog").Properties, o => o.Name == "ContainerName" && !o.IsHidden);
+        }
+
+        [Fact]
+        public void SsoClients_AreAddedChangedAndDeleted_AndTheTokenServerTakesThem()
+        {
+            var clientId = "sso" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            Func<Client> tokenServerClient = () => SsoClientRepository.TokenServerClients().FirstOrDefault(o => o.ClientId == clientId);
+            AsConsoleAdministrator(
+                new[] { typeof(SsoClientsController) },
+                "ssoclients",
+                invoker =>
+                {
+                    var body = "{\"clientId\":\"" + clientId + "\",\"clientName\":\"Partner portal\",\"enabled\":true,\"flow\":3,\"clientSecret\":\"s3cret\"";
+                    Assert.Equal(HttpStatusCode.Created, Send(invoker, HttpMethod.Post, "ssoclients", body + "}").StatusCode);
+                    Assert.Equal(HttpStatusCode.BadRequest, Send(invoker, HttpMethod.Post, "ssoclients", body + "}").StatusCode);
+                    var read = JObject.Parse(Send(invoker, HttpMethod.Get, "ssoclients('" + clientId + "')").Content.ReadAsStringAsync().Result);
+                    Assert.True((bool)read["hasClientSecret"]);
+                    Assert.Null((string)read["clientSecret"]);
+                    Assert.Equal("s3cret".Sha256(), tokenServerClient().ClientSecrets.Single().Value);
+
+                    Send(invoker, new HttpMethod("PATCH"), "ssoclients('" + clientId + "')", "{\"clientId\":\"" + clientId + "\",\"clientName\":\"Portal\",\"enabled\":true,\"flow\":3,\"allowRefreshTokens\":true}");
+                    Assert.Equal("Portal", tokenServerClient().ClientName);
+                    Assert.Contains("offline_access", tokenServerClient().AllowedScopes);
+                    Assert.Equal(HttpStatusCode.NoContent, Send(invoker, HttpMethod.Delete, "ssoclients('" + clientId + "')").StatusCode);
+                    Assert.Null(tokenServerClient());
+                },
+                HttpStatusCode.NotAcceptable);
         }
 
         [Fact]
