@@ -93,7 +93,7 @@ namespace Jalnotec.WIS.Broker.LogHelpers
                 case Integration.Enums.LookupErrorHandlingType.Warning:
                     this.LogWarn(message);
                     break;
-                case Integration.Enums.LookupErrorHandlingType.Info:
+                case Integration.Enums.LookupErrorHandlingType.Ignore:
                     this.LogInfo(message);
                     break;
                 // Any parsed value other than Error, Warning or Info falls back to warning.

@@ -203,7 +203,7 @@ namespace Jalnotec.WIS.Broker.Plugins {
 
       var unzipFilesValue = GetParameterValue(jobParameters, "UnzipFiles",
         "Unable to find job definition parameter 'UnzipFiles'. This is a parameter used to indicate if the source files should be unzipped before they're transferred to the server.",
-        IntegrationJobLogType.Warning);
+        IntegrationJobLogType.Warn);
 
       var unzipFiles = false;
       // A missing or blank flag means false; any other text that bool.TryParse does not accept
@@ -215,7 +215,7 @@ namespace Jalnotec.WIS.Broker.Plugins {
 
       var deleteSourceFilesOnCopyValue = GetParameterValue(jobParameters, "DeleteSourceFilesOnCopy",
         "Unable to find job definition parameter 'DeleteSourceFilesOnCopy'. This is a parameter used to indicate if the source files should be deleted once they're transferred to the server.",
-        IntegrationJobLogType.Warning);
+        IntegrationJobLogType.Warn);
 
       var deleteSourceFilesOnCopy = false;
       if (!deleteSourceFilesOnCopyValue.IsBlank() &&
@@ -247,7 +247,7 @@ namespace Jalnotec.WIS.Broker.Plugins {
 
       var remoteServerUrl = GetParameterValue(jobParameters, "RemoteServerUrl",
         "Unable to find job definition parameter 'RemoteServerUrl'. This is an optional parameter used to indicate the URL to use on the server when uploading files.",
-        IntegrationJobLogType.Warning);
+        IntegrationJobLogType.Warn);
       // The site URL is joined to the path as plain text, so the default becomes "<site
       // url>api/v1/admin/userfiles"; a custom value must be relative and must not start with a
       // slash when the site URL ends with one.
@@ -257,7 +257,7 @@ namespace Jalnotec.WIS.Broker.Plugins {
 
       var destinationDirectory = GetParameterValue(jobParameters, "DestinationDirectory",
         "Unable to find job definition parameter 'DestinationDirectory'. This is a parameter used to indicate where the files will be transferred to relative to the site's 'UserFiles' directory.",
-        IntegrationJobLogType.Warning) ?? string.Empty;
+        IntegrationJobLogType.Warn) ?? string.Empty;
 
       return new FileUploadParameter {
         DeleteSourceFilesOnCopy = deleteSourceFilesOnCopy,

@@ -54,7 +54,7 @@ namespace Jalnotec.WIS.Broker.Plugins
             string RequireIntegrationJobParameter(
                 string parameterName,
                 string notFoundMessage,
-                IntegrationJobLogType logType = IntegrationJobLogType.Warning)
+                IntegrationJobLogType logType = IntegrationJobLogType.Warn)
             {
                 var parameter = IntegrationJobParameter(parameterName);
 
@@ -85,7 +85,7 @@ namespace Jalnotec.WIS.Broker.Plugins
 
                 if (parameter == null)
                 {
-                    logHelper.AddLogMessage($"Using default '{parameterName}' of {defaultValue}.", true, IntegrationJobLogType.Information);
+                    logHelper.AddLogMessage($"Using default '{parameterName}' of {defaultValue}.", true, IntegrationJobLogType.Info);
                     return defaultValue;
                 }
 
@@ -95,7 +95,7 @@ namespace Jalnotec.WIS.Broker.Plugins
             var unzipFilesParameter = RequireIntegrationJobParameter(
                 "UnzipFiles",
                 "Unable to find job definition parameter 'UnzipFiles'. This is a parameter used to indicate if the source files should be unzipped before they're transferred to the server.",
-                IntegrationJobLogType.Information);
+                IntegrationJobLogType.Info);
             var unzipFiles = false;
 
             if (!unzipFilesParameter.IsBlank() && !bool.TryParse(unzipFilesParameter, out unzipFiles))
@@ -107,7 +107,7 @@ namespace Jalnotec.WIS.Broker.Plugins
             var deleteSourceFilesOnCopy = RequireIntegrationJobParameter(
                 "DeleteSourceFilesOnCopy",
                 "Unable to find job definition parameter 'DeleteSourceFilesOnCopy'. This is a parameter used to indicate if the source files should be deleted once they're transferred to the server.",
-                IntegrationJobLogType.Information);
+                IntegrationJobLogType.Info);
             var deleteSourceFiles = false;
 
             if (!deleteSourceFilesOnCopy.IsBlank() &&
@@ -121,7 +121,7 @@ namespace Jalnotec.WIS.Broker.Plugins
             var sourceDirectory = RequireIntegrationJobParameter(
                 "SourceDirectory",
                 "Unable to find job definition parameter 'SourceDirectory'. This is a required parameter used to indicate what directory to find files to be transferred.",
-                IntegrationJobLogType.Warning);
+                IntegrationJobLogType.Warn);
 
             if (sourceDirectory.IsBlank())
             {
@@ -139,7 +139,7 @@ namespace Jalnotec.WIS.Broker.Plugins
             var sourceMask = RequireIntegrationJobParameter(
                 "SourceMask",
                 "Unable to find job definition parameter 'SourceMask'. This is a required parameter used to indicate which files will be transferred.",
-                IntegrationJobLogType.Warning);
+                IntegrationJobLogType.Warn);
 
             if (sourceMask.IsBlank())
             {
@@ -149,14 +149,14 @@ namespace Jalnotec.WIS.Broker.Plugins
             var destinationDirectory = RequireIntegrationJobParameter(
                 "DestinationDirectory",
                 "Unable to find job definition parameter 'DestinationDirectory'. This is a parameter used to indicate where the files will be transferred to relative to the site's 'UserFiles' directory.",
-                IntegrationJobLogType.Information) ?? string.Empty;
+                IntegrationJobLogType.Info) ?? string.Empty;
 
             if (!destinationDirectory.EndsWith('/'))
             {
                 destinationDirectory += "/";
             }
 
-            if (destinationDirectory.StartsWith('/'))
+            if (destinationDirectory.StartsWith("/"))
             {
                 destinationDirectory = destinationDirectory.Substring(1);
             }

@@ -21,7 +21,7 @@ namespace Jalnotec.IdentityServer.Options
         public const string ExternalAdminClientId = "braretia_admin_ext";
         public const string AdminExternalCallback = "adminexternalcallback";
         public const string AdminScope = "braretia_admin_api";
-        public const string AdminClientSecret = "ADMIN_CLIENT_SECRET_PLACEHOLDER";
+        public const string AdminClientSecret = "<admin-client-secret>";
         public const string TalroRiaAuthenticationType = "TalroRia";
 
         private static bool issuerUriWasSet;
