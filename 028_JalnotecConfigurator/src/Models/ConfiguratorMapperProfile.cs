@@ -1,3 +1,4 @@
+using System.Linq;
 using AutoMapper;
 using Jalnotec.Data.Entities;
 
@@ -8,14 +9,22 @@ namespace Jalnotec.Configurator.Models
 	/// </summary>
 	public class ConfiguratorMapperProfile : Profile
 	{
-		protected override void Configure()
+		public ConfiguratorMapperProfile()
 		{
 			// ConfigurationPages is ignored, so the mapped model has no pages from this map. They
 			// must be filled separately after mapping.
 			CreateMap<Configuration, ConfigurationModel>()
 			             .ForMember(x => x.ConfigurationPages, y => y.Ignore());
 
-			CreateMap<ConfigurationPage, ConfigurationPageModel>();
+			// The entity holds only an option's ParentId: the option of the same page with that id is its parent.
+			CreateMap<ConfigurationPage, ConfigurationPageModel>()
+			             .AfterMap((source, page) =>
+			             {
+				             foreach (var option in page.ConfigurationOptions)
+				             {
+					             option.ParentConfigurationOption = page.ConfigurationOptions.FirstOrDefault(o => o.Id == option.ParentId);
+				             }
+			             });
 
 			CreateMap<ConfigurationOption, ConfigurationOptionModel>();
 		}

@@ -176,6 +176,8 @@ namespace Jalnotec.WebFramework.Mvc
 
             this.MapRoute(routes, null, "Order/{action}", new { controller = "Order", action = "GetPdf" });
             this.MapRoute(routes, null, "List/{action}", new { controller = "List", action = "GetPdf" });
+            // The product page's "Configure" link (/Configuration/Configure/{ERP number}) and the summary it leads to.
+            this.MapRoute(routes, null, "Configuration/{action}/{id}", new { controller = "Configurator", action = "Configure", id = UrlParameter.Optional });
 
             // An empty url maps the site root to the content page handler.
             this.MapRoute(routes, null, string.Empty, new { controller = "Content", action = "GetByUrl" });
