@@ -5,7 +5,7 @@ namespace Jalnotec.Admin
     /// <summary>
     /// The admin's MVC area: admin/{controller}/{action}, whose controllers the controller factory
     /// finds by their "Admin:" dependency names (area "Admin" with controller "HelpMenu" is
-    /// "admin:helpmenu").
+    /// "admin:helpmenu"); /admin alone is the console's home, the main menu's "Dashboard".
     /// </summary>
     public class AdminAreaRegistration : AreaRegistration
     {
@@ -13,7 +13,7 @@ namespace Jalnotec.Admin
 
         public override void RegisterArea(AreaRegistrationContext context)
         {
-            context.MapRoute("Admin_default", "admin/{controller}/{action}", new { action = "Index" });
+            context.MapRoute("Admin_default", "admin/{controller}/{action}", new { controller = "Home", action = "Index" });
         }
     }
 }

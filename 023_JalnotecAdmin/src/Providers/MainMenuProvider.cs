@@ -175,7 +175,7 @@ namespace Jalnotec.Admin.Providers
                 {
                     var hasWebsite = UnitOfWork.GetRepository<Website>()
                         .GetTable()
-                        .Where(website => website.CmsType == CmsType.Content.ToString())
+                        .Where(website => website.CmsType == CmsType.Headless.ToString())
                         .Any(website => website.IsActive);
                     if (!hasWebsite)
                     {

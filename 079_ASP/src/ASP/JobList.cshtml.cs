@@ -19,9 +19,6 @@ namespace ASP
     using System.Web.UI;
     using System.Web.UI.HtmlControls;
     using System.Web.UI.WebControls;
-    using Jalnotec.Admin.SelectProviders;
-    using Jalnotec.ContentLibrary.Areas.Admin.Providers;
-    using Jalnotec.ContentLibrary.Helpers;
     using Jalnotec.ContentLibrary.Pages;
     using Jalnotec.Core.Conditions.ConditionProperty;
     using Jalnotec.Core.Context;
@@ -33,15 +30,9 @@ namespace ASP
     using Jalnotec.Core.WebApi.Interfaces;
     using Jalnotec.Data.Repositories.DbDefinitionExtensions;
     using Jalnotec.Data.Repositories.Interfaces;
-    using Jalnotec.Messaging.Services.Dtos;
-    using Jalnotec.Plugins.Marketing;
-    using Jalnotec.WebFramework.Base;
     using Jalnotec.WebFramework.Content;
-    using Jalnotec.WebFramework.Html;
-    using Jalnotec.WebFramework.WebSnap;
     using Jalnotec.Integration.Enums;
     using RazorGenerator.Mvc;
-    using SystemResources;
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("RazorGenerator", "2.0.0.0")]
     [System.Web.WebPages.PageVirtualPathAttribute("~/Areas/Admin/Views/Job/JobList.cshtml")]
@@ -236,7 +227,7 @@ WriteAttribute("ng-if", Tuple.Create(" ng-if=\"", 2888), Tuple.Create("\"", 2946
 , Tuple.Create(Tuple.Create("", 2896), Tuple.Create("item.status", 2896), true)
 , Tuple.Create(Tuple.Create(" ", 2907), Tuple.Create("===", 2908), true)
 , Tuple.Create(Tuple.Create(" ", 2911), Tuple.Create("\'", 2912), true)
-, Tuple.Create(Tuple.Create("", 2913), Tuple.Create<System.Object, System.Int32>(Jalnotec.Integration.Enums.IntegrationJobStatus.Processing
+, Tuple.Create(Tuple.Create("", 2913), Tuple.Create<System.Object, System.Int32>(Jalnotec.Integration.Enums.IntegrationJobStatus.InProgress
 , 2913), false)
 , Tuple.Create(Tuple.Create("", 2945), Tuple.Create("\'", 2945), true)
 );
@@ -249,7 +240,7 @@ WriteAttribute("ng-if", Tuple.Create(" ng-if=\"", 3045), Tuple.Create("\"", 3112
 , Tuple.Create(Tuple.Create("", 3053), Tuple.Create("item.status", 3053), true)
 , Tuple.Create(Tuple.Create(" ", 3064), Tuple.Create("===", 3065), true)
 , Tuple.Create(Tuple.Create(" ", 3068), Tuple.Create("\'", 3069), true)
-, Tuple.Create(Tuple.Create("", 3070), Tuple.Create<System.Object, System.Int32>(Jalnotec.Integration.Enums.IntegrationJobStatus.FinishedWithException
+, Tuple.Create(Tuple.Create("", 3070), Tuple.Create<System.Object, System.Int32>(Jalnotec.Integration.Enums.IntegrationJobStatus.Failure
 , 3070), false)
 , Tuple.Create(Tuple.Create("", 3111), Tuple.Create("\'", 3111), true)
 );

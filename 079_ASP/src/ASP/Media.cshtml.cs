@@ -17,15 +17,7 @@ namespace ASP
     using Jalnotec.Core.WebApi.Interfaces;
     using Jalnotec.Data.Repositories.DbDefinitionExtensions;
     using Jalnotec.Data.Repositories.Interfaces;
-    using Jalnotec.Messaging.Services.Dtos;
-    using Jalnotec.Plugins.Marketing;
-    using Jalnotec.WebFramework.Base;
     using Jalnotec.WebFramework.Content;
-    using Jalnotec.WebFramework.Html;
-    using Jalnotec.WebFramework.WebSnap;
-    using Jalnotec.Admin.SelectProviders;
-    using Jalnotec.ContentLibrary.Areas.Admin.Providers;
-    using Jalnotec.ContentLibrary.Helpers;
     using Jalnotec.ContentLibrary.Pages;
     using Jalnotec.Core.Conditions.ConditionProperty;
     using Jalnotec.Core.Context;
@@ -39,7 +31,6 @@ namespace ASP
     using System.Web.UI;
     using System.Web.UI.HtmlControls;
     using System.Web.UI.WebControls;
-    using SystemResources;
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("RazorGenerator", "2.0.0.0")]
     [System.Web.WebPages.PageVirtualPathAttribute("~/Areas/Admin/Views/MediaLibrary/Media.cshtml")]

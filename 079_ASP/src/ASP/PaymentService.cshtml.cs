@@ -18,9 +18,6 @@ namespace ASP
     using System.Web.UI;
     using System.Web.UI.HtmlControls;
     using System.Web.UI.WebControls;
-    using Jalnotec.Admin.SelectProviders;
-    using Jalnotec.ContentLibrary.Areas.Admin.Providers;
-    using Jalnotec.ContentLibrary.Helpers;
     using Jalnotec.ContentLibrary.Pages;
     using Jalnotec.Core.Conditions.ConditionProperty;
     using Jalnotec.Core.Context;
@@ -33,14 +30,8 @@ namespace ASP
     using Jalnotec.Core.WebApi.Interfaces;
     using Jalnotec.Data.Repositories.DbDefinitionExtensions;
     using Jalnotec.Data.Repositories.Interfaces;
-    using Jalnotec.Messaging.Services.Dtos;
-    using Jalnotec.Plugins.Marketing;
-    using Jalnotec.WebFramework.Base;
     using Jalnotec.WebFramework.Content;
-    using Jalnotec.WebFramework.Html;
-    using Jalnotec.WebFramework.WebSnap;
     using RazorGenerator.Mvc;
-    using SystemResources;
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("RazorGenerator", "2.0.0.0")]
     [System.Web.WebPages.PageVirtualPathAttribute("~/Areas/Admin/Views/Parcels/PaymentService.cshtml")]
