@@ -12,10 +12,7 @@ namespace ASP
     using System.Web.UI.HtmlControls;
     using System.Web.UI.WebControls;
     using System.Web.UI.WebControls.WebParts;
-    using Jalnotec.Admin.HtmlHelpers;
     using Jalnotec.Admin.Localization;
-    using Jalnotec.ContentLibrary.PageRenderers;
-    using Jalnotec.ContentLibrary.Sites;
     using Jalnotec.Common.Localization.Dictionary;
     using Jalnotec.Common.Providers;
     using Jalnotec.Core.Interfaces.Data;
@@ -30,7 +27,6 @@ namespace ASP
     using Jalnotec.Data.Entities;
     using Jalnotec.Data.Repositories.Interfaces;
     using Jalnotec.WebFramework.Mvc;
-    using Jalnotec.WebFramework.Utilities;
     using Microsoft.CSharp.RuntimeBinder;
     using Newtonsoft.Json;
     using RazorGenerator.Mvc;

@@ -28,21 +28,11 @@ namespace ASP {
     using Jalnotec.Admin.Attributes;
     using Jalnotec.Admin.Extensions;
     using Jalnotec.Admin.Helpers;
-    using Jalnotec.Admin.HtmlHelpers;
     using Jalnotec.Admin.Models;
     using Jalnotec.Admin.Services;
     using Jalnotec.Admin.Utilities;
-    using Jalnotec.ContentAdmin.Common;
-    using Jalnotec.ContentAdmin.Forms;
-    using Jalnotec.ContentAdmin.Jobs;
-    using Jalnotec.ContentAdmin.Pages;
-    using Jalnotec.ContentAdmin.Products;
-    using Jalnotec.ContentAdmin.Reporting;
-    using Jalnotec.ContentAdmin.Searches;
-    using Jalnotec.ContentAdmin.Systems;
     using Jalnotec.Core.Extensions;
     using Jalnotec.Core.Interfaces.Dependency;
-    using Jalnotec.Core.Interfaces.ExtensionMethods;
     using Jalnotec.Core.Interfaces.Localization;
     using Jalnotec.Core.Plugins.Search;
     using Jalnotec.Core.Plugins.Utilities;
@@ -50,8 +40,6 @@ namespace ASP {
     using Jalnotec.Data.Entities;
     using Jalnotec.Data.Repositories.Interfaces;
     using Jalnotec.Data.Services;
-    using Jalnotec.WebFramework.Helpers;
-    using Jalnotec.WebFramework.HtmlHelpers;
     using Jalnotec.WebFramework.Mvc;
     using Newtonsoft.Json;
     
