@@ -5,15 +5,16 @@ using System.Globalization;
 using System.Linq;
 using System.Web.Mvc;
 using AutoMapper;
-using Jalnotec.Catalog.Services;
-using Jalnotec.Catalog.Services.Parameters;
 using Jalnotec.Common.Extensions;
 using Jalnotec.Configurator.Content;
 using Jalnotec.Configurator.Models;
 using Jalnotec.Configurator.Services.Dtos;
 using Jalnotec.Core.Context;
 using Jalnotec.Core.Interfaces.Data;
+using Jalnotec.Core.Interfaces.Plugins.Pricing;
 using Jalnotec.Core.Plugins.Content;
+using Jalnotec.Core.Plugins.Pipelines.Pricing;
+using Jalnotec.Core.Plugins.Pipelines.Pricing.Parameters;
 using Jalnotec.Core.Plugins.Utilities;
 using Jalnotec.Data.Entities;
 using Jalnotec.Data.Extensions;
@@ -36,7 +37,7 @@ namespace Jalnotec.Configurator.Controllers
         protected readonly IContentHelper ContentHelper;
         protected readonly Lazy<IContentModeProvider> ContentModeProvider;
         protected readonly Lazy<IContentItemTemplateRenderer> ContentItemTemplateRenderer;
-        protected readonly Lazy<IProductService> ProductService;
+        protected readonly Lazy<IPricingPipeline> PricingPipeline;
         protected readonly Lazy<ICurrencyFormatProvider> CurrencyFormatProvider;
 
         public ConfiguratorController(
@@ -44,14 +45,14 @@ namespace Jalnotec.Configurator.Controllers
             IContentHelper contentHelper,
             Lazy<IContentModeProvider> contentModeProvider,
             Lazy<IContentItemTemplateRenderer> contentItemTemplateRenderer,
-            Lazy<IProductService> productService,
+            Lazy<IPricingPipeline> pricingPipeline,
             Lazy<ICurrencyFormatProvider> currencyFormatProvider)
             : base(unitOfWorkFactory)
         {
             this.ContentHelper = contentHelper;
             this.ContentModeProvider = contentModeProvider;
             this.ContentItemTemplateRenderer = contentItemTemplateRenderer;
-            this.ProductService = productService;
+            this.PricingPipeline = pricingPipeline;
             this.CurrencyFormatProvider = currencyFormatProvider;
         }
 
@@ -147,10 +148,21 @@ namespace Jalnotec.Configurator.Controllers
             return model;
         }
 
+        /// <summary>
+        /// The product's own unit price, from the pricing pipeline (the catalog's price service shows no price of a
+        /// product that the configurator prices).
+        /// </summary>
         protected virtual decimal GetUnitNetPrice(Product product)
         {
-            var parameter = new GetProductPriceCollectionParameter(new[] { new GetProductPriceParameter(product.Id, product.UnitOfMeasure, 1) });
-            return this.ProductService.Value.GetProductPrices(parameter).ProductPriceDtos?.FirstOrDefault()?.UnitNetPrice ?? 0;
+            var parameter = new GetProductPricingParameter(false)
+            {
+                PricingServiceParameters = new Dictionary<Guid, PricingServiceParameter>
+                {
+                    [product.Id] = new PricingServiceParameter(product.Id) { Product = product, UnitOfMeasure = product.UnitOfMeasure, QtyOrdered = 1 }
+                }
+            };
+            var result = this.PricingPipeline.Value.GetProductPricing(parameter);
+            return result.ProductPriceDtos != null && result.ProductPriceDtos.TryGetValue(product.Id, out var productPriceDto) ? productPriceDto.UnitNetPrice : 0;
         }
 
         protected virtual ConfigurationDto CreateConfigurationDto(Product product, ConfigurationModel configuration, decimal unitPrice)

@@ -141,7 +141,8 @@ SELECT p.Id, p.IsDiscontinued, p.TrackInventory, p.VendorId, p.BrandId, p.Produc
        COALESCE(p.PageTitle, ''), COALESCE(p.ModelNumber, ''), COALESCE(p.Sku, ''), COALESCE(p.UpcCode, ''), COALESCE(p.Unspsc, ''),
        COALESCE(p.PackDescription, ''), p.IsStocked, p.IsStockedAtWarehouseLevel, p.IsQuoteRequired, p.MinimumOrderQty,
        p.StyleClassId, p.StyleParentId,
-       CASE WHEN p.IsFixedConfiguration THEN 'Fixed' WHEN p.IsConfigured THEN 'Standard' ELSE 'None' END,
+       -- a product with a configuration (its ConfigurationObject) is Advanced, as the quotes' HasAdvancedConfiguration reads it
+       CASE WHEN p.ConfigurationObjectId IS NOT NULL THEN 'Advanced' WHEN p.IsFixedConfiguration THEN 'Fixed' WHEN p.IsConfigured THEN 'Standard' ELSE 'None' END,
        COALESCE(p.BasicListPrice, 0),
        -- the price facet: the list price's lower bound, in steps of the power of ten of its leading digit
        CASE WHEN COALESCE(p.BasicListPrice, 0) < 1 THEN 0
