@@ -1,6 +1,8 @@
 using System;
+using System.Collections.Generic;
 
 using Jalnotec.Core.Interfaces.Dependency;
+using Jalnotec.Data.Entities;
 
 namespace Jalnotec.Websites.Integration.SitemapGeneration
 {
@@ -10,6 +12,6 @@ namespace Jalnotec.Websites.Integration.SitemapGeneration
         /// <summary>
         /// Writes every sitemap file for the website, then the index file that lists them.
         /// </summary>
-        void RetrieveSitemapUrls(Uri baseUri, WebSite website, string domain, string microsite);
+        IList<string> RetrieveSitemapUrls(Uri baseUri, Website website, string domain, string microsite);
     }
 }

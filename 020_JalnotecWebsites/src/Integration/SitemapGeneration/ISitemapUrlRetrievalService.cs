@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 using Jalnotec.Core.Interfaces.Dependency;
 using Jalnotec.Data.Entities;
-using Jalnotec.Websites.Integration.SitemapGeneration.Models;
+using Jalnotec.Integration.WebService.PlugIns.Postprocessor.Sitemap.Models;
 
 namespace Jalnotec.Websites.Integration.SitemapGeneration
 {
@@ -11,9 +11,9 @@ namespace Jalnotec.Websites.Integration.SitemapGeneration
     public interface ISitemapUrlRetrievalService : IDependency
     {
         /// <summary>
-        /// Content-page links, taken only for the live non-default languages passed in.
+        /// Content-page links, each with links to the page in the live languages.
         /// </summary>
-        IEnumerable<SitemapUrl> RetrieveCMSUrls(Uri baseUri, List<WebSiteLanguage> websiteLanguages, Guid websiteId, string microsite);
+        IEnumerable<SitemapUrl> RetrieveCMSUrls(Uri baseUri, Guid websiteId, string microsite);
 
         /// <summary>
         /// Fills searchResultCategoryIds with the categories whose products were found; category
@@ -21,15 +21,14 @@ namespace Jalnotec.Websites.Integration.SitemapGeneration
         /// </summary>
         IEnumerable<SitemapUrl> RetrieveProductUrls(
             Uri baseUri,
-            WebSite website,
+            Website website,
             List<Category> categories,
-            List<WebSiteLanguage> websiteLanguages,
             List<Guid> searchResultCategoryIds,
             string microsite);
 
         /// <summary>
         /// Category links, limited to the ids in categoryIdsWithProducts.
         /// </summary>
-        IEnumerable<SitemapUrl> RetrieveCategoryUrls(Uri baseUri, List<Category> categories, List<WebSiteLanguage> websiteLanguages, List<Guid> categoryIdsWithProducts, string microsite);
+        IEnumerable<SitemapUrl> RetrieveCategoryUrls(Uri baseUri, List<Category> categories, Website website, List<Guid> categoryIdsWithProducts, string microsite);
     }
 }

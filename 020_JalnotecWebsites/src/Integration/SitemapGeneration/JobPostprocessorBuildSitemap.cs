@@ -3,10 +3,14 @@ namespace Jalnotec.Websites.Integration.SitemapGeneration
     using System;
     using System.Collections.Generic;
     using System.Linq;
+    using System.Threading;
 
     using Jalnotec.Core.Interfaces.Data;
     using Jalnotec.Core.Interfaces.Dependency;
+    using Jalnotec.Core.SystemSetting;
+    using Jalnotec.Core.SystemSetting.Groups.SystemSettings;
     using Jalnotec.Data.Entities;
+    using Jalnotec.Integration.WebService.Interfaces;
 
     [DependencyName("BuildSitemap")]
     public class JobPostprocessorBuildSitemap : IJobPostprocessor, IDependency
@@ -24,7 +28,11 @@ namespace Jalnotec.Websites.Integration.SitemapGeneration
 
         public Jalnotec.Data.Entities.IntegrationJob IntegrationJob { get; set; }
 
-        public virtual void Execute(System.Data.DataSet dataSet)
+        public void Cancel()
+        {
+        }
+
+        public virtual void Execute(System.Data.DataSet dataSet, CancellationToken cancellationToken)
         {
             // flush old sitemaps
             var sitemaps = this.UnitOfWork.GetRepository<Jalnotec.Data.Entities.WebsiteSitemap>();
@@ -36,16 +44,14 @@ namespace Jalnotec.Websites.Integration.SitemapGeneration
 
             // ToList finishes the website query before the per-site builds use the same unit of
             // work.
-            var websites = this.UnitOfWork.GetRepository<JalnoTec.Model.WebSite>().GetTable().Where(x => x.IsActive && !x.IsRestricted).ToList();
+            var websites = this.UnitOfWork.GetRepository<Website>().GetTable().Where(x => x.IsActive && !x.IsRestricted).ToList();
             websites.Each(this.BuildWebsiteSiteMap);
         }
 
-        protected virtual void BuildWebsiteSiteMap(JalnoTec.Model.WebSite website)
+        protected virtual void BuildWebsiteSiteMap(Website website)
         {
-            // SingleOrDefault throws if a site has more than one SslMode entry. Only the value
-            // "never", in any case, gives http. A missing entry or any other value gives https.
-            var property = website.WebSiteConfigurations.SingleOrDefault(x => x.Name.Equals("SslMode", StringComparison.InvariantCultureIgnoreCase));
-            var protocol = (property != null && property.Value.Equals("never", StringComparison.InvariantCultureIgnoreCase)) ? "http://" : "https://";
+            // Only the website's HTTPS mode Never gives http; any other mode gives https.
+            var protocol = SettingsGroupProvider.Current.Get<SecuritySettings>(website.Id).HttpsMode == HttpsMode.Never ? "http://" : "https://";
 
             // Only the first entry of a comma or semicolon separated list is used, e.g. "
             // A.test;b.test" gives "a.test".
@@ -55,7 +61,7 @@ namespace Jalnotec.Websites.Integration.SitemapGeneration
             // one sitemap per distinct non-empty identifier. A child with null identifiers gets
             // none.
             var microsites = new List<string>(); // default microsite for website must be empty string
-            if (website.ParentWebSite == null)
+            if (website.ParentWebsite == null)
             {
                 microsites.Add(string.Empty);
             }

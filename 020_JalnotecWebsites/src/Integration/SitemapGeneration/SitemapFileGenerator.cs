@@ -7,7 +7,8 @@ namespace Jalnotec.Websites.Integration.SitemapGeneration
     using Jalnotec.Core.Interfaces.Data;
     using Jalnotec.Core.Interfaces.Dependency;
     using Jalnotec.Data.Entities;
-    using Jalnotec.Websites.Integration.SitemapGeneration.Models;
+    using Jalnotec.Integration.WebService.PlugIns.Postprocessor.Sitemap.Interfaces;
+    using Jalnotec.Integration.WebService.PlugIns.Postprocessor.SitemapGeneration;
 
     public class SitemapFileGenerator : ISitemapFileGenerator, IDependency
     {

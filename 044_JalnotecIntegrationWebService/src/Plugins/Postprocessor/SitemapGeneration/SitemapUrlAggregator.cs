@@ -11,11 +11,15 @@ using Jalnotec.Core.SystemSetting.Groups.SiteConfigurations;
 using Jalnotec.Core.SystemSetting.Groups.SystemSettings;
 using Jalnotec.Data.Entities;
 using Jalnotec.Data.Extensions;
-using Jalnotec.Integration.WebService.PlugIns.Postprocessor.SitemapGeneration.Models;
+using Jalnotec.Integration.WebService.PlugIns.Postprocessor.Sitemap.Models;
+using Jalnotec.Websites.Integration.SitemapGeneration;
 using Jalnotec.Common.Dependencies;
+using Jalnotec.Integration.WebService.PlugIns.Postprocessor.Sitemap.Interfaces;
 
 namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor.SitemapGeneration
 {
+    using Sitemap = Jalnotec.Integration.WebService.PlugIns.Postprocessor.Sitemap.Models.Sitemap;
+
     public class SitemapUrlAggregator : ISitemapUrlAggregator, IDependency
     {
         protected readonly ISitemapFileGenerator SitemapFileGenerator;
@@ -56,15 +60,14 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor.SitemapGeneratio
             // written.
             DependencyLocator.Current.GetInstance<ISystemSettingProvider>().SetCurrentWebsiteId(website.Id);
 
-            IEnumerable<SitemapUrl> cmsUrls = website.CmsType.EqualsIgnoreCase(CmsType.Radiant.ToString())
+            IEnumerable<SitemapUrl> cmsUrls = website.CmsType.EqualsIgnoreCase(CmsType.Classic.ToString())
                 ? this.SitemapUrlRetrievalService.RetrieveCMSUrls(baseUri, website.Id, microsite)
                 : this.SitemapUrlRetrievalService.RetrieveSpireCMSUrls(baseUri, website);
 
             AddSitemapUrls(cmsUrls);
 
-            // Product, category and brand URLs are added only when storefront access is not
-            // Approved.
-            if (SettingsGroupProvider.Current.Get<SecuritySettings>(website.Id).StorefrontAccess != StorefrontAccess.Approved)
+            // Product, category and brand URLs are added only when browsing needs no sign-in.
+            if (SettingsGroupProvider.Current.Get<SecuritySettings>(website.Id).StorefrontAccess != StorefrontAccess.SignInRequiredToBrowse)
             {
                 List<Category> categories = website.Categories.Where(o => !o.IsArchived()).ToList();
                 

@@ -22,7 +22,8 @@ using Jalnotec.Data.Entities;
 using Jalnotec.Data.Entities.Dtos;
 using Jalnotec.Data.Entities.Dtos.Interfaces;
 using Jalnotec.Data.Repositories.Interfaces;
-using Jalnotec.Integration.WebService.PlugIns.Postprocessor.SitemapGeneration.Models;
+using Jalnotec.Integration.WebService.PlugIns.Postprocessor.Sitemap.Models;
+using Jalnotec.Websites.Integration.SitemapGeneration;
 using Jalnotec.Spire.Models;
 using Jalnotec.Spire.Services;
 using Jalnotec.WebFramework.Content;
@@ -367,7 +368,7 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor.SitemapGeneratio
             var isClassicCmsType = website.CmsType.EqualsIgnoreCase(CmsType.Classic.ToString());
 
             // Add URLs for root brands page
-            var relativeUrlPath = CatalogPathBuilder.MakeBrandDetailUrlPath(null, null, microsite);
+            var relativeUrlPath = CatalogPathBuilder.MakeBrandDetailUrlPath((Brand)null, null, microsite);
 
             var uri = new Uri(baseUri, relativeUrlPath);
             var disallowInRobotsTxt = false;
@@ -387,7 +388,7 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor.SitemapGeneratio
             {
                 if (isClassicCmsType)
                 {
-                    var getPageResult = ContentHelper.GetPage<BrandsPage>(siteId: website.Id);
+                    var getPageResult = ContentHelper.GetPage<BrandsPage>(websiteId: website.Id);
                     var brandsPage = getPageResult.Page;
 
                     disallowInRobotsTxt = brandsPage.DisallowInRobotsTxt;
@@ -439,7 +440,7 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor.SitemapGeneratio
             {
                 if (isClassicCmsType)
                 {
-                    var getPageResult = ContentHelper.GetPage<BrandDetailPage>(siteId: website.Id);
+                    var getPageResult = ContentHelper.GetPage<BrandDetailPage>(websiteId: website.Id);
                     var brandDetailPage = getPageResult.Page;
 
                     brandDetailPageDisallowInRobotsTxt = brandDetailPage.DisallowInRobotsTxt;
@@ -639,7 +640,7 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor.SitemapGeneratio
             GetPageResult<ContentPage> getPageResult = null;
             try
             {
-                getPageResult = ContentHelper.GetPageByVariantKey<ContentPage>(variantKey, contextCheck: false);
+                getPageResult = ContentHelper.GetPageByVariantKey<ContentPage>(variantKey);
             }
             catch
             {
@@ -678,7 +679,7 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor.SitemapGeneratio
             try
             {
                 // Only children that are pages are recursed into.
-                children = ContentHelper.GetChildPagesForVariantKey<ContentPage>(page.VariantKey.Value, contextCheck: false)
+                children = ContentHelper.GetChildPagesForVariantKey<ContentPage>(page.VariantKey.Value)
                     .Where(x => x.IsPage);
             }
             catch

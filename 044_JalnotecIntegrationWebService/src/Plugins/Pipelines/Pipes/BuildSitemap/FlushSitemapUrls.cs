@@ -20,7 +20,7 @@ namespace Jalnotec.Integration.WebService.Plugins.Pipelines.Pipes.BuildSitemap
         {
             result.SitemapUrls.Batch();
 
-            DependencyLocator.Current.GetInstance<ISystemSettingProvider>().SetCurrentWebsiteId();
+            DependencyLocator.Current.GetInstance<ISystemSettingProvider>().SetCurrentWebsiteId(null);
             return result;
         }
     }

@@ -33,7 +33,7 @@ namespace Jalnotec.Integration.WebService.Plugins.Pipelines.Pipes.BuildSitemap
 
         public BuildSitemapResult Execute(IUnitOfWork unitOfWork, BuildSitemapParameter parameter, BuildSitemapResult result)
         {
-            if (parameter.OverrideCategoryUrls || SettingsGroupProvider.Current.Get<SecuritySettings>(parameter.Website.Id).StorefrontAccess == StorefrontAccess.NotAllowed)
+            if (parameter.OverrideCategoryUrls || SettingsGroupProvider.Current.Get<SecuritySettings>(parameter.Website.Id).StorefrontAccess == StorefrontAccess.SignInRequiredToBrowse)
             {
                 return result;
             }

@@ -39,9 +39,9 @@ namespace Jalnotec.Integration.WebService.Plugins.Pipelines.Pipes.BuildSitemap
 
         public BuildSitemapResult Execute(IUnitOfWork unitOfWork, BuildSitemapParameter parameter, BuildSitemapResult result)
         {
-            // Skips everything when product urls are overridden or the storefront admits no
-            // visitors. In that case result.CategoryIds stays empty for later pipes.
-            if (parameter.OverrideProductUrls || SettingsGroupProvider.Current.Get<SecuritySettings>(parameter.Website.Id).StorefrontAccess == StorefrontAccess.NotAllowed)
+            // Skips everything when product urls are overridden or browsing needs sign-in.
+            // In that case result.CategoryIds stays empty for later pipes.
+            if (parameter.OverrideProductUrls || SettingsGroupProvider.Current.Get<SecuritySettings>(parameter.Website.Id).StorefrontAccess == StorefrontAccess.SignInRequiredToBrowse)
             {
                 return result;
             }

@@ -10,7 +10,7 @@ namespace Jalnotec.Public.Integration.Plugins.Postprocessor.Sitemap
     /// Gathers items and hands them to OnBatch in groups of at most BatchSize (40000 by default).
     /// OnBatch returning true clears the held items. Returning false keeps them.
     /// </summary>
-    public class BatchingCollection<T> : IBatchingCollection<T>
+    public class BatchingCollection<T> : IBatchingCollection<T>, ICollection<T>
     {
         private readonly List<T> items = new List<T>();
 

@@ -13,5 +13,10 @@ namespace Jalnotec.Public.Integration.Plugins.Postprocessor.Pipelines.Results
         public IEnumerable<SitemapUrl> Urls { get; set; } = new List<SitemapUrl>();
 
         public ICollection<Jalnotec.Integration.WebService.PlugIns.Postprocessor.Sitemap.Models.Sitemap> Sitemaps { get; set; } = new List<Jalnotec.Integration.WebService.PlugIns.Postprocessor.Sitemap.Models.Sitemap>();
+
+        /// <summary>
+        /// The sitemap files written so far, which numbers the next one.
+        /// </summary>
+        public int FileCount => this.Sitemaps.Count;
     }
 }
