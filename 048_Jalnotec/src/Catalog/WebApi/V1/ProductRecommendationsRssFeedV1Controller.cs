@@ -48,11 +48,13 @@ namespace Jalnotec.Catalog.WebApi.V1
         public override IHttpActionResult Execute<TMapper, TApiParameter, TServiceParameter, TServiceResult, TApiResult>(TMapper mapper, System.Func<TServiceParameter, TServiceResult> serviceMethod, TApiParameter apiParameter)
         {
             var result = base.Execute<TMapper, TApiParameter, TServiceParameter, TServiceResult, TApiResult>(mapper, serviceMethod, apiParameter);
-            if (result is OkObjectResult okObjectResult)
+            if (result is System.Web.Http.Results.OkNegotiatedContentResult<TApiResult> okObjectResult)
             {
                 // The cast with as gives null for any other model type, so this override fits only
                 // this controller's model. The content is read as a stream and not buffered.
-                return new FileStreamResult((okObjectResult.Value as ProductRecommendationsRssFeedModel).Content.ReadAsStream(), "application/xml");
+                var content = (okObjectResult.Content as ProductRecommendationsRssFeedModel).Content;
+                content.Headers.ContentType = new System.Net.Http.Headers.MediaTypeHeaderValue("application/xml");
+                return this.ResponseMessage(new System.Net.Http.HttpResponseMessage(System.Net.HttpStatusCode.OK) { Content = content });
             }
 
             return result;

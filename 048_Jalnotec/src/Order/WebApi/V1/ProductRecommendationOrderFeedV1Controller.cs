@@ -14,7 +14,7 @@ namespace Jalnotec.Order.WebApi.V1
     /// <summary>
     /// Serves the order feed as a raw XML stream rather than as serialized JSON.
     /// </summary>
-    [Route("api/v1/orderfeed")]
+    [RoutePrefix("api/v1/orderfeed")]
     public class ProductRecommendationOrderFeedV1Controller : BaseApiController
     {
         private readonly IGetProductRecommendationsOrderFeedMapper getProductRecommendationsOrderFeedMapper;
@@ -52,7 +52,14 @@ namespace Jalnotec.Order.WebApi.V1
 
             // Non-OK results such as errors pass through unchanged; an OK value is assumed to be a
             // ProductRecommendationsOrderFeedModel and its Content is streamed as application/xml.
-            return result is not OkObjectResult okResult ? result : new FileStreamResult((okResult.Value as ProductRecommendationsOrderFeedModel).Content.ReadAsStream(), "application/xml");
+            if (result is not System.Web.Http.Results.OkNegotiatedContentResult<TApiResult> okResult)
+            {
+                return result;
+            }
+
+            var content = (okResult.Content as ProductRecommendationsOrderFeedModel).Content;
+            content.Headers.ContentType = new System.Net.Http.Headers.MediaTypeHeaderValue("application/xml");
+            return this.ResponseMessage(new HttpResponseMessage(System.Net.HttpStatusCode.OK) { Content = content });
         }
     }
 }

@@ -33,7 +33,7 @@ namespace Jalnotec.Catalog.Services.Pipelines.Pipes.CreateProductRssFeedItem
         {
             // The website URL and the canonical path are joined by plain string concatenation, so
             // any slash between them must come from one of the two parts.
-            result.ProductRssFeedItem.Link = this.BuildPropertyWithLocations<ProductRssFeedLink>(parameter.CurrentWebsiteUrl + this.catalogPathBuilder.MakeCanonicalProductUrlPath(parameter.Product.UrlSegment, null), parameter.CurrentWebsiteLocations);
+            result.ProductRssFeedItem.Link = this.BuildPropertyWithLocations<ProductRssFeedLink>(parameter.CurrentWebsiteUrl + this.catalogPathBuilder.MakeCanonicalProductUrlPath(parameter.Product.UrlSegment, (Jalnotec.Data.Entities.Language)null), parameter.CurrentWebsiteLocations);
             
             return result;
         }

@@ -2,6 +2,7 @@ using Jalnotec.Catalog.Services.Dtos;
 using Jalnotec.Catalog.Services.Pipelines.Parameters;
 using Jalnotec.Catalog.Services.Pipelines.Results;
 using Jalnotec.Common.Logging;
+using Jalnotec.Core.EntityFramework;
 using Jalnotec.Core.Interfaces.Data;
 using Jalnotec.Core.Plugins.Pipelines;
 using Jalnotec.Core.SystemSetting.Groups.Catalog;
@@ -86,9 +87,29 @@ namespace Jalnotec.Catalog.Services.Pipelines.Pipes.GetProductRssFeed
 
                 var parameters = new Collection<IDbDataParameter>
                 {
-                    GetAttributesToIncludeParameter(attributesToInclude),
                     new SqlParameter("@websiteId", result.CurrentWebsiteId)
                 };
+                if (!DbConnectionFactory.IsSqlServer)
+                {
+                    // PostgreSQL has no table-valued parameter: the names are one parameter each.
+                    var names = attributesToInclude.Select((name, index) => new SqlParameter("@attribute" + index, name)).ToList();
+                    names.ForEach(parameters.Add);
+                    sql = $@"SELECT p.Id AS ""ProductId"", p.StyleParentId AS ""ParentId"", at.Name AS ""Name"", av.Value AS ""Value""
+                        FROM ProductAttributeValue as pav
+                        JOIN Product p on pav.ProductId = p.Id
+                        JOIN AttributeValue av on av.Id = pav.AttributeValueId
+                        JOIN AttributeType at on at.Id = av.AttributeTypeId
+                        WHERE at.Name IN ({string.Join(",", names.Select(o => o.ParameterName))})
+                        AND EXISTS (
+                              SELECT 1 FROM CategoryProduct AS cp, Category AS c
+                              WHERE cp.ProductId = p.Id AND c.Id = cp.CategoryId AND c.WebSiteId = @websiteId
+                               )";
+                }
+                else
+                {
+                    parameters.Add(GetAttributesToIncludeParameter(attributesToInclude));
+                }
+
                 var items = unitOfWork.DataProvider.SqlQuery<ProductAttributeValueDto>(sql, parameters).ToList();
                 // Each product gets its own attributes. Spaces are removed from names ("Pack Size"
                 // becomes "PackSize"), and repeats are removed by Distinct.
@@ -104,7 +125,7 @@ namespace Jalnotec.Catalog.Services.Pipelines.Pipes.GetProductRssFeed
                 var variantAttributes = items.Where(x => x.ParentId.HasValue).GroupBy(pav => pav.ParentId)
                     .ToDictionary(
                         k => k.Key.GetValueOrDefault(),
-                        v => v.DistinctBy(pav => new ValueTuple<string, string>(pav.Name, pav.Value))
+                        v => v.GroupBy(pav => new ValueTuple<string, string>(pav.Name, pav.Value)).Select(g => g.First())
                             .GroupBy(pav => pav.Name).Where(g => g.Count() == 1).Select(pav => new ProductRssFeedAttribute(pav.First().Name.Replace(" ", string.Empty), pav.First().Value))
                             .ToList());
 

@@ -2,7 +2,9 @@ using Jalnotec.Catalog.Services.Dtos;
 using Jalnotec.Catalog.Services.Pipelines.Parameters;
 using Jalnotec.Catalog.Services.Pipelines.Results;
 using Jalnotec.Common.Logging;
+using Jalnotec.Core.EntityFramework;
 using Jalnotec.Core.Interfaces.Data;
+using Jalnotec.Core.Interfaces.Providers;
 using Jalnotec.Core.Plugins.Pipelines;
 using System;
 using System.Collections.Generic;
@@ -46,6 +48,50 @@ namespace Jalnotec.Catalog.Services.Pipelines.Pipes.GetProductRssFeed
                 // two warehouses gives 8. A product with no warehouse rows gets a NULL sum. A
                 // product must be in at least one active category of this website, and both
                 // product and category need an ActivateOn in the past.
+                // PostgreSQL's statement is the same query in its words (now(), no variable),
+                // read through a reader of its own: EF6's query gives its timestamptz as a
+                // DateTime, which the DTO's DateTimeOffset can't take. This program's Product has no
+                // ExcludeFromRecommendations column, so none is excluded.
+                if (!DbConnectionFactory.IsSqlServer)
+                {
+                    using (var connection = DbConnectionFactory.Create(ConnectionStringProvider.Current.ConnectionString))
+                    {
+                        connection.Open();
+                        using (var command = connection.CreateCommand())
+                        {
+                            command.CommandText = @"
+                    SELECT p.Id AS ""Id"", p.ShortDescription AS ""ShortDescription"", p.ERPNumber AS ""ErpNumber"",
+                        p.StyleParentId AS ""StyleParentId"", b.Name AS ""BrandName"", p.BasicListPrice AS ""BasicListPrice"",
+                        p.BasicSalePrice AS ""BasicSalePrice"", p.UrlSegment AS ""UrlSegment"",
+                        SUM(pw.ErpQtyAvailable) AS ""ErpQtyAvailable"", p.ActivateOn AS ""ActivateOn"",
+                        p.DeactivateOn AS ""DeactivateOn"", p.IsQuoteRequired AS ""IsQuoteRequired"",
+                        p.IsDiscontinued AS ""IsDiscontinued"", p.MetaKeywords AS ""MetaKeywords"",
+                        false AS ""ExcludeFromRecommendations""
+                    FROM Product p
+                    LEFT JOIN Brand b ON p.BrandId = b.Id
+                    LEFT JOIN ProductWarehouse pw ON pw.ProductId = p.Id
+                    WHERE EXISTS (
+                        SELECT 1 FROM CategoryProduct cp, Category c
+                        WHERE p.Id = cp.ProductId
+                        AND c.Id = cp.CategoryId
+                        AND c.WebSiteId = @websiteId
+                        AND (c.DeactivateOn IS NULL OR c.DeactivateOn > now())
+                        AND (c.ActivateOn IS NOT NULL AND c.ActivateOn < now())
+                    )
+                    AND (p.DeactivateOn IS NULL OR p.DeactivateOn > now())
+                    AND (p.ActivateOn IS NOT NULL AND p.ActivateOn < now())
+                    GROUP BY p.Id, p.ShortDescription, p.ERPNumber, p.StyleParentId, b.Name,
+                        p.BasicListPrice, p.BasicSalePrice, p.UrlSegment, p.ActivateOn,
+                        p.DeactivateOn, p.IsQuoteRequired, p.IsDiscontinued, p.MetaKeywords";
+                            DbConnectionFactory.AddParameter(command, "websiteId", result.CurrentWebsiteId);
+                            using (var reader = command.ExecuteReader())
+                            {
+                                return unitOfWork.DataProvider.CopyFromDbDataReader<ProductFeedDto>(reader).ToList();
+                            }
+                        }
+                    }
+                }
+
                 return unitOfWork.DataProvider.SqlQuery<ProductFeedDto>(@"
                     DECLARE @now DateTime
                     SELECT @now = GETUTCDATE()

@@ -31,9 +31,8 @@ namespace Jalnotec.Catalog.Services.Pipelines.Pipes.PopulateProductStyles
                 return result;
             }
 
-            // refreshPerRequestCache is false, so the per-request cache filled earlier is not
-            // refreshed for this call.
-            var getProductPricingResult = this._pricingPipeline.Value.GetProductPricing(new GetProductPricingParameter(refreshPerRequestCache: false)
+            // False, as the product's own pricing pipe passes it.
+            var getProductPricingResult = this._pricingPipeline.Value.GetProductPricing(new GetProductPricingParameter(false)
             {
                 PricingServiceParameters = result.StyledChildren.ToDictionary(o => o.Id, o => new PricingServiceParameter(o.Id)
                 {

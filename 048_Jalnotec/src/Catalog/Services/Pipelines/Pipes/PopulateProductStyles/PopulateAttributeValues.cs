@@ -185,7 +185,7 @@ namespace Jalnotec.Catalog.Services.Pipelines.Pipes.PopulateProductStyles
         /// </summary>
         internal IQueryable<CategoryAttributeType> GetCategoryAttributeTypes(IUnitOfWork unitOfWork, PopulateProductStylesParameter parameter, Guid productId)
         {
-            var query = unitOfWork.GetRepository<Category>()
+            IQueryable<Category> query = unitOfWork.GetRepository<Category>()
                 .GetTable()
                 .Where(o => o.Products.Any(p => p.Id == productId))
                 .Include(o => o.CategoryAttributeTypes);

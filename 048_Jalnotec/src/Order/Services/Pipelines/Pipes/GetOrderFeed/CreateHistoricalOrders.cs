@@ -41,8 +41,7 @@ namespace Jalnotec.Order.Services.Pipelines.Pipes.GetOrderFeed
             return result;
           }
 
-          // Lines are loaded once for the whole batch, and every order in the batch receives all
-          // of them.
+          // Lines are loaded once for the whole batch; each order takes its own of them.
           var orderLinesResult = this.orderPipeline.GetOrderLines(new GetOrderLinesParameter
           {
             OrderIds = orderIdBatch,

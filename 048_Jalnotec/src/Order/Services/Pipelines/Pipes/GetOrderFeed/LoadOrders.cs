@@ -4,6 +4,7 @@ namespace Jalnotec.Order.Services.Pipelines.Pipes.GetOrderFeed
   using System.Data;
   using System.Data.SqlClient;
   using System.Linq;
+  using Jalnotec.Core.EntityFramework;
   using Jalnotec.Core.Interfaces.Data;
   using Jalnotec.Core.Plugins.Pipelines;
   using Jalnotec.Order.Services.Dtos;
@@ -36,8 +37,10 @@ namespace Jalnotec.Order.Services.Pipelines.Pipes.GetOrderFeed
         sqlParameters.Add(new SqlParameter("@websiteId", parameter.Website.Id));
       }
 
+      // PostgreSQL folds unquoted aliases to lower case: its statement quotes them.
+      var quote = DbConnectionFactory.IsSqlServer ? string.Empty : "\"";
       var websiteOrders = unitOfWork.DataProvider.SqlQuery<WebsiteOrderDto>($@"
-                        SELECT DISTINCT OrderHistoryId as OrderId, site.Name as WebsiteName
+                        SELECT DISTINCT OrderHistoryId as {quote}OrderId{quote}, site.Name as {quote}WebsiteName{quote}
                         FROM OrderHistoryLine l
                         JOIN OrderHistory o on l.OrderHistoryId = o.Id
                         JOIN CustomerOrder co on (co.OrderNumber = o.WebOrderNumber and o.WebOrderNumber <> '' or co.ERPOrderNumber = o.ERPOrderNumber and o.ErpOrderNumber <> '')
