@@ -52,13 +52,13 @@ namespace Jalnotec.Integration.WebService.StartupTasks
             string description = "inRiver Channel Creation";
 
             JobDefinition integrationJobDefinition =
-              AddJobDefinition(JobDefinitionStandardJobName.InRiverChannel, connection, "InRiverLookupInformation", "InRiverChannel", "FieldMap", integrationJobDefinitionRepository, JobDefinitionType.Standard, description);
+              AddJobDefinition(JobDefinitionStandardJobName.InRiverChannelCreation, connection, "InRiverLookupInformation", "InRiverChannel", "FieldMap", integrationJobDefinitionRepository, JobDefinitionType.Refresh, description);
 
             JobDefinitionStep channelImportStep = AddJobDefinitionStep(integrationJobDefinition, 1, "inRiver Channel Refresh", "systemSetting", "ChannelName", "*_Channel_*.xml");
 
             // If a ChannelName has no matching website, the error is logged and the record is
             // skipped, so the job does not fail.
-            AddJobDefinitionStepFieldMap(channelImportStep, "Lookup", "ChannelName", "WebSite", false, true, LookupErrorHandlingType.LookupErrorLogAndIgnoreRecord.ToString());
+            AddJobDefinitionStepFieldMap(channelImportStep, "Lookup", "ChannelName", "WebSite", false, true, LookupErrorHandlingType.Warning.ToString());
             AddJobDefinitionStepFieldMap(channelImportStep, "StaticValue", "InRiverIntegration_InRiverChannelEntityId", "Name", false, true);
             AddJobDefinitionStepFieldMap(channelImportStep, "Field", "UniqueIdentifier", "Value", true, false);
         }
@@ -67,8 +67,9 @@ namespace Jalnotec.Integration.WebService.StartupTasks
         {
             // First throws InvalidOperationException if no "category" entity configuration exists,
             // so startup fails here before any job is added. The read is untracked, so only its Id
-            // is used.
-            var categoryEntityConfiguration = UnitOfWork.GetRepository<EntityConfiguration>().GetTableAsNoTracking().First(o => o.Name == "category");
+            // is used. The name is matched ignoring case, as SQL Server's collation matches it (the
+            // row is named "Category"), so PostgreSQL finds it too.
+            var categoryEntityConfiguration = UnitOfWork.GetRepository<EntityConfiguration>().GetTableAsNoTracking().First(o => o.Name.ToLower() == "category");
             var customProperty = new PropertyConfiguration
             {
                 Name = "inRiverChannelNodeEntityId",
@@ -102,7 +103,7 @@ namespace Jalnotec.Integration.WebService.StartupTasks
             string description = @"Stores CVL key values in temp table for lookup by subsequent jobs";
 
             JobDefinition integrationJobDefinition =
-              AddJobDefinition(JobDefinitionStandardJobName.InRiverCommonVocabulary, connection, "InRiverLookupInformation", "InRiverCommonVocabulary", "InRiverCommonVocabulary", integrationJobDefinitionRepository, JobDefinitionType.Standard, description);
+              AddJobDefinition(JobDefinitionStandardJobName.InRiverCommonVocabularyRefresh, connection, "InRiverLookupInformation", "InRiverCommonVocabulary", "InRiverCommonVocabulary", integrationJobDefinitionRepository, JobDefinitionType.Refresh, description);
             // Steps 1 to 3 read the same CVLS\*.xml files. Step 1 creates the attribute types that
             // step 2 looks up by CVLId, so the step numbers fix this order.
             JobDefinitionStep layoutStep = AddJobDefinitionStep(integrationJobDefinition, 1, "inRiver Attribute Type", "AttributeType", "CVLId, Id", @"CVLS\*.xml");
@@ -132,7 +133,7 @@ namespace Jalnotec.Integration.WebService.StartupTasks
             string description = "inRiver Product Refresh";
 
             JobDefinition integrationJobDefinition =
-              AddJobDefinition(JobDefinitionStandardJobName.InRiverProduct, connection, "InRiverLookupInformation", "InRiverProduct", "FieldMap", integrationJobDefinitionRepository, JobDefinitionType.Standard, description);
+              AddJobDefinition(JobDefinitionStandardJobName.InRiverProductRefresh, connection, "InRiverLookupInformation", "InRiverProduct", "FieldMap", integrationJobDefinitionRepository, JobDefinitionType.Refresh, description);
             // Step 1 creates the style classes that step 2 looks up by ProductGroup. Steps 3 and 4
             // then match the same products by ERPNumber, the key mapped in step 2.
             JobDefinitionStep StyleClassImportStep = AddJobDefinitionStep(integrationJobDefinition, 1, "inRiver Variant Type Refresh", "StyleClass", "ProductGroup", "*_Product_*.xml");
@@ -167,7 +168,7 @@ namespace Jalnotec.Integration.WebService.StartupTasks
             string description = "Updates Variant Types and Variant Traits";
 
             JobDefinition integrationJobDefinition =
-              AddJobDefinition(JobDefinitionStandardJobName.InRiverStyleClass, connection, "InRiverLookupInformation", "InRiverStyleClass", "FieldMap", integrationJobDefinitionRepository, JobDefinitionType.Standard, description);
+              AddJobDefinition(JobDefinitionStandardJobName.InRiverItemRefresh, connection, "InRiverLookupInformation", "InRiverStyleClass", "FieldMap", integrationJobDefinitionRepository, JobDefinitionType.Refresh, description);
             // Step 1 creates the traits that step 2 looks up by StyleClass and StyleTrait, and
             // step 3 links the traits to items. So the step numbers must keep this order.
             JobDefinitionStep traitImportStep = AddJobDefinitionStep(integrationJobDefinition, 1, "inRiver Variant Trait Refresh", "StyleTrait", "VariantSize, VariantColor", "*_Item_*.xml");
@@ -205,7 +206,7 @@ namespace Jalnotec.Integration.WebService.StartupTasks
             // This job shares the "InRiverChannel" processor with the channel creation job, but it
             // has its own standard job name.
             JobDefinition integrationJobDefinition =
-              AddJobDefinition(JobDefinitionStandardJobName.InRiverChannelNode, connection, "InRiverLookupInformation", "InRiverChannel", "FieldMap", integrationJobDefinitionRepository, JobDefinitionType.Standard, description);
+              AddJobDefinition(JobDefinitionStandardJobName.InRiverCategoryRefresh, connection, "InRiverLookupInformation", "InRiverChannel", "FieldMap", integrationJobDefinitionRepository, JobDefinitionType.Refresh, description);
             JobDefinitionStep productCategoryRefreshStep = AddJobDefinitionStep(integrationJobDefinition, 1, "inRiver ChannelNode Refresh", "Category", "ChannelNodeName", "*_ChannelNode_*.xml", string.Empty, "InRiverChannelNodeToProduct");
             AddJobDefinitionStepFieldMap(productCategoryRefreshStep, "Field", "CategoryName", "WebSiteCategoryName", false, true);
             AddJobDefinitionStepFieldMap(productCategoryRefreshStep, "Field", "ChannelNodeName", "Name", false, true);
@@ -228,7 +229,7 @@ namespace Jalnotec.Integration.WebService.StartupTasks
             string description = "inRiver Resource Refresh";
 
             JobDefinition integrationJobDefinition =
-                AddJobDefinition(JobDefinitionStandardJobName.InRiverResource, connection, "InRiverLookupInformation", "InRiverResource", "FieldMap", integrationJobDefinitionRepository, JobDefinitionType.Standard, description);
+                AddJobDefinition(JobDefinitionStandardJobName.InRiverResourceRefresh, connection, "InRiverLookupInformation", "InRiverResource", "FieldMap", integrationJobDefinitionRepository, JobDefinitionType.Refresh, description);
             JobDefinitionStep productCategoryRefreshStep = AddJobDefinitionStep(integrationJobDefinition, 1, "inRiver Resource Refresh", "ProductImage", string.Empty, "*_Resource_*.xml");
             AddJobDefinitionStepFieldMap(productCategoryRefreshStep, "Field", "LargeImagePath", "LargeImagePath", true, false);
             AddJobDefinitionStepFieldMap(productCategoryRefreshStep, "Field", "MediumImagePath", "MediumImagePath", true, false);
@@ -254,7 +255,7 @@ namespace Jalnotec.Integration.WebService.StartupTasks
             // This is a file transfer job, not a field-map import, so it has no steps. It is set
             // up only through job-level parameters.
             JobDefinition integrationJobDefinition =
-                AddJobDefinition(JobDefinitionStandardJobName.InRiverResourceTransfer, connection, "None", "FileUpload", "None", integrationJobDefinitionRepository, JobDefinitionType.FileTransfer, description);
+                AddJobDefinition(JobDefinitionStandardJobName.InRiverFileTransfer, connection, "None", "FileUpload", "None", integrationJobDefinitionRepository, JobDefinitionType.Execution, description);
             AddJobDefinitionParameter(integrationJobDefinition, "SourceDirectory", "", @"C:\temp\Publish\JalnotecXML\Resources", IntegrationParameterValueType.String.ToString(), 1);
             // This is a list of subfolder patterns separated by "|". All four image folders are
             // copied.

@@ -127,7 +127,7 @@ namespace Jalnotec.Integration.WebService.StartupTasks
       string objectName,
       string selectClause,
       string fromClause,
-      string whereClause,
+      string whereClause = "",
       string integrationProcessorOverride = "")
     {
       // Steps are keyed only by sequence. If a step already holds this sequence, it is returned
@@ -228,7 +228,7 @@ namespace Jalnotec.Integration.WebService.StartupTasks
         ArchiveFolder = "C:\\Temp",
         ArchiveRetentionDays = 7,
         DebuggingEnabled = false,
-        TypeName = IntegrationConnectionType.Legacy.ToString(),
+        TypeName = IntegrationConnectionType.Internal.ToString(),
         SourceServerTimeZone = "Central Standard Time"
       };
       repository.Insert(connection);

@@ -18,7 +18,7 @@ namespace Jalnotec.Integration.WebService.SystemSettings
     {
         [Obsolete("Use IntegrationConnectorSettings.InRiverEnabled instead.")]
         [SettingsField(DisplayName = "Enable inRiver Integration", Description = "If Yes, inRiver integration will be enabled.")]
-        public virtual bool InRiverEnabled => this.GetValue<bool>(); 
+        public virtual bool InRiverEnabled => this.GetValue(false); 
         
         /// <summary>
         /// Stored per website rather than globally, and only shown when InRiverEnabled is true.
@@ -27,7 +27,7 @@ namespace Jalnotec.Integration.WebService.SystemSettings
         [Obsolete("Use IntegrationConnectorSettings.InRiverChannelEntityId instead.")]
         [SettingsField(DisplayName = "inRiver Channel Entity ID", Description = "A numeric value that ties the channel in inRiver to the website in BRARETIA.", IsGlobal = false)]
         [SettingsFieldDependency(typeof(InRiverIntegrationSettings), "InRiverEnabled", "true")]
-        public virtual string InRiverChannelEntityId => this.GetValue<string>();
+        public virtual string InRiverChannelEntityId => this.GetValue(string.Empty);
     }
     #pragma warning restore S3260
     #pragma warning restore S3218

@@ -17,7 +17,7 @@ using Jalnotec.Integration.WebService.Resources;
 namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor
 {
     [DependencyName("ProductFeedMonetate")]
-    public class JobPostprocessorProductFeedMonetate : JobPostprocessorProductFeedBase
+    public class JobPostprocessorProductFeedMonetate : JobPostprocessorProductFeedBase, Interfaces.IJobPostprocessor
     {
         public JobPostprocessorProductFeedMonetate(IUnitOfWorkFactory unitOfWorkFactory, ICatalogPathBuilder catalogPathBuilder)
             : base(unitOfWorkFactory, catalogPathBuilder)

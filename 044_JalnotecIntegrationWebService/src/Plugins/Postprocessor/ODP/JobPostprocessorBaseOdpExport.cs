@@ -1,8 +1,8 @@
 namespace Jalnotec.Integration.WebService.Plugins.Postprocessor.ODP
 {
     using System;
-    using System.Data.SqlClient;
     using System.Data;
+    using System.Data.Common;
     using System.IO;
     using System.Threading;
 
@@ -12,6 +12,7 @@ namespace Jalnotec.Integration.WebService.Plugins.Postprocessor.ODP
     using Amazon.S3;
 
     using Jalnotec.Common.Extensions;
+    using Jalnotec.Core.EntityFramework;
     using Jalnotec.Core.Interfaces.Dependency;
     using Jalnotec.Core.SystemSetting.Groups.Integration;
     using Jalnotec.Data.Entities;
@@ -52,12 +53,12 @@ namespace Jalnotec.Integration.WebService.Plugins.Postprocessor.ODP
             using var stream = new MemoryStream();
             using var streamWriter = new StreamWriter(stream);
             using var csvDataWriter = CsvDataWriter.Create(streamWriter);
-            using (var dbConn = new SqlConnection(this.connectionStringProvider.ConnectionString))
+            using (var dbConn = DbConnectionFactory.Create(this.connectionStringProvider.ConnectionString))
             {
                 dbConn.Open();
 
                 using var dbCmd = dbConn.CreateCommand();
-                dbCmd.CommandText = this.GetQuery();
+                dbCmd.CommandText = DbConnectionFactory.IsSqlServer ? this.GetQuery() : this.GetPostgreSqlQuery();
 
                 using var dr = dbCmd.ExecuteReader();
                 csvDataWriter.Write(dr);
@@ -118,5 +119,7 @@ namespace Jalnotec.Integration.WebService.Plugins.Postprocessor.ODP
         }
 
         protected abstract string GetQuery();
+
+        protected abstract string GetPostgreSqlQuery();
     }
 }

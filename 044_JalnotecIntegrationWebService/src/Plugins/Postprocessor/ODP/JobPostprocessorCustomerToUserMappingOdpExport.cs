@@ -27,5 +27,15 @@ SELECT [CustomerId] as business_id,
 FROM [dbo].[CustomerUserProfile]
 ";
         }
+
+        /// <summary>
+        /// The same rows on PostgreSQL.
+        /// </summary>
+        protected override string GetPostgreSqlQuery()
+        {
+            return @"
+SELECT CustomerId as business_id, UserProfileId as business_user_id, 'frontend_user' as user_type FROM dbo.CustomerUserProfile
+";
+        }
     }
 }

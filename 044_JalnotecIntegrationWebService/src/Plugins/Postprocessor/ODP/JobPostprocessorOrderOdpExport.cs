@@ -148,5 +148,76 @@ WHERE CO.Status IN ('Submitted', 'Punchout', 'ReadyForPickup')
 ORDER BY CO.Id;
 ";
         }
+
+        /// <summary>
+        /// The same rows on PostgreSQL.
+        /// </summary>
+        protected override string GetPostgreSqlQuery()
+        {
+            return @"
+SELECT DISTINCT
+    CO.Id AS order_id,
+    CASE WHEN CO.Status = 'Submitted' THEN 'purchase' END AS action,
+    CAST(EXTRACT(EPOCH FROM CO.ModifiedOn) AS bigint) AS ts,
+    CO.OrderTotal AS total,
+    OH.OrderDiscountAmount + OH.ProductDiscountAmount AS discount,
+    OH.ProductTotal - OH.ProductDiscountAmount AS subtotal,
+    CO.TaxAmount AS tax,
+    CO.ShippingCharges AS shipping,
+    CO.OrderTotal AS currency_total,
+    OH.OrderDiscountAmount + OH.ProductDiscountAmount AS currency_discount,
+    OH.ProductTotal - OH.ProductDiscountAmount AS currency_subtotal,
+    CO.TaxAmount AS currency_tax,
+    CO.ShippingCharges AS currency_shipping,
+    (SELECT string_agg(DistinctPromoCodes.PromoCode, ',')
+        FROM (
+            SELECT DISTINCT P2.PromoCode
+            FROM dbo.CustomerOrderPromotion COP2
+            LEFT JOIN dbo.Promotion P2 ON COP2.PromotionId = P2.Id
+            WHERE COP2.CustomerOrderId = OL.CustomerOrderId AND P2.PromoCode IS NOT NULL AND P2.PromoCode <> ''
+        ) AS DistinctPromoCodes
+    ) AS coupon_code,
+    CO.BTFirstName AS first_name,
+    CO.BTLastName AS last_name,
+    CO.BTEmail AS email,
+    CO.BTPhone AS phone,
+    CO.BTCompanyName AS name,
+    CO.CustomerId AS business_id,
+    LTRIM(COALESCE(C.Address1, '') || COALESCE(',' || C.Address2, '') || COALESCE(',' || C.City, '') || COALESCE(',' || CS.Name, '') || COALESCE(',' || C.PostalCode, '') || COALESCE(',' || CC.Name, '')) AS bill_address,
+    LTRIM(COALESCE(SC.Address1, '') || COALESCE(',' || SC.Address2, '') || COALESCE(',' || SC.City, '') || COALESCE(',' || SCS.Name, '') || COALESCE(',' || SC.PostalCode, '') || COALESCE(',' || SCC.Name, '')) AS ship_address,
+    OL.ProductId AS item_product_id,
+    OL.QtyOrdered AS item_quantity,
+    OL.WarehouseId as item_warehouse_id,
+    OL.TotalRegularPrice AS item_price,
+    OL.TotalRegularPrice - OL.TotalNetPrice AS item_discount,
+    OL.TotalNetPrice AS item_subtotal,
+    OL.UnitCost as item_unit_cost,
+    OL.NetPriceWithVat as item_net_price_with_vat,
+    OL.UnitPriceWithVat as item_unit_price_with_vat,
+    OL.TaxAmount as item_tax_amount,
+    OL.TotalRegularPrice AS item_currency_price,
+    OL.TotalRegularPrice - OL.TotalNetPrice AS item_currency_discount,
+    OL.TotalNetPrice AS item_currency_subtotal,
+    OL.UnitCost as item_currency_unit_cost,
+    OL.NetPriceWithVat as item_currency_net_price_with_vat,
+    OL.UnitPriceWithVat as item_currency_unit_price_with_vat,
+    OL.TaxAmount as item_currency_tax_amount,
+    PR.SKU AS item_sku,
+    CU.CurrencyCode AS currency
+FROM dbo.OrderLine OL
+JOIN dbo.CustomerOrder CO ON CO.Id = OL.CustomerOrderId
+JOIN dbo.OrderHistory OH ON CO.OrderNumber = OH.WebOrderNumber
+LEFT JOIN dbo.Customer C ON CO.CustomerId = C.Id
+LEFT JOIN dbo.Country CC ON C.CountryId = CC.Id
+LEFT JOIN dbo.State CS ON C.StateId = CS.Id
+LEFT JOIN Currency CU ON CO.CurrencyId = CU.Id
+LEFT JOIN dbo.Customer SC ON CO.ShipToId = SC.Id
+LEFT JOIN dbo.Country SCC ON SC.CountryId = SCC.Id
+LEFT JOIN dbo.State SCS ON SC.StateId = SCS.Id
+JOIN Product PR ON OL.ProductId = PR.Id
+WHERE CO.Status IN ('Submitted', 'Punchout', 'ReadyForPickup')
+ORDER BY CO.Id
+";
+        }
     }
 }

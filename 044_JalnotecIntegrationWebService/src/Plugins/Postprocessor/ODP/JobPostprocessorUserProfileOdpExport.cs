@@ -49,5 +49,24 @@ SELECT
     GROUP BY up.Id, up.UserName, up.FirstName, up.LastName, up.Phone, up.Email, au.Id
 ";
         }
+
+        /// <summary>
+        /// The same rows on PostgreSQL.
+        /// </summary>
+        protected override string GetPostgreSqlQuery()
+        {
+            return @"
+SELECT up.Id as customer_id, up.Id as b2b_customer_id, up.UserName as name, up.UserName as b2b_customer_name, up.FirstName as first_name,
+   up.LastName as last_name, up.Phone as phone, up.Email as email,
+   CASE WHEN COUNT(ar.Name) = 0 THEN NULL
+        ELSE '[""' || (SELECT string_agg(ar2.Name, '"", ""') FROM AspNetUserRoles aur2 JOIN AspNetRoles ar2 ON ar2.Id = aur2.RoleId WHERE aur2.UserId = au.Id) || '""]'
+   END as user_roles
+    FROM dbo.UserProfile as up
+    LEFT JOIN AspNetUsers au ON au.UserName = up.UserName
+    LEFT JOIN AspNetUserRoles aur ON au.Id = aur.UserId
+    LEFT JOIN AspNetRoles ar ON ar.Id = aur.RoleId
+    GROUP BY up.Id, up.UserName, up.FirstName, up.LastName, up.Phone, up.Email, au.Id
+";
+        }
     }
 }

@@ -28,5 +28,15 @@ namespace Jalnotec.Integration.WebService.Plugins.Postprocessor.ODP
        FROM [dbo].[Warehouse]
 ";
         }
+
+        /// <summary>
+        /// The same rows on PostgreSQL.
+        /// </summary>
+        protected override string GetPostgreSqlQuery()
+        {
+            return @"
+SELECT Id as warehouse_id, Name as name FROM dbo.Warehouse
+";
+        }
     }
 }
