@@ -24,7 +24,8 @@ namespace Jalnotec.Tests.Integration
 
     /// <summary>
     /// 044's export and feed postprocessors as the site's handler runs them, against stand-ins on 127.0.0.1: the
-    /// ODP exports upload a CSV to S3 (moto), the product feed uploads its XML over FTP (stubs/Ftp); and the start's
+    /// ODP exports upload a CSV to S3 (moto), the product feed uploads its XML over FTP (stubs/Ftp), the JalteNo refresh
+    /// imports from the PIM stand-in (stubs/JalteNo); and the start's
     /// inRiver task, which adds the inRiver job definitions.
     /// </summary>
     public class FeedExportJobTests : IDisposable
@@ -188,6 +189,51 @@ namespace Jalnotec.Tests.Integration
 
                 unitOfWork.Save();
                 TestDatabase.Locator.GetInstance<ISystemSettingProvider>().ClearCache();
+            }
+        }
+
+        [Fact]
+        public void JalteNoRefresh_ImportsTheApprovedProductsAndPublishesThem_AndFailsOnAWrongSecret()
+        {
+            var port = FreePort();
+            var key = Guid.NewGuid().ToString("N").Substring(0, 8);
+            var catalogue = Path.Combine(Path.GetTempPath(), "pim" + key + ".json");
+            File.WriteAllText(catalogue, $"{{\"Product\": [{{\"ProductNumber\": \"A{key}\", \"ProductTitle\": \"Clamp {key}\", \"UrlSegment\": \"clamp-{key}\", \"Status\": \"APPROVED\"}}, {{\"ProductNumber\": \"D{key}\", \"ProductTitle\": \"Draft\", \"Status\": \"DRAFT\"}}]}}");
+            var unitOfWork = TestDatabase.UnitOfWork();
+            var connection = new IntegrationConnection { Name = "P" + key, TypeName = "ApiEndpoint", Url = $"http://127.0.0.1:{port}", DataSource = $"http://127.0.0.1:{port}", LogOn = "pim", Password = global::Jalnotec.Common.Helpers.EncryptionHelper.EncryptAes("wrong") };
+            unitOfWork.GetRepository<IntegrationConnection>().Insert(connection);
+            unitOfWork.Save();
+            var setting = new SystemSetting { Name = "IntegrationConnector_JalteNoIntegrationConnectionId", Value = connection.Id.ToString() };
+            unitOfWork.GetRepository<SystemSetting>().Insert(setting);
+            unitOfWork.Save();
+            TestDatabase.Locator.GetInstance<ISystemSettingProvider>().ClearCache();
+            using (var server = Start($"stubs/JalteNo/jalteno.py {port} pim secret {catalogue}", port))
+            {
+                try
+                {
+                    var refused = Run("JalteNoRefresh");
+                    Assert.Equal("Failure", refused.Status);
+                    Assert.Contains(refused.Logs, o => o.Contains("Status Code: Unauthorized"));
+
+                    unitOfWork = TestDatabase.UnitOfWork();
+                    unitOfWork.GetRepository<IntegrationConnection>().Get(connection.Id).Password = global::Jalnotec.Common.Helpers.EncryptionHelper.EncryptAes("secret");
+                    unitOfWork.Save();
+                    var run = Run("JalteNoRefresh");
+                    Assert.True(run.Status == "Success", string.Join("\n", run.Logs));
+                    var products = TestDatabase.UnitOfWork().GetRepository<Product>().GetTable().Where(o => o.ErpNumber.EndsWith(key)).ToList();
+                    Assert.Equal(("A" + key, "Clamp " + key, "clamp-" + key), (products.Single().ErpNumber, products.Single().ShortDescription, products.Single().UrlSegment));
+                    Assert.Contains("\"PUBLISHED\"", File.ReadAllText(catalogue));
+                }
+                finally
+                {
+                    server.Kill();
+                    unitOfWork = TestDatabase.UnitOfWork();
+                    unitOfWork.GetRepository<Product>().GetTable().Where(o => o.ErpNumber.EndsWith(key)).ToList().ForEach(o => unitOfWork.GetRepository<Product>().Delete(o));
+                    unitOfWork.GetRepository<SystemSetting>().Delete(unitOfWork.GetRepository<SystemSetting>().Get(setting.Id));
+                    unitOfWork.Save();
+                    TestDatabase.Locator.GetInstance<ISystemSettingProvider>().ClearCache();
+                    File.Delete(catalogue);
+                }
             }
         }
 

@@ -276,7 +276,7 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor.JalteNo
                     }
                     else
                     {
-                        FieldMapHelper.SetPropertyValue(typeof(Product), product, propertyName, propertyValue);
+                        FieldMapHelper.SetPropertyValue(typeof(Product), product, propertyName, propertyValue, null);
                     }
                 }
             }
