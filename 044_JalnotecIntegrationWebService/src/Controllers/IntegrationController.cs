@@ -113,6 +113,17 @@ namespace Jalnotec.Integration.WebService.Controllers
             return this.webServiceHandler.ShouldFailJob(parameters.IntegrationJobId);
         }
 
+        /// <summary>
+        /// The S3 keys that the site's S3 storage gives the service's file names (the user files'
+        /// base folder, lower case), where the S3 file upload puts them.
+        /// </summary>
+        [HttpPost, Route("TransformS3Paths")]
+        public string[] TransformS3Paths([FromBody] TransformS3PathsParams parameters)
+        {
+            this.Authenticate(parameters);
+            return parameters.Paths.Select(Jalnotec.StorageProviders.Amazon.StorageProviderAmazonS3.TransformPath).ToArray();
+        }
+
         private void Authenticate(BaseRestParams parameters)
         {
             if (parameters == null || parameters.UserName.IsBlank() || !this.authenticationService.ValidateUser(parameters.UserName, parameters.Password))

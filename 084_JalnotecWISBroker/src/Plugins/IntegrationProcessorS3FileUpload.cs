@@ -461,11 +461,11 @@ namespace Jalnotec.WIS.Broker.Plugins
 
                 foreach (var file in sourceFilePaths)
                 {
-                    using var stream = GetFile(file);
-
+                    // Upload disposes the file's stream when it has read it; a stream disposed here
+                    // when the next file is asked for was closed under an upload still reading it.
                     if (UnzipFiles && file.EndsWithIgnoreCase(".zip"))
                     {
-                        using var archive = new ZipArchive(stream, ZipArchiveMode.Read);
+                        using var archive = new ZipArchive(GetFile(file), ZipArchiveMode.Read);
 
                         foreach (var task in archive.Entries.Select(entry => Upload(entry.Open(), nameToKey(entry.FullName))))
                         {
@@ -474,7 +474,7 @@ namespace Jalnotec.WIS.Broker.Plugins
                     }
                     else
                     {
-                        yield return Upload(stream, nameToKey(Path.GetFileName(file)));
+                        yield return Upload(GetFile(file), nameToKey(Path.GetFileName(file)));
                     }
                 }
             }

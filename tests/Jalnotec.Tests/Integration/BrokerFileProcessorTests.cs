@@ -11,6 +11,8 @@ namespace Jalnotec.Tests.Integration
     using System.Threading.Tasks;
     using Jalnotec.Common.Helpers;
     using Jalnotec.Integration.Enums;
+    using Jalnotec.Integration.WebService.Interfaces;
+    using Jalnotec.Tests.Data;
     using Jalnotec.WIS.Broker;
     using Jalnotec.WIS.Broker.Plugins;
     using Moq;
@@ -108,6 +110,17 @@ namespace Jalnotec.Tests.Integration
             var exception = Assert.Throws<ArgumentException>(() => new IntegrationProcessorS3FileUpload().Execute(Site("http://127.0.0.1:1/").Object, job, new Wis.JobDefinitionStep()));
 
             Assert.StartsWith("Missing initial data", exception.Message);
+        }
+
+        [Fact]
+        public void S3DirectUpload_GivesTheJobTheSitesS3StorageSettingsAsItsInitialData()
+        {
+            var job = new Jalnotec.Data.Entities.IntegrationJob();
+
+            TestDatabase.Locator.GetInstance<IJobPreprocessorFactory>().GetJobPreprocessor("S3DirectUpload", job, null).Execute();
+
+            var config = XmlDatasetManager.ConvertXmlToDataset(job.InitialData).Tables["S3Config"].Rows[0];
+            Assert.Equal(("us-east-1", "userfiles"), ((string)config["Region"], (string)config["BucketName"]));
         }
 
         private static Mock<SiteConnection> Site(string url)
