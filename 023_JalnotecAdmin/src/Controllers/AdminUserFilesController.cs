@@ -49,6 +49,11 @@ namespace Jalnotec.Admin.Controllers
                 var fileName = Uri.UnescapeDataString(file.Headers.ContentDisposition.FileName.Trim('"'));
                 var folder = directory.Replace('\\', '/').Trim('/');
                 var path = folder.Length == 0 ? fileName : folder + "/" + fileName;
+                if (path.Replace('\\', '/').Split('/').Contains(".."))
+                {
+                    return this.BadRequest("A path may not leave the user files: " + path);
+                }
+
                 using (var stream = await file.ReadAsStreamAsync())
                 {
                     this.userFilesStorageProvider.SaveStream(path, stream, true);
