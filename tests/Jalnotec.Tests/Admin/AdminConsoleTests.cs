@@ -1,13 +1,17 @@
 namespace Jalnotec.Tests.Admin
 {
     using System.Linq;
+    using System.Web.Mvc;
 
     using Jalnotec.Admin;
+    using Jalnotec.Admin.Controllers;
     using Jalnotec.Admin.FormBuilder;
+    using Jalnotec.Admin.Models;
     using Jalnotec.Admin.Providers;
     using Jalnotec.Core.ApplicationDictionary;
     using Jalnotec.Core.Context;
     using Jalnotec.Core.Interfaces.Data;
+    using Jalnotec.Core.Interfaces.Plugins.Security;
     using Jalnotec.Data.Entities;
 
     using Moq;
@@ -15,9 +19,10 @@ namespace Jalnotec.Tests.Admin
     using Xunit;
 
     /// <summary>
-    /// The console's main menu: the embedded menu, less the items whose roles the administrator has none of.
+    /// The console's pages: the main menu (the embedded menu, less the items whose roles the administrator has none
+    /// of) and the administrator's password page, which the reset link's token decides.
     /// </summary>
-    public class AdminMenuTests
+    public class AdminConsoleTests
     {
         private static string[] MenuFor(params string[] roles)
         {
@@ -46,6 +51,21 @@ namespace Jalnotec.Tests.Admin
             Assert.DoesNotContain("Search Indexing", editor);
             Assert.Contains("Jobs", editor);
             Assert.Contains("Administration", editor);
+        }
+
+        [Fact]
+        public void ResetPassword_AGoodTokenOfTheAdministrator_AnswersTheForm_ElseTheExpiredLink()
+        {
+            var authentication = new Mock<IAuthenticationService>();
+            authentication.Setup(o => o.VerifyPasswordResetTokenForUser("admin_mm", "good")).Returns(true);
+
+            var form = (ViewResult)new AccountController(authentication.Object).ResetPassword("good", "mm", true);
+            var expired = (ViewResult)new AccountController(authentication.Object).ResetPassword("stale", "mm", false);
+
+            Assert.Equal("ResetPassword", form.ViewName);
+            Assert.True(((ResetPasswordViewModel)form.Model).IsResetPasswordRequest);
+            Assert.Equal("ResetPasswordExpired", expired.ViewName);
+            Assert.False(((ResetPasswordViewModel)expired.Model).IsResetPasswordRequest);
         }
     }
 }
