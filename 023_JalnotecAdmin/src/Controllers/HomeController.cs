@@ -11,9 +11,10 @@ namespace Jalnotec.Admin.Controllers
 
     /// <summary>
     /// The console's home (written from its views, Areas/Admin/Views/Home): the dashboard at /admin, and
-    /// the top bar and main menu that the admin's shell renders around each screen.
+    /// the top bar and main menu that the admin's shell renders around each screen; and, with no sign-in, the
+    /// sign-in page and the page of a user with no console role (admin/signin, admin/noaccess).
     /// </summary>
-    [DependencyName("Admin:Home"), AdminAuthorization]
+    [DependencyName("Admin:Home")]
     public class HomeController : Controller
     {
         protected readonly IEntityDefinitionProvider EntityDefinitionProvider;
@@ -25,22 +26,32 @@ namespace Jalnotec.Admin.Controllers
             this.MainMenuProvider = mainMenuProvider;
         }
 
-        [ReturnIndexForNonAjaxRequests]
+        [AdminAuthorization, ReturnIndexForNonAjaxRequests]
         public ActionResult Index()
         {
             return this.PartialView("Home", this.GetHomeViewModel());
         }
 
-        [ChildActionOnly]
+        [AdminAuthorization, ChildActionOnly]
         public ActionResult TopBar()
         {
             return this.PartialView("TopBar", this.GetHomeViewModel());
         }
 
-        [ChildActionOnly]
+        [AdminAuthorization, ChildActionOnly]
         public ActionResult MainMenu()
         {
             return this.PartialView("MainMenu", this.MainMenuProvider.GetMainMenu());
+        }
+
+        public ActionResult SignIn()
+        {
+            return this.View("SignIn");
+        }
+
+        public ActionResult NoAccess()
+        {
+            return this.View("NoAccess");
         }
 
         private HomeViewModel GetHomeViewModel()
