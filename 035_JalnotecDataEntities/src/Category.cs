@@ -18,10 +18,12 @@ namespace Jalnotec.Data.Entities
     [Table("Category")]
     public class Category : EntityBase, ICategory, IArchivable<Category>
     {
+        [NaturalKeyField(Order = 0)]
         public virtual Guid WebsiteId { get; set; }
 
         public virtual Website Website { get; set; }
 
+        [NaturalKeyField(Order = 1)]
         public virtual Guid? ParentId { get; set; }
 
         public virtual Category Parent { get; set; }
@@ -56,6 +58,7 @@ namespace Jalnotec.Data.Entities
 
         [Required(AllowEmptyStrings = true)]
         [StringLength(255)]
+        [NaturalKeyField(Order = 2)]
         [AllowTranslation]
         public virtual string Name { get; set; } = string.Empty;
 

@@ -165,7 +165,9 @@ namespace Jalnotec.Core.EntityFramework
                 {
                     // This fails when the value's runtime type does not fit the Tuple constructor,
                     // e.g. a string passed for an int key. The rethrown message names the key.
-                    parameterizedValue = Activator.CreateInstance(ParameterizableTypes[memberExpression.Type], value);
+                    // Mono's binder finds no constructor for a null argument, so a null key (a
+                    // root category's ParentId) is handed to the tuple's one constructor directly.
+                    parameterizedValue = value == null ? ParameterizableTypes[memberExpression.Type].GetConstructors()[0].Invoke(new object[] { null }) : Activator.CreateInstance(ParameterizableTypes[memberExpression.Type], value);
                 }
                 catch (MissingMethodException)
                 {

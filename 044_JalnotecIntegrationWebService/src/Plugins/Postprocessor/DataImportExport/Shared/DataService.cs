@@ -89,7 +89,7 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor.DataImportExport
 
 		public async Task InsertRecordAsync(string objectName, Dictionary<string, string> properties)
 		{
-			var serviceUri = DataUriHelper.GetServiceUriForImport(objectName);
+			var serviceUri = DataUriHelper.GetServiceUriForImport(objectName, null);
 			await PostDataToServiceAsync(serviceUri, properties);
 		}
 
@@ -843,7 +843,7 @@ join dbo.AttributeType at on at.Id = av.AttributeTypeId
 			}
 
 			using (var dbContext = new IdentityDbContext(Core.Interfaces.Providers.ConnectionStringProvider.Current.ConnectionStringName))
-			using (var userManager = new IdentityUserManager(new IdentityUserStore(dbContext), Options.SecurityOptionsType.Admin))
+			using (var userManager = new IdentityUserManager(new IdentityUserStore(dbContext), Jalnotec.IdentityServer.Options.SecurityOptionsType.Console))
 			{
 				var user = await userManager.FindByNameAsync(UserNameToRunAs);
 

@@ -35,6 +35,14 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor.DataImportExport
         private IUnitOfWorkFactory unitOfWorkFactory;
         private IAuthenticationService authenticationService;
 
+        public LinqDataService(IDataUriHelper dataUriHelper, IEntityDefinitionProvider entityDefinitionProvider, IUnitOfWorkFactory unitOfWorkFactory, IAuthenticationService authenticationService)
+        {
+            this.dataUriHelper = dataUriHelper;
+            this.entityDefinitionProvider = entityDefinitionProvider;
+            this.unitOfWorkFactory = unitOfWorkFactory;
+            this.authenticationService = authenticationService;
+        }
+
         /// <inheritdoc />
         public int UserLocalDateTimeOffset { get; set; }
 
@@ -471,7 +479,7 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor.DataImportExport
                 this.NaturalKeysOfProperties =
                     this.ParentPropertyDefinitions.Values.Concat(this.ChildPropertyDefinitions?.Values ?? Enumerable.Empty<PropertyDefinitionDto>())
                         .Where(o => typeof(EntityBase).IsAssignableFrom(o.PropertyType))
-                        .DistinctBy(o => o.PropertyType)
+                        .GroupBy(o => o.PropertyType).Select(o => o.First())
                         .ToDictionary(
                             o => o.PropertyType,
                             o =>

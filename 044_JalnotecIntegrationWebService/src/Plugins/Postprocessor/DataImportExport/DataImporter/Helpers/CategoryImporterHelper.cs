@@ -6,7 +6,6 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor.DataImportExport
 	using System.Linq;
 	using Jalnotec.Common.Extensions;
 	using Jalnotec.Core.Interfaces.Data;
-	using Jalnotec.Core.StringExtensions;
 	using Jalnotec.Data.Entities;
 	using Jalnotec.Data.Interfaces;
 	using Jalnotec.Integration.WebService.Resources;

@@ -19,6 +19,8 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor.DataImportExport
     using Jalnotec.Integration.WebService.PlugIns.Postprocessor.DataImportExport.Shared.Interfaces;
     using Jalnotec.IdentityServer.AspNetIdentity;
     using Jalnotec.IdentityServer.Options;
+    using Microsoft.AspNet.Identity;
+    using Microsoft.AspNet.Identity.EntityFramework;
 
     public abstract class BaseUserImporter : DefaultImporter
     {
@@ -85,7 +87,7 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor.DataImportExport
         {
             // Jobs exporting "UserProfile" act on customer-portal logins; every other export
             // object is treated as an admin-portal login.
-            var securityOptionsType = this.IntegrationJob.ExportObject.EqualsIgnoreCase("UserProfile") ? SecurityOptionsType.CustomerPortal : SecurityOptionsType.AdminPortal;
+            var securityOptionsType = this.IntegrationJob.ExportObject.EqualsIgnoreCase("UserProfile") ? SecurityOptionsType.StoreFront : SecurityOptionsType.Console;
             using (var identityDbContext = new IdentityDbContext(this.ConnectionStringProvider.ConnectionStringName))
             using (var userManager = new IdentityUserManager(new IdentityUserStore(identityDbContext), securityOptionsType))
             {
@@ -139,7 +141,7 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor.DataImportExport
                     if (password.IsBlank())
                     {
                         password = this.AuthenticationService.GeneratePassword();
-                        storedEntity.As<IUserProfile>().IsPasswordChangeRequired = true;
+                        ((IUserProfile)storedEntity).IsPasswordChangeRequired = true;
                         // Removed so a spreadsheet value cannot clear the change-required flag
                         // that was just set.
                         properties.Remove("isPasswordChangeRequired");
@@ -224,7 +226,7 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor.DataImportExport
                 // in without further setup.
                 if (this.CanUserProfileBeActivated(storedEntity as IUserProfile))
                 {
-                    (storedEntity as IUserProfile).ActivationStatus = UserActivationStatus.Complete.ToString();
+                    (storedEntity as IUserProfile).ActivationStatus = UserActivationStatus.Activated.ToString();
                     this.UnitOfWork.Save();
                 }
             }

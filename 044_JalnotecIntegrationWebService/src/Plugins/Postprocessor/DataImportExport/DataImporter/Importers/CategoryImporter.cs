@@ -9,7 +9,6 @@ using Jalnotec.Core.Interfaces.Dependency;
 using Jalnotec.Data.Entities;
 using Jalnotec.Data.Interfaces;
 using Jalnotec.Integration.WebService.PlugIns.Postprocessor.DataImportExport.DataImporter.Helpers;
-using Jalnotec.Integration.WebService.PlugIns.Postprocessor.DataImportExport.EntityUpdater;
 using Jalnotec.Integration.WebService.PlugIns.Postprocessor.DataImportExport.Shared.Interfaces;
 
 namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor.DataImportExport.DataImporter.Importers

@@ -4,7 +4,6 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor.DataImportExport
 	using Jalnotec.Core.Interfaces.Data;
 	using Jalnotec.Core.Interfaces.Dependency;
 	using Jalnotec.Data.Interfaces;
-	using Jalnotec.Integration.WebService.PlugIns.Postprocessor.DataImportExport.DataImporter.Interfaces;
 	using Jalnotec.Integration.WebService.PlugIns.Postprocessor.DataImportExport.Shared.Interfaces;
 
 	[DependencyName("Specification")]

@@ -9,12 +9,10 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor.DataImportExport
 	using Jalnotec.Core.Interfaces.Plugins.Security;
 	using Jalnotec.Core.Interfaces.Providers;
 	using Jalnotec.Core.Plugins.EntityUtilities;
-	using Jalnotec.Core.StringExtensions;
 	using Jalnotec.Core.SystemSetting.Groups.SystemSettings;
 	using Jalnotec.Data.Entities;
 	using Jalnotec.Data.Entities.Dtos.Interfaces;
 	using Jalnotec.Data.Interfaces;
-	using Jalnotec.Integration.WebService.PlugIns.Postprocessor.DataImportExport.DataImporter.Interfaces;
 	using Jalnotec.Integration.WebService.PlugIns.Postprocessor.DataImportExport.Shared.Interfaces;
 
 	[DependencyName("UserProfile")]
