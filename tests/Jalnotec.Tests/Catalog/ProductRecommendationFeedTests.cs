@@ -10,6 +10,7 @@ namespace Jalnotec.Tests.Catalog
     using Jalnotec.Catalog.Services.Pipelines.Parameters;
     using Jalnotec.Core.Context;
     using Jalnotec.Core.Interfaces.Data;
+    using Jalnotec.Core.Interfaces.Plugins.SystemSetting;
     using Jalnotec.Core.Plugins.StorageProvider;
     using Jalnotec.Core.Services;
     using Jalnotec.Data.Entities;
@@ -109,6 +110,8 @@ namespace Jalnotec.Tests.Catalog
             this.website = this.Saved(unitOfWork, new Website { Name = "Feeds " + this.key, DomainName = this.key + ".example", Theme = new Theme { Name = "Feeds " + this.key } });
             this.website.WebsiteLanguages.Add(new WebsiteLanguage { Language = language, IsLive = true });
             unitOfWork.Save();
+            // The settings cache holds the websites of its last load: this one is new.
+            TestDatabase.Locator.GetInstance<ISystemSettingProvider>().ClearCache();
             var siteContext = new Mock<ISiteContext>();
             siteContext.Setup(o => o.WebsiteDto).Returns(new WebsiteDto { Id = this.website.Id, Name = this.website.Name });
             Mock.Get(TestDatabase.Locator.GetInstance<ISiteContextService>("NonHttpSiteContextService")).Setup(o => o.GetSiteContext()).Returns(siteContext.Object);
