@@ -1,0 +1,115 @@
+namespace Jalnotec.Tests.Integration
+{
+    using System;
+    using System.IO;
+    using System.Linq;
+    using GemBox.Spreadsheet;
+    using Jalnotec.Core.Plugins.StorageProvider;
+    using Jalnotec.Data.Entities;
+    using Jalnotec.Data.Entities.Dtos;
+    using Jalnotec.Integration.WebService;
+    using Jalnotec.Integration.WebService.Interfaces;
+    using Jalnotec.Tests.Data;
+    using Jalnotec.WIS.Broker.Interfaces;
+    using Jalnotec.WIS.Broker.Plugins;
+    using Xunit;
+
+    /// <summary>
+    /// 044's DataImporter and DataExporter postprocessors run as queued jobs on the site's own connection: two
+    /// categories are imported from a spreadsheet in the system storage and exported back, and a sheet with a
+    /// column no category has fails the import.
+    /// </summary>
+    public class DataImportExportJobTests
+    {
+        [Fact]
+        public void DataImporter_ImportsTwoCategories_TheExporterWritesThemBack_AndABadColumnFails()
+        {
+            var key = Guid.NewGuid().ToString("N").Substring(0, 8);
+            var website = new Website { Name = "Import" + key, DomainName = key + ".example", Theme = new Theme { Name = "Import" + key } };
+            var unitOfWork = TestDatabase.UnitOfWork();
+            unitOfWork.GetRepository<Website>().Insert(website);
+            var language = unitOfWork.GetRepository<Language>().GetTable().FirstOrDefault(o => o.IsDefault) ?? new Language { LanguageCode = "en-us", Description = "English", CultureCode = "en-US", IsDefault = true };
+            var persona = unitOfWork.GetRepository<Persona>().GetTable().FirstOrDefault(o => o.IsDefault) ?? new Persona { Name = "Default", IsDefault = true };
+            if (language.Id == Guid.Empty)
+            {
+                unitOfWork.GetRepository<Language>().Insert(language);
+            }
+
+            if (persona.Id == Guid.Empty)
+            {
+                unitOfWork.GetRepository<Persona>().Insert(persona);
+            }
+
+            unitOfWork.Save();
+            // The languages and personas come from the entity cache, which the tests' container stands in for.
+            TestDatabase.CacheManager.Setup(o => o.GetEntityListCacheValue<Language, LanguageDto>()).Returns(new[] { new LanguageDto(language) });
+            TestDatabase.CacheManager.Setup(o => o.GetEntityListCacheValue<Persona, PersonaDto>()).Returns(new[] { new PersonaDto { Id = persona.Id, Name = persona.Name, IsDefault = true } });
+            try
+            {
+                Save(key + ".xlsx", new[] { "Website", "Category1.Name", "Name", "Short Description" }, new[] { website.Name, "A" + key, "A" + key, "First" }, new[] { website.Name, "B" + key, "B" + key, "Second" });
+                var imported = Run(new IntegrationJob { ExportObject = "Category", DatasetFileLocation = "DataSet/ImportExport/" + key + ".xlsx" }, "DataImporter");
+                Assert.True(imported.Status == "Success" && imported.RecordsAdded == 2, Logs(imported));
+                var categories = TestDatabase.UnitOfWork().GetRepository<Category>().GetTableAsNoTracking().Where(o => o.WebsiteId == website.Id).OrderBy(o => o.Name).ToList();
+                Assert.Equal(new[] { "A" + key + " First", "B" + key + " Second" }, categories.Select(o => o.Name + " " + o.ShortDescription));
+
+                var exported = Run(new IntegrationJob { ExportObject = "Category", ExportColumnList = "name,shortDescription", ExportQuery = $"endswith(name,'{key}')" }, "DataExporter");
+                Assert.True(exported.Status == "Success", Logs(exported));
+                using (var stream = TestDatabase.Locator.GetInstance<ISystemStorageProvider>().GetFile(exported.DatasetFileLocation).OpenRead())
+                {
+                    var rows = ExcelFile.Load(stream).Worksheets[0].Rows.Skip(1).Select(o => string.Join(" ", o.Cells.Select(c => c.Value))).ToList();
+                    Assert.Equal(2, rows.Count);
+                    Assert.Contains(rows, o => o.Contains("B" + key) && o.Contains("Second"));
+                }
+
+                Save(key + "-bad.xlsx", new[] { "Website", "Category1.Name", "Name", "Colour" }, new[] { website.Name, "C" + key, "C" + key, "red" });
+                var refused = Run(new IntegrationJob { ExportObject = "Category", DatasetFileLocation = "DataSet/ImportExport/" + key + "-bad.xlsx" }, "DataImporter");
+                Assert.Equal("Failure", refused.Status);
+                Assert.Contains(refused.IntegrationJobLogs, o => o.Message == "Property with label Colour not found.");
+                Assert.False(TestDatabase.UnitOfWork().GetRepository<Category>().GetTable().Any(o => o.Name == "C" + key));
+            }
+            finally
+            {
+                TestDatabase.CacheManager.Setup(o => o.GetEntityListCacheValue<Language, LanguageDto>()).Returns(Enumerable.Empty<LanguageDto>());
+                TestDatabase.CacheManager.Setup(o => o.GetEntityListCacheValue<Persona, PersonaDto>()).Returns(Enumerable.Empty<PersonaDto>());
+            }
+        }
+
+        private static string Logs(IntegrationJob job) => job.Status + "\n" + string.Join("\n", job.IntegrationJobLogs.Select(o => o.Message));
+
+        private static void Save(string name, params string[][] rows)
+        {
+            var file = new ExcelFile();
+            var worksheet = file.Worksheets.Add("Category");
+            for (var row = 0; row < rows.Length; row++)
+            {
+                for (var column = 0; column < rows[row].Length; column++)
+                {
+                    worksheet.Cells[row, column].Value = rows[row][column];
+                }
+            }
+
+            using (var stream = new MemoryStream())
+            {
+                file.Save(stream);
+                stream.Position = 0;
+                TestDatabase.Locator.GetInstance<ISystemStorageProvider>().SaveStream("DataSet/ImportExport/" + name, stream, true);
+            }
+        }
+
+        private static IntegrationJob Run(IntegrationJob job, string postprocessor)
+        {
+            var connectionName = "Internal" + Guid.NewGuid().ToString("N");
+            job.Status = "Queued";
+            job.RunStandalone = true;
+            job.JobDefinition = new JobDefinition { Name = connectionName, PostProcessor = postprocessor, IntegrationConnection = new IntegrationConnection { Name = connectionName, RunsOn = "Internal" } };
+            var unitOfWork = TestDatabase.UnitOfWork();
+            unitOfWork.GetRepository<IntegrationJob>().Insert(job);
+            unitOfWork.Save();
+            var connection = new SiteConnectionInternal(TestDatabase.Locator.GetInstance<IWebServiceHandler>()) { IntegrationConnectionName = connectionName };
+            ((WindowsIntegrationBroker)TestDatabase.Locator.GetInstance<IWindowsIntegrationBroker>()).ProcessNextIntegrationJob(connection, false);
+            var done = TestDatabase.UnitOfWork().GetRepository<IntegrationJob>().GetTableAsNoTracking().Single(o => o.Id == job.Id);
+            done.IntegrationJobLogs.ToList();
+            return done;
+        }
+    }
+}
