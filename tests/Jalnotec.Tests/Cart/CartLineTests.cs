@@ -126,6 +126,23 @@ namespace Jalnotec.Tests.Cart
             Assert.False(TestDatabase.UnitOfWork().GetRepository<OrderLine>().GetTable().Any(o => o.CustomerOrderId == cart.Id));
         }
 
+        /// <summary>A line that the pipeline's last step refuses for its VMI bin (here: VMI off), after the line went in, stays out of the cart.</summary>
+        [Fact]
+        public void ALineRefusedForItsVmiBin_StaysOutOfTheCart()
+        {
+            Jalnotec.Tests.Catalog.VmiServiceTests.SetVmi("False");
+            var cart = SignedInCart("V", out var product, out _);
+
+            var result = TestDatabase.Locator.GetInstance<ICartService>().AddCartLine(new AddCartLineParameter(new CartLineDto { ProductId = product.Id, QtyOrdered = 2, UnitOfMeasure = "EA", VmiBinId = Guid.NewGuid() })
+            {
+                GetCartResult = new GetCartResult { Cart = cart },
+                ProductDto = new ProductDto { Id = product.Id, CanAddToCart = true, UnitOfMeasure = "EA" }
+            });
+
+            Assert.Equal(ResultCode.Error, result.ResultCode);
+            Assert.False(TestDatabase.UnitOfWork().GetRepository<OrderLine>().GetTable().Any(o => o.CustomerOrderId == cart.Id));
+        }
+
         /// <summary>
         /// The checkout's payment step: the cart's chain, which the handler factory links by order, reads the
         /// payment options after the settings that say whether terms and cards are offered.

@@ -2,16 +2,25 @@ namespace Jalnotec.Tests.Catalog
 {
     using System;
     using System.Linq;
+    using System.Net.Http;
+    using System.Web.Http;
+    using System.Web.Http.Routing;
     using Jalnotec.Catalog.Services;
     using Jalnotec.Catalog.Services.Parameters;
+    using Jalnotec.Catalog.Services.Results;
+    using Jalnotec.Catalog.Tests.WebApi.V1.Mappers;
     using Jalnotec.Catalog.WebApi.V1.ApiModels;
     using Jalnotec.Core.Context;
+    using Jalnotec.Core.Interfaces.Localization;
     using Jalnotec.Core.Interfaces.Plugins.SystemSetting;
     using Jalnotec.Core.Services;
+    using Jalnotec.Core.SystemSetting.Groups.OrderManagement;
+    using Jalnotec.Core.WebApi;
     using Jalnotec.Data.Entities;
     using Jalnotec.Data.Entities.Dtos;
     using Jalnotec.Tests.Data;
     using Moq;
+    using Unity;
     using Xunit;
 
     /// <summary>
@@ -22,27 +31,39 @@ namespace Jalnotec.Tests.Catalog
     {
         private readonly string key = Guid.NewGuid().ToString("N").Substring(0, 10);
 
+        public VmiServiceTests() => SetVmi("True");
+
         // The other tests see VMI off again and no site context.
         public void Dispose()
         {
-            var unitOfWork = TestDatabase.UnitOfWork();
-            unitOfWork.GetRepository<SystemSetting>().GetTable().Where(o => o.Name == "OrderManagementGeneral_EnableVmi").ToList().ForEach(o => o.Value = "False");
-            unitOfWork.Save();
-            TestDatabase.Locator.GetInstance<ISystemSettingProvider>().ClearCache();
+            SetVmi("False");
             Mock.Get(TestDatabase.Locator.GetInstance<ISiteContextService>("NonHttpSiteContextService")).Reset();
         }
 
-        [Fact]
-        public void AddingALocation_AnswersItWithItsBillTosLabel_AndRefusesTheNameTwice()
+        /// <summary>
+        /// VMI on or off as the program reads it, whatever earlier tests left: the settings group that the program
+        /// registers (a test may have put a stand-in of its own in the container), every row of the setting (a
+        /// website's own too) and a fresh settings cache.
+        /// </summary>
+        internal static void SetVmi(string value)
         {
+            ((IUnityContainer)TestDatabase.Locator.GetInstance(typeof(IUnityContainer))).RegisterType<OrderManagementGeneralSettings>();
             var unitOfWork = TestDatabase.UnitOfWork();
-            var setting = unitOfWork.GetRepository<SystemSetting>().GetTable().FirstOrDefault(o => o.Name == "OrderManagementGeneral_EnableVmi" && o.WebsiteId == null);
-            if (setting == null)
+            var settings = unitOfWork.GetRepository<SystemSetting>();
+            settings.GetTable().Where(o => o.Name == "OrderManagementGeneral_EnableVmi").ToList().ForEach(o => o.Value = value);
+            if (!settings.GetTable().Any(o => o.Name == "OrderManagementGeneral_EnableVmi" && o.WebsiteId == null))
             {
-                unitOfWork.GetRepository<SystemSetting>().Insert(setting = new SystemSetting { Name = "OrderManagementGeneral_EnableVmi" });
+                settings.Insert(new SystemSetting { Name = "OrderManagementGeneral_EnableVmi", Value = value });
             }
 
-            setting.Value = "True";
+            unitOfWork.Save();
+            TestDatabase.Locator.GetInstance<ISystemSettingProvider>().ClearCache();
+        }
+
+        /// <summary>A bill-to of its own, its user signed in with every role.</summary>
+        private Customer SignedIn()
+        {
+            var unitOfWork = TestDatabase.UnitOfWork();
             var billTo = new Customer { CustomerNumber = "V" + this.key, CompanyName = "Crib Co", IsBillTo = true, IsShipTo = true, IsActive = true };
             var user = new UserProfile { UserName = "vmi" + this.key, FirstName = "V", LastName = "M", Email = this.key + "@example.com" };
             user.Customers.Add(billTo);
@@ -55,7 +76,6 @@ namespace Jalnotec.Tests.Catalog
 
             unitOfWork.Save();
             TestDatabase.CacheManager.Setup(o => o.GetEntityListCacheValue<Currency, CurrencyDto>()).Returns(new[] { new CurrencyDto { Id = currency.Id, IsDefault = true, CurrencyCode = currency.CurrencyCode } });
-            TestDatabase.Locator.GetInstance<ISystemSettingProvider>().ClearCache();
             var siteContext = new Mock<ISiteContext>();
             siteContext.Setup(o => o.WebsiteDto).Returns(new WebsiteDto { Id = Guid.NewGuid() });
             siteContext.Setup(o => o.UserProfileDto).Returns(new UserProfileDto { Id = user.Id, UserName = user.UserName });
@@ -63,7 +83,13 @@ namespace Jalnotec.Tests.Catalog
             siteContext.Setup(o => o.BillTo).Returns(billTo);
             siteContext.Setup(o => o.IsUserInRole(It.IsAny<string>())).Returns(true);
             Mock.Get(TestDatabase.Locator.GetInstance<ISiteContextService>("NonHttpSiteContextService")).Setup(o => o.GetSiteContext()).Returns(siteContext.Object);
+            return billTo;
+        }
 
+        [Fact]
+        public void AddingALocation_AnswersItWithItsBillTosLabel_AndRefusesTheNameTwice()
+        {
+            var billTo = this.SignedIn();
             var service = TestDatabase.Locator.GetInstance<IVmiLocationService>();
             var location = service.AddVmiLocation(new AddVmiLocationParameter(new VmiLocationModel { Name = "Crib " + this.key, BillToId = billTo.Id, UseBins = true }));
             var again = service.AddVmiLocation(new AddVmiLocationParameter(new VmiLocationModel { Name = "Crib " + this.key, BillToId = billTo.Id }));
@@ -72,6 +98,49 @@ namespace Jalnotec.Tests.Catalog
             Assert.Equal("Crib " + this.key, location.GetVmiLocationResult.VmiLocation.Name);
             Assert.Contains("V" + this.key, location.GetVmiLocationResult.CustomerLabel);
             Assert.Equal(ResultCode.Error, again.ResultCode);
+        }
+
+        /// <summary>GET api/v1/vmiLocations/{id} (and the bins, notes and removal that read a location by it).</summary>
+        [Fact]
+        public void ALocation_IsReadByItsOwnId_AndAnUnknownIdIsNotFound()
+        {
+            var billTo = this.SignedIn();
+            var service = TestDatabase.Locator.GetInstance<IVmiLocationService>();
+            service.AddVmiLocation(new AddVmiLocationParameter(new VmiLocationModel { Name = "A " + this.key, BillToId = billTo.Id }));
+            var second = service.AddVmiLocation(new AddVmiLocationParameter(new VmiLocationModel { Name = "B " + this.key, BillToId = billTo.Id }));
+
+            var read = service.GetVmiLocation(new GetVmiLocationParameter(second.GetVmiLocationResult.VmiLocation.Id));
+            var unknown = service.GetVmiLocation(new GetVmiLocationParameter(Guid.NewGuid()));
+
+            Assert.Equal("B " + this.key, read.VmiLocation?.Name);
+            Assert.Equal(SubCode.NotFound, unknown.SubCode);
+        }
+
+        /// <summary>The answers of POST .../bins and .../binCounts link the bin's and the count's own routes.</summary>
+        [Fact]
+        public void ABinAndACount_LinkTheirOwnRoutes()
+        {
+            Assert.NotNull(TestDatabase.Locator); // attributes of other controllers read the container
+            var config = new HttpConfiguration();
+            config.MapHttpAttributeRoutes(new InheritanceDirectRouteProvider());
+            config.EnsureInitialized();
+            HttpRequestMessage Request(string path)
+            {
+                var request = new HttpRequestMessage(HttpMethod.Post, "http://localhost/" + path);
+                request.SetConfiguration(config);
+                request.SetRouteData(config.Routes.GetRouteData(request).GetSubRoutes().First());
+                return request;
+            }
+
+            var bin = new VmiBin { Id = Guid.NewGuid(), VmiLocationId = Guid.NewGuid(), UnitOfMeasure = "EA" };
+            var count = new VmiCount { Id = Guid.NewGuid(), VmiBinId = bin.Id };
+            var binPath = $"api/v1/vmiLocations/{bin.VmiLocationId}/bins";
+
+            var binModel = new GetVmiBinMapper(new Jalnotec.Core.WebApi.UrlHelper(), new RouteDataProvider(), Mock.Of<ITranslationLocalizer>()).MapResult(new GetVmiBinResult { VmiBin = bin }, Request(binPath));
+            var countModel = new GetVmiCountMapper(new Jalnotec.Core.WebApi.UrlHelper(), new RouteDataProvider()).MapResult(new GetVmiCountResult { VmiCount = count }, Request($"{binPath}/{bin.Id}/binCounts"));
+
+            Assert.Equal($"http://localhost/{binPath}/{bin.Id}", binModel.Uri);
+            Assert.Equal($"http://localhost/{binPath}/{bin.Id}/binCounts/{count.Id}", countModel.Uri);
         }
     }
 }

@@ -60,6 +60,14 @@ namespace Jalnotec.Cart.Services.Handlers.AddCartLineHandler
             var addCarLineResult = this.cartPipeline.AddCartLine(addCartLineParameter);
             if (addCarLineResult.ResultCode != ResultCode.Success)
             {
+                // A pipe that refuses the line after the pipeline put it in the cart (SetVmiBin) takes it out
+                // again: the service's unit of work is saved with an error result too.
+                if (addCarLineResult.WasAdded)
+                {
+                    cart.OrderLines.Remove(addCarLineResult.CartLine);
+                    unitOfWork.GetRepository<OrderLine>().Delete(addCarLineResult.CartLine);
+                }
+
                 return this.CreateErrorServiceResult(result, addCarLineResult.SubCode, addCarLineResult.Message);
             }
 

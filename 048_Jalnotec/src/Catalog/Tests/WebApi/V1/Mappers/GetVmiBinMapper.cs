@@ -92,7 +92,7 @@ namespace Jalnotec.Catalog.Tests.WebApi.V1.Mappers
                 UnitOfMeasureDisplay = unitOfMeasureLabel + qtyPerPriceDisplay,
                 UnitOfMeasureDescription = productUnitOfMeasure?.Description,
 
-                Uri = request != null ? UrlHelper.Link("VmiBinV1", new { id = serviceResult.VmiBin.Id, vmiLocationId }, request) : string.Empty
+                Uri = request != null ? UrlHelper.Link("VmiBinV1", new { vmiBinId = serviceResult.VmiBin.Id, vmiLocationId }, request) : string.Empty
             };
 		}
 	}

@@ -46,7 +46,7 @@ namespace Jalnotec.Catalog.Tests.WebApi.V1.Mappers
 			    Count = serviceResult.VmiCount.Count,
 			    CreatedOn = serviceResult.VmiCount.CreatedOn,
 			    CreatedBy = serviceResult.VmiCount.CreatedBy,
-			    Uri = UrlHelper.Link("VmiCountV1", new { id = serviceResult.VmiCount.Id, binId = serviceResult.VmiCount.VmiBinId, vmiLocationId }, request)
+			    Uri = UrlHelper.Link("VmiCountV1", new { vmiCountId = serviceResult.VmiCount.Id, vmiBinId = serviceResult.VmiCount.VmiBinId, vmiLocationId }, request)
 			};
 		}
 	}
