@@ -99,7 +99,7 @@ namespace Jalnotec.WIS.Broker.Plugins
 				{
 					this.JobLogger.Error("Found invalid file pattern (" + filePattern + ").  This file pattern will not be processed.");
 				}
-				else if (fileName.StartsWith("*.") || fileName.EndsWith(".*") || filePattern.StartsWith(@"..\") || filePattern.StartsWith(@".\"))
+				else if (fileName.StartsWith("*.") || fileName.EndsWith(".*") || filePattern.StartsWith(@"..\") || filePattern.StartsWith(@".\") || filePattern.StartsWith("../") || filePattern.StartsWith("./"))
 				{
 					this.JobLogger.Error("Found invalid file pattern (" + filePattern + ").  This file pattern will not be processed.");
 				}

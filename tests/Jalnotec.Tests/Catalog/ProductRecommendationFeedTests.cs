@@ -1,13 +1,9 @@
 namespace Jalnotec.Tests.Catalog
 {
     using System;
-    using System.IO;
     using System.Linq;
-    using System.Text;
     using Jalnotec.Catalog.Services;
     using Jalnotec.Catalog.Services.Parameters;
-    using Jalnotec.Catalog.Services.Pipelines;
-    using Jalnotec.Catalog.Services.Pipelines.Parameters;
     using Jalnotec.Core.Context;
     using Jalnotec.Core.Interfaces.Data;
     using Jalnotec.Core.Interfaces.Plugins.SystemSetting;
@@ -15,17 +11,16 @@ namespace Jalnotec.Tests.Catalog
     using Jalnotec.Core.Services;
     using Jalnotec.Data.Entities;
     using Jalnotec.Data.Entities.Dtos;
+    using Jalnotec.Tests.Integration;
     using Jalnotec.Order.Services;
     using Jalnotec.Order.Services.Parameters;
-    using Jalnotec.Order.Services.Pipelines;
-    using Jalnotec.Order.Services.Pipelines.Parameters;
     using Jalnotec.Tests.Data;
     using Moq;
     using Xunit;
 
     /// <summary>
     /// The product recommendation feeds (api/v1/productsrssfeed, api/v1/orderfeed) as the container hands
-    /// them out, on the test database: the feed pipelines write a website's file, the services serve it.
+    /// them out, on the test database: the export jobs store a website's file, the services serve it.
     /// </summary>
     public class ProductRecommendationFeedTests : IDisposable
     {
@@ -60,12 +55,11 @@ namespace Jalnotec.Tests.Catalog
             }
 
             var missing = TestDatabase.Locator.GetInstance<IProductRecommendationsRssFeedService>().GetProductRecommendationsRssFeed(new GetProductRecommendationsRssFeedParameter());
-            var feed = TestDatabase.Locator.GetInstance<ICatalogPipeline>().GetProductRssFeed(new GetProductRssFeedParameter { Website = this.website });
-            this.Store("ProductRecommendationFeed/Products_RSS_Feed-" + this.website.Name + ".xml", feed.FileContent);
+            var run = FeedExportJobTests.Run("Export Products RSS Feed", ("WebsiteName", this.website.Name));
             var served = TestDatabase.Locator.GetInstance<IProductRecommendationsRssFeedService>().GetProductRecommendationsRssFeed(new GetProductRecommendationsRssFeedParameter());
 
             Assert.Equal(SubCode.NotFound, missing.SubCode);
-            Assert.Equal(2, feed.ProductRssFeed.Channel.Item.Count);
+            Assert.True(run.Status == "Success", string.Join("\n", run.Logs));
             Assert.True(served.ResultCode == ResultCode.Success, served.Message);
             var xml = served.Content.ReadAsStringAsync().Result;
             Assert.Contains("<guid>FA-" + this.key + "</guid>", xml);
@@ -87,12 +81,11 @@ namespace Jalnotec.Tests.Catalog
             }
 
             var missing = TestDatabase.Locator.GetInstance<IProductRecommendationsOrderFeedService>().GetProductRecommendationsOrderFeed(new GetProductRecommendationsOrderFeedParameter());
-            var feed = TestDatabase.Locator.GetInstance<IOrderPipeline>().GetOrderFeed(new GetOrderFeedParameter { Website = this.website, NumberOfMonthsToLookBack = 1, BatchSize = 1 });
-            var file = Assert.Single(feed.Files);
-            this.Store("ProductRecommendationFeed/" + file.FileName, file.FileContent);
+            var run = FeedExportJobTests.Run("Export Historical Orders", ("WebsiteName", this.website.Name), ("NumberOfMonthsToLookBack", "1"));
             var served = TestDatabase.Locator.GetInstance<IProductRecommendationsOrderFeedService>().GetProductRecommendationsOrderFeed(new GetProductRecommendationsOrderFeedParameter());
 
             Assert.Equal(SubCode.NotFound, missing.SubCode);
+            Assert.True(run.Status == "Success", string.Join("\n", run.Logs));
             Assert.True(served.ResultCode == ResultCode.Success, served.Message);
             var xml = served.Content.ReadAsStringAsync().Result;
             Assert.Contains("refCode=\"WA" + this.key + "\"", xml);
@@ -116,14 +109,6 @@ namespace Jalnotec.Tests.Catalog
             siteContext.Setup(o => o.WebsiteDto).Returns(new WebsiteDto { Id = this.website.Id, Name = this.website.Name });
             Mock.Get(TestDatabase.Locator.GetInstance<ISiteContextService>("NonHttpSiteContextService")).Setup(o => o.GetSiteContext()).Returns(siteContext.Object);
             return unitOfWork;
-        }
-
-        private void Store(string name, string content)
-        {
-            using (var stream = new MemoryStream(Encoding.UTF8.GetBytes(content)))
-            {
-                TestDatabase.Locator.GetInstance<ISystemStorageProvider>().SaveStream(name, stream, true);
-            }
         }
 
         private T Saved<T>(IUnitOfWork unitOfWork, T entity) where T : class, IBusinessObject

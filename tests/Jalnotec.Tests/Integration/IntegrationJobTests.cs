@@ -329,13 +329,17 @@ namespace Jalnotec.Tests.Integration
             var site = new Mock<SiteConnection>();
             site.Setup(o => o.AddLogMessage(It.IsAny<string>(), It.IsAny<IntegrationJobLogType>(), It.IsAny<string>())).Returns(true);
             var job = new Wis.IntegrationJob { Id = Guid.NewGuid(), JobDefinition = new Wis.JobDefinition { IntegrationConnection = new Wis.IntegrationConnection { TypeName = "FlatFile", Url = folder } } };
-            var step = new Wis.JobDefinitionStep { FromClause = "orders*.csv, /etc/passwd" };
+            var above = Path.GetFileName(folder) + ".csv";
+            File.WriteAllText(Path.Combine(folder, "..", above), "a,b");
+            var step = new Wis.JobDefinitionStep { FromClause = "orders*.csv, /etc/passwd, ../" + above };
 
             new IntegrationProcessorFlatFileDelete(new FileFinder()).Execute(site.Object, job, step);
 
             Assert.Equal(new[] { "items.csv" }, Directory.GetFiles(folder).Select(Path.GetFileName));
             site.Verify(o => o.AddLogMessage(job.Id.ToString(), IntegrationJobLogType.Info, It.Is<string>(m => m.EndsWith("Deleted 2 files."))));
             site.Verify(o => o.AddLogMessage(job.Id.ToString(), IntegrationJobLogType.Error, It.Is<string>(m => m.Contains("/etc/passwd contains directory information"))));
+            Assert.True(File.Exists(Path.Combine(folder, "..", above)));
+            File.Delete(Path.Combine(folder, "..", above));
             Directory.Delete(folder, true);
         }
 

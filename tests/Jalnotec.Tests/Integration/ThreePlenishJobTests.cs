@@ -32,7 +32,7 @@ namespace Jalnotec.Tests.Integration
             var port = ((System.Net.IPEndPoint)listener.LocalEndpoint).Port;
             listener.Stop();
             var unitOfWork = TestDatabase.UnitOfWork();
-            var made = new[] { "product", "vendor" }.Where(o => !unitOfWork.GetRepository<EntityConfiguration>().GetTable().Any(e => e.Name == o))
+            var made = new[] { "Product", "Vendor" }.Where(o => !unitOfWork.GetRepository<EntityConfiguration>().GetTable().Any(e => e.Name == o))
                 .Select(o => new EntityConfiguration { Name = o, Label = o }).ToList();
             made.ForEach(o => unitOfWork.GetRepository<EntityConfiguration>().Insert(o));
             var key = Guid.NewGuid().ToString("N").Substring(0, 8);

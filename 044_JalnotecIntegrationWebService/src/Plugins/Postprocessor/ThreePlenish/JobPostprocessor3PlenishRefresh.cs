@@ -331,8 +331,8 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor.ThreePlenish
         {
             // First throws if the product or vendor entity configuration is missing, which stops
             // Execute before any remote call.
-            EntityConfiguration entityConfiguration1 = this.UnitOfWork.GetRepository<EntityConfiguration>().GetTableAsNoTracking().First<EntityConfiguration>(o => o.Name == "product");
-            EntityConfiguration entityConfiguration2 = this.UnitOfWork.GetRepository<EntityConfiguration>().GetTableAsNoTracking().First<EntityConfiguration>(o => o.Name == "vendor");
+            EntityConfiguration entityConfiguration1 = this.UnitOfWork.GetRepository<EntityConfiguration>().GetTableAsNoTracking().AsEnumerable().First<EntityConfiguration>(o => o.Name.EqualsIgnoreCase("product"));
+            EntityConfiguration entityConfiguration2 = this.UnitOfWork.GetRepository<EntityConfiguration>().GetTableAsNoTracking().AsEnumerable().First<EntityConfiguration>(o => o.Name.EqualsIgnoreCase("vendor"));
             PropertyConfiguration partProperty = this.CreatePropertyConfiguration(PartId, "3Plenish Id", entityConfiguration1.Id);
             PropertyConfiguration supplierProperty = this.CreatePropertyConfiguration(SupplierId, "3Plenish Supplier Id", entityConfiguration2.Id);
             PropertyConfiguration manufacturerProperty = this.CreatePropertyConfiguration(ManufacturerId, "3Plenish Manufacturer Id", entityConfiguration2.Id);
