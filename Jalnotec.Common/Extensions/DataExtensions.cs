@@ -2,7 +2,9 @@ namespace Jalnotec.Common.Extensions
 {
     using System.Collections.Generic;
     using System.Data;
+    using System.Data.Common;
     using System.Data.SqlClient;
+    using System.Linq;
 
     public static class DataExtensions
     {
@@ -20,12 +22,37 @@ namespace Jalnotec.Common.Extensions
 
         /// <summary>
         /// Copies the rows, each holding the values of columnNames in order, into tableName over
-        /// the open connection, and returns how many rows were sent. The rows are read once.
+        /// the open connection, and returns how many rows were sent. The rows are read once. Off SQL
+        /// Server each row is inserted by a parameterised statement.
         /// </summary>
-        public static int BulkUpload(this SqlConnection connection, string tableName, IEnumerable<object[]> rows, string[] columnNames)
+        public static int BulkUpload(this DbConnection connection, string tableName, IEnumerable<object[]> rows, string[] columnNames)
         {
+            if (!(connection is SqlConnection))
+            {
+                using (var command = connection.CreateCommand())
+                {
+                    command.CommandText = $"insert into {tableName} ({string.Join(", ", columnNames)}) values ({string.Join(", ", columnNames.Select((o, i) => "@p" + i))})";
+                    var count = 0;
+                    foreach (var row in rows)
+                    {
+                        command.Parameters.Clear();
+                        for (var i = 0; i < row.Length; i++)
+                        {
+                            var parameter = command.CreateParameter();
+                            parameter.ParameterName = "p" + i;
+                            parameter.Value = row[i];
+                            command.Parameters.Add(parameter);
+                        }
+
+                        count += command.ExecuteNonQuery();
+                    }
+
+                    return count;
+                }
+            }
+
             using (var table = new DataTable(tableName))
-            using (var bulkCopy = new SqlBulkCopy(connection) { DestinationTableName = tableName, BulkCopyTimeout = 0 })
+            using (var bulkCopy = new SqlBulkCopy((SqlConnection)connection) { DestinationTableName = tableName, BulkCopyTimeout = 0 })
             {
                 foreach (var columnName in columnNames)
                 {

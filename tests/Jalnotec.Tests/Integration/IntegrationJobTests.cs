@@ -221,7 +221,7 @@ namespace Jalnotec.Tests.Integration
         }
 
         [Fact]
-        public void NightlyMaintenance_DeletesTheJobsAndLogsPastTheirRetention()
+        public void NightlyMaintenance_DeletesTheJobsAndLogsPastTheirRetention_AndEndsWithoutErrors()
         {
             var definition = Define(string.Empty, "NightlyMaintenance", connection => { });
             var old = Queue(definition, null);
@@ -249,7 +249,10 @@ namespace Jalnotec.Tests.Integration
             Assert.False(unitOfWork.GetRepository<IntegrationJobLog>().GetTable().Any(o => o.IntegrationJobId == old));
             Assert.True(unitOfWork.GetRepository<IntegrationJobLog>().GetTable().Any(o => o.IntegrationJobId == recent));
             Assert.Equal(new[] { kept.Id }, unitOfWork.GetRepository<CustomProperty>().GetTable().Where(o => o.Id == orphan.Id || o.Id == kept.Id).Select(o => o.Id).ToList());
-            Assert.Contains(unitOfWork.GetRepository<IntegrationJobLog>().GetTable().Where(o => o.IntegrationJobId == maintenance).Select(o => o.Message).ToList(), o => o == "Orphaned custom property cleanup completed successfully.");
+            var logs = unitOfWork.GetRepository<IntegrationJobLog>().GetTable().Where(o => o.IntegrationJobId == maintenance).Select(o => o.Message).ToList();
+            Assert.Contains(logs, o => o == "Orphaned custom property cleanup completed successfully.");
+            // Each step runs its statement on the test database's provider: none logs an error or a warning.
+            Assert.True(unitOfWork.GetRepository<IntegrationJob>().Get(maintenance).Status == IntegrationJobStatus.Success.ToString(), string.Join("\n", logs));
         }
 
         [Fact]

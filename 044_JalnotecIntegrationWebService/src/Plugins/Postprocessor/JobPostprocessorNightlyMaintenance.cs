@@ -223,7 +223,9 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor
         // Deletes ELMAH rows in chunks of 10,000 until a pass removes nothing. Only rows for the
         // 'BRARETIA' application are affected.
         var sqlStatement = "\r\nDECLARE @Continue INT\r\nSET @Continue = 1\r\nWHILE (@Continue > 0)\r\nBEGIN\r\n    DELETE TOP (10000) FROM ELMAH_Error WHERE TimeUtc < @dateForConversion AND Application = 'BRARETIA'\r\n    SET @Continue = @@ROWCOUNT\r\nEND";
-        UnitOfWork.DataProvider.SqlExecuteNonQuery(sqlStatement, collection, longBatchDeleteTimeoutSeconds);
+        // ELMAH keeps its table on SQL Server only; elsewhere it stores no errors, so there is nothing to delete.
+        if (DbConnectionFactory.IsSqlServer)
+          UnitOfWork.DataProvider.SqlExecuteNonQuery(sqlStatement, collection, longBatchDeleteTimeoutSeconds);
       }
       catch (Exception exception)
       {
@@ -319,14 +321,14 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor
         // Orders pointing at a drop-ship address older than the cut-off are first moved back to
         // their own customer. This lets the delete below find those addresses with no referencing
         // order.
-        UnitOfWork.DataProvider.SqlExecuteNonQuery("\r\n                    UPDATE CustomerOrder\r\n                    SET ShipToId = CustomerId\r\n                    FROM CustomerOrder AS co\r\n                    INNER JOIN Customer AS c\r\n                    ON co.ShipToId = c.Id\r\n                    WHERE c.IsDropShip = 1 AND co.OrderDate < @dateForConversion", collection1, 3600);
+        UnitOfWork.DataProvider.SqlExecuteNonQuery(!DbConnectionFactory.IsSqlServer ? "UPDATE CustomerOrder co SET ShipToId = co.CustomerId FROM Customer c WHERE co.ShipToId = c.Id AND c.IsDropShip = true AND co.OrderDate < @dateForConversion" : "\r\n                    UPDATE CustomerOrder\r\n                    SET ShipToId = CustomerId\r\n                    FROM CustomerOrder AS co\r\n                    INNER JOIN Customer AS c\r\n                    ON co.ShipToId = c.Id\r\n                    WHERE c.IsDropShip = 1 AND co.OrderDate < @dateForConversion", collection1, 3600);
         var collection2 = new Collection<IDbDataParameter>
         {
           new SqlParameter("dateForConversion", dateForConversion)
         };
         // Deletes only drop-ship customers created before the cut-off that no order uses as its
         // ship-to. The LEFT JOIN with co.Id IS NULL enforces this.
-        UnitOfWork.DataProvider.SqlExecuteNonQuery("\r\n                    DELETE c FROM Customer c\r\n                    LEFT OUTER JOIN CustomerOrder co ON co.ShipToId = c.Id\r\n                    WHERE c.IsDropShip = 1 AND\tc.CreatedOn < @dateForConversion AND co.Id IS NULL", collection2, 3600);
+        UnitOfWork.DataProvider.SqlExecuteNonQuery(!DbConnectionFactory.IsSqlServer ? "DELETE FROM Customer c WHERE c.IsDropShip = true AND c.CreatedOn < @dateForConversion AND NOT EXISTS (SELECT 1 FROM CustomerOrder co WHERE co.ShipToId = c.Id)" : "\r\n                    DELETE c FROM Customer c\r\n                    LEFT OUTER JOIN CustomerOrder co ON co.ShipToId = c.Id\r\n                    WHERE c.IsDropShip = 1 AND\tc.CreatedOn < @dateForConversion AND co.Id IS NULL", collection2, 3600);
       }
       catch (Exception exception)
       {
@@ -371,7 +373,7 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor
       {
         // READPAST skips locked rows instead of waiting on them. Rows in use are left for a later
         // run.
-        UnitOfWork.DataProvider.SqlExecuteNonQuery("DELETE FROM CacheState WITH ( READPAST )", null, longBatchDeleteTimeoutSeconds);
+        UnitOfWork.DataProvider.SqlExecuteNonQuery(!DbConnectionFactory.IsSqlServer ? "DELETE FROM CacheState WHERE ctid IN (SELECT ctid FROM CacheState FOR UPDATE SKIP LOCKED)" : "DELETE FROM CacheState WITH ( READPAST )", null, longBatchDeleteTimeoutSeconds);
       }
       catch (Exception exception)
       {
@@ -404,7 +406,7 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor
           // up to 10 levels. Only products with at least 3 orders and more than one customer are
           // kept. The website's rows are deleted and reinserted in the same batch.
           var sqlStatement = "\r\n/** Get product counts with categories **/\r\nSELECT\r\n\t oh.CustomerNumber AS CustomerNumber\r\n\t,c.WebsiteId AS WebsiteId\r\n\t,ISNULL(p.StyleParentId, p.Id) AS ProductId\r\n\t,cp.CategoryId AS CategoryId\r\n\t,p.IsSeasonal AS IsSeasonal\r\n\t,COUNT(ohl.Id) AS OrderLineCount\r\n\t,CASE\r\n\t\tWHEN COUNT(ohl.Id) > 1 THEN 1\r\n\t\tELSE 0\r\n\t END AS MultiPurchase\r\n\t,@lookBackMonths AS MonthsBack\r\nINTO\r\n\t#TOPPRODUCTS\r\nFROM\r\n\tdbo.OrderHistoryLine ohl\r\n\tJOIN dbo.OrderHistory oh ON ohl.OrderHistoryId = oh.id\r\n\tJOIN dbo.Product p ON ohl.ProductERPNumber = p.ERPNumber AND (p.DeactivateOn >= GETDATE() OR p.DeactivateOn IS NULL)\r\n\tJOIN dbo.CategoryProduct cp ON p.Id = cp.ProductId\r\n\tJOIN dbo.Category c ON cp.CategoryId = c.Id\r\nWHERE\r\n\toh.OrderDate >= DATEADD(MONTH, -@lookBackMonths, GETDATE())\r\n\tAND p.IsDiscontinued = 0\r\n\tAND p.ExcludeFromRecommendations = 0\r\n\tAND c.WebsiteId = @websiteId\r\nGROUP BY\r\n\toh.CustomerNumber, c.WebsiteId, p.StyleParentId, p.Id, cp.CategoryId, p.IsSeasonal\r\n\r\n/** Get seasonal products **/\r\nSELECT\r\n\t Id AS ProductId\r\n\t,IsSeasonal AS IsSeasonal\r\n\t,ExcludeWhenOutOfSeason AS ExcludeWhenOutOfSeason\r\n\t,CASE\r\n\t\tWHEN MONTH(GETDATE()) = 1 AND SeasonalJanuary = 1 THEN 1\r\n\t\tWHEN MONTH(GETDATE()) = 2 AND SeasonalFebruary = 1 THEN 1\r\n\t\tWHEN MONTH(GETDATE()) = 3 AND SeasonalMarch = 1 THEN 1\r\n\t\tWHEN MONTH(GETDATE()) = 4 AND SeasonalApril = 1 THEN 1\r\n\t\tWHEN MONTH(GETDATE()) = 5 AND SeasonalMay = 1 THEN 1\r\n\t\tWHEN MONTH(GETDATE()) = 6 AND SeasonalJune = 1 THEN 1\r\n\t\tWHEN MONTH(GETDATE()) = 7 AND SeasonalJuly = 1 THEN 1\r\n\t\tWHEN MONTH(GETDATE()) = 8 AND SeasonalAugust = 1 THEN 1\r\n\t\tWHEN MONTH(GETDATE()) = 9 AND SeasonalSeptember = 1 THEN 1\r\n\t\tWHEN MONTH(GETDATE()) = 10 AND SeasonalOctober = 1 THEN 1\r\n\t\tWHEN MONTH(GETDATE()) = 11 AND SeasonalNovember = 1 THEN 1\r\n\t\tWHEN MONTH(GETDATE()) = 12 AND SeasonalDecember = 1 THEN 1\r\n\t\tELSE 0\r\n\t END AS InSeason\r\n\t,SUM(CAST(SeasonalJanuary AS int) + CAST(SeasonalFebruary AS int)\r\n\t\t+ CAST(SeasonalMarch AS int) + CAST(SeasonalApril AS int)\r\n\t\t+ CAST(SeasonalMay AS int) + CAST(SeasonalJune AS int)\r\n\t\t+ CAST(SeasonalJuly AS int) + CAST(SeasonalAugust AS int)\r\n\t\t+ CAST(SeasonalSeptember AS int) + CAST(SeasonalOctober AS int)\r\n\t\t+ CAST(SeasonalNovember AS int) + CAST(SeasonalDecember AS int)) AS SeasonCount\r\n\t,@lookBackMonths AS MonthsBack\r\nINTO\r\n\t#SEASONALPRODUCTS\r\nFROM\r\n\tdbo.Product\r\nWHERE\r\n\tIsSeasonal = 1\r\n\tAND ExcludeFromRecommendations = 0\r\nGROUP BY\r\n\tId, IsSeasonal, SeasonalJanuary, SeasonalFebruary, SeasonalMarch, SeasonalApril, SeasonalMay, SeasonalJune, SeasonalJuly,\r\n\tSeasonalAugust, SeasonalSeptember, SeasonalOctober, SeasonalNovember, SeasonalDecember, ExcludeWhenOutOfSeason\r\n\r\n/** Merge seasonal products with #TOPPRODUCTS table **/\r\nSELECT\r\n\t tp.WebsiteId AS WebsiteId\r\n\t,tp.ProductId AS ProductId\r\n\t,tp.CategoryId AS CategoryId\r\n\t,tp.CustomerNumber AS CustomerNumber\r\n\t,tp.OrderLineCount AS OrderLineCount\r\n\t,tp.MultiPurchase AS MultiPurchase\r\n\t,tp.IsSeasonal AS IsSeasonal\r\n\t,tp.MonthsBack AS MonthsBack\r\n\t,sp.InSeason AS InSeason\r\n\t,sp.ExcludeWhenOutOfSeason AS ExcludeWhenOutOfSeason\r\n\t,sp.SeasonCount AS SeasonCount\r\n\t,CASE\r\n\t\tWHEN sp.InSeason IS NULL THEN 1.0\r\n\t\tELSE CAST((CAST(sp.MonthsBack AS float))/(CAST(sp.SeasonCount AS float)) AS float)\r\n\t END AS Multiplier\r\nINTO\r\n\t#TOPPRODUCTSSEASONS\r\nFROM\r\n\t#TOPPRODUCTS tp\r\n\tLEFT JOIN #SEASONALPRODUCTS sp ON tp.ProductId = sp.ProductId\r\nWHERE\r\n    tp.IsSeasonal = 0 OR (sp.ExcludeWhenOutOfSeason = 0 OR sp.InSeason = 1)\r\n\r\nDROP TABLE #TOPPRODUCTS\r\nDROP TABLE #SEASONALPRODUCTS\r\n\r\n/** Calculate popularity of products **/\r\nSELECT\r\n\t tp.WebsiteId AS WebsiteId\r\n\t,tp.ProductId AS ProductId\r\n\t,tp.CategoryId AS CategoryId\r\n\t,(COUNT(DISTINCT tp.CustomerNumber)*tp.Multiplier) AS CustomerCount\r\n\t,(SUM(tp.OrderLineCount)* tp.Multiplier) AS OrderCount\r\n\t,CASE\r\n\t\tWHEN SUM(tp.MultiPurchase) > 0 THEN CAST((CAST((COUNT(DISTINCT tp.CustomerNumber)*tp.Multiplier) AS float)/CAST((tp.MonthsBack*30.5) AS float)) AS float)\r\n\t\tELSE 1\r\n\t END AS RepeatPurchaseRate\r\n\t,CAST((CAST((SUM(tp.OrderLineCount)*tp.Multiplier) AS float)/CAST((COUNT(DISTINCT tp.CustomerNumber)*tp.Multiplier) AS float)) AS float) AS PurchaseFrequency\r\n\t,CAST((CAST((tp.MonthsBack*30.5) AS float)/CAST((SUM(tp.OrderLineCount) * tp.Multiplier)as float)/CAST((COUNT(DISTINCT tp.CustomerNumber)*tp.Multiplier) AS float)) AS float) AS TimeBetweenPurchases\r\n\t,(CASE\r\n\t\tWHEN SUM(tp.MultiPurchase) > 0 THEN CAST((CAST((COUNT(DISTINCT tp.CustomerNumber)*tp.Multiplier) AS float)/CAST((tp.MonthsBack*30.5) AS float)) AS float)\r\n\t\tELSE 1\r\n\t END)/(CAST((CAST((tp.MonthsBack*30.5) AS float)/CAST((SUM(tp.OrderLineCount)*tp.Multiplier) AS float)/CAST((COUNT(DISTINCT tp.CustomerNumber)*tp.Multiplier) AS float)) AS float)) AS WeightedScore\r\n\t,tp.IsSeasonal AS IsSeasonal\r\nINTO\r\n\t#FINALTOPPRODUCTS\r\nFROM\r\n\t#TOPPRODUCTSSEASONS tp\r\nGROUP BY\r\n\ttp.WebsiteId, tp.ProductId, tp.CategoryId, tp.IsSeasonal, tp.Multiplier, tp.MonthsBack\r\nORDER BY\r\n\tWeightedScore DESC, CustomerCount DESC, OrderCount DESC\r\n\r\nDROP TABLE #TOPPRODUCTSSEASONS;\r\n\r\n/** Get all categories traversed up the tree **/\r\nWITH CategoryTree AS\r\n(\r\n\tSELECT\r\n\t\tc.UrlSegment, c.Id AS CategoryId, c.ParentId, 0 AS InverseDepth, c.Id AS LeafId\r\n\tFROM\r\n\t\tdbo.Category c\r\n\tUNION ALL\r\n\tSELECT\r\n\t\tc.UrlSegment, c.Id AS CategoryId, c.ParentId, CategoryTree.InverseDepth + 1 AS InverseDepth, CategoryTree.LeafId\r\n\tFROM\r\n\t\tdbo.Category c\r\n\t\tINNER JOIN CategoryTree ON c.Id = CategoryTree.ParentId AND CategoryTree.InverseDepth < 10\r\n)\r\nSELECT\r\n\t*\r\nINTO\r\n\t#CATEGORIESTRAVERSE\r\nFROM\r\n\tCategoryTree\r\n\r\n/** Merging traversed categories with #FINALTOPPRODUCTS **/\r\nSELECT\r\n\t fp.WebsiteId AS WebsiteId\r\n\t,fp.ProductId AS ProductId\r\n\t,ct.CategoryId AS CategoryId\r\n\t,fp.CustomerCount AS CustomerCount\r\n\t,fp.OrderCount AS OrderCount\r\n\t,fp.RepeatPurchaseRate AS RepeatPurchaseRate\r\n\t,fp.PurchaseFrequency AS PurchaseFrequency\r\n\t,fp.TimeBetweenPurchases AS TimeBetweenPurchases\r\n\t,fp.WeightedScore AS WeightedScore\r\n\t,fp.IsSeasonal AS IsSeasonal\r\n\t,GETDATE() AS CreatedOn\r\n\t,'proc' AS CreatedBy\r\n\t,GETDATE() AS ModifiedOn\r\n\t,'proc' AS ModifiedBy\r\nINTO\r\n\t#TEMPTOPPRODUCTS\r\nFROM\r\n\t#FINALTOPPRODUCTS fp\r\n\tJOIN #CATEGORIESTRAVERSE ct ON fp.CategoryId = ct.LeafId\r\nWHERE\r\n\tfp.OrderCount >= 3\r\n\tAND fp.CustomerCount > 1 /* should these be future admin console variables? */\r\n\r\nDROP TABLE #CATEGORIESTRAVERSE\r\nDROP TABLE #FINALTOPPRODUCTS\r\n\r\n/** Final insert **/\r\n--Not possible to use a MERGE here because ProductTopSeller doesn't have a useful primary or natural key.\r\nDELETE FROM dbo.ProductTopSeller WHERE WebsiteId = @websiteId;\r\n\r\nINSERT INTO dbo.ProductTopSeller (WebsiteId, ProductId, CategoryId, CustomerCount, OrderCount, RepeatPurchaseRate, PurchaseFrequency, TimeBetweenPurchases, WeightedScore, IsSeasonal, CreatedOn, CreatedBy, ModifiedOn, ModifiedBy)\r\nSELECT\r\n\t*\r\nFROM\r\n\t#TEMPTOPPRODUCTS\r\n\r\nDROP TABLE #TEMPTOPPRODUCTS\r\n";
-          UnitOfWork.DataProvider.SqlExecuteNonQuery(sqlStatement, collection, longBatchDeleteTimeoutSeconds);
+          UnitOfWork.DataProvider.SqlExecuteNonQuery(DbConnectionFactory.IsSqlServer ? sqlStatement : TopSellersPostgreSql, collection, longBatchDeleteTimeoutSeconds);
         }
       }
       catch (Exception exception)
@@ -419,6 +421,47 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor
       }
     }
 
+    /// <summary>
+    /// SQL Server's top sellers batch in one PostgreSQL statement, its temporary tables as common table expressions. This
+    /// program's Product has no seasonal or ExcludeFromRecommendations columns: every product counts once (Multiplier
+    /// 1.0) and none is excluded.
+    /// </summary>
+    private const string TopSellersPostgreSql = """
+      DELETE FROM ProductTopSeller WHERE WebsiteId = @websiteId::uuid;
+      WITH RECURSIVE TopProducts AS (
+          SELECT oh.CustomerNumber, c.WebsiteId, COALESCE(p.StyleParentId, p.Id) AS ProductId, cp.CategoryId, COUNT(ohl.Id) AS OrderLineCount,
+              CASE WHEN COUNT(ohl.Id) > 1 THEN 1 ELSE 0 END AS MultiPurchase
+          FROM OrderHistoryLine ohl
+          JOIN OrderHistory oh ON ohl.OrderHistoryId = oh.Id
+          JOIN Product p ON ohl.ProductERPNumber = p.ERPNumber AND (p.DeactivateOn >= now() OR p.DeactivateOn IS NULL)
+          JOIN CategoryProduct cp ON p.Id = cp.ProductId
+          JOIN Category c ON cp.CategoryId = c.Id
+          WHERE oh.OrderDate >= LOCALTIMESTAMP - make_interval(months => @lookBackMonths) AND p.IsDiscontinued = false AND c.WebsiteId = @websiteId::uuid
+          GROUP BY oh.CustomerNumber, c.WebsiteId, p.StyleParentId, p.Id, cp.CategoryId),
+      Counts AS (
+          SELECT WebsiteId, ProductId, CategoryId, COUNT(DISTINCT CustomerNumber) AS CustomerCount, SUM(OrderLineCount) AS OrderCount,
+              SUM(MultiPurchase) AS MultiPurchases, @lookBackMonths * 30.5 AS Days
+          FROM TopProducts
+          GROUP BY WebsiteId, ProductId, CategoryId),
+      FinalTopProducts AS (
+          SELECT WebsiteId, ProductId, CategoryId, CustomerCount, OrderCount,
+              CASE WHEN MultiPurchases > 0 THEN CustomerCount::float8 / Days ELSE 1 END AS RepeatPurchaseRate,
+              OrderCount::float8 / CustomerCount AS PurchaseFrequency,
+              Days::float8 / OrderCount / CustomerCount AS TimeBetweenPurchases
+          FROM Counts),
+      CategoryTree AS (
+          SELECT c.Id AS CategoryId, c.ParentId, 0 AS InverseDepth, c.Id AS LeafId FROM Category c
+          UNION ALL
+          SELECT c.Id, c.ParentId, CategoryTree.InverseDepth + 1, CategoryTree.LeafId
+          FROM Category c JOIN CategoryTree ON c.Id = CategoryTree.ParentId AND CategoryTree.InverseDepth < 10)
+      INSERT INTO ProductTopSeller (WebsiteId, ProductId, CategoryId, CustomerCount, OrderCount, RepeatPurchaseRate, PurchaseFrequency, TimeBetweenPurchases, WeightedScore, IsSeasonal, CreatedOn, CreatedBy, ModifiedOn, ModifiedBy)
+      SELECT fp.WebsiteId, fp.ProductId, ct.CategoryId, fp.CustomerCount, fp.OrderCount, fp.RepeatPurchaseRate, fp.PurchaseFrequency, fp.TimeBetweenPurchases,
+          fp.RepeatPurchaseRate / fp.TimeBetweenPurchases, false, now(), 'proc', now(), 'proc'
+      FROM FinalTopProducts fp
+      JOIN CategoryTree ct ON fp.CategoryId = ct.LeafId
+      WHERE fp.OrderCount >= 3 AND fp.CustomerCount > 1
+      """;
+
     private void PopulateProductAlsoPurchasedWiths()
     {
       try
@@ -431,7 +474,7 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor
         var stopwatch = Stopwatch.StartNew();
         JobLogger.Info("Querying database for data to populate ProductAlsoPurchasedWith.");
 
-        using var connection = new SqlConnection(ConnectionStringProvider.ConnectionString);
+        using var connection = DbConnectionFactory.Create(ConnectionStringProvider.ConnectionString);
         using var command = connection.CreateCommand();
         command.CommandTimeout = 3600;
         connection.Open();
@@ -458,7 +501,19 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor
           join dbo.Product p on ohl.ProductERPNumber = p.ERPNumber
           where ohl.OrderHistoryId in ( select Id from dbo.OrderHistory where OrderDate >= DATEADD(month, -@lookBackMonths, GETDATE()));
           """;
-        command.Parameters.AddWithValue("lookBackMonths", lookBackMonths);
+        // PostgreSQL: the same four reads; this program's Product has no ExcludeFromRecommendations, so every active
+        // product is recommendable.
+        if (!DbConnectionFactory.IsSqlServer)
+          command.CommandText = """
+            select coalesce(StyleParentId, Id) from Product where (DeactivateOn >= now() or DeactivateOn is null) and IsDiscontinued = false;
+            select coalesce(StyleParentId, Id) from Product where (DeactivateOn >= now() or DeactivateOn is null);
+            select Id, CustomerNumber from OrderHistory where OrderDate >= localtimestamp - make_interval(months => @lookBackMonths);
+            select ohl.OrderHistoryId, coalesce(p.StyleParentId, p.Id)
+            from OrderHistoryLine ohl
+            join Product p on ohl.ProductERPNumber = p.ERPNumber
+            where ohl.OrderHistoryId in (select Id from OrderHistory where OrderDate >= localtimestamp - make_interval(months => @lookBackMonths));
+            """;
+        DbConnectionFactory.AddParameter(command, "lookBackMonths", lookBackMonths);
 
         HashSet<Guid> activeProductIds, recommendableProductsIds;
 
@@ -570,9 +625,13 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor
               ProductCombinationCount int not null,
           );
           """;
+        // PostgreSQL's temporary table takes another name, so that it hides no table of the schema.
+        var uploadTable = DbConnectionFactory.IsSqlServer ? "#ProductAlsoPurchasedWith" : "ProductAlsoPurchasedWithSource";
+        if (!DbConnectionFactory.IsSqlServer)
+          command.CommandText = "create temporary table ProductAlsoPurchasedWithSource (ProductId uuid not null, MatchProductId uuid not null, CustomerCount int not null, ProductCombinationCount int not null)";
         command.ExecuteNonQuery();
 
-        var count = connection.BulkUpload("#ProductAlsoPurchasedWith", rows, [
+        var count = connection.BulkUpload(uploadTable, rows, [
               "ProductId",
             "MatchProductId",
             "CustomerCount",
@@ -590,11 +649,13 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor
           create unique clustered index [ProductId, MatchProductId]
           on #ProductAlsoPurchasedWith ( ProductId, MatchProductId )
           """;
+        if (!DbConnectionFactory.IsSqlServer)
+          command.CommandText = "create unique index on ProductAlsoPurchasedWithSource (ProductId, MatchProductId)";
         command.ExecuteNonQuery();
 
         JobLogger.Info($"Uploaded data indexed after {stopwatch.Elapsed.TotalSeconds:0.000} seconds.");
 
-        command.Parameters.AddWithValue("lookBackMonths", lookBackMonths);
+        DbConnectionFactory.AddParameter(command, "lookBackMonths", lookBackMonths);
 
         stopwatch.Restart();
         // Deletes, in chunks of 1,000,000 with a one-second pause between chunks, every stored
@@ -621,6 +682,16 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor
 
           select @affected;
           """;
+        // PostgreSQL: each of the three steps in one statement, its count of rows the answer.
+        if (!DbConnectionFactory.IsSqlServer)
+          command.CommandText = """
+            with deleted as (
+                delete from dbo.ProductAlsoPurchasedWith destination
+                where not exists (select 1 from ProductAlsoPurchasedWithSource source
+                    where source.ProductId = destination.ProductId and source.MatchProductId = destination.MatchProductId)
+                returning 1)
+            select count(*) from deleted
+            """;
 
         JobLogger.Info("Deleting excess data.");
         var rowCount = (long)command.ExecuteScalar()!;
@@ -669,6 +740,25 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor
 
           select @affected;
           """;
+        if (!DbConnectionFactory.IsSqlServer)
+          command.CommandText = """
+            with source as (
+                select *, CustomerCount::float8 / (@lookBackMonths * 30.5) as RepeatPurchaseRate,
+                    CustomerCount::float8 / (@lookBackMonths * 30.5) * ProductCombinationCount as WeightedScore
+                from ProductAlsoPurchasedWithSource),
+            updated as (
+                update dbo.ProductAlsoPurchasedWith destination
+                set CustomerCount = source.CustomerCount, ProductCombinationCount = source.ProductCombinationCount,
+                    RepeatPurchaseRate = source.RepeatPurchaseRate, WeightedScore = source.WeightedScore, ModifiedOn = now(), ModifiedBy = 'proc'
+                from source
+                where source.ProductId = destination.ProductId and source.MatchProductId = destination.MatchProductId
+                    and (source.CustomerCount <> destination.CustomerCount
+                        or source.ProductCombinationCount <> destination.ProductCombinationCount
+                        or abs(source.RepeatPurchaseRate - destination.RepeatPurchaseRate) > 0.01
+                        or abs(source.WeightedScore - destination.WeightedScore) > 0.01)
+                returning 1)
+            select count(*) from updated
+            """;
 
         JobLogger.Info("Updating existing data.");
         rowCount = (long)command.ExecuteScalar()!;
@@ -705,6 +795,22 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor
 
           select @affected;
           """;
+        if (!DbConnectionFactory.IsSqlServer)
+          command.CommandText = """
+            with inserted as (
+                insert into dbo.ProductAlsoPurchasedWith
+                (ProductId, MatchProductId, CustomerCount, ProductCombinationCount, RepeatPurchaseRate, WeightedScore, CreatedBy, ModifiedBy)
+                select source.*,
+                    source.CustomerCount::float8 / (@lookBackMonths * 30.5),
+                    source.CustomerCount::float8 / (@lookBackMonths * 30.5) * source.ProductCombinationCount,
+                    'proc',
+                    'proc'
+                from ProductAlsoPurchasedWithSource source
+                where not exists (select 1 from dbo.ProductAlsoPurchasedWith destination
+                    where destination.ProductId = source.ProductId and destination.MatchProductId = source.MatchProductId)
+                returning 1)
+            select count(*) from inserted
+            """;
 
         JobLogger.Info("Adding new data.");
         rowCount = (long)command.ExecuteScalar()!;
@@ -791,6 +897,16 @@ WHERE [SearchBoostUpdates].[Query] NOT IN (
     WHERE [EntityType] = 'Product'
 )
 ";
+        // PostgreSQL compares text with case, SQL Server's default collation without: the queries are compared in lower case.
+        if (!DbConnectionFactory.IsSqlServer)
+          sqlStatement = """
+            INSERT INTO search.SearchBoost (EntityType, Query, Value, Description, DefaultValue, IsQueryingRequired, IsQueryable, QueryDisplayName)
+            SELECT 'Product', Query, 1.0, '', 1.0, false, false, 'Attribute: ' || Name
+            FROM (SELECT Name, 'Field_attributes.' || LOWER(SUBSTRING(Name, 1, 1)) || SUBSTRING(Name, 2) AS Query
+                FROM AttributeType
+                WHERE Id IN (SELECT DISTINCT av.AttributeTypeId FROM ProductAttributeValue pav JOIN AttributeValue av ON av.Id = pav.AttributeValueId)) SearchBoostUpdates
+            WHERE LOWER(Query) NOT IN (SELECT LOWER(Query) FROM search.SearchBoost WHERE EntityType = 'Product')
+            """;
         UnitOfWork.DataProvider.SqlExecuteNonQuery(sqlStatement, null);
       }
       catch (Exception exception)
@@ -821,6 +937,16 @@ WHERE [Id] IN (
     )
 )
 ";
+        if (!DbConnectionFactory.IsSqlServer)
+          sqlStatement = """
+            DELETE FROM search.SearchBoost
+            WHERE EntityType = 'Product' AND Query ILIKE 'Field_attributes%'
+            AND LOWER(SUBSTRING(Query, 18)) NOT IN (
+                SELECT DISTINCT LOWER(at.Name)
+                FROM ProductAttributeValue pav
+                JOIN AttributeValue av ON av.Id = pav.AttributeValueId
+                JOIN AttributeType at ON av.AttributeTypeId = at.Id)
+            """;
         UnitOfWork.DataProvider.SqlExecuteNonQuery(sqlStatement, null);
       }
       catch (Exception exception)
@@ -835,9 +961,13 @@ WHERE [Id] IN (
       try
       {
 #pragma warning disable Jalnotec0025
-        using var connection = new SqlConnection(PrivateConnectionStringProvider.Current.AdminConnectionString);
+        using var connection = DbConnectionFactory.Create(PrivateConnectionStringProvider.Current.AdminConnectionString);
 #pragma warning restore Jalnotec0025
-        using var command = new SqlCommand("SELECT s.name [Schema], o.name [Table], fk.name [Name]\r\nFROM sys.foreign_keys fk\r\nINNER JOIN sys.objects o on fk.parent_object_id = o.object_id\r\nINNER JOIN sys.schemas s on o.schema_id = s.schema_id\r\nWHERE fk.is_not_trusted = 1 AND fk.is_not_for_replication = 0\r\nORDER BY [Schema], [Table], [Name]", connection);
+        using var command = connection.CreateCommand();
+        // PostgreSQL's untrusted foreign keys are those made NOT VALID; VALIDATE CONSTRAINT checks their rows.
+        command.CommandText = !DbConnectionFactory.IsSqlServer
+          ? "SELECT n.nspname, t.relname, c.conname FROM pg_constraint c JOIN pg_class t ON t.oid = c.conrelid JOIN pg_namespace n ON n.oid = t.relnamespace WHERE c.contype = 'f' AND NOT c.convalidated ORDER BY 1, 2, 3"
+          : "SELECT s.name [Schema], o.name [Table], fk.name [Name]\r\nFROM sys.foreign_keys fk\r\nINNER JOIN sys.objects o on fk.parent_object_id = o.object_id\r\nINNER JOIN sys.schemas s on o.schema_id = s.schema_id\r\nWHERE fk.is_not_trusted = 1 AND fk.is_not_for_replication = 0\r\nORDER BY [Schema], [Table], [Name]";
         command.CommandTimeout = (int)TimeSpan.FromMinutes(30).TotalSeconds;
         connection.Open();
         var items = new List<(string Schema, string Table, string Name)>();
@@ -856,6 +986,8 @@ WHERE [Id] IN (
             // identifier. WITH CHECK re-validates existing rows, which is what makes the key
             // trusted again.
             var sqlStatement = "ALTER TABLE [" + item.Schema.Replace("]", "]]") + "].[" + item.Table.Replace("]", "]]") + "] WITH CHECK CHECK CONSTRAINT [" + item.Name.Replace("]", "]]") + "]";
+            if (!DbConnectionFactory.IsSqlServer)
+              sqlStatement = "ALTER TABLE \"" + item.Schema.Replace("\"", "\"\"") + "\".\"" + item.Table.Replace("\"", "\"\"") + "\" VALIDATE CONSTRAINT \"" + item.Name.Replace("\"", "\"\"") + "\"";
             command.CommandText = sqlStatement;
             command.ExecuteNonQuery();
 
