@@ -10,6 +10,7 @@ namespace Jalnotec.Tests.Integration
     using Jalnotec.Cart.Services.Pipelines.Parameters;
     using Jalnotec.Core.Context;
     using Jalnotec.Core.Enums;
+    using Jalnotec.Core.Interfaces.Plugins.SystemSetting;
     using Jalnotec.Core.Plugins.Integration;
     using Jalnotec.Data.Entities.Dtos;
     using Jalnotec.Data.Entities;
@@ -241,6 +242,8 @@ namespace Jalnotec.Tests.Integration
             unitOfWork.GetRepository<CustomProperty>().Insert(kept);
             unitOfWork.Save();
             var maintenance = Queue(definition, null);
+            // The top sellers read each website's settings: the settings cache holds the websites of its last load only.
+            TestDatabase.Locator.GetInstance<ISystemSettingProvider>().ClearCache();
 
             TestDatabase.Locator.GetInstance<IWebServiceHandler>().ProcessIntegrationJobResults(maintenance.ToString(), new DataSet());
 
