@@ -10,6 +10,7 @@ namespace Jalnotec.Tests.Integration
     using Jalnotec.Cart.Services.Pipelines.Parameters;
     using Jalnotec.Core.Context;
     using Jalnotec.Core.Enums;
+    using Jalnotec.Core.Interfaces.Plugins.SystemSetting;
     using Jalnotec.Core.Plugins.Integration;
     using Jalnotec.Data.Entities.Dtos;
     using Jalnotec.Data.Entities;
@@ -221,7 +222,7 @@ namespace Jalnotec.Tests.Integration
         }
 
         [Fact]
-        public void NightlyMaintenance_DeletesTheJobsAndLogsPastTheirRetention()
+        public void NightlyMaintenance_DeletesTheJobsAndLogsPastTheirRetention_AndEndsWithoutErrors()
         {
             var definition = Define(string.Empty, "NightlyMaintenance", connection => { });
             var old = Queue(definition, null);
@@ -241,6 +242,8 @@ namespace Jalnotec.Tests.Integration
             unitOfWork.GetRepository<CustomProperty>().Insert(kept);
             unitOfWork.Save();
             var maintenance = Queue(definition, null);
+            // The top sellers read each website's settings: the settings cache holds the websites of its last load only.
+            TestDatabase.Locator.GetInstance<ISystemSettingProvider>().ClearCache();
 
             TestDatabase.Locator.GetInstance<IWebServiceHandler>().ProcessIntegrationJobResults(maintenance.ToString(), new DataSet());
 
@@ -249,7 +252,10 @@ namespace Jalnotec.Tests.Integration
             Assert.False(unitOfWork.GetRepository<IntegrationJobLog>().GetTable().Any(o => o.IntegrationJobId == old));
             Assert.True(unitOfWork.GetRepository<IntegrationJobLog>().GetTable().Any(o => o.IntegrationJobId == recent));
             Assert.Equal(new[] { kept.Id }, unitOfWork.GetRepository<CustomProperty>().GetTable().Where(o => o.Id == orphan.Id || o.Id == kept.Id).Select(o => o.Id).ToList());
-            Assert.Contains(unitOfWork.GetRepository<IntegrationJobLog>().GetTable().Where(o => o.IntegrationJobId == maintenance).Select(o => o.Message).ToList(), o => o == "Orphaned custom property cleanup completed successfully.");
+            var logs = unitOfWork.GetRepository<IntegrationJobLog>().GetTable().Where(o => o.IntegrationJobId == maintenance).Select(o => o.Message).ToList();
+            Assert.Contains(logs, o => o == "Orphaned custom property cleanup completed successfully.");
+            // Each step runs its statement on the test database's provider: none logs an error or a warning.
+            Assert.True(unitOfWork.GetRepository<IntegrationJob>().Get(maintenance).Status == IntegrationJobStatus.Success.ToString(), string.Join("\n", logs));
         }
 
         [Fact]
@@ -329,13 +335,17 @@ namespace Jalnotec.Tests.Integration
             var site = new Mock<SiteConnection>();
             site.Setup(o => o.AddLogMessage(It.IsAny<string>(), It.IsAny<IntegrationJobLogType>(), It.IsAny<string>())).Returns(true);
             var job = new Wis.IntegrationJob { Id = Guid.NewGuid(), JobDefinition = new Wis.JobDefinition { IntegrationConnection = new Wis.IntegrationConnection { TypeName = "FlatFile", Url = folder } } };
-            var step = new Wis.JobDefinitionStep { FromClause = "orders*.csv, /etc/passwd" };
+            var above = Path.GetFileName(folder) + ".csv";
+            File.WriteAllText(Path.Combine(folder, "..", above), "a,b");
+            var step = new Wis.JobDefinitionStep { FromClause = "orders*.csv, /etc/passwd, ../" + above };
 
             new IntegrationProcessorFlatFileDelete(new FileFinder()).Execute(site.Object, job, step);
 
             Assert.Equal(new[] { "items.csv" }, Directory.GetFiles(folder).Select(Path.GetFileName));
             site.Verify(o => o.AddLogMessage(job.Id.ToString(), IntegrationJobLogType.Info, It.Is<string>(m => m.EndsWith("Deleted 2 files."))));
             site.Verify(o => o.AddLogMessage(job.Id.ToString(), IntegrationJobLogType.Error, It.Is<string>(m => m.Contains("/etc/passwd contains directory information"))));
+            Assert.True(File.Exists(Path.Combine(folder, "..", above)));
+            File.Delete(Path.Combine(folder, "..", above));
             Directory.Delete(folder, true);
         }
 
