@@ -1,5 +1,9 @@
+using System.Threading.Tasks;
 using System.Web.Http;
+using System.Web.Http.Description;
+using Jalnotec.Brands.WebApi.V1.ApiModels;
 using Jalnotec.Catalog.Services;
+using Jalnotec.Catalog.WebApi.V1.ApiModels;
 using Jalnotec.Core.Plugins.Utilities;
 using Jalnotec.Core.WebApi;
 using Jalnotec.Brands.WebApi.V1.Mappers.Interfaces;
@@ -7,8 +11,7 @@ using Jalnotec.Brands.WebApi.V1.Mappers.Interfaces;
 namespace Jalnotec.Brands.WebApi.V1
 {
     /// <summary>
-    /// The route parameter here is lower-case brandId, unlike the other brand routes; no actions
-    /// are declared in this class.
+    /// The route parameter here is lower-case brandId, unlike the other brand routes.
     /// </summary>
     [RoutePrefix("api/v1/brands/{brandId}/products")]
     public class BrandProductsV1Controller : BaseApiController
@@ -26,6 +29,20 @@ namespace Jalnotec.Brands.WebApi.V1
         {
             this.productService = productService;
             this.getBrandProductCollectionMapper = getBrandProductCollectionMapper;
+        }
+
+        #endregion
+
+        #region Route Actions
+
+        /// <summary>
+        /// Lists a brand's products through the catalog's product collection; the mapper supplies the brand filter.
+        /// </summary>
+        [HttpGet, Route("", Name = "BrandProductsV1")]
+        [ResponseType(typeof(ProductCollectionModel))]
+        public async Task<IHttpActionResult> GetAsync([FromUri] BrandProductCollectionParameter parameter)
+        {
+            return await ExecuteAsync(getBrandProductCollectionMapper, productService.GetProductCollection, parameter);
         }
 
         #endregion

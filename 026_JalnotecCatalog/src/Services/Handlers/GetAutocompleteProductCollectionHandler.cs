@@ -14,7 +14,7 @@ namespace Jalnotec.Catalog.Services.Handlers
     using Jalnotec.Core.Providers;
     using Jalnotec.Core.Services;
     using Jalnotec.Core.Services.Handlers;
-    using Jalnotec.Core.Translation;
+    using Jalnotec.Core.Localization;
     using Jalnotec.Data.Entities;
 
     /// <summary>
@@ -57,7 +57,7 @@ namespace Jalnotec.Catalog.Services.Handlers
             }
 
             // With no MaxResults given, at most 10 results are requested.
-            var searchResults = this.ProductSearchProvider.Value.GetAutocompleteSearchResults(parameter.SearchCriteria, maxResults: parameter.MaxResults ?? 10);
+            var searchResults = this.ProductSearchProvider.Value.GetAutocompleteSearchResults(parameter.SearchCriteria, parameter.MaxResults ?? 10);
 
             var productDtos = this.GetProductHandlerHelper.Value.MapSearchResultsToProductDtos(unitOfWork, searchResults);
 

@@ -8,7 +8,7 @@ using Jalnotec.Core.Services;
 /// The facet lists and the price range start empty; SortOptions and PageSizeOptions have no
 /// initializer and start null.
 /// </summary>
-public class ProductSearchResult : ResultBase
+public class ProductSearchResult : ResultBase, IProductSearchResult
 {
   public virtual string OriginalQuery { get; set; }
 

@@ -34,7 +34,7 @@ using Jalnotec.Core.Services.Handlers;
 using Jalnotec.Core.SystemSetting;
 using Jalnotec.Core.SystemSetting.Groups.Catalog;
 using Jalnotec.Core.SystemSetting.Groups.SystemSettings;
-using Jalnotec.Core.Translation;
+using Jalnotec.Core.Localization;
 using Jalnotec.Data.Entities;
 using Jalnotec.Data.Entities.Dtos.Interfaces;
 using Jalnotec.Data.Repositories.Interfaces;
@@ -290,7 +290,7 @@ namespace Jalnotec.Catalog.Services.Handlers.Helpers
                             IsComparable = attributeType.IsComparable,
                             IsFilter = attributeType.IsFilter
                         };
-                        attributeTypeDto.Label = TranslationLocalizer.Value.Translate(TranslationDictionarySource.AttributeTypeLabel, attributeTypeDto.Label);
+                        attributeTypeDto.Label = TranslationLocalizer.Value.Translate(TranslationDictionarySource.Attribute, attributeTypeDto.Label);
                         attributeTypeDto.AttributeValues = new List<AttributeValueDto>();
                         if (category != null)
                         {
@@ -463,14 +463,14 @@ namespace Jalnotec.Catalog.Services.Handlers.Helpers
         {
             if (unitOfWork == null)
                 throw new ArgumentNullException(nameof(unitOfWork));
-            if (SiteContext.Current.UserProfile == null && SecuritySettings.StorefrontAccess == StorefrontAccess.Registered)
+            if (SiteContext.Current.UserProfile == null && SecuritySettings.StorefrontAccess == StorefrontAccess.SignInRequiredToBrowse)
                 return false;
             return true;
         }
 
         public virtual bool CurrentWebsiteCanSeePrice(IUnitOfWork unitOfWork)
         {
-            if (SiteContext.Current.UserProfile == null && SecuritySettings.StorefrontAccess == StorefrontAccess.RegisteredAndViewOnly)
+            if (SiteContext.Current.UserProfile == null && SecuritySettings.StorefrontAccess == StorefrontAccess.SignInRequiredToAddToCartOrSeePrices)
                 return false;
             return true;
         }
@@ -508,10 +508,10 @@ namespace Jalnotec.Catalog.Services.Handlers.Helpers
                 case InventoryAvailabilityDisplay.Always:
                     flag = true;
                     break;
-                case InventoryAvailabilityDisplay.RegisteredOnly:
-                    // RegisteredOnly shows stock to anonymous users only when the storefront
+                case InventoryAvailabilityDisplay.Secure:
+                    // Secure shows stock to anonymous users only when the storefront
                     // doesn't require registration.
-                    flag = SiteContext.Current.UserProfile != null || SecuritySettings.StorefrontAccess != StorefrontAccess.Registered && SecuritySettings.StorefrontAccess != StorefrontAccess.RegisteredAndViewOnly;
+                    flag = SiteContext.Current.UserProfile != null || SecuritySettings.StorefrontAccess != StorefrontAccess.SignInRequiredToBrowse && SecuritySettings.StorefrontAccess != StorefrontAccess.SignInRequiredToAddToCartOrSeePrices;
                     break;
             }
             return flag;
@@ -894,7 +894,7 @@ namespace Jalnotec.Catalog.Services.Handlers.Helpers
             if (priceFacets != null && priceFilters != null)
             {
                 foreach (PriceFacetDto priceFacetDto in priceFacets)
-                    priceFacetDto.Selected = priceFilters.Contains(priceFacetDto.MinimumPrice);
+                    priceFacetDto.Selected = priceFilters.Contains((int)priceFacetDto.MinimumAmount);
             }
         }
 
@@ -906,7 +906,7 @@ namespace Jalnotec.Catalog.Services.Handlers.Helpers
                 return;
             foreach (AttributeTypeFacetDto attributeTypeFacetDto in searchResults.AttributeTypeDtos)
             {
-                attributeTypeFacetDto.NameDisplay = TranslationLocalizer.Value.Translate(TranslationDictionarySource.AttributeTypeLabel, attributeTypeFacetDto.Name);
+                attributeTypeFacetDto.NameDisplay = TranslationLocalizer.Value.Translate(TranslationDictionarySource.Attribute, attributeTypeFacetDto.Name);
                 foreach (AttributeValueFacetDto attributeValueFacetDto in attributeTypeFacetDto.AttributeValueFacets)
                 {
                     attributeValueFacetDto.ValueDisplay = TranslationLocalizer.Value.Translate(TranslationDictionarySource.Attribute, attributeValueFacetDto.Value);
@@ -1014,7 +1014,7 @@ namespace Jalnotec.Catalog.Services.Handlers.Helpers
                         StyleTraitId = productStyleTrait.Id,
                         StyleTraitValueId = stv.Id,
                         Value = stv.Value,
-                        ValueDisplay = this.TranslationLocalizer.Value.Translate(TranslationDictionarySource.StyleInformation, stv.Value),
+                        ValueDisplay = this.TranslationLocalizer.Value.Translate(TranslationDictionarySource.StyleTraitValue, stv.Value),
                         IsDefault = stv.IsDefault,
                         SortOrder = stv.SortOrder
                     };
@@ -1028,8 +1028,8 @@ namespace Jalnotec.Catalog.Services.Handlers.Helpers
                         {
                             StyleTraitId = productStyleTrait.Id,
                             Name = productStyleTrait.Name,
-                            NameDisplay = this.TranslationLocalizer.Value.Translate(TranslationDictionarySource.StyleInformation, productStyleTrait.Name),
-                            UnselectedValue = this.TranslationLocalizer.Value.Translate(TranslationDictionarySource.StyleInformation, productStyleTrait.UnselectedValue),
+                            NameDisplay = this.TranslationLocalizer.Value.Translate(TranslationDictionarySource.StyleTrait, productStyleTrait.Name),
+                            UnselectedValue = this.TranslationLocalizer.Value.Translate(TranslationDictionarySource.StyleTrait, productStyleTrait.UnselectedValue),
                             SortOrder = productStyleTrait.SortOrder,
                             StyleValues = new List<StyleValueDto>()
                         };
@@ -1101,7 +1101,7 @@ namespace Jalnotec.Catalog.Services.Handlers.Helpers
         /// </summary>
         protected virtual bool CurrentWebSiteCanAddToCart(IUnitOfWork unitOfWork)
         {
-            if (SiteContext.Current.UserProfile == null && SecuritySettings.StorefrontAccess != StorefrontAccess.OpenAccess)
+            if (SiteContext.Current.UserProfile == null && SecuritySettings.StorefrontAccess != StorefrontAccess.NoSignInRequired)
                 return false;
             return true;
         }
@@ -1472,16 +1472,13 @@ namespace Jalnotec.Catalog.Services.Handlers.Helpers
 
         /// <summary>
         /// Applies item restriction groups to a product query; it returns the query unchanged when
-        /// restrictions by item are off, when the current ship-to or bill-to ignores restrictions,
-        /// or when no restriction groups exist at all.
+        /// restrictions by item are off or when no restriction groups exist at all.
         /// </summary>
         protected IQueryable<Product> FilterByRestrictionGroups(
           IUnitOfWork unitOfWork,
           IQueryable<Product> productsQuery)
         {
             if (!SettingsGroupProvider.Current.Get<ProductRestrictionsSettings>().RestrictionsByItem)
-                return productsQuery;
-            if (SiteContext.Current.ShipTo != null && SiteContext.Current.ShipTo.IgnoreProductRestrictions || SiteContext.Current.BillTo != null && SiteContext.Current.BillTo.IgnoreProductRestrictions)
                 return productsQuery;
             List<RestrictionGroup> restrictionGroups = unitOfWork.GetRepository<RestrictionGroup>().GetTable().ToList();
             if (!restrictionGroups.Any())

@@ -25,5 +25,7 @@ namespace Jalnotec.Dashboard.WepApi.V1.ApiModels
 		/// Quick links use a fixed 1 to 5; entries that are not quick links stay 0.
 		/// </summary>
 		public int QuickLinkOrder { get; set; } // Quick Link Sort Order
+
+		public bool OpenInNewTab { get; set; }
 	}
 }

@@ -44,7 +44,8 @@ namespace Jalnotec.Dashboard.WepApi.V1.Mappers
 						QuickLinkOrder = x.QuickLinkOrder,
 						QuickLinkText = x.QuickLinkText,
 						Order = x.Order,
-						PanelType = x.PanelType
+						PanelType = x.PanelType,
+						OpenInNewTab = x.OpenInNewTab
 					}),
 				Uri = UrlHelper.Link("DashboardsV1", new { }, request)
 			};

@@ -17,7 +17,7 @@ using Jalnotec.Core.Plugins.Utilities;
 using Jalnotec.Core.Services;
 using Jalnotec.Core.SystemSetting.Groups.Catalog;
 using Jalnotec.Core.SystemSetting.Groups.SystemSettings;
-using Jalnotec.Core.Translation;
+using Jalnotec.Core.Localization;
 using Jalnotec.Data.Entities;
 using Jalnotec.Data.Extensions;
 using Jalnotec.WishLists.Services.Parameters;
