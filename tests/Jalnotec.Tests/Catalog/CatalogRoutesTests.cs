@@ -60,6 +60,9 @@ namespace Jalnotec.Tests.Catalog
         [InlineData("api/v1/brands", "BrandsV1.GetCollectionAsync")]
         [InlineData("api/v1/brands/8e1b7a4c-4b5f-4b7d-9d5c-0d3c6f3f0a11/productlines", "BrandProductLinesV1.GetCollectionAsync")]
         [InlineData("api/v1/autocomplete", "AutocompleteV1.GetAsync")]
+        [InlineData("api/v1/brands/8e1b7a4c-4b5f-4b7d-9d5c-0d3c6f3f0a11/products", "BrandProductsV1.GetAsync")]
+        [InlineData("api/v1/brands/8e1b7a4c-4b5f-4b7d-9d5c-0d3c6f3f0a11/categories/8e1b7a4c-4b5f-4b7d-9d5c-0d3c6f3f0a12/products", "BrandCategoryProductsV1.GetAsync")]
+        [InlineData("api/v1/brands/8e1b7a4c-4b5f-4b7d-9d5c-0d3c6f3f0a11/productlines/8e1b7a4c-4b5f-4b7d-9d5c-0d3c6f3f0a12/products", "BrandProductLineProductsV1.GetAsync")]
         public void StorefrontCatalogApi_AnswersBelowItsControllersPrefix(string path, string action)
         {
             Assert.Equal(action, Action(HttpMethod.Get, path));

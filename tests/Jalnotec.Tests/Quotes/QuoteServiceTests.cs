@@ -4,6 +4,7 @@ namespace Jalnotec.Tests.Quotes
     using System.Collections.Generic;
     using System.IO;
     using System.Linq;
+    using System.Net.Http;
     using System.Web;
     using Jalnotec.Cart.Services;
     using Jalnotec.Cart.Services.Dtos;
@@ -19,9 +20,11 @@ namespace Jalnotec.Tests.Quotes
     using Jalnotec.Core.Services;
     using Jalnotec.Core.SystemSetting.Groups.SiteConfigurations;
     using Jalnotec.Core.WebApi.Extensions;
+    using Jalnotec.Core.WebApi.Interfaces;
     using Jalnotec.Dashboard.Services.Handlers.GetDashboardPanelCollectionHandler;
     using Jalnotec.Dashboard.Services.Parameters;
     using Jalnotec.Dashboard.Services.Results;
+    using Jalnotec.Dashboard.WepApi.V1.Mappers;
     using Jalnotec.Data.Entities;
     using Jalnotec.Data.Entities.Dtos;
     using Jalnotec.JobQuote.Services;
@@ -207,7 +210,8 @@ namespace Jalnotec.Tests.Quotes
         /// <summary>
         /// The dashboard's panels for a signed-in buyer (api/v1/dashboardpanels): 048's step makes one of each page under
         /// My Account that navigation shows, with its title and address (the content tree as the content helper gives it),
-        /// and 033's next step counts the buyer's open quotes on the quotes panel.
+        /// and 033's next step counts the buyer's open quotes on the quotes panel; 033's mapper keeps each page's
+        /// "open in a new tab", which the theme's quick links read.
         /// </summary>
         [Fact]
         public void TheDashboard_HoldsAPanelOfEachMyAccountPageShownInNavigation_WithTheQuotesCounted()
@@ -218,7 +222,7 @@ namespace Jalnotec.Tests.Quotes
             SignedIn(buyer, billTo);
             var content = new Mock<IContentHelper>();
             content.Setup(o => o.GetPage<MyAccountPage>(false, null)).Returns(new GetPageResult<MyAccountPage> { Page = new MyAccountPage { VariantKey = 7 } });
-            var pages = new ContentPage[] { new OrdersPage { Title = "Orders", Url = "/MyAccount/Orders" }, new RfqMyQuotesPage { Title = "Quotes", Url = "/MyAccount/Quotes" }, new ContentPage { Title = "Hidden", Url = "/MyAccount/Hidden", ExcludeFromNavigation = true } };
+            var pages = new ContentPage[] { new OrdersPage { Title = "Orders", Url = "/MyAccount/Orders", OpenInNewTab = true }, new RfqMyQuotesPage { Title = "Quotes", Url = "/MyAccount/Quotes" }, new ContentPage { Title = "Hidden", Url = "/MyAccount/Hidden", ExcludeFromNavigation = true } };
             content.Setup(o => o.GetChildPagesForVariantKey<ContentPage>(7, true)).Returns(new GetChildPagesResult<ContentPage>(pages.Select(o => new GetPageResult<ContentPage> { Page = o }).ToList()));
             var step = new GetDashboardPanelCollection(content.Object, TestDatabase.Locator.GetInstance<IUrlProvider>(), Mock.Of<BilltrustSsoSettings>(), TestDatabase.Locator.GetInstance<IBillTrustProvider>())
             {
@@ -228,6 +232,8 @@ namespace Jalnotec.Tests.Quotes
             var result = step.Execute(TestDatabase.UnitOfWork(), new GetDashboardPanelCollectionParameter(), new GetDashboardPanelCollectionResult());
 
             Assert.Equal(new[] { "Orders /MyAccount/Orders False 0", "Quotes /MyAccount/Quotes True 1" }, result.DashboardPanels.Select(o => $"{o.Text} {o.Url} {o.IsPanel} {o.Count}"));
+            var model = new GetDashboardCollectionMapper(Mock.Of<IUrlHelper>()).MapResult(result, new HttpRequestMessage());
+            Assert.Equal(new[] { true, false }, model.DashboardPanels.Select(o => o.OpenInNewTab));
         }
 
         /// <summary>

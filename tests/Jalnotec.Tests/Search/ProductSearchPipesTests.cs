@@ -1,6 +1,7 @@
 namespace Jalnotec.Tests.Search
 {
     using System.Linq;
+    using Jalnotec.Catalog.Services.Handlers.Helpers;
     using Jalnotec.Catalog.Services.Parameters;
     using Jalnotec.Catalog.Services.Results;
     using Jalnotec.Core.Services.Handlers;
@@ -33,6 +34,20 @@ namespace Jalnotec.Tests.Search
             Assert.Contains(typeof(PerformSponsoredSearch), pipes);
             Assert.Contains(typeof(ProcessSponsoredSearchResponse), pipes);
             Assert.Equal(autocomplete.Distinct().OrderBy(o => o), autocomplete.OrderBy(o => o));
+        }
+
+        /// <summary>
+        /// The obsolete product autocomplete (api/v1/autocomplete/products, ProductService.GetAutocompleteProducts): the
+        /// handler factory gives its handler (it had none: "Sequence contains no elements"), over the product helper that
+        /// the container builds, 067's punch-out helper on 026's.
+        /// </summary>
+        [Fact]
+        public void ProductAutocomplete_HasItsHandler_OverTheProductHelperThatTheContainerBuilds()
+        {
+            var handler = TestDatabase.Locator.GetInstance<IHandlerFactory>().GetHandler<IHandler<GetAutocompleteProductCollectionParameter, GetAutocompleteProductCollectionResult>>();
+
+            Assert.Equal(500, handler.Order);
+            Assert.IsType<Jalnotec.Punchout.Services.Handlers.GetProductHandlerHelper>(TestDatabase.Locator.GetInstance<IGetProductHandlerHelper>());
         }
     }
 }
