@@ -6,54 +6,7 @@ namespace Jalnotec.Integration.WebService.Resources {
     // class via a tool like ResGen or Visual Studio.
     // To add or remove a member, edit your .ResX file then rerun ResGen
     // with the /str option, or rebuild your VS project.
-    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "17.0.0.0")]
-    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-    [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
-    public class LoggingMessages {
-        
-        private static global::System.Resources.ResourceManager resourceMan;
-        
-        private static global::System.Globalization.CultureInfo resourceCulture;
-        
-        [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
-        internal LoggingMessages() {
-        }
-        
-        /// <summary>
-        ///   Returns the cached ResourceManager instance used by this class.
-        /// </summary>
-        [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
-        public static global::System.Resources.ResourceManager ResourceManager {
-            get {
-                if (object.ReferenceEquals(resourceMan, null)) {
-                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("Jalnotec.Integration.WebService.Resources.LoggingMessages", typeof(LoggingMessages).Assembly);
-                    resourceMan = temp;
-                }
-                return resourceMan;
-            }
-        }
-        
-        /// <summary>
-        ///   Returns the cached CultureInfo instance used by this class.
-        /// </summary>
-        [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
-        public static global::System.Globalization.CultureInfo Culture {
-            get {
-                return resourceCulture;
-            }
-            set {
-                resourceCulture = value;
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized string similar to Starting processing of {0} Configuration rows..
-        /// </summary>
-        public static string StartingProcessConfigurationRows {
-            get {
-                return ResourceManager.GetString("StartingProcessConfigurationRows", resourceCulture);
-            }
-        }
+    internal partial class LoggingMessages {
         
         /// <summary>
         ///   Looks up a localized string similar to Error processing job postprocessor {0}: {1}.
@@ -61,60 +14,6 @@ namespace Jalnotec.Integration.WebService.Resources {
         public static string JobPostprocessJobFailed {
             get {
                 return ResourceManager.GetString("JobPostprocessJobFailed", resourceCulture);
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized string similar to Finished processing of Configuration rows. Processed in {0}ms..
-        /// </summary>
-        public static string FinishedProcessConfigurationRows {
-            get {
-                return ResourceManager.GetString("FinishedProcessConfigurationRows", resourceCulture);
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized string similar to Invalid page number specified. ({0}).
-        /// </summary>
-        public static string InvalidPageNumber {
-            get {
-                return ResourceManager.GetString("InvalidPageNumber", resourceCulture);
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized string similar to Invalid product name. ({0}).
-        /// </summary>
-        public static string InvalidProductName {
-            get {
-                return ResourceManager.GetString("InvalidProductName", resourceCulture);
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized string similar to Invalid configuration option name specified. ({0}).
-        /// </summary>
-        public static string InvalidConfigurationOptionName {
-            get {
-                return ResourceManager.GetString("InvalidConfigurationOptionName", resourceCulture);
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized string similar to Invalid sequence specified. ({0}).
-        /// </summary>
-        public static string InvalidSequence {
-            get {
-                return ResourceManager.GetString("InvalidSequence", resourceCulture);
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized string similar to Invalid Query Name.
-        /// </summary>
-        public static string InvalidQueryName {
-            get {
-                return ResourceManager.GetString("InvalidQueryName", resourceCulture);
             }
         }
     }

@@ -32,7 +32,7 @@ using Jalnotec.Punchout.HttpHandlers.Interfaces;
 
 namespace Jalnotec.PunchOut.HttpHandlers
 {
-    public class PunchOutCustomerOrderProcessor : IPunchOutCustomerOrderProcessor, IDependency
+    public partial class PunchOutCustomerOrderProcessor : IPunchOutCustomerOrderProcessor, IDependency
     {
         protected readonly IArgumentContract ArgumentContract;
         protected readonly IUnitOfWork UnitOfWork;
@@ -699,8 +699,7 @@ namespace Jalnotec.PunchOut.HttpHandlers
                 return;
             }
 
-            // None when no default warehouse resolves, as the order request's pricing step takes it.
-            var warehouseName = this.WarehouseService.GetDefaultWarehouse(new GetDefaultWarehouseParameter(this.UnitOfWork, customerOrder.Customer, customerOrder.ShipTo))?.Name;
+            var warehouseName = this.GetDefaultWarehouseNameForCustomerOrder(customerOrder);
             var productPricingResult = this.PricingPipeline.GetProductPricing(new GetProductPricingParameter(true)
             {
                 PricingServiceParameters = new Dictionary<Guid, Core.Interfaces.Plugins.Pricing.PricingServiceParameter>

@@ -8,7 +8,7 @@ using Jalnotec.PunchOut.HttpHandlers.Interfaces;
 
 namespace Jalnotec.PunchOut.HttpHandlers.Http
 {
-    public abstract class PunchOutHandlerBase
+    public abstract partial class PunchOutHandlerBase
     {
         /// <summary>
         /// Returns false, so ASP.NET creates a new handler for each request instead of sharing one

@@ -26,7 +26,7 @@ namespace Jalnotec.PunchOut.HttpHandlers.Http
                     return;
                 }
 
-                var inboundRequest = this.GetCXmlFromRequest(context);
+                var inboundRequest = this.UrlDecodeHttpRequest(context);
 
                 var orderRequestService = DependencyLocator.Current.GetInstance<IPunchOutOrderRequestService>();
                 var outboundResponse = orderRequestService.HandlePunchOutOrderMessage(inboundRequest, context.Request.ClientIp(), domain);

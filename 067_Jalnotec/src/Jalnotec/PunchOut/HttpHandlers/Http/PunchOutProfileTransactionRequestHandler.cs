@@ -20,7 +20,7 @@ namespace Jalnotec.PunchOut.HttpHandlers.Http
                 return;
             }
 
-            var inboundRequest = this.GetCXmlFromRequest(context);
+            var inboundRequest = this.UrlDecodeHttpRequest(context);
 
             var registerUserService = DependencyLocator.Current.GetInstance<IPunchOutProfileTransactionRequestService>();
             var outboundResponse = registerUserService.HandleProfileTransactionRequest(inboundRequest, context.Request.ClientIp(), context.Request.ActualUrl().DnsSafeHost);

@@ -25,7 +25,7 @@ namespace Jalnotec.PunchOut.HttpHandlers.Http
                     return;
                 }
 
-                var inboundRequest = this.GetCXmlFromRequest(context);
+                var inboundRequest = this.UrlDecodeHttpRequest(context);
 
                 var setupRequestService = DependencyLocator.Current.GetInstance<IPunchOutSetupRequestService>();
                 var outboundResponse = setupRequestService.HandlePunchOutSetupRequest(inboundRequest, context.Request.ClientIp(), domain);
