@@ -249,5 +249,43 @@ namespace Jalnotec.Tests.PunchOut
 
             Assert.Contains("punchoutsessionrequest.isch", answer);
         }
+
+        [Fact]
+        public void ASetupRequestPostedFormEncoded_ToItsHandler_IsAnsweredWithTheStartUrl()
+        {
+            var output = new StringWriter();
+            var body = Encoding.UTF8.GetBytes(HttpUtility.UrlEncode(this.SetupRequestXml("Secret#42")));
+            var context = new HttpContext(new FormPost(this.buyer + ".example", body, output)) { ApplicationInstance = new HttpApplication() };
+
+            new Jalnotec.PunchOut.HttpHandlers.Http.PunchOutSetupRequestHandler().ProcessRequest(context);
+            context.Response.Flush();
+
+            Assert.Contains("punchoutsessionrequest.isch", output.ToString());
+        }
+
+        /// <summary>A form-encoded POST to the setup request's address, as a buyer's system sends one.</summary>
+        private class FormPost : System.Web.Hosting.SimpleWorkerRequest
+        {
+            private readonly string host;
+            private readonly byte[] body;
+
+            public FormPost(string host, byte[] body, TextWriter output)
+                : base("Punchout/punchoutsetuprequest.isch", string.Empty, output)
+            {
+                this.host = host;
+                this.body = body;
+            }
+
+            public override string GetHttpVerbName() => "POST";
+
+            public override string GetServerName() => this.host;
+
+            public override string GetKnownRequestHeader(int index) =>
+                index == HeaderContentLength ? this.body.Length.ToString() : index == HeaderContentType ? "application/x-www-form-urlencoded" : null;
+
+            public override byte[] GetPreloadedEntityBody() => this.body;
+
+            public override bool IsEntireEntityBodyIsPreloaded() => true;
+        }
     }
 }
