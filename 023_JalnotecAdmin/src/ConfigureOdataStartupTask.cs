@@ -74,7 +74,7 @@ namespace Jalnotec.Admin
 				.Select()
 				.MaxTop(null)
 				.MapODataServiceRoute(ODataRouteName, ODataRoutePrefix, builder => builder.AddService(ServiceLifetime.Singleton, sp => ODataEdmModelProvider.EdmModel)
-					.AddService<IEnumerable<IODataRoutingConvention>>(ServiceLifetime.Singleton, s => ODataRoutingConventions.CreateDefaultWithAttributeRouting(ODataRouteName, config))
+					.AddService<IEnumerable<IODataRoutingConvention>>(ServiceLifetime.Singleton, s => ODataRoutingConventions.CreateDefault().Prepend(new EntitySetAttributeRoutingConvention(ODataRouteName, config)).ToList())
 					.AddService<ODataSerializerProvider>(ServiceLifetime.Singleton, s => new SecureODataSerializerProvider(s))
 					.AddService<HttpMessageHandler>(ServiceLifetime.Singleton, sp => config.CreateODataRouting()));
 

@@ -2,7 +2,9 @@ namespace Jalnotec.Core.WebApi
 {
     using System;
     using System.Linq;
+    using System.Net;
     using System.Net.Http.Formatting;
+    using global::System.Web;
 
     using Jalnotec.Common.Dependencies;
     using Jalnotec.Core.Interfaces.Dependency;
@@ -26,10 +28,14 @@ namespace Jalnotec.Core.WebApi
 
             var config = context.RequestContext.Configuration;
             // Formatters whose type names contain "odata" or "webapi" are left out when
-            // negotiating the error body.
+            // negotiating the error body, unless no other can write it (an OData controller's request).
             var formatters = config.Formatters.Where(o => !o.GetType().Name.ContainsCaseInsensitive("odata")
-                && !o.GetType().Name.ContainsCaseInsensitive("webapi"));
-            context.Result = new ExceptionResult(context.Exception, isDev, config.Services.GetContentNegotiator(), context.Request, formatters);
+                && !o.GetType().Name.ContainsCaseInsensitive("webapi")).ToList();
+            formatters = formatters.Any(o => o.CanWriteType(typeof(HttpError))) ? formatters : config.Formatters.ToList();
+            // An HttpException answers its own status and message.
+            context.Result = context.Exception is HttpException httpException
+                ? new NegotiatedContentResult<HttpError>((HttpStatusCode)httpException.GetHttpCode(), new HttpError(httpException.Message), config.Services.GetContentNegotiator(), context.Request, formatters)
+                : (IHttpActionResult)new ExceptionResult(context.Exception, isDev, config.Services.GetContentNegotiator(), context.Request, formatters);
 
             base.Handle(context);
         }

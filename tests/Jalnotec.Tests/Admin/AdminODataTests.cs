@@ -247,6 +247,11 @@ namespace Jalnotec.Tests.Admin
                     Assert.True(saved.IsSuccessStatusCode, saved.ToString());
                     // Saved globally, or under the one website when the database holds only one (the provider's rule).
                     Assert.Equal("True", TestDatabase.UnitOfWork().GetRepository<SystemSetting>().GetTableAsNoTracking().Where(o => o.Name == name).OrderByDescending(o => o.ModifiedOn).First().Value);
+
+                    // A group that no settings group answers to fails the batch: 500, with the error in the body.
+                    var unknown = Send(invoker, HttpMethod.Post, "systemsettings/Default.batch", "{\"settings\":[{\"name\":\"NoSuchGroup_Value\",\"value\":\"True\"}],\"websiteId\":null}");
+                    Assert.Equal(HttpStatusCode.InternalServerError, unknown.StatusCode);
+                    Assert.NotNull(JObject.Parse(unknown.Content.ReadAsStringAsync().Result)["error"]["message"]);
                 });
         }
 
@@ -340,10 +345,7 @@ namespace Jalnotec.Tests.Admin
                             Assert.Equal(1, (int)JObject.Parse(listed.Content.ReadAsStringAsync().Result)["@odata.count"]);
                             Assert.Equal(HttpStatusCode.OK, read.StatusCode);
                             Assert.Equal(HttpStatusCode.NotFound, Send(invoker, HttpMethod.Get, "applicationeslogs('missing')").StatusCode);
-                        },
-                        // The controller's own refusal, HttpException(401), reaches the site's exception handler, which
-                        // negotiates without the OData formatters, an OData controller's only ones.
-                        HttpStatusCode.NotAcceptable);
+                        });
                 }
                 finally
                 {
@@ -383,8 +385,7 @@ namespace Jalnotec.Tests.Admin
                             Assert.Equal(1, (int)listed["@odata.count"]);
                             Assert.Equal(HttpStatusCode.OK, Send(invoker, HttpMethod.Get, "spirelogs('s1')").StatusCode);
                             Assert.Equal(HttpStatusCode.NotFound, Send(invoker, HttpMethod.Get, "spirelogs('s2')").StatusCode);
-                        },
-                        HttpStatusCode.NotAcceptable);
+                        });
                 }
                 finally
                 {
@@ -419,8 +420,15 @@ namespace Jalnotec.Tests.Admin
                     Assert.Contains("offline_access", tokenServerClient().AllowedScopes);
                     Assert.Equal(HttpStatusCode.NoContent, Send(invoker, HttpMethod.Delete, "ssoclients('" + clientId + "')").StatusCode);
                     Assert.Null(tokenServerClient());
-                },
-                HttpStatusCode.NotAcceptable);
+
+                    // An administrator without the console's roles gets the controller's own refusal, 403 "Forbidden".
+                    var administrator = AdminContext.Current;
+                    AdminContext.Current = Mock.Of<IAdminContext>(o => o.UserProfile == new AdminUserProfile { UserName = "editor" });
+                    var refused = Send(invoker, HttpMethod.Get, "ssoclients");
+                    AdminContext.Current = administrator;
+                    Assert.Equal(HttpStatusCode.Forbidden, refused.StatusCode);
+                    Assert.Equal("Forbidden", (string)JObject.Parse(refused.Content.ReadAsStringAsync().Result)["error"]["message"]);
+                });
         }
 
         [Fact]
@@ -443,9 +451,7 @@ namespace Jalnotec.Tests.Admin
                         Assert.Equal(1, (int)JObject.Parse(listed.Content.ReadAsStringAsync().Result)["@odata.count"]);
                         Assert.Equal(HttpStatusCode.OK, Send(invoker, HttpMethod.Get, "entitydefinitions('Brand')").StatusCode);
                         Assert.Equal(HttpStatusCode.NotFound, Send(invoker, HttpMethod.Get, $"forms({Guid.NewGuid()})").StatusCode);
-                    },
-                    // Their own refusal, as the other answer types' controllers (above).
-                    HttpStatusCode.NotAcceptable);
+                    });
             }
             finally
             {

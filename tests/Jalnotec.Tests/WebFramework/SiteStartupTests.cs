@@ -107,6 +107,15 @@ namespace Jalnotec.Tests.WebFramework
                     {
                         failures.Add("ContentAdmin/Shell/Index: not found");
                     }
+
+                    // The console's diagnostic information (admin/debug/information, the top bar's and the About page's), a system resource.
+                    var debug = new RouteData();
+                    debug.Values["controller"] = "Debug";
+                    debug.DataTokens["area"] = "Admin";
+                    if (ViewEngines.Engines.FindPartialView(new ControllerContext(context.HttpContext, debug, context.Controller), "Information").View == null)
+                    {
+                        failures.Add("Admin/Debug/Information: not found");
+                    }
                 }
                 catch (Exception exception)
                 {
