@@ -13,7 +13,6 @@ namespace ASP
     using System.Web.Security;
     using System.Web.UI;
     using Jalnotec.WebFramework.Mvc;
-    using WebMatrix.Data;
     using WebGrease;
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("RazorGenerator", "2.0.0.0")]
