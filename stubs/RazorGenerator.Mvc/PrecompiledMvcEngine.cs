@@ -44,12 +44,12 @@ namespace RazorGenerator.Mvc
 
         protected override IView CreatePartialView(ControllerContext controllerContext, string partialPath)
         {
-            return new PrecompiledMvcView(this.views[Normalize(partialPath)], null);
+            return new PrecompiledMvcView(this.views[Normalize(partialPath)], null, false);
         }
 
         protected override IView CreateView(ControllerContext controllerContext, string viewPath, string masterPath)
         {
-            return new PrecompiledMvcView(this.views[Normalize(viewPath)], masterPath);
+            return new PrecompiledMvcView(this.views[Normalize(viewPath)], masterPath, true);
         }
 
         private static string CombineVirtualPaths(string baseVirtualPath, string virtualPath)
@@ -69,11 +69,15 @@ namespace RazorGenerator.Mvc
     {
         private readonly Type type;
         private readonly string masterPath;
+        private readonly bool runViewStartPages;
 
-        public PrecompiledMvcView(Type type, string masterPath)
+        /// <param name="runViewStartPages">A view runs the _ViewStart pages of its folder and those above it, as MVC's
+        /// Razor views do; a partial view runs none.</param>
+        public PrecompiledMvcView(Type type, string masterPath, bool runViewStartPages)
         {
             this.type = type;
             this.masterPath = masterPath;
+            this.runViewStartPages = runViewStartPages;
         }
 
         public void Render(ViewContext viewContext, TextWriter writer)
@@ -88,7 +92,8 @@ namespace RazorGenerator.Mvc
                 page.Layout = this.masterPath;
             }
 
-            page.ExecutePageHierarchy(new WebPageContext(viewContext.HttpContext, page, viewContext.ViewData.Model), writer, null);
+            var startPage = this.runViewStartPages ? StartPage.GetStartPage(page, "_ViewStart", new[] { "cshtml" }) : null;
+            page.ExecutePageHierarchy(new WebPageContext(viewContext.HttpContext, page, viewContext.ViewData.Model), writer, startPage);
         }
     }
 }

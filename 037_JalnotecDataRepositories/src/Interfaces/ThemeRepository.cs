@@ -9,13 +9,14 @@ namespace Jalnotec.Data.Repositories.Interfaces
     {
         /// <summary>
         /// "System" and "User", in any case, mean themes with no ThemeSource, told apart by
-        /// IsSystemTheme; any other value is matched against ThemeSource.Name.
+        /// IsSystemTheme; any other value is matched against ThemeSource.Name. Names are matched ignoring
+        /// case, as SQL Server's collation does (the content provider asks in lower case).
         /// </summary>
         public Theme GetBySourceAndName(string themeSourceName, string themeName)
         {
             var themes = this.GetTable()
                 .Where(o =>
-                    o.Name == themeName);
+                    o.Name.ToLower() == themeName.ToLower());
 
             if (themeSourceName.EqualsIgnoreCase("System"))
             {
@@ -27,7 +28,7 @@ namespace Jalnotec.Data.Repositories.Interfaces
             }
             else
             {
-                themes = themes.Where(o => o.ThemeSource.Name == themeSourceName);
+                themes = themes.Where(o => o.ThemeSource.Name.ToLower() == themeSourceName.ToLower());
             }
             // Throws if more than one theme matches the source and name.
             return themes.SingleOrDefault();

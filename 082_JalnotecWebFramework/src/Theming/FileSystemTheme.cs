@@ -62,6 +62,11 @@ namespace Jalnotec.WebFramework.Theming
             return this.SeoPageTemplates.TryGetValue(templateName, out path);
         }
 
+        /// <summary>
+        /// A front-end resource's file by "{language}-{group}-{name}", as ThemeContentProvider looks it up.
+        /// </summary>
+        public IDictionary<string, string> FrontEndResources { get; } = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+
         public IDictionary<string, string> PartialViews { get; } = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
 
         public IDictionary<string, string> DefaultWidgetTemplates { get; } = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);

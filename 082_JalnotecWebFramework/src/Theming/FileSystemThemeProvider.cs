@@ -57,6 +57,11 @@ namespace Jalnotec.WebFramework.Theming
                 fileSystemTheme.PartialViews[key] = dotLiquidResource.FileLocation;
             }
 
+            foreach (var frontEndResource in themeDto.FrontEndResources)
+            {
+                fileSystemTheme.FrontEndResources[$"{frontEndResource.Language}-{frontEndResource.Group}-{frontEndResource.Name}"] = frontEndResource.FileLocation;
+            }
+
             // Explicit view mappings run second, so they replace derived keys that clash with
             // them. A mapping is kept only when its file is one of the theme's front-end
             // resources.

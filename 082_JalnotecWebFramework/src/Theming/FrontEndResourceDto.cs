@@ -4,6 +4,8 @@ namespace Jalnotec.WebFramework.Theming
     {
         public string Name { get; set; }
 
+        public string Group { get; set; }
+
         public FrontEndResourceLanguage Language { get; set; }
 
         /// <summary>

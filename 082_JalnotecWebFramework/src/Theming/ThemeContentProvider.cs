@@ -111,15 +111,15 @@ namespace Jalnotec.WebFramework.Theming
             };
 
             // Map requests resolve to the language of their source, so "js.map" finds the same
-            // resource as "js". Any unmatched extension falls back to Css.
+            // resource as "js". Any unmatched extension falls back to CSS.
             getByPathModel.Language = getByPathModel.FileExtension.EqualsIgnoreCase("js") ? FrontEndResourceLanguage.JavaScript
                     : getByPathModel.FileExtension.EqualsIgnoreCase("js.map") ? FrontEndResourceLanguage.JavaScript
                         : getByPathModel.FileExtension.EqualsIgnoreCase("ts") ? FrontEndResourceLanguage.TypeScript
-                            : getByPathModel.FileExtension.EqualsIgnoreCase("css") ? FrontEndResourceLanguage.Css
-                                : getByPathModel.FileExtension.EqualsIgnoreCase("css.map") ? FrontEndResourceLanguage.Css
-                                    : getByPathModel.FileExtension.EqualsIgnoreCase("scss") ? FrontEndResourceLanguage.Scss
-                                        : getByPathModel.FileExtension.EqualsIgnoreCase("cshtml") ? FrontEndResourceLanguage.Html
-                                            : FrontEndResourceLanguage.Css;
+                            : getByPathModel.FileExtension.EqualsIgnoreCase("css") ? FrontEndResourceLanguage.CSS
+                                : getByPathModel.FileExtension.EqualsIgnoreCase("css.map") ? FrontEndResourceLanguage.CSS
+                                    : getByPathModel.FileExtension.EqualsIgnoreCase("scss") ? FrontEndResourceLanguage.SCSS
+                                        : getByPathModel.FileExtension.EqualsIgnoreCase("cshtml") ? FrontEndResourceLanguage.DotLiquid
+                                            : FrontEndResourceLanguage.CSS;
 
             return new GetByPathResult { ThemeContentDto = this.GetByPath(getByPathModel) };
         }
@@ -225,7 +225,7 @@ namespace Jalnotec.WebFramework.Theming
                 // TypeScript and SCSS resources store source, so a request for "js" or "css" must
                 // be answered with compiled output, not the stored content.
                 if (frontEndResourceVersionData.FrontEndResource.Language == FrontEndResourceLanguage.TypeScript.ToString() ||
-                    frontEndResourceVersionData.FrontEndResource.Language == FrontEndResourceLanguage.Scss.ToString())
+                    frontEndResourceVersionData.FrontEndResource.Language == FrontEndResourceLanguage.SCSS.ToString())
                 {
                     // A preview takes precedence over a theme version when both ids are present.
                     if (getByPathDto.PreviewId.HasValue)
@@ -336,7 +336,7 @@ namespace Jalnotec.WebFramework.Theming
                 var frontEndResourceVersion = this.UnitOfWork.GetTypedRepository<IFrontEndResourceVersionRepository>()
                     .GetByNameAndVersion(
                         themeId,
-                        getByPathDto.Language,
+                        getByPathDto.Language.ToString().ToEnum<Jalnotec.Data.Entities.FrontEndResourceLanguage>(),
                         getByPathDto.Group,
                         getByPathDto.Name,
                         getByPathDto.Version);
@@ -364,11 +364,11 @@ namespace Jalnotec.WebFramework.Theming
                             break;
                         }
 
-                    case FrontEndResourceLanguage.Css:
-                    case FrontEndResourceLanguage.Scss:
+                    case FrontEndResourceLanguage.CSS:
+                    case FrontEndResourceLanguage.SCSS:
                         {
-                            query = query.Where(o => o.FrontEndResource.Language.EqualsIgnoreCase(FrontEndResourceLanguage.Css.ToString())
-                                                || o.FrontEndResource.Language.EqualsIgnoreCase(FrontEndResourceLanguage.Scss.ToString()));
+                            query = query.Where(o => o.FrontEndResource.Language.EqualsIgnoreCase(FrontEndResourceLanguage.CSS.ToString())
+                                                || o.FrontEndResource.Language.EqualsIgnoreCase(FrontEndResourceLanguage.SCSS.ToString()));
                             break;
                         }
 
@@ -519,7 +519,7 @@ namespace Jalnotec.WebFramework.Theming
                     // becomes "scripts/app." followed by "js.map", giving "scripts/app.js.map".
                     fileLocation = fileLocation.Substring(0, fileLocation.Length - 2) + "js.map";
                 }
-                else if (frontEndResourceVersionData.FrontEndResource.Language == FrontEndResourceLanguage.Css.ToString())
+                else if (frontEndResourceVersionData.FrontEndResource.Language == FrontEndResourceLanguage.CSS.ToString())
                 {
                     // This drops the trailing "css", so "site.css" becomes "site.css.map".
                     fileLocation = fileLocation.Substring(0, fileLocation.Length - 3) + "css.map";
@@ -530,7 +530,7 @@ namespace Jalnotec.WebFramework.Theming
                 // "app.ts" minus 2 characters is "app.", giving "app.js".
                 fileLocation = fileLocation.Substring(0, fileLocation.Length - 2) + "js";
             }
-            else if (frontEndResourceVersionData.FrontEndResource.Language == FrontEndResourceLanguage.Scss.ToString() && fileExtension.EqualsIgnoreCase("css"))
+            else if (frontEndResourceVersionData.FrontEndResource.Language == FrontEndResourceLanguage.SCSS.ToString() && fileExtension.EqualsIgnoreCase("css"))
             {
                 // "site.scss" (9 characters) minus 4 is "site.", giving "site.css".
                 fileLocation = fileLocation.Substring(0, fileLocation.Length - 4) + "css";

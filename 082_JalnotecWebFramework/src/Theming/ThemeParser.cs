@@ -517,6 +517,7 @@ namespace Jalnotec.WebFramework.Theming
             {
                 Language = language,
                 Name = name,
+                Group = folderPath,
                 Content = getFileContents(file),
                 FileLocation = fileLocation
             };

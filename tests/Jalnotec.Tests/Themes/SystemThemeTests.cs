@@ -1,7 +1,13 @@
 namespace Jalnotec.Tests.Themes
 {
+    using System;
+    using System.Collections.ObjectModel;
     using System.Linq;
+    using System.Reflection;
+    using DotLiquid;
+    using Jalnotec.Core.BootStrapper;
     using Jalnotec.SystemResources;
+    using Jalnotec.WebFramework.Templating;
     using Jalnotec.WebFramework.Theming;
     using Microsoft.Extensions.Hosting;
     using Moq;
@@ -39,6 +45,39 @@ namespace Jalnotec.Tests.Themes
 
             // The pages SeoCatalogController renders for a search crawler.
             Assert.Equal(new[] { "SeoProductDetail", "SeoProductList" }, theme.ContentItemTemplates.Where(o => o.TemplateType == ContentItemTemplateType.SeoPage).Select(o => o.Name).OrderBy(o => o));
+        }
+
+        /// <summary>
+        /// The directives that the theme's widgets render by alias (partialView) are its partial views, as the file
+        /// system theme provider holds them for PartialViewLocator (and its front-end resources, for ThemeContentProvider),
+        /// and each parses as DotLiquidRenderer maps the theme's markers.
+        /// </summary>
+        [Fact]
+        public void ResponsiveTheme_HoldsTheDirectivesItsWidgetsRenderByAlias_AndEachParses()
+        {
+            var resources = new LegacySystemResourceFileProvider();
+            var files = new Mock<IFileSystemThemeProvider>();
+            files.Setup(o => o.MapPath(It.IsAny<string>())).Returns<string>(path => "/site/" + path.TrimStart('~', '/'));
+            var theme = new ResponsiveThemeLoader(resources).GetTheme();
+            theme.ThemeLocation = "~/SystemResources/Themes/" + theme.Name;
+            theme.ThemeSourceWebRoot = "~/SystemResources";
+            new ThemeParser(resources, Mock.Of<IHostEnvironment>(), files.Object).ParseTheme(theme, "~/");
+            var provider = new FileSystemThemeProvider();
+            provider.Add(theme, Guid.NewGuid());
+            var fileSystemTheme = provider.GetByName("Responsive");
+
+            // MyAccountAddressView's and CheckoutAddressView's (/MyAccount/Addresses, /Checkout/Addresses).
+            Assert.Contains("Account-AddressEdit", fileSystemTheme.PartialViews.Keys);
+            Assert.Contains("Account-AddressField", fileSystemTheme.PartialViews.Keys);
+            Assert.Equal(fileSystemTheme.PartialViews["Account-AddressEdit"], fileSystemTheme.FrontEndResources["DotLiquid-Account-AddressEdit"]);
+            // The tags as the start registers them.
+            var program = new ReadOnlyCollection<Assembly>(new[] { typeof(ThemeParser).Assembly });
+            new LoadTemplateExtensionsStartupTask(new AssemblyProvider { Assemblies = program, PotentialDependencyAssemblies = program }).Run(null, null);
+            foreach (var view in fileSystemTheme.PartialViews)
+            {
+                var text = resources.GetContent(view.Value);
+                Template.Parse(text.Replace("{{", "{|{").Replace("}}", "}|}").Replace("[[", "{{").Replace("]]", "}}").Replace("[%", "{%").Replace("%]", "%}"));
+            }
         }
     }
 }

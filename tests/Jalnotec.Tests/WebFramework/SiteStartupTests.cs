@@ -107,6 +107,12 @@ namespace Jalnotec.Tests.WebFramework
                     {
                         failures.Add("ContentAdmin/Shell/Index: not found");
                     }
+
+                    // The content admin's _ViewStart (contentadmin/domaintransfer's view defers its redirect to the layout it chooses).
+                    if (!HostingEnvironment.VirtualPathProvider.FileExists("~/Areas/ContentAdmin/Views/_ViewStart.cshtml"))
+                    {
+                        failures.Add("ContentAdmin/_ViewStart: not found");
+                    }
                 }
                 catch (Exception exception)
                 {
