@@ -70,9 +70,11 @@ namespace Jalnotec.Tests.Themes
             Assert.Contains("Account-AddressEdit", fileSystemTheme.PartialViews.Keys);
             Assert.Contains("Account-AddressField", fileSystemTheme.PartialViews.Keys);
             Assert.Equal(fileSystemTheme.PartialViews["Account-AddressEdit"], fileSystemTheme.FrontEndResources["DotLiquid-Account-AddressEdit"]);
-            // The tags as the start registers them.
+            // The tags as the start registers them (the naming of members, which it sets too, is put back for other tests).
             var program = new ReadOnlyCollection<Assembly>(new[] { typeof(ThemeParser).Assembly });
+            var naming = Template.NamingConvention;
             new LoadTemplateExtensionsStartupTask(new AssemblyProvider { Assemblies = program, PotentialDependencyAssemblies = program }).Run(null, null);
+            Template.NamingConvention = naming;
             foreach (var view in fileSystemTheme.PartialViews)
             {
                 var text = resources.GetContent(view.Value);
