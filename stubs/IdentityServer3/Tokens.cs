@@ -50,7 +50,17 @@ namespace IdentityServer3.Core.Services.Default
             };
             try
             {
-                return handler.ValidateToken(token, parameters, out _);
+                // The subject and its identity provider stand also as the name identifier and identity
+                // provider claims that MVC's anti-forgery token reads, as on a cookie's identity.
+                var principal = handler.ValidateToken(token, parameters, out _);
+                var identity = (ClaimsIdentity)principal.Identity;
+                if (identity.FindFirst("sub") != null)
+                {
+                    identity.AddClaim(new Claim(ClaimTypes.NameIdentifier, identity.FindFirst("sub").Value));
+                    identity.AddClaim(new Claim("http://schemas.microsoft.com/accesscontrolservice/2010/07/claims/identityprovider", identity.FindFirst("idp")?.Value ?? "idsrv"));
+                }
+
+                return principal;
             }
             catch (Exception exception) when (exception is ArgumentException || exception is SecurityTokenException)
             {

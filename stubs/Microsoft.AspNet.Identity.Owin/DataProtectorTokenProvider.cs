@@ -35,6 +35,10 @@ namespace Microsoft.AspNet.Identity.Owin
             return Convert.ToBase64String(this.Protector.Protect(stream.ToArray()));
         }
 
+        public Task NotifyAsync(string token, UserManager<TUser, string> manager, TUser user) => Task.FromResult(0);
+
+        public Task<bool> IsValidProviderForUserAsync(UserManager<TUser, string> manager, TUser user) => Task.FromResult(true);
+
         public async Task<bool> ValidateAsync(string purpose, string token, UserManager<TUser, string> manager, TUser user)
         {
             try

@@ -2,6 +2,7 @@ using System.Data.Entity;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
+using Jalnotec.Core.EntityFramework;
 using Jalnotec.Core.Interfaces.Providers;
 using Microsoft.AspNet.Identity.EntityFramework;
 
@@ -70,6 +71,12 @@ namespace Jalnotec.IdentityServer.AspNetIdentity
 
         private void UpdateUserNormalizedFields()
         {
+            if (!DbConnectionFactory.IsSqlServer)
+            {
+                // The package's model has no upper-cased columns: on PostgreSQL they are added beside its own.
+                this.Database.ExecuteNonQuery("ALTER TABLE AspNetUsers ADD COLUMN IF NOT EXISTS NormalizedUserName varchar(256), ADD COLUMN IF NOT EXISTS NormalizedEmail varchar(256)");
+            }
+
             this.Database.ExecuteNonQuery(string
                 .Concat("UPDATE\r\n",
                         "    [dbo].[AspNetUsers]\r\n",
@@ -82,6 +89,11 @@ namespace Jalnotec.IdentityServer.AspNetIdentity
 
         private void UpdateRoleNormalizedField()
         {
+            if (!DbConnectionFactory.IsSqlServer)
+            {
+                this.Database.ExecuteNonQuery("ALTER TABLE AspNetRoles ADD COLUMN IF NOT EXISTS NormalizedName varchar(256)");
+            }
+
             this.Database.ExecuteNonQuery(string
                 .Concat("UPDATE\r\n",
                         "    [dbo].[AspNetRoles]\r\n",

@@ -27,6 +27,7 @@ namespace Jalnotec.Tests.Identity
     using Jalnotec.Tests.Data;
     using Microsoft.AspNet.Identity;
     using Microsoft.AspNet.Identity.EntityFramework;
+    using IdentityDbContext = Jalnotec.IdentityServer.AspNetIdentity.IdentityDbContext;
     using Microsoft.Owin;
     using Moq;
     using Owin;

@@ -12,6 +12,7 @@ namespace Jalnotec.Tests.Identity
     using Jalnotec.IdentityServer.Options;
     using Microsoft.AspNet.Identity;
     using Microsoft.AspNet.Identity.EntityFramework;
+    using IdentityDbContext = Jalnotec.IdentityServer.AspNetIdentity.IdentityDbContext;
     using Moq;
     using Newtonsoft.Json.Linq;
     using Xunit;

@@ -5,6 +5,7 @@ namespace Jalnotec.Tests.Identity
     using Jalnotec.IdentityServer.AspNetIdentity;
     using Microsoft.AspNet.Identity;
     using Microsoft.AspNet.Identity.EntityFramework;
+    using IdentityDbContext = Jalnotec.IdentityServer.AspNetIdentity.IdentityDbContext;
     using Moq;
     using Xunit;
 

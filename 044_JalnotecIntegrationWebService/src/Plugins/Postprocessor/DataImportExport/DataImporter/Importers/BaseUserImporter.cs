@@ -21,6 +21,7 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor.DataImportExport
     using Jalnotec.IdentityServer.Options;
     using Microsoft.AspNet.Identity;
     using Microsoft.AspNet.Identity.EntityFramework;
+    using IdentityDbContext = Jalnotec.IdentityServer.AspNetIdentity.IdentityDbContext;
 
     public abstract class BaseUserImporter : DefaultImporter
     {
