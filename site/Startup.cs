@@ -1,4 +1,4 @@
-[assembly: Owin.OwinStartup(typeof(Jalnotec.Site.Startup))]
+[assembly: Microsoft.Owin.OwinStartup(typeof(Jalnotec.Site.Startup))]
 
 namespace Jalnotec.Site
 {

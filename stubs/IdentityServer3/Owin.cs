@@ -12,6 +12,7 @@ using IdentityServer3.AccessTokenValidation;
 using IdentityServer3.Core.Configuration;
 using IdentityServer3.Core.Endpoints;
 using IdentityServer3.Core.Services.Default;
+using Microsoft.Owin.Extensions;
 using Microsoft.Owin.Security;
 using Microsoft.Owin.Security.Cookies;
 using AppFunc = System.Func<System.Collections.Generic.IDictionary<string, object>, System.Threading.Tasks.Task>;
@@ -64,7 +65,7 @@ namespace Owin
         /// </summary>
         public static IAppBuilder UseIdentityServerBearerTokenAuthentication(this IAppBuilder app, IdentityServerBearerTokenAuthenticationOptions options)
         {
-            return app.Use(new Func<AppFunc, AppFunc>(next => environment =>
+            app.Use(new Func<AppFunc, AppFunc>(next => environment =>
             {
                 var headers = (IDictionary<string, string[]>)environment["owin.RequestHeaders"];
                 var authorization = headers.TryGetValue("Authorization", out var values) ? values.FirstOrDefault() : null;
@@ -85,6 +86,9 @@ namespace Owin
 
                 return next(environment);
             }));
+
+            // As the cookie middleware, it runs at the request's authentication.
+            return app.UseStageMarker(PipelineStage.Authenticate);
         }
     }
 }

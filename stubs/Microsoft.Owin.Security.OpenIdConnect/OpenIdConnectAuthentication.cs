@@ -1,7 +1,7 @@
-// Stand-in for Katana's OpenID Connect middleware (assembly Microsoft.Owin.Security.OpenIdConnect, whose
-// package needs the unserved Owin). A challenge for its type sends the browser to the provider's
-// authorization endpoint (read from the provider's discovery document at Authority), with the
-// challenge's properties, protected by the machine key, as the state. The provider's answer, posted
+// Stand-in for Katana's OpenID Connect middleware (assembly Microsoft.Owin.Security.OpenIdConnect, not
+// served), built over Katana's authentication middleware. A challenge for its type sends the browser to
+// the provider's authorization endpoint (read from the provider's discovery document at Authority), with
+// the challenge's properties, protected by the machine key, as the state. The provider's answer, posted
 // to RedirectUri, is checked: a refusal answers 403 with the provider's error; an identity token (or a
 // code, redeemed at the token endpoint) signed with the client secret (HS256), for this client, from
 // the provider's issuer, in date and with the request's nonce, becomes an identity of
@@ -27,7 +27,8 @@ using Microsoft.Owin.Security.Notifications;
 using Microsoft.Owin.Security.OpenIdConnect;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using AppFunc = System.Func<System.Collections.Generic.IDictionary<string, object>, System.Threading.Tasks.Task>;
+using Microsoft.Owin.Security.Infrastructure;
+using Owin;
 
 namespace Microsoft.Owin.Security.OpenIdConnect
 {
@@ -43,7 +44,7 @@ namespace Microsoft.Owin.Security.OpenIdConnect
         public Func<SecurityTokenValidatedNotification<OpenIdConnectMessage, OpenIdConnectAuthenticationOptions>, Task> SecurityTokenValidated { get; set; } = notification => Task.FromResult(0);
     }
 
-    public class OpenIdConnectAuthenticationOptions
+    public class OpenIdConnectAuthenticationOptions : AuthenticationOptions
     {
         public OpenIdConnectAuthenticationOptions()
             : this(OpenIdConnectAuthenticationDefaults.AuthenticationType)
@@ -51,16 +52,16 @@ namespace Microsoft.Owin.Security.OpenIdConnect
         }
 
         public OpenIdConnectAuthenticationOptions(string authenticationType)
+            : base(authenticationType)
         {
-            this.AuthenticationType = authenticationType;
             this.Caption = authenticationType;
         }
 
-        public string AuthenticationType { get; set; }
-
-        public string Caption { get; set; }
-
-        public AuthenticationMode AuthenticationMode { get; set; } = AuthenticationMode.Active;
+        public string Caption
+        {
+            get => this.Description.Caption;
+            set => this.Description.Caption = value;
+        }
 
         public string Authority { get; set; }
 
@@ -79,39 +80,44 @@ namespace Microsoft.Owin.Security.OpenIdConnect
         public OpenIdConnectProtocolValidator ProtocolValidator { get; set; } = new OpenIdConnectProtocolValidator();
 
         public OpenIdConnectAuthenticationNotifications Notifications { get; set; } = new OpenIdConnectAuthenticationNotifications();
+
+        /// <summary>The provider's discovery document, read once.</summary>
+        internal JObject Configuration { get; set; }
     }
 
-    public class OpenIdConnectAuthenticationHandler
+    public class OpenIdConnectAuthenticationMiddleware : AuthenticationMiddleware<OpenIdConnectAuthenticationOptions>
+    {
+        public OpenIdConnectAuthenticationMiddleware(OwinMiddleware next, IAppBuilder app, OpenIdConnectAuthenticationOptions options)
+            : base(next, options)
+        {
+        }
+
+        protected override AuthenticationHandler<OpenIdConnectAuthenticationOptions> CreateHandler() => new OpenIdConnectAuthenticationHandler();
+    }
+
+    public class OpenIdConnectAuthenticationHandler : AuthenticationHandler<OpenIdConnectAuthenticationOptions>
     {
         private const string StatePrefix = "OpenIdConnect.AuthenticationProperties=";
         private const string NonceKey = "OpenIdConnect.Nonce";
 
         private static readonly HttpClient Http = new HttpClient();
 
-        private readonly OpenIdConnectAuthenticationOptions options;
+        private OpenIdConnectAuthenticationOptions options => this.Options;
 
-        private JObject configuration;
+        /// <summary>Passive: the identity comes only from the provider's answer.</summary>
+        protected override Task<AuthenticationTicket> AuthenticateCoreAsync() => Task.FromResult<AuthenticationTicket>(null);
 
-        public OpenIdConnectAuthenticationHandler(OpenIdConnectAuthenticationOptions options)
+        public override async Task<bool> InvokeAsync()
         {
-            this.options = options;
+            return this.IsAnswer(this.Context.Environment) && await this.HandleAnswerAsync(this.Context.Environment);
         }
 
-        public async Task InvokeAsync(IDictionary<string, object> environment, AppFunc next)
+        protected override async Task ApplyResponseChallengeAsync()
         {
-            AuthenticationManager.Describe(environment, new AuthenticationDescription { AuthenticationType = this.options.AuthenticationType, Caption = this.options.Caption });
-            if (this.IsAnswer(environment) && await this.HandleAnswerAsync(environment))
+            var challenge = this.Response.StatusCode == 401 ? this.Helper.LookupChallenge(this.Options.AuthenticationType, this.Options.AuthenticationMode) : null;
+            if (challenge != null)
             {
-                return;
-            }
-
-            await next(environment);
-            if (environment.TryGetValue(AuthenticationManager.ChallengeKey, out var value)
-                && value is Tuple<string[], AuthenticationProperties> challenge
-                && challenge.Item1.Contains(this.options.AuthenticationType)
-                && (int)environment["owin.ResponseStatusCode"] == 401)
-            {
-                await this.ChallengeAsync(environment, challenge.Item2);
+                await this.ChallengeAsync(this.Context.Environment, challenge.Properties ?? new AuthenticationProperties());
             }
         }
 
@@ -142,7 +148,7 @@ namespace Microsoft.Owin.Security.OpenIdConnect
                 properties.Dictionary[NonceKey] = message.Nonce;
             }
 
-            var notification = new RedirectToIdentityProviderNotification<OpenIdConnectMessage, OpenIdConnectAuthenticationOptions>(new OwinContext(environment), this.options) { ProtocolMessage = message };
+            var notification = new RedirectToIdentityProviderNotification<OpenIdConnectMessage, OpenIdConnectAuthenticationOptions>(this.Context, this.options) { ProtocolMessage = message };
             await this.options.Notifications.RedirectToIdentityProvider(notification);
             if (notification.HandledResponse)
             {
@@ -192,7 +198,7 @@ namespace Microsoft.Owin.Security.OpenIdConnect
             }
 
             properties.Dictionary.Remove(NonceKey);
-            var context = new OwinContext(environment);
+            var context = this.Context;
             var notification = new SecurityTokenValidatedNotification<OpenIdConnectMessage, OpenIdConnectAuthenticationOptions>(context, this.options)
             {
                 AuthenticationTicket = new AuthenticationTicket(identity, properties),
@@ -252,7 +258,7 @@ namespace Microsoft.Owin.Security.OpenIdConnect
 
         private async Task<JObject> GetConfigurationAsync()
         {
-            return this.configuration ?? (this.configuration = JObject.Parse(await Http.GetStringAsync(this.options.Authority.TrimEnd('/') + "/.well-known/openid-configuration")));
+            return this.options.Configuration ?? (this.options.Configuration = JObject.Parse(await Http.GetStringAsync(this.options.Authority.TrimEnd('/') + "/.well-known/openid-configuration")));
         }
 
         private string Protect(AuthenticationProperties properties)
@@ -298,8 +304,7 @@ namespace Owin
     {
         public static IAppBuilder UseOpenIdConnectAuthentication(this IAppBuilder app, OpenIdConnectAuthenticationOptions options)
         {
-            var handler = new OpenIdConnectAuthenticationHandler(options);
-            return app.Use(new Func<AppFunc, AppFunc>(next => environment => handler.InvokeAsync(environment, next)));
+            return app.Use(typeof(OpenIdConnectAuthenticationMiddleware), app, options);
         }
     }
 }

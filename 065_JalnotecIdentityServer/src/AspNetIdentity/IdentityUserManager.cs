@@ -47,7 +47,22 @@ namespace Jalnotec.IdentityServer.AspNetIdentity
             this.MaxFailedAccessAttemptsBeforeLockout = securitySettings.MaxFailedAttemptsBeforeLockout;
             this.DefaultAccountLockoutTimeSpan = TimeSpan.FromMinutes(securitySettings.LockoutTimeInMinutes);
             // Password reset and activation tokens (IdentityAuthenticationService).
-            this.UserTokenProvider = new DataProtectorTokenProvider<IdentityUser>(new DpapiDataProtectionProvider("Jalnotec").Create("ASP.NET Identity"));
+            // Katana's DpapiDataProtectionProvider can't load under Mono (it has no DpapiDataProtector): the machine key protects them.
+            this.UserTokenProvider = new DataProtectorTokenProvider<IdentityUser>(new MachineKeyDataProtector("Jalnotec", "ASP.NET Identity"));
+        }
+
+        private sealed class MachineKeyDataProtector : IDataProtector
+        {
+            private readonly string[] purposes;
+
+            public MachineKeyDataProtector(params string[] purposes)
+            {
+                this.purposes = purposes;
+            }
+
+            public byte[] Protect(byte[] userData) => System.Web.Security.MachineKey.Protect(userData, this.purposes);
+
+            public byte[] Unprotect(byte[] protectedData) => System.Web.Security.MachineKey.Unprotect(protectedData, this.purposes);
         }
 
         /// <summary>

@@ -17,6 +17,7 @@ namespace Jalnotec.Tests.Admin
 
     using Newtonsoft.Json.Linq;
 
+    using Microsoft.Owin.Builder;
     using Owin;
 
     using Unity;
@@ -68,8 +69,9 @@ namespace Jalnotec.Tests.Admin
             var container = locator.GetInstance<IUnityContainer>();
             var authentication = container.Registrations.Last(o => o.RegisteredType == typeof(ICkFinderAuthenticationService) && o.Name == null).MappedToType;
             container.RegisterInstance(Mock.Of<ICkFinderAuthenticationService>(o => o.IsAuthenticated() == false && o.GetRolesForUser() == new HashSet<string>()));
-            var builder = new AppBuilder { Next = environment => Task.FromResult(0) };
+            var builder = new AppBuilder();
             locator.GetAllInstances<IStartupTask>().OfType<ConfigureCKFinder>().Single().Run(builder, null);
+            builder.Run(context => Task.FromResult(0));
             var app = (AppFunc)builder.Build(typeof(AppFunc));
             var folder = "/test" + Guid.NewGuid().ToString("N").Substring(0, 8) + "/";
             try

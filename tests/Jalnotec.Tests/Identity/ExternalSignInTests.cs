@@ -10,6 +10,7 @@ namespace Jalnotec.Tests.Identity
     using System.Net.Sockets;
     using System.Text;
     using System.Text.RegularExpressions;
+    using System.Security.Claims;
     using System.Threading;
     using System.Threading.Tasks;
     using System.Web;
@@ -30,6 +31,7 @@ namespace Jalnotec.Tests.Identity
     using IdentityDbContext = Jalnotec.IdentityServer.AspNetIdentity.IdentityDbContext;
     using Microsoft.Owin;
     using Moq;
+    using Microsoft.Owin.Builder;
     using Owin;
     using Xunit;
     using AppFunc = System.Func<System.Collections.Generic.IDictionary<string, object>, System.Threading.Tasks.Task>;
@@ -109,14 +111,15 @@ namespace Jalnotec.Tests.Identity
             // The token server as the start sets it up (which runs once a process, for TestTokenServer).
             var factory = new IdentityServerServiceFactory().UseInMemoryClients(Clients.Get()).UseInMemoryScopes(Scopes.Get());
             factory.ConfigureUserService(ConnectionStringProvider.Current.ConnectionStringName);
-            var app = new AppBuilder();
+            var app = TestTokenServer.NewAppBuilder();
+            ClaimsIdentity session = null;
             app.Map("/identity", identityServer => identityServer.UseIdentityServer(new IdentityServerOptions
             {
                 IssuerUri = IdentityServerUrlProvider.GetIdentityServerUrl(),
                 SigningCertificate = Certificate.Get(),
                 Factory = factory,
                 AuthenticationOptions = new AuthenticationOptions { IdentityProviders = ConfigureIdentityServer.IdentityProviders }
-            }));
+            }).Use(async (context, next) => session = (await context.Authentication.AuthenticateAsync("idsrv"))?.Identity));
             var pipeline = (AppFunc)app.Build(typeof(AppFunc));
             var idp = "OpenIdConnect." + this.website.DomainName + ".externalcallback";
             var authorize = "/identity/connect/authorize?client_id=ext&scope=iscapi%20openid&response_type=id_token%20token&nonce=n1"
@@ -138,11 +141,9 @@ namespace Jalnotec.Tests.Identity
             Assert.StartsWith(IdentityServerUrlProvider.GetIdentityServerUrl() + "/externalcallback#id_token=", tokens.Item2);
 
             // The storefront's callback reads the token server's session.
-            var environment = this.Environment("GET", "/identity/externalcallback", null, new Mock<HttpContextBase>());
-            await pipeline(environment);
-            var session = await new OwinContext(environment).Authentication.AuthenticateAsync("idsrv");
-            Assert.Equal(this.userName, session.Identity.Name);
-            Assert.Equal(idp, session.Identity.FindFirst("idp").Value);
+            await this.Send(pipeline, "GET", "/identity/externalcallback");
+            Assert.Equal(this.userName, session.Name);
+            Assert.Equal(idp, session.FindFirst("idp").Value);
         }
 
         /// <summary>The provider's page signs the user in with the password; its answer is the form it posts back.</summary>
@@ -178,24 +179,22 @@ namespace Jalnotec.Tests.Identity
         /// <summary>A request through the pipeline with the cookies so far; its status and Location, and the cookies it sets kept.</summary>
         private async Task<Tuple<int, string>> Send(AppFunc pipeline, string method, string pathAndQuery, string form = null)
         {
-            var httpContext = new Mock<HttpContextBase>();
-            var responseCookies = new HttpCookieCollection();
-            httpContext.SetupGet(c => c.Response.Cookies).Returns(responseCookies);
-            var environment = this.Environment(method, pathAndQuery, form, httpContext);
+            var environment = this.Environment(method, pathAndQuery, form, new Mock<HttpContextBase>());
             await pipeline(environment);
-            foreach (var cookie in responseCookies.AllKeys.Select(k => responseCookies[k]))
+            var headers = (IDictionary<string, string[]>)environment["owin.ResponseHeaders"];
+            foreach (var cookie in headers.TryGetValue("Set-Cookie", out var setCookies) ? setCookies : new string[0])
             {
-                if (string.IsNullOrEmpty(cookie.Value))
+                var pair = cookie.Split(';')[0].Split(new[] { '=' }, 2);
+                if (pair[1].Length == 0 || cookie.Contains("1970"))
                 {
-                    this.cookies.Remove(cookie.Name);
+                    this.cookies.Remove(pair[0]);
                 }
                 else
                 {
-                    this.cookies[cookie.Name] = cookie.Value;
+                    this.cookies[pair[0]] = pair[1];
                 }
             }
 
-            var headers = (IDictionary<string, string[]>)environment["owin.ResponseHeaders"];
             return Tuple.Create((int)environment["owin.ResponseStatusCode"], headers.TryGetValue("Location", out var location) ? location[0] : null);
         }
 
@@ -226,6 +225,7 @@ namespace Jalnotec.Tests.Identity
                 ["owin.ResponseHeaders"] = new Dictionary<string, string[]>(StringComparer.OrdinalIgnoreCase),
                 ["owin.ResponseBody"] = new MemoryStream(),
                 ["owin.CallCancelled"] = CancellationToken.None,
+                ["server.OnSendingHeaders"] = new Action<Action<object>, object>((callback, state) => { }),
                 ["System.Web.HttpContextBase"] = httpContext.Object
             };
         }

@@ -89,6 +89,7 @@ namespace Jalnotec.Tests.Identity
                 ["owin.ResponseHeaders"] = new Dictionary<string, string[]>(StringComparer.OrdinalIgnoreCase),
                 ["owin.ResponseBody"] = new MemoryStream(),
                 ["owin.CallCancelled"] = CancellationToken.None,
+                ["server.OnSendingHeaders"] = new Action<Action<object>, object>((callback, state) => { }),
                 ["System.Web.HttpContextBase"] = httpContext.Object
             };
         }

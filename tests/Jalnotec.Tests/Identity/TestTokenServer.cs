@@ -8,6 +8,8 @@ namespace Jalnotec.Tests.Identity
     using Jalnotec.Tests.Common;
     using Jalnotec.Tests.Data;
     using Xunit;
+    using Microsoft.Owin.Builder;
+    using Microsoft.Owin.Security.DataProtection;
     using Owin;
     using AppFunc = System.Func<System.Collections.Generic.IDictionary<string, object>, System.Threading.Tasks.Task>;
 
@@ -25,11 +27,38 @@ namespace Jalnotec.Tests.Identity
             Assert.NotNull(TestDatabase.Locator);
             // Its start reads each website's settings: websites that other tests made after the cache was built need it reloaded.
             TestDatabase.Locator.GetInstance<ISystemSettingProvider>().ClearCache();
-            var app = new AppBuilder();
+            var app = NewAppBuilder();
             new IdentityServerStartupTask().Run(app, null);
             return (AppFunc)app.Build(typeof(AppFunc));
         });
 
         public static AppFunc Pipeline => Started.Value;
+    
+        /// <summary>An OWIN builder as the System.Web host makes it: its data protection is the machine key's (Katana's default, DPAPI, is Windows').</summary>
+        public static AppBuilder NewAppBuilder()
+        {
+            var app = new AppBuilder();
+            app.SetDataProtectionProvider(new MachineKeyProtectionProvider());
+            return app;
+        }
+
+        private sealed class MachineKeyProtectionProvider : IDataProtectionProvider
+        {
+            public IDataProtector Create(params string[] purposes) => new MachineKeyProtector(purposes);
+        }
+
+        private sealed class MachineKeyProtector : IDataProtector
+        {
+            private readonly string[] purposes;
+
+            public MachineKeyProtector(string[] purposes)
+            {
+                this.purposes = purposes;
+            }
+
+            public byte[] Protect(byte[] userData) => System.Web.Security.MachineKey.Protect(userData, this.purposes);
+
+            public byte[] Unprotect(byte[] protectedData) => System.Web.Security.MachineKey.Unprotect(protectedData, this.purposes);
+        }
     }
 }

@@ -16,6 +16,7 @@ namespace Jalnotec.Tests.WebFramework
     using Jalnotec.WebFramework.Content.Interfaces;
     using Jalnotec.WebFramework.Content.Providers;
     using Jalnotec.WebFramework.Mvc;
+    using Microsoft.Owin.Builder;
     using Owin;
     using Xunit;
 
@@ -38,7 +39,7 @@ namespace Jalnotec.Tests.WebFramework
                 // site's Startup, which runs SiteStartup, at the first request.
                 AssemblyLocator.LoadAssemblies();
                 HttpContext.Current = new HttpContext(new SimpleWorkerRequest(string.Empty, string.Empty, new StringWriter()));
-                new Jalnotec.Site.Startup().Configuration(new AppBuilder());
+                new Jalnotec.Site.Startup().Configuration(Jalnotec.Tests.Identity.TestTokenServer.NewAppBuilder());
 
                 var controllers = typeof(SiteStartup).Assembly.GetTypes()
                     .Where(o => o.IsClass && !o.IsAbstract && !o.ContainsGenericParameters && (typeof(IController).IsAssignableFrom(o) || typeof(IHttpController).IsAssignableFrom(o)))
