@@ -3,6 +3,7 @@ namespace Jalnotec.Tests.Identity
     using System;
     using System.Collections.Generic;
     using System.IO;
+    using System.Security.Claims;
     using System.Security.Principal;
     using System.Text;
     using System.Threading;
@@ -67,6 +68,14 @@ namespace Jalnotec.Tests.Identity
             Assert.Equal(this.userName, signedIn.Identity.Name);
             Assert.Null(anonymous);
             Assert.Null(forged);
+
+            // The sign-in pages' anti-forgery token (admin/signin) keys the bearer's and the cookie's identity by
+            // its name identifier and identity provider claims (MVC's default); without them the page answered 500.
+            foreach (var identity in new[] { (ClaimsIdentity)signedIn.Identity, this.manager.CreateIdentity(this.manager.FindByName(this.userName), "ApplicationCookie") })
+            {
+                Assert.NotEmpty(identity.FindFirst(ClaimTypes.NameIdentifier).Value);
+                Assert.NotEmpty(identity.FindFirst("http://schemas.microsoft.com/accesscontrolservice/2010/07/claims/identityprovider").Value);
+            }
         }
 
         private static Dictionary<string, object> Environment(string method, string path, string authorization, string body, Mock<HttpContextBase> httpContext)

@@ -62,6 +62,12 @@ namespace Jalnotec.Tests.WebFramework
                     }
                 }
 
+                // The hubs resolve through the container (044's ConfigureSignalR).
+                if (!(Microsoft.AspNet.SignalR.GlobalHost.DependencyResolver.GetService(typeof(Microsoft.AspNet.SignalR.Hubs.IHubActivator)) is Jalnotec.Admin.UnityHubActivator))
+                {
+                    failures.Add("SignalR: the hub activator is not the container's");
+                }
+
                 // The content start (GET /) makes a page of each required creatable page type through its creator.
                 var creators = DependencyLocator.Current.GetInstance<IContentCreatorFactory>();
                 foreach (var pageType in DependencyLocator.Current.GetInstance<IContentItemTypeProvider>().GetTypes().Where(o => typeof(ICreatableContent).IsAssignableFrom(o) && !typeof(ICreatableOptionalContent).IsAssignableFrom(o)))
