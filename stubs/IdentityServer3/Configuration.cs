@@ -36,8 +36,6 @@ namespace IdentityServer3.Core.Configuration
             this.Factory = factory;
         }
 
-        public Type DependencyType => typeof(T);
-
         public Type Type { get; }
 
         public T Instance { get; }
