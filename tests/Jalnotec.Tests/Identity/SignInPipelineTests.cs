@@ -3,6 +3,7 @@ namespace Jalnotec.Tests.Identity
     using System;
     using System.Collections.Generic;
     using System.IO;
+    using System.Security.Claims;
     using System.Security.Principal;
     using System.Text;
     using System.Threading;
@@ -13,6 +14,7 @@ namespace Jalnotec.Tests.Identity
     using Jalnotec.IdentityServer.AspNetIdentity;
     using Microsoft.AspNet.Identity;
     using Microsoft.AspNet.Identity.EntityFramework;
+    using IdentityDbContext = Jalnotec.IdentityServer.AspNetIdentity.IdentityDbContext;
     using Moq;
     using Newtonsoft.Json.Linq;
     using Xunit;
@@ -66,6 +68,14 @@ namespace Jalnotec.Tests.Identity
             Assert.Equal(this.userName, signedIn.Identity.Name);
             Assert.Null(anonymous);
             Assert.Null(forged);
+
+            // The sign-in pages' anti-forgery token (admin/signin) keys the bearer's and the cookie's identity by
+            // its name identifier and identity provider claims (MVC's default); without them the page answered 500.
+            foreach (var identity in new[] { (ClaimsIdentity)signedIn.Identity, this.manager.CreateIdentity(this.manager.FindByName(this.userName), "ApplicationCookie") })
+            {
+                Assert.NotEmpty(identity.FindFirst(ClaimTypes.NameIdentifier).Value);
+                Assert.NotEmpty(identity.FindFirst("http://schemas.microsoft.com/accesscontrolservice/2010/07/claims/identityprovider").Value);
+            }
         }
 
         private static Dictionary<string, object> Environment(string method, string path, string authorization, string body, Mock<HttpContextBase> httpContext)
@@ -88,6 +98,7 @@ namespace Jalnotec.Tests.Identity
                 ["owin.ResponseHeaders"] = new Dictionary<string, string[]>(StringComparer.OrdinalIgnoreCase),
                 ["owin.ResponseBody"] = new MemoryStream(),
                 ["owin.CallCancelled"] = CancellationToken.None,
+                ["server.OnSendingHeaders"] = new Action<Action<object>, object>((callback, state) => { }),
                 ["System.Web.HttpContextBase"] = httpContext.Object
             };
         }
