@@ -17,7 +17,7 @@ namespace Jalnotec.Tests.Content
             var types = TestDatabase.Locator.GetInstance<IContentItemTypeProvider>();
             var creators = TestDatabase.Locator.GetInstance<IContentCreatorFactory>();
 
-            foreach (var name in new[] { "MyListDetailPage", "StaticListPage" })
+            foreach (var name in new[] { "MyListsPage", "MyListDetailPage", "StaticListPage" })
             {
                 var type = types.GetTypeForClassName(name);
                 Assert.NotNull(typeof(IContentCreatorFactory).GetMethod("GetCreator").MakeGenericMethod(type).Invoke(creators, null));

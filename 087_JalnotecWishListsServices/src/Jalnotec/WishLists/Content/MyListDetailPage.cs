@@ -7,7 +7,7 @@ using Jalnotec.WebFramework.Content.Interfaces;
 namespace Jalnotec.WishLists.Content
 {
     /// <summary>
-    /// One of the user's lists (?id=, or ?invite= for a list shared with the user), under the wish lists page;
+    /// One of the user's lists (?id=, or ?invite= for a list shared with the user), under the lists page (MyListsPage, which its view returns to);
     /// written from the theme's links (urlForPage 'MyListDetailPage') and the share mails' RedirectTo/MyListDetailPage.
     /// </summary>
     public class MyListDetailPage : AuthenticatedContentPage, ICreatableContent
@@ -19,7 +19,7 @@ namespace Jalnotec.WishLists.Content
         protected override MyListDetailPage Create()
         {
             var now = DateTimeProvider.Current.Now;
-            var page = this.InitializePageWithParentType<MyListDetailPage>(typeof(WishListPage));
+            var page = this.InitializePageWithParentType<MyListDetailPage>(typeof(MyListsPage));
             page.Name = page.Title = "List Details";
             page.Url = "/MyAccount/Wishlists/Detail";
             page.ExcludeFromNavigation = true;
