@@ -50,7 +50,7 @@ namespace Jalnotec.Tests.Themes
         /// <summary>
         /// The directives that the theme's widgets render by alias (partialView) are its partial views, as the file
         /// system theme provider holds them for PartialViewLocator (and its front-end resources, for ThemeContentProvider),
-        /// and each parses as DotLiquidRenderer maps the theme's markers.
+        /// and each parses as DotLiquidRenderer maps the theme's markers, as do the widgets' templates.
         /// </summary>
         [Fact]
         public void ResponsiveTheme_HoldsTheDirectivesItsWidgetsRenderByAlias_AndEachParses()
@@ -75,10 +75,16 @@ namespace Jalnotec.Tests.Themes
             var naming = Template.NamingConvention;
             new LoadTemplateExtensionsStartupTask(new AssemblyProvider { Assemblies = program, PotentialDependencyAssemblies = program }).Run(null, null);
             Template.NamingConvention = naming;
+            string Liquid(string text) => text.Replace("{{", "{|{").Replace("}}", "}|}").Replace("[[", "{{").Replace("]]", "}}").Replace("[%", "{%").Replace("%]", "%}");
             foreach (var view in fileSystemTheme.PartialViews)
             {
-                var text = resources.GetContent(view.Value);
-                Template.Parse(text.Replace("{{", "{|{").Replace("}}", "}|}").Replace("[[", "{{").Replace("]]", "}}").Replace("[%", "{%").Replace("%]", "%}"));
+                Template.Parse(Liquid(resources.GetContent(view.Value)));
+            }
+
+            // The widgets' templates, which their pages render the same way (MobileCart's, for the mobile cart page).
+            foreach (var widget in theme.ContentItemTemplates.Where(o => o.TemplateType == ContentItemTemplateType.Widget))
+            {
+                Template.Parse(Liquid(widget.HtmlContent));
             }
         }
     }
