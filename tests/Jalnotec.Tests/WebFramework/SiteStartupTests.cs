@@ -129,6 +129,12 @@ namespace Jalnotec.Tests.WebFramework
                     {
                         failures.Add("ContentAdmin/_ViewStart: not found");
                     }
+
+                    // The view ContentItemActionResultHandler wraps a mobile app page in (/Content/Item/<mobile cart>), a system resource.
+                    if (!HostingEnvironment.VirtualPathProvider.FileExists("~/SystemResources/Views/Pages/MobileAppPage/Standard.cshtml"))
+                    {
+                        failures.Add("Pages/MobileAppPage/Standard: not found");
+                    }
                 }
                 catch (Exception exception)
                 {
