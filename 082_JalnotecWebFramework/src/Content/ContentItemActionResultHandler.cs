@@ -361,7 +361,8 @@ namespace Jalnotec.WebFramework.Content
             var contentResult = new ContentResult
             {
                 Content = content,
-                ContentType = "text/html"
+                // robots.txt keeps the content type its caller gave the response (LayoutController.Robots: text/plain).
+                ContentType = abstractPage.GetType().Name == nameof(RobotsTxt) ? controller.Response.ContentType : "text/html"
             };
 
             return contentResult;

@@ -130,10 +130,14 @@ namespace Jalnotec.Tests.WebFramework
                         failures.Add("ContentAdmin/_ViewStart: not found");
                     }
 
-                    // The view ContentItemActionResultHandler wraps a mobile app page in (/Content/Item/<mobile cart>), a system resource.
-                    if (!HostingEnvironment.VirtualPathProvider.FileExists("~/SystemResources/Views/Pages/MobileAppPage/Standard.cshtml"))
+                    // The views ContentItemActionResultHandler renders a page through, system resources: a mobile app page's
+                    // (/Content/Item/<mobile cart>), robots.txt's (/robots.txt), a navigation-only page's (/Content/Item/<Products>).
+                    foreach (var page in new[] { "MobileAppPage/Standard", "RobotsTxt/Standard", "NavigationOnly" })
                     {
-                        failures.Add("Pages/MobileAppPage/Standard: not found");
+                        if (!HostingEnvironment.VirtualPathProvider.FileExists("~/SystemResources/Views/Pages/" + page + ".cshtml"))
+                        {
+                            failures.Add("Pages/" + page + ": not found");
+                        }
                     }
                 }
                 catch (Exception exception)
