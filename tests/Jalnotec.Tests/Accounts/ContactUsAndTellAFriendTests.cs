@@ -43,7 +43,11 @@ namespace Jalnotec.Tests.Accounts
             SiteContextService().Setup(o => o.GetSiteContext()).Returns(Mock.Of<ISiteContext>(o => o.WebsiteDto == new WebsiteDto { Id = Guid.NewGuid(), Name = "Shop" }));
         }
 
-        public void Dispose() => SiteContextService().Reset();
+        public void Dispose()
+        {
+            SiteContextService().Reset();
+            TestDatabase.CacheManager.Reset();
+        }
 
         private static Mock<ISiteContextService> SiteContextService() => Mock.Get(TestDatabase.Locator.GetInstance<ISiteContextService>("NonHttpSiteContextService"));
 

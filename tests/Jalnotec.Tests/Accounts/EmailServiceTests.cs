@@ -126,6 +126,7 @@ namespace Jalnotec.Tests.Accounts
             finally
             {
                 siteContextService.Reset();
+                TestDatabase.CacheManager.Reset();
             }
 
             var stored = TestDatabase.UnitOfWork().GetRepository<EmailMessage>().GetTable().Single(o => o.EmailMessageAddresses.Any(a => a.EmailAddress == userName + "@example.com"));

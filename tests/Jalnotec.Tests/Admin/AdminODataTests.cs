@@ -18,6 +18,7 @@ namespace Jalnotec.Tests.Admin
     using Jalnotec.Admin.Controllers.OData;
     using Jalnotec.Common.Providers;
     using Jalnotec.Core.ApplicationDictionary;
+    using Jalnotec.Core.Caching;
     using Jalnotec.Core.Context;
     using Jalnotec.Core.Interfaces.Data;
     using Jalnotec.Core.Interfaces.Plugins.Security;
@@ -46,8 +47,12 @@ namespace Jalnotec.Tests.Admin
     /// The admin OData API at api/v1/admin as ConfigureOdataStartupTask maps it, its controllers made
     /// by the container the start fills, against the test database, for a console administrator.
     /// </summary>
-    public class AdminODataTests
+    public class AdminODataTests : IDisposable
     {
+        // The request's objects that these tests' child containers built with their stand-ins (kept, outside a
+        // request, for the whole thread) stay out of the later tests.
+        public void Dispose() => FallBackCache.Clear();
+
         private static HttpResponseMessage Send(HttpMessageInvoker invoker, HttpMethod method, string path, string json = null)
         {
             var request = new HttpRequestMessage(method, "http://localhost/api/v1/admin/" + path);

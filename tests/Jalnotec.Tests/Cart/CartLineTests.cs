@@ -36,10 +36,11 @@ namespace Jalnotec.Tests.Cart
     {
         private readonly object[] objectsBefore = FallBackCache.PerRequestLifetimeManagerFallBackLifetime.Keys.ToArray();
 
-        /// <summary>The request's objects made outside a request stay out of the later tests' requests.</summary>
+        /// <summary>The request's objects made outside a request (and the entity cache's currency) stay out of the later tests.</summary>
         public void Dispose()
         {
             Mock.Get(TestDatabase.Locator.GetInstance<ISiteContextService>("NonHttpSiteContextService")).Reset();
+            TestDatabase.CacheManager.Reset();
             foreach (var key in FallBackCache.PerRequestLifetimeManagerFallBackLifetime.Keys.Except(this.objectsBefore).ToArray())
             {
                 FallBackCache.PerRequestLifetimeManagerFallBackLifetime.Remove(key);

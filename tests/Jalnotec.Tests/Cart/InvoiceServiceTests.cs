@@ -16,7 +16,6 @@ namespace Jalnotec.Tests.Cart
     using Jalnotec.Order.WebApi.V1.Mappers;
     using Jalnotec.Tests.Data;
     using Moq;
-    using Unity;
     using Xunit;
 
     /// <summary>
@@ -25,17 +24,16 @@ namespace Jalnotec.Tests.Cart
     /// </summary>
     public class InvoiceServiceTests : IDisposable
     {
-        static InvoiceServiceTests()
+        // The history settings answer stored history, no real-time calls; the others read the database (a
+        // mocked StorefrontApiSettings here gave every later list a page size of 0). The tests after these
+        // read the program's own again.
+        private readonly Action[] restore = { TestDatabase.Replace(new Mock<InvoiceHistorySettings>().Object), TestDatabase.Replace(new Mock<OrderHistorySettings>().Object) };
+
+        public void Dispose()
         {
-            var container = (IUnityContainer)TestDatabase.Locator.GetInstance(typeof(IUnityContainer));
-
-            // The history settings answer stored history, no real-time calls; the others read the database (a
-            // mocked StorefrontApiSettings here gave every later list a page size of 0).
-            container.RegisterInstance(new Mock<InvoiceHistorySettings>().Object);
-            container.RegisterInstance(new Mock<OrderHistorySettings>().Object);
+            Mock.Get(TestDatabase.Locator.GetInstance<ISiteContextService>("NonHttpSiteContextService")).Reset();
+            Array.ForEach(this.restore, o => o());
         }
-
-        public void Dispose() => Mock.Get(TestDatabase.Locator.GetInstance<ISiteContextService>("NonHttpSiteContextService")).Reset();
 
         private static void SignInAs(string billToNumber)
         {

@@ -15,7 +15,6 @@ namespace Jalnotec.Tests.Cart
     using Jalnotec.Payments.Services.Parameters;
     using Jalnotec.Tests.Data;
     using Moq;
-    using Unity;
     using Xunit;
 
     /// <summary>
@@ -24,20 +23,24 @@ namespace Jalnotec.Tests.Cart
     /// </summary>
     public class PaymentServiceTests : IDisposable
     {
-        static PaymentServiceTests()
-        {
-            var container = (IUnityContainer)TestDatabase.Locator.GetInstance(typeof(IUnityContainer));
+        private readonly Action[] restore;
 
+        public PaymentServiceTests()
+        {
             // Settings are read through the cache key provider's SQL Server text (README): the payment
-            // settings answer as their defaults do (gateway "Dummy", no hosted card form).
+            // settings answer as their defaults do (gateway "Dummy", no hosted card form); the tests after
+            // these read the program's own again.
             var settings = new Mock<PaymentSettings>();
             settings.Setup(o => o.Gateway).Returns("Dummy");
-            container.RegisterInstance(settings.Object);
-            container.RegisterInstance(new Mock<CheckoutSettings>().Object);
-            container.RegisterInstance(new Mock<OrderManagementGeneralSettings>().Object);
+            this.restore = new[] { TestDatabase.Replace(settings.Object), TestDatabase.Replace(new Mock<CheckoutSettings>().Object), TestDatabase.Replace(new Mock<OrderManagementGeneralSettings>().Object) };
         }
 
-        public void Dispose() => Mock.Get(TestDatabase.Locator.GetInstance<ISiteContextService>("NonHttpSiteContextService")).Reset();
+        public void Dispose()
+        {
+            Mock.Get(TestDatabase.Locator.GetInstance<ISiteContextService>("NonHttpSiteContextService")).Reset();
+            Array.ForEach(this.restore, o => o());
+            FallBackCache.Clear();
+        }
 
         private static IPaymentService SignedIn()
         {

@@ -33,11 +33,12 @@ namespace Jalnotec.Tests.Catalog
 
         public VmiServiceTests() => SetVmi("True");
 
-        // The other tests see VMI off again and no site context.
+        // The other tests see VMI off again, no site context and no currency of these in the entity cache.
         public void Dispose()
         {
             SetVmi("False");
             Mock.Get(TestDatabase.Locator.GetInstance<ISiteContextService>("NonHttpSiteContextService")).Reset();
+            TestDatabase.CacheManager.Reset();
         }
 
         /// <summary>

@@ -3,6 +3,7 @@ namespace Jalnotec.Tests.Content
     using System;
     using System.Linq;
     using System.Web.Mvc;
+    using Jalnotec.Core.Caching;
     using Jalnotec.Core.Context;
     using Jalnotec.Data.Entities;
     using Jalnotec.Data.Entities.Dtos;
@@ -17,8 +18,12 @@ namespace Jalnotec.Tests.Content
     /// A page copied, rolled back and restored to its previous version through the content admin's
     /// contentitems controller and the services the container gives, against the test database.
     /// </summary>
-    public class ContentRestoreTests
+    public class ContentRestoreTests : IDisposable
     {
+        // The request's objects that these tests' child containers built with their stand-ins (kept, outside a
+        // request, for the whole thread) stay out of the later tests.
+        public void Dispose() => FallBackCache.Clear();
+
         [Fact]
         public void APage_IsCopied_RolledBackAndRestored_ToItsPreviousVersion()
         {

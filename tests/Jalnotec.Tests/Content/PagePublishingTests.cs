@@ -3,6 +3,7 @@ namespace Jalnotec.Tests.Content
     using System;
     using System.Collections.Generic;
     using System.Linq;
+    using Jalnotec.Core.Caching;
     using Jalnotec.Core.Interfaces.Plugins.Caching;
     using Jalnotec.Data.Entities;
     using Jalnotec.ContentAdmin.Models.ContentItems;
@@ -18,8 +19,12 @@ namespace Jalnotec.Tests.Content
     /// The content admin's publishing and cache clearing, through the services and controllers the
     /// container holds, against the test database.
     /// </summary>
-    public class PagePublishingTests
+    public class PagePublishingTests : IDisposable
     {
+        // The request's objects that these tests' child containers built with their stand-ins (kept, outside a
+        // request, for the whole thread) stay out of the later tests.
+        public void Dispose() => FallBackCache.Clear();
+
         [Fact]
         public void Publish_DatesAPagesUnpublishedItemsAndLayoutFields()
         {

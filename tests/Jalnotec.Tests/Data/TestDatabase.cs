@@ -1,6 +1,8 @@
 namespace Jalnotec.Tests.Data
 {
+    using System;
     using System.Collections.ObjectModel;
+    using System.Linq;
     using System.Reflection;
     using System.Web.Mvc;
     using CommonServiceLocator;
@@ -19,6 +21,7 @@ namespace Jalnotec.Tests.Data
     using Microsoft.Extensions.Hosting;
     using Moq;
     using Unity;
+    using Unity.Lifetime;
 
     /// <summary>
     /// The test database (jalnotec_test, made by build/db.sh) through the program's own container, as
@@ -72,6 +75,29 @@ namespace Jalnotec.Tests.Data
                 ServiceLocator.SetLocatorProvider(() => locator);
                 return DependencyLocator.Current;
             }
+        }
+
+        /// <summary>
+        /// Puts a stand-in in the shared container for one test; the action it answers puts back what stood there
+        /// (the class itself where nothing did, as the container builds a class it has no registration for), so that
+        /// the tests after it read the program's own.
+        /// </summary>
+        public static Action Replace<T>(T instance)
+        {
+            var container = (IUnityContainer)Locator.GetInstance(typeof(IUnityContainer));
+            var registration = container.Registrations.LastOrDefault(o => o.RegisteredType == typeof(T) && o.Name == null);
+            container.RegisterInstance(instance);
+            return () =>
+            {
+                if (registration == null)
+                {
+                    container.RegisterType<T>();
+                }
+                else
+                {
+                    container.RegisterType(typeof(T), registration.MappedToType, null, (ITypeLifetimeManager)registration.LifetimeManager.CreateLifetimePolicy());
+                }
+            };
         }
 
         /// <summary>Outside a request the unit of work is one for all; each call starts it with a new context.</summary>

@@ -36,7 +36,12 @@ namespace Jalnotec.Tests.Integration
             SiteContextService().Setup(o => o.GetSiteContext()).Returns(new Mock<ISiteContext>().Object);
         }
 
-        public void Dispose() => SiteContextService().Reset();
+        // No site context, nor language or persona of these in the entity cache, stays for the later tests.
+        public void Dispose()
+        {
+            SiteContextService().Reset();
+            TestDatabase.CacheManager.Reset();
+        }
 
         [Fact]
         public void ProductRefresh_QueuedJob_IsTakenReadOverOdbcAndAppliedByTheFieldMapPostprocessor()

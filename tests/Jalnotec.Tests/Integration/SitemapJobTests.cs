@@ -75,7 +75,7 @@ namespace Jalnotec.Tests.Integration
             finally
             {
                 siteContextService.Reset();
-                TestDatabase.CacheManager.Setup(o => o.GetEntityListCacheValue<Language, LanguageDto>()).Returns(Enumerable.Empty<LanguageDto>());
+                TestDatabase.CacheManager.Reset();
                 server.Kill();
                 server.Dispose();
             }

@@ -94,6 +94,7 @@ namespace Jalnotec.Tests.PunchOut
             HttpContext.Current = null;
             new IdentityAuthenticationService(null).DeleteUser(this.buyer);
             SettingsGroupProvider.ResetToDefault();
+            TestDatabase.CacheManager.Reset();
         }
 
         private string SetupRequestXml(string secret) =>

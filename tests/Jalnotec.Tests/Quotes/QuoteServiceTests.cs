@@ -53,11 +53,12 @@ namespace Jalnotec.Tests.Quotes
 
         private readonly object[] objectsBefore = FallBackCache.PerRequestLifetimeManagerFallBackLifetime.Keys.ToArray();
 
-        /// <summary>No request, site context or request's objects of these tests stay for the later tests.</summary>
+        /// <summary>No request, site context, entity cache entries or request's objects of these tests stay for the later tests.</summary>
         public void Dispose()
         {
             HttpContext.Current = null;
             SiteContextService().Reset();
+            TestDatabase.CacheManager.Reset();
             foreach (var key in FallBackCache.PerRequestLifetimeManagerFallBackLifetime.Keys.Except(this.objectsBefore).ToArray())
             {
                 FallBackCache.PerRequestLifetimeManagerFallBackLifetime.Remove(key);

@@ -19,7 +19,6 @@ namespace Jalnotec.Tests.Quotes
     using Jalnotec.WishLists.WebApi.V1;
     using Jalnotec.WishLists.WebApi.V1.ApiModels;
     using Moq;
-    using Unity;
     using Xunit;
 
     /// <summary>
@@ -28,27 +27,29 @@ namespace Jalnotec.Tests.Quotes
     /// </summary>
     public class WishListServiceTests : IDisposable
     {
-        static WishListServiceTests()
-        {
-            var container = (IUnityContainer)TestDatabase.Locator.GetInstance(typeof(IUnityContainer));
+        private readonly Action[] restore;
 
+        public WishListServiceTests()
+        {
             // Settings are read through the cache key provider's SQL Server text, which PostgreSQL
-            // refuses (README); the list settings answer as their defaults do.
+            // refuses (README); the list settings answer as their defaults do. The tests after these read the
+            // program's own again.
             var settings = new Mock<WishlistsSettings>();
             settings.Setup(o => o.AllowMultiple).Returns(true);
-            container.RegisterInstance(settings.Object);
-
-            // The maps as the start's mapper tasks build them (with 048's wish list profile).
-            Jalnotec.Core.WebApi.Extensions.StaticMapper.Apply();
+            // Another test registers storefront API settings that answer a default page size of 0, which the list's
+            // paging divides by (RemoveWishList reads the list through it): these answer the setting's default, 8.
+            this.restore = new[] { TestDatabase.Replace(settings.Object), TestDatabase.Replace(Mock.Of<Jalnotec.Core.SystemSetting.Groups.SiteConfigurations.StorefrontApiSettings>(o => o.DefaultPageSize == 8)) };
         }
 
-        // Another test registers storefront API settings that answer a default page size of 0, which the list's
-        // paging divides by (RemoveWishList reads the list through it): these answer the setting's default, 8.
-        public WishListServiceTests() => ((IUnityContainer)TestDatabase.Locator.GetInstance(typeof(IUnityContainer)))
-            .RegisterInstance(Mock.Of<Jalnotec.Core.SystemSetting.Groups.SiteConfigurations.StorefrontApiSettings>(o => o.DefaultPageSize == 8));
+        // The maps as the start's mapper tasks build them (with 048's wish list profile).
+        static WishListServiceTests() => Jalnotec.Core.WebApi.Extensions.StaticMapper.Apply();
 
         // The shared container's site context answers no context again, as the other tests expect.
-        public void Dispose() => SiteContextService().Reset();
+        public void Dispose()
+        {
+            SiteContextService().Reset();
+            Array.ForEach(this.restore, o => o());
+        }
 
         private static Mock<ISiteContextService> SiteContextService() => Mock.Get(TestDatabase.Locator.GetInstance<ISiteContextService>("NonHttpSiteContextService"));
 

@@ -95,6 +95,8 @@ namespace Jalnotec.Tests.Search
         {
             this.server.Kill();
             this.server.Dispose();
+            // No persona or boost of these stays in the entity cache stand-in.
+            TestDatabase.CacheManager.Reset();
         }
 
         private static string FreeServerUrl()

@@ -70,7 +70,15 @@ namespace Jalnotec.Tests.Themes
             var page = new ProductDetailPage { CatalogPage = new CatalogPageModel { Title = "Cordless drill 18V", MetaDescription = "An 18V drill", CanonicalPath = "Catalog/tools/drills/drill-100" } };
 
             var preparer = TestDatabase.Locator.GetInstance<IHierarchicalGenericTypeLocator>().LocateInstanceFor(typeof(ProductDetailPage), typeof(IContentItemPreparer<>));
-            ((IContentItemPreparer<ProductDetailPage>)preparer).Prepare(page);
+            try
+            {
+                ((IContentItemPreparer<ProductDetailPage>)preparer).Prepare(page);
+            }
+            finally
+            {
+                // The other tests see no site context.
+                Mock.Get(TestDatabase.Locator.GetInstance<ISiteContextService>("NonHttpSiteContextService")).Reset();
+            }
 
             Assert.Equal(new[] { "Cordless drill 18V", "An 18V drill" }, new[] { page.Title, page.MetaDescription });
             Assert.Equal("https://shop.example/Catalog/tools/drills/drill-100", page.CanonicalUrl);
