@@ -361,8 +361,8 @@ namespace Jalnotec.WebFramework.Content
             var contentResult = new ContentResult
             {
                 Content = content,
-                // robots.txt keeps the content type its caller gave the response (LayoutController.Robots: text/plain).
-                ContentType = abstractPage.GetType().Name == nameof(RobotsTxt) ? controller.Response.ContentType : "text/html"
+                // The content type the caller gave the response (text/html unless set, text/plain for robots.txt).
+                ContentType = controller.Response.ContentType
             };
 
             return contentResult;
