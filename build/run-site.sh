@@ -13,7 +13,8 @@ export DEBIAN_FRONTEND=noninteractive
 port=${SITE_PORT:-8080}
 fcgi=${FASTCGI_PORT:-9000}
 # The Elasticsearch stand-in (stubs/Elasticsearch), which the search provider and the admin's log list call:
-# ES_PORT, by default the site's port + 1120 (8080 -> 9200).
+# ES_PORT, by default the site's port + 1120 (8080 -> 9200). It keeps its indexes in $run/elasticsearch, which
+# build/stop-site.sh leaves in place, so the search index built once answers after a restart.
 es=${ES_PORT:-$((port + 1120))}
 
 missing=()
@@ -52,7 +53,7 @@ cat >"$site/config/AppSettings.config" <<XML
 </appSettings>
 XML
 
-nohup python3 "$root/stubs/Elasticsearch/server.py" "$es" >"$run/elasticsearch.log" 2>&1 &
+nohup python3 "$root/stubs/Elasticsearch/server.py" "$es" "$run/elasticsearch" >"$run/elasticsearch.log" 2>&1 &
 echo $! >"$run/elasticsearch.pid"
 
 cat >"$run/nginx.conf" <<NGINX

@@ -7,14 +7,41 @@ query forms the providers build, sort, from/size, terms and range aggregations, 
 suggestions. Documents are kept in memory per index and every answer is computed from them. Each answer
 carries X-Elastic-Product: Elasticsearch, which NEST checks on its first call.
 
-    python3 stubs/Elasticsearch/server.py [port]     (default 9200; the provider's address setting points here)
+    python3 stubs/Elasticsearch/server.py [port] [data folder]
+    (port: default 9200; the provider's address setting points here)
+
+With a data folder, each index (settings, mappings, aliases, documents) is kept there as <index>.json,
+written after each request that changes it (to a temporary file, then renamed over the old one, so that a
+kill leaves the last whole state) and read at the start, as Elasticsearch keeps its indexes across restarts.
 """
-import json, re, sys, threading, time
+import json, os, re, sys, threading, time
 from http.server import BaseHTTPRequestHandler, ThreadingHTTPServer
 from urllib.parse import urlparse, parse_qs, unquote
 
 lock = threading.Lock()
 indices = {}   # name -> {"docs": {id: source}, "mappings": {}, "settings": {}, "aliases": set(), "seq": 0}
+data_folder = None
+changed = set()  # the indices a request changed, written to the data folder before it is answered
+
+
+def load():
+    for file in sorted(os.listdir(data_folder)):
+        if file.endswith(".json"):
+            with open(os.path.join(data_folder, file), encoding="utf-8") as stored:
+                index = json.load(stored)
+            indices[file[:-len(".json")]] = dict(index, aliases=set(index["aliases"]))
+
+
+def save():
+    for name in changed:
+        path = os.path.join(data_folder, name + ".json")
+        if name not in indices:
+            if os.path.exists(path):
+                os.remove(path)
+            continue
+        with open(path + ".tmp", "w", encoding="utf-8") as stored:
+            json.dump(dict(indices[name], aliases=sorted(indices[name]["aliases"])), stored)
+        os.replace(path + ".tmp", path)
 
 
 def resolve(names):
@@ -394,6 +421,7 @@ def put_doc(index, doc_id, source):
         doc_id = "auto%d" % data["seq"]
     result = "updated" if doc_id in data["docs"] else "created"
     data["docs"][doc_id] = source
+    changed.add(index)
     return {"_index": index, "_type": "_doc", "_id": doc_id, "_version": 1, "result": result, "_seq_no": data["seq"],
             "_primary_term": 1, "_shards": {"total": 1, "successful": 1, "failed": 0}}
 
@@ -406,6 +434,7 @@ def bulk(text, default_index):
         index = write_index(meta.get("_index", default_index))
         if action == "delete":
             existed = indices.get(index, {}).get("docs", {}).pop(meta.get("_id"), None) is not None
+            changed.add(index)
             items.append({action: {"_index": index, "_id": meta.get("_id"), "status": 200 if existed else 404,
                                    "result": "deleted" if existed else "not_found"}})
             i += 1
@@ -427,6 +456,9 @@ class Handler(BaseHTTPRequestHandler):
         pass
 
     def answer(self, status, body):
+        if data_folder:
+            save()
+        changed.clear()
         data = json.dumps(body).encode() if body is not None else b""
         self.send_response(status)
         self.send_header("X-Elastic-Product", "Elasticsearch")
@@ -447,11 +479,11 @@ class Handler(BaseHTTPRequestHandler):
         length = int(self.headers.get("Content-Length") or 0)
         raw = self.rfile.read(length).decode("utf-8") if length else ""
         method = self.command
-        try:
-            with lock:
+        with lock:
+            try:
                 self.route(method, parts, params, raw)
-        except Exception as error:  # the request is answered as Elasticsearch answers a bad one
-            self.answer(400, {"error": {"type": "parsing_exception", "reason": str(error)}, "status": 400})
+            except Exception as error:  # the request is answered as Elasticsearch answers a bad one
+                self.answer(400, {"error": {"type": "parsing_exception", "reason": str(error)}, "status": 400})
 
     def route(self, method, parts, params, raw):
         body = json.loads(raw) if raw.strip() and not parts[-1:] == ["_bulk"] else {}
@@ -475,8 +507,9 @@ class Handler(BaseHTTPRequestHandler):
                     for alias in spec.get("aliases", [spec.get("alias")]):
                         if index in indices:
                             (indices[index]["aliases"].add if kind == "add" else indices[index]["aliases"].discard)(alias)
-                if kind == "remove_index":
-                    indices.pop(spec.get("index"), None)
+                            changed.add(index)
+                if kind == "remove_index" and indices.pop(spec.get("index"), None) is not None:
+                    changed.add(spec["index"])
             return self.answer(200, {"acknowledged": True})
         if head in ("_alias", "_aliases", "_search", "_count", "_mapping", "_settings", "_refresh"):
             parts = ["_all"] + parts
@@ -490,6 +523,7 @@ class Handler(BaseHTTPRequestHandler):
                 # Milliseconds since the epoch, later for each newer index, as the index builder compares them.
                 created = max([int(time.time() * 1000)] + [int(d["settings"].get("creation_date", 0)) + 1 for d in indices.values()])
                 indices[names]["settings"]["creation_date"] = str(created)
+                changed.add(names)
                 return self.answer(200, {"acknowledged": True, "shards_acknowledged": True, "index": names})
             found = resolve(names)
             if not found:
@@ -497,6 +531,7 @@ class Handler(BaseHTTPRequestHandler):
             if method == "DELETE":
                 for index in found:
                     indices.pop(index)
+                changed.update(found)
                 return self.answer(200, {"acknowledged": True})
             return self.answer(200, {i: {"aliases": {a: {} for a in indices[i]["aliases"]}, "mappings": indices[i]["mappings"],
                                          "settings": {"index": indices[i]["settings"]}} for i in found})
@@ -514,6 +549,7 @@ class Handler(BaseHTTPRequestHandler):
             docs = indices.get(index, {}).get("docs", {})
             if method == "DELETE":
                 existed = docs.pop(doc_id, None) is not None
+                changed.add(index)
                 return self.answer(200 if existed else 404, {"_index": index, "_id": doc_id, "result": "deleted" if existed else "not_found"})
             if doc_id in docs:
                 return self.answer(200, {"_index": index, "_type": "_doc", "_id": doc_id, "_version": 1, "found": True, "_source": docs[doc_id]})
@@ -532,15 +568,18 @@ class Handler(BaseHTTPRequestHandler):
                 for doc_id in [k for k, d in docs.items() if matches(dict(d, _id=k), body.get("query"))]:
                     docs.pop(doc_id)
                     deleted += 1
+                changed.add(index)
             return self.answer(200, {"took": 1, "deleted": deleted, "total": deleted, "failures": []})
         if action in ("_alias", "_aliases"):
             if len(parts) > 2 and method in ("PUT", "POST"):
                 for index in found:
                     indices[index]["aliases"].add(parts[2])
+                changed.update(found)
                 return self.answer(200, {"acknowledged": True})
             if len(parts) > 2 and method == "DELETE":
                 for index in found:
                     indices[index]["aliases"].discard(parts[2])
+                changed.update(found)
                 return self.answer(200, {"acknowledged": True})
             wanted = parts[2] if len(parts) > 2 else None
             answer = {i: {"aliases": {a: {} for a in indices[i]["aliases"] if wanted in (None, a)}} for i in (found or resolve(wanted or ""))}
@@ -550,12 +589,14 @@ class Handler(BaseHTTPRequestHandler):
             if method in ("PUT", "POST"):
                 for index in found:
                     indices[index]["mappings"].setdefault("properties", {}).update(body.get("properties", {}))
+                changed.update(found)
                 return self.answer(200, {"acknowledged": True})
             return self.answer(200, {i: {"mappings": indices[i]["mappings"]} for i in found})
         if action == "_settings":
             if method == "PUT":
                 for index in found:
                     indices[index]["settings"].update(body.get("index", body))
+                changed.update(found)
                 return self.answer(200, {"acknowledged": True})
             return self.answer(200, {i: {"settings": {"index": indices[i]["settings"]}} for i in found})
         if action in ("_refresh", "_flush", "_forcemerge", "_open", "_close"):
@@ -567,4 +608,8 @@ class Handler(BaseHTTPRequestHandler):
 
 if __name__ == "__main__":
     port = int(sys.argv[1]) if len(sys.argv) > 1 else 9200
+    if len(sys.argv) > 2:
+        data_folder = sys.argv[2]
+        os.makedirs(data_folder, exist_ok=True)
+        load()
     ThreadingHTTPServer(("127.0.0.1", port), Handler).serve_forever()

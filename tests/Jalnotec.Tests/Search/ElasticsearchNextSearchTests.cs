@@ -55,15 +55,16 @@ namespace Jalnotec.Tests.Search
     {
         private static readonly string ServerUrl = FreeServerUrl();
 
-        private readonly Process server;
+        private Process server;
 
         public ElasticsearchNextSearchTests()
         {
             this.server = StartServer();
         }
 
-        /// <summary>Starts the stand-in where ElasticsearchNextServerUrl points (ServerUrl), and waits for its answer.</summary>
-        internal static Process StartServer()
+        /// <summary>Starts the stand-in where ElasticsearchNextServerUrl points (ServerUrl), keeping its indexes in
+        /// dataFolder when one is given, and waits for its answer.</summary>
+        internal static Process StartServer(string dataFolder = null)
         {
             var folder = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
             while (!File.Exists(Path.Combine(folder.FullName, "stubs", "Elasticsearch", "server.py")))
@@ -71,7 +72,7 @@ namespace Jalnotec.Tests.Search
                 folder = folder.Parent;
             }
 
-            var server = Process.Start(new ProcessStartInfo("python3", "\"" + Path.Combine(folder.FullName, "stubs", "Elasticsearch", "server.py") + "\" " + new Uri(ServerUrl).Port) { UseShellExecute = false });
+            var server = Process.Start(new ProcessStartInfo("python3", "\"" + Path.Combine(folder.FullName, "stubs", "Elasticsearch", "server.py") + "\" " + new Uri(ServerUrl).Port + (dataFolder == null ? string.Empty : " \"" + dataFolder + "\"")) { UseShellExecute = false });
             using (var http = new HttpClient())
             {
                 for (var tries = 0; ; tries++)
@@ -138,6 +139,48 @@ namespace Jalnotec.Tests.Search
             Assert.Equal("Blue hammer", response.Documents.Single().Name);
             var brands = ((AggregationContainer<ElasticsearchProduct>)response.Aggregations)["brands"].Items;
             Assert.Equal(new[] { "Acme:1", "Bolt:1" }, brands.Select(o => o.Key + ":" + o.DocCount).OrderBy(o => o));
+        }
+
+        [Fact]
+        public async Task ProductIndex_WrittenOnADataFolder_AnswersWhenTheServerStartsAgainOnIt()
+        {
+            var dataFolder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "elasticsearch-" + Guid.NewGuid().ToString("N"))).FullName;
+            try
+            {
+                this.RestartServer(dataFolder);
+                var client = new ElasticsearchClient();
+                var products = client.NestElasticClient("product");
+                // An index under the alias the client searches, with a synonym filter, as the index builder makes it.
+                var alias = products.ConnectionSettings.DefaultIndex;
+                products.Indices.Create(alias + "-1", c => c
+                    .Aliases(a => a.Alias(alias))
+                    .Settings(o => o.Analysis(a => a.TokenFilters(t => t.Synonym("synonyms", f => f.Synonyms("cordless, wireless")))))
+                    .Map<ElasticsearchProduct>(m => m.AutoMap()));
+                Nest.IndexManyExtensions.IndexMany(products, new[]
+                {
+                    new ElasticsearchProduct { Id = "1", ProductId = Guid.NewGuid(), Name = "DRILL-100", ShortDescription = "Cordless drill" },
+                    new ElasticsearchProduct { Id = "2", ProductId = Guid.NewGuid(), Name = "SAW-1", ShortDescription = "Band saw" },
+                });
+
+                this.RestartServer(dataFolder);
+                var response = await client.SearchAsync(typeof(ElasticsearchProduct), new SearchDescriptor<ElasticsearchProduct>()
+                    .WithQuery(o => new ElasticsearchQueryBuilder(null, null, null).MakeFieldQuery("shortDescription", "wireless")).WithSize(10));
+
+                Assert.Equal("DRILL-100", response.Documents.Single().Name);
+                Assert.Contains("shortDescription", products.Indices.GetMapping<ElasticsearchProduct>().Indices[alias + "-1"].Mappings.Properties.Keys.Select(o => o.Name));
+            }
+            finally
+            {
+                Directory.Delete(dataFolder, true);
+            }
+        }
+
+        private void RestartServer(string dataFolder)
+        {
+            this.server.Kill();
+            this.server.WaitForExit();
+            this.server.Dispose();
+            this.server = StartServer(dataFolder);
         }
 
         [Fact]
