@@ -124,7 +124,7 @@ namespace Jalnotec.Spire.NavigationFilters
                     if (pagesToBeRemembered.Contains("MyLists"))
                     {
                         pages.Add("MyListsPage");
-                        pages.Add("MyListsDetailsPage");
+                        pages.Add("MyListDetailPage");
                     }
 
                     if (pagesToBeRemembered.Contains("ChangeCustomer"))
