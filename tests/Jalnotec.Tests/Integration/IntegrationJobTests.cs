@@ -264,6 +264,32 @@ namespace Jalnotec.Tests.Integration
         }
 
         [Fact]
+        public void NightlyMaintenance_WithTokenEx_BlanksTheCardTokensOlderThanAYear_AndKeepsTheRecentOnes()
+        {
+            // TokenEx is the payment settings' card frame (Payment_UsePaymentSettingsIFrame) unless set otherwise: the token step runs.
+            Assert.True(TestDatabase.Locator.GetInstance<global::Jalnotec.Core.Plugins.PaymentGateway.ITokenExUtilities>().UseTokenExGateway);
+            var key = Guid.NewGuid().ToString("N").Substring(0, 8);
+            var unitOfWork = TestDatabase.UnitOfWork();
+            // The old token is a saved card's, so the step sends no token to TokenEx's host to delete.
+            var user = new UserProfile { UserName = "tokens" + key, FirstName = "Sam", LastName = "Shopper", Email = "tokens" + key + "@example.com" };
+            unitOfWork.GetRepository<UserPaymentProfile>().Insert(new UserPaymentProfile { UserProfile = user, CardIdentifier = "old" + key, MaskedCardNumber = key });
+            var old = new CreditCardTransaction { Token1 = "old" + key };
+            var recent = new CreditCardTransaction { Token1 = "new" + key };
+            unitOfWork.GetRepository<CreditCardTransaction>().Insert(old);
+            unitOfWork.GetRepository<CreditCardTransaction>().Insert(recent);
+            unitOfWork.Save();
+            old.CreatedOn = DateTimeOffset.Now.AddYears(-1).AddDays(-1);
+            unitOfWork.Save();
+            var maintenance = Queue(Define(string.Empty, "NightlyMaintenance", connection => { }), null);
+            TestDatabase.Locator.GetInstance<ISystemSettingProvider>().ClearCache();
+
+            TestDatabase.Locator.GetInstance<IWebServiceHandler>().ProcessIntegrationJobResults(maintenance.ToString(), new DataSet());
+
+            var tokens = TestDatabase.UnitOfWork().GetRepository<CreditCardTransaction>().GetTable().Where(o => o.Id == old.Id || o.Id == recent.Id).ToDictionary(o => o.Id, o => o.Token1);
+            Assert.Equal(new[] { string.Empty, "new" + key }, new[] { tokens[old.Id], tokens[recent.Id] });
+        }
+
+        [Fact]
         public void JobStatusReport_MailsTheJobsSinceItsLookBack_AndFailsOnALookBackThatIsNoNumber()
         {
             var client = "Acme" + Guid.NewGuid().ToString("N").Substring(0, 8);

@@ -354,6 +354,9 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor
       // Blanks every Token1 older than a year, whether or not a profile still references it. The
       // timeout is 90 seconds.
       var sqlStatement2 = "UPDATE CreditCardTransaction\r\n                              SET Token1 = ''\r\n                              FROM CreditCardTransaction cct\r\n                              WHERE cct.CreatedOn < @date AND cct.Token1 <> '' AND cct.Token1 IS NOT NULL";
+      // PostgreSQL's UPDATE ... FROM joins the table to itself, which would blank every row: the WHERE alone picks them.
+      if (!DbConnectionFactory.IsSqlServer)
+        sqlStatement2 = "UPDATE CreditCardTransaction SET Token1 = '' WHERE CreatedOn < @date AND Token1 <> '' AND Token1 IS NOT NULL";
       var collection2 = new Collection<IDbDataParameter>
       {
         new SqlParameter("date", date)
