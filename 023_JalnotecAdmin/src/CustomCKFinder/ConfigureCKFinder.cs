@@ -15,6 +15,7 @@ using Jalnotec.Core.Interfaces.BootStrapper;
 using Jalnotec.Core.Interfaces.Dependency;
 using Jalnotec.Core.SystemSetting.Groups.SystemSettings;
 using Jalnotec.StorageProviders.Amazon;
+using Microsoft.Owin.Extensions;
 using Owin;
 
 namespace Jalnotec.Admin.CustomCKFinder
@@ -134,8 +135,11 @@ namespace Jalnotec.Admin.CustomCKFinder
 
             var connector = connectorBuilder.Build(connectorFactory);
 
-            // Connector requests are answered only under "/CKFinder/connector".
+            // Connector requests are answered only under "/CKFinder/connector", at the request's
+            // authentication, after the sign-in cookie and the bearer token, as the token server's
+            // branch: the host's own handler for the path would answer them too.
             app.Map("/CKFinder/connector", builder => builder.UseConnector(connector));
+            app.UseStageMarker(PipelineStage.Authenticate);
         }
 
         /// <summary>

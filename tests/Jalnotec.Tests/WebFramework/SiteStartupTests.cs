@@ -12,34 +12,86 @@ namespace Jalnotec.Tests.WebFramework
     using System.Web.Routing;
     using Jalnotec.Common.Dependencies;
     using Jalnotec.Core.BootStrapper;
+    using Jalnotec.Core.Security;
     using Jalnotec.Tests.Common;
     using Jalnotec.WebFramework.Content.Interfaces;
     using Jalnotec.WebFramework.Content.Providers;
     using Jalnotec.WebFramework.Mvc;
-    using Microsoft.Owin.Builder;
-    using Owin;
     using Xunit;
 
-    public class SiteStartupTests
+    public class SiteStartupTests : IClassFixture<SiteStartupTests.Site>
     {
+        private readonly Boot boot;
+
+        public SiteStartupTests(Site site)
+        {
+            this.boot = site.Boot;
+        }
+
         /// <summary>
-        /// The boot in an ASP.NET application domain of its own, as the web host gives the site: its
-        /// configuration is the folder's Web.config (this assembly's, with the test database), and it
-        /// loads the program's assemblies, the site's among them, from the folder's bin (all of this
-        /// folder's but the tests', whose doubles would register; this class loads from a subfolder
-        /// that the locator does not read). The site's scripts give the test database its website.
+        /// The site in an ASP.NET application domain of its own, as the web host gives it: its
+        /// configuration is the folder's Web.config (this assembly's, with the test database), its
+        /// Global.asax the site's, and it loads the program's assemblies, the site's among them, from the
+        /// folder's bin (all of this folder's but the tests', whose doubles would register; Boot loads
+        /// from a subfolder that the locator does not read). As on the site, the first request boots it:
+        /// the application start loads the assemblies, then the OWIN host runs the site's Startup, which
+        /// runs SiteStartup. The site's scripts give the test database its website.
         /// </summary>
+        public sealed class Site : IDisposable
+        {
+            private readonly string folder = Path.Combine(Path.GetTempPath(), "jalnotec-site-" + Guid.NewGuid().ToString("N"));
+
+            public Site()
+            {
+                // The token server's certificate in App_Data, which the boot's IdentityServerStartupTask loads.
+                new CertificateHelperTests();
+                var tests = AppDomain.CurrentDomain.BaseDirectory;
+                Directory.CreateDirectory(Path.Combine(this.folder, "bin", "Jalnotec.Tests"));
+                var files = Directory.GetFiles(tests).Where(o => !Path.GetFileName(o).StartsWith("Jalnotec.Tests.", StringComparison.OrdinalIgnoreCase));
+                Link(Path.Combine(this.folder, "bin"), files.ToArray());
+                Link(Path.Combine(this.folder, "bin", "Jalnotec.Tests"), Path.Combine(tests, "Jalnotec.Tests.dll"));
+                Link(this.folder, Path.Combine(tests, "App_Data"));
+                File.Copy(Path.Combine(tests, "Jalnotec.Tests.dll.config"), Path.Combine(this.folder, "Web.config"));
+                File.WriteAllText(Path.Combine(this.folder, "Global.asax"), "<%@ Application Inherits=\"Jalnotec.WebFramework.Mvc.MvcApplication\" Language=\"C#\" %>");
+                this.Boot = (Boot)ApplicationHost.CreateApplicationHost(typeof(Boot), "/", this.folder);
+                this.Boot.Get(string.Empty, string.Empty, null, 1);
+            }
+
+            public Boot Boot { get; }
+
+            public void Dispose()
+            {
+                // The site's background work (integration polling, the content cache warmer) stops with it.
+                AppDomain.Unload(this.Boot.Domain);
+                // rm leaves the links' targets.
+                Run("rm", "-rf \"" + this.folder + "\"");
+            }
+        }
+
         public class Boot : MarshalByRefObject
         {
             public AppDomain Domain => AppDomain.CurrentDomain;
 
+            /// <summary>Each answer's status and body, through the host's pipeline: its modules (the OWIN host's among them), then ASP.NET's handler for the path.</summary>
+            public string[] Get(string page, string query, string cookie, int count) => Enumerable.Range(0, count).Select(i =>
+            {
+                var request = new Request(page, query, cookie);
+                HttpRuntime.ProcessRequest(request);
+                request.Done.Wait(TimeSpan.FromMinutes(10));
+                return request.Status + " " + System.Text.Encoding.UTF8.GetString(request.Body.ToArray());
+            }).ToArray();
+
+            /// <summary>The file manager's cookie, as contentadmin/domaintransfer gives it to an administrator.</summary>
+            public string FileManagerCookie(string userName)
+            {
+                HttpContext.Current = new HttpContext(new SimpleWorkerRequest(string.Empty, string.Empty, new StringWriter()));
+                DependencyLocator.Current.GetInstance<ICkFinderAuthenticationService>().CreateAuthenticationCookie(userName);
+                return HttpContext.Current.Response.Cookies[CkFinderAuthenticationService.CookieName].Value;
+            }
+
             public string[] Run()
             {
-                // As the site: the application start loads the assemblies, then the OWIN host runs the
-                // site's Startup, which runs SiteStartup, at the first request.
-                AssemblyLocator.LoadAssemblies();
                 HttpContext.Current = new HttpContext(new SimpleWorkerRequest(string.Empty, string.Empty, new StringWriter()));
-                new Jalnotec.Site.Startup().Configuration(Jalnotec.Tests.Identity.TestTokenServer.NewAppBuilder());
 
                 var controllers = typeof(SiteStartup).Assembly.GetTypes()
                     .Where(o => o.IsClass && !o.IsAbstract && !o.ContainsGenericParameters && (typeof(IController).IsAssignableFrom(o) || typeof(IHttpController).IsAssignableFrom(o)))
@@ -154,37 +206,52 @@ namespace Jalnotec.Tests.WebFramework
 
                 return new[] { BootStrapper.IsComplete + " " + controllers.Count }.Concat(failures).ToArray();
             }
+
+            private sealed class Request : SimpleWorkerRequest
+            {
+                private readonly string cookie;
+
+                public Request(string page, string query, string cookie)
+                    : base(page, query, TextWriter.Null)
+                {
+                    this.cookie = cookie;
+                }
+
+                public System.Threading.ManualResetEventSlim Done { get; } = new System.Threading.ManualResetEventSlim();
+
+                public int Status { get; private set; }
+
+                public MemoryStream Body { get; } = new MemoryStream();
+
+                public override string GetKnownRequestHeader(int index) => index == HeaderCookie ? this.cookie : base.GetKnownRequestHeader(index);
+
+                public override void SendStatus(int statusCode, string statusDescription) => this.Status = statusCode;
+
+                public override void SendResponseFromMemory(byte[] data, int length) => this.Body.Write(data, 0, length);
+
+                public override void EndOfRequest() => this.Done.Set();
+            }
         }
 
         [Fact]
         public void Run_BootsTheSite_AndTheContainerResolvesAControllerOfEachPart()
         {
-            // The token server's certificate in App_Data, which the boot's IdentityServerStartupTask loads.
-            new CertificateHelperTests();
-            var tests = AppDomain.CurrentDomain.BaseDirectory;
-            var folder = Path.Combine(Path.GetTempPath(), "jalnotec-site-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(Path.Combine(folder, "bin", "Jalnotec.Tests"));
-            var files = Directory.GetFiles(tests).Where(o => !Path.GetFileName(o).StartsWith("Jalnotec.Tests.", StringComparison.OrdinalIgnoreCase));
-            Link(Path.Combine(folder, "bin"), files.ToArray());
-            Link(Path.Combine(folder, "bin", "Jalnotec.Tests"), Path.Combine(tests, "Jalnotec.Tests.dll"));
-            Link(folder, Path.Combine(tests, "App_Data"));
-            File.Copy(Path.Combine(tests, "Jalnotec.Tests.dll.config"), Path.Combine(folder, "Web.config"));
-            var boot = (Boot)ApplicationHost.CreateApplicationHost(typeof(Boot), "/", folder);
-            try
-            {
-                var result = boot.Run();
+            var result = this.boot.Run();
 
-                Assert.StartsWith("True ", result[0]);
-                Assert.True(int.Parse(result[0].Split(' ')[1]) > 1);
-                Assert.Empty(result.Skip(1));
-            }
-            finally
-            {
-                // The site's background work (integration polling, the content cache warmer) stops with it.
-                AppDomain.Unload(boot.Domain);
-                // rm leaves the links' targets.
-                Run("rm", "-rf \"" + folder + "\"");
-            }
+            Assert.StartsWith("True ", result[0]);
+            Assert.True(int.Parse(result[0].Split(' ')[1]) > 1);
+            Assert.Empty(result.Skip(1));
+        }
+
+        [Fact]
+        public void Connector_AnswersEachRequestItself()
+        {
+            // Without the cookie the connector's authenticator refuses; with it the command is answered.
+            var refused = this.boot.Get("CKFinder/connector", "command=Init", null, 50);
+            var answered = this.boot.Get("CKFinder/connector", "command=Init", CkFinderAuthenticationService.CookieName + "=" + this.boot.FileManagerCookie("files"), 50);
+
+            Assert.All(refused, o => Assert.Equal("403 {\"error\":{\"number\":403,\"message\":\"The file manager is not available for this user.\"}}", o));
+            Assert.All(answered, o => Assert.Matches("^200 \\{\"enabled\":true.*\\}$", o));
         }
 
         private static void Link(string folder, params string[] targets) =>
