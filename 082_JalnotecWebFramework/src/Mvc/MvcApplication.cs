@@ -435,7 +435,10 @@ namespace Jalnotec.WebFramework.Mvc
 
         protected virtual void RewriteResponseForAjaxRequest()
         {
-            if (!new HttpContextWrapper(this.Context).Request.IsAjaxRequest())
+            // IsAjaxRequest's test with the field read unvalidated: .NET validates only the value read, Mono every value
+            // of the form, and every request ends here, the token server's too (its form's client secret "<...>").
+            var request = this.Context.Request;
+            if (request.Unvalidated["X-Requested-With"] != "XMLHttpRequest" && request.Headers["X-Requested-With"] != "XMLHttpRequest")
             {
                 return;
             }
