@@ -210,9 +210,13 @@ namespace Jalnotec.WIS.Broker.Plugins
 
         /// <summary>
         /// Takes one waiting job of the connection, if any, and runs it; its results or its failure go back to the site.
+        /// The job runs outside any request: on Mono a pool thread keeps the HttpContext of a request that started on it
+        /// and ended on another thread (and a timer's callback runs in the thread's context), so the site's
+        /// per-request objects would be that ended request's, disposed with it.
         /// </summary>
         public virtual void ProcessNextIntegrationJob(SiteConnection siteConnection, bool realTime)
         {
+            System.Web.HttpContext.Current = null;
             var integrationJob = siteConnection.GetIntegrationJob(realTime);
             if (integrationJob == null)
             {

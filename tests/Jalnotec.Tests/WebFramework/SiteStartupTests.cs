@@ -10,13 +10,22 @@ namespace Jalnotec.Tests.WebFramework
     using System.Web.Http.Controllers;
     using System.Web.Mvc;
     using System.Web.Routing;
+    using GemBox.Spreadsheet;
     using Jalnotec.Common.Dependencies;
     using Jalnotec.Core.BootStrapper;
+    using Jalnotec.Core.Caching;
+    using Jalnotec.Core.Interfaces.Data;
+    using Jalnotec.Core.Plugins.StorageProvider;
     using Jalnotec.Core.Security;
+    using Jalnotec.Data.Entities;
+    using Jalnotec.Integration.WebService;
+    using Jalnotec.Integration.WebService.Interfaces;
     using Jalnotec.Tests.Common;
     using Jalnotec.WebFramework.Content.Interfaces;
     using Jalnotec.WebFramework.Content.Providers;
     using Jalnotec.WebFramework.Mvc;
+    using Jalnotec.WIS.Broker.Interfaces;
+    using Jalnotec.WIS.Broker.Plugins;
     using Xunit;
 
     public class SiteStartupTests : IClassFixture<SiteStartupTests.Site>
@@ -207,6 +216,50 @@ namespace Jalnotec.Tests.WebFramework
                 return new[] { BootStrapper.IsComplete + " " + controllers.Count }.Concat(failures).ToArray();
             }
 
+            /// <summary>
+            /// An administrator's import of a category, queued on a connection of the site's own, which the site's
+            /// integration broker runs on this thread after the host has served a request through the OWIN host on it,
+            /// as its timer runs a job on a pool thread: whether the request's HttpContext stayed on the thread, then
+            /// the job's status and log.
+            /// </summary>
+            public string[] ImportAfterARequest(string userName)
+            {
+                HttpContext.Current = null;
+                var key = "Internal" + Guid.NewGuid().ToString("N");
+                var file = new ExcelFile();
+                var worksheet = file.Worksheets.Add("Category");
+                var cells = new[] { "Website", "Category1.Name", "Name", "Default", key, key };
+                for (var i = 0; i < cells.Length; i++)
+                {
+                    worksheet.Cells[i / 3, i % 3].Value = cells[i];
+                }
+
+                using (var stream = new MemoryStream())
+                {
+                    file.Save(stream);
+                    stream.Position = 0;
+                    DependencyLocator.Current.GetInstance<ISystemStorageProvider>().SaveStream("DataSet/ImportExport/" + key + ".xlsx", stream, true);
+                }
+
+                var unitOfWork = DependencyLocator.Current.GetInstance<IUnitOfWorkFactory>().GetUnitOfWork();
+                var job = new IntegrationJob { Status = "Queued", RunStandalone = true, CreatedBy = userName, ExportObject = "Category", DatasetFileLocation = "DataSet/ImportExport/" + key + ".xlsx" };
+                job.JobDefinition = new JobDefinition { Name = key, PostProcessor = "DataImporter", IntegrationConnection = new IntegrationConnection { Name = key, RunsOn = "Internal" } };
+                unitOfWork.GetRepository<IntegrationJob>().Insert(job);
+                unitOfWork.Save();
+                var broker = (WindowsIntegrationBroker)DependencyLocator.Current.GetInstance<IWindowsIntegrationBroker>();
+                var connection = new SiteConnectionInternal(DependencyLocator.Current.GetInstance<IWebServiceHandler>()) { IntegrationConnectionName = key };
+
+                this.Get("CKFinder/connector", "command=Init", null, 1);
+                var requestContextStayed = HttpContext.Current != null;
+                broker.ProcessNextIntegrationJob(connection, false);
+
+                HttpContext.Current = null;
+                var status = unitOfWork.GetRepository<IntegrationJob>().GetTableAsNoTracking().Single(o => o.Id == job.Id).Status;
+                var logs = unitOfWork.GetRepository<IntegrationJobLog>().GetTableAsNoTracking().Where(o => o.IntegrationJobId == job.Id).Select(o => o.Message).ToList();
+                FallBackCache.Clear();
+                return new[] { requestContextStayed.ToString(), status }.Concat(logs).ToArray();
+            }
+
             private sealed class Request : SimpleWorkerRequest
             {
                 private readonly string cookie;
@@ -252,6 +305,16 @@ namespace Jalnotec.Tests.WebFramework
 
             Assert.All(refused, o => Assert.Equal("403 {\"error\":{\"number\":403,\"message\":\"The file manager is not available for this user.\"}}", o));
             Assert.All(answered, o => Assert.Matches("^200 \\{\"enabled\":true.*\\}$", o));
+        }
+
+        [Fact]
+        public void AJob_OnAThreadARequestStartedOn_RunsOutsideThatRequest()
+        {
+            var result = this.boot.ImportAfterARequest("admin_jobs");
+
+            // Mono's host leaves on the thread a request that ended on another; the job reached its disposed objects.
+            Assert.Equal("True", result[0]);
+            Assert.True(result[1] == "Success", string.Join("\n", result));
         }
 
         private static void Link(string folder, params string[] targets) =>
