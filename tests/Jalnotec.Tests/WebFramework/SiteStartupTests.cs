@@ -14,6 +14,7 @@ namespace Jalnotec.Tests.WebFramework
     using Jalnotec.Common.Dependencies;
     using Jalnotec.Core.BootStrapper;
     using Jalnotec.Core.Caching;
+    using Jalnotec.Core.Context;
     using Jalnotec.Core.Interfaces.Data;
     using Jalnotec.Core.Plugins.StorageProvider;
     using Jalnotec.Core.Security;
@@ -26,6 +27,7 @@ namespace Jalnotec.Tests.WebFramework
     using Jalnotec.WebFramework.Mvc;
     using Jalnotec.WIS.Broker.Interfaces;
     using Jalnotec.WIS.Broker.Plugins;
+    using Moq;
     using Xunit;
 
     public class SiteStartupTests : IClassFixture<SiteStartupTests.Site>
@@ -225,6 +227,9 @@ namespace Jalnotec.Tests.WebFramework
             public string[] ImportAfterARequest(string userName)
             {
                 HttpContext.Current = null;
+                // The thread's own site context, as a job's saves read it off a request: the default one that the
+                // program builds needs a single default currency, which other tests' rows don't leave.
+                SiteContext.SetSiteContext(new Mock<ISiteContext>().Object);
                 var key = "Internal" + Guid.NewGuid().ToString("N");
                 var file = new ExcelFile();
                 var worksheet = file.Worksheets.Add("Category");
