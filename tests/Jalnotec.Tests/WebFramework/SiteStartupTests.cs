@@ -83,6 +83,9 @@ namespace Jalnotec.Tests.WebFramework
         {
             public AppDomain Domain => AppDomain.CurrentDomain;
 
+            /// <summary>No lease: on a busy machine the boot's first request outlasts remoting's five minutes, after which the fixture's calls found no receiver.</summary>
+            public override object InitializeLifetimeService() => null;
+
             /// <summary>Each answer's status and body, through the host's pipeline: its modules (the OWIN host's among them), then ASP.NET's handler for the path.</summary>
             public string[] Get(string page, string query, string cookie, int count) => Enumerable.Range(0, count).Select(i =>
             {
