@@ -257,7 +257,12 @@ namespace Jalnotec.Tests.WebFramework
                 var broker = (WindowsIntegrationBroker)DependencyLocator.Current.GetInstance<IWindowsIntegrationBroker>();
                 var connection = new SiteConnectionInternal(DependencyLocator.Current.GetInstance<IWebServiceHandler>()) { IntegrationConnectionName = key };
 
-                this.Get("CKFinder/connector", "command=Init", null, 1);
+                // A request that the connector answers at once ends on this thread; one that it answers later leaves it here.
+                for (var i = 0; i < 20 && HttpContext.Current == null; i++)
+                {
+                    this.Get("CKFinder/connector", "command=Init", null, 1);
+                }
+
                 var requestContextStayed = HttpContext.Current != null;
                 broker.ProcessNextIntegrationJob(connection, false);
 
