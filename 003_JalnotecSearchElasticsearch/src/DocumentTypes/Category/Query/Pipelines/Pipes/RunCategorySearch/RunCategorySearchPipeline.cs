@@ -96,8 +96,8 @@ namespace Jalnotec.Search.Elasticsearch.DocumentTypes.Category.Query.Pipelines.P
             // Null entries are dropped first, because the builder may return null for a query it
             // cannot form.
             var queries = result.AllQueries.Where(o => o != null).ToList();
-            // Joins the exact, prefix and optional fuzzy queries with Operation.And.
-            result.CombinedQuery = result.ElasticsearchQueryBuilder.MakeBooleanQuery(queries, Operation.And);
+            // Joins the exact, prefix and optional fuzzy queries with Operation.Or.
+            result.CombinedQuery = result.ElasticsearchQueryBuilder.MakeBooleanQuery(queries, Operation.Or);
             return result;
         }
 
