@@ -153,10 +153,9 @@ namespace Jalnotec.Search.Elasticsearch.DocumentTypes.Product
 				if (this.UseWebsiteSpecificAttributes)
 				{
 					// With website-specific attributes on, de-duplication runs on whole entries
-					// and the prefix is removed afterwards, so names repeated across websites stay
-					// repeated.
-					var name = line.Substring(36);
-					result.Add(name);
+					// and each entry keeps its website prefix, so filters stay tied to their
+					// website.
+					result.Add(line);
 				}
 				else
 				{
