@@ -43,7 +43,7 @@ namespace Jalnotec.Search.Elasticsearch.DocumentTypes.Product.Index.SearchV2
                                               languagesById.GetValueOrDefault(record.GetGuid()),
                                               record.GetDenseString()))
                            .Where(translation => translation.Item2 != null)
-                           .GroupBy(translation => translation.Item1)
+                           .GroupBy(translation => translation.Item1, SqlStringComparer.Default)
                            .ToDictionary(group => group.Key, group => group.ToDictionary(translation => translation.Item2, translation => translation.Item3).Densify(), SqlStringComparer.Default)
                            .Densify();
         }
