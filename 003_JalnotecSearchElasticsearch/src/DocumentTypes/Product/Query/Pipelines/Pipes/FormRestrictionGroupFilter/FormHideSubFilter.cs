@@ -33,12 +33,12 @@ namespace Jalnotec.Search.Elasticsearch.DocumentTypes.Product.Query.Pipelines.Pi
             var terms = new List<QueryContainer>();
             foreach (var hideRestrictionGroupId in result.HideRestrictionGroupIds)
             {
-                // The field name is camel-cased to match the indexed document; each term matches a
+                // The field name is camel-cased to match the indexed document; each term excludes a
                 // single group id.
-                terms.Add(parameter.ElasticsearchQueryBuilder.MakeFieldQuery("RestrictionGroups".ToCamelCase(), hideRestrictionGroupId.ToString(), FieldMatch.Match));
+                terms.Add(!parameter.ElasticsearchQueryBuilder.MakeFieldQuery("RestrictionGroups".ToCamelCase(), hideRestrictionGroupId.ToString(), FieldMatch.Match));
             }
 
-            // Terms are joined with And, so the query matches only products that carry every Hide
+            // Terms are joined with And, so the query matches only products that carry no Hide
             // group.
             result.HideSubFilter = parameter.ElasticsearchQueryBuilder.MakeBooleanQuery(terms, Operation.And);
             
