@@ -129,6 +129,10 @@ namespace Jalnotec.Search.Elasticsearch.DocumentTypes.Product.Query.Pipelines.Pi
 				}
 
 				var product = unitOfWork.GetRepository<Jalnotec.Data.Entities.Product>().Get(childId);
+				if (product == null)
+				{
+					continue;
+				}
 				var productListDto = new List<Jalnotec.Data.Entities.Product>
 				{
 					product
