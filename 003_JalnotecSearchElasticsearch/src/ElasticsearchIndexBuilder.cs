@@ -101,7 +101,7 @@ namespace Jalnotec.Search.Elasticsearch
                     // The full rebuild fills a fresh index before moving the alias, so searches
                     // keep hitting the old index until the swap.
                     var indexName = CreateNewIndex(logger);
-                    productSearchIndexer.BuildProductSearchIndex(indexName, isPartial, logger);
+                    productSearchIndexer.BuildProductSearchIndex(indexName, false, logger);
                     categorySearchIndexer.BuildIndex(indexName, logger);
                     contentSearchIndexer.BuildIndex(indexName, logger);
                     // Merge before the swap so the new index is compact when it goes live.

@@ -140,7 +140,7 @@ namespace Jalnotec.Search.ElasticsearchNext
 
                         if (indexTypeEnum == "product")
                         {
-                            this.productSearchIndexer.BuildProductSearchIndex(newIndex, isPartial, logger);
+                            this.productSearchIndexer.BuildProductSearchIndex(newIndex, false, logger);
                         }
                         else if (indexTypeEnum == "category")
                         {

@@ -167,7 +167,7 @@ namespace Jalnotec.Search.ElasticsearchV7
                                         newIndexName,
                                         logger: logger,
                                         logWarning: logWarning,
-                                        isPartial: isPartial,
+                                        isPartial: false,
                                         replaceIndexName: "Elasticsearch v7");
                                     break;
 
