@@ -27,8 +27,8 @@ namespace Jalnotec.Search.Elasticsearch.TokenFilters
         public ITokenFilter Create()
         {
             // One-way entries become "synonym => word" so the synonym is rewritten to the word;
-            // bidirectional entries pass through as they are, to be treated as equivalent terms.
-            var synonyms = GetSearchSynonyms().Select(s => s.Bidirectional ? s.Synonym : s.Synonym + " => " + s.Word).ToList();
+            // bidirectional entries become "synonym, word", to be treated as equivalent terms.
+            var synonyms = GetSearchSynonyms().Select(s => s.Bidirectional ? s.Synonym + ", " + s.Word : s.Synonym + " => " + s.Word).ToList();
             var braretiaSynonymTokenFilterDescriptor = new SynonymTokenFilterDescriptor().Tokenizer("whitespace").IgnoreCase(true).Expand(true);
             // With no entries a list holding one empty rule is sent, so the filter always gets a
             // non-empty synonyms list.

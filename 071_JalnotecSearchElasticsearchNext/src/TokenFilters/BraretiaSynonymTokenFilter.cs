@@ -24,8 +24,8 @@ namespace Jalnotec.Search.ElasticsearchNext.TokenFilters
 		public ITokenFilter Create()
 		{
 			// One-way entries use Elasticsearch's "a => b" form so the synonym maps onto the word;
-			// bidirectional entries pass the synonym text as is.
-			var synonyms = GetSearchSynonyms().Select(s => s.Bidirectional ? s.Synonym : s.Synonym + " => " + s.Word).ToList();
+			// bidirectional entries become "synonym, word", so both are treated as equivalent terms.
+			var synonyms = GetSearchSynonyms().Select(s => s.Bidirectional ? s.Synonym + ", " + s.Word : s.Synonym + " => " + s.Word).ToList();
 
 			// An empty list is replaced by a single empty rule so the filter always has a synonyms
 			// value.

@@ -21,13 +21,13 @@ namespace Jalnotec.Search.ElasticsearchV7.TokenFilters
 		public string Name => "braretiaSynonym";
 
 		/// <summary>
-		/// One-way synonyms become "synonym =&gt; word" rules; bidirectional rows are passed as
-		/// given, so their Synonym text must already hold the equivalent terms.
+		/// One-way synonyms become "synonym =&gt; word" rules; bidirectional rows become
+		/// "synonym, word", so both are treated as equivalent terms.
 		/// </summary>
 		public ITokenFilter Create()
 		{
 			var synonyms = GetSearchSynonyms()
-				.Select(s => s.Bidirectional ? s.Synonym : s.Synonym + " => " + s.Word)
+				.Select(s => s.Bidirectional ? s.Synonym + ", " + s.Word : s.Synonym + " => " + s.Word)
 				.ToList();
 
 			// Lenient skips rules that fail to parse instead of failing the whole filter.
