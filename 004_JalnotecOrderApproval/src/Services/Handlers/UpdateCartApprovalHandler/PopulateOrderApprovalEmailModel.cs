@@ -125,10 +125,9 @@ namespace Jalnotec.OrderApproval.Services.Handlers.UpdateCartApprovalHandler
             emailModel.CustomerPO = customerOrder.CustomerPO;
             emailModel.OrderNotes = customerOrder.Notes;
             emailModel.Status = customerOrder.Status;
-            // This is true when at least one line's product has a brand. It reads o.Product
-            // without a null check, so a line with no product fails here, even though
-            // PopulateOrderLines allows a null product.
-            emailModel.IsAnyProductWithBrand = customerOrder.OrderLines.Any(o => o.Product.Brand != null);
+            // This is true when at least one line's product has a brand. A line with no product
+            // counts as having no brand, as in PopulateOrderLines.
+            emailModel.IsAnyProductWithBrand = customerOrder.OrderLines.Any(o => o.Product?.Brand != null);
             emailModel.EnableBrands = this.catalogGeneralSettings.EnableBrands;
             emailModel.Carrier = customerOrder.FulfillmentMethod;
             emailModel.Service = customerOrder?.ShipVia?.Description;
