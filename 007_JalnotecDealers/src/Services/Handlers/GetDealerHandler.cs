@@ -52,9 +52,9 @@ namespace Jalnotec.Dealers.Services.Handlers
                     return NextHandler.Execute(unitOfWork, parameter, result);
                 }
 
-                // NotFound is set first but the later CreateErrorServiceResult call passes
-                // InvalidParameters.
+                // A missing dealer ends in a NotFound error result.
                 result.SubCode = SubCode.NotFound;
+                return this.CreateErrorServiceResult<GetDealerResult>(result, SubCode.NotFound);
             }
             catch (Exception handlerEx)
             {
