@@ -103,9 +103,8 @@ namespace Jalnotec.Invoice.Services.Handlers
                         var propertyInfo = parameter.GetType().GetProperty(p.Prompt);
                         if (propertyInfo != null)
                         {
-                            // A matching property whose value is null throws here, since ToString
-                            // is called without a null check.
-                            p.Value = propertyInfo.GetValue(parameter, null).ToString();
+                            // A matching property whose value is null is passed as an empty value.
+                            p.Value = propertyInfo.GetValue(parameter, null)?.ToString() ?? string.Empty;
                         }
                     }
 
