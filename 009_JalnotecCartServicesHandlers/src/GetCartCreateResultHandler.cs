@@ -266,8 +266,8 @@ namespace Jalnotec.Cart.Services.Handlers
         }
 
         /// <summary>
-        /// Taxes run only on request. Pricing messages are copied only for warnings; other
-        /// non-success codes are ignored here.
+        /// Taxes run only on request. Pricing messages are copied for any non-success code; codes
+        /// other than warnings also block checkout.
         /// </summary>
         protected virtual void PopulateTaxes(GetCartParameter getCartParameter, CustomerOrder customerOrder, GetCartResult result)
         {
@@ -286,9 +286,13 @@ namespace Jalnotec.Cart.Services.Handlers
                 CalculateOrderLines = false
             });
 
-            if (getCartPricingResult.ResultCode == ResultCode.Warning)
+            if (getCartPricingResult.ResultCode != ResultCode.Success)
             {
                 this.CopyMessages(getCartPricingResult, result);
+                if (getCartPricingResult.ResultCode != ResultCode.Warning)
+                {
+                    result.CanCheckOut = false;
+                }
             }
         }
 
