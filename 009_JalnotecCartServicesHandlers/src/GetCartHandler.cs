@@ -187,18 +187,19 @@ namespace Jalnotec.Cart.Services.Handlers
             }
 
             // A cart with no placing profile id has no owner to compare against, so only a
-            // user-name match above can grant access.
-            if (!customerOrder.PlacedByUserProfileId.HasValue)
-            {
-                return false;
-            }
-
-            if (customerOrder.PlacedByUserProfileId.Equals(currentUserProfile.Id))
+            // user-name match above or the role checks below can grant access.
+            if (customerOrder.PlacedByUserProfileId.HasValue && customerOrder.PlacedByUserProfileId.Equals(currentUserProfile.Id))
             {
                 return true;
             }
 
-            if (customerOrder.PlacedByUserProfile.ApproverUserProfileId.HasValue && customerOrder.PlacedByUserProfile.ApproverUserProfileId.Equals(currentUserProfile.Id))
+            // The approver and role checks below require a signed-in user.
+            if (SiteContext.Current?.UserProfile == null)
+            {
+                return false;
+            }
+
+            if (customerOrder.PlacedByUserProfileId.HasValue && customerOrder.PlacedByUserProfile.ApproverUserProfileId.HasValue && customerOrder.PlacedByUserProfile.ApproverUserProfileId.Equals(currentUserProfile.Id))
             {
                 return true;
             }
