@@ -101,10 +101,10 @@ namespace Jalnotec.Cart.Services.Handlers.Helpers
 				}
 
 				result.QtyLeft = this.InventoryProvider.Value.GetQtyOnHand(orderLine.Product) - qtyAlreadyOnCarts;
-				// This reads ProductDto before the null check below, so a null productDto throws
-				// here whenever the stock branch runs. Quote-required products are never flagged
+				// This reads ProductDto before the null check below; a null productDto counts as
+				// not quote-required. Quote-required products are never flagged
 				// as short on stock.
-				result.HasInsufficientInventory = result.QtyLeft < 0M && !result.ProductDto.QuoteRequired;
+				result.HasInsufficientInventory = result.QtyLeft < 0M && result.ProductDto?.QuoteRequired != true;
 			}
 
 			if (productDto == null)
