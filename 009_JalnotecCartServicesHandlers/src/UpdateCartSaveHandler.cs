@@ -60,7 +60,11 @@ namespace Jalnotec.Cart.Services.Handlers
 
             if (parameter.Status.EqualsIgnoreCase("Cart") && result.GetCartResult.Cart.Status.EqualsIgnoreCase("Saved"))
             {
-                this.MoveFromSavedToCart(unitOfWork, result);
+                result = this.MoveFromSavedToCart(unitOfWork, result);
+                if (result.ResultCode == ResultCode.Error)
+                {
+                    return result;
+                }
             }
 
             return this.NextHandler.Execute(unitOfWork, parameter, result);
