@@ -36,7 +36,7 @@ namespace Jalnotec.Cart.Services.Handlers
         {
             var cart = result.GetCartResult.Cart;
             
-            if (parameter.ShipToId.HasValue && parameter.ShipToId.Value != cart.ShipTo.Id)
+            if (parameter.ShipToId.HasValue && (parameter.ShipToId.Value != cart.ShipTo.Id || result.RecalculateCart))
             {
                 // The ship-to is looked up under the cart's current bill-to, so a ship-to that
                 // belongs to another customer fails here.

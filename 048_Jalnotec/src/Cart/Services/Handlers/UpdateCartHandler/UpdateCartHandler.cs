@@ -41,9 +41,9 @@ namespace Jalnotec.Cart.Services.Handlers.UpdateCartHandler
         {
             var cart = result.GetCartResult.Cart;
 
-            // A missing ShipToId or the current one counts as no change, but the existing ship-to
-            // is still pushed through the cart pipeline below.
-            if (parameter.ShipToId == null || parameter.ShipToId == cart.ShipTo.Id)
+            // A missing ShipToId, or the current one under an unchanged bill-to, counts as no
+            // change, but the existing ship-to is still pushed through the cart pipeline below.
+            if (parameter.ShipToId == null || (parameter.ShipToId == cart.ShipTo.Id && !result.RecalculateCart))
             {
                 // A proposed quote keeps its ship-to untouched and skips the pipeline call
                 // entirely.
