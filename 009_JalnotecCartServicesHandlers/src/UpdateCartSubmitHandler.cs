@@ -97,8 +97,9 @@ namespace Jalnotec.Cart.Services.Handlers
             }
 
             // Any non-success result stops the chain here, including failures reported by earlier
-            // handlers.
-            if (result.ResultCode != ResultCode.Success)
+            // handlers; so does a quote request, which is saved as a quote and not submitted as an
+            // order.
+            if (result.ResultCode != ResultCode.Success || (parameter.Status.EqualsIgnoreCase("Submitted") && result.GetCartResult.Cart.Status.EqualsIgnoreCase("QuoteRequested")))
             {
                 return result;
             }
@@ -137,8 +138,8 @@ namespace Jalnotec.Cart.Services.Handlers
                 return this.CreateErrorServiceResult<UpdateCartResult>(result, SubCode.CartInvalidShippingSelection, MessageProvider.Current.Checkout_Invalid_Shipping_Selection);
             }
 
-            // A quote request is numbered and stamped, then marked as type "Quote"; the status
-            // list below rejects it afterward, so the same request cannot be sent twice.
+            // A quote request is numbered and stamped, then marked as type "Quote" and saved; one
+            // already marked "Quote" is rejected, so the same request cannot be sent twice.
             if (customerOrder.Status.EqualsIgnoreCase("QuoteRequested"))
             {
                 if (customerOrder.Type == "Quote")
@@ -149,6 +150,8 @@ namespace Jalnotec.Cart.Services.Handlers
                 this.SetCustomerOrderNumber(unitOfWork, customerOrder);
                 this.SetCustomerOrderInfo(unitOfWork, customerOrder);
                 customerOrder.Type = "Quote";
+                unitOfWork.Save();
+                return result;
             }
 
             // Only these statuses can be submitted; any other status means the order was already
@@ -195,7 +198,7 @@ namespace Jalnotec.Cart.Services.Handlers
                 this.MoveListOfItemsBackToCart(customerOrder, customerOrder.OrderLines.Where(line => this.ProductUtilities.Value.IsQuoteRequired(line.Product)).ToList());
             }
 
-            // A save error is logged and swallowed, so the result still reports success.
+            // A save error is logged and rethrown, so the chain does not continue.
             try
             {
                 unitOfWork.Save();
@@ -203,6 +206,7 @@ namespace Jalnotec.Cart.Services.Handlers
             catch (Exception ex)
             {
                 LogHelper.For(this).Error(ex.Message, ex, "UpdateCartSubmitHandler");
+                throw;
             }
 
             return result;
