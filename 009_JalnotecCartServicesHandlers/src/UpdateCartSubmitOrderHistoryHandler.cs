@@ -287,9 +287,9 @@ namespace Jalnotec.Cart.Services.Handlers
 
             foreach (DataRow sectionOptionRow in configDataSet.Tables["SectionOption"].Rows)
             {
-                // A row is added whenever both values parse. The parsed "selected" value itself is
-                // not checked, so a row whose Selected is false is still added.
-                if (bool.TryParse(sectionOptionRow["Selected"].ToString(), out var selected) && Guid.TryParse(sectionOptionRow["SectionOptionId"].ToString(), out var sectionId))
+                // A row is added only when both values parse and the parsed "selected" value is
+                // true, so a row whose Selected is false is not added.
+                if (bool.TryParse(sectionOptionRow["Selected"].ToString(), out var selected) && selected && Guid.TryParse(sectionOptionRow["SectionOptionId"].ToString(), out var sectionId))
                 {
                     configurations.Add(sectionId);
                 }

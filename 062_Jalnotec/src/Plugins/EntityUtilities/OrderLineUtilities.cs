@@ -361,8 +361,9 @@ namespace Jalnotec.Plugins.EntityUtilities
 
             foreach (DataRow row in configDataSet.Tables["SectionOption"].Rows)
             {
-                // Rows whose Selected or SectionOptionId values do not parse are skipped.
-                if (bool.TryParse(row["Selected"].ToString(), out var selected) && Guid.TryParse(row["SectionOptionId"].ToString(), out var result))
+                // Rows not selected, or whose Selected or SectionOptionId values do not parse, are
+                // skipped.
+                if (bool.TryParse(row["Selected"].ToString(), out var selected) && selected && Guid.TryParse(row["SectionOptionId"].ToString(), out var result))
                 {
                     list.Add(result);
                 }
