@@ -60,7 +60,7 @@ namespace Jalnotec.Cart.Services.Handlers
                 }
 
                 giftCard.GiftCardTransactions.Add(giftCardTransaction);
-                customerOrder.GiftCards.Add(giftCard);
+                giftCardTransaction.CustomerOrder = customerOrder;
             }
 
             return NextHandler.Execute(unitOfWork, parameter, result);

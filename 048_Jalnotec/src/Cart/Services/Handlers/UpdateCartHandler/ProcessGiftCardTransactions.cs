@@ -65,7 +65,7 @@ namespace Jalnotec.Cart.Services.Handlers.UpdateCartHandler
                 }
 
                 giftCard.GiftCardTransactions.Add(giftCardTransaction);
-                cart.GiftCards.Add(giftCard);
+                giftCardTransaction.CustomerOrder = cart;
             }
             
             return NextHandler.Execute(unitOfWork, parameter, result);
