@@ -88,9 +88,8 @@ namespace Jalnotec.WIS.Sap
 
         protected virtual void SetRfcFunctionParameters(SiteConnection siteConnection, IntegrationJob integrationJob, JobDefinitionStep jobStep, IRfcFunction rfcFunction)
         {
-            // Checks the job's parameters, but the values set come from the step's parameters; a
-            // job without parameters sets none.
-            if (!integrationJob.IntegrationJobParameters.Any())
+            // Values come from the step's parameters; a step without parameters sets none.
+            if (!jobStep.JobDefinitionStepParameters.Any())
             {
                 return;
             }
@@ -332,8 +331,8 @@ namespace Jalnotec.WIS.Sap
                 for (var i = 0; i < table.Metadata.LineType.FieldCount; i++)
                 {
                     var parameterName = table.Metadata.LineType[i].Name;
-                    // A table whose fields are only a subset also matches, yet the output below
-                    // reads all fourteen names from each row.
+                    // A table whose fields are only a subset also matches, and the output below
+                    // reads only the names that table has.
                     if (!fields.Contains(parameterName))
                     {
                         tableMatch = false;
@@ -362,7 +361,7 @@ namespace Jalnotec.WIS.Sap
             for (var i = 0; i < returnTable.RowCount; i++)
             {
                 returnTable.CurrentIndex = i;
-                message += string.Join(" ", fields.Select(f => f + ": \"" + returnTable.CurrentRow.GetString(f) + "\"").ToArray()) + Environment.NewLine;
+                message += string.Join(" ", fields.Where(f => Enumerable.Range(0, returnTable.Metadata.LineType.FieldCount).Any(j => returnTable.Metadata.LineType[j].Name == f)).Select(f => f + ": \"" + returnTable.CurrentRow.GetString(f) + "\"").ToArray()) + Environment.NewLine;
             }
 
             this.FinishTiming(siteConnection, integrationJob, MethodBase.GetCurrentMethod().Name);
