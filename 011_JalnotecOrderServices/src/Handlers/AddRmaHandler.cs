@@ -58,7 +58,8 @@ namespace Jalnotec.Order.Services.Handlers
                 return this.CreateErrorServiceResult<AddRmaResult>(result, SubCode.CouldNotFindUser, "Could not find customer.");
             }            
 
-            var orderHistory = unitOfWork.GetRepository<OrderHistory>().GetTable().Expand(o => o.OrderHistoryLines).FirstOrDefault(o => o.WebOrderNumber.Equals(parameter.OrderNumber) || o.ErpOrderNumber.Equals(parameter.OrderNumber));
+            var customerNumber = billTo.CustomerNumber;
+            var orderHistory = unitOfWork.GetRepository<OrderHistory>().GetTable().Expand(o => o.OrderHistoryLines).FirstOrDefault(o => (o.WebOrderNumber.Equals(parameter.OrderNumber) || o.ErpOrderNumber.Equals(parameter.OrderNumber)) && o.CustomerNumber == customerNumber);
             if (orderHistory == null)
             {
                 return this.CreateErrorServiceResult<AddRmaResult>(result, SubCode.CouldNotFindOrderHistory, "Could not find order history.");
