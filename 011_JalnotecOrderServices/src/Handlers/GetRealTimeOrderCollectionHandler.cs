@@ -125,8 +125,8 @@ namespace Jalnotec.Order.Services.Handlers
 
                     if (propertyInfo != null)
                     {
-                        // A matching property whose value is null makes ToString throw.
-                        parameterStep.Value = propertyInfo.GetValue(parameter, null).ToString();
+                        // A matching property whose value is null passes an empty value.
+                        parameterStep.Value = propertyInfo.GetValue(parameter, null)?.ToString() ?? string.Empty;
                     }
                 }
 
