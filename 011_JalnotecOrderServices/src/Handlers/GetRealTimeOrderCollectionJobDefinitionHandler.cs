@@ -59,8 +59,8 @@ namespace Jalnotec.Order.Services.Handlers
 
                     if (propertyInfo != null)
                     {
-                        // A matching property whose value is null makes ToString throw.
-                        parameterStep.Value = propertyInfo.GetValue(parameter, null).ToString();
+                        // A matching property whose value is null leaves the stored Value.
+                        parameterStep.Value = propertyInfo.GetValue(parameter, null)?.ToString() ?? parameterStep.Value;
                     }
                 }
 

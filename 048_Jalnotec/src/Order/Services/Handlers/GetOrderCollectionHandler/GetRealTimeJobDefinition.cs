@@ -70,10 +70,11 @@ namespace Jalnotec.Order.Services.Handlers.GetOrderCollectionHandler
                     if (propertyInfo != null)
                     {
                         // StatusCollection is joined with commas, so two statuses become one
-                        // string such as "A,B"; other properties use ToString on their value.
+                        // string such as "A,B"; other properties use ToString on their value, and
+                        // an unset filter passes no value.
                         stepParameter.Value = stepParameter.Name.Equals(nameof(GetOrderCollectionParameter.StatusCollection)) 
-                            ? string.Join(",", parameter.StatusCollection) 
-                            : propertyInfo.GetValue(parameter, null).ToString();
+                            ? string.Join(",", parameter.StatusCollection ?? Enumerable.Empty<string>()) 
+                            : propertyInfo.GetValue(parameter, null)?.ToString();
                     }
                 }
 
