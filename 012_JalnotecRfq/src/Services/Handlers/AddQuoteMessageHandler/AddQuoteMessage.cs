@@ -46,9 +46,14 @@ namespace Jalnotec.Rfq.Services.Handlers.AddQuoteMessageHandler
                 if (quote.InitiatedByUserProfileId.HasValue)
                 {
                     // If the quote has no initiator and no recipient was given, toUserProfile
-                    // stays null and its Id is read below.
+                    // stays null and an error is returned below.
                     toUserProfile = unitOfWork.GetRepository<UserProfile>().Get(quote.InitiatedByUserProfileId.Value);
                 }
+            }
+
+            if (toUserProfile == null)
+            {
+                return CreateErrorServiceResult<AddMessageResult>(result, SubCode.NotFound, "No recipient was given and the quote has no initiating user.");
             }
 
             var messageResult = messageService.AddMessage(new Jalnotec.Message.Services.Parameters.AddMessageParameter

@@ -45,8 +45,9 @@ namespace Jalnotec.Rfq.Services.Handlers.AddQuoteMessageHandler
         Guid? userProfileId = orderById.InitiatedByUserProfileId;
         userProfile = unitOfWork.GetRepository<UserProfile>().Get(userProfileId.Value);
       }
-      // If neither a recipient nor an initiating user exists, userProfile is still null here and
-      // reading its Id throws.
+      // If neither a recipient nor an initiating user exists, an error is returned.
+      if (userProfile == null)
+        return this.CreateErrorServiceResult<AddMessageResult>(result, Core.Services.SubCode.NotFound, "No recipient was given and the quote has no initiating user.");
       Jalnotec.Message.Services.Results.AddMessageResult addMessageResult = this.messageService.AddMessage(new Jalnotec.Message.Services.Parameters.AddMessageParameter()
       {
         CustomerOrderId = new Guid?(orderById.Id),
