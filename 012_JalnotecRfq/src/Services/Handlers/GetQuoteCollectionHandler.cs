@@ -172,6 +172,8 @@ namespace Jalnotec.Rfq.Services.Handlers
                 sortedOrders.AddRange(quoteRequested);
             }
 
+            sortedOrders.AddRange(filteredOrders.Except(sortedOrders).ToList());
+
             result.Quotes = sortedOrders.Skip((result.Page - 1) * result.PageSize).Take(result.PageSize).ToList();
             result.TotalCount = sortedOrders.Count;
 

@@ -191,6 +191,8 @@ namespace Jalnotec.Rfq.Services.Handlers.GetQuoteCollectionHandler
                 sortedCollection.AddRange(quoteRequestedCollection);
             }
 
+            sortedCollection.AddRange(System.Linq.Enumerable.ToList(System.Linq.Enumerable.Except(result.QuoteCollection, sortedCollection)));
+
             result.QuoteCollection = sortedCollection;
 
             return this.NextHandler.Execute(unitOfWork, parameter, result);
