@@ -58,6 +58,11 @@ namespace Jalnotec.Rfq.Services.Handlers
 
             this.GetMessageUsers(unitOfWork, quote, out UserProfile toUserProfile, out UserProfile fromUserProfile);
 
+            if (toUserProfile == null || fromUserProfile == null)
+            {
+                return this.NextHandler.Execute(unitOfWork, parameter, result);
+            }
+
             var subject = "Quote number " + quote.OrderNumber + " has been " + action + ".";
             var message = "Quote " + action + " by " + fromUserProfile.UserName + ".";
 
@@ -96,9 +101,14 @@ namespace Jalnotec.Rfq.Services.Handlers
 
             var salesPerson = customerOrder.Salesperson;
 
-            if (salesPerson.SalesManager?.UserProfileId != null && salesPerson.SalesManager.UserProfileId.Value == currentUserProfileId)
+            if (salesPerson?.SalesManager?.UserProfileId != null && salesPerson.SalesManager.UserProfileId.Value == currentUserProfileId)
             {
                 return unitOfWork.GetRepository<UserProfile>().Get(currentUserProfileId);
+            }
+
+            if (salesPerson?.UserProfileId == null)
+            {
+                return null;
             }
 
             return unitOfWork.GetRepository<UserProfile>().Get(salesPerson.UserProfileId.Value);

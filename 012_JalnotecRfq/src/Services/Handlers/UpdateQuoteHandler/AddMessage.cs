@@ -63,6 +63,11 @@ namespace Jalnotec.Rfq.Services.Handlers.UpdateQuoteHandler
 
             GetMessageUsers(unitOfWork, quote, out toUserProfile, out fromUserProfile);
 
+            if (toUserProfile == null || fromUserProfile == null)
+            {
+                return this.NextHandler.Execute(unitOfWork, parameter, result);
+            }
+
             var subject = "Quote number " + quote.OrderNumber + " has been " + verb + ".";
             var message = "Quote " + verb + " by " + fromUserProfile.UserName + ".";
 
@@ -116,7 +121,7 @@ namespace Jalnotec.Rfq.Services.Handlers.UpdateQuoteHandler
 
         /// <summary>
         /// When the current user is the salesperson's sales manager, that manager stands in as the
-        /// sales side. Otherwise the quote's own salesperson is used, and this assumes one is
+        /// sales side. Otherwise the quote's own salesperson is used, or null when none is
         /// assigned with a user profile.
         /// </summary>
         private UserProfile GetSalespersonUserProfile(IUnitOfWork unitOfWork, CustomerOrder customerOrder)
@@ -124,12 +129,17 @@ namespace Jalnotec.Rfq.Services.Handlers.UpdateQuoteHandler
             var userId = SiteContext.Current.UserProfileDto.Id;
             var salesperson = customerOrder.Salesperson;
 
-            if (salesperson.SalesManager?.UserProfileId.HasValue ?? false)
+            if (salesperson?.SalesManager?.UserProfileId.HasValue ?? false)
             {
                 if (salesperson.SalesManager.UserProfileId.Value == userId)
                 {
                     return unitOfWork.GetRepository<UserProfile>().Get(userId);
                 }
+            }
+
+            if (salesperson?.UserProfileId == null)
+            {
+                return null;
             }
 
             return unitOfWork.GetRepository<UserProfile>().Get(salesperson.UserProfileId.Value);

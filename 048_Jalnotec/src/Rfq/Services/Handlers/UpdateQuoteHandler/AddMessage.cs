@@ -60,6 +60,11 @@ namespace Jalnotec.Rfq.Services.Handlers.UpdateQuoteHandler
 
             GetMessageUsers(unitOfWork, customerOrder, out UserProfile toUserProfile, out UserProfile fromUserProfile);
 
+            if (toUserProfile == null || fromUserProfile == null)
+            {
+                return NextHandler.Execute(unitOfWork, parameter, result);
+            }
+
             string subject = $"Quote number {customerOrder.OrderNumber} has been {verb}.";
             // From and to are chosen by the stored quote status, which by now reflects the update.
             string body = $"Quote {verb} by {fromUserProfile.UserName}.";
@@ -112,19 +117,24 @@ namespace Jalnotec.Rfq.Services.Handlers.UpdateQuoteHandler
         /// <summary>
         /// When the current user is the assigned salesperson's sales manager, the manager is the
         /// salesperson side of the message. Otherwise the assigned salesperson's profile is used,
-        /// which requires the quote to have a salesperson with a user profile.
+        /// or null when the quote has no salesperson with a user profile.
         /// </summary>
         private UserProfile GetSalespersonUserProfile(IUnitOfWork unitOfWork, CustomerOrder customerOrder)
         {
             Guid userProfileId = SiteContext.Current.UserProfileDto.Id;
             Salesperson salesperson = customerOrder.Salesperson;
 
-            if (salesperson.SalesManager?.UserProfileId != null)
+            if (salesperson?.SalesManager?.UserProfileId != null)
             {
                 if (salesperson.SalesManager.UserProfileId.Value == userProfileId)
                 {
                     return unitOfWork.GetRepository<UserProfile>().Get(userProfileId);
                 }
+            }
+
+            if (salesperson?.UserProfileId == null)
+            {
+                return null;
             }
 
             return unitOfWork.GetRepository<UserProfile>().Get(salesperson.UserProfileId.Value);
