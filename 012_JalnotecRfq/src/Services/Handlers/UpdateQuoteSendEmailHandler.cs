@@ -160,7 +160,7 @@ namespace Jalnotec.Rfq.Services.Handlers
                     // semicolons. Blank entries from doubled or trailing separators are dropped,
                     // so "a@x;;b@x;" yields two recipients.
                     toList = new[] { "QuoteRequested", "QuoteRejected" }.Contains(parameter.Status)
-                        ? quoteOrder.Salesperson.Email.Split(new[] { ',', ';' })
+                        ? (quoteOrder.Salesperson?.Email ?? string.Empty).Split(new[] { ',', ';' })
                                    .Where(email => !email.IsBlank())
                                    .ToList()
                         : this.BuildEmailValues.BuildQuoteEmailToList(quoteOrder.Id);
@@ -172,7 +172,7 @@ namespace Jalnotec.Rfq.Services.Handlers
                 else
                 {
                     var salesperson = unitOfWork.GetTypedRepository<ISalespersonRepository>().GetByUserProfile(currentUser.Id);
-                    toList = salesperson.Email.Split(new[] { ',', ';' })
+                    toList = (salesperson?.Email ?? string.Empty).Split(new[] { ',', ';' })
                                         .Where(email => !email.IsBlank())
                                         .ToList();
                 }

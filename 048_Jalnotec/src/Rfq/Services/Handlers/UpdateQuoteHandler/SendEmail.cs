@@ -96,7 +96,7 @@ namespace Jalnotec.Rfq.Services.Handlers.UpdateQuoteHandler
             if (parameter.Status == "QuoteRequested" ||
                 parameter.Status == "QuoteRejected" )
             {
-                return quote.Salesperson.Email.Split(new[] { ',', ';' }).Where(email => !email.IsBlank()).ToList();
+                return (quote.Salesperson?.Email ?? string.Empty).Split(new[] { ',', ';' }).Where(email => !email.IsBlank()).ToList();
             }
 
             return this.buildEmailValues.BuildQuoteEmailToList(quote.Id);
