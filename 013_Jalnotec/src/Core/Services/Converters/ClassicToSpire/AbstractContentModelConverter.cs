@@ -39,11 +39,11 @@ namespace Jalnotec.Core.Services.Converters.ClassicToSpire
             }
 
             var fieldValue = GetContentModelFieldValue(itemField, parameter.ContentItem);
-            // General fields go in with Add, so two general rows that map to one name (e.g.
-            // differing only by language) throw.
+            // General fields are keyed by name alone, so of several general rows that map to one
+            // name (e.g. differing only by language) the last one reached is kept.
             if (itemField.FieldType == "General")
             {
-                contentModel.GeneralFields.Add(fieldName, fieldValue);
+                contentModel.GeneralFields[fieldName] = fieldValue;
             }
             else if (IsContextualField(itemField, parameter.ContentItem))
             {
