@@ -14,12 +14,11 @@ namespace Jalnotec.Core.Services.Converters.ClassicToSpire.Widgets
         {
             var itemFields = GetContentItemFieldsForContentItem(parameter);
 
-            // If a size field is absent, FirstOrDefault returns null and reading IntValue throws;
-            // the 3 only covers a present field with no integer value.
-            var leftColumnSize = itemFields.FirstOrDefault(o => o.FieldName == "LeftColumnSize").IntValue ?? 3;
-            var leftCenterColumnSize = itemFields.FirstOrDefault(o => o.FieldName == "LeftCenterColumnSize").IntValue ?? 3;
-            var rightCenterColumnSize = itemFields.FirstOrDefault(o => o.FieldName == "RightCenterColumnSize").IntValue ?? 3;
-            var rightColumnSize = itemFields.FirstOrDefault(o => o.FieldName == "RightColumnSize").IntValue ?? 3;
+            // If a size field is absent or has no integer value, the size defaults to 3.
+            var leftColumnSize = itemFields.FirstOrDefault(o => o.FieldName == "LeftColumnSize")?.IntValue ?? 3;
+            var leftCenterColumnSize = itemFields.FirstOrDefault(o => o.FieldName == "LeftCenterColumnSize")?.IntValue ?? 3;
+            var rightCenterColumnSize = itemFields.FirstOrDefault(o => o.FieldName == "RightCenterColumnSize")?.IntValue ?? 3;
+            var rightColumnSize = itemFields.FirstOrDefault(o => o.FieldName == "RightColumnSize")?.IntValue ?? 3;
 
             // Sizes go in left-to-right order, matching Content0 to Content3 in the zone mapping;
             // all defaults give 3,3,3,3. This override does not call base, so no other fields of
