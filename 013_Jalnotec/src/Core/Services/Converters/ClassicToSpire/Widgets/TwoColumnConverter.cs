@@ -15,10 +15,10 @@ namespace Jalnotec.Core.Services.Converters.ClassicToSpire.Widgets
             Page spirePage,
             ContentModel contentModel)
         {
-            // A missing size field throws; a null IntValue falls back to 6, giving columns 6, 6.
+            // A missing size field or a null IntValue falls back to 6, giving columns 6, 6.
             var fields = this.GetContentItemFieldsForContentItem(parameter);
-            var leftColumnSize = fields.FirstOrDefault(o => o.FieldName == "LeftColumnSize").IntValue ?? 6;
-            var rightColumnSize = fields.FirstOrDefault(o => o.FieldName == "RightColumnSize").IntValue ?? 6;
+            var leftColumnSize = fields.FirstOrDefault(o => o.FieldName == "LeftColumnSize")?.IntValue ?? 6;
+            var rightColumnSize = fields.FirstOrDefault(o => o.FieldName == "RightColumnSize")?.IntValue ?? 6;
 
             contentModel.GeneralFields.Add(
                 "columns",
