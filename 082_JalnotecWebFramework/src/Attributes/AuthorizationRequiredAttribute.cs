@@ -34,7 +34,7 @@ namespace Jalnotec.WebFramework.Attributes
             // signing in.
             if (!authenticationService.IsAuthenticated())
             {
-                filterContext.Result = new RedirectResult("/redirectTo/SignInPage?returnUrl=" + filterContext.HttpContext.Request.ActualUrl());
+                filterContext.Result = new RedirectResult("/redirectTo/SignInPage?returnUrl=" + Uri.EscapeDataString(filterContext.HttpContext.Request.ActualUrl().ToString()));
                 return;
             }
 

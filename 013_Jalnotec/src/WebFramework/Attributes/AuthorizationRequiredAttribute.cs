@@ -26,7 +26,7 @@ namespace Jalnotec.WebFramework.Attributes
       if (!instance.IsAuthenticated())
       {
         // Not signed in: redirect to sign-in with the current URL as return address.
-        filterContext.Result = new RedirectResult("/redirectTo/SignInPage?returnUrl=" + filterContext.HttpContext.Request.ActualUrl());
+        filterContext.Result = new RedirectResult("/redirectTo/SignInPage?returnUrl=" + Uri.EscapeDataString(filterContext.HttpContext.Request.ActualUrl().ToString()));
       }
       else
       {
