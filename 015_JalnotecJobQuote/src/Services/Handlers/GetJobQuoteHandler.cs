@@ -94,9 +94,9 @@ namespace Jalnotec.JobQuote.Services.Handlers
                     }
                 }
 
-                // The currency is matched on CurrencyCode using the symbol value. It stays null
-                // when no code matches.
-                result.Currency = unitOfWork.GetRepository<Currency>().GetTable().FirstOrDefault(x => x.CurrencyCode == result.CurrencySymbol);
+                // The currency is matched on CurrencySymbol using the symbol value. It stays null
+                // when no symbol matches.
+                result.Currency = unitOfWork.GetRepository<Currency>().GetTable().FirstOrDefault(x => x.CurrencySymbol == result.CurrencySymbol);
 
                 // Submitted orders released from this quote carry its order number in
                 // ShipmentQuoteNumber. Carts not yet submitted do not count toward quantity sold.
