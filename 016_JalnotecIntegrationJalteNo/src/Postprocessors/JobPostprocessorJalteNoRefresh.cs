@@ -661,10 +661,13 @@ CREATE TABLE #PimPropertyValue (
                                     row["ParentTable"] = "attributeValue";
                                     row["Name"] = "value";
                                 }
+                                else
+                                {
+                                    continue;
+                                }
 
-                                // Rows that match none of the mappings above leave ParentTable
-                                // unset. ParentTable is NOT NULL, so such a row makes the bulk
-                                // write for this batch fail.
+                                // Rows that match none of the mappings above are skipped,
+                                // because ParentTable and Name are NOT NULL in the work table.
                                 row["ParentId"] = translation.ParentId;
                                 row["LanguageCode"] = translation.Language.LanguageCode;
                                 // A null translated value is kept as a SQL NULL rather than an
