@@ -214,7 +214,7 @@ namespace Jalnotec.Integration.JalteNo.Services
                     // The leaf is found by pimCategoryId first so a category renamed or moved in
                     // the product information system is reused and re-parented instead of
                     // duplicated.
-                    category = this.GetCategory(websiteId, pimCategoryId);
+                    category = pimCategoryId == Guid.Empty ? null : this.GetCategory(websiteId, pimCategoryId);
                     if (category == null)
                     {
                         category = this.GetEntity<Category>(websiteId, parentCategoryId, currentCategoryName);
