@@ -855,8 +855,8 @@ JOIN dbo.Content content
                         while (reader.Read())
                         {
                             var contentManagerId = reader.GetGuid(0);
-                            var originalHtml = reader.GetString(1);
-                            var newHtml = reader.GetString(2);
+                            var originalHtml = reader.IsDBNull(1) ? null : reader.GetString(1);
+                            var newHtml = reader.IsDBNull(2) ? null : reader.GetString(2);
                             var revision = reader.GetInt32(3);
                             var languageId = reader.GetGuid(4);
 
@@ -886,7 +886,7 @@ JOIN dbo.Content content
                     // Compares the stored HTML with the decoded incoming value, so a translation
                     // differing only in entity encoding adds no revision. What gets stored is the
                     // undecoded value.
-                    if (content.Value.Html != HttpUtility.HtmlDecode(content.Value.NewHtml))
+                    if (content.Value.NewHtml != null && content.Value.Html != HttpUtility.HtmlDecode(content.Value.NewHtml))
                     {
                         var extractedDataRow = extractedTranslationPreserveTable.NewRow();
                         extractedDataRow["ContentManagerId"] = content.Key.ContentManagerId;
@@ -1221,7 +1221,11 @@ FROM #Content
                     }
 
                     // rename old attribute value to new attribute value
-                    if (existingAttributeValueToBeDeleted != null)
+                    if (existingAttributeValueToBeDeleted == existingAttributeValue)
+                    {
+                        existingAttributeValue.Value = stringValueBagChange.NewValue.ToString();
+                    }
+                    else if (existingAttributeValueToBeDeleted != null)
                     {
                         // Product links are moved to the new value before the old value is
                         // deleted, so products keep the attribute under its new text.
