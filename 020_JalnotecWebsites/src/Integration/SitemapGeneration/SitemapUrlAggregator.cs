@@ -76,9 +76,9 @@ namespace Jalnotec.Websites.Integration.SitemapGeneration
             // Read on every call, so each added URL costs a repository lookup.
             var maximumBatchSize = this.UnitOfWork.GetTypedRepository<IWebSiteConfigurationRepository>().GetOrCreateByName<int>("SEO_SitemapMaximumUrlNumber", website);
 
-            // Writes only once the batch holds more than the maximum, so a file has maximum + 1
-            // URLs; with 500, the 501st URL triggers the write.
-            if (batch.Count <= maximumBatchSize && (batch.Count <= 0 || !flush))
+            // Writes once the batch reaches the maximum, so a file has at most maximum
+            // URLs; with 500, the 500th URL triggers the write.
+            if (batch.Count < maximumBatchSize && (batch.Count <= 0 || !flush))
             {
                 return;
             }
