@@ -76,7 +76,7 @@ namespace Jalnotec.Websites.Services.Handlers.GetSiteMessageCollectionHandler
                 {
                     // Filtering by language with no codes clears all translations. The inner join
                     // then gives no rows, and base messages come back with no translations.
-                    result.TranslationPropertyQuery = new List<TranslationProperty>().AsQueryable();
+                    result.TranslationPropertyQuery = result.TranslationPropertyQuery.Where(o => false);
                 }
             }
 

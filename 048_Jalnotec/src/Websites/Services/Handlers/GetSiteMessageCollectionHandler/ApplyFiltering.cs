@@ -73,9 +73,9 @@ namespace Jalnotec.Websites.Services.Handlers.GetSiteMessageCollectionHandler
                 }
                 else
                 {
-                    // Filtering by language with no codes gives an empty in-memory query, so
-                    // messages come back without translations.
-                    result.TranslationPropertyQuery = new List<Data.Entities.TranslationProperty>().AsQueryable();
+                    // Filtering by language with no codes gives an empty query, so messages come
+                    // back without translations.
+                    result.TranslationPropertyQuery = result.TranslationPropertyQuery.Where(o => false);
                 }
             }
 
