@@ -393,7 +393,7 @@ namespace Jalnotec.Customers.Services.Handlers
                 // whole field list is returned locked, ignoring AllowShipToAddressEdit.
                 if (billTo.Id.Equals(shipTo.Id))
                 {
-                    return new List<string> {"FirstName", "LastName", "Company", "Country", "Address1", "Address2", "Address3", "City", "State", "PostalCode", "Phone", "Email"};
+                    return new List<string> {"FirstName", "LastName", "CompanyName", "Country", "Address1", "Address2", "Address3", "City", "State", "PostalCode", "Phone", "Email"};
                 }
             }
 
@@ -406,7 +406,7 @@ namespace Jalnotec.Customers.Services.Handlers
 
             if (!settings.ShipToCompanyRequired || !shipTo.CompanyName.IsBlank())
             {
-                disabledList.Add("Company");
+                disabledList.Add("CompanyName");
             }
 
             if (!settings.ShipToFirstNameRequired || !shipTo.FirstName.IsBlank())
