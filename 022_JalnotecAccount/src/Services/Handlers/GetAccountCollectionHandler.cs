@@ -83,6 +83,9 @@ namespace Jalnotec.Account.Services.Handlers
 
 					// Profiles already in the result are skipped so entries added earlier in the
 					// chain are not duplicated.
+					if (siteContext.BillTo == null)
+						return this.CreateErrorServiceResult(result, SubCode.NotFound, string.Format(MessageProvider.Current.Not_Found, "BillTo"));
+
 					foreach (var userProfile in siteContext.BillTo.UserProfiles.Where(up => !result.GetAccountResults.Any(r => r.UserProfile.Id == up.Id)))
 					{
 						result.GetAccountResults.Add(AccountHelper.UpdateGetAccountResult(new GetAccountResult(), unitOfWork, userProfile));

@@ -35,9 +35,14 @@ namespace Jalnotec.Account.Services.Handlers.GetAccountCollectionHandler
         {
             if (parameter.BillToId == null)
             {
-                // With no id given, the bill-to from the site context is used; this must not be
-                // null, because the check below and ApplyFiltering both read its fields.
+                // With no id given, the bill-to from the site context is used; without one the
+                // request ends NotFound, because the check below and ApplyFiltering both read its
+                // fields.
                 result.BillTo = SiteContext.Current.BillTo;
+                if (result.BillTo == null)
+                {
+                    return this.CreateErrorServiceResult<GetAccountCollectionResult>(result, SubCode.NotFound, string.Format(MessageProvider.Current.Not_Found, "BillTo"));
+                }
             }
             else
             {
