@@ -216,7 +216,7 @@ namespace Jalnotec.Account.Services.Handlers
                 result.IsRestrictedProductRemovedFromCart = updateCartResult.IsRestrictedProductRemovedFromCart;
                 this.SiteContextService.SetPersona(new Guid?(), true);
             }
-            result.BillToId = new Guid?(((EntityBase)SiteContext.Current.BillTo).Id).ToString();
+            result.BillToId = SiteContext.Current.BillTo == null ? (string)null : new Guid?(((EntityBase)SiteContext.Current.BillTo).Id).ToString();
             result.ShipToId = SiteContext.Current.ShipTo == null ? (string)null : new Guid?(((EntityBase)SiteContext.Current.ShipTo).Id).ToString();
             result.LanguageCode = SiteContext.Current.LanguageDto.LanguageCode;
             result.CurrencyCode = SiteContext.Current.CurrencyDto.CurrencyCode;
