@@ -44,8 +44,8 @@ namespace Jalnotec.Admin
 		public const string ODataRoutePrefix = "api/v1/admin";
 
 		/// <summary>
-		/// Returns before configuration finishes. The rest runs on a thread-pool thread, so
-		/// requests may arrive before the admin route is mapped.
+		/// Returns after configuration finishes, so the admin route is mapped before requests
+		/// arrive.
 		/// </summary>
 		public void Run(IAppBuilder app, HttpConfiguration config)
 		{
@@ -56,7 +56,7 @@ namespace Jalnotec.Admin
 				return;
 			}
 
-			ThreadPool.QueueUserWorkItem(_ => this.InitializeInBackground(config));
+			this.InitializeInBackground(config);
 		}
 
 		private void InitializeInBackground(HttpConfiguration config)
