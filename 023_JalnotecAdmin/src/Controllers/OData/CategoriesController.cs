@@ -1188,12 +1188,13 @@ namespace Jalnotec.Admin.Controllers.OData
             // here. An empty list skips the loop and returns an empty result.
             var notLoadedCategoryIds = categoryIds.ToList();
             var orphanCategories = new List<CategoryNode>();
+            var loadedNodes = new Dictionary<Guid, CategoryNode>();
 
             // Each pass loads only the ids queued by the previous pass. The loop ends when a pass
             // queues nothing, either because every node reached a root or because a queued parent
             // id matched no row. Nodes whose ancestor is never found stay in orphanCategories and
-            // are left out of the result. A ParentId cycle would keep queuing ids, so the loop
-            // would never end.
+            // are left out of the result. Ids already loaded are never queued again, so a ParentId
+            // cycle ends once each of its ids is loaded.
             while (notLoadedCategoryIds.Count > 0)
             {
                 // Include and ThenInclude load children and grandchildren, because the
@@ -1219,6 +1220,7 @@ namespace Jalnotec.Admin.Controllers.OData
                     {
                         ChildrenLoaded = partialCategory.SubCategories.All(o => !categoryIds.Contains(o.Id)),
                     };
+                    loadedNodes[partialCategoryWithParent.Id] = partialCategoryWithParent;
 
                     // ToList copies the list because matched orphans are removed inside the loop,
                     // and removing from a list while enumerating it throws. Orphans are matched
@@ -1248,12 +1250,24 @@ namespace Jalnotec.Admin.Controllers.OData
                     {
                         categoryWithParents.Add(partialCategoryWithParent);
                     }
+                    else if (loadedNodes.ContainsKey(partialCategoryWithParent.ParentId.Value))
+                    {
+                        var nestedNode = loadedNodes[partialCategoryWithParent.ParentId.Value].SubCategories
+                            .FirstOrDefault(o => o.Id == partialCategoryWithParent.Id);
+                        if (nestedNode != null)
+                        {
+                            nestedNode.SubCategories = partialCategoryWithParent.SubCategories;
+                            nestedNode.ChildrenLoaded = !categoryIds.Contains(nestedNode.Id);
+                        }
+                    }
                     else
                     {
                         orphanCategories.Add(partialCategoryWithParent);
                         notLoadedCategoryIds.Add(partialCategoryWithParent.ParentId.Value);
                     }
                 }
+
+                notLoadedCategoryIds.RemoveAll(loadedNodes.ContainsKey);
             }
 
             return Ok(categoryWithParents.AsQueryable());
