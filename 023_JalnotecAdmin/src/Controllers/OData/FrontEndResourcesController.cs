@@ -575,7 +575,7 @@ namespace Jalnotec.Admin.Controllers.OData
                 // resource.
                 entity.LastEditedVersionNumber = latestVersion != null ? latestVersion.VersionNumber + 1 : 1;
 
-                latestVersion = new FrontEndResourceVersion { VersionNumber = entity.LastEditedVersionNumber };
+                latestVersion = new FrontEndResourceVersion { VersionNumber = entity.LastEditedVersionNumber, Content = latestVersion?.Content };
 
                 entity.Versions.Add(latestVersion);
             }
