@@ -248,16 +248,13 @@ namespace Jalnotec.Admin.Controllers.OData
 
             // Takes the newest published version by CreatedOn, not by version number.
             var lastPublishedVersion = this.Repository.GetTable().Where(o => o.PublishedOn.HasValue && o.ThemeId == theme.Id).OrderByDescending(o => o.CreatedOn).FirstOrDefault();
-            if ((object)lastPublishedVersion == null)
+            if ((object)lastPublishedVersion != null)
             {
-                // A theme with no published version makes the request fail with 400 after the base
-                // delete has already run.
-                throw new HttpException(400, "Published Version for Theme " + theme.Name + " (" + theme.Id + ") was not found.");
+                // A theme with no published version keeps its last edited version number.
+                // Version is stored as a string and must parse as an integer, e.g. "7" gives 7; any
+                // other text throws FormatException.
+                theme.LastEditedVersionNumber = int.Parse(lastPublishedVersion.Version);
             }
-
-            // Version is stored as a string and must parse as an integer, e.g. "7" gives 7; any
-            // other text throws FormatException.
-            theme.LastEditedVersionNumber = int.Parse(lastPublishedVersion.Version);
             theme.LastEditedById = AdminContext.Current.UserProfile.Id;
             theme.LastEditedOn = DateTimeProvider.Current.Now;
             
