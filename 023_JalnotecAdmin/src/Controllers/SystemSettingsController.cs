@@ -63,7 +63,7 @@ namespace Jalnotec.Admin.Controllers
                     settingsList.Add(new SystemSetting
                                         {
                                             Name = setting,
-                                            Value = appSettingValue.ToString(),
+                                            Value = appSettingValue?.ToString(),
                                             WebsiteId = null
                                         });
                 }
