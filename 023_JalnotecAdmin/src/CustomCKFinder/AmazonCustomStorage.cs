@@ -140,7 +140,7 @@ namespace Jalnotec.Admin.CustomCKFinder
             var request = new ListObjectsRequest()
             {
                 BucketName = this._bucket,
-                Prefix = amazonPath.TrimStart('/') + searchText,
+                Prefix = ModifyPath(amazonPath.TrimStart('/') + searchText),
                 Delimiter = "/",
                 Marker = string.Empty
             };
