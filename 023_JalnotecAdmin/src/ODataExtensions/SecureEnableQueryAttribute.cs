@@ -74,9 +74,9 @@ namespace Jalnotec.Admin.ODataExtensions
 
         private void CheckSelectExpandQuery(HttpRequestMessage request, ODataQueryOptions queryOptions, EntityDefinitionDto entityDefinition, ICollection<string> hiddenProperties)
         {
-            // Holds every property declared exactly as ICollection<T>, hidden or not; hiddenness
+            // Holds every declared property, hidden or not; hiddenness
             // is tested where it is used.
-            var hiddenCollectionProperties = entityDefinition.Properties.Where(o => o.PropertyType.IsGenericType && o.PropertyType.GetGenericTypeDefinition() == typeof(ICollection<>)).ToArray();
+            var hiddenCollectionProperties = entityDefinition.Properties.ToArray();
 
             // Queries without $select or $expand have nothing to check here.
             if (queryOptions.SelectExpand?.SelectExpandClause == null)
@@ -104,8 +104,8 @@ namespace Jalnotec.Admin.ODataExtensions
                 }
                 else if (selectedItem is ExpandedReferenceSelectItem expandedReferenceSelectItem)
                 {
-                    // The name compared is the expanded item's navigation source name.
-                    string propertyName = expandedReferenceSelectItem.NavigationSource.Name;
+                    // The name compared is the expanded navigation property's name.
+                    string propertyName = ((NavigationPropertySegment)expandedReferenceSelectItem.PathToNavigationProperty.LastSegment).NavigationProperty.Name;
                     foreach (var property in hiddenCollectionProperties.Where(p => propertyName.EqualsIgnoreCase(p.Name) && hiddenProperties.Contains(p.Name.ToLowerInvariant())))
                     {
                         ThrowResponseException(request, new ODataErrorException($"Requested expand property {property.Name} is hidden for you."));
@@ -125,7 +125,9 @@ namespace Jalnotec.Admin.ODataExtensions
                     typeof(AnyNode),
                     typeof(BinaryOperatorNode),
                     typeof(ConvertNode),
-                    typeof(SingleValuePropertyAccessNode)
+                    typeof(SingleValuePropertyAccessNode),
+                    typeof(SingleValueFunctionCallNode),
+                    typeof(UnaryOperatorNode)
                 };
 
                 // Throws on the first hidden property found, so at most one is reported.
@@ -171,6 +173,17 @@ namespace Jalnotec.Admin.ODataExtensions
                             // A ConvertNode wraps an implicitly cast operand; its source is
                             // checked instead.
                             CheckFilter(((ConvertNode)node).Source);
+                        }
+                    }
+                    else if (node is UnaryOperatorNode unaryOperatorNode)
+                    {
+                        CheckFilter(unaryOperatorNode.Operand);
+                    }
+                    else if (node is SingleValueFunctionCallNode singleValueFunctionCallNode)
+                    {
+                        foreach (var parameter in singleValueFunctionCallNode.Parameters.OfType<SingleValueNode>())
+                        {
+                            CheckFilter(parameter);
                         }
                     }
                 }
