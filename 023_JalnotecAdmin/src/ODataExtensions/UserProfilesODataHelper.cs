@@ -78,10 +78,10 @@ namespace Jalnotec.Admin.ODataExtensions
             IAuthenticationService authenticationService)
         {
             var userNames = authenticationService.GetAllUsersWithRoles(roles).ToArray();
-            // When no user holds any of the roles, the query is returned unfiltered.
+            // When no user holds any of the roles, the query returns no users.
             if (!userNames.Any())
             {
-                return query;
+                return query.Where(o => false);
             }
 
             return query.Where(o => userNames.Contains(o.UserName));
