@@ -274,6 +274,9 @@ namespace Jalnotec.Admin.Services
         {
             var themeVersion = this.GetCurrentThemeVersion(theme);
 
+            if (themeVersion.Id.Equals(copyFromThemeVersion.Id) && !themeVersion.PublishedOn.HasValue)
+                return themeVersion;
+
             // If the latest version is published, a new version is added. Otherwise the
             // unpublished latest is reused and emptied. The net effect is that at most one
             // unpublished version exists at the head.
