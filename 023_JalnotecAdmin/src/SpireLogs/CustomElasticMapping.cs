@@ -32,7 +32,11 @@ namespace Jalnotec.Admin.SpireLogs
 
             if (sourceType == typeof(SpireLog))
             {
-                ((SpireLog)result).Timestamp = DateTimeOffset.Parse(sourceDocument["@timestamp"].ToString());
+                var timestamp = sourceDocument["@timestamp"];
+                if (timestamp != null && timestamp.Type != JTokenType.Null)
+                {
+                    ((SpireLog)result).Timestamp = timestamp.ToObject<DateTimeOffset>();
+                }
             }
 
             return result;
