@@ -31,14 +31,14 @@ namespace Jalnotec.Budget.Services.Handlers
 
         public override GetAvailableBudgetBalanceResult Execute(IUnitOfWork unitOfWork, GetAvailableBudgetBalanceParameter parameter, GetAvailableBudgetBalanceResult result)
         {
-            Currency currencyCode = SiteContext.Current.BillTo.Currency ?? unitOfWork.GetTypedRepository<ICurrencyRepository>().GetDefault(SiteContext.Current.WebsiteDto.Id);
-
             var billTo = unitOfWork.GetRepository<Customer>().Get(parameter.BillToId);
 
             if (billTo == null)
             {
                 return this.CreateErrorServiceResult(result, SubCode.NotFound, string.Format(MessageProvider.Current.Not_Found, "Bill To"));
             }
+
+            Currency currencyCode = billTo.Currency ?? unitOfWork.GetTypedRepository<ICurrencyRepository>().GetDefault(SiteContext.Current.WebsiteDto.Id);
 
             var shipTo = unitOfWork.GetRepository<Customer>().Get(parameter.ShipToId);
 
@@ -80,9 +80,9 @@ namespace Jalnotec.Budget.Services.Handlers
 
                 var budgetBalance = customerBudgetReviewDtos.Where(x=>x.StartDate != default(DateTime) && x.StartDate <= DateTimeProvider.Current.Now).Sum(customerBudgetReview => customerBudgetReview.CurrentFiscalYearBudget);
                 var actualAmount = 0m;
-                if (customerBudgetReviewDtos.Any())
+                if (customerBudgetReviewDtos.Any(x => x.StartDate != default(DateTime)))
                 {
-                    actualAmount = BudgetHelper.GetBudgetActualAmount(billTo, shipTo, userProfile, customerBudgetReviewDtos[0].StartDate, DateTime.UtcNow, currencyCode, unitOfWork);
+                    actualAmount = BudgetHelper.GetBudgetActualAmount(billTo, shipTo, userProfile, customerBudgetReviewDtos.First(x => x.StartDate != default(DateTime)).StartDate, DateTime.UtcNow, currencyCode, unitOfWork);
                 }
 
                 result.AvailableBudgetBalance = budgetBalance - actualAmount;
