@@ -38,9 +38,10 @@ namespace Jalnotec.Budget.Services.Handlers.Helpers
 
 			var budgetActualAmount = default(decimal);
 
+			var periodEndExclusive = periodEndDate.AddDays(1);
 			var orderList = unitOfWork.GetRepository<OrderHistory>().GetTable()
 				.Where(o => o.CustomerNumber.Equals(customer.CustomerNumber))
-				.Where(o => o.OrderDate > periodStartDate && o.OrderDate < periodEndDate)
+				.Where(o => o.OrderDate >= periodStartDate && o.OrderDate < periodEndExclusive)
 				.ToList();
 
 			var currencyRate = unitOfWork.GetTypedRepository<ICurrencyRateRepository>().GetCurrentCurrencyRate(currency.Id);
@@ -273,8 +274,8 @@ namespace Jalnotec.Budget.Services.Handlers.Helpers
 			var startDate2 = DateTime.MinValue;
 			// A null or unparsable value yields DateTime.MinValue, which callers treat as an unset
 			// period.
-			if (temp != null)
-				DateTime.TryParse(temp.ToString(), out startDate2);
+			if (temp != null && DateTimeOffset.TryParse(temp.ToString(), out var parsedOffset))
+				startDate2 = parsedOffset.DateTime;
 			return startDate2;
 		}
 	}
