@@ -86,9 +86,13 @@ namespace Jalnotec.Budget.Services.Handlers
                 {
                     customerBudget = customerBudgets.FirstOrDefault(c => c.CustomerId == customer.Id && c.ShipToCustomerId == shipTo.Id);
                 }
-                else
+                else if (parameter.UserProfileId == Guid.Empty && parameter.ShipToId == Guid.Empty)
                 {
                     customerBudget = customerBudgets.FirstOrDefault(c => c.CustomerId == customer.Id && c.ShipToCustomerId == null && c.UserProfileId == null);
+                }
+                else
+                {
+                    return this.CreateErrorServiceResult(result, SubCode.NotFound, string.Format(MessageProvider.Current.Not_Found, "UserProfile or ShipTo"));
                 }
                 
                 var createNewCustomerbudget = customerBudget == null;

@@ -1,9 +1,11 @@
+using System;
 using System.Linq;
 using Jalnotec.Budget.Services.Parameters;
 using Jalnotec.Budget.Services.Results;
 using Jalnotec.Core.Context;
 using Jalnotec.Core.Interfaces.Data;
 using Jalnotec.Core.Interfaces.Dependency;
+using Jalnotec.Core.Providers;
 using Jalnotec.Core.Services.Handlers;
 using Jalnotec.Data.Entities;
 using Jalnotec.Data.Entities.Extensions;
@@ -42,6 +44,11 @@ namespace Jalnotec.Budget.Services.Handlers.UpdateBudgetHandler
 			if (getBudgetResult.ResultCode != Core.Services.ResultCode.Success)
 			{
 				return this.CreateErrorServiceResult(result, getBudgetResult.SubCode, getBudgetResult.Message);
+			}
+
+			if ((parameter.UserProfileId != Guid.Empty && getBudgetResult.UserProfile == null) || (parameter.ShipToId != Guid.Empty && getBudgetResult.ShipTo == null))
+			{
+				return this.CreateErrorServiceResult(result, Core.Services.SubCode.NotFound, string.Format(MessageProvider.Current.Not_Found, "UserProfile or ShipTo"));
 			}
 
 			var billTo = SiteContext.Current.BillTo;
