@@ -152,9 +152,8 @@ namespace Jalnotec.Catalog.Services.Handlers
                     ConfigDataSet = configDataSet
                 };
 
-                // Dictionary.Add throws ArgumentException on a repeated product id, and the caller
-                // catches only DataException.
-                pricingServiceParameters.Add(product.Id, productPricingServiceParameters);
+                // A repeated product id keeps the parameters of its last entry.
+                pricingServiceParameters[product.Id] = productPricingServiceParameters;
             }
 
             GetProductPricingParameter priceParameter;
