@@ -163,7 +163,7 @@ namespace Jalnotec.CKFinder
 				return Array.Empty<string>();
 			}
 
-			return additionalExtensions.Trim().TrimStart('.').Split(',').Select(x => x.Trim()).ToArray();
+			return additionalExtensions.Trim().Split(',').Select(x => x.Trim().TrimStart('.')).ToArray();
 		}
 
 		private string[] GetAllowedExtensions()

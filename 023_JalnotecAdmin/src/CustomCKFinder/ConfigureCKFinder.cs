@@ -154,9 +154,8 @@ namespace Jalnotec.Admin.CustomCKFinder
                 return new string[0];
             }
 
-            // TrimStart removes dots only before the first entry, so later entries written like
-            // ".def" keep their dot.
-            return allowedExtensions.Trim().TrimStart('.').Split(',').Select(x => x.Trim()).ToArray();
+            // Each entry loses its leading dots, so ".abc, .def" gives "abc" and "def".
+            return allowedExtensions.Trim().Split(',').Select(x => x.Trim().TrimStart('.')).ToArray();
         }
     }
 }
