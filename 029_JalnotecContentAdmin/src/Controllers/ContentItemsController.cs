@@ -94,7 +94,7 @@ namespace Jalnotec.ContentAdmin.Controllers
             // allKeys mixes two kinds of key. First come the variant keys of default-variant pages
             // on the current website, in multi-variant groups, whose item or fields are
             // unpublished. Then come the content keys of pages with an unpublished page state.
-            // Nothing separates the two sets, so a number found in both is processed twice.
+            // A number found in both sets is processed once.
             var allKeys = contents.Where(item =>
                                     item.VariantKey != null
                                     && variantsWithMultiples.Contains((int?)item.VariantKey)
@@ -104,7 +104,7 @@ namespace Jalnotec.ContentAdmin.Controllers
                                     && item.WebsiteId == (Guid?)ContentContextProvider.CurrentWebsite.Id)
                                 .Select(item => item.VariantKey.Value)
                                 .Distinct()
-                                .Concat(
+                                .Union(
                                     keys.Distinct());
 
             // ToList runs the combined query once, before the per-key database calls inside the
