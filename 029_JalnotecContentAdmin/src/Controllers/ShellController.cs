@@ -212,6 +212,8 @@ namespace Jalnotec.ContentAdmin.Controllers
             return this.Content("The Page State has been regenerated.");
         }
 
+        [AuthorizationRequired(
+            AllowedRoles = new[] { "BRARETIA_ContentEditor", "BRARETIA_ContentApprover", "BRARETIA_ContentAdmin", "BRARETIA_FrontEndDev", "BRARETIA_Implementer" })]
         public ActionResult RedoPageStateForKey(int key)
         {
             this.PageStateService.UpdateAll(key);
