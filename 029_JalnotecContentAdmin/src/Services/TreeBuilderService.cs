@@ -237,9 +237,9 @@ namespace Jalnotec.ContentAdmin.Services
                 // Wrapping in UnmatchingContentPageState lets PopulateContentPageNode mark these
                 // nodes with "hl-nonmatch".
                 var states = new List<ContentPageState> { new UnmatchingContentPageState { ContentKey = state.ContentKey, VariantKey = state.VariantKey, Name = state.Name, SortOrder = state.SortOrder } };
-                // Add throws on a duplicate key, so this relies on the keys being absent from the
-                // matching set, which holds because only non-matching keys were queued.
-                this.statesMatchingFilters.Add(state.VariantKey + "-" + state.ContentKey, states);
+                // The keys are absent from the matching set because only non-matching keys were
+                // queued; several rows for one key keep a single entry.
+                this.statesMatchingFilters[state.VariantKey + "-" + state.ContentKey] = states;
             }
         }
 
@@ -428,8 +428,8 @@ namespace Jalnotec.ContentAdmin.Services
                 contentPageNode.HasChildren = true;
                 // Children are ordered with experiment variants first, then variants, then plain
                 // pages, each group by SortOrder. A child that is both an experiment variant and a
-                // variant appears in both of the first two groups.
-                contentPageNode.Children = contentPageNode.Children.Where(o => o.IsExperimentVariant).OrderBy(o => o.SortOrder).Concat(contentPageNode.Children.Where(o => o.IsVariant).OrderBy(o => o.SortOrder)).Concat(contentPageNode.Children.Where(o => !o.IsExperimentVariant && !o.IsVariant).OrderBy(o => o.SortOrder)).ToList();
+                // variant is placed in the first group only.
+                contentPageNode.Children = contentPageNode.Children.Where(o => o.IsExperimentVariant).OrderBy(o => o.SortOrder).Concat(contentPageNode.Children.Where(o => o.IsVariant && !o.IsExperimentVariant).OrderBy(o => o.SortOrder)).Concat(contentPageNode.Children.Where(o => !o.IsExperimentVariant && !o.IsVariant).OrderBy(o => o.SortOrder)).ToList();
                 // The default variant is not counted as an extra variant.
                 contentPageNode.VariantsCount = contentPageNode.Children.Count(x => x.IsVariant && !x.IsDefaultVariant);
             }
