@@ -247,7 +247,7 @@ namespace Jalnotec.ContentLibrary.Pages
                 // When an alternate URL normalizes to the same address as the canonical one, the
                 // language key is appended as setContextLanguageCode, so "fr" gives
                 // "...?setContextLanguageCode=fr".
-                return UrlUtilities.NormalizeUrl(this.canonicalUrl) == UrlUtilities.NormalizeUrl(newUrl) ? newUrl + "?setContextLanguageCode=" + url.Key : newUrl;
+                return UrlUtilities.NormalizeUrl(this.CanonicalUrl) == UrlUtilities.NormalizeUrl(newUrl) ? newUrl + "?setContextLanguageCode=" + url.Key : newUrl;
             });
         }
 
