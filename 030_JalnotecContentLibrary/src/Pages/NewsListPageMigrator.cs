@@ -40,9 +40,9 @@ namespace Jalnotec.ContentLibrary.Pages {
                 MigratePageToNewsListView(newsPageContentItem);
             }
 
-            // The marker is written after all pages are saved, and is not followed by a Save in
-            // this method.
+            // The marker is written and saved after all pages are saved.
             UnitOfWork.GetRepository<DatabaseScript>().Insert(new DatabaseScript { ScriptName = PseudoScriptName });
+            UnitOfWork.Save();
         }
 
         /// <summary>
@@ -53,7 +53,8 @@ namespace Jalnotec.ContentLibrary.Pages {
             .Where(contentItem => contentItem.Class == "NewsList"
                                   && contentItem.WebsiteId == ContentContextProvider.CurrentWebsite.Id
                                   && !ContentItemRepository.GetTable().Any(sameContentItem => sameContentItem.IsRetracted
-                                                                                              && sameContentItem.ContentKey == contentItem.ContentKey)).ToList();
+                                                                                              && sameContentItem.ContentKey == contentItem.ContentKey)).ToList()
+            .GroupBy(contentItem => contentItem.ContentKey).Select(group => group.First()).ToList();
 
 
         private bool AlreadyRanMigrator() => UnitOfWork.GetRepository<DatabaseScript>().GetTable().Any(o => o.ScriptName == PseudoScriptName);
