@@ -42,6 +42,7 @@ namespace Jalnotec.ContentLibrary.Pages {
             }
 
             UnitOfWork.GetRepository<DatabaseScript>().Insert(new DatabaseScript { ScriptName = PseudoScriptName });
+            UnitOfWork.Save();
         }
 
         /// <summary>
@@ -51,7 +52,8 @@ namespace Jalnotec.ContentLibrary.Pages {
             .Where(contentItem => contentItem.Class == "NewsPage"
                                   && contentItem.WebsiteId == ContentContextProvider.CurrentWebsite.Id
                                   && !ContentItemRepository.GetTable().Any(sameContentItem => sameContentItem.IsRetracted
-                                                                                              && sameContentItem.ContentKey == contentItem.ContentKey)).ToList();
+                                                                                              && sameContentItem.ContentKey == contentItem.ContentKey)).ToList()
+            .GroupBy(contentItem => contentItem.ContentKey).Select(group => group.First()).ToList();
 
 
         private bool AlreadyRanMigrator() => UnitOfWork.GetRepository<DatabaseScript>().GetTable().Any(o => o.ScriptName == PseudoScriptName);
