@@ -35,7 +35,7 @@ namespace Jalnotec.ContentLibrary
 
             // Line breaks become <br/> so the plain text report keeps its lines when shown in a
             // browser.
-            return this.Content(allPages.Replace(System.Environment.NewLine, "<br/>"));
+            return this.Content(HttpUtility.HtmlEncode(allPages).Replace(System.Environment.NewLine, "<br/>"));
         }
     }
 }

@@ -36,7 +36,7 @@ namespace Jalnotec.Admin.Controllers
 
             // The converter's report is line-separated text, so newlines become <br/> to show line
             // by line in HTML.
-            return this.Content(this.WebPageConverter.ToCmsPages().Replace(Environment.NewLine, "<br/>"));
+            return this.Content(System.Web.HttpUtility.HtmlEncode(this.WebPageConverter.ToCmsPages()).Replace(Environment.NewLine, "<br/>"));
         }
     }
 }
