@@ -436,7 +436,7 @@ namespace Jalnotec.Core.BootStrapper
                     {
                         // A property found on the group wins; the system setting provider is asked
                         // only when no value was found, with the attribute Value as default.
-                        value = prop.GetValue(container).ToString();
+                        value = prop.GetValue(container)?.ToString();
                     }
                 }
 
