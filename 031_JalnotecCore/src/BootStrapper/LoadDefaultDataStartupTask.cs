@@ -73,6 +73,10 @@ namespace Jalnotec.Core.BootStrapper
                 {
                     LogHelper.For(this).Warn("Failure finding type for ISearchDefaultDataLoader, unable to load default data.\n", activationException);
                 }
+                catch (InvalidOperationException invalidOperationException) when (this.serviceProvider.GetService<ISearchDefaultDataLoader>() == null)
+                {
+                    LogHelper.For(this).Warn("Failure finding type for ISearchDefaultDataLoader, unable to load default data.\n", invalidOperationException);
+                }
                 this.AddApplicationMessages();
 
                 // Save all changes to the database
