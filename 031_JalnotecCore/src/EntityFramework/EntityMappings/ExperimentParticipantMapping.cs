@@ -9,7 +9,7 @@ namespace Jalnotec.Core.EntityFramework.EntityMappings
         {
             // Every participant needs an experiment, and the ExperimentId foreign key is named
             // explicitly.
-            HasRequired(e => e.Experiment).WithMany().HasForeignKey(e => e.ExperimentId);
+            HasRequired(e => e.Experiment).WithMany(x => x.Participants).HasForeignKey(e => e.ExperimentId);
             // Subtotal uses five decimals to match order money values.
             Property(e => e.OrderSubtotal).HasPrecision(18, 5);
         }
