@@ -24,12 +24,12 @@ namespace Jalnotec.Core.EntityFramework.EntityMappings
 			  m.MapRightKey("ProductId");
 		  });
 
-			// In this view the restriction group is the left key, so the column order must match.
+			// The left key is the configured website side and the right key the restriction group.
 			HasMany(e => e.RestrictionGroups).WithMany(e => e.Websites).Map(m =>
 		  {
 			  m.ToTable("RestrictionGroupWebsiteView");
-			  m.MapLeftKey("RestrictionGroupId");
-			  m.MapRightKey("WebSiteId");
+			  m.MapLeftKey("WebSiteId");
+			  m.MapRightKey("RestrictionGroupId");
 		  });
 			// Experiments need a website and block its deletion rather than cascade.
 			HasMany(e => e.Experiments).WithRequired(e => e.Website).WillCascadeOnDelete(false);
