@@ -33,8 +33,8 @@ namespace Jalnotec.Core.HealthCheck
             if (validatedPermissions == false)
             {
                 var result = await this.ExecuteSqlAsync("SELECT * FROM sys.fn_my_permissions(null, 'database') WHERE permission_name = 'CREATE SCHEMA'");
-                // Healthy here means the query ran without error; an empty result set still counts
-                // as success.
+                // Healthy here means the query ran without error and returned a row; an empty result
+                // set counts as failure.
                 if (result.Status == HealthCheckStatus.Healthy)
                 {
                     validatedPermissions = true;
@@ -60,7 +60,11 @@ namespace Jalnotec.Core.HealthCheck
                         // endpoint.
                         command.CommandTimeout = 3;
 
-                        await command.ExecuteScalarAsync().ConfigureAwait(false);
+                        var scalar = await command.ExecuteScalarAsync().ConfigureAwait(false);
+                        if (scalar == null)
+                        {
+                            return HealthCheckResult.Unhealthy("Query returned no rows.", (Exception)null);
+                        }
 
                         var result = HealthCheckResult.Healthy();
                         // Only success is cached, so failures are retried on every call.
