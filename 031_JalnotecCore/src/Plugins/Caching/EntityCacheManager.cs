@@ -225,16 +225,23 @@ namespace Jalnotec.Core.Plugins.Caching
 
             Task.Factory.StartNew(() =>
             {
-                this.InitializeCacheState();
-
-                foreach (var name in this.CacheableEntities.Select(o => o.Key))
+                try
                 {
-                    this.CacheEntity(name, this.GetCurrentCacheId(name));
-                }
+                    this.InitializeCacheState();
 
-                // Set before the timers start, so the health check can pass while monitoring is
-                // not yet running.
-                EntityCacheIsLoaded = true;
+                    foreach (var name in this.CacheableEntities.Select(o => o.Key))
+                    {
+                        this.CacheEntity(name, this.GetCurrentCacheId(name));
+                    }
+
+                    // Set before the timers start, so the health check can pass while monitoring is
+                    // not yet running.
+                    EntityCacheIsLoaded = true;
+                }
+                catch (Exception ex)
+                {
+                    LogHelper.For(this).Error("Unable to load entity cache: " + ex.Message, ex);
+                }
 
                 this.StartMonitoringCache();
             });
@@ -619,13 +626,7 @@ namespace Jalnotec.Core.Plugins.Caching
                     con.Open();
 
                     var reader = com.ExecuteReader();
-                    // An empty result leaves the old dictionary and Guid as they were, so the same
-                    // reload is tried again on later ticks.
-                    if (!reader.HasRows)
-                    {
-                        return;
-                    }
-
+                    // An empty result stores an empty set under the current Guid.
                     while (reader.Read())
                     {
                         // A duplicate key throws and fails the whole load, keeping the previous
