@@ -113,8 +113,8 @@ namespace Jalnotec.Core.Plugins.CriteriaTypes
 			if (argumentPropertyType != typeof(string))
 			{
 				// SimpleValue is converted with Convert.ChangeType using the current culture, and
-				// that conversion throws for nullable or enum property types.
-				var right = Expression.Constant(Convert.ChangeType(ruleClause.SimpleValue, argumentPropertyType));
+				// that conversion throws for enum property types.
+				var right = Expression.Constant(Convert.ChangeType(ruleClause.SimpleValue, Nullable.GetUnderlyingType(argumentPropertyType) ?? argumentPropertyType), argumentPropertyType);
 				return Expression.MakeBinary(expressionType, left, right);
 			}
 

@@ -267,9 +267,10 @@ namespace Jalnotec.Core.Plugins.RulesEngine
             ConstantExpression convertableConstant;
             if (argumentPropertyType != typeof(string))
             {
-                // Other types go through Convert.ChangeType with the current culture, so an int
-                // property with "5" compares against 5. A type that cannot convert throws here.
-                convertableConstant = Expression.Constant(Convert.ChangeType(ruleClause.SimpleValue, argumentPropertyType));
+                // Other types go through Convert.ChangeType with the current culture (to the
+                // underlying type of a nullable one), so an int property with "5" compares against 5.
+                // A type that cannot convert throws here.
+                convertableConstant = Expression.Constant(Convert.ChangeType(ruleClause.SimpleValue, Nullable.GetUnderlyingType(argumentPropertyType) ?? argumentPropertyType), argumentPropertyType);
                 return Expression.MakeBinary(expressionType, member, convertableConstant);
             }
 
