@@ -10,6 +10,6 @@ namespace Jalnotec.Core.Plugins.CurrentLocationProvider
         /// Receives the profile, bill-to, ship-to and IP address in one call and returns a
         /// LocationDto from the geocoder namespace.
         /// </summary>
-        LocationDto GetCurrentLocation(UserProfile userProfile, Customer billTo, Customer shipTo, string ipAddress);
+        LocationDto GetCurrentLocation(UserProfile userProfile, global::Jalnotec.Data.Entities.Customer billTo, global::Jalnotec.Data.Entities.Customer shipTo, string ipAddress);
     }
 }
