@@ -402,7 +402,6 @@ namespace Jalnotec.Core.Plugins
 				Expression expression1 = null;
 				foreach (RuleClause ruleClause in executionOrder)
 				{
-					condition = ruleClause.Condition;
 					if (ruleClause.CriteriaType == "Object")
 					{
 						if (ruleClause.CriteriaObject.EqualsIgnoreCase("Product"))
@@ -456,9 +455,14 @@ namespace Jalnotec.Core.Plugins
 							}
 						}
 					}
+					condition = ruleClause.Condition;
 				}
-				// A group whose clauses were all skipped leaves expression1 null, and combining it
-				// with Or or And throws.
+				// A group whose clauses were all skipped leaves expression1 null and is left out
+				// of the match.
+				if (expression1 == null)
+				{
+					continue;
+				}
 				if (expression == null)
 				{
 					expression = expression1;

@@ -450,8 +450,10 @@ namespace Jalnotec.Plugins.RulesEngines
                 Expression ruleExpression = null;
                 foreach (var rule in rulesToExecute)
                 {
-                    // Condition is taken before the type check, so a skipped rule's condition
-                    // still decides how the next rule or group is joined.
+                    // As in the SQL, a rule's condition joins it to the rule after it. It is taken
+                    // before the type check, so a skipped rule's condition still decides how the
+                    // next rule or group is joined.
+                    var joinOperator = conditionalOperator;
                     conditionalOperator = rule.Condition;
                     if (rule.CriteriaType != "Object")
                     {
@@ -477,7 +479,7 @@ namespace Jalnotec.Plugins.RulesEngines
                             {
                                 ruleExpression = currentExpression;
                             }
-                            else if (conditionalOperator == RuleClauseConditionOperator.And.ToString())
+                            else if (joinOperator == RuleClauseConditionOperator.And.ToString())
                             {
                                 // Expression.And and Or are non-short-circuit, so every comparison
                                 // is evaluated.
@@ -505,7 +507,7 @@ namespace Jalnotec.Plugins.RulesEngines
                             {
                                 ruleExpression = currentExpression;
                             }
-                            else if (conditionalOperator == RuleClauseConditionOperator.And.ToString())
+                            else if (joinOperator == RuleClauseConditionOperator.And.ToString())
                             {
                                 ruleExpression = Expression.And(ruleExpression, currentExpression);
                             }
@@ -515,6 +517,12 @@ namespace Jalnotec.Plugins.RulesEngines
                             }
                         }
                     }
+                }
+
+                // A group of rules that are all skipped here is left out of the match.
+                if (ruleExpression == null)
+                {
+                    continue;
                 }
 
                 if (expression == null)
