@@ -27,8 +27,8 @@ namespace Jalnotec.Core.Plugins.StorageProvider
 
         public virtual string GetStoragePath(string url)
         {
-            // Gets the public URL for the argument, then maps the result back with UnModifyPath.
-            return this.UnModifyPath(this.StorageProvider.GetPublicUrl(url));
+            // Gets the storage path for the argument, then maps the result back with UnModifyPath.
+            return this.UnModifyPath(this.StorageProvider.GetStoragePath(url));
         }
 
         public virtual IStorageFile GetFile(string path)

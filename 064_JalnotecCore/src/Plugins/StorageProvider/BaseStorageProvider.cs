@@ -27,12 +27,12 @@ public abstract class BaseStorageProvider
   }
 
   /// <summary>
-  /// Maps the public URL back through UnModifyPath, the reverse of the mapping the other members
-  /// apply.
+  /// Maps the public URL to its storage path and back through UnModifyPath, the reverse of the
+  /// mapping the other members apply.
   /// </summary>
   public virtual string GetStoragePath(string url)
   {
-    return this.UnModifyPath(this.StorageProvider.GetPublicUrl(url));
+    return this.UnModifyPath(this.StorageProvider.GetStoragePath(url));
   }
 
   public virtual IStorageFile GetFile(string path)
