@@ -81,9 +81,8 @@ namespace Jalnotec.Core.Services.CopyServices
         {
             Match match = regex.Match(input);
 
-            // A failed match still has two groups, with an empty capture in the second, so a name
-            // ending in plain "Copy" reaches the conversion with an empty value.
-            if (match.Groups.Count > 1)
+            // Only a successful match, such as "Copy(3)", reaches the conversion.
+            if (match.Success)
             {
                 var capturedNumber = Convert.ToInt32(match.Groups[1].Value);
                 maxNumber = capturedNumber > maxNumber ? capturedNumber : maxNumber;
