@@ -80,7 +80,7 @@ namespace Jalnotec.Core.Services.CopyServices
         {
             Match match = regex.Match(input);
 
-            if (match.Groups.Count > 1)
+            if (match.Success)
             {
                 var capturedNumber = Convert.ToInt32(match.Groups[1].Value);
                 maxNumber = capturedNumber > maxNumber ? capturedNumber : maxNumber;
