@@ -13,6 +13,13 @@ namespace Jalnotec.Core.Services.Exceptions
             this.DependencyNumber = dependencyNumber;
         }
 
+        protected HandlerException(SerializationInfo info, StreamingContext context)
+            : base(info, context)
+        {
+            this.DependencyNumber = info.GetInt32("DependencyNumber");
+            this.HandlerName = info.GetString("HandlerName");
+        }
+
         public int DependencyNumber { get; }
 
         public string HandlerName { get; }
