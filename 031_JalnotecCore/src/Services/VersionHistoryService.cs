@@ -62,6 +62,12 @@ namespace Jalnotec.Core.Services
             // with no actions and every action runs again.
             var currentVersion = GetCurrentEntry(versionHistoryType, unitOfWork.GetRepository<VersionHistory>());
 
+            if (currentVersion == null)
+            {
+                unitOfWork.Close();
+                return;
+            }
+
             unitOfWork.GetRepository<VersionHistoryAction>().Insert(new VersionHistoryAction
             {
                 Name = actionName,
@@ -79,7 +85,7 @@ namespace Jalnotec.Core.Services
 
             // Names match ignoring case, so "Seed" and "seed" count as one action.
             return GetCurrentEntry(versionHistoryType, unitOfWork.GetRepository<VersionHistory>())
-                .VersionHistoryActions.Any(o => o.Name.EqualsIgnoreCase(actionName));
+                ?.VersionHistoryActions.Any(o => o.Name.EqualsIgnoreCase(actionName)) == true;
         }
 
         /// <summary>
