@@ -68,7 +68,7 @@ namespace Jalnotec.Core.SystemSetting
             this.GetValue(defaultValue, isEncrypted, overriddenWebsiteId, name);
         
         public bool GetGlobalValue<T>(string name, bool isEncrypted, out string value) =>
-            this.TryGetValue(name, isEncrypted, null, out value);
+            this.TryGetValue(name, isEncrypted, Guid.Empty, out value);
         
         public T GetValue<T>(IEnumerable<string> names, T defaultValue, bool isEncrypted = false, Guid? overriddenWebsiteId = null) =>
             this.GetValue(defaultValue, isEncrypted, overriddenWebsiteId, names.ToArray());
@@ -267,6 +267,11 @@ namespace Jalnotec.Core.SystemSetting
                 foreach (var name in names)
                 {
                     var simpleSystemSetting = repository.FirstOrDefault(o => o.Name == name && o.WebsiteId == websiteId);
+                    if (simpleSystemSetting == null && this.IsSingleWebsite())
+                    {
+                        simpleSystemSetting = repository.FirstOrDefault(o => o.Name == name && o.WebsiteId == null);
+                    }
+
                     if (simpleSystemSetting != null)
                     {
                         repository.Remove(simpleSystemSetting);
