@@ -27,8 +27,18 @@ namespace Jalnotec.Data.Repositories
 
         public CustomerAddressFieldsBillTo GetCachedBillToAddressFieldsForWebsite(Guid websiteId)
         {
-            var query = this.EntityCacheManager.GetEntityListCacheValue<BillToAddressField, BillToAddressFieldDto>();
+            IEnumerable<IAddressFieldBase> query = this.EntityCacheManager.GetEntityListCacheValue<BillToAddressField, BillToAddressFieldDto>();
+            if (this.HasMissingDefaultFields(new CustomerAddressFieldsBillTo(query.Where(field => field.WebsiteId == websiteId).ToList())))
+            {
+                return this.GetBillToAddressFieldsForWebsite(websiteId);
+            }
+
             return this.GetCustomerAddressFieldsBillTo(query, websiteId);
+        }
+
+        private bool HasMissingDefaultFields(CustomerAddressFieldsBillTo addressFields)
+        {
+            return addressFields.GetType().GetProperties().Any(property => property.GetValue(addressFields) == null && this.CreateDefaultField(property.Name) != null);
         }
 
         /// <summary>

@@ -28,7 +28,18 @@ namespace Jalnotec.Data.Repositories
 
         public CustomerAddressFieldsShipTo GetCachedShipToAddressFieldsForWebsite(Guid websiteId)
         {
-            return GetCustomerAddressFieldsShipTo(EntityCacheManager.GetEntityListCacheValue<ShipToAddressField, ShipToAddressFieldDto>(), websiteId);
+            IEnumerable<IAddressFieldBase> query = EntityCacheManager.GetEntityListCacheValue<ShipToAddressField, ShipToAddressFieldDto>();
+            if (HasMissingDefaultFields(new CustomerAddressFieldsShipTo(query.Where(field => field.WebsiteId == websiteId).ToList())))
+            {
+                return GetShipToAddressFieldsForWebsite(websiteId);
+            }
+
+            return GetCustomerAddressFieldsShipTo(query, websiteId);
+        }
+
+        private bool HasMissingDefaultFields(CustomerAddressFieldsShipTo addressFields)
+        {
+            return addressFields.GetType().GetProperties().Any(property => property.GetValue(addressFields) == null && CreateDefaultField(property.Name) != null);
         }
 
         protected virtual CustomerAddressFieldsShipTo GetCustomerAddressFieldsShipTo(IEnumerable<IAddressFieldBase> query, Guid websiteId)

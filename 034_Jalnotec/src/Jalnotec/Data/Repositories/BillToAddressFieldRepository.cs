@@ -29,7 +29,17 @@ namespace Jalnotec.Data.Repositories
         {
             // Reads from the cached list of all sites and filters by website afterwards.
             IEnumerable<IAddressFieldBase> query = EntityCacheManager.GetEntityListCacheValue<BillToAddressField, BillToAddressFieldDto>();
+            if (HasMissingDefaultFields(new CustomerAddressFieldsBillTo(query.Where(field => field.WebsiteId == websiteId).ToList())))
+            {
+                return GetBillToAddressFieldsForWebsite(websiteId);
+            }
+
             return GetCustomerAddressFieldsBillTo(query, websiteId);
+        }
+
+        private bool HasMissingDefaultFields(CustomerAddressFieldsBillTo addressFields)
+        {
+            return addressFields.GetType().GetProperties().Any(property => property.GetValue(addressFields) == null && CreateDefaultField(property.Name) != null);
         }
 
         protected virtual CustomerAddressFieldsBillTo GetCustomerAddressFieldsBillTo(IEnumerable<IAddressFieldBase> query, Guid websiteId)
