@@ -20,12 +20,12 @@ namespace Jalnotec.Data.Repositories
                     ? GetTable().Where(c => c.UrlSegment == urlSegment)
                     : GetTable().Where(c => c.UrlSegment == urlSegment && c.BrandId == brandId);
             var translationProperties = DataProvider.LinqQuery<TranslationProperty>();
-            // Translated matches ignore brandId, so a translation from another brand can be
-            // returned.
+            // Translated matches are limited to brandId in the same way as direct matches.
             var translatedProductLinesObject = GetTable().Join(translationProperties,
                 productLine => productLine.Id, translationProperty => translationProperty.ParentId,
                 (productLine, translationProperty) => new { productLine, translationProperty })
                 .Where(join => join.translationProperty.Name == "UrlSegment" && join.translationProperty.TranslatedValue == urlSegment)
+                .Where(join => brandId == Guid.Empty || join.productLine.BrandId == brandId)
                 .Select(join => join.productLine);
             
             // Direct matches come first in the concatenation, but the SQL union has no guaranteed
