@@ -29,6 +29,10 @@ namespace Jalnotec.Data.Repositories
         /// </summary>
         private static readonly ConcurrentDictionary<string, Guid> MicroSiteToIdMap = new ConcurrentDictionary<string, Guid>();
 
+        private static readonly object MicroSiteToIdMapLock = new object();
+
+        private static volatile bool microSiteToIdMapBuilt;
+
         public WebsiteRepository(ICacheManager cacheManager, IEntityCacheManager entityCacheManager)
         {
             CacheManager = cacheManager;
@@ -172,34 +176,44 @@ namespace Jalnotec.Data.Repositories
         {
             get
             {
-                // Any entry at all counts as built; after a partial fill the map is not rebuilt
-                // until it is cleared.
-                if (!MicroSiteToIdMap.IsEmpty)
+                // The map counts as built only once a full fill has completed; the fill runs
+                // under a lock so no reader sees a partly filled map as built.
+                if (microSiteToIdMapBuilt)
                 {
                     return MicroSiteToIdMap;
                 }
 
-                // Only active websites with microsite identifiers get entries; keys are
-                // "domain/microsite" in lower case.
-                foreach (var websiteDto in this.GetCachedWebsites().Where(x => x.IsActive).ToList())
+                lock (MicroSiteToIdMapLock)
                 {
-                    if (websiteDto.MicroSiteIdentifiers.IsBlank())
+                    if (microSiteToIdMapBuilt)
                     {
-                        continue;
+                        return MicroSiteToIdMap;
                     }
 
-                    // DomainName and MicroSiteIdentifiers may each list several values split by
-                    // comma or semicolon; every domain is paired with every microsite, so two
-                    // domains and two microsites make four keys.
-                    var domains    = websiteDto.DomainName.Split(',', ';').Select(WebsiteRepository.CleanDomainName);
-                    var identifers = websiteDto.MicroSiteIdentifiers.Split(',', ';');
-                    foreach (var domain in domains)
+                    // Only active websites with microsite identifiers get entries; keys are
+                    // "domain/microsite" in lower case.
+                    foreach (var websiteDto in this.GetCachedWebsites().Where(x => x.IsActive).ToList())
                     {
-                        foreach (var microsite in identifers)
+                        if (websiteDto.MicroSiteIdentifiers.IsBlank())
                         {
-                            MicroSiteToIdMap[domain.ToLowerInvariant().Trim() + "/" + microsite.ToLowerInvariant().Trim()] = websiteDto.Id;
+                            continue;
+                        }
+
+                        // DomainName and MicroSiteIdentifiers may each list several values split by
+                        // comma or semicolon; every domain is paired with every microsite, so two
+                        // domains and two microsites make four keys.
+                        var domains    = websiteDto.DomainName.Split(',', ';').Select(WebsiteRepository.CleanDomainName);
+                        var identifers = websiteDto.MicroSiteIdentifiers.Split(',', ';');
+                        foreach (var domain in domains)
+                        {
+                            foreach (var microsite in identifers)
+                            {
+                                MicroSiteToIdMap[domain.ToLowerInvariant().Trim() + "/" + microsite.ToLowerInvariant().Trim()] = websiteDto.Id;
+                            }
                         }
                     }
+
+                    microSiteToIdMapBuilt = true;
                 }
 
                 return MicroSiteToIdMap;
@@ -249,7 +263,11 @@ namespace Jalnotec.Data.Repositories
         /// </summary>
         public void ClearMicroSiteToWebsiteIdMap()
         {
-            MicroSiteToIdMap.Clear();
+            lock (MicroSiteToIdMapLock)
+            {
+                microSiteToIdMapBuilt = false;
+                MicroSiteToIdMap.Clear();
+            }
         }
 
         /// <summary>
