@@ -57,7 +57,10 @@ namespace Jalnotec.Data.Entities.Extensions
 
             if (dateTimeValue != null)
             {
-                DateTime.TryParse(dateTimeValue.ToString(), out startDate);
+                if (DateTimeOffset.TryParse(dateTimeValue.ToString(), out var parsedOffset))
+                {
+                    startDate = parsedOffset.DateTime;
+                }
             }
 
             return startDate;
