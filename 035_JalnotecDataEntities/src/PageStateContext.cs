@@ -36,8 +36,8 @@ namespace Jalnotec.Data.Entities
 
         public bool IsGeneralContext()
         {
-            // A context with no language counts as general, whatever its persona or device type.
-            return !this.LanguageId.HasValue;
+            // A context with no language, no persona and an empty device type counts as general.
+            return !this.LanguageId.HasValue && !this.PersonaId.HasValue && string.IsNullOrEmpty(this.DeviceType);
         }
 
         /// <summary>
