@@ -130,7 +130,7 @@ namespace Jalnotec.Data.Providers.EntityFramework
         public CommerceContext(DbContextOptions<CommerceContext> options): base(options)
         {
             // While EF design-time models are built, dependencies are not resolved, so the fields
-            // stay null and saving or building the model through this instance would fail.
+            // stay null and saving through this instance would fail.
             if (AppSettingProvider.Current["BUILDING_EF_MODELS"].ToBool())
             {
                 return;
@@ -151,7 +151,7 @@ namespace Jalnotec.Data.Providers.EntityFramework
             // override the same entity settings.
             modelBuilder.ApplyConfigurationsFromAssembly(Assembly.GetExecutingAssembly());
 
-            var extensionsAssembly = this.assemblyProvider.ExtensionsAssembly;
+            var extensionsAssembly = this.assemblyProvider?.ExtensionsAssembly;
             if (extensionsAssembly != null)
             {
                 modelBuilder.ApplyConfigurationsFromAssembly(extensionsAssembly);
