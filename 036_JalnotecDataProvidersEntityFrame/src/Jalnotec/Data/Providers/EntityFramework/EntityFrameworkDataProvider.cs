@@ -356,7 +356,7 @@ namespace Jalnotec.Data.Providers.EntityFramework
         public IQueryable<T> LinqQueryAsNoTracking<T>()
             where T : class, IBusinessObject
         {
-            return this.commerceContext.Set<T>();
+            return this.commerceContext.Set<T>().AsNoTracking();
         }
 
         /// <summary>
@@ -387,12 +387,11 @@ namespace Jalnotec.Data.Providers.EntityFramework
                 // Note: The second command timeout is intentional default the commerceContext is set pretty low(60 seconds) for this the timeout will revert back to the commerceContexts timeout which is sub optimal
                 this.commerceContext.Database.SetCommandTimeout(commandTimeout);
 
-                // Entity types go through the DbSet, so results are tracked. The query is deferred
-                // and runs after the finally block, so the saved timeout is already restored when
-                // it executes.
+                // Entity types go through the DbSet, so results are tracked. The query runs here,
+                // before the finally block restores the saved timeout.
                 if (typeof(IBusinessObject).IsAssignableFrom(typeof(T)))
                 {
-                    return this.commerceContext.Set<T>().FromSqlRaw(sql, ConvertParameters(parameters).ToArray());
+                    return this.commerceContext.Set<T>().FromSqlRaw(sql, ConvertParameters(parameters).ToArray()).ToList();
                 }
 
                 // Type names ending in "Dto" get FOR JSON PATH appended; SQL Server may split that
@@ -407,7 +406,7 @@ namespace Jalnotec.Data.Providers.EntityFramework
                     return JsonConvert.DeserializeObject<IEnumerable<T>>(json) ?? Enumerable.Empty<T>();
                 }
 
-                return this.commerceContext.Database.SqlQueryRaw<T>(sql, ConvertParameters(parameters).ToArray());
+                return this.commerceContext.Database.SqlQueryRaw<T>(sql, ConvertParameters(parameters).ToArray()).ToList();
             }
             finally
             {
