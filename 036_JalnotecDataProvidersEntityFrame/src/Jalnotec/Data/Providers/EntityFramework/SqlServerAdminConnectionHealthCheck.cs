@@ -40,8 +40,7 @@ namespace Jalnotec.Data.Providers.EntityFramework
 
             if (!validatedPermissions)
             {
-                // An empty permission result still counts as healthy, because only an exception
-                // marks the check unhealthy.
+                // An empty permission result marks the check unhealthy, as does an exception.
                 var result = await ExecuteSqlAsync(
                     "SELECT * FROM sys.fn_my_permissions(null, 'database') WHERE permission_name = 'CREATE SCHEMA'");
 
@@ -70,7 +69,14 @@ namespace Jalnotec.Data.Providers.EntityFramework
                         // A short 3 second timeout keeps a stalled database from holding the
                         // health endpoint.
                         command.CommandTimeout = 3;
-                        await command.ExecuteScalarAsync().ConfigureAwait(false);
+                        var scalar = await command.ExecuteScalarAsync().ConfigureAwait(false);
+                        if (scalar == null)
+                        {
+                            return HealthCheckResult.Unhealthy(
+                                "Query returned no rows.",
+                                new InvalidOperationException("Query returned no rows."));
+                        }
+
                         var result = HealthCheckResult.Healthy();
 
                         cache = (DateTimeProvider.Current.Now, result);
