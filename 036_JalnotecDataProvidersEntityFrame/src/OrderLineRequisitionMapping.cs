@@ -10,9 +10,9 @@ namespace Jalnotec.Data.Providers.EntityFramework.EntityMappings
         {
             base.Configure(builder);
 
-            // Scale 0 stores whole numbers only, so a fractional requested quantity such as 2.5 is
-            // rounded when saved.
-            builder.Property(e => e.QtyOrdered).HasPrecision(18, 0);
+            // Scale 5 matches order line quantities, so a fractional requested quantity such as 2.5 is
+            // stored as given.
+            builder.Property(e => e.QtyOrdered).HasPrecision(18, 5);
         }
     }
 }

@@ -287,10 +287,9 @@ namespace Jalnotec.Core.EntityFramework.EntityMappings
     {
         public OrderLineRequisitionMapping()
         {
-            // The requisition quantity has scale 0, so it keeps no fractional digits. A value such
-            // as 2.5 cannot be stored as given, even though the same quantity on an order line
-            // keeps five decimals.
-            base.Property(e => e.QtyOrdered).HasPrecision(18, 0);
+            // Scale 5 matches order line quantities, so a fractional requested quantity such as
+            // 2.5 is stored as given.
+            base.Property(e => e.QtyOrdered).HasPrecision(18, 5);
             // This optional link lets a requisition point back to the order line it came from.
             // WithMany() without a navigation means an order line exposes no list of its
             // requisitions.
