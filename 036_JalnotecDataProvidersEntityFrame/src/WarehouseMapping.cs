@@ -27,12 +27,13 @@ namespace Jalnotec.Data.Providers.EntityFramework.EntityMappings
                     right => right.HasOne(o => o.Website).WithMany().HasForeignKey(o => o.WebsiteId),
                     left => left.HasOne(o => o.Warehouse).WithMany().HasForeignKey(o => o.WarehouseId));
 
-            // Self-referencing many-to-many: both foreign keys of the join row point at Warehouse.
+            // Self-referencing many-to-many: both foreign keys of the join row point at Warehouse;
+            // the owning warehouse's key is AlternateWarehouseId, as in the EF6 mapping.
             builder.HasMany(e => e.AlternateWarehouses)
                 .WithMany(e => e.AlternateOfWarehouses)
                 .UsingEntity<WarehouseAlternate>(
-                    right => right.HasOne(e => e.AlternateWarehouse).WithMany().HasForeignKey(e => e.WarehouseId),
-                    left => left.HasOne(e => e.Warehouse).WithMany().HasForeignKey(e => e.AlternateWarehouseId));
+                    right => right.HasOne(e => e.Warehouse).WithMany().HasForeignKey(e => e.WarehouseId),
+                    left => left.HasOne(e => e.AlternateWarehouse).WithMany().HasForeignKey(e => e.AlternateWarehouseId));
         }
     }
 }
