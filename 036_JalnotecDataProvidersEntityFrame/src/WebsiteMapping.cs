@@ -12,8 +12,8 @@ namespace Jalnotec.Data.Providers.EntityFramework.EntityMappings
         {
             base.Configure(builder);
 
-            // One-to-one with no navigation back from Country; the foreign key lives on Website.
-            builder.HasOne(o => o.Country).WithOne().HasForeignKey<Website>(o => o.CountryId);
+            // Many-to-one with no navigation back from Country; the foreign key lives on Website.
+            builder.HasOne(o => o.Country).WithMany().HasForeignKey(o => o.CountryId);
 
             // Each link goes through a named join entity, so the join tables keep their
             // base-configured columns.
