@@ -70,9 +70,9 @@ namespace Jalnotec.Data.Repositories
             }
             else
             {
-                // Unpublished versions are skipped; a future PublishedOn still counts here, unlike
-                // in GetPublishedVersion.
-                frontEndResource = frontEndResourceVersions.Where(o => o.PublishedOn.HasValue).OrderByDescending(o => o.PublishedOn).FirstOrDefault();
+                // Unpublished versions and those with a future PublishedOn are skipped, as in
+                // GetPublishedVersion.
+                frontEndResource = frontEndResourceVersions.Where(o => o.PublishedOn.HasValue && o.PublishedOn <= DateTimeProvider.Current.Now).OrderByDescending(o => o.PublishedOn).FirstOrDefault();
             }
 
             return frontEndResource;
