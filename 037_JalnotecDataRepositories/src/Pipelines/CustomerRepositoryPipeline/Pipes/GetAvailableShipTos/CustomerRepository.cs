@@ -232,7 +232,7 @@ namespace Jalnotec.Data.Repositories.Pipelines.CustomerRepositoryPipeline.Pipes.
 
     /// <summary>
     /// When the user has salesperson ids, this counts every customer whose primary salesperson is
-    /// one of them. The IsBillTo, IsActive and website filters are not applied in this branch.
+    /// one of them. The IsBillTo, IsActive and website filters are applied in this branch as well.
     /// </summary>
     public sealed class GetCountForSalesperson : IPipe<GetAvailableBillToCountParameter, GetAvailableBillToCountResult>
     {
@@ -253,7 +253,8 @@ namespace Jalnotec.Data.Repositories.Pipelines.CustomerRepositoryPipeline.Pipes.
 
             // The HasValue check excludes customers with no primary salesperson before .Value is
             // read in the translated query.
-            result.AvailableBillToCount = unitOfWork.GetRepository<Customer>().GetTable().Count(o => o.PrimarySalespersonId.HasValue && result.SalespersonIds.Contains(o.PrimarySalespersonId.Value));
+            result.AvailableBillToCount = unitOfWork.GetRepository<Customer>().GetTable().Count(o => o.PrimarySalespersonId.HasValue && result.SalespersonIds.Contains(o.PrimarySalespersonId.Value)
+                && o.IsBillTo && o.IsActive && (!parameter.Website.IsRestricted || o.Websites.Any(w => w.Id == parameter.Website.Id)));
 
             return result;
         }
