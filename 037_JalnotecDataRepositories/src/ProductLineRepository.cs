@@ -21,6 +21,7 @@ namespace Jalnotec.Data.Repositories
             var translatedQuery = from productLine in productLines
                 join translationProperty in translations on productLine.Id equals translationProperty.ParentId
                 where translationProperty.Name == "UrlSegment" && translationProperty.TranslatedValue == urlSegment
+                    && (brandId == Guid.Empty || productLine.BrandId == brandId)
                 select productLine;
             // Direct segment matches are concatenated ahead of translated ones, so FirstOrDefault
             // prefers them; null when neither query finds a row.
