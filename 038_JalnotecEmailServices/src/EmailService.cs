@@ -277,6 +277,8 @@ namespace Jalnotec.Email.Services
             if (!string.IsNullOrWhiteSpace(testAddress))
             {
                 mailMessage.To.Clear();
+                mailMessage.CC.Clear();
+                mailMessage.Bcc.Clear();
                 mailMessage.To.Add(testAddress);
             }
 

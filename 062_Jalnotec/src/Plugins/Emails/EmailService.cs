@@ -204,7 +204,7 @@ namespace Jalnotec.Plugins.Emails
 
         /// <summary>
         /// One attempt: recorded on the message, delivered when SMTP takes the mail, else with the
-        /// error. The test address of the emails settings, when set, takes the place of the To addresses.
+        /// error. The test address of the emails settings, when set, takes the place of the To, CC and BCC addresses.
         /// </summary>
         protected virtual void Deliver(EmailMessage emailMessage)
         {
@@ -219,6 +219,8 @@ namespace Jalnotec.Plugins.Emails
                     if (!string.IsNullOrWhiteSpace(testAddress))
                     {
                         mailMessage.To.Clear();
+                        mailMessage.CC.Clear();
+                        mailMessage.Bcc.Clear();
                         mailMessage.To.Add(testAddress);
                     }
 
