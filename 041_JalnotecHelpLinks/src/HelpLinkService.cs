@@ -36,7 +36,7 @@ namespace Jalnotec.HelpLinks
 
             // The whole URL is the cache key. A null argument leaves an empty value ("form="), and
             // viewType is written as its name, e.g. "viewType=Detail".
-            var helpLinkUrl = $"{HelpLinksUrl}?entity={entity}&form={form}&url={url}&viewType={viewType}&activeTab={activeTab}&version={version}";
+            var helpLinkUrl = $"{HelpLinksUrl}?entity={Escape(entity)}&form={Escape(form)}&url={Escape(url)}&viewType={viewType}&activeTab={Escape(activeTab)}&version={Escape(version)}";
 
             if (CacheManager.Contains(helpLinkUrl))
             {
@@ -49,20 +49,29 @@ namespace Jalnotec.HelpLinks
                 {
                     var result = JsonConvert.DeserializeObject<List<HelpMenuLink>>(webClient.DownloadString(helpLinkUrl));
                     // Empty lists are left uncached so later calls ask the service again.
-                    if (result.Any())
+                    if (result != null && result.Any())
                     {
                         CacheManager.Add(helpLinkUrl, result);
                     }
 
-                    return result;
+                    return result ?? new List<HelpMenuLink>();
                 }
             }
             catch (WebException exception)
             {
                 LogHelper.For(this).Error("Can't get help links for " + helpLinkUrl, exception);
             }
+            catch (JsonException exception)
+            {
+                LogHelper.For(this).Error("Can't get help links for " + helpLinkUrl, exception);
+            }
 
             return new List<HelpMenuLink>();
         }
+
+        /// <summary>
+        /// Escapes a query value and keeps "/" as it is, e.g. "orders?id=5/6" gives "orders%3Fid%3D5/6".
+        /// </summary>
+        private static string Escape(string value) => Uri.EscapeDataString(value ?? string.Empty).Replace("%2F", "/");
     }
 }
