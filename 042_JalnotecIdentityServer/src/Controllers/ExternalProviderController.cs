@@ -205,7 +205,8 @@ namespace Jalnotec.IdentityServer.Controllers
 			var name = AdminUserNameHelper.IsAdminUser(userName) ? AdminUserNameHelper.RemovePrefix(userName) : userName;
 			this.CkFinderAuthenticationService.CreateAuthenticationCookie(name);
 
-			return this.Redirect(urlParts + (partialRedirectUrl?.Value ?? "/admin/"));
+			var redirectPath = partialRedirectUrl?.Value ?? "/admin/";
+			return this.Redirect(urlParts + "/" + redirectPath.TrimStart('/'));
 		}
 
         [Route("externalproviders")]
@@ -332,9 +333,9 @@ namespace Jalnotec.IdentityServer.Controllers
 			}
 
 			var carefulPath = path;
-			if (!carefulPath.StartsWithIgnoreCase(value))
+			if (!carefulPath.StartsWithIgnoreCase(value + "/") && !carefulPath.EqualsIgnoreCase(value))
 			{
-				carefulPath = value + carefulPath;
+				carefulPath = value + "/" + carefulPath.TrimStart('/');
 			}
 
 			if (path.IsNotBlank() && Uri.TryCreate(carefulPath, UriKind.Absolute, out Uri returnedUrl))
