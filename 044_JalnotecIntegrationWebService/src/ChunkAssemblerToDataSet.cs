@@ -2,10 +2,12 @@ using Jalnotec.Common.Logging;
 using Jalnotec.Core.Interfaces.Dependency;
 using Jalnotec.Integration.WebService.Interfaces;
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.IO.Compression;
+using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Xml;
 
@@ -99,9 +101,43 @@ namespace Jalnotec.Integration.WebService
                         gZipStream.Close();
                         memoryStreamTo.Position = 0;
 
-                        return new BinaryFormatter().Deserialize(memoryStreamTo) as DataSet;
+                        return new BinaryFormatter { Binder = new DataSetSerializationBinder() }.Deserialize(memoryStreamTo) as DataSet;
                     }
                 }
+            }
+        }
+
+        private sealed class DataSetSerializationBinder : SerializationBinder
+        {
+            public override Type BindToType(string assemblyName, string typeName)
+            {
+                if (typeName == "System.UnitySerializationHolder")
+                {
+                    return Type.GetType(typeName + ", " + assemblyName, true);
+                }
+
+                var type = Type.GetType(typeName + ", " + assemblyName, true);
+                var elementType = type;
+                while (elementType.IsArray)
+                {
+                    elementType = elementType.GetElementType();
+                }
+
+                if (elementType.Assembly == typeof(DataSet).Assembly
+                    || typeof(DataSet).IsAssignableFrom(elementType)
+                    || typeof(DataTable).IsAssignableFrom(elementType)
+                    || elementType.IsPrimitive || elementType.IsEnum
+                    || elementType == typeof(string) || elementType == typeof(object)
+                    || elementType == typeof(decimal) || elementType == typeof(DateTime)
+                    || elementType == typeof(TimeSpan) || elementType == typeof(DateTimeOffset)
+                    || elementType == typeof(Guid) || elementType == typeof(DBNull) || elementType == typeof(Version)
+                    || elementType == typeof(ArrayList) || elementType == typeof(BitArray)
+                    || elementType == typeof(Hashtable))
+                {
+                    return type;
+                }
+
+                throw new SerializationException(typeName);
             }
         }
 
