@@ -571,6 +571,8 @@ namespace Jalnotec.Integration.WebService
             using (var unitOfWork = this.GetNewUnitOfWork())
             {
                 var newIntegrationJob = unitOfWork.GetRepository<IntegrationJob>().GetTable().Include(o => o.JobDefinition).FirstOrDefault(o => o.Id == integrationJob.Id);
+                // InitialData is not stored ([NotMapped]), so the reloaded job takes the one given here.
+                newIntegrationJob.InitialData = integrationJob.InitialData;
                 return newIntegrationJob;
             }
         }
