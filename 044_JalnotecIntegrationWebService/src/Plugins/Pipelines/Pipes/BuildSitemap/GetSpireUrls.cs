@@ -159,9 +159,12 @@ namespace Jalnotec.Integration.WebService.Plugins.Pipelines.Pipes.BuildSitemap
             // The default language is in this dictionary too, so each entry also links to itself.
             foreach (var languageKvp in alternateLanguagePageLinks)
             {
-                // First throws if any language's flat list lacks a page with the default page's
-                // Id.
-                var pageLink = languageKvp.Value.First(o => o.Id == defaultLanguagePageLink.Id);
+                // A language whose flat list lacks a page with the default page's Id is skipped.
+                var pageLink = languageKvp.Value.FirstOrDefault(o => o.Id == defaultLanguagePageLink.Id);
+                if (pageLink == null)
+                {
+                    continue;
+                }
 
                 var absoluteUri = new Uri(parameter.BaseUri, UrlUtilities.AppendLanguageCodeIfNeeded(pageLink.Url, defaultLanguagePageLink.Url, languageKvp.Key, result.DefaultLanguage.Id));
 
