@@ -88,11 +88,22 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor.DataConnect
                     template1Start.Join();
                     template2Start.Join();
 
+                    cancellationToken.ThrowIfCancellationRequested();
+                    if (JobLogger.ThresholdReached())
+                    {
+                        throw new LoggingThresholdReachedException();
+                    }
+
                     // Counts rows read by the query, including rows that later failed to save.
-                    rowsProcessed += dataSet1.Tables[0].Rows.Count + dataSet2.Tables[0].Rows.Count;
+                    rowsProcessed += GetFirstTableRowCount(dataSet1) + GetFirstTableRowCount(dataSet2);
                     JobLogger.Info($"Total Rows Processed: {rowsProcessed} in {stopWatch.Elapsed.TotalMinutes} minutes");
-                } while (dataSet1.Tables[0].Rows.Count >= SqlPageSize && dataSet2.Tables[0].Rows.Count >= SqlPageSize);
+                } while (GetFirstTableRowCount(dataSet1) >= SqlPageSize && GetFirstTableRowCount(dataSet2) >= SqlPageSize);
             }
+        }
+
+        private static int GetFirstTableRowCount(DataSet dataSet)
+        {
+            return dataSet.Tables.Count > 0 ? dataSet.Tables[0].Rows.Count : 0;
         }
 
         protected virtual Thread StartProcessingThread(JobDefinitionStep jobDefinitionStep, DataSet dataSet, int page, CancellationToken cancellationToken)
@@ -245,6 +256,11 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor.DataConnect
                             JobLogger.Error(message, jobDefinitionStep);
                         }
                     }
+                }
+
+                foreach (var descriptor in dataConnectContext.Entities.Where(e => e.State == EntityStates.Added).ToList())
+                {
+                    dataConnectContext.Detach(descriptor.Entity);
                 }
             }
         }
