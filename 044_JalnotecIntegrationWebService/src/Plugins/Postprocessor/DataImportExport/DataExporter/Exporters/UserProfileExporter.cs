@@ -33,6 +33,11 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor.DataImportExport
                 columnsToUse.Remove("roles");
             }
 
+            if (columnsToUse.Contains("customers"))
+            {
+                columnsToUse.Remove("customers");
+            }
+
             return this.DataService.GetRecordCount(exportObject, exportQuery, columnsToUse);
         }
 
