@@ -166,6 +166,11 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor.DataImportExport
 				categoryIndex++;
 			}
 				
+			if (!foundCategoryInList)
+			{
+				websiteCategoryName = string.Empty;
+			}
+
 			if (spreadsheetProperties.TryGetValue("Name", out var nameValue) && websiteCategoryName.IsBlank())
 			{
 				websiteCategoryName = nameValue;
