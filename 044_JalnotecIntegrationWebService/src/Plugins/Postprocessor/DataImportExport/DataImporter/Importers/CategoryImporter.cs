@@ -26,8 +26,8 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor.DataImportExport
         /// </summary>
         private readonly Dictionary<string, string> parentIds = new Dictionary<string, string>();
         /// <summary>
-        /// Caches category lookups by "websiteId:parentId:name". Null results are cached too, so a
-        /// level not found once is not queried again in this run.
+        /// Caches category lookups by "websiteId:parentId:name". Null results are not cached, so a
+        /// level created later in this run is found by a later lookup.
         /// </summary>
         private readonly Dictionary<string, IBusinessObject> parentCategories = new Dictionary<string, IBusinessObject>();
 
@@ -123,7 +123,7 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor.DataImportExport
             var id = spreadsheetProperties.FirstOrDefault(o => o.Key.EqualsIgnoreCase("id")).Value;
 
             // Get(id) is dereferenced directly, so an id with no stored category throws here.
-            var parentId = id != null ? this.UnitOfWork.GetRepository<Category>().Get(id).ParentId?.ToString() : this.GetParentId(website, categoryHierarchy);
+            var parentId = !id.IsBlank() ? this.UnitOfWork.GetRepository<Category>().Get(id).ParentId?.ToString() : this.GetParentId(website, categoryHierarchy);
 
             categoryProperties.Add("ParentId", parentId);
 
@@ -137,10 +137,6 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor.DataImportExport
         /// returns an empty string, meaning no parent.
         /// </summary>
         protected virtual string GetParentId(string websiteName, string categoryHierarchy) {
-            if (this.parentIds.TryGetValue($"{websiteName}:{categoryHierarchy}", out var value)) {
-                return value;
-            }
-
             var categoryRepository = this.UnitOfWork.GetRepository<Category>();
             var website = this.UnitOfWork.GetRepository<Website>().GetByNaturalKey(websiteName);
 
@@ -168,6 +164,11 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor.DataImportExport
                 }
             }
 
+            var cacheKey = $"{websiteName}:{string.Join(":", categoryToSearch)}";
+            if (this.parentIds.TryGetValue(cacheKey, out var value)) {
+                return value;
+            }
+
             Guid? parentId = null;
             var naturalKey = new object[] { websiteId, parentId, null };
             var index = 0;
@@ -192,7 +193,7 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor.DataImportExport
             // naturalKey[1] holds the parent used for the final lookup, not the id found for the
             // last name.
             var result = naturalKey[1]?.ToString() ?? string.Empty;
-            this.parentIds.Add($"{websiteName}:{categoryHierarchy}", result);
+            this.parentIds.Add(cacheKey, result);
             return result;
         }
 
@@ -247,9 +248,9 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor.DataImportExport
                 var specificationName = properties.FirstOrDefault(o => o.Key.EqualsIgnoreCase($"{specificationPrefix}Name")).Value;
                 var specificationValue = properties.FirstOrDefault(o => o.Key.EqualsIgnoreCase($"{specificationPrefix}Value")).Value;
                 var specificationDefaultContent = properties.FirstOrDefault(o => o.Key.EqualsIgnoreCase($"{specificationPrefix}CurrentDefaultContent")).Value;
-                // Packed as "name:value:content" and split on ':' again in
-                // ProcessEntitySpecificProperties.
-                var specificationCompositeValue = $"{specificationName}:{specificationValue}:{specificationDefaultContent}";
+                // Packed as "name:value:content" with colons inside each part escaped, and split on
+                // ':' again in ProcessEntitySpecificProperties.
+                var specificationCompositeValue = $"{EscapeSpecificationPart(specificationName)}:{EscapeSpecificationPart(specificationValue)}:{EscapeSpecificationPart(specificationDefaultContent)}";
 
                 // Indexes with a blank name are skipped but still counted, so the numbering of
                 // later specifications is kept.
@@ -408,7 +409,7 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor.DataImportExport
             }
 
             foreach (var specificationKeyValue in properties.Where(o => o.Key.StartsWith("Collection.Specification", StringComparison.OrdinalIgnoreCase)).ToArray()) {
-                var specificationData = specificationKeyValue.Value.Split(':').Select(o => o.Trim()).ToArray();
+                var specificationData = specificationKeyValue.Value.Split(':').Select(o => UnescapeSpecificationPart(o.Trim())).ToArray();
                 var specificationName = specificationData[0];
                 var specificationValue = specificationData[1];
                 var specificationDefaultContent = specificationData[2];
@@ -478,7 +479,7 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor.DataImportExport
 
             // Fills blank levels from earlier rows the same way GetParentId does, and updates the
             // remembered names.
-            var categoryHierarchyVariableValues = spreadsheetValues.FirstOrDefault(o => o.Key.EqualsIgnoreCase("Category")).Value.Split(':').Select(o => o.Trim()).ToArray();
+            var categoryHierarchyVariableValues = spreadsheetValues.FirstOrDefault(o => o.Key.EqualsIgnoreCase("Category")).Value.TrimEnd(':').Split(':').Select(o => o.Trim()).ToArray();
 
             if (categoryHierarchyVariableValues.Any(o => o.IsBlank())) {
                 for (var i = 0; i < categoryHierarchyVariableValues.Count(); i++) {
@@ -499,11 +500,13 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor.DataImportExport
             Guid? parentId = null;
             IBusinessObject lastCategory = new Category();
 
-            // Once a level is not found, parentId becomes null, and the following lookups search
-            // at root level.
+            // Once a level is not found, the walk stops and no stored category is returned.
             foreach (var name in categoryHierarchyVariableValues.Where(o => o != null)) {
                 lastCategory = this.GetCategory(repository, websiteId, parentId, name);
                 parentId = lastCategory?.Id;
+                if (lastCategory == null) {
+                    break;
+                }
             }
 
             return lastCategory != null ? repository.GetAsBusinessObject(lastCategory.Id) : null;
@@ -516,10 +519,16 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor.DataImportExport
             }
 
             result = repository.GetByNaturalKeyAsBusinessObject(websiteId, parentId, name);
-            parentCategories.Add(key, result);
+            if (result != null) {
+                parentCategories.Add(key, result);
+            }
 
             return result;
         }
+
+        private static string EscapeSpecificationPart(string value) => (value ?? string.Empty).Replace("%", "%25").Replace(":", "%3A");
+
+        private static string UnescapeSpecificationPart(string value) => value.Replace("%3A", ":").Replace("%25", "%");
 
         /// <summary>
         /// Products are linked to a category through direct SQL. IF NOT EXISTS makes a repeated
