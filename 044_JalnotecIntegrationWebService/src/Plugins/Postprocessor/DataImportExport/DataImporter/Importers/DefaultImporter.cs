@@ -614,8 +614,18 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor.DataImportExport
         {
             // Deletes the record and saves at once, outside SaveRecord, so a failure here is not
             // turned into a row note by that method; it reaches the caller's handler instead.
-            repository.DeleteAsBusinessObject(storedEntity);
-            this.UnitOfWork.Save();
+            // The failed delete is discarded first so it is not retried with the next row's save.
+            try
+            {
+                repository.DeleteAsBusinessObject(storedEntity);
+                this.UnitOfWork.Save();
+            }
+            catch
+            {
+                this.UnitOfWork.Clear(true);
+                this.IntegrationJob = this.UnitOfWork.GetRepository<IntegrationJob>().Get(this.IntegrationJob.Id);
+                throw;
+            }
             return true;
         }
 
