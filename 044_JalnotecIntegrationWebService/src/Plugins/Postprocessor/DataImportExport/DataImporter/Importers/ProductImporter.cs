@@ -239,11 +239,11 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor.DataImportExport
             var specificationProperties = properties.Where(o => o.Key.StartsWith("Collection.Specification", StringComparison.OrdinalIgnoreCase)).ToArray();
             foreach (var specificationProperty in specificationProperties)
             {
-                // Split into at most three parts, so any further colons stay in the content key.
-                // For example, "Color:Red:a:b" gives "Color", "Red" and "a:b".
+                // Split on the NUL separator that GetSpecificationProperties joins with, so colons
+                // in the name, value or content key are kept as they are.
                 // GetSpecificationProperties always joins exactly three fields, so parts[2]
                 // exists.
-                var parts = specificationProperty.Value.Split(new[] { ':' }, 3).Select(o => o.Trim()).ToArray();
+                var parts = specificationProperty.Value.Split(new[] { '\u0000' }, 3).Select(o => o.Trim()).ToArray();
                 var specificationName = parts[0];
                 var specificationValue = parts[1];
                 var specificationContentMaxKey = parts[2];
@@ -352,7 +352,7 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor.DataImportExport
                 var specificationContentKey = specificationProperties.FirstOrDefault(o => o.Key.EqualsIgnoreCase(specificationPrefix + "CurrentDefaultContent")).Value;
                 // A missing Name, Value or content column becomes an empty field. A blank name
                 // makes ProcessEntitySpecificProperties skip the whole specification.
-                var specificationData = specificationName + ":" + specificationValue + ":" + specificationContentKey;
+                var specificationData = specificationName + "\0" + specificationValue + "\0" + specificationContentKey;
 
                 properties.Add($"Collection.Specification.{specificationNumber}", specificationData);
                 specificationNumber++;
