@@ -67,7 +67,7 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor.DataImportExport
 			foreach (var customerProperty in properties.Where(o => o.Key.StartsWith("Collection.CustomerId", System.StringComparison.OrdinalIgnoreCase)).ToArray())
 			{
 				var customer = customerRepository.Get(customerProperty.Value);
-				if (!userProfile.Customers.Contains(customer))
+				if (customer != null && !userProfile.Customers.Contains(customer))
 				{
 					userProfile.Customers.Add(customer);
 				}
