@@ -300,12 +300,11 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor.DataImportExport
 
             foreach (var column in spreadsheetColumns)
             {
-                // An "Unassign" column ends the scan. Columns after it are never checked, and the
-                // key checks below are skipped as well, so the result reflects only the columns
-                // before it.
+                // An "Unassign" column is not an entity property, so it is skipped. Columns after
+                // it and the key checks below are still checked.
                 if (column.EqualsIgnoreCase("Unassign"))
                 {
-                    return !hasError;
+                    continue;
                 }
 
                 // The comparison ignores case and runs before the skip check, so even skipped
