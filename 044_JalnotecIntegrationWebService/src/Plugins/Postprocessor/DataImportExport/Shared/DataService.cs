@@ -780,10 +780,13 @@ join dbo.AttributeType at on at.Id = av.AttributeTypeId
 
 				if (result.StatusCode == HttpStatusCode.Unauthorized)
 				{
-					// On a 401 a new token is requested and the request is retried; a service that
-					// keeps returning 401 makes this recurse without end.
+					// On a 401 a new token is requested and the request is retried once.
 					BearerToken = await GetBearerTokenAsync();
-					return await DoRequestAsync(serviceUri, client);
+					result = await client.SendAsync(CreateRequest(HttpMethod.Get, serviceUri));
+					if (result.IsSuccessStatusCode)
+					{
+						return await result.Content.ReadAsStringAsync();
+					}
 				}
 
 				throw new DataException("There was a problem connecting to the OData endpoint using address: " + serviceUri + ". " + result.ReasonPhrase);
@@ -820,9 +823,8 @@ join dbo.AttributeType at on at.Id = av.AttributeTypeId
 			}
 
 			var serializedContent = JsonConvert.SerializeObject(body);
-			// This StringContent is sent as text/plain, unlike the PATCH body which is sent as
-			// application/json.
-			var response = await GetHttpClient().SendAsync(CreateRequest(HttpMethod.Post, serviceUri, new StringContent(serializedContent)));
+			// This StringContent is sent as application/json, like the PATCH body.
+			var response = await GetHttpClient().SendAsync(CreateRequest(HttpMethod.Post, serviceUri, new StringContent(serializedContent, Encoding.UTF8, "application/json")));
 
 			if (!response.IsSuccessStatusCode)
 			{
