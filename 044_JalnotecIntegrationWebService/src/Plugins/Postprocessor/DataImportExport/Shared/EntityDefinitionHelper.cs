@@ -463,13 +463,13 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor.DataImportExport
                 // Date values are rewritten in the round-trip "o" format. A DateTime goes through
                 // DateTimeOffset as well, so its output carries an offset. Parsing uses the
                 // current culture and throws FormatException on text it cannot read.
-                if (propertyDto.PropertyType == typeof(DateTime))
+                if (propertyDto?.PropertyType == typeof(DateTime))
                 {
                     value = DateTimeOffset.Parse(value).ToString("o");
                 }
-                else if (propertyDto.PropertyType == typeof(DateTimeOffset) || propertyDto.PropertyType == typeof(DateTimeOffset?))
+                else if (propertyDto?.PropertyType == typeof(DateTimeOffset) || propertyDto?.PropertyType == typeof(DateTimeOffset?))
                 {
-                    value = DateTimeOffset.Parse(value).ToString("o");
+                    value = propertyDto.PropertyType == typeof(DateTimeOffset?) && string.IsNullOrWhiteSpace(value) ? value : DateTimeOffset.Parse(value).ToString("o");
                 }
 
                 returnValues.Add(propertyName, value);
