@@ -270,7 +270,7 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor.DataImportExport
                     // A key that refers to another entity is expanded one level deeper with its
                     // labels prefixed by this property's label. When its value is blank, a single
                     // empty pair is written instead, which keeps the column present.
-                    if (naturalKeyOfProperty.IsComplex && text.IsNotBlank())
+                    if (naturalKeyOfProperty.IsComplex && text.IsNotBlank() && typeof(EntityBase).IsAssignableFrom(naturalKeyOfProperty.PropertyDefinition.PropertyType))
                     {
                         var complexProperties = GetComplexProperty(dataServiceConfig, naturalKeyOfProperty.PropertyDefinition, complexPropertyValues, naturalKeyOfProperty.PropertyDefinition.Name, GetLabel(propertyDefinition) + ".");
                         foreach (var keyValuePair in complexProperties)
