@@ -114,7 +114,7 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor.FieldMap
                 contentManager.Contents.Remove(notYetPublishedContent);
             }
 
-            var currentLanguageContent = contentList.OrderByDescending(o => o.PublishToProductionOn).FirstOrDefault();
+            var currentLanguageContent = contentList.Where(o => contentManager.Contents.Contains(o)).OrderByDescending(o => o.PublishToProductionOn).FirstOrDefault();
             // Identical HTML adds nothing, so re-running the same import does not create duplicate
             // revisions.
             if (currentLanguageContent == null || (currentLanguageContent.Html != content))
