@@ -450,6 +450,11 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor.FieldMap
                         }
 
                         var keyValues = this.GetLookupObjectKeyValues(lookupType, map, row, null);
+                        if (keyValues == null)
+                        {
+                            continue;
+                        }
+
                         var key = this.GetProcessingCacheKey(lookupType.Name, keyValues);
                         // Deduplicates by the same lower-cased cache key used for reads, so the
                         // key "A " and the key "a" are fetched only once.
@@ -497,7 +502,21 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor.FieldMap
                         row.RejectChanges();
                     }
 
-                    var keyValues = this.GetKeyValues(entityType, naturalKeys, stepMappings, row);
+                    object[] keyValues;
+                    try
+                    {
+                        keyValues = this.GetKeyValues(entityType, naturalKeys, stepMappings, row);
+                    }
+                    catch (InvalidDataException)
+                    {
+                        if (deleted)
+                        {
+                            row.Delete();
+                        }
+
+                        continue;
+                    }
+
                     keyValues = keyValues.Select(o => (o as IBusinessObject)?.Id ?? o).ToArray();
 
                     typeListOfKeyValues.Add(keyValues.ToList());
@@ -626,6 +645,7 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor.FieldMap
         protected virtual Guid? ProcessDataRow(IRepository repository, Collection<string> naturalKeys, JobDefinitionStep jobDefinitionStep, Type entityType, DataRow row, int threadNumber, int rowNumber)
         {
             bool isNewObject;
+            var rowWasDeleted = false;
 
             // The threshold is checked only every tenth row to keep the check cheap; up to nine
             // more rows may log errors after it is reached.
@@ -642,6 +662,7 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor.FieldMap
                     // Deleted rows are processed like the others so the entity still gets matched;
                     // the caller has already noted the deleted state.
                     row.RejectChanges();
+                    rowWasDeleted = true;
                 }
 
                 var keyValues = this.GetKeyValues(entityType, naturalKeys, jobDefinitionStep.JobDefinitionStepFieldMaps.ToList(), row);
@@ -817,6 +838,11 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor.FieldMap
                 if (this.SaveEachRow)
                 {
                     this.UnitOfWork.Clear(true);
+                }
+
+                if (rowWasDeleted)
+                {
+                    row.Delete();
                 }
             }
 
@@ -1064,7 +1090,7 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor.FieldMap
         protected virtual void ProcessChildCollections(DataRow row, JobDefinitionStepFieldMap stepMapping, Type entityType, IBusinessObject modelObject)
         {
             // A child link is made only if at least one of the mapped columns holds a value.
-            if (!stepMapping.FromProperty.Split(new[] { "," }, StringSplitOptions.RemoveEmptyEntries).All(o => row[o].Equals(string.Empty)))
+            if (!stepMapping.FromProperty.Split(new[] { "," }, StringSplitOptions.RemoveEmptyEntries).All(o => row.IsNull(o) || row[o].Equals(string.Empty)))
             {
                 var childType = this.GetLookupObjectType(entityType, stepMapping);
                 var keyValues = this.GetLookupObjectKeyValues(childType, stepMapping, row, modelObject);
@@ -1164,7 +1190,7 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor.FieldMap
             var lookupErrorHandling = stepMapping.LookupErrorHandling.EnumParse<LookupErrorHandlingType>();
             if (message.IsBlank())
             {
-                message = $"Unable to find parent object for mapping field '{stepMapping.FromProperty}' to '{stepMapping.ToProperty}'. Natural key(s): {string.Join(", ", lookupObjectKeyValues)}";
+                message = $"Unable to find parent object for mapping field '{stepMapping.FromProperty}' to '{stepMapping.ToProperty}'. Natural key(s): {string.Join(", ", lookupObjectKeyValues ?? new object[0])}";
             }
 
             message = this.AppendRowInError(row, message);
@@ -1882,7 +1908,7 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor.FieldMap
             }
 
             var repository = this.GetUntypedRepository(lookupType);
-            var newModelObject = this.GetModelObject(lookupType.Name, repository, lookupObjectKeyValues, canCache).BusinessObject;
+            var newModelObject = this.GetModelObject(lookupType.Name, repository, lookupObjectKeyValues, !canCache).BusinessObject;
             // Misses are cached too, so the same unknown key is not queried again in this page.
             // Add throws if the key is already present.
             if (!this.SaveEachRow)
