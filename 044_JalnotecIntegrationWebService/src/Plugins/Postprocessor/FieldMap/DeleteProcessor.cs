@@ -393,8 +393,8 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor.FieldMap
                 if (propertyDefinition.IsCustomProperty)
                 {
                     // For a custom property, the record is selected when the property row is
-                    // missing or its value differs. The value is matched as text inside quotes.
-                    whereClause = "!CustomProperties.Any(Name == \"{0}\") || CustomProperties.Any(Name == \"{0}\" && Value != \"@0\")";
+                    // missing or its value differs. The value is matched as text.
+                    whereClause = "!CustomProperties.Any(Name == \"{0}\") || CustomProperties.Any(Name == \"{0}\" && Value != @0)";
                     if (propertyType.IsAssignableFrom(typeof(DateTime)) || propertyType.IsAssignableFrom(typeof(DateTime?)))
                     {
                         whereClause = "!CustomProperties.Any(Name == \"{0}\") || CustomProperties.Any(Name == \"{0}\" && (Value == \"\" || Value >= \"@0\"))";
@@ -410,7 +410,7 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor.FieldMap
 
                 whereClause = string.Format(whereClause, fieldName);
 
-                var fieldValueAsObject = ConvertToParameterValue(modelType, fieldName, fieldValue);
+                var fieldValueAsObject = propertyDefinition.IsCustomProperty ? (object)fieldValue : ConvertToParameterValue(modelType, fieldName, fieldValue);
 
                 if (modelType == typeof(Product))
                 {
