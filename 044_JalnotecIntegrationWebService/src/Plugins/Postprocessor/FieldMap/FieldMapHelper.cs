@@ -132,7 +132,7 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor.FieldMap
                         }
                     }
                 }
-                else if (prop.PropertyType.UnderlyingSystemType == typeof(bool))
+                else if (prop.PropertyType.UnderlyingSystemType == typeof(bool) || prop.PropertyType.UnderlyingSystemType == typeof(bool?))
                 {
                     // Recognised true and false words are tried first; anything else falls back to
                     // Convert.ToBoolean, which throws on unrecognised text.
@@ -166,9 +166,9 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor.FieldMap
         {
             if (isCustomProperty)
             {
-                // A null value here throws on ToString, so clearing a custom property ends up in
-                // the caller's DataException.
-                destination.SetProperty(propertyName, value.ToString());
+                // Custom properties are stored as text, so a null value clears them with an empty
+                // string.
+                destination.SetProperty(propertyName, value == null ? string.Empty : value.ToString());
             }
             else
             {
