@@ -7,6 +7,7 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor.FieldMap
 	using System.Globalization;
 	using System.Linq;
 	using System.Reflection;
+	using System.Runtime.ExceptionServices;
 	using System.Threading;
 	
 	using Jalnotec.Common.Dependencies;
@@ -139,6 +140,7 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor.FieldMap
 			var pageSize = table.Rows.Count / numThreads;
 
 			List<Thread> threads = new List<Thread>();
+			Exception threadException = null;
 
 			var threadCount = 0;
 			while (currentPos < table.Rows.Count)
@@ -204,9 +206,10 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor.FieldMap
 								cancellationToken);
 						}
 					}
-					catch
+					catch (Exception ex)
 					{
-						// swallow exception.
+						// keep the exception so the calling thread can raise it after all pages finish.
+						threadException = ex;
 					}
 				});
 				thread.Start();
@@ -220,6 +223,11 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor.FieldMap
 			foreach (var thread in threads)
 			{
 				thread.Join();
+			}
+
+			if (threadException != null && !cancellationToken.IsCancellationRequested)
+			{
+				ExceptionDispatchInfo.Capture(threadException).Throw();
 			}
 		}
 
@@ -272,8 +280,8 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor.FieldMap
 			// braces are removed. Undotted fields are all read from this step's own incoming
 			// table.
 			if (fromTableNames.Any(f => f.Contains(".")))
-				fromTableNames = mappings.Select(m => m.FromProperty.Split('.').First()
-					.Replace("{", string.Empty).Replace("}", string.Empty)).Distinct().ToList();
+				fromTableNames = mappings.Select(m => m.FromProperty.Contains(".") ? m.FromProperty.Split('.').First()
+					.Replace("{", string.Empty).Replace("}", string.Empty) : dataTableName).Distinct().ToList();
 			else
 				fromTableNames = new List<string> { dataTableName };
 
