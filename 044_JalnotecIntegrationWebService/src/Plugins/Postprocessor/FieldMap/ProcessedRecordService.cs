@@ -124,13 +124,13 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor.FieldMap
 
         /// <summary>
         /// Strips every character that is not an ASCII letter or digit. For example, "Order
-        /// Import!", 12 and 3 give "OrderImport_12_3". Two names that differ only in stripped
+        /// Import!", 12 and 3 give "[OrderImport_12_3]". Two names that differ only in stripped
         /// characters share a table.
         /// </summary>
         private string GetTrackingTableName(int jobNumber, int jobSequence, string jobName)
         {
             var regex = new Regex("[^a-zA-Z0-9]");
-            return regex.Replace(jobName, string.Empty) + "_" + jobNumber + "_" + jobSequence;
+            return "[" + regex.Replace(jobName, string.Empty) + "_" + jobNumber + "_" + jobSequence + "]";
         }
     }
 }
