@@ -161,7 +161,11 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor.JalteNo
 
             foreach (DataRow dataRow in productDataTable.Rows)
             {
-                yield return this.GetOrCreateProduct(ParseColumnValue(dataRow, "ProductNumber", string.Empty));
+                var product = this.GetOrCreateProduct(ParseColumnValue(dataRow, "ProductNumber", string.Empty));
+                if (product != null)
+                {
+                    yield return product;
+                }
             }
         }
 
@@ -236,9 +240,9 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor.JalteNo
                 if (!string.IsNullOrEmpty(styleParentNumber))
                 {
                     // GetOrCreateProduct returns null for "null", so a Parent value of "null"
-                    // would fail on the next line.
+                    // clears the style parent.
                     product.StyleParent = this.GetOrCreateProduct(styleParentNumber);
-                    product.StyleParentId = product.StyleParent.Id;
+                    product.StyleParentId = product.StyleParent?.Id;
                 }
             }
         }
@@ -409,8 +413,13 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor.JalteNo
             foreach (var dataRow in currentDataRows)
             {
                 // A related product number that is blank or "null" gives null here, and the
-                // lookups that follow would throw.
+                // row is skipped.
                 var relatedProduct = this.GetOrCreateProduct(ParseColumnValue(dataRow, "RelatedProductNumber", string.Empty));
+                if (relatedProduct == null)
+                {
+                    continue;
+                }
+
                 // All relationship names are values of the single ProductRelationship system list.
                 var systemList = this.GetOrCreateSystemList("ProductRelationship");
                 var systemListValue = this.GetOrCreateSystemListValue(systemList, ParseColumnValue(dataRow, "Name", string.Empty));
