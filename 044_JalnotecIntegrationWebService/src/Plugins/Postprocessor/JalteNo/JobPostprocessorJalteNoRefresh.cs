@@ -58,6 +58,8 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor.JalteNo
         public void Execute(DataSet dataSet, CancellationToken cancellationToken)
         {
             var skip = 0;
+            // Products reported published drop out of the APPROVED results, so the offset leaves them out.
+            var published = 0;
 
             var top = this.GetPageSize();
             var status = this.GetStatus();
@@ -75,7 +77,7 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor.JalteNo
                     status,
                     earliestPublishedDate,
                     top,
-                    skip);
+                    (top * skip) - published);
 
                 var responseDataSet = this.GetDataSetFromJsonResult(response);
                 // The response must contain a "Product" table; if it is missing, this line throws.
@@ -91,7 +93,10 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor.JalteNo
                     {
                         this.JobLogger.Info($"Publishing products {(top * skip) + 1} to {(top * skip) + resultCount}");
                         var productNumbers = GetProductNumbers(responseDataSet);
-                        this.CallJalteNoPublishProducts(productNumbers);
+                        if (this.CallJalteNoPublishProducts(productNumbers))
+                        {
+                            published += resultCount;
+                        }
                     }
                 }
 
@@ -234,7 +239,7 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor.JalteNo
             return result;
         }
         
-        private void CallJalteNoPublishProducts(object contentValue)
+        private bool CallJalteNoPublishProducts(object contentValue)
         {
             using (var client = new HttpClient())
             {
@@ -255,13 +260,15 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor.JalteNo
                 if (response == null)
                 {
                     this.JobLogger.Error("Error calling API. Response is null.");
-                    return;
+                    return false;
                 }
 
                 if (!response.IsSuccessStatusCode)
                 {
                     this.JobLogger.Error($"Error calling API. Status Code: {response.StatusCode}. Reason Phrase: {response.ReasonPhrase}.");
                 }
+
+                return response.IsSuccessStatusCode;
             }
         }
     }
