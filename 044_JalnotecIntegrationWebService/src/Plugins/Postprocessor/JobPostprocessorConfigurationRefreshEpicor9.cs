@@ -89,13 +89,10 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor
 
                     currentProduct.ConfigurationObject = currentConfiguration;
 
-                    // Existing data is only overwritten from the ERP row when OverrideOnRefresh is
-                    // set on the configuration.
-                    if (currentConfiguration.OverrideOnRefresh)
-                    {
-                        ObjectHelper.CopyDataRowToObject(configurationRow, currentConfiguration);
-                        ProcessConfigurationPages(configurationDataSet, currentConfiguration, currentProduct);
-                    }
+                    // A new configuration is always filled from the ERP row. Existing data is only
+                    // overwritten when OverrideOnRefresh is set on the configuration.
+                    ObjectHelper.CopyDataRowToObject(configurationRow, currentConfiguration);
+                    ProcessConfigurationPages(configurationDataSet, currentConfiguration, currentProduct);
                 }
                 else if (currentConfiguration.OverrideOnRefresh)
                 {
@@ -378,6 +375,8 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor
                         currentConfigurationQueryResult.ConfigurationQueryResultFields.Add(configurationQueryResultField);
                     }
                 }
+
+                UnitOfWork.Save();
             }
         }
 
