@@ -146,9 +146,9 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor
                 if (attributeType != null)
                 {
                     string attributeValueName = row["Attribute Value"].ToString();
-                    // Value match is case sensitive and ignores the attribute type, so the same
-                    // text under two attributes shares the first value found.
-                    AttributeValue attributeValue = formerAttributeValues.FirstOrDefault(f => f.Value.Equals(attributeValueName));
+                    // Value match is case sensitive and scoped to the attribute type, so the same
+                    // text under two attributes gets a value for each.
+                    AttributeValue attributeValue = formerAttributeValues.FirstOrDefault(f => f.Value.Equals(attributeValueName) && Equals(f.AttributeType, attributeType));
                     if (attributeValue == null)
                     {
                         attributeValue = new AttributeValue
@@ -175,7 +175,8 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor
             foreach (DataRow row in dataTable.Rows)
             {
                 string attributeValueName = row["Attribute Value"].ToString();
-                AttributeValue attributeValue = formerAttributeValues.FirstOrDefault(f => f.Value.Equals(attributeValueName));
+                var attributeType = formerAttributeTypes.FirstOrDefault(f => f.Name.Equals(row["Attribute"].ToString(), System.StringComparison.OrdinalIgnoreCase));
+                AttributeValue attributeValue = formerAttributeValues.FirstOrDefault(f => f.Value.Equals(attributeValueName) && attributeType != null && Equals(f.AttributeType, attributeType));
                 if (attributeValue != null)
                 {
                     string erpPartNumber = row["ERP Part Number"].ToString();
