@@ -181,13 +181,21 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor
                 using (var command = connection.CreateCommand())
                 {
                     command.CommandText = "INSERT INTO CategoryPersonaExtended (CategoryId, PersonaId) VALUES (@CategoryId, @PersonaId)";
-                    // The set is reset on every rebuild and is shared across all categories and
-                    // personas of one run.
+                    // The sets are reset on every rebuild; each persona has its own set, shared
+                    // across all categories of one run.
                     this.processedCategories = new HashSet<Guid>();
+                    var processedCategoriesByPersona = new Dictionary<Guid, HashSet<Guid>>();
                     foreach (var category in categories)
                     {
                         foreach (var persona in category.Personas)
                         {
+                            if (!processedCategoriesByPersona.TryGetValue(persona.Id, out var personaProcessedCategories))
+                            {
+                                personaProcessedCategories = new HashSet<Guid>();
+                                processedCategoriesByPersona[persona.Id] = personaProcessedCategories;
+                            }
+
+                            this.processedCategories = personaProcessedCategories;
                             this.CreateCategoryPersonaExtendeds(command, category.Id, persona.Id, ref count, unitOfWork);
                         }
                     }
