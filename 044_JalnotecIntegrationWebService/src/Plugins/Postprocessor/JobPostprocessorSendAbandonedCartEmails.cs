@@ -117,11 +117,12 @@ public class JobPostprocessorSendAbandonedCartEmails : IJobPostprocessor
       var emailList = this.UnitOfWork.GetTypedRepository<IEmailListRepository>().GetOrCreateByName("AbandonedCart", string.Empty);
       var cartUrl = "/RedirectTo/CartPage";
       var totalEmailsSentCount = 0;
+      var unmarkedCount = 0;
       for (var i = 0; i <= customerOrderCount; i += this.PageSize)
       {
         // The query is ordered by ModifiedOn so that Skip/Take pages are deterministic. It uses
         // the tracked table, because ReminderSent is changed on these entities and saved.
-        var customerOrders = this.GetCustomerOrderQuery().Skip(i).Take(this.PageSize).ToList();
+        var customerOrders = this.GetCustomerOrderQuery().Skip(unmarkedCount).Take(this.PageSize).ToList();
         var customerOrdersIds = customerOrders.Select(o => o.Id).ToList();
         // Loads the lines of every cart on the page in a single query, grouped by cart id. Only
         // the first DisplayedOrderLineCount lines are kept for display, and the full count is kept
@@ -151,6 +152,7 @@ public class JobPostprocessorSendAbandonedCartEmails : IJobPostprocessor
             // stay unreminded and match the filter again on the next run.
             if (!this.GetEnableAbandonedCartEmailRemindersSettingValue(customerOrder.WebsiteId))
             {
+              unmarkedCount++;
               continue;
             }
 
@@ -166,6 +168,7 @@ public class JobPostprocessorSendAbandonedCartEmails : IJobPostprocessor
           }
           catch (Exception exception)
           {
+            unmarkedCount++;
             this.JobLogger.Error($"Sending abandoned cart (customerOrderId: {customerOrder.Id}) email failed with: {exception.Message}");
             LogHelper.For(this).Error($"Sending abandoned cart (customerOrderId: {customerOrder.Id}) email failed", exception);
           }
