@@ -41,7 +41,7 @@ WITH ParentCTE AS (
     UNION ALL
 
     SELECT 
-        p.Id, 
+        c.Id, 
         p.Name, 
         p.ParentId, 
         CAST(p.Name + ' > ' + c.FullPath AS NVARCHAR(MAX)) AS FullPath,
@@ -104,7 +104,7 @@ WITH RECURSIVE ParentCTE AS (
     SELECT c.Id, c.Name, c.ParentId, CAST(c.Name AS text) AS FullPath, w.Name AS WebsiteName
     FROM Category c LEFT JOIN Website w ON c.WebsiteId = w.Id
     UNION ALL
-    SELECT p.Id, p.Name, p.ParentId, CAST(p.Name || ' > ' || c.FullPath AS text) AS FullPath, c.WebsiteName
+    SELECT c.Id, p.Name, p.ParentId, CAST(p.Name || ' > ' || c.FullPath AS text) AS FullPath, c.WebsiteName
     FROM Category p INNER JOIN ParentCTE c ON p.Id = c.ParentId
 ),
 OrderedCategoryCTE AS (
