@@ -49,7 +49,7 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor.Report
                         // rows without a step parameter are skipped.
                         foreach (var integrationJobParameter in integrationJob.IntegrationJobParameters.Where(o => o.JobDefinitionStepParameter != null).Where(x => x.JobDefinitionStepParameter.JobDefinitionStepId == jobStep.Id).OrderBy(p => p.JobDefinitionStepParameter.Sequence))
                         {
-                            sqlDataAdapter.SelectCommand.Parameters.AddWithValue(integrationJobParameter.JobDefinitionStepParameter.Name, integrationJobParameter.JobDefinitionStepParameter.Value);
+                            sqlDataAdapter.SelectCommand.Parameters.AddWithValue(integrationJobParameter.JobDefinitionStepParameter.Name, integrationJobParameter.Value);
                         }
                     }
 
