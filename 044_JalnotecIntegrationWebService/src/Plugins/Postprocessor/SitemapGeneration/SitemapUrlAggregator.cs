@@ -96,10 +96,10 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor.SitemapGeneratio
 
         protected virtual void AttemptBatchCreateSitemapFile(SitemapIndex sitemapIndex, List<SitemapUrl> batch, Website website, string domain, string microsite, Uri baseUri, int batchSize, bool flush = false)
         {
-            // A file is written only once the batch holds more than batchSize URLs, or on a flush
+            // A file is written only once the batch holds batchSize URLs, or on a flush
             // when it is non-empty. An empty batch on flush writes nothing, so no empty sitemap is
             // produced.
-            if (batch.Count <= batchSize && (batch.Count <= 0 || !flush))
+            if (batch.Count < batchSize && (batch.Count <= 0 || !flush))
             {
                 return;
             }
