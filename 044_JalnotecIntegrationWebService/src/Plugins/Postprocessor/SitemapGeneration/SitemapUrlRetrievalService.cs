@@ -501,7 +501,7 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor.SitemapGeneratio
                         ChangeFrequency = BrandChangeFrequency(brand),
                         LastModified = FormatSitemapDate(brand.ModifiedOn),
                         Priority = 0.5,
-                        LanguageLinks = GenerateBrandLinks(brandCatalogUri, brand, null, websiteLanguages),
+                        LanguageLinks = GenerateBrandCatalogLinks(baseUri, brand, websiteLanguages),
                     };
 
                     if (brandsWithProductLines.Contains(brand.Id))
@@ -579,7 +579,7 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor.SitemapGeneratio
 
                 currentPage++;
 
-                if (result.ProductLines?.Count < pageSize)
+                if (result.ProductLines == null || result.ProductLines.Count < pageSize)
                 {
                     reachedEnd = true;
                 }
@@ -725,6 +725,10 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor.SitemapGeneratio
                 // Alternates are matched to the default page by Id in each language's flattened
                 // list.
                 var alternatePageLink = alternateLanguagePageLinks[language].FirstOrDefault(o => o.Id == defaultLanguagePageLink.Id);
+                if (alternatePageLink == null)
+                {
+                    continue;
+                }
 
                 var uri = new Uri(baseUri, UrlUtilities.AppendLanguageCodeIfNeeded(alternatePageLink.Url, defaultLanguagePageLink.Url, language, defaultLanguage.Id));
 
@@ -788,6 +792,23 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor.SitemapGeneratio
             return websiteLanguages.Select(websiteLanguage =>
             {
                 var path = productLine == null ? CatalogPathBuilder.MakeBrandDetailUrlPath(brand, websiteLanguage.Language) : CatalogPathBuilder.MakeBrandCatalogUrlPath(brand, productLine, null, null, websiteLanguage.Language);
+                var uri = new Uri(baseUri, UrlUtilities.AppendLanguageCodeIfNeeded(path, defaultPath, websiteLanguage.Language, defaultLanguage.Id));
+
+                return new SitemapLink { HrefLang = websiteLanguage.Language.LanguageCode, Href = uri.AbsoluteUri };
+            }).ToList();
+        }
+
+        private List<SitemapLink> GenerateBrandCatalogLinks(Uri baseUri, Brand brand, List<WebsiteLanguage> websiteLanguages)
+        {
+            if (websiteLanguages.Count <= 1)
+            {
+                return new List<SitemapLink>();
+            }
+
+            var defaultPath = CatalogPathBuilder.MakeBrandCatalogUrlPath(brand, null, null, null, null);
+            return websiteLanguages.Select(websiteLanguage =>
+            {
+                var path = CatalogPathBuilder.MakeBrandCatalogUrlPath(brand, null, null, null, websiteLanguage.Language);
                 var uri = new Uri(baseUri, UrlUtilities.AppendLanguageCodeIfNeeded(path, defaultPath, websiteLanguage.Language, defaultLanguage.Id));
 
                 return new SitemapLink { HrefLang = websiteLanguage.Language.LanguageCode, Href = uri.AbsoluteUri };
