@@ -205,11 +205,11 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor.ThreePlenish
                     if (cancellationToken.IsCancellationRequested)
                         cancellationToken.ThrowIfCancellationRequested();
                     DataRow dataRow = table.Rows[i];
-                    // Unlike vendors, products are not saved per row; new part ids stay pending
-                    // until Execute saves after the step, so a cancel or threshold exception loses
-                    // them while the parts exist remotely.
+                    // Like vendors, products are saved per row, so new part ids are persisted
+                    // at once and a cancel or threshold exception does not lose them.
                     this.ProcessProductAsync(jobDefinitionStep, dataRow, i).Wait(cancellationToken);
                     ++i;
+                    this.UnitOfWork.Save();
                     // Progress is logged at Info every 2500 rows and at Debug every other 100,
                     // e.g. 2500 and 5000 at Info, 100 to 2400 at Debug.
                     if (i % 2500 == 0)
@@ -277,12 +277,12 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor.ThreePlenish
         {
             Vendor vendor1 = product.Vendor;
             string manufacturerId = vendor1?.CustomProperties.FirstOrDefault<CustomProperty>(o => o.Name == ManufacturerId)?.Value;
-            if (manufacturerId == null)
+            if (manufacturerId == null && vendor1 != null)
             {
-                // When the product has no vendor or its vendor lacks the property, this falls back
-                // to the first vendor in the table that has any ManufacturerId, so the part may be
-                // linked to another vendor's manufacturer.
-                Vendor vendor2 = this.UnitOfWork.GetRepository<Vendor>().GetTableAsNoTracking().FirstOrDefault<Vendor>(o => o.CustomProperties.Any<CustomProperty>(p => p.Name == ManufacturerId));
+                // When the product's vendor lacks the property, this falls back to the stored
+                // copy of that same vendor, so the part is never linked to another vendor's
+                // manufacturer.
+                Vendor vendor2 = this.UnitOfWork.GetRepository<Vendor>().GetTableAsNoTracking().FirstOrDefault<Vendor>(o => o.Name == vendor1.Name && o.CustomProperties.Any<CustomProperty>(p => p.Name == ManufacturerId));
                 if (vendor2 == null)
                     return string.Empty;
                 CustomProperty customProperty = vendor2.CustomProperties.FirstOrDefault<CustomProperty>(o => o.Name == ManufacturerId);
@@ -294,10 +294,11 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor.ThreePlenish
         protected virtual string GetSupplierId(Product product)
         {
             string str1 = product.Vendor?.CustomProperties.FirstOrDefault<CustomProperty>(o => o.Name == SupplierId)?.Value;
-            // Same fallback as GetManufacturerId, but First throws when no vendor has a
-            // SupplierId; the row's catch turns that into a logged row error.
-            if (str1 == null)
-                str1 = this.UnitOfWork.GetRepository<Vendor>().GetTableAsNoTracking().First<Vendor>(o => o.CustomProperties.Any<CustomProperty>(p => p.Name == SupplierId)).CustomProperties.FirstOrDefault<CustomProperty>(o => o.Name == SupplierId)?.Value;
+            // Same fallback as GetManufacturerId, limited to the product's own vendor, but First
+            // throws when that vendor has no SupplierId; the row's catch turns that into a logged
+            // row error.
+            if (str1 == null && product.Vendor != null)
+                str1 = this.UnitOfWork.GetRepository<Vendor>().GetTableAsNoTracking().First<Vendor>(o => o.Name == product.Vendor.Name && o.CustomProperties.Any<CustomProperty>(p => p.Name == SupplierId)).CustomProperties.FirstOrDefault<CustomProperty>(o => o.Name == SupplierId)?.Value;
             return str1;
         }
 
