@@ -67,9 +67,9 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor.ThreePlenish
             // A blank description is sent as "-" rather than empty, so the field always carries a
             // value; the create path applies the same rule.
             string shortDescription = dataRow.Field<string>("ShortDescription").IsBlank() ? "-" : dataRow.Field<string>("ShortDescription");
-            // The price is formatted with the current culture, so the text depends on the server's
-            // regional settings: 1234.5 may go out as "1234.5" or "1234,5".
-            string listPrice = dataRow.Field<decimal>("BasicListPrice").ToString(System.Globalization.CultureInfo.CurrentCulture);
+            // The price is formatted with the invariant culture, so the text does not depend on the
+            // server's regional settings: 1234.5 always goes out as "1234.5".
+            string listPrice = dataRow.Field<decimal>("BasicListPrice").ToString(System.Globalization.CultureInfo.InvariantCulture);
             string modelNumber = dataRow.Field<string>("ModelNumber").IsBlank() ? "-" : dataRow.Field<string>("ModelNumber");
 
             var properties = new Dictionary<string, string>
@@ -132,7 +132,7 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor.ThreePlenish
 
             var erpNumber = dataRow.Field<string>("ErpNumber");
             var shortDescription = dataRow.Field<string>("ShortDescription").IsBlank() ? "-" : dataRow.Field<string>("ShortDescription");
-            var listPrice = dataRow.Field<decimal>("BasicListPrice").ToString(System.Globalization.CultureInfo.CurrentCulture);
+            var listPrice = dataRow.Field<decimal>("BasicListPrice").ToString(System.Globalization.CultureInfo.InvariantCulture);
             var modelNumber = dataRow.Field<string>("ModelNumber").IsBlank() ? "-" : dataRow.Field<string>("ModelNumber");
 
             var properties = new Dictionary<string, string>
@@ -174,9 +174,9 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor.ThreePlenish
         /// </summary>
         public virtual async Task<string> GetManufacturerIdAsync(string vendorName)
         {
-            // The name is appended without URL encoding, so a name containing "&", "#" or spaces
-            // changes the query sent to the service.
-            string serviceUri = EndpointAddress + "/manufacturers?Name=" + vendorName;
+            // The name is URL encoded, so a name containing "&", "#" or spaces does not change the
+            // query sent to the service.
+            string serviceUri = EndpointAddress + "/manufacturers?Name=" + Uri.EscapeDataString(vendorName ?? string.Empty);
 
             dynamic records = JsonConvert.DeserializeObject(await this.GetDataFromServiceAsync(serviceUri));
 
@@ -190,7 +190,7 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor.ThreePlenish
         /// </summary>
         public virtual async Task<string> GetPartIdAsync(string erpNumber)
         {
-            // The ERP number is appended without URL encoding, as with the name lookups.
+            // The ERP number is appended without URL encoding.
             string serviceUri = EndpointAddress + "/parts?ProductId=" + erpNumber;
 
             dynamic records = JsonConvert.DeserializeObject(await this.GetDataFromServiceAsync(serviceUri));
@@ -203,7 +203,7 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor.ThreePlenish
         /// </summary>
         public virtual async Task<string> GetSupplierIdAsync(string vendorName)
         {
-            string serviceUri = EndpointAddress + "/suppliers?Name=" + vendorName;
+            string serviceUri = EndpointAddress + "/suppliers?Name=" + Uri.EscapeDataString(vendorName ?? string.Empty);
 
             dynamic records = JsonConvert.DeserializeObject(await this.GetDataFromServiceAsync(serviceUri));
 
