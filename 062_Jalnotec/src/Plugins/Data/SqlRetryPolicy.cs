@@ -87,8 +87,16 @@ namespace Jalnotec.Plugins.Data
         {
             if (!transactionIsAlreadyActive)
             {
-                unitOfWork.Save();
-                unitOfWork.CommitTransaction();
+                try
+                {
+                    unitOfWork.Save();
+                    unitOfWork.CommitTransaction();
+                }
+                catch (Exception e)
+                {
+                    this.LogErrorAndRollback(e, unitOfWork);
+                    throw;
+                }
             }
         }
 

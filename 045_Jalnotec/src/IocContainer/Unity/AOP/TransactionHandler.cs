@@ -38,8 +38,17 @@ namespace Jalnotec.IocContainer.Unity.AOP
 
             if (!transactionActive)
             {
-                manager.Save();
-                manager.CommitTransaction();
+                try
+                {
+                    manager.Save();
+                    manager.CommitTransaction();
+                }
+                catch
+                {
+                    manager.RollbackTransaction();
+                    manager.Clear(true);
+                    throw;
+                }
             }
 
             return result;
