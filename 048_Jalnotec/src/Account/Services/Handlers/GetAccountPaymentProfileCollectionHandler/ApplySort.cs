@@ -1,5 +1,6 @@
 namespace Jalnotec.Account.Services.Handlers.GetAccountPaymentProfileCollectionHandler
 {
+    using System;
     using System.Linq;
     using System.Linq.Dynamic.Core;
     using System.Reflection;
@@ -40,7 +41,8 @@ namespace Jalnotec.Account.Services.Handlers.GetAccountPaymentProfileCollectionH
                 return nextHandlerResult1 as GetAccountPaymentProfileCollectionResult;
             }
 
-            // Only the first word is validated; for example "Description desc" checks the property
+            // The first word must be a property name and may only be followed by a sort direction;
+            // for example "Description desc" checks the property
             // Description, and the full string, direction included, is then passed to Dynamic
             // LINQ.
             var sortBy = parameter.Sort.Split(' ')[0];
@@ -50,6 +52,12 @@ namespace Jalnotec.Account.Services.Handlers.GetAccountPaymentProfileCollectionH
             if (typeof(UserPaymentProfile).GetProperty(sortBy, BindingFlags.IgnoreCase | BindingFlags.Public | BindingFlags.Instance) == null)
             {
                 return this.CreateErrorServiceResult(result, SubCode.InvalidEnumValue, string.Format(MessageProvider.Current.Field_Value_Invalid, "sort", sortBy));
+            }
+
+            var sortParts = parameter.Sort.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+            if (sortParts.Length > 2 || (sortParts.Length == 2 && !new[] { "asc", "desc", "ascending", "descending" }.Contains(sortParts[1], StringComparer.OrdinalIgnoreCase)))
+            {
+                return this.CreateErrorServiceResult(result, SubCode.InvalidEnumValue, string.Format(MessageProvider.Current.Field_Value_Invalid, "sort", parameter.Sort));
             }
 
             result.UserPaymentProfilesQuery = result.UserPaymentProfilesQuery.OrderBy(parameter.Sort);
