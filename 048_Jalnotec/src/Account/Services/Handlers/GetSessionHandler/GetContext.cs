@@ -40,9 +40,9 @@ namespace Jalnotec.Account.Services.Handlers.GetSessionHandler
             result.DeviceType = SiteContext.Current.DeviceType;
             result.PersonaDto = SiteContext.Current.PersonaDto;
             result.IsAuthenticated = this.authenticationService.IsAuthenticated();
-            // RememberMe is true whenever a remembered profile exists, even if the shopper is also
-            // signed in, so later handlers then prefer the remembered profile.
-            result.RememberMe = SiteContext.Current.RememberedUserProfileDto != null;
+            // RememberMe is true only when a remembered profile exists and the shopper is not
+            // signed in, so later handlers prefer the signed-in session.
+            result.RememberMe = !result.IsAuthenticated && SiteContext.Current.RememberedUserProfileDto != null;
 
             return this.NextHandler.Execute(unitOfWork, parameter, result);
         }

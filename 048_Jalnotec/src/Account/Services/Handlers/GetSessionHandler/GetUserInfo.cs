@@ -43,7 +43,7 @@ namespace Jalnotec.Account.Services.Handlers.GetSessionHandler
                 return this.NextHandler.Execute(unitOfWork, parameter, result);
             }
 
-            // A remembered profile takes priority over the signed-in profile when both exist.
+            // The remembered profile is used only when the shopper is not signed in.
             var userProfileDto = result.RememberMe ? SiteContext.Current.RememberedUserProfileDto : SiteContext.Current.UserProfileDto;
 
             result.UserProfileDto = userProfileDto;
