@@ -8,7 +8,6 @@ using Jalnotec.Core.WebApi;
 namespace Jalnotec.Account.WebApi.V1
 {
   using System.Threading.Tasks;
-  using System.Web.Http;
   using System.Web.Http.Description;
 
   using Jalnotec.Account.Services.Parameters;
