@@ -39,9 +39,9 @@ namespace Jalnotec.Brands.Services.Handlers.GetBrandCollectionHandler
 
         public override GetBrandCollectionResult Execute(IUnitOfWork unitOfWork, GetBrandCollectionParameter parameter, GetBrandCollectionResult result)
         {
-            // Only an explicit false skips this step; true and null both go on to the random
-            // search.
-            if (parameter.Randomize == false)
+            // Only an explicit true goes on to the random search; false and null both skip this
+            // step.
+            if (parameter.Randomize != true)
             {
                 return NextHandler.Execute(unitOfWork, parameter, result);
             }
