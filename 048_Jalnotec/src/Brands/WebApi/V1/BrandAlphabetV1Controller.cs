@@ -9,6 +9,8 @@ using Jalnotec.Brands.WebApi.V1.Mappers.Interfaces;
 using Jalnotec.Core.Plugins.Utilities;
 using Jalnotec.Core.WebApi;
 using Microsoft.AspNetCore.Mvc;
+using HttpGetAttribute = Microsoft.AspNetCore.Mvc.HttpGetAttribute;
+using RouteAttribute = Microsoft.AspNetCore.Mvc.RouteAttribute;
 
 namespace Jalnotec.Brands.WebApi.V1
 {
