@@ -31,7 +31,7 @@ namespace Jalnotec.Budget.WebApi.V1.Mappers
         /// </summary>
         public virtual GetBudgetParameter MapParameter(BudgetParameter apiParameter, HttpRequestMessage request)
         {
-            var result = this.ObjectToObjectMapper.Map<BudgetParameter, GetBudgetParameter>(apiParameter);
+            var result = this.ObjectToObjectMapper.Map<BudgetParameter, GetBudgetParameter>(apiParameter ?? new BudgetParameter());
 
             // A missing or non-numeric fiscalyear route value leaves TryParse's output at 0, so
             // the request goes on with FiscalYear 0 rather than failing here.
