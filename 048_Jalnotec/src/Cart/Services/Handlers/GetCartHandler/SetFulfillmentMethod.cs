@@ -77,7 +77,7 @@ namespace Jalnotec.Cart.Services.Handlers.GetCartHandler
     /// </summary>
     private static bool HasPickUpWarehouseChanged(CustomerOrder cart, WarehouseDto pickUpWarehouseDto)
     {
-      if (cart.STCompanyName != pickUpWarehouseDto.Name
+      if (cart.STCompanyName != (pickUpWarehouseDto.Description.IsBlank() ? pickUpWarehouseDto.Name : pickUpWarehouseDto.Description)
           || cart.STFirstName != string.Empty
           || cart.STMiddleName != string.Empty
           || cart.STLastName != string.Empty
@@ -108,8 +108,8 @@ namespace Jalnotec.Cart.Services.Handlers.GetCartHandler
 
     private static void SetPickUpWarehouse(IUnitOfWork unitOfWork, CustomerOrder cart, WarehouseDto pickUpWarehouseDto)
     {
-      // The company name prefers the description, while the change check compares against Name, so
-      // a warehouse with a description is seen as changed on each load.
+      // The company name prefers the description, and the change check compares against the same
+      // value.
       cart.STCompanyName = pickUpWarehouseDto.Description.IsBlank() ? pickUpWarehouseDto.Name : pickUpWarehouseDto.Description;
       cart.STFirstName = string.Empty;
       cart.STMiddleName = string.Empty;
