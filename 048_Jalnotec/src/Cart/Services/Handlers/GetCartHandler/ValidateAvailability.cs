@@ -43,8 +43,8 @@ namespace Jalnotec.Cart.Services.Handlers.GetCartHandler
         return this.NextHandler.Execute(unitOfWork, parameter, result);
       }
 
-      // A remembered profile counts as the user, so a returning shopper who is not signed in can
-      // still open their own cart.
+      // A remembered profile counts as the user for carts they placed, so a returning shopper who
+      // is not signed in can still open their own cart.
       UserProfileDto userProfile = SiteContext.Current.UserProfileDto ?? SiteContext.Current.RememberedUserProfileDto;
       if (userProfile == null)
       {
@@ -59,13 +59,15 @@ namespace Jalnotec.Cart.Services.Handlers.GetCartHandler
       var isPlacedByByIdCurrentUser = result.Cart.PlacedByUserProfileId.HasValue
                                     && result.Cart.PlacedByUserProfileId.Equals(userProfile.Id);
 
-      // The placer of the cart always passes; a cart with no placing profile id is then closed to
-      // everyone else.
+      // The placer of the cart always passes; everyone else, on a cart with or without a placing
+      // profile id, goes on to the role checks below.
       if (placedByIsCurrentUser || isPlacedByByIdCurrentUser)
       {
         return this.NextHandler.Execute(unitOfWork, parameter, result);
       }
-      else if (!result.Cart.PlacedByUserProfileId.HasValue)
+
+      // The remaining paths require a signed-in user.
+      if (SiteContext.Current.UserProfileDto == null)
       {
         return this.Forbidden(result);
       }
