@@ -32,16 +32,18 @@ namespace Jalnotec.Cart.Services.Handlers.GetCartLineCollectionHandler
                 return this.NextHandler.Execute(unitOfWork, parameter, result);
             }
 
-            // Only the first word is checked, so "Line desc" passes as long as OrderLine has a
-            // public property named Line in any letter case. The whole string then goes to the
-            // dynamic OrderBy.
+            // The first word must name a public property of OrderLine in any letter case, and any
+            // remaining text must be a sort direction, so "Line desc" passes. Only the field name and
+            // direction then go to the dynamic OrderBy.
             var sortFieldName = parameter.Sort.Split(' ')[0];
-            if (typeof(OrderLine).GetProperty(sortFieldName, System.Reflection.BindingFlags.IgnoreCase | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public) == null)
+            var sortDirection = parameter.Sort.Substring(sortFieldName.Length).Trim();
+            if (typeof(OrderLine).GetProperty(sortFieldName, System.Reflection.BindingFlags.IgnoreCase | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public) == null
+                || !(sortDirection.IsBlank() || new[] { "asc", "ascending", "desc", "descending" }.Contains(sortDirection, StringComparer.OrdinalIgnoreCase)))
             {
                 return this.CreateErrorServiceResult(result, SubCode.ValueNotValid, string.Format(MessageProvider.Current.Field_Value_Invalid, "sort", sortFieldName));
             }
 
-            result.CartLinesQuery = result.CartLinesQuery.OrderBy(parameter.Sort);
+            result.CartLinesQuery = result.CartLinesQuery.OrderBy((sortFieldName + " " + sortDirection).Trim());
             return this.NextHandler.Execute(unitOfWork, parameter, result);
         }
     }
