@@ -7,6 +7,7 @@ namespace Jalnotec.Tests.Accounts
     using Jalnotec.Account.Services.Pipelines;
     using Jalnotec.Account.Services.Pipelines.Parameters;
     using Jalnotec.Core.Context;
+    using Jalnotec.Core.Services;
     using Jalnotec.Data.Entities;
     using Jalnotec.Data.Entities.Dtos;
     using Jalnotec.Tests.Data;
@@ -63,6 +64,26 @@ namespace Jalnotec.Tests.Accounts
 
             // The user administration (?expand=administration) lists each user once.
             Assert.Equal(new[] { admin.UserName, buyer.UserName }, Accounts(admin, billTo, "Administrator", true));
+        }
+
+        /// <summary>The account list (GET api/v1/accounts) of a user with no bill-to in the session is NotFound.</summary>
+        [Fact]
+        public void TheAccountList_OfAUserWithNoCurrentBillTo_IsNotFound()
+        {
+            var unitOfWork = TestDatabase.UnitOfWork();
+            var admin = new UserProfile { UserName = "nobillto" + this.key, FirstName = "No", LastName = "A", Email = "nobillto" + this.key + "@example.com" };
+            unitOfWork.DataProvider.Insert(admin);
+            unitOfWork.Save();
+            var siteContext = new Mock<ISiteContext>();
+            siteContext.Setup(o => o.WebsiteDto).Returns(new WebsiteDto { Id = Guid.NewGuid() });
+            siteContext.Setup(o => o.UserProfileDto).Returns(new UserProfileDto { Id = admin.Id, UserName = admin.UserName });
+            siteContext.Setup(o => o.LanguageDto).Returns(new LanguageDto { Id = Guid.NewGuid(), LanguageCode = "en-us" });
+            siteContext.Setup(o => o.IsUserInRole("Administrator")).Returns(true);
+            SiteContextService().Setup(o => o.GetSiteContext()).Returns(siteContext.Object);
+
+            var result = TestDatabase.Locator.GetInstance<IAccountService>().GetAccountCollection(new GetAccountCollectionParameter { PageSize = 10 });
+
+            Assert.Equal(SubCode.NotFound, result.SubCode);
         }
 
         /// <summary>
