@@ -3,6 +3,7 @@ namespace Jalnotec.Tests.Accounts
     using System;
     using System.Linq;
     using Jalnotec.Core.Context;
+    using Jalnotec.Core.Interfaces.Data;
     using Jalnotec.Core.Plugins.Pipelines;
     using Jalnotec.Data.Entities;
     using Jalnotec.Data.Entities.Dtos;
@@ -41,6 +42,20 @@ namespace Jalnotec.Tests.Accounts
 
             Assert.True(result.HasRead);
             Assert.True(TestDatabase.UnitOfWork().GetRepository<MessageStatus>().GetTable().Single(o => o.MessageId == message.Id && o.UserProfileId == user.Id).HasRead);
+        }
+
+        [Fact]
+        public void ASaveThatFails_RollsTheCallsTransactionBack()
+        {
+            // The retry policy is what the TransactionHandler runs a [Transaction] call in; a user name
+            // longer than its column fails the save.
+            var unitOfWork = TestDatabase.UnitOfWork();
+
+            Assert.ThrowsAny<Exception>(() => TestDatabase.Locator.GetInstance<IRetryPolicy>().Execute(
+                () => unitOfWork.DataProvider.Insert(new UserProfile { UserName = new string('m', 300), FirstName = "Mia", LastName = "Reed", Email = "mia@example.com" }),
+                unitOfWork));
+
+            Assert.False(unitOfWork.DataProvider.TransactionActive);
         }
 
         [Fact]
