@@ -8,7 +8,9 @@ namespace Jalnotec.Tests.Accounts
     using Jalnotec.Core.Interfaces.Providers;
     using Jalnotec.Core.Services;
     using Jalnotec.Core.Services.Handlers;
+    using Jalnotec.Dealers.Services;
     using Jalnotec.Dealers.Services.Handlers.Interfaces;
+    using Jalnotec.Dealers.Services.Parameters;
     using Jalnotec.Requisition.WebApi.V1;
     using Jalnotec.Tests.Data;
     using Jalnotec.Websites.Services.Results;
@@ -30,6 +32,15 @@ namespace Jalnotec.Tests.Accounts
                     command.ExecuteNonQuery();
                 }
             }
+        }
+
+        /// <summary>A dealer id that no dealer has (GET api/v1/dealers/{id}) is NotFound.</summary>
+        [Fact]
+        public void ADealerThatIsNotThere_IsNotFound()
+        {
+            var result = TestDatabase.Locator.GetInstance<IDealerService>().GetDealer(new GetDealerParameter { DealerId = Guid.NewGuid() });
+
+            Assert.Equal(SubCode.NotFound, result.SubCode);
         }
 
         /// <summary>
