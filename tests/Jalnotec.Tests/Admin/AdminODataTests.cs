@@ -261,6 +261,25 @@ namespace Jalnotec.Tests.Admin
         }
 
         [Fact]
+        public void SystemSettings_TheConsolesSettings_ASettingWithNoGlobalRowAndNoValue_IsAnsweredWithoutAValue()
+        {
+            const string name = "AuthorizeDotNet_SuccessfulResponseCodes";
+            AdminContext.Current = Mock.Of<IAdminContext>(o => o.Roles == new List<string> { "BRARETIA_Admin" });
+            try
+            {
+                var controller = (global::Jalnotec.Admin.Controllers.SystemSettingsController)TestDatabase.Locator.GetInstance<System.Web.Mvc.IController>("admin:systemsettings");
+
+                var settings = (IEnumerable<SystemSetting>)((global::Jalnotec.WebFramework.Mvc.JsonCamelCaseResult)controller.GetSettings(new[] { name })).Data;
+
+                Assert.Null(settings.Single(o => o.Name == name && o.WebsiteId == null).Value);
+            }
+            finally
+            {
+                AdminContext.Current = null;
+            }
+        }
+
+        [Fact]
         public void SystemSettings_Batch_EnablingBrands_RunsTheOptionalCreatorsForTheWebsite()
         {
             var container = TestDatabase.Locator.GetInstance<IUnityContainer>();
@@ -462,6 +481,30 @@ namespace Jalnotec.Tests.Admin
             {
                 forms.ClearJson(form.Name);
             }
+        }
+
+        [Fact]
+        public void CategoriesWithParents_ACategoryWithItsParent_GivesTheParentsTreeOnce()
+        {
+            var key = Guid.NewGuid().ToString("N").Substring(0, 8);
+            var unitOfWork = TestDatabase.UnitOfWork();
+            var tools = new Category { Website = new Website { Name = "Categories " + key, DomainName = key + ".example", Theme = new Theme { Name = "Categories " + key } }, Name = "Tools", ShortDescription = "Tools", UrlSegment = "tools-" + key };
+            unitOfWork.GetRepository<Category>().Insert(tools);
+            unitOfWork.Save();
+            var drills = new Category { WebsiteId = tools.WebsiteId, ParentId = tools.Id, Name = "Drills", ShortDescription = "Drills", UrlSegment = "drills-" + key };
+            unitOfWork.GetRepository<Category>().Insert(drills);
+            unitOfWork.Save();
+            AsConsoleAdministrator(
+                new[] { typeof(CategoriesController) },
+                "categories",
+                invoker =>
+                {
+                    var answer = Send(invoker, HttpMethod.Post, "categories/categoriesWithParents", "{\"value\":[\"" + tools.Id + "\",\"" + drills.Id + "\"]}");
+
+                    Assert.True(answer.IsSuccessStatusCode, answer.ToString());
+                    var roots = (JArray)JObject.Parse(answer.Content.ReadAsStringAsync().Result)["value"];
+                    Assert.Equal(tools.Id, (Guid)roots.Single()["id"]);
+                });
         }
 
         [Fact]
