@@ -17,7 +17,10 @@ namespace Jalnotec.Tests.Cart
     using Jalnotec.Core.Services;
     using Jalnotec.Core.Services.Handlers;
     using Jalnotec.Core.WebApi.Extensions;
+    using Jalnotec.Core.Interfaces.Plugins.Security;
     using Jalnotec.Core.Interfaces.Plugins.SystemSetting;
+    using Jalnotec.Core.Providers;
+    using Jalnotec.Customers.Services;
     using Jalnotec.Data.Entities;
     using Jalnotec.Data.Entities.Dtos;
     using Jalnotec.Promotions.Services;
@@ -154,6 +157,34 @@ namespace Jalnotec.Tests.Cart
             IHandler<GetCartParameter, GetCartResult> Step(string name) => TestDatabase.Locator.GetInstance<IHandler<GetCartParameter, GetCartResult>>(name);
 
             Assert.True(Step(nameof(PopulateSettings)).Order < Step(nameof(GetCartPaymentOptionsHandler)).Order);
+        }
+
+        /// <summary>A visitor whose profile is only remembered (not signed in) opens by id the carts that profile placed, not a quote whose salesperson it is.</summary>
+        [Fact]
+        public void ARememberedProfileNotSignedIn_DoesNotOpenAQuoteAsItsSalesperson()
+        {
+            Assert.NotNull(TestDatabase.Locator.GetInstance<IHandler<GetCartParameter, GetCartResult>>(nameof(ValidateAvailability)));
+            var rep = new UserProfileDto { Id = Guid.NewGuid(), UserName = "rep" + Guid.NewGuid().ToString("N").Substring(0, 8) };
+            var siteContext = new Mock<ISiteContext>();
+            siteContext.Setup(o => o.RememberedUserProfileDto).Returns(rep);
+            Mock.Get(TestDatabase.Locator.GetInstance<ISiteContextService>("NonHttpSiteContextService")).Setup(o => o.GetSiteContext()).Returns(siteContext.Object);
+            var step = new ValidateAvailability(new Lazy<ICustomerService>(() => TestDatabase.Locator.GetInstance<ICustomerService>()), TestDatabase.Locator.GetInstance<IAuthenticationService>());
+            var quote = new CustomerOrder { Status = "QuoteProposed", Type = "Quote", PlacedByUserName = "buyer", PlacedByUserProfileId = Guid.NewGuid(), Salesperson = new Salesperson { UserProfileId = rep.Id } };
+            // The messages are their default texts (the visitor's website is not in the database).
+            var messageProvider = MessageProvider.Current;
+            var messages = new Mock<MessageProvider> { CallBase = true };
+            messages.Setup(o => o.GetMessage(It.IsAny<string>(), It.IsAny<string>(), It.IsAny<string>())).Returns<string, string, string>((name, text, description) => text);
+            MessageProvider.SetCurrent(messages.Object);
+            try
+            {
+                var result = step.Execute(null, new GetCartParameter { CartId = Guid.NewGuid() }, new GetCartResult { Cart = quote });
+
+                Assert.Equal(SubCode.Forbidden, result.SubCode);
+            }
+            finally
+            {
+                MessageProvider.SetCurrent(messageProvider);
+            }
         }
 
         /// <summary>Quick order: the batch adds each line to the one cart, which is priced once.</summary>
