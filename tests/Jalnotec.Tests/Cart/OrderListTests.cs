@@ -1,11 +1,16 @@
 namespace Jalnotec.Tests.Cart
 {
     using System.Linq;
+    using Jalnotec.Core.Context;
+    using Jalnotec.Core.Interfaces.Data;
     using Jalnotec.Data.Entities;
+    using Jalnotec.Data.Repositories.Interfaces;
     using Jalnotec.Order.Services.Handlers;
+    using Jalnotec.Order.Services.Handlers.GetOrderCollectionHandler;
     using Jalnotec.Order.Services.Parameters;
     using Jalnotec.Order.Services.Results;
     using Jalnotec.Tests.Data;
+    using Moq;
     using Xunit;
 
     /// <summary>
@@ -70,6 +75,31 @@ namespace Jalnotec.Tests.Cart
             var result = sort.Execute(null, new GetOrderCollectionParameter { PageSize = 2, DefaultPageSize = 10 }, new GetOrderCollectionResult { OrdersQuery = orders.GetTable().Where(o => o.CustomerNumber == customerNumber) });
 
             Assert.Equal(new[] { customerNumber + "B", customerNumber + "C" }, result.OrderHistoryCollection.Select(o => o.WebOrderNumber));
+        }
+
+        /// <summary>The real-time order list: the job's step parameters take the bill-to's number and the request's filters; an unset filter passes no value.</summary>
+        [Fact]
+        public void TheRealTimeOrderList_WithUnsetFilters_PassesNoValueForThem()
+        {
+            var definition = new JobDefinition { StandardJobName = "GetOrderHistory" };
+            var step = new JobDefinitionStep { Sequence = 1, Name = "Orders" };
+            step.JobDefinitionStepParameters.Add(new JobDefinitionStepParameter { Sequence = 1, Name = "CustomerNumber" });
+            step.JobDefinitionStepParameters.Add(new JobDefinitionStepParameter { Sequence = 2, Name = "OrderNumber" });
+            step.JobDefinitionStepParameters.Add(new JobDefinitionStepParameter { Sequence = 3, Name = "StatusCollection" });
+            definition.JobDefinitionSteps.Add(step);
+            var unitOfWork = Mock.Of<IUnitOfWork>(o => o.GetTypedRepository<IJobDefinitionRepository>() == Mock.Of<IJobDefinitionRepository>(r => r.GetByStandardName("GetOrderHistory") == definition));
+            var siteContextService = Mock.Get(TestDatabase.Locator.GetInstance<ISiteContextService>("NonHttpSiteContextService"));
+            siteContextService.Setup(o => o.GetSiteContext()).Returns(Mock.Of<ISiteContext>(o => o.BillTo == new Customer { CustomerNumber = "C1001" }));
+            try
+            {
+                var result = new GetRealTimeJobDefinition().Execute(unitOfWork, new GetOrderCollectionParameter(), new GetOrderCollectionResult { IsRealTime = true });
+
+                Assert.Equal(new[] { "C1001", null, string.Empty }, result.RealTimeJobParameters.Select(o => o.Value));
+            }
+            finally
+            {
+                siteContextService.Reset();
+            }
         }
 
         /// <summary>Each order of the list goes through the one-order chain with its history handed in (its ERP number may be blank).</summary>
