@@ -1,11 +1,20 @@
 namespace Jalnotec.Tests.Cart
 {
+    using System;
+    using System.Linq;
     using Jalnotec.Cart.Services.Handlers.UpdateCartHandler;
     using Jalnotec.Cart.Services.Parameters;
+    using Jalnotec.Cart.Services.Pipelines.Parameters;
+    using Jalnotec.Cart.Services.Pipelines.Pipes.CreateOrderHistoryLine;
+    using Jalnotec.Cart.Services.Pipelines.Results;
     using Jalnotec.Cart.Services.Results;
+    using Jalnotec.Common.Helpers;
+    using Jalnotec.Core.Plugins.EntityUtilities;
     using Jalnotec.Core.Services.Handlers;
+    using Jalnotec.Core.SystemSetting.Groups.SiteConfigurations;
     using Jalnotec.Data.Entities;
     using Jalnotec.Tests.Data;
+    using Moq;
     using Xunit;
 
     /// <summary>
@@ -29,6 +38,48 @@ namespace Jalnotec.Tests.Cart
             var result = step.Execute(null, new UpdateCartParameter { Status = "Submitted" }, new UpdateCartResult { GetCartResult = new GetCartResult { Cart = cart } });
 
             Assert.Equal(expected, result.GetCartResult.Cart.Status);
+        }
+
+        /// <summary>A gift card on the submitted cart pays what is due, and that use of the card is the order's.</summary>
+        [Fact]
+        public void AGiftCardOnASubmittedCart_PaysWhatIsDue_AsAUseByTheOrder()
+        {
+            Assert.NotNull(TestDatabase.Locator.GetInstance<IHandler<UpdateCartParameter, UpdateCartResult>>("ProcessGiftCardTransactions"));
+            var step = new ProcessGiftCardTransactions(TestDatabase.Locator.GetInstance<ICustomerOrderUtilities>(), new Mock<GiftCardsSettings>().Object);
+            var giftCard = new GiftCard { Amount = 50 };
+            var cart = new CustomerOrder { Status = "Cart", OtherCharges = 30 };
+            cart.GiftCards.Add(giftCard);
+
+            step.Execute(null, new UpdateCartParameter { Status = "Submitted" }, new UpdateCartResult { GetCartResult = new GetCartResult { Cart = cart } });
+
+            var use = Assert.Single(giftCard.GiftCardTransactions);
+            Assert.Equal(30m, use.Amount);
+            Assert.Same(cart, use.CustomerOrder);
+        }
+
+        /// <summary>A kit line of the submitted cart, with the option the shopper chose, keeps that choice (and no other option) in its order history.</summary>
+        [Fact]
+        public void AKitLinesOrderHistory_KeepsTheOptionChosenOnTheLine()
+        {
+            var key = Guid.NewGuid().ToString("N").Substring(0, 8);
+            var unitOfWork = TestDatabase.UnitOfWork();
+            var kit = new Product { Name = "KIT-" + key, ErpNumber = "KIT-" + key, UrlSegment = "KIT-" + key, IsConfigured = true };
+            var battery = new ProductKitSection { SectionName = "Battery", Label = "Battery" };
+            var small = new ProductKitSectionOption { Name = "2Ah", Description = "2Ah", Selected = true };
+            var large = new ProductKitSectionOption { Name = "5Ah", Description = "5Ah", SortOrder = 1 };
+            battery.ProductKitSectionOptions.Add(small);
+            battery.ProductKitSectionOptions.Add(large);
+            kit.ProductKitSections.Add(battery);
+            unitOfWork.DataProvider.Insert(kit);
+            unitOfWork.Save();
+            var productUtilities = TestDatabase.Locator.GetInstance<IProductUtilities>();
+            var line = new OrderLine { Product = kit, ProductId = kit.Id, ConfigDataSet = XmlDatasetManager.ConvertDatasetToXml(productUtilities.UpdateConfigDataSet(kit, new[] { large.Id })) };
+
+            var result = new PopulateConfigDataSet(TestDatabase.Locator.GetInstance<IOrderLineUtilities>(), productUtilities)
+                .Execute(unitOfWork, new CreateOrderHistoryLineParameter { OrderLine = line }, new CreateOrderHistoryLineResult { OrderHistoryLine = new OrderHistoryLine() });
+
+            var options = XmlDatasetManager.ConvertXmlToDataset(result.OrderHistoryLine.ConfigDataSet).Tables["SectionOption"].Rows.Cast<System.Data.DataRow>();
+            Assert.Equal(new[] { small.Id + " False", large.Id + " True" }, options.Select(o => o["SectionOptionId"] + " " + o["Selected"]));
         }
     }
 }
