@@ -181,6 +181,22 @@ namespace Jalnotec.Tests.Catalog
         }
 
         [Fact]
+        public void AProductLinesTranslatedUrlSegment_IsFoundInItsOwnBrand_AndNotInAnother()
+        {
+            var unitOfWork = TestDatabase.UnitOfWork();
+            var language = Insert(unitOfWork, new Language { LanguageCode = "de-" + Key.Substring(2, 2), Description = "German" });
+            var acme = Insert(unitOfWork, new Brand { Name = "Acme " + Key, UrlSegment = "acme-" + Key });
+            var other = Insert(unitOfWork, new Brand { Name = "Other " + Key, UrlSegment = "other-" + Key });
+            var line = Insert(unitOfWork, new ProductLine { BrandId = other.Id, Name = "Pro", UrlSegment = "pro-" + Key });
+            Insert(unitOfWork, new TranslationProperty { ParentId = line.Id, ParentTable = "ProductLine", Name = "UrlSegment", LanguageId = language.Id, TranslatedValue = "profi-" + Key });
+
+            var repository = TestDatabase.UnitOfWork().GetTypedRepository<IProductLineRepository>();
+
+            Assert.Equal(line.Id, repository.GetByUrlSegment("profi-" + Key, other.Id).Id);
+            Assert.Null(repository.GetByUrlSegment("profi-" + Key, acme.Id));
+        }
+
+        [Fact]
         public void APrice_ShowsWhenPricesMayBeSeen_ButNotForAProductPricedByTheConfigurator()
         {
             var pipeline = TestDatabase.Locator.GetInstance<ICatalogPipeline>();
