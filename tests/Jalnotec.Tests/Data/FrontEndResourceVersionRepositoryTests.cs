@@ -38,5 +38,24 @@ namespace Jalnotec.Tests.Data
             Assert.Same(neither, repository.GetByNameAndVersion(themeId, FrontEndResourceLanguage.Either, "scripts", "site"));
             Assert.Null(repository.GetByNameAndVersion(themeId, FrontEndResourceLanguage.CSS, "scripts", "site"));
         }
+
+        [Fact]
+        public void GetByNameAndVersion_WithoutANumber_LeavesOutAVersionScheduledForLater()
+        {
+            var themeId = Guid.NewGuid();
+            FrontEndResourceVersion Version(int number, int publishedInDays) => new FrontEndResourceVersion
+            {
+                FrontEndResource = new FrontEndResource { Name = "site", Group = "styles", Language = "CSS", ThemeId = themeId },
+                VersionNumber = number,
+                PublishedOn = DateTimeOffset.Now.AddDays(publishedInDays)
+            };
+            var published = Version(1, -1);
+            var scheduled = Version(2, 3);
+            var dataProvider = new Mock<IDataProvider>();
+            dataProvider.Setup(o => o.LinqQuery<FrontEndResourceVersion>()).Returns(new[] { published, scheduled }.AsQueryable());
+            var repository = new FrontEndResourceVersionRepository { DataProvider = dataProvider.Object };
+
+            Assert.Same(published, repository.GetByNameAndVersion(themeId, FrontEndResourceLanguage.CSS, "styles", "site"));
+        }
     }
 }
