@@ -74,6 +74,45 @@ namespace Jalnotec.Tests.Integration
             }
         }
 
+        [Fact]
+        public void DataImporter_WithABlankIdForNewRows_AddsEachCategoryUnderItsParent_AndLeavesASameNamedRootOne()
+        {
+            var key = Guid.NewGuid().ToString("N").Substring(0, 8);
+            var website = new Website { Name = "Import" + key, DomainName = key + ".example", Theme = new Theme { Name = "Import" + key } };
+            var unitOfWork = TestDatabase.UnitOfWork();
+            unitOfWork.GetRepository<Website>().Insert(website);
+            unitOfWork.Save();
+            var root = new Category { WebsiteId = website.Id, Name = "B" + key, ShortDescription = "Root", UrlSegment = "b" + key };
+            unitOfWork.GetRepository<Category>().Insert(root);
+            unitOfWork.Save();
+
+            Save(key + ".xlsx", new[] { "Id", "Website", "Category1.Name", "Category2.Name", "Name", "Short Description" }, new[] { string.Empty, website.Name, "A" + key, string.Empty, "A" + key, "Parent" }, new[] { string.Empty, website.Name, "A" + key, "B" + key, "B" + key, "Child" });
+            var imported = Run(new IntegrationJob { ExportObject = "Category", DatasetFileLocation = "DataSet/ImportExport/" + key + ".xlsx" }, "DataImporter");
+
+            Assert.True(imported.Status == "Success" && imported.RecordsAdded == 2, Logs(imported));
+            var categories = TestDatabase.UnitOfWork().GetRepository<Category>().GetTableAsNoTracking().Where(o => o.WebsiteId == website.Id).ToList();
+            var parent = categories.Single(o => o.Name == "A" + key);
+            Assert.Equal("Child", categories.Single(o => o.ParentId == parent.Id).ShortDescription);
+            Assert.Equal("Root", categories.Single(o => o.Id == root.Id && o.ParentId == null).ShortDescription);
+        }
+
+        [Fact]
+        public void DataImporter_WithAnUnassignColumnFirst_StillFailsOnAColumnNoCategoryHas()
+        {
+            var key = Guid.NewGuid().ToString("N").Substring(0, 8);
+            var website = new Website { Name = "Import" + key, DomainName = key + ".example", Theme = new Theme { Name = "Import" + key } };
+            var unitOfWork = TestDatabase.UnitOfWork();
+            unitOfWork.GetRepository<Website>().Insert(website);
+            unitOfWork.Save();
+
+            Save(key + ".xlsx", new[] { "Unassign", "Website", "Category1.Name", "Name", "Colour" }, new[] { string.Empty, website.Name, "C" + key, "C" + key, "red" });
+            var refused = Run(new IntegrationJob { ExportObject = "Category", DatasetFileLocation = "DataSet/ImportExport/" + key + ".xlsx" }, "DataImporter");
+
+            Assert.True(refused.Status == "Failure", Logs(refused));
+            Assert.Contains(refused.IntegrationJobLogs, o => o.Message == "Property with label Colour not found.");
+            Assert.False(TestDatabase.UnitOfWork().GetRepository<Category>().GetTable().Any(o => o.Name == "C" + key));
+        }
+
         private static string Logs(IntegrationJob job) => job.Status + "\n" + string.Join("\n", job.IntegrationJobLogs.Select(o => o.Message));
 
         private static void Save(string name, params string[][] rows)
