@@ -13,6 +13,7 @@ namespace Jalnotec.Tests.Integration
     using Amazon.S3.Model;
     using Jalnotec.Core.BootStrapper;
     using Jalnotec.Core.Context;
+    using Jalnotec.Core.Interfaces.Plugins.Caching;
     using Jalnotec.Core.Interfaces.Plugins.SystemSetting;
     using Jalnotec.Data.Entities;
     using Jalnotec.Data.Entities.Dtos;
@@ -84,6 +85,47 @@ namespace Jalnotec.Tests.Integration
                     var names = settings.Keys.ToList();
                     unitOfWork.GetRepository<SystemSetting>().GetTable().Where(o => names.Contains(o.Name)).ToList().ForEach(o => unitOfWork.GetRepository<SystemSetting>().Delete(o));
                     unitOfWork.GetRepository<Warehouse>().GetTable().Where(o => o.Name == "W" + key).ToList().ForEach(o => unitOfWork.GetRepository<Warehouse>().Delete(o));
+                    unitOfWork.Save();
+                    TestDatabase.Locator.GetInstance<ISystemSettingProvider>().ClearCache();
+                }
+            }
+        }
+
+        [Fact]
+        public void ProductOdpExport_GivesAProductInAChildCategory_ItsWholeCategoryPath()
+        {
+            var port = FreePort();
+            var key = Guid.NewGuid().ToString("N").Substring(0, 8);
+            var unitOfWork = TestDatabase.UnitOfWork();
+            var settings = new Dictionary<string, string> { ["OdpIntegration_EnableOdpTracking"] = "true", ["OdpIntegration_OdpTrackingId"] = "trk" + key, ["OdpIntegration_OdpS3BucketName"] = "odp" + key, ["OdpIntegration_OdpS3AccessKey"] = "key", ["OdpIntegration_OdpS3SecretKey"] = "secret" };
+            settings.Select(o => new SystemSetting { Name = o.Key, Value = o.Value }).ToList().ForEach(o => unitOfWork.GetRepository<SystemSetting>().Insert(o));
+            var website = new Website { Name = "Odp" + key, Description = "Odp", DomainName = "odp" + key + ".example", Key = "Odp" + key, IsActive = true, Theme = new Theme { Name = "Odp" + key } };
+            var tools = new Category { Website = website, Name = "Tools", ShortDescription = "Tools", UrlSegment = "tools" + key, ActivateOn = DateTimeOffset.Now };
+            var saws = new Category { Website = website, Parent = tools, Name = "Saws", ShortDescription = "Saws", UrlSegment = "saws" + key, ActivateOn = DateTimeOffset.Now };
+            var saw = new Product { ErpNumber = "O" + key, Name = "o" + key, UrlSegment = "o" + key, ShortDescription = "Saw " + key };
+            unitOfWork.GetRepository<CategoryProduct>().Insert(new CategoryProduct { Category = saws, Product = saw, IsPrimaryCategory = true });
+            unitOfWork.Save();
+            TestDatabase.Locator.GetInstance<ISystemSettingProvider>().ClearCache();
+            Environment.SetEnvironmentVariable("AWS_ENDPOINT_URL_S3", $"http://127.0.0.1:{port}");
+            using (var server = Start("-m moto.server -H 127.0.0.1 -p " + port, port))
+            {
+                try
+                {
+                    var s3 = new AmazonS3Client("key", "secret", new AmazonS3Config { ServiceURL = $"http://127.0.0.1:{port}", ForcePathStyle = true });
+                    s3.PutBucket("odp" + key);
+                    var run = Run("ProductOdpExport");
+                    Assert.True(run.Status == "Success", string.Join("\n", run.Logs));
+                    using var reader = new StreamReader(s3.GetObject("odp" + key, s3.ListObjects("odp" + key).S3Objects.Single().Key).ResponseStream);
+                    var line = reader.ReadToEnd().Split('\n').Single(o => o.Contains("Saw " + key));
+                    Assert.EndsWith($",Odp{key} > Tools > Saws", line.TrimEnd('\r'));
+                }
+                finally
+                {
+                    server.Kill();
+                    Environment.SetEnvironmentVariable("AWS_ENDPOINT_URL_S3", null);
+                    unitOfWork = TestDatabase.UnitOfWork();
+                    var names = settings.Keys.ToList();
+                    unitOfWork.GetRepository<SystemSetting>().GetTable().Where(o => names.Contains(o.Name)).ToList().ForEach(o => unitOfWork.GetRepository<SystemSetting>().Delete(o));
                     unitOfWork.Save();
                     TestDatabase.Locator.GetInstance<ISystemSettingProvider>().ClearCache();
                 }
@@ -232,6 +274,49 @@ namespace Jalnotec.Tests.Integration
                     unitOfWork.GetRepository<SystemSetting>().Delete(unitOfWork.GetRepository<SystemSetting>().Get(setting.Id));
                     unitOfWork.Save();
                     TestDatabase.Locator.GetInstance<ISystemSettingProvider>().ClearCache();
+                    File.Delete(catalogue);
+                }
+            }
+        }
+
+        [Fact]
+        public void JalteNoRefresh_WithMoreApprovedProductsThanAPageHolds_ImportsAndPublishesEachOfThem()
+        {
+            var port = FreePort();
+            var key = Guid.NewGuid().ToString("N").Substring(0, 8);
+            var catalogue = Path.Combine(Path.GetTempPath(), "pim" + key + ".json");
+            File.WriteAllText(catalogue, "{\"Product\": [" + string.Join(", ", new[] { 1, 2, 3 }.Select(o => $"{{\"ProductNumber\": \"A{o}{key}\", \"ProductTitle\": \"Clamp {o}\", \"Status\": \"APPROVED\"}}")) + "]}");
+            var unitOfWork = TestDatabase.UnitOfWork();
+            var connection = new IntegrationConnection { Name = "P" + key, TypeName = "ApiEndpoint", Url = $"http://127.0.0.1:{port}", DataSource = $"http://127.0.0.1:{port}", LogOn = "pim", Password = global::Jalnotec.Common.Helpers.EncryptionHelper.EncryptAes("secret") };
+            unitOfWork.GetRepository<IntegrationConnection>().Insert(connection);
+            unitOfWork.Save();
+            var setting = new SystemSetting { Name = "IntegrationConnector_JalteNoIntegrationConnectionId", Value = connection.Id.ToString() };
+            unitOfWork.GetRepository<SystemSetting>().Insert(setting);
+            var job = new IntegrationJob { JobDefinition = new JobDefinition { Name = "JalteNoRefresh " + key, PostProcessor = "JalteNoRefresh", RefreshBatchSize = 2, IntegrationConnection = new IntegrationConnection { Name = "T" + key, TypeName = "Internal" } } };
+            unitOfWork.GetRepository<IntegrationJob>().Insert(job);
+            unitOfWork.Save();
+            TestDatabase.Locator.GetInstance<ISystemSettingProvider>().ClearCache();
+            using (var server = Start($"stubs/JalteNo/jalteno.py {port} pim secret {catalogue}", port))
+            {
+                try
+                {
+                    TestDatabase.Locator.GetInstance<ICacheManager>().Remove("JalteNo_Token");
+                    TestDatabase.Locator.GetInstance<IWebServiceHandler>().ProcessIntegrationJobResults(job.Id.ToString(), new DataSet());
+                    var run = TestDatabase.UnitOfWork().GetRepository<IntegrationJob>().Get(job.Id);
+                    Assert.True(run.Status == "Success", string.Join("\n", run.IntegrationJobLogs.Select(o => o.Message)));
+                    Assert.Equal(3, TestDatabase.UnitOfWork().GetRepository<Product>().GetTable().Count(o => o.ErpNumber.EndsWith(key)));
+                    Assert.DoesNotContain("\"APPROVED\"", File.ReadAllText(catalogue));
+                }
+                finally
+                {
+                    server.Kill();
+                    unitOfWork = TestDatabase.UnitOfWork();
+                    unitOfWork.GetRepository<Product>().GetTable().Where(o => o.ErpNumber.EndsWith(key)).ToList().ForEach(o => unitOfWork.GetRepository<Product>().Delete(o));
+                    unitOfWork.GetRepository<SystemSetting>().Delete(unitOfWork.GetRepository<SystemSetting>().Get(setting.Id));
+                    unitOfWork.Save();
+                    TestDatabase.Locator.GetInstance<ISystemSettingProvider>().ClearCache();
+                    // The refresh keeps its token for every later job: each stand-in knows its own only.
+                    TestDatabase.Locator.GetInstance<ICacheManager>().Remove("JalteNo_Token");
                     File.Delete(catalogue);
                 }
             }
