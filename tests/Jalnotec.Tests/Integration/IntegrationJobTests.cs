@@ -69,6 +69,33 @@ namespace Jalnotec.Tests.Integration
         }
 
         [Fact]
+        public void UnitOfMeasureRefresh_RejectsTheRowOfAnUnknownProduct_AndAppliesTheRowsAfterIt()
+        {
+            var number = "U-" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            var unitOfWork = TestDatabase.UnitOfWork();
+            unitOfWork.GetRepository<Product>().Insert(new Product { ErpNumber = number, Name = number, UrlSegment = number, ShortDescription = "Rivet" });
+            unitOfWork.Save();
+            var erpFile = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".db");
+            Sqlite(erpFile, "create table uoms (erpnumber text, uom text)", $"insert into uoms values ('{number}-NONE', 'EA'), ('{number}', 'BX')");
+            var definition = Define("OdbcQuery", "FieldMap", connection => connection.ConnectionString = "Driver=SQLite3;Database=" + erpFile);
+            var step = new JobDefinitionStep { Sequence = 1, Name = "Units", ObjectName = "ProductUnitOfMeasure", SelectClause = "erpnumber AS ERPNumber, uom AS UOM", FromClause = "uoms", DeleteAction = "Ignore" };
+            step.JobDefinitionStepFieldMaps.Add(new JobDefinitionStepFieldMap { FieldType = "Lookup", FromProperty = "ERPNumber", ToProperty = "Product", LookupErrorHandling = "Error", Overwrite = true });
+            step.JobDefinitionStepFieldMaps.Add(new JobDefinitionStepFieldMap { FieldType = "Field", FromProperty = "UOM", ToProperty = "UnitOfMeasure", Overwrite = true });
+            definition.JobDefinitionSteps.Add(step);
+            var queued = Queue(definition, null);
+            var wisStep = new Wis.JobDefinitionStep { Id = step.Id, Sequence = 1, ObjectName = step.ObjectName, SelectClause = step.SelectClause, FromClause = step.FromClause };
+            var wisJob = new Wis.IntegrationJob { Id = queued, IntegrationJobParameters = new Wis.IntegrationJobParameter[0], JobDefinition = new Wis.JobDefinition { IntegrationConnection = new Wis.IntegrationConnection { ConnectionString = "Driver=SQLite3;Database=" + erpFile, Password = global::Jalnotec.Common.Helpers.EncryptionHelper.EncryptAes(string.Empty) } } };
+
+            TestDatabase.Locator.GetInstance<IWebServiceHandler>().ProcessIntegrationJobResults(queued.ToString(), new IntegrationProcessorOdbcQuery().Execute(new SiteConnection(), wisJob, wisStep));
+            File.Delete(erpFile);
+
+            var job = TestDatabase.UnitOfWork().GetRepository<IntegrationJob>().Get(queued);
+            Assert.Equal(IntegrationJobStatus.CompletedWithErrors.ToString(), job.Status);
+            Assert.Contains(job.IntegrationJobLogs, o => o.Message.Contains(number + "-NONE"));
+            Assert.True(TestDatabase.UnitOfWork().GetRepository<ProductUnitOfMeasure>().GetTable().Any(o => o.Product.ErpNumber == number && o.UnitOfMeasure == "BX"), string.Join("\n", job.IntegrationJobLogs.Select(o => o.Message)));
+        }
+
+        [Fact]
         public void ProductRefresh_OnTheSqlQueryPreprocessor_WithAStepParameter_ReadsOnlyTheRowsTheJobsValueSelects()
         {
             var number = "P-" + Guid.NewGuid().ToString("N").Substring(0, 8);
@@ -393,6 +420,54 @@ namespace Jalnotec.Tests.Integration
 
             Assert.Equal(queued, job.Id);
             Assert.Equal("/sxapi/customers?days=24", job.JobDefinition.JobDefinitionSteps.Single().IntegrationQuery);
+        }
+
+        [Fact]
+        public void ConfigurationRefreshEpicor9_GivesAProductWithoutAConfiguration_OneFilledFromItsRowsAndPages()
+        {
+            var number = "C-" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            var unitOfWork = TestDatabase.UnitOfWork();
+            unitOfWork.GetRepository<Product>().Insert(new Product { ErpNumber = number, Name = number, UrlSegment = number, ShortDescription = "Gate" });
+            unitOfWork.Save();
+            var dataSet = new DataSet();
+            var configuration = dataSet.Tables.Add("Configuration");
+            configuration.Columns.Add("ProductName");
+            configuration.Columns.Add("Revision");
+            configuration.Rows.Add(number, "A");
+            var page = dataSet.Tables.Add("ConfigurationPage");
+            new[] { "ProductName", "Revision", "PageNumber", "PageTitle" }.ToList().ForEach(o => page.Columns.Add(o));
+            page.Rows.Add(number, "A", "1", "Size");
+            var queued = Queue(Define(string.Empty, "ConfigurationRefreshEpicor9", connection => { }), null);
+
+            TestDatabase.Locator.GetInstance<IWebServiceHandler>().ProcessIntegrationJobResults(queued.ToString(), dataSet);
+
+            var job = TestDatabase.UnitOfWork().GetRepository<IntegrationJob>().Get(queued);
+            Assert.True(job.Status == IntegrationJobStatus.Success.ToString(), string.Join("\n", job.IntegrationJobLogs.Select(o => o.Message)));
+            var saved = TestDatabase.UnitOfWork().GetRepository<Product>().GetTable().Single(o => o.ErpNumber == number).ConfigurationObject;
+            Assert.Equal("Size", saved.ConfigurationPages.Single().PageTitle);
+        }
+
+        [Fact]
+        public void ProductFiltersRefreshSap_LinksTheProductToTheValueOfItsRowsAttribute_WhenAnotherAttributeHasTheSameText()
+        {
+            var key = Guid.NewGuid().ToString("N").Substring(0, 8);
+            var unitOfWork = TestDatabase.UnitOfWork();
+            unitOfWork.GetRepository<AttributeValue>().Insert(new AttributeValue { Value = "Black" + key, AttributeType = new AttributeType { Name = "Color" + key, Label = "Color" } });
+            unitOfWork.GetRepository<AttributeType>().Insert(new AttributeType { Name = "Finish" + key, Label = "Finish" });
+            unitOfWork.GetRepository<Product>().Insert(new Product { ErpNumber = "F-" + key, Name = "F-" + key, UrlSegment = "f-" + key, ShortDescription = "Hinge" });
+            unitOfWork.Save();
+            var dataSet = new DataSet();
+            var values = dataSet.Tables.Add("2ProductValues");
+            new[] { "Attribute", "Attribute Value", "ERP Part Number", "Is Active" }.ToList().ForEach(o => values.Columns.Add(o));
+            values.Rows.Add("Finish" + key, "Black" + key, "F-" + key, "T");
+            var queued = Queue(Define(string.Empty, "ProductFiltersRefreshSap", connection => { }), null);
+
+            TestDatabase.Locator.GetInstance<IWebServiceHandler>().ProcessIntegrationJobResults(queued.ToString(), dataSet);
+
+            var job = TestDatabase.UnitOfWork().GetRepository<IntegrationJob>().Get(queued);
+            Assert.True(job.Status == IntegrationJobStatus.Success.ToString(), string.Join("\n", job.IntegrationJobLogs.Select(o => o.Message)));
+            var linked = TestDatabase.UnitOfWork().GetRepository<Product>().GetTable().Single(o => o.ErpNumber == "F-" + key).AttributeValues.Single();
+            Assert.Equal(("Finish" + key, "Black" + key), (linked.AttributeType.Name, linked.Value));
         }
 
         [Fact]
