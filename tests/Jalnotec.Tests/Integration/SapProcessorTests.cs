@@ -43,6 +43,24 @@ namespace Jalnotec.Tests.Integration
             }
         }
 
+        [Fact]
+        public void BapiQuery_WithDebuggingOn_LogsTheReturnTablesMessages_AndReadsTheTable()
+        {
+            using (var sap = new SapStandIn(null))
+            {
+                var step = new Wis.JobDefinitionStep { Sequence = 1, ObjectName = "Product", FromClause = "BAPI_MATERIAL_GETLIST", SelectClause = "MATNRLIST.MATERIAL", JobDefinitionStepParameters = new Wis.JobDefinitionStepParameter[0] };
+                var job = new Wis.IntegrationJob { Id = Guid.NewGuid(), IntegrationJobParameters = new Wis.IntegrationJobParameter[0], JobDefinition = new Wis.JobDefinition { DebuggingEnabled = true, IntegrationConnection = sap.Connection("SAP") } };
+                var site = new Mock<SiteConnection>();
+                site.Setup(o => o.AddLogMessage(It.IsAny<string>(), It.IsAny<IntegrationJobLogType>(), It.IsAny<string>())).Returns(true);
+
+                var result = new IntegrationProcessorBapiQuery().Execute(site.Object, job, step);
+
+                site.Verify(o => o.AddLogMessage(It.IsAny<string>(), IntegrationJobLogType.Error, It.IsAny<string>()), Times.Never);
+                site.Verify(o => o.AddLogMessage(It.IsAny<string>(), IntegrationJobLogType.Debug, It.Is<string>(m => m.Contains("MESSAGE: \"3 rows read\""))));
+                Assert.Equal(3, result.Tables["1Product"].Rows.Count);
+            }
+        }
+
         /// <summary>
         /// stubs/Sap/sap.py on a free port of 127.0.0.1, with its default data file or the given one.
         /// </summary>
