@@ -87,6 +87,68 @@ namespace Jalnotec.Tests.Integration
             Assert.Contains("<loc>https://" + website.DomainName + "/sitemap1.xml</loc>", sitemaps.Single(o => o.Filename == "sitemapindex.xml").Xml);
         }
 
+        [Fact]
+        public void BuildSitemap_WritesNoFileWithMoreUrlsThanTheWebsitesMaximum()
+        {
+            var server = ElasticsearchNextSearchTests.StartServer();
+            var unitOfWork = TestDatabase.UnitOfWork();
+            var settings = unitOfWork.GetRepository<SystemSetting>();
+            foreach (var name in new[] { "SearchGeneral_SearchProviderName", "SearchGeneral_SearchIndexerName" })
+            {
+                var setting = settings.GetTable().FirstOrDefault(o => o.Name == name && o.WebsiteId == null);
+                if (setting == null)
+                {
+                    settings.Insert(setting = new SystemSetting { Name = name });
+                }
+
+                setting.Value = "ElasticsearchNext";
+            }
+
+            var language = unitOfWork.GetRepository<Language>().GetTable().FirstOrDefault();
+            if (language == null)
+            {
+                unitOfWork.GetRepository<Language>().Insert(language = new Language { LanguageCode = "en-us", Description = "English", CultureCode = "en-US", IsDefault = true });
+            }
+
+            var key = Guid.NewGuid().ToString("N").Substring(0, 8);
+            var website = new Website { Name = "Max" + key, Description = "Max", DomainName = "max" + key + ".example", Key = "Max" + key, IsActive = true, Theme = new Theme { Name = "Max" + key } };
+            var nuts = new Category { Website = website, Name = "Nuts", ShortDescription = "Nuts", UrlSegment = "nuts" + key, ActivateOn = DateTimeOffset.Now.AddDays(-1) };
+            var nut = new Product { ErpNumber = "NUT-" + key, Name = "NUT-" + key, ShortDescription = "Hex nut", UrlSegment = "nut-" + key, ActivateOn = DateTimeOffset.Now.AddDays(-1) };
+            unitOfWork.GetRepository<Website>().Insert(website);
+            unitOfWork.GetRepository<CategoryProduct>().Insert(new CategoryProduct { Category = nuts, Product = nut, IsPrimaryCategory = true });
+            unitOfWork.GetRepository<WebsiteLanguage>().Insert(new WebsiteLanguage { Website = website, Language = language, IsLive = true, IsDefault = true });
+            settings.Insert(new SystemSetting { Name = "Seo_SitemapMaximumUrlNumber", Value = "1", Website = website });
+            unitOfWork.Save();
+            TestDatabase.Locator.GetInstance<ISystemSettingProvider>().ClearCache();
+
+            var siteContext = new Mock<ISiteContext>();
+            siteContext.Setup(o => o.LanguageDto).Returns(new LanguageDto(language));
+            siteContext.Setup(o => o.WebsiteDto).Returns(new WebsiteDto(website));
+            TestDatabase.CacheManager.Setup(o => o.GetEntityListCacheValue<Persona, PersonaDto>()).Returns(new[] { new PersonaDto { Id = Guid.NewGuid(), Name = "Default", IsDefault = true } });
+            var siteContextService = Mock.Get(TestDatabase.Locator.GetInstance<ISiteContextService>("NonHttpSiteContextService"));
+            siteContextService.Setup(o => o.GetSiteContext()).Returns(siteContext.Object);
+            TestDatabase.CacheManager.Setup(o => o.GetEntityListCacheValue<Language, LanguageDto>()).Returns(new[] { new LanguageDto(language) });
+            try
+            {
+                var indexed = Run("RebuildSearchIndex");
+                Assert.True(indexed == "Success", indexed);
+                var built = Run("BuildSitemap");
+                Assert.True(built == "Success", built);
+            }
+            finally
+            {
+                siteContextService.Reset();
+                TestDatabase.CacheManager.Reset();
+                server.Kill();
+                server.Dispose();
+            }
+
+            // The product and its category make two URLs, so with a maximum of one they take a file each.
+            var files = TestDatabase.UnitOfWork().GetRepository<WebsiteSitemap>().GetTableAsNoTracking().Where(o => o.WebsiteId == website.Id && o.Filename != "sitemapindex.xml").ToList();
+            Assert.True(files.Count >= 2, string.Join(", ", files.Select(o => o.Filename)));
+            Assert.All(files, o => Assert.Single(o.Xml.Split(new[] { "<loc>" }, StringSplitOptions.None).Skip(1)));
+        }
+
         private static string Run(string postprocessor)
         {
             var connectionName = "Internal" + Guid.NewGuid().ToString("N");
