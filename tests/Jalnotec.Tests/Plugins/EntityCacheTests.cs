@@ -94,5 +94,43 @@ namespace Jalnotec.Tests.Plugins
             Assert.NotEqual(before, after);
             Assert.Equal(after, provider.BuildKey("Menu"));
         }
+
+        /// <summary>
+        /// A data set read by SQL that becomes empty (its last discontinued product is brought back) is served
+        /// empty once refreshed, not with the rows it held before.
+        /// </summary>
+        [Fact]
+        public void DiscontinuedProducts_ThatBecomeNone_AreServedAsNoneOnceRefreshed()
+        {
+            Assert.NotNull(TestDatabase.Locator);
+            var key = Guid.NewGuid().ToString("N").Substring(0, 8);
+            var unitOfWork = TestDatabase.UnitOfWork();
+            var replacement = new Product { ErpNumber = key + "-R", Name = key + "-R", UrlSegment = key + "-r", UnitOfMeasure = "EA" };
+            unitOfWork.GetRepository<Product>().Insert(replacement);
+            unitOfWork.Save();
+            var product = new Product { ErpNumber = key + "-D", Name = key + "-D", UrlSegment = key + "-d", UnitOfMeasure = "EA", IsDiscontinued = true, ReplacementProductId = replacement.Id };
+            unitOfWork.GetRepository<Product>().Insert(product);
+            unitOfWork.Save();
+            var manager = new EntityCacheManager(Mock.Of<IHostEnvironment>(), ConnectionStringProvider.Current);
+            try
+            {
+                manager.ForceRefreshEntityCache("DiscontinuedProducts");
+                Assert.Equal("1", manager.GetEntityCacheValue("DiscontinuedProducts", product.ErpNumber));
+
+                product.IsDiscontinued = false;
+                unitOfWork.Save();
+                manager.ForceRefreshEntityCache("DiscontinuedProducts");
+
+                Assert.Null(manager.GetEntityCacheValue("DiscontinuedProducts", product.ErpNumber));
+            }
+            finally
+            {
+                unitOfWork = TestDatabase.UnitOfWork();
+                unitOfWork.GetRepository<Product>().Delete(unitOfWork.GetRepository<Product>().Get(product.Id));
+                unitOfWork.Save();
+                unitOfWork.GetRepository<Product>().Delete(unitOfWork.GetRepository<Product>().Get(replacement.Id));
+                unitOfWork.Save();
+            }
+        }
     }
 }
