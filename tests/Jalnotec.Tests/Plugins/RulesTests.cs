@@ -165,7 +165,7 @@ namespace Jalnotec.Tests.Plugins
             var nut = new Product { Id = Guid.NewGuid(), Name = "nut", BasicListPrice = 1, ShortDescription = "Nut" };
             var all = new[] { cheap, dear, nut };
 
-            // Each rule's own condition joins it to the ones before: price under 10 and a bolt.
+            // A rule's condition joins it to the rule after it, as in the SQL: price under 10 and a bolt.
             var rules = new[]
             {
                 Clause("Product", "BasicListPrice", "LessThan", "10", order: 1),
@@ -173,7 +173,7 @@ namespace Jalnotec.Tests.Plugins
             };
             Assert.Equal(new[] { "cheap" }, engine.GetMatchingProducts(rules, all).Select(o => o.Name));
 
-            rules[1].Condition = "Or";
+            rules[0].Condition = "Or";
             Assert.Equal(new[] { "cheap", "dear", "nut" }, engine.GetMatchingProducts(rules, all).Select(o => o.Name));
 
             // Rules of other criteria types select nothing on their own.
