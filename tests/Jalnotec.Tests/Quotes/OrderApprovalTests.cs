@@ -5,6 +5,9 @@ namespace Jalnotec.Tests.Quotes
     using Jalnotec.Cart.Services;
     using Jalnotec.Account.Services.Pipelines;
     using Jalnotec.Budget.Services.Pipelines;
+    using Jalnotec.Budget.Services.Pipelines.Parameters;
+    using Jalnotec.Budget.Services.Pipelines.Pipes.GetCustomerBudgetReviewPipes;
+    using Jalnotec.Budget.Services.Pipelines.Results;
     using Jalnotec.Cart.Services.Parameters;
     using Jalnotec.Cart.Services.Results;
     using Jalnotec.Core.Interfaces.Localization;
@@ -107,6 +110,20 @@ namespace Jalnotec.Tests.Quotes
             Assert.True(general.RequiresApproval && overBudget.RequiresApproval, overBudget.Message);
             Assert.Equal(new[] { "General Approval", "Over Budget" }, new[] { general.ApproverReason, overBudget.ApproverReason });
             Assert.False(withinBudget.RequiresApproval);
+        }
+
+        /// <summary>
+        /// The budget review's period rows (048's CalculateVariance): a period starts on the day its calendar
+        /// names, whatever offset that start was stored with.
+        /// </summary>
+        [Fact]
+        public void TheBudgetReview_StartsAPeriodOnTheDayOfItsCalendar()
+        {
+            var calendar = new BudgetCalendar { FiscalYear = 2026, Period1StartDate = new DateTimeOffset(2026, 1, 1, 0, 0, 0, TimeSpan.FromHours(14)) };
+
+            var result = new CalculateVariance().Execute(TestDatabase.UnitOfWork(), new GetCustomerBudgetReviewParameter(null, 2026), new GetCustomerBudgetReviewResult { BudgetCalendar = calendar });
+
+            Assert.Equal(new DateTime(2026, 1, 1), result.CustomerBudgetReviewDtos.Single(o => o.Period == 1).StartDate);
         }
     }
 }
