@@ -137,6 +137,55 @@ namespace Jalnotec.Tests.Quotes
             Assert.Equal(new[] { requested.Id }, assigned.QuoteCollection.Select(o => o.Id).ToArray());
         }
 
+        /// <summary>The quote list asked for a status beyond the default ones (a buyer's rejected quotes) holds those quotes.</summary>
+        [Fact]
+        public void TheQuoteList_HoldsTheBuyersQuotesOfTheStatusAsked()
+        {
+            var website = this.Saved(new Website { Name = "Quotes " + this.key, DomainName = this.key + ".example", Theme = new Theme { Name = "Quotes " + this.key } });
+            var billTo = this.Saved(new Customer { CustomerNumber = "Q" + this.key, CompanyName = "Quoting Co", IsBillTo = true, IsActive = true });
+            var buyer = this.User("buyer");
+            var rejected = this.Order("Q1", "QuoteRejected", buyer, billTo, website);
+
+            var list = SignedIn(buyer, billTo).GetQuoteCollection(new GetQuoteCollectionParameter { PageSize = 10, Statuses = new List<string> { "QuoteRejected" } });
+
+            Assert.Equal(new[] { rejected.Id }, list.QuoteCollection.Select(o => o.Id).ToArray());
+        }
+
+        /// <summary>A buyer declining a proposed quote that has no sales rep (PATCH api/v1/quotes/{id}) saves it declined.</summary>
+        [Fact]
+        public void DecliningAQuoteWithNoSalesRep_SavesItDeclined()
+        {
+            var website = this.Saved(new Website { Name = "Decline " + this.key, DomainName = this.key + ".example", Theme = new Theme { Name = "Decline " + this.key } });
+            var billTo = this.Saved(new Customer { CustomerNumber = "Q" + this.key, CompanyName = "Quoting Co", IsBillTo = true, IsShipTo = true, IsActive = true });
+            var buyer = new UserProfile { UserName = "buyer" + this.key, FirstName = "buyer", LastName = "Q", Email = "buyer" + this.key + "@example.com" };
+            var unitOfWork = TestDatabase.UnitOfWork();
+            buyer.Customers.Add(unitOfWork.GetRepository<Customer>().Get(billTo.Id));
+            unitOfWork.DataProvider.Insert(buyer);
+            unitOfWork.Save();
+            var currency = this.DefaultCurrency();
+            TestDatabase.Locator.GetInstance<ISystemSettingProvider>().ClearCache();
+            var proposed = this.Saved(new CustomerOrder { OrderNumber = "Q1" + this.key, Status = "QuoteProposed", Type = "Quote", PlacedByUserProfileId = buyer.Id, PlacedByUserName = buyer.UserName, CustomerId = billTo.Id, ShipToId = billTo.Id, WebsiteId = website.Id, CurrencyId = currency.Id, OrderDate = DateTimeOffset.Now });
+            var quotes = SignedIn(buyer, billTo, website, currency);
+            // The cart's bill-to is read through the signed-in user's profile.
+            Mock.Get(SiteContextService().Object.GetSiteContext()).Setup(o => o.UserProfile).Returns(buyer);
+            // In a request, as in RequestingAQuote_MakesTheBuyersCartARequestedQuote (the quote's e-mail links to the request's host).
+            TestDatabase.UnitOfWork();
+            AppDomain.CurrentDomain.SetData(".appPath", AppDomain.CurrentDomain.BaseDirectory);
+            AppDomain.CurrentDomain.SetData(".appVPath", "/");
+            HttpContext.Current = new HttpContext(new HttpRequest(string.Empty, $"http://{website.DomainName}/api/v1/quotes/{proposed.Id}", string.Empty), new HttpResponse(new StringWriter()));
+            foreach (var item in FallBackCache.PerRequestLifetimeManagerFallBackLifetime)
+            {
+                HttpContext.Current.Items[item.Key] = item.Value;
+            }
+
+            HttpContext.Current.Items[SiteContext.SiteContextCacheKey] = SiteContextService().Object.GetSiteContext();
+
+            var result = quotes.UpdateQuote(new UpdateQuoteParameter { QuoteId = proposed.Id, Status = "QuoteRejected" });
+
+            Assert.True(result.ResultCode == ResultCode.Success, result.SubCode + " " + result.Message);
+            Assert.Equal("QuoteRejected", TestDatabase.UnitOfWork().GetRepository<CustomerOrder>().Get(proposed.Id).Status);
+        }
+
         /// <summary>
         /// Requesting a quote from the cart (POST api/v1/quotes): the signed-in buyer's cart on the site's website, in a
         /// request (the quote's e-mail links to the request's host), becomes a requested quote with its number.
@@ -173,6 +222,20 @@ namespace Jalnotec.Tests.Quotes
             var quote = TestDatabase.UnitOfWork().GetRepository<CustomerOrder>().Get(cart.Id);
             Assert.Equal(("QuoteRequested", "Quote", rep.Id), (quote.Status, quote.Type, quote.SalespersonId));
             Assert.NotEqual(cart.OrderNumber, quote.OrderNumber);
+        }
+
+        /// <summary>A message on a quote that names no recipient and has no initiating user (POST api/v1/quotes/{id}/messages) is NotFound.</summary>
+        [Fact]
+        public void AMessageOnAQuoteWithNoOneToReceiveIt_IsNotFound()
+        {
+            var website = this.Saved(new Website { Name = "Message " + this.key, DomainName = this.key + ".example", Theme = new Theme { Name = "Message " + this.key } });
+            var billTo = this.Saved(new Customer { CustomerNumber = "Q" + this.key, CompanyName = "Quoting Co", IsBillTo = true, IsActive = true });
+            var buyer = this.User("buyer");
+            var requested = this.Order("Q1", "QuoteRequested", buyer, billTo, website);
+
+            var result = SignedIn(buyer, billTo).AddQuoteMessage(new AddMessageParameter { QuoteId = requested.Id, Message = "By Friday?" });
+
+            Assert.Equal(SubCode.NotFound, result.SubCode);
         }
 
         /// <summary>
