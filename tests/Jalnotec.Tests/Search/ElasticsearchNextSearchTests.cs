@@ -290,6 +290,43 @@ namespace Jalnotec.Tests.Search
         }
 
         [Fact]
+        public async Task Synonym_MadeInTheAdminBothWays_FindsTheProductsOfItsWord()
+        {
+            var word = "w" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            var synonym = "s" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            var unitOfWork = TestDatabase.UnitOfWork();
+            unitOfWork.GetRepository<SearchSynonym>().Insert(new SearchSynonym { Word = word, Synonym = synonym, Bidirectional = true });
+            unitOfWork.Save();
+            var siteContext = new Mock<ISiteContext>();
+            siteContext.Setup(o => o.LanguageDto).Returns(new LanguageDto { Id = Guid.NewGuid() });
+            var siteContextService = Mock.Get(TestDatabase.Locator.GetInstance<ISiteContextService>("NonHttpSiteContextService"));
+            siteContextService.Setup(o => o.GetSiteContext()).Returns(siteContext.Object);
+            Nest.ITokenFilter synonyms;
+            try
+            {
+                synonyms = TestDatabase.Locator.GetInstance<ICustomTokenFilterCreator>("BraretiaSynonymTokenFilter").Create();
+            }
+            finally
+            {
+                siteContextService.Reset();
+            }
+
+            var client = new ElasticsearchClient();
+            var products = client.NestElasticClient("product");
+            products.Indices.Create(products.ConnectionSettings.DefaultIndex, c => c.Settings(o => o.Analysis(a => a.TokenFilters(t => t.UserDefined("braretiaSynonym", synonyms)))).Map<ElasticsearchProduct>(m => m.AutoMap()));
+            Nest.IndexManyExtensions.IndexMany(products, new[]
+            {
+                new ElasticsearchProduct { Id = "1", ProductId = Guid.NewGuid(), Name = "DRILL-100", ShortDescription = word + " drill" },
+                new ElasticsearchProduct { Id = "2", ProductId = Guid.NewGuid(), Name = "SAW-1", ShortDescription = "Band saw" },
+            });
+            var queryBuilder = new ElasticsearchQueryBuilder(null, null, null);
+
+            var response = await client.SearchAsync(typeof(ElasticsearchProduct), new SearchDescriptor<ElasticsearchProduct>().WithQuery(o => queryBuilder.MakeFieldQuery("shortDescription", synonym)).WithSize(10));
+
+            Assert.Equal("DRILL-100", response.Documents.Single().Name);
+        }
+
+        [Fact]
         public async Task FieldBoost_SetInTheAdmin_ReordersTheKeywordSearch()
         {
             var client = new ElasticsearchClient();
@@ -316,6 +353,51 @@ namespace Jalnotec.Tests.Search
             {
                 TestDatabase.CacheManager.Setup(o => o.GetEntityListCacheValue<SearchBoost, SearchBoostDto>()).Returns(new SearchBoostDto[0]);
             }
+        }
+
+        [Fact]
+        public void RebuildJob_GivesACategoryOfTwoPersonas_ARowForEachPersona()
+        {
+            var unitOfWork = TestDatabase.UnitOfWork();
+            var settings = unitOfWork.GetRepository<SystemSetting>();
+            foreach (var name in new[] { "SearchGeneral_SearchProviderName", "SearchGeneral_SearchIndexerName" })
+            {
+                var setting = settings.GetTable().FirstOrDefault(o => o.Name == name && o.WebsiteId == null);
+                if (setting == null)
+                {
+                    settings.Insert(setting = new SystemSetting { Name = name });
+                }
+
+                setting.Value = "ElasticsearchNext";
+            }
+
+            var key = Guid.NewGuid().ToString("N").Substring(0, 8);
+            var website = new Website { Name = "Persona" + key, Description = "Persona", DomainName = "persona" + key, Key = "Persona" + key, IsActive = true, Theme = new Theme { Name = "Persona" + key } };
+            var fasteners = new Category { Website = website, Name = "Fasteners", ShortDescription = "Fasteners", UrlSegment = "fasteners" + key, ActivateOn = DateTimeOffset.Now.AddDays(-1) };
+            fasteners.Personas.Add(new Persona { Name = "Buyer" + key });
+            fasteners.Personas.Add(new Persona { Name = "Installer" + key });
+            unitOfWork.GetRepository<Category>().Insert(fasteners);
+            unitOfWork.Save();
+            TestDatabase.Locator.GetInstance<ISystemSettingProvider>().ClearCache();
+            var siteContextService = Mock.Get(TestDatabase.Locator.GetInstance<ISiteContextService>("NonHttpSiteContextService"));
+            siteContextService.Setup(o => o.GetSiteContext()).Returns(new Mock<ISiteContext>().Object);
+            var connectionName = "Internal" + Guid.NewGuid().ToString("N");
+            var job = new IntegrationJob { Status = "Queued", RunStandalone = true, JobDefinition = new JobDefinition { Name = connectionName, PostProcessor = "RebuildSearchIndex", IntegrationConnection = new IntegrationConnection { Name = connectionName, RunsOn = "Internal" } } };
+            unitOfWork.GetRepository<IntegrationJob>().Insert(job);
+            unitOfWork.Save();
+            try
+            {
+                var connection = new SiteConnectionInternal(TestDatabase.Locator.GetInstance<IWebServiceHandler>()) { IntegrationConnectionName = connectionName };
+                ((WindowsIntegrationBroker)TestDatabase.Locator.GetInstance<IWindowsIntegrationBroker>()).ProcessNextIntegrationJob(connection, false);
+            }
+            finally
+            {
+                siteContextService.Reset();
+            }
+
+            var personaIds = fasteners.Personas.Select(o => o.Id).ToList();
+            var rows = TestDatabase.UnitOfWork().GetRepository<CategoryPersonaExtended>().GetTableAsNoTracking().Where(o => o.CategoryId == fasteners.Id).Select(o => o.PersonaId).ToList();
+            Assert.Equal(personaIds.OrderBy(o => o), rows.OrderBy(o => o));
         }
 
         [Fact]
@@ -390,6 +472,59 @@ namespace Jalnotec.Tests.Search
             var products = new ElasticsearchClient().NestElasticClient("product");
             var index = Assert.Single(products.Indices.Get(products.ConnectionSettings.DefaultIndex).Indices);
             Assert.NotEqual(products.ConnectionSettings.DefaultIndex, index.Key.Name);
+        }
+
+        [Fact]
+        public void RebuildOfAllIndexes_WithThePartialFlag_StillIndexesEveryActiveProduct()
+        {
+            var unitOfWork = TestDatabase.UnitOfWork();
+            var settings = unitOfWork.GetRepository<SystemSetting>();
+            foreach (var name in new[] { "SearchGeneral_SearchProviderName", "SearchGeneral_SearchIndexerName" })
+            {
+                var setting = settings.GetTable().FirstOrDefault(o => o.Name == name && o.WebsiteId == null);
+                if (setting == null)
+                {
+                    settings.Insert(setting = new SystemSetting { Name = name });
+                }
+
+                setting.Value = "ElasticsearchNext";
+            }
+
+            var language = unitOfWork.GetRepository<Language>().GetTable().FirstOrDefault();
+            if (language == null)
+            {
+                unitOfWork.GetRepository<Language>().Insert(language = new Language { LanguageCode = "en-us", Description = "English", CultureCode = "en-US", IsDefault = true });
+            }
+
+            var website = new Website { Name = "Search", Description = "Search", DomainName = "search", Key = "Search" + Guid.NewGuid().ToString("N"), IsActive = true, Theme = new Theme { Name = "Search" } };
+            var tools = new Category { Website = website, Name = "Tools", ShortDescription = "Tools", UrlSegment = "tools", ActivateOn = DateTimeOffset.Now.AddDays(-1) };
+            var erpNumber = "SAW-" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            // Not changed since the last build (index status 0), as most products are.
+            var saw = new Product { ErpNumber = erpNumber, Name = erpNumber, ShortDescription = "Hand saw", UrlSegment = erpNumber, BasicListPrice = 30, ActivateOn = DateTimeOffset.Now.AddDays(-1) };
+            unitOfWork.GetRepository<Website>().Insert(website);
+            unitOfWork.GetRepository<Category>().Insert(tools);
+            unitOfWork.GetRepository<Product>().Insert(saw);
+            unitOfWork.GetRepository<CategoryProduct>().Insert(new CategoryProduct { Category = tools, Product = saw, IsPrimaryCategory = true });
+            unitOfWork.Save();
+            TestDatabase.Locator.GetInstance<ISystemSettingProvider>().ClearCache();
+
+            var siteContext = new Mock<ISiteContext>();
+            siteContext.Setup(o => o.LanguageDto).Returns(new LanguageDto(language));
+            TestDatabase.CacheManager.Setup(o => o.GetEntityListCacheValue<Persona, PersonaDto>()).Returns(new[] { new PersonaDto { Id = Guid.NewGuid(), Name = "Default", IsDefault = true } });
+            var siteContextService = Mock.Get(TestDatabase.Locator.GetInstance<ISiteContextService>("NonHttpSiteContextService"));
+            siteContextService.Setup(o => o.GetSiteContext()).Returns(siteContext.Object);
+            try
+            {
+                // The rebuild job with no index type and PartialRebuild true: a fresh index that then goes live.
+                TestDatabase.Locator.GetInstance<ISearchIndexBuilder>("SearchGeneral_SearchIndexerName_ElasticsearchNext").Build(null, true);
+            }
+            finally
+            {
+                siteContextService.Reset();
+            }
+
+            var found = new ElasticsearchClient().NestElasticClient("product").Search<ElasticsearchProduct>(s => s.Query(q => q.Term(t => t.Field("erpNumber").Value(erpNumber))));
+            Assert.Contains(found.Documents, o => o.ProductId == saw.Id);
         }
     }
 }
