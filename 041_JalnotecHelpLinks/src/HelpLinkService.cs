@@ -57,11 +57,7 @@ namespace Jalnotec.HelpLinks
                     return result ?? new List<HelpMenuLink>();
                 }
             }
-            catch (WebException exception)
-            {
-                LogHelper.For(this).Error("Can't get help links for " + helpLinkUrl, exception);
-            }
-            catch (JsonException exception)
+            catch (Exception exception) when (exception is WebException || exception is JsonException)
             {
                 LogHelper.For(this).Error("Can't get help links for " + helpLinkUrl, exception);
             }

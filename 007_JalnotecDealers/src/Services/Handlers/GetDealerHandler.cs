@@ -53,7 +53,6 @@ namespace Jalnotec.Dealers.Services.Handlers
                 }
 
                 // A missing dealer ends in a NotFound error result.
-                result.SubCode = SubCode.NotFound;
                 return this.CreateErrorServiceResult<GetDealerResult>(result, SubCode.NotFound);
             }
             catch (Exception handlerEx)

@@ -81,11 +81,11 @@ namespace Jalnotec.Account.Services.Handlers
 						return this.NextHandler.Execute(unitOfWork, parameter, result);
 					}
 
-					// Profiles already in the result are skipped so entries added earlier in the
-					// chain are not duplicated.
 					if (siteContext.BillTo == null)
 						return this.CreateErrorServiceResult(result, SubCode.NotFound, string.Format(MessageProvider.Current.Not_Found, "BillTo"));
 
+					// Profiles already in the result are skipped so entries added earlier in the
+					// chain are not duplicated.
 					foreach (var userProfile in siteContext.BillTo.UserProfiles.Where(up => !result.GetAccountResults.Any(r => r.UserProfile.Id == up.Id)))
 					{
 						result.GetAccountResults.Add(AccountHelper.UpdateGetAccountResult(new GetAccountResult(), unitOfWork, userProfile));

@@ -15,8 +15,7 @@ namespace Jalnotec.Core.Services.Converters.ClassicToSpire.Widgets
             Page spirePage,
             ContentModel contentModel)
         {
-            // A missing size field or a null IntValue
-            // falls back to 4, giving columns 4, 4, 4.
+            // A missing size field or a null IntValue falls back to 4, giving columns 4, 4, 4.
             var fields = this.GetContentItemFieldsForContentItem(parameter);
             var leftColumnSize = fields.FirstOrDefault(o => o.FieldName == "LeftColumnSize")?.IntValue ?? 4;
             var centerColumnSize = fields.FirstOrDefault(o => o.FieldName == "CenterColumnSize")?.IntValue ?? 4;
