@@ -26,23 +26,9 @@ namespace Jalnotec.Tests.Integration
         {
             var server = ElasticsearchNextSearchTests.StartServer();
             var unitOfWork = TestDatabase.UnitOfWork();
-            var settings = unitOfWork.GetRepository<SystemSetting>();
-            foreach (var name in new[] { "SearchGeneral_SearchProviderName", "SearchGeneral_SearchIndexerName" })
-            {
-                var setting = settings.GetTable().FirstOrDefault(o => o.Name == name && o.WebsiteId == null);
-                if (setting == null)
-                {
-                    settings.Insert(setting = new SystemSetting { Name = name });
-                }
+            ElasticsearchNextSearchTests.UseElasticsearchNext(unitOfWork);
 
-                setting.Value = "ElasticsearchNext";
-            }
-
-            var language = unitOfWork.GetRepository<Language>().GetTable().FirstOrDefault();
-            if (language == null)
-            {
-                unitOfWork.GetRepository<Language>().Insert(language = new Language { LanguageCode = "en-us", Description = "English", CultureCode = "en-US", IsDefault = true });
-            }
+            var language = ElasticsearchNextSearchTests.FirstLanguage(unitOfWork);
 
             var key = Guid.NewGuid().ToString("N").Substring(0, 8);
             var website = new Website { Name = "Map" + key, Description = "Map", DomainName = "map" + key + ".example", Key = "Map" + key, IsActive = true, Theme = new Theme { Name = "Map" + key } };
@@ -92,23 +78,9 @@ namespace Jalnotec.Tests.Integration
         {
             var server = ElasticsearchNextSearchTests.StartServer();
             var unitOfWork = TestDatabase.UnitOfWork();
-            var settings = unitOfWork.GetRepository<SystemSetting>();
-            foreach (var name in new[] { "SearchGeneral_SearchProviderName", "SearchGeneral_SearchIndexerName" })
-            {
-                var setting = settings.GetTable().FirstOrDefault(o => o.Name == name && o.WebsiteId == null);
-                if (setting == null)
-                {
-                    settings.Insert(setting = new SystemSetting { Name = name });
-                }
+            ElasticsearchNextSearchTests.UseElasticsearchNext(unitOfWork);
 
-                setting.Value = "ElasticsearchNext";
-            }
-
-            var language = unitOfWork.GetRepository<Language>().GetTable().FirstOrDefault();
-            if (language == null)
-            {
-                unitOfWork.GetRepository<Language>().Insert(language = new Language { LanguageCode = "en-us", Description = "English", CultureCode = "en-US", IsDefault = true });
-            }
+            var language = ElasticsearchNextSearchTests.FirstLanguage(unitOfWork);
 
             var key = Guid.NewGuid().ToString("N").Substring(0, 8);
             var website = new Website { Name = "Max" + key, Description = "Max", DomainName = "max" + key + ".example", Key = "Max" + key, IsActive = true, Theme = new Theme { Name = "Max" + key } };
@@ -117,7 +89,7 @@ namespace Jalnotec.Tests.Integration
             unitOfWork.GetRepository<Website>().Insert(website);
             unitOfWork.GetRepository<CategoryProduct>().Insert(new CategoryProduct { Category = nuts, Product = nut, IsPrimaryCategory = true });
             unitOfWork.GetRepository<WebsiteLanguage>().Insert(new WebsiteLanguage { Website = website, Language = language, IsLive = true, IsDefault = true });
-            settings.Insert(new SystemSetting { Name = "Seo_SitemapMaximumUrlNumber", Value = "1", Website = website });
+            unitOfWork.GetRepository<SystemSetting>().Insert(new SystemSetting { Name = "Seo_SitemapMaximumUrlNumber", Value = "1", Website = website });
             unitOfWork.Save();
             TestDatabase.Locator.GetInstance<ISystemSettingProvider>().ClearCache();
 

@@ -14,6 +14,7 @@ namespace Jalnotec.Tests.Search
     using System.Threading.Tasks;
     using Jalnotec.Common.Providers;
     using Jalnotec.Core.Context;
+    using Jalnotec.Core.Interfaces.Data;
     using Jalnotec.Core.Interfaces.Plugins.SystemSetting;
     using Jalnotec.Core.Plugins.Search;
     using Jalnotec.Core.Plugins.Search.Enums;
@@ -64,6 +65,34 @@ namespace Jalnotec.Tests.Search
 
         /// <summary>Starts the stand-in where ElasticsearchNextServerUrl points (ServerUrl), keeping its indexes in
         /// dataFolder when one is given, and waits for its answer.</summary>
+        /// <summary>Sets the global search provider and indexer settings to ElasticsearchNext (saved with the caller's unit of work).</summary>
+        internal static void UseElasticsearchNext(IUnitOfWork unitOfWork)
+        {
+            var settings = unitOfWork.GetRepository<SystemSetting>();
+            foreach (var name in new[] { "SearchGeneral_SearchProviderName", "SearchGeneral_SearchIndexerName" })
+            {
+                var setting = settings.GetTable().FirstOrDefault(o => o.Name == name && o.WebsiteId == null);
+                if (setting == null)
+                {
+                    settings.Insert(setting = new SystemSetting { Name = name });
+                }
+
+                setting.Value = "ElasticsearchNext";
+            }
+        }
+
+        /// <summary>The database's first language, or a new default English one (saved with the caller's unit of work).</summary>
+        internal static Language FirstLanguage(IUnitOfWork unitOfWork)
+        {
+            var language = unitOfWork.GetRepository<Language>().GetTable().FirstOrDefault();
+            if (language == null)
+            {
+                unitOfWork.GetRepository<Language>().Insert(language = new Language { LanguageCode = "en-us", Description = "English", CultureCode = "en-US", IsDefault = true });
+            }
+
+            return language;
+        }
+
         internal static Process StartServer(string dataFolder = null)
         {
             var folder = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
@@ -359,17 +388,7 @@ namespace Jalnotec.Tests.Search
         public void RebuildJob_GivesACategoryOfTwoPersonas_ARowForEachPersona()
         {
             var unitOfWork = TestDatabase.UnitOfWork();
-            var settings = unitOfWork.GetRepository<SystemSetting>();
-            foreach (var name in new[] { "SearchGeneral_SearchProviderName", "SearchGeneral_SearchIndexerName" })
-            {
-                var setting = settings.GetTable().FirstOrDefault(o => o.Name == name && o.WebsiteId == null);
-                if (setting == null)
-                {
-                    settings.Insert(setting = new SystemSetting { Name = name });
-                }
-
-                setting.Value = "ElasticsearchNext";
-            }
+            UseElasticsearchNext(unitOfWork);
 
             var key = Guid.NewGuid().ToString("N").Substring(0, 8);
             var website = new Website { Name = "Persona" + key, Description = "Persona", DomainName = "persona" + key, Key = "Persona" + key, IsActive = true, Theme = new Theme { Name = "Persona" + key } };
@@ -404,23 +423,9 @@ namespace Jalnotec.Tests.Search
         public void RebuildJob_IndexesTheActiveProductsOfTheDatabase_WithTheirCategoryAndPriceFacet_AndAgainIntoTheAliasedIndex()
         {
             var unitOfWork = TestDatabase.UnitOfWork();
-            var settings = unitOfWork.GetRepository<SystemSetting>();
-            foreach (var name in new[] { "SearchGeneral_SearchProviderName", "SearchGeneral_SearchIndexerName" })
-            {
-                var setting = settings.GetTable().FirstOrDefault(o => o.Name == name && o.WebsiteId == null);
-                if (setting == null)
-                {
-                    settings.Insert(setting = new SystemSetting { Name = name });
-                }
+            UseElasticsearchNext(unitOfWork);
 
-                setting.Value = "ElasticsearchNext";
-            }
-
-            var language = unitOfWork.GetRepository<Language>().GetTable().FirstOrDefault();
-            if (language == null)
-            {
-                unitOfWork.GetRepository<Language>().Insert(language = new Language { LanguageCode = "en-us", Description = "English", CultureCode = "en-US", IsDefault = true });
-            }
+            var language = FirstLanguage(unitOfWork);
 
             var website = new Website { Name = "Search", Description = "Search", DomainName = "search", Key = "Search" + Guid.NewGuid().ToString("N"), IsActive = true, Theme = new Theme { Name = "Search" } };
             var tools = new Category { Website = website, Name = "Tools", ShortDescription = "Tools", UrlSegment = "tools", ActivateOn = DateTimeOffset.Now.AddDays(-1) };
@@ -478,23 +483,9 @@ namespace Jalnotec.Tests.Search
         public void RebuildOfAllIndexes_WithThePartialFlag_StillIndexesEveryActiveProduct()
         {
             var unitOfWork = TestDatabase.UnitOfWork();
-            var settings = unitOfWork.GetRepository<SystemSetting>();
-            foreach (var name in new[] { "SearchGeneral_SearchProviderName", "SearchGeneral_SearchIndexerName" })
-            {
-                var setting = settings.GetTable().FirstOrDefault(o => o.Name == name && o.WebsiteId == null);
-                if (setting == null)
-                {
-                    settings.Insert(setting = new SystemSetting { Name = name });
-                }
+            UseElasticsearchNext(unitOfWork);
 
-                setting.Value = "ElasticsearchNext";
-            }
-
-            var language = unitOfWork.GetRepository<Language>().GetTable().FirstOrDefault();
-            if (language == null)
-            {
-                unitOfWork.GetRepository<Language>().Insert(language = new Language { LanguageCode = "en-us", Description = "English", CultureCode = "en-US", IsDefault = true });
-            }
+            var language = FirstLanguage(unitOfWork);
 
             var website = new Website { Name = "Search", Description = "Search", DomainName = "search", Key = "Search" + Guid.NewGuid().ToString("N"), IsActive = true, Theme = new Theme { Name = "Search" } };
             var tools = new Category { Website = website, Name = "Tools", ShortDescription = "Tools", UrlSegment = "tools", ActivateOn = DateTimeOffset.Now.AddDays(-1) };
