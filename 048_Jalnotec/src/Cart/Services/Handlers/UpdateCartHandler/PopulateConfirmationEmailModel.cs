@@ -132,7 +132,7 @@ namespace Jalnotec.Cart.Services.Handlers.UpdateCartHandler
         {
             var isFullSetup = customerOrder.Website.CmsType.EqualsIgnoreCase(CmsType.Spire.ToString());
             var url = this.orderHistorySettings.AllowGuestOrderLookup
-                ? $"https://{customerOrder.Website.GetDefaultDomainName()}/OrderStatus{(isFullSetup ? $"/Details" : string.Empty)}?ordernumber={customerOrder.OrderNumber}&stEmail={customerOrder.STEmail}&stPostalCode={customerOrder.STPostalCode}"
+                ? $"https://{customerOrder.Website.GetDefaultDomainName()}/OrderStatus{(isFullSetup ? $"/Details" : string.Empty)}?ordernumber={Uri.EscapeDataString(customerOrder.OrderNumber ?? string.Empty)}&stEmail={Uri.EscapeDataString(customerOrder.STEmail ?? string.Empty)}&stPostalCode={Uri.EscapeDataString(customerOrder.STPostalCode ?? string.Empty)}"
                 : null;
 
             emailModel.OrderNumber = customerOrder.OrderNumber;
