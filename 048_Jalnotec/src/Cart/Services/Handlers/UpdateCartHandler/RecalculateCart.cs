@@ -71,6 +71,7 @@ namespace Jalnotec.Cart.Services.Handlers.UpdateCartHandler
 				case SubCode.RealTimePricingTimedOut:
 				case SubCode.RealTimePricingFailed:
 				case SubCode.RealTimeInventoryTimedOut:
+				case SubCode.RealTimeInventoryCompleteFailure:
 				case SubCode.ExternalConnectionQuotaReached:
 				case SubCode.ExternalConnectionFailed:
 				case SubCode.ExternalConnectionLogicFailed:
