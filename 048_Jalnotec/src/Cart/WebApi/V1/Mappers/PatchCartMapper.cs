@@ -38,7 +38,7 @@ namespace Jalnotec.Cart.WebApi.V1.Mappers
                 PoNumber = cartModel.PoNumber,
                 CustomerVatNumber = cartModel.CustomerVatNumber,
                 TermsCode = cartModel.PaymentMethod != null && cartModel.PaymentMethod.IsPaymentProfile
-                    ? cartModel.PaymentOptions.PaymentMethods?.FirstOrDefault(o => o.IsCreditCard)?.Name
+                    ? cartModel.PaymentOptions?.PaymentMethods?.FirstOrDefault(o => o.IsCreditCard)?.Name
                     : cartModel.PaymentMethod?.Name,
                 RequestedDeliveryDate = cartModel.RequestedDeliveryDate,
                 FulfillmentMethod = cartModel.FulfillmentMethod,
