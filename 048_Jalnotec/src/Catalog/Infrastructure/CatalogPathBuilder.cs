@@ -102,6 +102,14 @@ namespace Jalnotec.Catalog.Infrastructure
         public string MakeCanonicalProductUrlPath(string productUrlSegment, Language? language = null)
         {
             var product = unitOfWork.GetRepository<Product>().GetTable().FirstOrDefault(p => p.UrlSegment == productUrlSegment);
+            if (product == null)
+            {
+                var microsite = pathBuilderUtilities.GetMicrosite();
+                return (microsite.IsBlank() ? "/" : "/" + microsite + "/")
+                    + (pathBuilderUtilities.GetProductRootPath(language).IsBlank() ? string.Empty : pathBuilderUtilities.GetProductRootPath(language) + "/")
+                    + productUrlSegment;
+            }
+
             return MakeCanonicalProductUrlPath(product, pathBuilderUtilities.GetMicrosite(), language);
         }
 
