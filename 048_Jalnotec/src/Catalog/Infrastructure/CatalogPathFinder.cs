@@ -73,11 +73,11 @@ namespace Jalnotec.Catalog.Infrastructure
                         .Where(o => o.Keyword == (keyword + "_UrlRoot") && o.Source == "Setting" && o.LanguageId != null && o.Translation == path)
                         .Select(o => o.LanguageId);
 
-                    // Translated segments count only when they belong to a Category of this
-                    // website, whatever table name was passed in.
+                    // Translated category segments count only when they belong to a Category of this
+                    // website; other tables are matched by table name.
                     var websiteCategoryIdsQuery = unitOfWork.GetRepository<Category>().GetTableAsNoTracking().Where(o => o.WebsiteId == websiteId).Select(o => o.Id);
                     var languageIdsForCategoriesQuery = unitOfWork.GetRepository<TranslationProperty>().GetTableAsNoTracking()
-                        .Where(o => websiteCategoryIdsQuery.Contains(o.ParentId) && o.ParentTable == table && o.Name == "UrlSegment" && o.TranslatedValue == path)
+                        .Where(o => (table != "Category" || websiteCategoryIdsQuery.Contains(o.ParentId)) && o.ParentTable == table && o.Name == "UrlSegment" && o.TranslatedValue == path)
                         .Select(o => (Guid?)o.LanguageId);
 
                     // Union removes duplicates in the database; a null language id becomes
