@@ -76,7 +76,15 @@ namespace Jalnotec.Catalog.Services.Handlers.AddVmiBinCollectionHandler
 				}
 
 				// Bins staged earlier in this loop may not be found by this lookup, so two entries
-				// with the same bin number are not checked against each other here.
+				// with the same bin number are checked against each other here first.
+				if (result.VmiBins.Any(o => o.BinNumber.EqualsIgnoreCase(binNumber)))
+				{
+					var duplicateError = string.Format(MessageProvider.Current.Vmi_VmiBinWithAnyProductAlreadyExists, result.VmiLocation.Name, binNumber);
+					this.CreateErrorServiceResult<AddVmiBinCollectionResult>(result, SubCode.BadRequest, $"#{binIndex}: {duplicateError}");
+					invalidInput = true;
+					continue;
+				}
+
 				var existingVmiBin = unitOfWork.GetRepository<VmiBin>().GetByNaturalKey(result.VmiLocation.Id, binNumber);
 
 				// The requested unit of measure is kept only if the product offers it, compared
@@ -95,6 +103,7 @@ namespace Jalnotec.Catalog.Services.Handlers.AddVmiBinCollectionHandler
 						continue;
 					}
 
+					existingVmiBin.ProductId = productDto.Id;
 					existingVmiBin.MinimumQty = vmiBinDto.MinimumQty;
 					existingVmiBin.MaximumQty = vmiBinDto.MaximumQty;
 					existingVmiBin.LastCountQty = vmiBinDto.LastCountQty;
