@@ -78,8 +78,9 @@ namespace Jalnotec.Catalog.Services.Handlers.AddVmiBinHandler
 					return this.CreateErrorServiceResult<AddVmiBinResult>(result, SubCode.BadRequest, string.Format(MessageProvider.Current.Vmi_VmiBinWithAnyProductAlreadyExists, result.VmiLocation.Name, binNumber));
 				}
 
-				// The restored bin keeps its original ProductId; only limits, count and unit of
+				// The restored bin takes the new product; limits, count and unit of
 				// measure are overwritten.
+				vmiBin.ProductId = result.ProductDto.Id;
 				vmiBin.MinimumQty = parameter.MinimumQty;
 				vmiBin.MaximumQty = parameter.MaximumQty;
 				vmiBin.LastCountQty = parameter.LastCountQty;
