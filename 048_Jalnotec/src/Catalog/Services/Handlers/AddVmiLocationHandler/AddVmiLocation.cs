@@ -46,8 +46,8 @@ namespace Jalnotec.Catalog.Services.Handlers.AddVmiLocationHandler
                 return this.CreateErrorServiceResult(result, SubCode.RequiredFieldsMissing, string.Format(MessageProvider.Current.Field_Too_Long, "Name", 255));
             }
 
-            // A new primary location clears the primary flag on every existing primary location,
-            // across all customers by this query.
+            // A new primary location clears the primary flag on the existing primary locations
+            // of the same customer.
             if (parameter.IsPrimaryLocation)
             {
                 var getVmiLocationCollectionResult = this.vmiLocationService.GetVmiLocationCollection(new GetVmiLocationCollectionParameter { IsPrimaryLocation = true });
@@ -59,7 +59,7 @@ namespace Jalnotec.Catalog.Services.Handlers.AddVmiLocationHandler
 
                 if (getVmiLocationCollectionResult.VmiLocations.Any())
                 {
-                    getVmiLocationCollectionResult.VmiLocations.Each(o => o.IsPrimaryLocation = false);
+                    getVmiLocationCollectionResult.VmiLocations.Where(o => o.CustomerId == result.Customer.Id).Each(o => o.IsPrimaryLocation = false);
                 }
             }
 

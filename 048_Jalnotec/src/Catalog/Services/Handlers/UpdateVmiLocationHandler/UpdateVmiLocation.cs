@@ -62,8 +62,8 @@ namespace Jalnotec.Catalog.Services.Handlers.UpdateVmiLocationHandler
                 return this.CreateErrorServiceResult(result, SubCode.ValidationError, string.Format(MessageProvider.Current.Field_Too_Long, nameof(parameter.Name), 255));
             }
 
-            // Only one location may be primary, so every location returned by the primary-only
-            // query is cleared before this one is set.
+            // Only one location of a customer may be primary, so that customer's locations returned
+            // by the primary-only query are cleared before this one is set.
             if (parameter.IsPrimaryLocation)
             {
                 GetVmiLocationCollectionParameter vmiLocationParameter = new GetVmiLocationCollectionParameter
@@ -79,7 +79,7 @@ namespace Jalnotec.Catalog.Services.Handlers.UpdateVmiLocationHandler
 
                 if (getVmiLocationCollectionResult.VmiLocations.Any())
                 {
-                    getVmiLocationCollectionResult.VmiLocations.Each(o => o.IsPrimaryLocation = false);
+                    getVmiLocationCollectionResult.VmiLocations.Where(o => o.CustomerId == vmiLocation.CustomerId).Each(o => o.IsPrimaryLocation = false);
                 }
             }
 
