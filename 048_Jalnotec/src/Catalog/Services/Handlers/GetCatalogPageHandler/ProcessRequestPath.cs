@@ -90,7 +90,20 @@ namespace Jalnotec.Catalog.Services.Handlers.GetCatalogPageHandler
 					if (urlSegmentQueue.Count == 1)
 					{
 						var urlSegment = urlSegmentQueue.Dequeue();
-						this.ProcessFinalUrlSegment(unitOfWork, repositories, SiteContext.Current.WebsiteDto.Id, result, urlSegment);
+						try
+						{
+							this.ProcessFinalUrlSegment(unitOfWork, repositories, SiteContext.Current.WebsiteDto.Id, result, urlSegment);
+						}
+						catch (RouteException)
+						{
+							this.CreateErrorServiceResult(result, SubCode.PathNotFound, "Invalid Route");
+							return result;
+						}
+						catch (RestrictionException)
+						{
+							this.CreateErrorServiceResult(result, SubCode.PathNotFoundToCustomer, "Customer Product Restriction");
+							return result;
+						}
 					}
 
 					return NextHandler.Execute(unitOfWork, parameter, result);
