@@ -62,9 +62,9 @@ namespace Jalnotec.Catalog.Services.Handlers.GetProductCollectionHandler
                 return this.NextHandler.Execute(unitOfWork, parameter, result);
             }
 
-            // May be null when the context holds no personas, and UpdateAssignedPersonaIds calls
+            // Empty when the context holds no personas, and UpdateAssignedPersonaIds calls
             // Contains and Add on this list.
-            var assignedPersonaIds = this.GetCurrentAssignedPersonaIds();
+            var assignedPersonaIds = this.GetCurrentAssignedPersonaIds() ?? new List<string>();
 
             // Outside the CMS shell, the persona cookie is rewritten only when at least one
             // persona was newly added.
