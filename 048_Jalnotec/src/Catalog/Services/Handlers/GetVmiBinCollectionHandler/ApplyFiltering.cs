@@ -57,7 +57,7 @@ namespace Jalnotec.Catalog.Services.Handlers.GetVmiBinCollectionHandler
                 var productIds = projectedYVmiBins
                     .Select(o => o.StyleParentId ?? o.ProductId)
                     .Distinct();
-                var visibleProductIds = this.productSearchProvider.GetVisibleProducts(productIds.ToList());
+                var visibleProductIds = this.productSearchProvider.GetVisibleProducts(productIds.ToList()) ?? new System.Collections.Generic.List<System.Guid>();
                 // Page size equals the number of visible ids so one page can hold every candidate.
                 // Variants are grouped under their style parent so search can relate a parent hit
                 // to the bins' own variant ids.
