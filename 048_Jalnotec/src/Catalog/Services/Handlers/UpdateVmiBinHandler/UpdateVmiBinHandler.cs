@@ -181,9 +181,10 @@ namespace Jalnotec.Catalog.Services.Handlers.UpdateVmiBinHandler
 				}
 
 				// The archived bin is reused in place of the loaded one and becomes result.VmiBin
-				// for the later steps. The loaded bin is left as it was, and ProductId is not
-				// copied onto the restored bin.
+				// for the later steps. The loaded bin is left as it was, and the resolved ProductId
+				// is copied onto the restored bin.
 				binWithSameNaturalKey.MinimumQty = parameter.MinimumQty;
+				binWithSameNaturalKey.ProductId = productId;
 				binWithSameNaturalKey.MaximumQty = parameter.MaximumQty;
 				binWithSameNaturalKey.UnitOfMeasure = parameter.UnitOfMeasure;
 				binWithSameNaturalKey.Restore();
