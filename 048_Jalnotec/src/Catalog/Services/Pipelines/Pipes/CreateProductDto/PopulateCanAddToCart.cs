@@ -48,7 +48,7 @@ namespace Jalnotec.Catalog.Services.Pipelines.Pipes.CreateProductDto
 				// When CantBuy is ignored, the flag is still updated, but the cart check's answer
 				// stands.
 				if (!parameter.IgnoreCantBuy)
-					result.ProductDto.CanAddToCart = !result.ProductDto.CantBuy;
+					result.ProductDto.CanAddToCart = canAddToCartResult.CanAddToCart && !result.ProductDto.CantBuy;
 			}
 
 			// The detail link is offered only when the product cannot be bought directly from the

@@ -164,8 +164,8 @@ namespace Jalnotec.Catalog.Services.V2.Handlers.GetProductCollectionHandler
                         }
                     }
                     productDto.CantBuy = this.productVisibilityRulesEngine.Value.Execute(product, parameters);
-                    // CanAddToCart is kept as the inverse of the re-evaluated CantBuy.
-                    productDto.CanAddToCart = !productDto.CantBuy;
+                    // The re-evaluated CantBuy can only take away what the cart check allowed.
+                    productDto.CanAddToCart = productDto.CanAddToCart && !productDto.CantBuy;
                 }
             }
 

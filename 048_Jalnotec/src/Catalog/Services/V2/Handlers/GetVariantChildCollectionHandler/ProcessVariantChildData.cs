@@ -125,8 +125,8 @@ namespace Jalnotec.Catalog.Services.V2.Handlers.GetVariantChildCollectionHandler
                     }
 
                     productDto.CantBuy = this.productVisibilityRulesEngine.Value.Execute(product, arguments);
-                    // CanAddToCart is kept as the inverse of the engine's verdict.
-                    productDto.CanAddToCart = !productDto.CantBuy;
+                    // The engine's verdict can only take away what the cart check allowed.
+                    productDto.CanAddToCart = productDto.CanAddToCart && !productDto.CantBuy;
                 }
 
                 GetProductDataUtilities.PopulateChildTraitValues(parameter.GetProductDataParameter, result.GetProductDataResult, productDto, this.translationLocalizer);
