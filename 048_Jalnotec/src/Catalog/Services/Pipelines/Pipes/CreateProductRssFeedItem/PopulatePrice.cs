@@ -29,8 +29,8 @@ namespace Jalnotec.Catalog.Services.Pipelines.Pipes.CreateProductRssFeedItem
             var quantity = 0.01M;
             // With variants, the lowest variant price string is used as is; otherwise the product
             // price, raised to 0.01 when zero or negative. Convert.ToDecimal parses with the
-            // current culture, which matches how the variant prices were formatted.
-            var unitPrice = result.Variants != null && result.Variants.Any() ? result.Variants.OrderBy(i => Convert.ToDecimal(i.Price.UnitPrice)).First().Price.UnitPrice : (parameter.Product.BasicListPrice <= 0 ? quantity : parameter.Product.BasicListPrice).ToString(CultureInfo.CurrentCulture);
+            // invariant culture, which matches how the variant prices were formatted.
+            var unitPrice = result.Variants != null && result.Variants.Any() ? result.Variants.OrderBy(i => Convert.ToDecimal(i.Price.UnitPrice, CultureInfo.InvariantCulture)).First().Price.UnitPrice : (parameter.Product.BasicListPrice <= 0 ? quantity : parameter.Product.BasicListPrice).ToString(CultureInfo.InvariantCulture);
             result.ProductRssFeedItem.Price = new ProductRssFeedPrice { UnitPrice = unitPrice, Currency = parameter.CurrentWebsiteCurrency };
 
             return result;

@@ -27,9 +27,9 @@ namespace Jalnotec.Catalog.Services.Pipelines.Pipes.CreateProductRssFeedVariant
             // A zero or negative list price is replaced by 0.01, so the feed never carries a price
             // of zero or below; 0 gives "0.01" and 12.5 stays 12.5.
             var quantity = parameter.Product.BasicListPrice <= 0 ? 0.01M : parameter.Product.BasicListPrice;
-            // Formatted with the current culture, so the decimal separator follows the request
-            // culture.
-            var unitPrice = quantity.ToString(CultureInfo.CurrentCulture);
+            // Formatted with the invariant culture, so the decimal separator is always a point
+            // regardless of the request culture.
+            var unitPrice = quantity.ToString(CultureInfo.InvariantCulture);
             result.ProductRssFeedVariant.Price = new ProductRssFeedPrice { UnitPrice = unitPrice, Currency = parameter.CurrentWebsiteCurrency };
             return result;
         }
