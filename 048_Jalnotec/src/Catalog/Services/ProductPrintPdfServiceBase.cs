@@ -100,9 +100,9 @@ namespace Jalnotec.Catalog.Services
                     var pdfHtml = this.GenerateAveryLabelHtml(parameter, dataModel, baseUrl);
 
                     var pdfStream = new MemoryStream();
-                    // The returned task is not awaited, so the stream may still be incomplete when
-                    // it is attached below.
-                    this.PdfGenerator.GeneratePdfsAsync(pdfHtml, pdfStream, this.GetPdfGeneratorOptions(parameter, baseUrl));
+                    // The returned task is waited on, so the stream is complete before it is
+                    // attached below.
+                    this.PdfGenerator.GeneratePdfsAsync(pdfHtml, pdfStream, this.GetPdfGeneratorOptions(parameter, baseUrl)).GetAwaiter().GetResult();
 
                     // Configure the email parameters
                     var emailList = this.GetEmailList(unitOfWork);
