@@ -53,7 +53,7 @@ namespace Jalnotec.Catalog.Services.V2.Dtos.Product
       this.ProductTitle = productSearchResultDto.ShortDescription;
       this.UrlSegment = productSearchResultDto.UrlSegment;
       // The path builder is optional here; when it is null, CanonicalUrl stays null instead of
-      // throwing. The brand block further down calls the builder without this guard.
+      // throwing. The brand block further down uses the same guard.
       this.CanonicalUrl = catalogPathBuilder?.MakeCanonicalProductUrlPath(productSearchResultDto.UrlSegment, siteContext);
       this.ManufacturerItem = productSearchResultDto.ManufacturerItemNumber;
       this.PackDescription = productSearchResultDto.PackDescription;
@@ -99,7 +99,7 @@ namespace Jalnotec.Catalog.Services.V2.Dtos.Product
           Id = productSearchResultDto.BrandId.Value,
           Name = productSearchResultDto.BrandName,
           UrlSegment = productSearchResultDto.BrandUrlSegment,
-          DetailPagePath = catalogPathBuilder.MakeBrandDetailUrlPath(productSearchResultDto.BrandUrlSegment),
+          DetailPagePath = catalogPathBuilder?.MakeBrandDetailUrlPath(productSearchResultDto.BrandUrlSegment),
           LogoSmallImagePath = productSearchResultDto.BrandLogoSmallImagePath,
           LogoLargeImagePath = productSearchResultDto.BrandLogoLargeImagePath,
           LogoImageAltText = productSearchResultDto.BrandLogoAltText
