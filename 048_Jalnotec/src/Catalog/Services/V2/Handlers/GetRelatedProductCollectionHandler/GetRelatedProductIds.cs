@@ -63,7 +63,7 @@ namespace Jalnotec.Catalog.Services.V2.Handlers.GetRelatedProductCollectionHandl
                 result.VisibleRelatedProductIds.AddRange(visibleRelatedProductIds);
 
                 // A hidden style child still counts as visible when its style parent is visible;
-                // it may then be added twice if both checks pass.
+                // a child already found visible itself is not added again.
                 var styledParentIds = relatedProducts.Where(o => o.StyleParentId.HasValue)
                     .Select(
                         o =>
@@ -78,7 +78,7 @@ namespace Jalnotec.Catalog.Services.V2.Handlers.GetRelatedProductCollectionHandl
                             o =>
                             o.StyleParentId.HasValue && visibleStyledParentProductIds.Contains(
                                 o.StyleParentId.Value))
-                        .Select(o => o.Id).ToList();
+                        .Select(o => o.Id).Where(o => !visibleRelatedProductIds.Contains(o)).ToList();
 
                 result.VisibleRelatedProductIds.AddRange(visibleStyledChildProductIds);
 
