@@ -82,9 +82,9 @@ namespace Jalnotec.Catalog.Services.V2.Handlers.GetRelatedProductCollectionHandl
 
                 result.VisibleRelatedProductIds.AddRange(visibleStyledChildProductIds);
 
-                // Stops after the batch that reaches the page size, so later pages can come up
-                // short, e.g. page 3 with size 10 when only 15 ids were gathered.
-                if (result.VisibleRelatedProductIds.Count >= parameter.PageSize)
+                // Stops after the batch that fills the requested page, e.g. 30 ids for page 3 with
+                // size 10.
+                if (result.VisibleRelatedProductIds.Count >= (parameter.Page ?? 1) * parameter.PageSize)
                 {
                     break;
                 }

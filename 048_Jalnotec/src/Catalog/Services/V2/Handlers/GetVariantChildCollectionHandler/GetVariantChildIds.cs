@@ -67,7 +67,7 @@ namespace Jalnotec.Catalog.Services.V2.Handlers.GetVariantChildCollectionHandler
             parameter.PageSize = this.catalogGeneralSettings.GetProductsApiPageSize(parameter.PageSize);
 
             // Ids are streamed in batches of 1000 so the restriction check never sees an unbounded
-            // list. Iteration stops once a full page of visible ids is collected.
+            // list. Iteration stops once enough visible ids are collected to fill the requested page.
             foreach (var sp in query.Select(o => new RestrictedProductDto { Id = o.Id, DefaultVisibility = o.DefaultVisibility }).AsEnumerable().Batch(BatchSize).Select(o => o.ToList()))
             {
                 var allVariantChildIds = sp.Select(o => o.Id).ToArray();
@@ -80,7 +80,7 @@ namespace Jalnotec.Catalog.Services.V2.Handlers.GetVariantChildCollectionHandler
 
                 // An early stop means AllVariantChildIds and VisibleVariantChildIds hold only the
                 // batches read so far.
-                if (parameter.PageSize != null && result.VisibleVariantChildIds.Count >= parameter.PageSize)
+                if (parameter.PageSize != null && result.VisibleVariantChildIds.Count >= (parameter.Page ?? 1) * parameter.PageSize)
                 {
                     break;
                 }
