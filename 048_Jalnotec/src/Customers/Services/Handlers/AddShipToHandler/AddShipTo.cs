@@ -70,9 +70,9 @@ namespace Jalnotec.Customers.Services.Handlers.AddShipToHandler
             customerRepository.AddShipTo(result.BillTo, shipTo);
 
             // If the user is already limited to assigned ship-tos for this bill-to, the new one is
-            // assigned to them as well; otherwise the user could not see it. This dereferences
-            // UserProfileDto directly, so a signed-in user is required.
-            if (customerRepository.GetAssignedShipTos(result.BillTo, SiteContext.Current.UserProfileDto.Id).Any())
+            // assigned to them as well; otherwise the user could not see it. This is skipped
+            // when no user is signed in.
+            if (SiteContext.Current.UserProfileDto != null && customerRepository.GetAssignedShipTos(result.BillTo, SiteContext.Current.UserProfileDto.Id).Any())
             {
                 var userProfile = SiteContext.Current.UserProfileDto == null ? null : unitOfWork.GetRepository<Data.Entities.UserProfile>().Get(SiteContext.Current.UserProfileDto.Id);
                 shipTo.UserProfiles.Add(userProfile);
