@@ -104,13 +104,13 @@ namespace Jalnotec.Customers.WebApi.V1.Mappers
                 "ShipTosV1",
                 new
                 {
-                    billToId = shipToCollectionParameter.BillToId,
-                    expand = shipToCollectionParameter.Expand,
-                    exclude = shipToCollectionParameter.Exclude,
-                    filter = shipToCollectionParameter.Filter,
-                    sort = shipToCollectionParameter.Sort,
-                    pageSize = shipToCollectionParameter.PageSize,
-                    page = shipToCollectionParameter.PageSize != null ? (int?)page : null
+                    billToId = shipToCollectionParameter?.BillToId,
+                    expand = shipToCollectionParameter?.Expand,
+                    exclude = shipToCollectionParameter?.Exclude,
+                    filter = shipToCollectionParameter?.Filter,
+                    sort = shipToCollectionParameter?.Sort,
+                    pageSize = shipToCollectionParameter?.PageSize,
+                    page = shipToCollectionParameter?.PageSize != null ? (int?)page : null
                 },
                 request);
             return link;

@@ -87,13 +87,13 @@ namespace Jalnotec.Customers.WebApi.V1.Mappers
                 "ShipTosV1",
                 new
                 {
-                    billtoid = shipToCollectionParameter.BillToId,
-                    expand = shipToCollectionParameter.Expand,
-                    exclude = shipToCollectionParameter.Exclude,
-                    filter = shipToCollectionParameter.Filter,
-                    sort = shipToCollectionParameter.Sort,
-                    pagesize = shipToCollectionParameter.PageSize,
-                    page = (!shipToCollectionParameter.PageSize.HasValue ? default(int?) : page)
+                    billtoid = shipToCollectionParameter?.BillToId,
+                    expand = shipToCollectionParameter?.Expand,
+                    exclude = shipToCollectionParameter?.Exclude,
+                    filter = shipToCollectionParameter?.Filter,
+                    sort = shipToCollectionParameter?.Sort,
+                    pagesize = shipToCollectionParameter?.PageSize,
+                    page = (shipToCollectionParameter?.PageSize == null ? default(int?) : page)
                 },
                 request);
         }
