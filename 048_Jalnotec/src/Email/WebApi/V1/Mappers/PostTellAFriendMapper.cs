@@ -30,9 +30,9 @@ namespace Jalnotec.Email.WebApi.V1.Mappers
             emailModel.UsersName = WebUtility.HtmlEncode(tellAFriendModel.YourName);
             emailModel.UsersEmail = tellAFriendModel.YourEmailAddress;
             emailModel.UsersMessage = WebUtility.HtmlEncode(tellAFriendModel.YourMessage);
-            emailModel.ProductShortDescription = tellAFriendModel.ProductShortDescription;
-            emailModel.AltText = tellAFriendModel.AltText;
-            emailModel.ProductUrl = tellAFriendModel.ProductUrl;
+            emailModel.ProductShortDescription = WebUtility.HtmlEncode(tellAFriendModel.ProductShortDescription);
+            emailModel.AltText = WebUtility.HtmlEncode(tellAFriendModel.AltText);
+            emailModel.ProductUrl = WebUtility.HtmlEncode(tellAFriendModel.ProductUrl);
             emailModel.WebsiteName = SiteContext.Current.WebsiteDto.Name;
             emailModel.WebsiteUrl = request.RequestUri.AbsoluteUri.Replace(request.RequestUri.PathAndQuery, string.Empty);
             emailModel.ProductImage = GetProductImage(tellAFriendModel.ProductImage, emailModel.WebsiteUrl);
