@@ -55,6 +55,8 @@ namespace Jalnotec.Invoice.Services.Handlers.GetInvoiceCollectionHandler
             }
 
             var invoiceHistoryLineTable = result.RealTimeDataSet.Tables.Cast<DataTable>().FirstOrDefault(table => table.TableName.ContainsIgnoreCase("InvoiceHistoryLine"));
+            // Lines are matched to their invoice by number when both tables carry one.
+            var matchByNumber = invoiceHistoryLineTable != null && invoiceHistoryLineTable.Columns.Contains("InvoiceNumber") && invoiceHistoryTable.Columns.Contains("InvoiceNumber");
 
             foreach (DataRow row in invoiceHistoryTable.Rows)
             {
@@ -67,6 +69,11 @@ namespace Jalnotec.Invoice.Services.Handlers.GetInvoiceCollectionHandler
                 {
                     foreach (DataRow detailRow in invoiceHistoryLineTable.Rows)
                     {
+                        if (matchByNumber && !string.Equals(Convert.ToString(detailRow["InvoiceNumber"]), Convert.ToString(row["InvoiceNumber"]), StringComparison.Ordinal))
+                        {
+                            continue;
+                        }
+
                         var invoiceHistoryLine = new InvoiceHistoryLine();
                         ObjectHelper.CopyDataRowToObject(detailRow, invoiceHistoryLine);
                         invoiceHistory.InvoiceHistoryLines.Add(invoiceHistoryLine);
