@@ -44,9 +44,8 @@ namespace Jalnotec.Invoice.Services.Handlers.GetInvoiceCollectionHandler
             var invoiceHistoryCollection = new List<InvoiceHistory>();
 
             // The table is matched by a case-insensitive substring of its name. Because
-            // "InvoiceHistoryLine" also contains "InvoiceHistory", the table order in the DataSet
-            // affects which one is found.
-            var invoiceHistoryTable = result.RealTimeDataSet.Tables.Cast<DataTable>().FirstOrDefault(table => table.TableName.ContainsIgnoreCase("InvoiceHistory"));
+            // "InvoiceHistoryLine" also contains "InvoiceHistory", line tables are excluded.
+            var invoiceHistoryTable = result.RealTimeDataSet.Tables.Cast<DataTable>().FirstOrDefault(table => table.TableName.ContainsIgnoreCase("InvoiceHistory") && !table.TableName.ContainsIgnoreCase("InvoiceHistoryLine"));
             if (invoiceHistoryTable == null)
             {
                 // A result without an invoice table yields an empty list, not an error.

@@ -40,9 +40,9 @@ namespace Jalnotec.Invoice.Services.Handlers.GetInvoiceHandler
                 throw new ArgumentNullException(nameof(result.RealTimeDataSet));
             }
 
-            // Matches by substring, so a table named "InvoiceHistoryLine" also matches; the first
-            // table in order is taken.
-            var invoiceHistoryTable = result.RealTimeDataSet.Tables.Cast<System.Data.DataTable>().FirstOrDefault(table => table.TableName.ContainsIgnoreCase("InvoiceHistory"));
+            // Matches by substring; a table named "InvoiceHistoryLine" also contains the name, so
+            // line tables are excluded.
+            var invoiceHistoryTable = result.RealTimeDataSet.Tables.Cast<System.Data.DataTable>().FirstOrDefault(table => table.TableName.ContainsIgnoreCase("InvoiceHistory") && !table.TableName.ContainsIgnoreCase("InvoiceHistoryLine"));
 
             // No rows means the back-office system has no such invoice.
             if (invoiceHistoryTable == null || invoiceHistoryTable.Rows.Count < 1)

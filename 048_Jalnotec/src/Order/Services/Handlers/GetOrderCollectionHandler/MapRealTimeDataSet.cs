@@ -38,9 +38,9 @@ namespace Jalnotec.Order.Services.Handlers.GetOrderCollectionHandler
 
             var ordersList = new List<OrderHistory>();
 
-            // Matched by a case-insensitive substring, so "OrderHistoryLine" also contains
-            // "OrderHistory" and the first matching table in DataSet order wins.
-            var orderHistoryTable = result.RealTimeDataSet.Tables.Cast<DataTable>().FirstOrDefault(table => table.TableName.ContainsIgnoreCase("OrderHistory"));
+            // Matched by a case-insensitive substring; "OrderHistoryLine" also contains
+            // "OrderHistory", so line tables are excluded from this match.
+            var orderHistoryTable = result.RealTimeDataSet.Tables.Cast<DataTable>().FirstOrDefault(table => table.TableName.ContainsIgnoreCase("OrderHistory") && !table.TableName.ContainsIgnoreCase("OrderHistoryLine"));
             if (orderHistoryTable == null)
             {
                 // With no order table the chain still continues, with an empty OrdersQuery rather

@@ -36,8 +36,8 @@ namespace Jalnotec.Order.Services.Handlers.GetOrderHandler
             }
 
             // Tables are matched by a case-insensitive substring. A table named "OrderHistoryLine"
-            // also contains "OrderHistory", so the first match depends on the order of the tables.
-            var operationTable = result.RealTimeDataSet.Tables.Cast<System.Data.DataTable>().FirstOrDefault(table => table.TableName.ContainsIgnoreCase("OrderHistory"));
+            // also contains "OrderHistory", so line tables are excluded from this match.
+            var operationTable = result.RealTimeDataSet.Tables.Cast<System.Data.DataTable>().FirstOrDefault(table => table.TableName.ContainsIgnoreCase("OrderHistory") && !table.TableName.ContainsIgnoreCase("OrderHistoryLine"));
             if (operationTable == null || operationTable.Rows.Count < 1)
             {
                 return this.CreateErrorServiceResult(result, SubCode.NotFound, string.Format(MessageProvider.Current.Not_Found, "OrderHistory"));
