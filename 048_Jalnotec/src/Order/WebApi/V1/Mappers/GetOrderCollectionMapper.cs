@@ -111,6 +111,7 @@ namespace Jalnotec.Order.WebApi.V1.Mappers
                 producterpnumber = request.GetQueryString("producterpnumber"),
                 vmiordersonly = request.GetQueryString("vmiordersonly"),
                 vmilocationid = request.GetQueryString("vmilocationid"),
+                vmibinid = request.GetQueryString("vmibinid"),
                 sort = request.GetQueryString("sort"),
                 pagesize = serviceResult.PageSize,
                 page = page,
