@@ -179,10 +179,9 @@ namespace Jalnotec.Order.WebApi.V1.Mappers
                 orderLineModel.VmiBinNumber = expandVmiDetails ? serviceOrderLine.OrderHistoryLine?.VmiBin?.BinNumber : null;
                 orderLineModel.VmiBinId = expandVmiDetails ? serviceOrderLine.OrderHistoryLine?.VmiBin?.Id.ToString() : null;
                 orderLineModel.IsActiveVmiBin = expandVmiDetails ? serviceOrderLine.OrderHistoryLine?.VmiBin != null && serviceOrderLine.OrderHistoryLine.VmiBin.IsActive : false;
-                // This runs after the unit-of-measure lookup, so with VMI expanded the returned
-                // unit comes from the bin while the display text still reflects the line's
-                // original unit.
-                orderLineModel.UnitOfMeasure = expandVmiDetails ? serviceOrderLine.OrderHistoryLine?.VmiBin?.UnitOfMeasure : serviceOrderLine.OrderHistoryLine?.UnitOfMeasure;
+                // This runs after the unit-of-measure lookup, so the returned unit stays the line's
+                // own unit, matching the display text and description, whether or not VMI is expanded.
+                orderLineModel.UnitOfMeasure = serviceOrderLine.OrderHistoryLine?.UnitOfMeasure;
                 orderLineModel.Properties = serviceOrderLine.Properties;
 
                 apiOrder.OrderLines.Add(orderLineModel);
