@@ -858,7 +858,7 @@ namespace Jalnotec.Payments.Services
 
             originCreditCardTransaction.Status = submitTransactionParameter.TransactionType == TransactionType.PriorAuthorizationCapture
                 ? "Captured"
-                : "Voided";
+                : originCreditCardTransaction.Status;
             creditCardTransaction.CreditCardNumber = originCreditCardTransaction.CreditCardNumber;
             creditCardTransaction.ExpirationDate = originCreditCardTransaction.ExpirationDate;
             creditCardTransaction.CardType = originCreditCardTransaction.CardType;
