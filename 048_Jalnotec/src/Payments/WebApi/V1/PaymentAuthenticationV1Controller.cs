@@ -320,13 +320,14 @@ namespace Jalnotec.Payments.WebApi.V1
         private string NormalizeAmount(string inputAmount, string currency)
         {
             var normalziedAmount = inputAmount;
+            var numberOfDecimalPlaces = Convert.ToInt32(IsoCurrency.FromCode(currency ?? "USD").DecimalDigits);
             if (inputAmount.Contains('.'))
             {
-                normalziedAmount = inputAmount.Replace(".", string.Empty);
+                var fractionDigits = inputAmount.Length - inputAmount.IndexOf('.') - 1;
+                normalziedAmount = inputAmount.Replace(".", string.Empty) + new string('0', Math.Max(0, numberOfDecimalPlaces - fractionDigits));
             }
             else
             {
-                var numberOfDecimalPlaces = Convert.ToInt32(IsoCurrency.FromCode(currency ?? "USD").DecimalDigits);
                 for (int i = 0; i < numberOfDecimalPlaces; i++)
                 {
                     normalziedAmount = normalziedAmount + "0";
