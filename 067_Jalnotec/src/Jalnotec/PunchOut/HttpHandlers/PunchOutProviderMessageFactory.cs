@@ -54,7 +54,7 @@ namespace Jalnotec.PunchOut.HttpHandlers
         public virtual string CreateSetupRequestSuccessResponse(string returnUrl, string domain)
         {
             var sw = new StringBuilder();
-            var xmlWriter = XmlWriter.Create(sw, this.CreateDefaultXmlWriterSettings());
+            var xmlWriter = XmlWriter.Create(new Utf8StringWriter(sw), this.CreateDefaultXmlWriterSettings());
 
             xmlWriter.WriteDocType("cXML", null, this.CXmlVersion, null);
             xmlWriter.WriteStartElement("cXML");
@@ -84,7 +84,7 @@ namespace Jalnotec.PunchOut.HttpHandlers
         public virtual string CreateSetupRequestCreateErrorResponse(string error, string domain)
         {
             var sw = new StringBuilder();
-            var xmlWriter = XmlWriter.Create(sw, this.CreateDefaultXmlWriterSettings());
+            var xmlWriter = XmlWriter.Create(new Utf8StringWriter(sw), this.CreateDefaultXmlWriterSettings());
 
             xmlWriter.WriteDocType("cXML", null, this.CXmlVersion, null);
             xmlWriter.WriteStartElement("cXML");
@@ -115,7 +115,7 @@ namespace Jalnotec.PunchOut.HttpHandlers
                 : punchOutSession.CustomerOrder.Currency.CurrencyCode.SafeTrim();
 
             var sw = new StringBuilder();
-            var xmlWriter = XmlWriter.Create(sw, this.CreateDefaultXmlWriterSettings());
+            var xmlWriter = XmlWriter.Create(new Utf8StringWriter(sw), this.CreateDefaultXmlWriterSettings());
                         
             xmlWriter.WriteDocType("cXML", null, this.CXmlVersion, null);
             xmlWriter.WriteStartElement("cXML");
@@ -215,7 +215,7 @@ namespace Jalnotec.PunchOut.HttpHandlers
         public virtual string CreateOrderRequestResponse(string statusCode, string message, string domain)
         {
             var sw = new StringBuilder();
-            var xmlWriter = XmlWriter.Create(sw, this.CreateDefaultXmlWriterSettings());
+            var xmlWriter = XmlWriter.Create(new Utf8StringWriter(sw), this.CreateDefaultXmlWriterSettings());
 
             xmlWriter.WriteDocType("cXML", null, this.CXmlVersion, null);
             xmlWriter.WriteStartElement("cXML");
@@ -240,7 +240,7 @@ namespace Jalnotec.PunchOut.HttpHandlers
         public virtual string CreateProfileTransactionSuccessResponse(string domain)
         {
             var sw = new StringBuilder();
-            var xmlWriter = XmlWriter.Create(sw, this.CreateDefaultXmlWriterSettings());
+            var xmlWriter = XmlWriter.Create(new Utf8StringWriter(sw), this.CreateDefaultXmlWriterSettings());
 
             xmlWriter.WriteDocType("cXML", null, this.CXmlVersion, null);
             xmlWriter.WriteStartElement("cXML");
@@ -307,7 +307,7 @@ namespace Jalnotec.PunchOut.HttpHandlers
         public virtual string CreateProfileTransactionErrorResponse(string errorMessage, string domain)
         {
             var sw = new StringBuilder();
-            var xmlWriter = XmlWriter.Create(sw, this.CreateDefaultXmlWriterSettings());
+            var xmlWriter = XmlWriter.Create(new Utf8StringWriter(sw), this.CreateDefaultXmlWriterSettings());
 
             xmlWriter.WriteDocType("cXML", null, this.CXmlVersion, null);
             xmlWriter.WriteStartElement("cXML");

@@ -28,7 +28,7 @@ namespace Jalnotec.PunchOut.HttpHandlers
             var output = new StringBuilder();
 
             var xmlWriter = XmlWriter.Create(
-                output,
+                new Utf8StringWriter(output),
                 new XmlWriterSettings
                     {
                         Indent = true,

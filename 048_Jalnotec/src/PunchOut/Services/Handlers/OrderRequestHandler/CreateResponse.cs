@@ -44,7 +44,7 @@ namespace Jalnotec.PunchOut.Services.Handlers.OrderRequestHandler
         private static string GetXml(string code, string message)
         {
             StringBuilder stringBuilder = new StringBuilder();
-            XmlWriter xmlWriter = XmlWriter.Create(stringBuilder, new XmlWriterSettings()
+            XmlWriter xmlWriter = XmlWriter.Create(new Utf8StringWriter(stringBuilder), new XmlWriterSettings()
             {
                 Indent = true,
                 OmitXmlDeclaration = false,

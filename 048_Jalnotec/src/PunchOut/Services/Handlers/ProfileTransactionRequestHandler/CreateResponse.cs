@@ -33,7 +33,7 @@ namespace Jalnotec.PunchOut.Services.Handlers.ProfileTransactionRequestHandler
             var stringBuilder = new StringBuilder();
 
             var xmlWriter = XmlWriter.Create(
-                stringBuilder,
+                new Utf8StringWriter(stringBuilder),
                 new XmlWriterSettings
                 {
                     Indent = true,

@@ -39,7 +39,7 @@ namespace Jalnotec.PunchOut.Services.Handlers.SetupRequestHandler
         private static string GetXml(Guid punchOutSessionId)
         {
             var stringBuilder = new StringBuilder();
-            var xmlWriter = XmlWriter.Create(stringBuilder, new XmlWriterSettings()
+            var xmlWriter = XmlWriter.Create(new Utf8StringWriter(stringBuilder), new XmlWriterSettings()
             {
                 Indent = true,
                 OmitXmlDeclaration = false,

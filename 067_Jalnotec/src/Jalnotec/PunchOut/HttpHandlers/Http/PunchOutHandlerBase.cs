@@ -55,7 +55,7 @@ namespace Jalnotec.PunchOut.HttpHandlers.Http
         protected virtual string CreateUnhandledExceptionCxmlMessage(string domain = "", string messageNode= "")
         {
             var stringBuilder = new StringBuilder();
-            var xmlWriter = XmlWriter.Create(stringBuilder, new XmlWriterSettings { Indent = true, OmitXmlDeclaration = false, Encoding = Encoding.UTF8 });
+            var xmlWriter = XmlWriter.Create(new Utf8StringWriter(stringBuilder), new XmlWriterSettings { Indent = true, OmitXmlDeclaration = false, Encoding = Encoding.UTF8 });
 
             xmlWriter.WriteDocType("cXML", null, PunchOutConstants.CxmlVersion, null);
 

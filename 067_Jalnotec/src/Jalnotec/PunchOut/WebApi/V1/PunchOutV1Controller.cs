@@ -193,10 +193,8 @@ namespace Jalnotec.PunchOut.WebApi.V1
         private static string CreateUnhandledExceptionCxmlMessage(string message)
         {
             var stringBuilder = new StringBuilder();
-            // Because the target is a StringBuilder, the Encoding setting does not change the
-            // output. The declaration will state utf-16, since the writer reports the builder's
-            // encoding.
-            var writer = XmlWriter.Create(stringBuilder, new XmlWriterSettings { Indent = true, OmitXmlDeclaration = false, Encoding = Encoding.UTF8 });
+            // The writer reports UTF-8, so the declaration states the encoding the reply is sent in.
+            var writer = XmlWriter.Create(new Utf8StringWriter(stringBuilder), new XmlWriterSettings { Indent = true, OmitXmlDeclaration = false, Encoding = Encoding.UTF8 });
             writer.WriteDocType("cXML", null, "http://xml.cxml.org/schemas/cXML/1.2.014/cXML.dtd", null);
             writer.WriteStartElement("cXML");
             writer.WriteAttributeString("xml", "lang", string.Empty, "en-US");
