@@ -117,8 +117,8 @@ namespace Jalnotec.PunchOut.HttpHandlers
 			var missingRequiredFields = new List<string>();
 
 			// The setting is a comma-separated list of names; empty entries are dropped, so
-			// "CustomerPO,,Notes" yields two names.
-			var requiredFields = this.PunchoutSettings.OrderRequiredFields.Split(new[] { "," }, StringSplitOptions.RemoveEmptyEntries);
+			// "CustomerPO,, Notes" yields two names, trimmed.
+			var requiredFields = this.PunchoutSettings.OrderRequiredFields.Split(new[] { "," }, StringSplitOptions.RemoveEmptyEntries).Select(o => o.Trim());
 
 			foreach (var requiredField in requiredFields)
 			{

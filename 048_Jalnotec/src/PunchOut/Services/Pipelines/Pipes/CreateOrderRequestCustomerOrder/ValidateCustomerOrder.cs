@@ -127,7 +127,7 @@ namespace Jalnotec.PunchOut.Services.Pipelines.Pipes.CreateOrderRequestCustomerO
 
             for (var i = 0; i < orderRequiredFieldArray.Length; i++)
             {
-                var requiredField = orderRequiredFieldArray[i];
+                var requiredField = orderRequiredFieldArray[i].Trim();
 
                 var propertyInfo = typeof(CustomerOrder).GetProperty(requiredField, BindingFlags.Public | BindingFlags.Instance | BindingFlags.IgnoreCase);
                 if (propertyInfo != null)
