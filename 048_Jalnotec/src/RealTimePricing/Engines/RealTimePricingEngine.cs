@@ -282,7 +282,13 @@ namespace Jalnotec.RealTimePricing.Engines
                 // The result is found through the service parameter mapped to this product price
                 // parameter. Kit option entries added earlier are not in the input list, so they
                 // are never returned or cached on their own.
-                PricingServiceResult pricingServiceResult = externalPricingServiceResults.FirstOrDefault(o => o.Key == pricingServiceParameters[productPriceParameter]).Value;
+                PricingServiceParameter pricingServiceParameter;
+                if (!pricingServiceParameters.TryGetValue(productPriceParameter, out pricingServiceParameter))
+                {
+                    continue;
+                }
+
+                PricingServiceResult pricingServiceResult = externalPricingServiceResults.FirstOrDefault(o => o.Key == pricingServiceParameter).Value;
                 if (pricingServiceResult == null)
                 {
                     continue;
