@@ -63,9 +63,8 @@ namespace Jalnotec.RealTimePricing.Pipes
                 }
             }
 
-            // This throws if ProductPriceDtos is null, so callers must supply a dictionary, even
-            // an empty one.
-            if (!result.ProductPriceDtos.Any())
+            // When no products are requested, the service is not called.
+            if (!serviceParameters.ProductPriceParameters.Any())
             {
                 return result;
             }
