@@ -36,7 +36,7 @@ namespace Jalnotec.Requisition.Services.Pipelines.Pipes.GetRequisitionOrder
             result.RequisitionLine = unitOfWork.GetRepository<OrderLineRequisition>().GetTable().Include(o => o.OrderLine).ThenInclude(ol => ol.CustomerOrder).SingleOrDefault(o => o.Id == parameter.RequisitionLineId.Value);
             // The entry must hang off the requisition line chosen earlier, so ids from different
             // requisitions cannot be mixed.
-            if (result.RequisitionLine != null && result.RequisitionLine.OrderLine.Id == result.Requisition.Id)
+            if (result.RequisitionLine != null && result.Requisition != null && result.RequisitionLine.OrderLine.Id == result.Requisition.Id)
             {
                 return result;
             }
