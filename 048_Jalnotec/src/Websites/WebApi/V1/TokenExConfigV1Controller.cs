@@ -1,6 +1,5 @@
 namespace Jalnotec.Websites.WebApi.V1
 {
-    using System.Web.Http;
     using Jalnotec.Core.Plugins.PaymentGateway;
     using Jalnotec.Core.Plugins.PaymentGateway.Dtos;
     using Jalnotec.Core.SystemSetting.Groups.OrderManagement;
@@ -10,7 +9,7 @@ namespace Jalnotec.Websites.WebApi.V1
     /// <summary>Route for TokenEx Config V1</summary>
     [Authorize]
     [Route("api/v1/tokenexconfig")]
-    public class TokenExConfigV1Controller : ApiController
+    public class TokenExConfigV1Controller : ControllerBase
     {
         private readonly PaymentSettings _paymentSettings;
 
@@ -26,7 +25,7 @@ namespace Jalnotec.Websites.WebApi.V1
 
         /// <summary>Gets the TokenEx configuration for card or e-check entry.</summary>
         [Route("", Name = "TokenExConfigV1")]
-        public IActionResult Get([FromUri] string token = null, [FromUri] bool isECheck = false)
+        public IActionResult Get([FromQuery] string token = null, [FromQuery] bool isECheck = false)
         {
             // The flag picks which setting gates the request: the e-check iframe setting when
             // isECheck is true, otherwise the card iframe setting. If the chosen one is off, the
