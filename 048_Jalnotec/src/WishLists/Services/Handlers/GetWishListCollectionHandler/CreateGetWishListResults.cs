@@ -81,11 +81,11 @@ namespace Jalnotec.WishLists.Services.Handlers.GetWishListCollectionHandler
                     .AsEnumerable()
                     .GroupBy(o => o.WishListId);
                 // Keeps at most three lines per list. In "mostRecent" mode the three are chosen by
-                // highest line Id, not by CreatedOn, and are then re-sorted by CreatedOn further
+                // latest CreatedOn, and are then re-sorted by CreatedOn further
                 // down.
                 mostRecent3WishlistProducts = parameter.WishListLinesSort == "mostRecent"
                     ? groupedTopWishListProducts
-                        .SelectMany(o => o.OrderByDescending(p => p.Id)
+                        .SelectMany(o => o.OrderByDescending(p => p.CreatedOn)
                             .Take(3))
                         .ToList()
                     : groupedTopWishListProducts
