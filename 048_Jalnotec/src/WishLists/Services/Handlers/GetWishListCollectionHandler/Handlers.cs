@@ -155,8 +155,8 @@ namespace Jalnotec.WishLists.Services.Handlers.AddWishListTagCollectionHandler
                     if (!addWishListTagParameter.Tag.IsBlank())
                     {
                         UserProfileWishListTag o;
-                        // Tags repeated within one request are not added to the dictionary after
-                        // insert, so each repeat inserts another row.
+                        // Tags are added to the dictionary after insert, so a repeat within one
+                        // request resolves to the row already created.
                         if (!dictionary.TryGetValue(addWishListTagParameter.Tag, out o))
                         {
                             o = userProfileWishListTagRepository.Create();
@@ -164,6 +164,7 @@ namespace Jalnotec.WishLists.Services.Handlers.AddWishListTagCollectionHandler
                             o.UserProfileId = userProfileDto.Id;
                             o.WishListId = parameter.WishListId;
                             userProfileWishListTagRepository.Insert(o);
+                            dictionary.Add(o.Tag, o);
                         }
                         // Both existing and newly created tags are reported; nothing is reported
                         // when the result collection is null.
