@@ -37,7 +37,7 @@ namespace Jalnotec.WishLists.Services.Handlers.GetWishListHandler
 
             // Schedules are per user and per list, so the user id comes from the signed-in
             // profile, or failing that from the remembered one.
-            var userProfileId = (SiteContext.Current.UserProfileDto ?? SiteContext.Current.RememberedUserProfileDto).Id;
+            var userProfileId = (SiteContext.Current.UserProfileDto ?? SiteContext.Current.RememberedUserProfileDto)?.Id;
             // Schedule stays null when this user has none for the list.
             result.Schedule = unitOfWork.GetRepository<WishListEmailSchedule>()
                 .GetTable()
