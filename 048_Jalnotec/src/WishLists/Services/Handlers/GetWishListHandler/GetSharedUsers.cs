@@ -30,14 +30,15 @@ namespace Jalnotec.WishLists.Services.Handlers.GetWishListHandler
             // Falls back to the remembered profile so that a recognised but signed-out shopper
             // still gets a result.
             var userProfile = SiteContext.Current.UserProfileDto ?? SiteContext.Current.RememberedUserProfileDto;
-            var isOwner = result.WishList.UserProfileId == userProfile.Id;
+            var userProfileId = userProfile?.Id;
+            var isOwner = userProfileId != null && result.WishList.UserProfileId == userProfileId;
 
             // Non-owners see only activated shares. The owner also sees pending invites. The
             // current user is always excluded from the list.
             result.SharedUsers = unitOfWork.GetRepository<WishListShare>()
                 .GetTableAsNoTracking()
                 .Include(o => o.UserProfile)
-                .Where(o => o.WishListId == result.Id && (o.Activated || isOwner) && o.UserProfileId != userProfile.Id)
+                .Where(o => o.WishListId == result.Id && (o.Activated || isOwner) && o.UserProfileId != userProfileId)
                 .ToArray()
                 .Select(o => new WishListShareDto
                 {
