@@ -57,8 +57,8 @@ namespace Jalnotec.WishLists.Services.Pipelines.Pipes.CreateGetWishListResult
             // When Top3Products is set, HasAnyLines is always false. Static lists always count as
             // shared. Otherwise a list counts as shared only when someone else owns it and its
             // option is not Private. The tag, hide and favourite arrays are filtered to the
-            // current user and are null when their flag is off; they need a user profile to be
-            // present.
+            // current user and are null when their flag is off; with no user profile they are
+            // empty.
             result.GetWishListResult = new GetWishListResult
                                            {
                                                Id = parameter.WishList.Id,
@@ -78,17 +78,17 @@ namespace Jalnotec.WishLists.Services.Pipelines.Pipes.CreateGetWishListResult
                                                IsGlobal = parameter.WishList.IsGlobal,
                                                IsDynamic = parameter.WishList.IsDynamic,
                                                UserProfileWishListTags = parameter.GetWishListTags
-                                                                             ? parameter.WishList.UserProfileWishListTags.Where(o => o.UserProfileId == userProfileDto.Id).ToArray()
+                                                                             ? parameter.WishList.UserProfileWishListTags.Where(o => o.UserProfileId == userProfileDto?.Id).ToArray()
                                                                              : null,
                                                UserProfileWishListHides =
                                                    parameter.GetHidden
                                                        ? parameter.WishList.UserProfileWishListHides
-                                                           .Where(o => o.UserProfileId == userProfileDto.Id).ToArray()
+                                                           .Where(o => o.UserProfileId == userProfileDto?.Id).ToArray()
                                                        : null,
                                                UserProfileWishListFavorites =
                                                    parameter.GetFavorite
                                                        ? parameter.WishList.UserProfileWishListFavorites
-                                                           .Where(o => o.UserProfileId == userProfileDto.Id).ToArray()
+                                                           .Where(o => o.UserProfileId == userProfileDto?.Id).ToArray()
                                                        : null
                                            };
 
