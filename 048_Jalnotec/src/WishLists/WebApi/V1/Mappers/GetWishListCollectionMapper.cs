@@ -145,9 +145,26 @@ namespace Jalnotec.WishLists.WebApi.V1.Mappers
           HttpRequestMessage request,
           int page)
         {
-            // Paging links carry only sort, pageSize and page. Other query values such as filter,
-            // expand or query are not repeated in them.
-            return this.UrlHelper.Link("WishListsV1", new { sort = request.GetQueryString("sort"), pageSize = serviceResult.PageSize, page = page }, request);
+            // Paging links carry sort, pageSize and page along with the other list query values
+            // read by MapParameter, such as filter, expand or query.
+            return this.UrlHelper.Link("WishListsV1", new
+            {
+                sort = request.GetQueryString("sort"),
+                pageSize = serviceResult.PageSize,
+                page = page,
+                expand = request.GetQueryString("expand"),
+                filter = request.GetQueryString("filter"),
+                query = request.GetQueryString("query"),
+                wishListLinesSort = request.GetQueryString("wishListLinesSort"),
+                erpNumber = request.GetQueryString("erpNumber"),
+                brandId = request.GetQueryString("brandId"),
+                sharedBy = request.GetQueryString("sharedBy"),
+                sharedByQuery = request.GetQueryString("sharedByQuery"),
+                fromCreatedDate = request.GetQueryString("fromCreatedDate"),
+                toCreatedDate = request.GetQueryString("toCreatedDate"),
+                fromUpdatedOn = request.GetQueryString("fromUpdatedOn"),
+                toUpdatedOn = request.GetQueryString("toUpdatedOn")
+            }, request);
         }
     }
 }
