@@ -196,7 +196,7 @@ namespace Jalnotec.PaymentGateway.Adyen
                 Amount = new Amount
                 {
                     Currency = parameter.CurrencyCode,
-                    Value = (long)(parameter.Amount * 100)
+                    Value = (long)(parameter.Amount * (int)Math.Pow(10, GetCurrencyDecimals(parameter.CurrencyCode)))
                 },
                 BillingAddress = GetAddress(parameter.BillToAddress),
                 DeliveryAddress = GetAddress(parameter.ShipToAddress),
@@ -242,7 +242,7 @@ namespace Jalnotec.PaymentGateway.Adyen
                 Amount = new Amount
                 {
                     Currency = parameter.CurrencyCode,
-                    Value = (long)(parameter.Amount * 100)
+                    Value = (long)(parameter.Amount * (int)Math.Pow(10, GetCurrencyDecimals(parameter.CurrencyCode)))
                 },
                 BillingAddress = GetAddress(parameter.BillToAddress),
                 DeliveryAddress = GetAddress(parameter.ShipToAddress),
@@ -320,7 +320,7 @@ namespace Jalnotec.PaymentGateway.Adyen
                 request.ModificationAmount = new Amount
                 {
                     Currency = parameter.CurrencyCode,
-                    Value = (long)(parameter.Amount * 100)
+                    Value = (long)(parameter.Amount * (int)Math.Pow(10, GetCurrencyDecimals(parameter.CurrencyCode)))
                 };
             }
 
@@ -526,8 +526,12 @@ namespace Jalnotec.PaymentGateway.Adyen
             var unitOfWork = unitOfWorkFactory.GetUnitOfWork();
             if (parameter.Result.EqualsIgnoreCase("True"))
             {
-                var orderLock = OrderLocks.GetOrAdd(parameter.WebOrderNumber, new OrderLock());
-                orderLock.Counter++;
+                OrderLock orderLock;
+                lock (OrderLocks)
+                {
+                    orderLock = OrderLocks.GetOrAdd(parameter.WebOrderNumber, new OrderLock());
+                    orderLock.Counter++;
+                }
                 try
                 {
                     lock (orderLock)
@@ -610,10 +614,13 @@ namespace Jalnotec.PaymentGateway.Adyen
                 }
                 finally
                 {
-                    orderLock.Counter--;
-                    if (orderLock.Counter == 0)
+                    lock (OrderLocks)
                     {
-                        OrderLocks.TryRemove(parameter.WebOrderNumber, out orderLock);
+                        orderLock.Counter--;
+                        if (orderLock.Counter == 0)
+                        {
+                            OrderLocks.TryRemove(parameter.WebOrderNumber, out orderLock);
+                        }
                     }
                 }
 
