@@ -86,6 +86,10 @@ namespace Jalnotec.PaymentGateway.Cenpos
             {
                 this.cenposSettings.OverrideCurrentWebsite(parameter.WebsiteId.Value);
                 this.taxesSettings.OverrideCurrentWebsite(parameter.WebsiteId.Value);
+                this.UserId = this.cenposSettings.UserId;
+                this.Password = this.cenposSettings.Password;
+                this.MerchantId = this.cenposSettings.MerchantId;
+                this.EnableLevel3Data = this.cenposSettings.EnableLevel3Data;
             }
 
             if (parameter.OverridePaymentGatewaySettings != null)

@@ -84,6 +84,10 @@ public class PaymentGatewayCenpos : PaymentGatewayBase
     {
       this.cenposSettings.OverrideCurrentWebsite(new Guid?(parameter.WebsiteId.Value));
       this.taxesSettings.OverrideCurrentWebsite(new Guid?(parameter.WebsiteId.Value));
+      this.UserId = this.cenposSettings.UserId;
+      this.Password = this.cenposSettings.Password;
+      this.MerchantId = this.cenposSettings.MerchantId;
+      this.EnableLevel3Data = this.cenposSettings.EnableLevel3Data;
     }
     // Overrides replace UserId, Password and MerchantId on this instance, and the values stay in
     // place for later calls made on the same instance.
