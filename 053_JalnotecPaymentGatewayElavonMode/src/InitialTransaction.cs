@@ -165,10 +165,10 @@ namespace Jalnotec.PaymentGateway.Elavon.Models
         }
 
         /// <summary>
-        /// The element name includes a trailing space, and XmlSerializer writes it exactly as
+        /// XmlSerializer writes the element name exactly as
         /// given.
         /// </summary>
-        [XmlElement(ElementName = "ssl_national_tax_amount ")]
+        [XmlElement(ElementName = "ssl_national_tax_amount")]
         public decimal NationalTaxAmount { get; set; }
 
         private string orderDate;
