@@ -561,7 +561,7 @@ namespace Jalnotec.Payments.Services
 
         this.ResetContext();
 
-        var error_message = parameter.IsAdmin ? creditCardTransaction.RespText : submitTransactionResult.IsConnectionError
+        var error_message = parameter.IsAdmin ? string.Join(Environment.NewLine, submitTransactionResult.ResponseMessages) : submitTransactionResult.IsConnectionError
                               ? MessageProvider.Current.CreditCardInfo_GatewayDown
                               : MessageProvider.Current.CreditCardInfo_RejectedTransaction;
 
@@ -828,7 +828,6 @@ namespace Jalnotec.Payments.Services
           break;
       }
 
-      originalTransaction.Status = submitTransactionParameter.TransactionType == TransactionType.Capture ? "Captured" : "Voided";
       creditCardTransaction.CreditCardNumber = originalTransaction.CreditCardNumber;
       creditCardTransaction.ExpirationDate = originalTransaction.ExpirationDate;
       creditCardTransaction.CardType = originalTransaction.CardType;
