@@ -210,7 +210,7 @@ namespace Jalnotec.Payments.WebApi.V1 {
             var content = JsonConvert.SerializeObject(o, new JsonSerializerSettings { NullValueHandling = NullValueHandling.Ignore, ContractResolver = new CamelCasePropertyNamesContractResolver() });
             return new HttpRequestMessage(HttpMethod.Post, paymentsRequestUrl)
             {
-                Content = new StringContent(content),
+                Content = new StringContent(content, System.Text.Encoding.UTF8, "application/json"),
                 Headers =
                 {
                     {"x-API-key", adyenApiKey}
@@ -268,6 +268,14 @@ namespace Jalnotec.Payments.WebApi.V1 {
             if (inputAmount.Contains(".")) {
                 // remove decimal point.
                 input = inputAmount.Replace(".", string.Empty);
+
+                var fractionDigits = inputAmount.Length - inputAmount.IndexOf('.') - 1;
+                var digits = Convert.ToInt32(IsoCurrency.FromCode(currency ?? "USD").DecimalDigits);
+
+                // pad with 0's up to the currency's decimal digits
+                for (var i = fractionDigits; i < digits; i++) {
+                    input += "0";
+                }
             } else {
                 var digits = Convert.ToInt32(IsoCurrency.FromCode(currency ?? "USD").DecimalDigits);
 
