@@ -89,9 +89,9 @@ namespace Jalnotec.PaymentGateway.AuthorizeDotNet
                 {
                     gatewayCustomerProfile = this.GetCustomer(this.authorizeDotNetClient, parameter.CustomerProfileId);
 
-                    // When the profile lookup returns null, the switch below falls back to
+                    // When the profile lookup returns no profile, the switch below falls back to
                     // charging the card details directly.
-                    if (gatewayCustomerProfile != null)
+                    if (gatewayCustomerProfile?.profile != null)
                     {
                         var shipToAddress = this.GetCustomerAddress(parameter.ShipToAddress);
                         // The ship-to address is added to the profile only when no stored entry
@@ -112,7 +112,7 @@ namespace Jalnotec.PaymentGateway.AuthorizeDotNet
             {
                 case TransactionType.Authorization:
 
-                    request.transactionRequest = gatewayCustomerProfile == null
+                    request.transactionRequest = gatewayCustomerProfile?.profile == null
                         ? this.CreateAuthorizationRequest(parameter, false)
                         : this.CreateTransactionUsingProfile(
                             parameter.Amount,
@@ -123,7 +123,7 @@ namespace Jalnotec.PaymentGateway.AuthorizeDotNet
                     break;
                 case TransactionType.Sale:
 
-                    request.transactionRequest = gatewayCustomerProfile == null
+                    request.transactionRequest = gatewayCustomerProfile?.profile == null
                         ? this.CreateAuthorizationRequest(parameter, true)
                         : this.CreateTransactionUsingProfile(
                             parameter.Amount,
@@ -179,9 +179,9 @@ namespace Jalnotec.PaymentGateway.AuthorizeDotNet
             // SuccessfulResponseCodes.
             SubmitTransactionResult submitTransactionResult = new SubmitTransactionResult
             {
-                Success = response.messages.resultCode == messageTypeEnum.Ok && this.IsSuccessCode(response.transactionResponse.responseCode),
-                ResponseNumber = response.transactionResponse.authCode,
-                ResponseToken = response.transactionResponse.transId
+                Success = response.messages?.resultCode == messageTypeEnum.Ok && this.IsSuccessCode(response.transactionResponse?.responseCode),
+                ResponseNumber = response.transactionResponse?.authCode,
+                ResponseToken = response.transactionResponse?.transId
             };
 
             // Envelope messages come first, followed by transaction errors; each piece starts with
@@ -207,7 +207,7 @@ namespace Jalnotec.PaymentGateway.AuthorizeDotNet
                     }
                 }
 
-                submitTransactionResult.ResponseMessages.Add(this.BuildRejectMessage(response.transactionResponse.responseCode, stringBuilder.ToString()));
+                submitTransactionResult.ResponseMessages.Add(this.BuildRejectMessage(response.transactionResponse?.responseCode, stringBuilder.ToString()));
             }
 
             // Runs on both success and failure so the result can carry a PCI token for the
@@ -301,7 +301,7 @@ namespace Jalnotec.PaymentGateway.AuthorizeDotNet
 
             // Only a profile whose ID matches exactly is used; if none matches, Success stays
             // false and PaymentProfile stays null.
-            var paymentProfile = response.profile.paymentProfiles.FirstOrDefault(x => x.customerPaymentProfileId == parameter.PaymentProfileId);
+            var paymentProfile = response?.profile?.paymentProfiles?.FirstOrDefault(x => x.customerPaymentProfileId == parameter.PaymentProfileId);
 
             if (paymentProfile != null)
             {
@@ -337,7 +337,7 @@ namespace Jalnotec.PaymentGateway.AuthorizeDotNet
             // ID of a profile that already exists.
             var customerProfileId = parameter.CustomerProfileId.IsBlank()
                                         ? this.CreateCustomer(this.authorizeDotNetClient, customerIdToUse, parameter.BillToAddress.Email).customerProfileId
-                                        : this.GetCustomer(this.authorizeDotNetClient, parameter.CustomerProfileId).profile.customerProfileId;
+                                        : this.GetCustomer(this.authorizeDotNetClient, parameter.CustomerProfileId)?.profile?.customerProfileId;
 
             string customerPaymentProfileId;
             // A failure while creating the payment profile still returns the customer profile ID,
@@ -347,7 +347,17 @@ namespace Jalnotec.PaymentGateway.AuthorizeDotNet
                 customerPaymentProfileId = this.CreateCustomerPaymentProfile(
                     this.authorizeDotNetClient, customerProfileId,
                     parameter.CreditCard,
-                    customerAddress).customerPaymentProfileId;
+                    customerAddress)?.customerPaymentProfileId;
+
+                // A rejected profile comes back without an ID (a duplicate card still names the existing one).
+                if (customerPaymentProfileId.IsBlank())
+                {
+                    return new StorePaymentProfileResult
+                    {
+                        Success = false,
+                        CustomerProfileId = customerProfileId
+                    };
+                }
             }
             catch
             {
