@@ -11,7 +11,7 @@ namespace Jalnotec.PaymentGateway.AuthorizeDotNet
     internal static class XmlHelper
     {
         /// <summary>
-        /// The serializer cache is a plain Dictionary with no locking, shared by every caller.
+        /// The serializer cache is a plain Dictionary, shared by every caller and guarded by a lock on itself.
         /// </summary>
         private static readonly Dictionary<Type, XmlSerializer> XmlSerializers = new Dictionary<Type, XmlSerializer>();
 
@@ -55,14 +55,16 @@ namespace Jalnotec.PaymentGateway.AuthorizeDotNet
         {
             Type requestType = typeof(T);
 
-            if (XmlSerializers.TryGetValue(requestType, out var serializer))
+            lock (XmlSerializers)
             {
-                return serializer;
-            }
+                if (XmlSerializers.TryGetValue(requestType, out var serializer))
+                {
+                    return serializer;
+                }
 
-            // Two concurrent first calls for the same type can both build a serializer, and the
-            // last one written is kept.
-            return XmlSerializers[requestType] = new XmlSerializer(requestType);
+                // Only one serializer is built per type, because the lookup and insert share the lock.
+                return XmlSerializers[requestType] = new XmlSerializer(requestType);
+            }
         }
     }
 }
