@@ -42,7 +42,6 @@ namespace Jalnotec.PaymentGateway.Elavon
         private readonly ElavonSettings elavonSettings;
         private readonly JsonSerializerSettings jsonSerializerSettings;
         private readonly string elavonBaseUrl;
-        private readonly string jalnotecBaseUrl;
 
         public ElavonApiClient(HttpClientProvider httpClientProvider, ITokenExUtilities tokenExUtilities, IUnitOfWorkFactory unitOfWorkFactory, ElavonSettings elavonSettings)
         {
@@ -62,11 +61,6 @@ namespace Jalnotec.PaymentGateway.Elavon
             this.elavonBaseUrl = elavonSettings.TestMode
                 ? "https://uat.gw.fraud.eu.elavonaws.com/"
                 : "https://gw.fraud.elavon.com/";
-
-            // This is read once from the current HTTP request. The client is a singleton, so every
-            // later 3DS call uses the scheme, host and port of that first request. Constructing it
-            // outside a web request depends on HttpContextProvider.Current.
-            this.jalnotecBaseUrl = HttpContextProvider.Current.HttpContext.Request.ActualUrl().GetLeftPart(UriPartial.Authority);
         }
 
         public GetStoredPaymentProfileResult GetStoredPaymentProfile(GetStoredPaymentProfileParameter parameter)
@@ -250,8 +244,8 @@ namespace Jalnotec.PaymentGateway.Elavon
             Uri gatewayUrl = testMode ? Constants.TestGatewayUrl : Constants.ProductionGatewayUrl;
             HttpClient httpClient = this.httpClientProvider.GetHttpClient(gatewayUrl, null);
 
-            // The XML is sent as the single form field "xmldata", without URL-encoding.
-            string newPayload = "xmldata=" + data;
+            // The XML is sent as the single form field "xmldata", URL-encoded.
+            string newPayload = "xmldata=" + WebUtility.UrlEncode(data);
             HttpContent httpContent = new StringContent(newPayload, Encoding.UTF8, "application/x-www-form-urlencoded");
 
             using (HttpRequestMessage message = new HttpRequestMessage())
@@ -344,8 +338,8 @@ namespace Jalnotec.PaymentGateway.Elavon
         private ThreeDSResponse Make3DSLookupCall(ThreeDSInfoTransaction request)
         {
             // The issuer's ACS posts the method result back to this store address. It is built
-            // from the host of the request that created this singleton.
-            request.ThreeDsMethodNotificationUrl = this.jalnotecBaseUrl + "/api/v1/paymentauthentication/threedsnotify";
+            // from the host of the current request.
+            request.ThreeDsMethodNotificationUrl = this.GetJalnotecBaseUrl() + "/api/v1/paymentauthentication/threedsnotify";
             RestResponse restResponse = this.RestRequest(this.elavonBaseUrl + "3ds2/lookup", request, TransactionType.ThreeDSecureLookupAndAuthenticate);
             if (!restResponse.Response.IsSuccessStatusCode)
             {
@@ -379,7 +373,7 @@ namespace Jalnotec.PaymentGateway.Elavon
                 return response;
             }
 
-            request.ThreeDsMethodNotificationUrl = this.jalnotecBaseUrl + "/api/v1/paymentauthentication/threedsnotify";
+            request.ThreeDsMethodNotificationUrl = this.GetJalnotecBaseUrl() + "/api/v1/paymentauthentication/threedsnotify";
             // The directory server's start version is sent as both the client start version and
             // the AReq message version, and the client end version is fixed at "2.1.0".
             response.AuthenticationVersion = response.DsStartProtocolVersion;
@@ -431,6 +425,11 @@ namespace Jalnotec.PaymentGateway.Elavon
             }
 
             return response;
+        }
+
+        private string GetJalnotecBaseUrl()
+        {
+            return HttpContextProvider.Current.HttpContext.Request.ActualUrl().GetLeftPart(UriPartial.Authority);
         }
 
         private static ThreeDSAuthTransaction Get3DSAuthRequest(ThreeDSInfoTransaction request, string clientStartProtocolVersion)
