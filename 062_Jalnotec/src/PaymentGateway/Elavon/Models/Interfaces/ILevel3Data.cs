@@ -22,13 +22,13 @@ namespace Jalnotec.PaymentGateway.Elavon.Models.Interfaces
         /// The element name here is the one shown in the attribute, not one taken from the property
         /// name.
         /// </summary>
-        [XmlElement(ElementName = "ssl_cvv2cvc2")]
+        [XmlElement(ElementName = "ssl_duty_amount")]
         int DutyAmount { get; set; }
 
         [XmlElement(ElementName = "ssl_national_tax_indicator")]
         string NationalTaxIndicator { get; set; }
 
-        [XmlElement(ElementName = "ssl_national_tax_amount ")]
+        [XmlElement(ElementName = "ssl_national_tax_amount")]
         decimal NationalTaxAmount { get; set; }
 
         [XmlElement(ElementName = "ssl_order_date")]
