@@ -141,7 +141,7 @@ namespace Jalnotec.PaymentGateway.PayTrace
                 jsonHttpRequestMessage.RequestUri = new Uri(finalEndPoint, UriKind.Absolute);
                 jsonHttpRequestMessage.Version = HttpVersion.Version11;
                 // Falls back to the cached or newly fetched token when the request carries none.
-                jsonHttpRequestMessage.Headers.Authorization = new AuthenticationHeaderValue("Bearer", apiRequest.AuthToken ?? await GetOAuthTokenAsync(cancellationToken));
+                jsonHttpRequestMessage.Headers.Authorization = new AuthenticationHeaderValue("Bearer", apiRequest.AuthToken ?? await GetOAuthTokenAsync(cancellationToken).ConfigureAwait(false));
                 jsonHttpRequestMessage.Headers.Accept.Clear();
                 jsonHttpRequestMessage.Headers.Accept.Add(JsonAccepts);
                 jsonHttpRequestMessage.Headers.CacheControl = NoCacheHeader;
