@@ -116,7 +116,7 @@ namespace Jalnotec.PaymentGateway.Payeezy.ClientVersions.Rest.Factories
           ZipPostalCode = parameter.BillToAddress.PostalCode.Truncate(7),
           City = parameter.BillToAddress.City.Truncate(7),
           StateProvince = parameter.BillToAddress.State.Truncate(2),
-          Country = cart.Customer.Country?.IsoCode2.Truncate(2)
+          Country = cart?.Customer.Country?.IsoCode2.Truncate(2)
         };
       }
 
