@@ -213,7 +213,7 @@ namespace Jalnotec.PaymentGateway.Payeezy.ClientVersions.Soap.v11.Factories
 
             // A non-empty id list loads only those lines of this order, so a partial capture
             // reports just the captured lines.
-            var cartLines = orderLineIds.Any() == false ? cart.OrderLines : unitOfWork.GetRepository<OrderLine>().GetTableAsNoTracking()
+            var cartLines = orderLineIds.Any() == false ? cart.OrderLines : unitOfWork.GetRepository<OrderLine>().GetTableAsNoTracking().Include(o => o.Product)
                 .Where(o => o.CustomerOrderId == cart.Id).WhereContains(o => o.Id, orderLineIds).ToArray();
 
             payeezyRequest.Tax1Amount = cart.TaxAmount;
