@@ -121,11 +121,11 @@ namespace Jalnotec.PaymentGateway.Payeezy.ClientVersions.Soap.v11
             }
             
             // Amounts are formatted with two decimals, so 12.5 becomes "12.50"; the decimal
-            // separator follows the current culture.
-            transactionRequest.Tax1Amount = $"{request.Tax1Amount:0.00}";
+            // separator is always a period.
+            transactionRequest.Tax1Amount = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0:0.00}", request.Tax1Amount);
             transactionRequest.Level3 = new Level3_Type
             {
-                TaxAmount = $"{request.Level3.TaxAmount:0.00}",
+                TaxAmount = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0:0.00}", request.Level3.TaxAmount),
                 ShipFromZip = request.Level3.ShipFromZip
             };
             
@@ -151,17 +151,17 @@ namespace Jalnotec.PaymentGateway.Payeezy.ClientVersions.Soap.v11
             // omitted rather than sent as zero.
             if (request.Level3.DiscountAmount.HasValue)
             {
-                transactionRequest.Level3.DiscountAmount = $"{request.Level3.DiscountAmount:0.00}";
+                transactionRequest.Level3.DiscountAmount = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0:0.00}", request.Level3.DiscountAmount);
             }
             
             if (request.Level3.FreightAmount.HasValue)
             {
-                transactionRequest.Level3.FreightAmount = $"{request.Level3.FreightAmount:0.00}";
+                transactionRequest.Level3.FreightAmount = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0:0.00}", request.Level3.FreightAmount);
             }
             
             if (request.Level3.DutyAmount.HasValue)
             {
-                transactionRequest.Level3.DutyAmount = $"{request.Level3.DutyAmount:0.00}";
+                transactionRequest.Level3.DutyAmount = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0:0.00}", request.Level3.DutyAmount);
             }
 
             // Without items the header-level Level 3 data is still sent, but no line items are.
@@ -176,9 +176,9 @@ namespace Jalnotec.PaymentGateway.Payeezy.ClientVersions.Soap.v11
                         Description = o.Description.Truncate(26),
                         ProductCode = o.ProductCode.Truncate(12),
                         Quantity = o.Quantity.ToString(System.Globalization.CultureInfo.InvariantCulture),
-                        UnitCost = $"{o.UnitCost:0.00}",
+                        UnitCost = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0:0.00}", o.UnitCost),
                         UnitOfMeasure = o.UnitOfMeasure.Truncate(12),
-                        LineItemTotal = $"{o.LineItemTotal:0.00}",
+                        LineItemTotal = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0:0.00}", o.LineItemTotal),
                         DiscountIndicator = o.DiscountIndicator,
                         GrossNetIndicator = o.GrossNetIndicator,
                         CommodityCode = o.CommodityCode.Truncate(12)
