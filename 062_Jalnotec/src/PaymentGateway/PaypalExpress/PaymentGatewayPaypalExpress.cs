@@ -116,7 +116,7 @@ namespace Jalnotec.PaymentGateway.PaypalExpress
 
             var response = this.paypalExpressClient.DoExpressCheckoutPayment(req);
 
-            var paymentInfo = response.DoExpressCheckoutPaymentResponseDetails?.PaymentInfo.FirstOrDefault();
+            var paymentInfo = response.DoExpressCheckoutPaymentResponseDetails?.PaymentInfo?.FirstOrDefault();
 
             return new SubmitTransactionResult() 
             { 
