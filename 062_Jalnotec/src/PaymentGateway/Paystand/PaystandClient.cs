@@ -26,7 +26,7 @@ namespace Jalnotec.PaymentGateway.Paystand
         private const string BaseSandboxUrl = "https://api.paystand.co/v3";
         private const string BaseProductionUrl = "https://api.paystand.com/v3";
 
-        private readonly string apiUrl;
+        private string apiUrl;
 
         private readonly PaystandSettings paystandSettings;
 
@@ -132,6 +132,7 @@ namespace Jalnotec.PaymentGateway.Paystand
         public void OverrideSettingsWebsiteId(Guid websiteId)
         {
             paystandSettings.OverrideCurrentWebsite(websiteId);
+            this.apiUrl = AppSettingProvider.Current["PaymentGateway.Paystand.Url"] ?? (paystandSettings.Live ? BaseProductionUrl : BaseSandboxUrl);
         }
     }
 }
