@@ -230,11 +230,16 @@ namespace Jalnotec.Plugins.Caching
         }
 
         /// <summary>
-        /// Overwrites any existing entry and, unlike Add, stores null and long strings without
-        /// wrapping them.
+        /// Overwrites any existing entry and, unlike Add, stores long strings without wrapping
+        /// them; null is stored as the null marker.
         /// </summary>
         public void Set(string key, object value, TimeSpan? validFor = null)
         {
+            if (value == null)
+            {
+                value = NullValue;
+            }
+
             var cacheItemPolicy = new CacheItemPolicy();
             if (validFor != null)
             {
