@@ -51,9 +51,9 @@ namespace Jalnotec.Plugins.Caching
             foreach (SharedCacheParameter parameter in parameters)
             {
                 SharedCacheResult<T> sharedCacheResult = this.Get<T>(parameter);
-                // Value types never compare to null here, so a cached default such as 0 counts as
-                // a hit.
-                if (sharedCacheResult.CachedValue != null)
+                // The raw cache entry is checked, so a cached default such as 0 counts as a hit
+                // while a missing key does not.
+                if (this.cacheManager.Get(GetCacheKey(parameter)) != null)
                 {
                     yield return sharedCacheResult;
                     continue;
