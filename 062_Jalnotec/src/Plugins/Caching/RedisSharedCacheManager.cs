@@ -76,7 +76,7 @@ namespace Jalnotec.Plugins.Caching
 
                 // A cached value equal to default(T) is treated as a miss, so for value types a
                 // stored zero or false is rebuilt on every call.
-                if (result.CachedValue != null)
+                if (!EqualityComparer<T>.Default.Equals(result.CachedValue, default(T)))
                     yield return result;
                 else
                     sharedCacheParametersToAdd.Add(new SharedCacheParameter(result.SharedCacheRegion, result.SharedCacheKeyValue));
