@@ -315,7 +315,12 @@ namespace Jalnotec.Plugins.Cart
                             this.ApplyCustomerOrderAdditionalFilter(query).Where(co => co.Id != customerOrder.Id).Each(co => { co.Status = "Void"; });
                         }
 
-                        return customerOrder;
+                        if (customerOrder.InitiatedByUserProfileId == null || customerOrder.InitiatedByUserProfileId == (SiteContext.Current.UserProfileDto ?? SiteContext.Current.RememberedUserProfileDto).Id)
+                        {
+                            return customerOrder;
+                        }
+
+                        this.CookieManager.Remove(this.CartCookieName);
                     }
                 }
             }
