@@ -112,9 +112,9 @@ namespace Jalnotec.Plugins.Content
 
         protected Content PublishedContent(IEnumerable<Content> contentList)
         {
-            // With no time filter, a null PublishToProductionOn sorts as MaxValue and so wins over
-            // any scheduled revision, and a later scheduled date wins over an earlier one.
-            return contentList.OrderByDescending(c => c.PublishToProductionOn ?? DateTimeOffset.MaxValue).ThenByDescending(c => c.Revision).FirstOrDefault();
+            // With no time filter, revisions with no PublishToProductionOn are drafts and never
+            // qualify, and a later scheduled date wins over an earlier one.
+            return contentList.Where(c => c.PublishToProductionOn.HasValue).OrderByDescending(c => c.PublishToProductionOn ?? DateTimeOffset.MaxValue).ThenByDescending(c => c.Revision).FirstOrDefault();
         }
 
         protected Content LatestUnpublishedContent(IEnumerable<Content> contentList)
