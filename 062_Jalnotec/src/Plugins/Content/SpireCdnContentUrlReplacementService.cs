@@ -29,7 +29,7 @@ namespace Jalnotec.Plugins.Content
             }, RegexOptions.IgnoreCase);
             // Second pass covers quoted paths whether or not a colon precedes them, including
             // backslash-escaped double quotes.
-            html = Regex.Replace(html, @"(?<=('|\\""))(\/userfiles.+?)(?=\1)", match =>
+            html = Regex.Replace(html, @"(?<=('|\\?""))(\/userfiles.+?)(?=\1)", match =>
             {
                 return cdnPrefix + match.Value.ToLowerInvariant();
             }, RegexOptions.IgnoreCase);
