@@ -54,24 +54,23 @@ namespace Jalnotec.Plugins.Context.Services
 
 			ICustomerRepository customerRepository = parameter.UnitOfWork.GetTypedRepository<ICustomerRepository>();
 
-			// A cookie id is taken without checking the user's available bill-tos only when its
-			// signature is verified and no query id overrides it; an inactive customer falls
-			// through.
-			if (parameter.SignatureVerified && parameter.CookieBillToId.HasValue && !parameter.QueryBillToId.HasValue)
-			{
-				Customer billTo = customerRepository.Get(parameter.CookieBillToId.Value);
-				if (billTo != null && billTo.IsActive)
-				{
-					return billTo;
-				}
-			}
-
 			// A punch-out session fixes the customer to the session order's customer, ahead of any
 			// query or cookie choice.
 			GetPunchOutSessionResult punchOutSessionResult = this.PunchOutPipeline.GetPunchOutSession(new GetPunchOutSessionParameter { GetCustomer = true });
 			if (punchOutSessionResult.PunchOutSession != null)
 			{
 				return punchOutSessionResult.PunchOutSession.CustomerOrder.Customer;
+			}
+
+			// A cookie id with a verified signature is taken when it is among the user's available
+			// bill-tos and no query id overrides it; an inactive customer falls through.
+			if (parameter.SignatureVerified && parameter.CookieBillToId.HasValue && !parameter.QueryBillToId.HasValue)
+			{
+				Customer billTo = customerRepository.GetAvailableBillTos(parameter.Website, parameter.UserProfile.Id).FirstOrDefault(o => o.Id == parameter.CookieBillToId.Value);
+				if (billTo != null && billTo.IsActive)
+				{
+					return billTo;
+				}
 			}
 
 			Customer customer = null;

@@ -55,26 +55,26 @@ namespace Jalnotec.Plugins.Context.Services
 
             var repository = parameter.UnitOfWork.GetTypedRepository<ICustomerRepository>();
 
-            // A signed cookie id is used directly without checking it against the available ship
-            // tos, but only when the link gives no id, so a link id still takes priority.
-            if (parameter.SignatureVerified && parameter.CookieShipToId.HasValue)
-            {
-                if (!parameter.QueryShipToId.HasValue)
-                {
-                    var shipTo = repository.Get(parameter.CookieShipToId.Value);
-                    if (shipTo != null && shipTo.IsActive)
-                    {
-                        return shipTo;
-                    }
-                }
-            }
-
             // A procurement session's ship to overrides the link, cookie and default, and the
             // cookie is not updated.
             var punchOutSessionResult = this.PunchOutPipeline.GetPunchOutSession(new GetPunchOutSessionParameter { GetShipTo = true });
             if (punchOutSessionResult.PunchOutSession != null)
             {
                 return punchOutSessionResult.PunchOutSession.CustomerOrder.ShipTo;
+            }
+
+            // A signed cookie id is used when it is among the available ship tos, but only when
+            // the link gives no id, so a link id still takes priority.
+            if (parameter.SignatureVerified && parameter.CookieShipToId.HasValue)
+            {
+                if (!parameter.QueryShipToId.HasValue)
+                {
+                    var shipTo = repository.GetAvailableShipTos(parameter.BillTo, parameter.UserProfile.Id, parameter.Website.Id).FirstOrDefault(o => o.Id == parameter.CookieShipToId.Value);
+                    if (shipTo != null && shipTo.IsActive)
+                    {
+                        return shipTo;
+                    }
+                }
             }
 
             Customer shipToResult = null;
