@@ -38,10 +38,12 @@ namespace Jalnotec.Plugins.Data
                 // neither begins nor commits it and leaves that to the outer owner.
                 var transactionIsAlreadyActive = unitOfWork.DataProvider.TransactionActive;
                 this.BeginTransaction(transactionIsAlreadyActive, unitOfWork);
+                var actionSucceeded = false;
 
                 try
                 {
                     action.Invoke();
+                    actionSucceeded = true;
                 }
                 catch (Exception e)
                 {
@@ -52,7 +54,10 @@ namespace Jalnotec.Plugins.Data
                 }
                 finally
                 {
-                    this.CommitTransaction(transactionIsAlreadyActive, unitOfWork);
+                    if (actionSucceeded)
+                    {
+                        this.CommitTransaction(transactionIsAlreadyActive, unitOfWork);
+                    }
                 }
             }
 
