@@ -97,11 +97,16 @@ namespace Jalnotec.Plugins.Data
             {
                 // Runs in finally, so changes made before an exception in the action are still
                 // detected and saved.
-                this.DataProvider.DetectChanges();
-                this.Save();
-
-                // The earlier configuration is restored even when the save throws.
-                this.DataProvider.SetConfiguration(configuration);
+                try
+                {
+                    this.DataProvider.DetectChanges();
+                    this.Save();
+                }
+                finally
+                {
+                    // The earlier configuration is restored even when the save throws.
+                    this.DataProvider.SetConfiguration(configuration);
+                }
             }
         }
 
