@@ -85,7 +85,7 @@ namespace Jalnotec.Account.Emails
             // string; any other case gets a full reset URL under baseUrl.
             if (website != null && website.CmsType == CmsType.UnifiedCommerce.ToString() && !string.IsNullOrEmpty(website.PasswordResetUrl) && !isAdmin)
             {
-                emailModel.PasswordResetUrl = website.PasswordResetUrl + "?reset=true&resetToken=" + this.AuthenticationService.GeneratePasswordResetToken(userName);
+                emailModel.PasswordResetUrl = website.PasswordResetUrl + "?reset=true&resetToken=" + Uri.EscapeDataString(this.AuthenticationService.GeneratePasswordResetToken(userName));
             }
             else
             {

@@ -93,7 +93,7 @@ namespace Jalnotec.Plugins.Emails
                 // Customer on a headless site with its own reset page: only the token is generated
                 // here and appended as a query string to that external page; the local reset URL
                 // is not used.
-                emailModel.PasswordResetUrl = (websiteDto.PasswordResetUrl + "?reset=true&resetToken=" + AuthenticationService.GeneratePasswordResetToken(username));
+                emailModel.PasswordResetUrl = (websiteDto.PasswordResetUrl + "?reset=true&resetToken=" + Uri.EscapeDataString(AuthenticationService.GeneratePasswordResetToken(username)));
             }
             else
             {
