@@ -214,9 +214,8 @@ namespace Jalnotec.Plugins.EntityUtilities
             {
                 // A count of -1 means the category has no direct hits but at least one descendant
                 // does, so callers must not treat the value as a real product count. The recursion
-                // follows the subcategory lists, so a category listed as its own parent's child
-                // would never end.
-                return temp.Any(c => this.GetCategoryProductCount(c.Id) != 0) ? -1 : 0;
+                // follows the subcategory lists and skips a category listed as its own child.
+                return temp.Any(c => c.Id != categoryId && this.GetCategoryProductCount(c.Id) != 0) ? -1 : 0;
             }
 
             return 0;
