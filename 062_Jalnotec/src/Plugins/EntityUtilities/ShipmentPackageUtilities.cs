@@ -1,6 +1,8 @@
 namespace Jalnotec.Plugins.EntityUtilities
 {
+  using System;
   using System.Linq;
+  using System.Net;
   using Jalnotec.Core.Interfaces.Data;
   using Jalnotec.Core.Plugins.EntityUtilities;
   using Jalnotec.Core.SystemSetting.Groups.Shipping;
@@ -24,18 +26,18 @@ namespace Jalnotec.Plugins.EntityUtilities
         .FirstOrDefault(o => o.ErpShipCode == shipmentPackage.ShipVia)?.Carrier;
       var carrierTrackingUrl = carrier?.TrackingUrl;
 
-      // With no carrier template, the raw tracking number is returned as plain text instead of a
-      // link.
+      // With no carrier template, the HTML-encoded tracking number is returned as plain text
+      // instead of a link.
       if (carrierTrackingUrl.IsBlank())
       {
-        return shipmentPackage.TrackingNumber;
+        return WebUtility.HtmlEncode(shipmentPackage.TrackingNumber);
       }
 
       // Every "[trackingnumber]" placeholder, in any letter case, becomes the number; for a
       // template ending "?n=[trackingnumber]" and number 1Z9, the link ends "?n=1Z9".
-      var trackingNumberHtml = carrierTrackingUrl.ReplaceIgnoreCase("[trackingnumber]", shipmentPackage.TrackingNumber);
-      // Neither the number nor the URL is encoded before being placed in the markup.
-      return "<a href='" + trackingNumberHtml + "' target='_blank'>" + shipmentPackage.TrackingNumber + "</a>";
+      var trackingNumberHtml = carrierTrackingUrl.ReplaceIgnoreCase("[trackingnumber]", Uri.EscapeDataString(shipmentPackage.TrackingNumber ?? string.Empty));
+      // The number is URL-escaped in the link, and both the URL and the number are HTML-encoded in the markup.
+      return "<a href='" + WebUtility.HtmlEncode(trackingNumberHtml) + "' target='_blank'>" + WebUtility.HtmlEncode(shipmentPackage.TrackingNumber) + "</a>";
     }
   }
 }
