@@ -159,9 +159,9 @@ namespace Jalnotec.Plugins.EntityUtilities
         quote.Salesperson = this.SalespersonUtilities.GetDefaultSalesperson();
       }
 
-      // Throws if no default salesperson exists. Matching either the quote's salesperson or that
+      // Access is denied if no default salesperson exists. Matching either the quote's salesperson or that
       // person's sales manager grants access.
-      if (quote.Salesperson.Id == userSalesperson.Id || quote.Salesperson.SalesManager?.Id == userSalesperson.Id)
+      if (quote.Salesperson != null && (quote.Salesperson.Id == userSalesperson.Id || quote.Salesperson.SalesManager?.Id == userSalesperson.Id))
       {
         return true;
       }
