@@ -99,9 +99,14 @@ namespace Jalnotec.Plugins.Inventory
 
         foreach (var productWarehouse in productWarehouseList)
         {
-          // The amount available is the ERP quantity minus what is already reserved, and it may be
-          // negative.
+          // The amount available is the ERP quantity minus what is already reserved, and it is
+          // never taken below zero.
           var availableQty = productWarehouse.ErpQtyAvailable - productWarehouse.QtyOnOrder;
+          if (availableQty < 0)
+          {
+            availableQty = 0;
+          }
+
           var qtyFromWarehouse = qtyRemaining > availableQty ? availableQty : qtyRemaining;
           productWarehouse.QtyOnOrder += qtyFromWarehouse;
           qtyRemaining -= qtyFromWarehouse;
