@@ -71,8 +71,14 @@ namespace Jalnotec.Plugins.Pipelines
         {
             var pipeType = pipe.GetType();
             var pipeDependencyCacheName = $"PipeDependency_{pipeType.FullName}";
+            var dependencySystemSetting = pipeType.GetCustomAttribute<DependencySystemSetting>(false);
+            var overridenSettingForPipesCacheName = $"OverridenSettingForPipes_{dependencySystemSetting?.GroupType}_{dependencySystemSetting?.Name}";
+            // A per-request override of the setting wins over the stored setting and the shared
+            // cache. Its outcome is not written to the shared cache, so it affects only this
+            // request.
+            var settingOverridden = dependencySystemSetting != null && this.perRequestCacheManager.Contains(overridenSettingForPipesCacheName);
 
-            if (this.cacheManager.Contains(pipeDependencyCacheName))
+            if (!settingOverridden && this.cacheManager.Contains(pipeDependencyCacheName))
             {
                 // Cached entries hold no pipe instance, so a new wrapper is built around the
                 // current one. A cached null marks the pipe as disabled.
@@ -85,13 +91,9 @@ namespace Jalnotec.Plugins.Pipelines
                 return new PipeDependency<TIn, TOut>(cachedPipe.DependencyOrder, cachedPipe.DependencyName, pipe);
             }
 
-            var dependencySystemSetting = pipeType.GetCustomAttribute<DependencySystemSetting>(false);
             if (dependencySystemSetting != null)
             {
-                var overridenSettingForPipesCacheName = $"OverridenSettingForPipes_{dependencySystemSetting.GroupType}_{dependencySystemSetting.Name}";
-                // A per-request override of the setting wins over the stored setting. Its outcome
-                // is not written to the shared cache, so it affects only this request.
-                if (this.perRequestCacheManager.Contains(overridenSettingForPipesCacheName))
+                if (settingOverridden)
                 {
                     if (!this.perRequestCacheManager.Get<string>(overridenSettingForPipesCacheName).EqualsIgnoreCase(dependencySystemSetting.Value))
                     {
@@ -127,7 +129,10 @@ namespace Jalnotec.Plugins.Pipelines
             // other.
             var name = dependencyName != null ? dependencyName.Name : pipeType.Name;
 
-            this.cacheManager.Add(pipeDependencyCacheName, new PipeDependency<TIn, TOut>(order, name, null));
+            if (!settingOverridden)
+            {
+                this.cacheManager.Add(pipeDependencyCacheName, new PipeDependency<TIn, TOut>(order, name, null));
+            }
             return new PipeDependency<TIn, TOut>(order, name, pipe);
         }
 
