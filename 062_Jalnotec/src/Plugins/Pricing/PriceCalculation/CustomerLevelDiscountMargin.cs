@@ -29,7 +29,7 @@ namespace Jalnotec.Plugins.Pricing.PriceCalculation
 			var multiplied = priceData.TempBasis / (1 - ((priceData.GetMultiplier() / 100) * (1 - (priceData.PriceBracket.AltAmount / 100)))) - priceData.TempBasis;
 			multiplied = Math.Round(multiplied, 5, MidpointRounding.AwayFromZero);
 
-			return ((Math.Round(priceData.TempBasis * priceData.PricingServiceParameter.QtyOrdered) + Math.Round(multiplied * priceData.PricingServiceParameter.QtyOrdered, 2, MidpointRounding.AwayFromZero))
+			return ((Math.Round(priceData.TempBasis * priceData.PricingServiceParameter.QtyOrdered, 2, MidpointRounding.AwayFromZero) + Math.Round(multiplied * priceData.PricingServiceParameter.QtyOrdered, 2, MidpointRounding.AwayFromZero))
 					/ priceData.PricingServiceParameter.QtyOrdered);
 		}
 	}
