@@ -35,8 +35,8 @@ namespace Jalnotec.Plugins.Pricing.PriceCalculation
 			var multiplied = (priceData.TempBasis / (1 - (multiplier / 100)) * priceData.GetDiscount()) - priceData.TempBasis;
 			multiplied = Math.Round(multiplied, 5, MidpointRounding.AwayFromZero);
 
-			return Math.Round(multiplier, 2, MidpointRounding.AwayFromZero)
-				+ Math.Round(multiplied);
+			return Math.Round(priceData.TempBasis, 2, MidpointRounding.AwayFromZero)
+				+ Math.Round(multiplied, 2, MidpointRounding.AwayFromZero);
 		}
 	}
 }
