@@ -37,16 +37,15 @@ namespace Jalnotec.Plugins.Pricing
             var result = Math.Abs(number) / 1000;
             if (mode == RoundingMode.Up && result > decimal.Zero)
             {
-                // The bump of half a unit only applies when the scaled value is above zero, so a
+                // Rounding up only applies when the scaled value is above zero, so a
                 // zero price stays zero.
-                result = result + (decimal)(0.5 / Math.Pow(10, precision));
                 var rounded = Math.Round(result, precision, MidpointRounding.AwayFromZero);
 
-                result = (result - rounded) > decimal.Zero ? rounded + (decimal)Math.Pow(10, (precision * -1)) : result;
+                result = (result - rounded) > decimal.Zero ? rounded + (decimal)Math.Pow(10, (precision * -1)) : rounded;
             }
             else if (mode == RoundingMode.Down)
             {
-                result = Math.Floor(result);
+                result = this.RoundDown(result, precision);
             }
             else if (mode == RoundingMode.Nearest)
             {
