@@ -112,6 +112,7 @@ namespace Jalnotec.Plugins.Pricing
         {
             // Cleared on every call because the same instance may price several products in turn.
             this.SelectedPriceMatrix = null;
+            this.currencyRateId = null;
             this.InitializeFromParameter(pricingServiceParameter);
             this.CreatePriceCalculations();
 
@@ -381,7 +382,8 @@ namespace Jalnotec.Plugins.Pricing
                                     BillToId = this.BillTo?.Id,
                                     ShipToId = this.ShipTo?.Id,
                                     QtyOrdered = this.OrderLine?.QtyOrdered ?? 1.0M,
-                                    UnitOfMeasure = product.UnitOfMeasure
+                                    UnitOfMeasure = product.UnitOfMeasure,
+                                    CurrencyCode = this.BaseCurrency.CurrencyCode
                                 });
 
                             price += this.PerformCurrencyConversion(currencyCode, isUnitRegularPrice ? result.UnitRegularPrice : result.UnitListPrice);
