@@ -69,11 +69,10 @@ namespace Jalnotec.Plugins.Pricing
                 IsOnSale = false
             };
 
-            // Display and extended prices use the order's currency, but VAT uses the currency code
-            // on the parameter.
+            // Display, extended and VAT prices use the order's currency.
             this.AddDisplayPrices(result, (ICurrency)this.GetCurrency(this.OrderLine.CustomerOrder.Currency?.CurrencyCode ?? string.Empty));
             this.AddExtendedPrices(pricingServiceParameter, result, (ICurrency)this.GetCurrency(this.OrderLine.CustomerOrder.Currency?.CurrencyCode ?? string.Empty));
-            this.AddVatPrices(pricingServiceParameter, result, (ICurrency)this.GetCurrency(pricingServiceParameter.CurrencyCode));
+            this.AddVatPrices(pricingServiceParameter, result, (ICurrency)this.GetCurrency(this.OrderLine.CustomerOrder.Currency?.CurrencyCode ?? string.Empty));
 
             return result;
         }
