@@ -176,7 +176,7 @@ namespace Jalnotec.Plugins.Pricing
                         {
                             list.Add(new ProductPrice
                             {
-                                BreakQty = Convert.ToDecimal(dataReader["BreakQty"]),
+                                BreakQty = dataReader["BreakQty"] == DBNull.Value ? 0M : Convert.ToDecimal(dataReader["BreakQty"]),
                                 Price = Convert.ToDecimal(dataReader["Price"])
                             });
                         }
