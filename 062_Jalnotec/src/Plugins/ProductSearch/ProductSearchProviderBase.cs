@@ -627,10 +627,9 @@ namespace Jalnotec.Plugins.ProductSearch
 			{
 				try
 				{
-					// The shared map is replaced at the start, so readers see an empty or partly
-					// filled map until the query ends. A query failure leaves it partial, because
-					// there is no catch here.
-					CategoryAttributeValues = new Dictionary<string, HashSet<string>>();
+					// The map is built locally and published only once the query ends. A query
+					// failure leaves the previous map in place, because there is no catch here.
+					Dictionary<string, HashSet<string>> categoryAttributeValues = new Dictionary<string, HashSet<string>>();
 					using (SqlConnection sqlConnection = new SqlConnection(ConnectionStringProvider.Current.ConnectionString))
 					{
 						sqlConnection.Open();
@@ -646,16 +645,17 @@ namespace Jalnotec.Plugins.ProductSearch
 							// formatting.
 							string attributeKey = rdr[1].ToString().ToUpper();
 
-							if (!CategoryAttributeValues.ContainsKey(categoryKey))
+							if (!categoryAttributeValues.ContainsKey(categoryKey))
 							{
-								CategoryAttributeValues.Add(categoryKey, new HashSet<string>());
+								categoryAttributeValues.Add(categoryKey, new HashSet<string>());
 							}
-							if (!CategoryAttributeValues[categoryKey].Contains(attributeKey))
+							if (!categoryAttributeValues[categoryKey].Contains(attributeKey))
 							{
-								CategoryAttributeValues[categoryKey].Add(attributeKey);
+								categoryAttributeValues[categoryKey].Add(attributeKey);
 							}
 						}
 						rdr.Close();
+						CategoryAttributeValues = categoryAttributeValues;
 						sqlConnection.Close();
 					}
 				}
