@@ -155,8 +155,8 @@ namespace Jalnotec.Plugins.PromotionEngines
             // promotion never ends.
             IQueryable<Promotion> queryable = this.GetPromotions().Where(o => o.ActivateOn <= DateTimeProvider.Current.Now && (o.DeactivateOn == new DateTime?() || o.DeactivateOn > DateTimeProvider.Current.Now));
 
-            // The IsLive filter applies only outside the Staging and Live content modes.
-            if (this.ContentModeProvider.CurrentContentMode != ContentMode.Staging && this.ContentModeProvider.CurrentContentMode != ContentMode.Live)
+            // The IsLive filter applies only outside the Staging content mode.
+            if (this.ContentModeProvider.CurrentContentMode != ContentMode.Staging)
             {
                 queryable = queryable.Where(o => o.IsLive);
             }
