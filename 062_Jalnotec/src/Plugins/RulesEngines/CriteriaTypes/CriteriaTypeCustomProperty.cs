@@ -176,18 +176,18 @@ namespace Jalnotec.Plugins.RulesEngines.CriteriaTypes
             // For a DTO the last three characters, "Dto", are removed from the type name so it
             // resolves to the entity definition, e.g. "CustomerDto" becomes "Customer".
             var className = argumentIsDto ? argument.GetType().Name.Remove(argument.GetType().Name.Length - 3) : argument.GetType().GetObjectType();
-            var property = this.entityDefinitionProvider.GetByNameForRoles(className, roles).Properties.FirstOrDefault(o => o.Name.EqualsIgnoreCase(ruleClause.CriteriaValue));
+            var property = this.entityDefinitionProvider.GetByNameForRoles(className, roles).Properties.FirstOrDefault(o => o.Name.EqualsIgnoreCase(ruleClause.CriteriaProperty));
             if (property == null)
             {
-                throw new ArgumentException("Custom Property named " + ruleClause.CriteriaValue + " was not found");
+                throw new ArgumentException("Custom Property named " + ruleClause.CriteriaProperty + " was not found");
             }
 
             var id = argumentIsDto ? ((BaseEntityDto)argument).Id : ((EntityBase)argument).Id;
             // DTOs read custom properties from the database with an exact name match; entities use
             // their loaded CustomProperties with a case-insensitive match.
             var customProperty = argumentIsDto
-                ? this.unitOfWork.GetRepository<CustomProperty>().GetTableAsNoTracking().FirstOrDefault(m => m.ParentId == id && m.Name == ruleClause.CriteriaValue)
-                : ((EntityBase)argument).CustomProperties.FirstOrDefault(m => m.ParentId == id && m.Name.EqualsIgnoreCase(ruleClause.CriteriaValue));
+                ? this.unitOfWork.GetRepository<CustomProperty>().GetTableAsNoTracking().FirstOrDefault(m => m.ParentId == id && m.Name == ruleClause.CriteriaProperty)
+                : ((EntityBase)argument).CustomProperties.FirstOrDefault(m => m.ParentId == id && m.Name.EqualsIgnoreCase(ruleClause.CriteriaProperty));
             // A missing custom property is treated as an empty string, so EqualTo "" passes and
             // the numeric and date ranges below are skipped.
             var propertyValue = customProperty == null ? string.Empty : customProperty.Value;
