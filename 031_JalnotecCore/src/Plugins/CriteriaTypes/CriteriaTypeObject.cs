@@ -48,18 +48,18 @@ namespace Jalnotec.Core.Plugins.CriteriaTypes
 
 			var argumentValue = objectType.GetProperty(ruleClause.CriteriaProperty).GetValue(argument);
 
-			bool targetIsString = argumentValue is string;
+			bool targetIsString = argumentValue is string || (argumentValue == null && argumentPropertyType == typeof(string));
 
 			// String values are lowered here so list and wildcard checks ignore case; a null
-			// string property counts as non-string and throws below.
-			string argStringValue = targetIsString ? (argumentValue as string).ToLower() : null;
+			// string property counts as string and does not match below.
+			string argStringValue = targetIsString ? (argumentValue as string)?.ToLower() : null;
 
 			if (ruleClause.ComparisonOperator == RuleClauseComparisonOperator.IsOneOf)
 			{
 				if (!targetIsString)
 					throw new Exception($"List cannot be used with non string property {ruleClause.CriteriaProperty}");
 
-				return ListContainsValue(ruleClause, argStringValue);
+				return argStringValue != null && ListContainsValue(ruleClause, argStringValue);
 			}
 
 			if (ruleClause.ComparisonOperator == RuleClauseComparisonOperator.Matches)
@@ -67,7 +67,7 @@ namespace Jalnotec.Core.Plugins.CriteriaTypes
 				if (!targetIsString)
 					throw new Exception($"Matches cannot be used with non string property {ruleClause.CriteriaProperty}");
 
-				return WildCardIsMatch(argStringValue, ruleClause.SimpleValue);
+				return argStringValue != null && WildCardIsMatch(argStringValue, ruleClause.SimpleValue);
 			}
 
 			Expression comparison;

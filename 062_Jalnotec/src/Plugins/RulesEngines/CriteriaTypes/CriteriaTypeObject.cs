@@ -150,14 +150,14 @@ namespace Jalnotec.Plugins.RulesEngines.CriteriaTypes
             if (ruleClause.ComparisonOperator == RuleClauseComparisonOperator.ContainedIn.ToString())
             {
                 string stringValue = this.GetArgumentStringValue(argument, argumentProperty, out bool argumentIsString);
-                // A null property value also counts as non-string here, so a null string property
-                // throws for ContainedIn and Matches.
+                // A null value of a string property counts as string here, so it does not match
+                // for ContainedIn and Matches.
                 if (!argumentIsString)
                 {
                     throw new Exception($"List cannot be used with non string property {ruleClause.CriteriaProperty}");
                 }
 
-                return this.ListContainsValue(ruleClause, stringValue);
+                return stringValue != null && this.ListContainsValue(ruleClause, stringValue);
             }
 
             if (ruleClause.ComparisonOperator == RuleClauseComparisonOperator.Matches.ToString())
@@ -168,7 +168,7 @@ namespace Jalnotec.Plugins.RulesEngines.CriteriaTypes
                     throw new Exception($"Matches cannot be used with non string property {ruleClause.CriteriaProperty}");
                 }
 
-                return this.WildCardIsMatch(stringValue, ruleClause.SimpleValue);
+                return stringValue != null && this.WildCardIsMatch(stringValue, ruleClause.SimpleValue);
             }
 
             // The compiled comparison is cached on the clause and reused on later calls. The cache
@@ -191,10 +191,10 @@ namespace Jalnotec.Plugins.RulesEngines.CriteriaTypes
         private string GetArgumentStringValue(object argument, PropertyInfo argumentProperty, out bool argumentIsString)
         {
             object argumentValue = argumentProperty.GetValue(argument);
-            argumentIsString = argumentValue is string;
+            argumentIsString = argumentValue is string || (argumentValue == null && argumentProperty.PropertyType == typeof(string));
             // Lowercasing the value makes list and wildcard checks case-insensitive on the
             // property side.
-            return !argumentIsString ? null : (argumentValue as string).ToLower();
+            return !argumentIsString ? null : (argumentValue as string)?.ToLower();
         }
     }
 
