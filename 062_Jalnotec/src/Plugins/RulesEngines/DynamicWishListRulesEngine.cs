@@ -198,10 +198,10 @@ namespace Jalnotec.Plugins.RulesEngines
                         }
                         else if (rule.ComparisonOperator == RuleClauseComparisonOperator.In.ToString())
                         {
-                            // The list is always string values, passed as one array constant to
-                            // Enumerable.Contains.
-                            ConstantExpression valueListExpression = Expression.Constant(ConvertToArray(rule.ValueList));
-                            if (propertyType != null)
+                            // The list values are converted to the property type and passed as one
+                            // array constant to Enumerable.Contains.
+                            ConstantExpression valueListExpression = propertyType != null ? ConvertToTypedArrayExpression(propertyType, rule.ValueList) : null;
+                            if (valueListExpression != null)
                             {
                                 var callExp = Expression.Call(typeof(Enumerable), "Contains", new Type[] { propertyType }, new Expression[] { valueListExpression, member });
                                 if (callExp != null)
@@ -304,6 +304,22 @@ namespace Jalnotec.Plugins.RulesEngines
             return valueList.Split(new char[] { ';' },
                     StringSplitOptions.RemoveEmptyEntries).Select(v => v.Trim()).Distinct()
                 .ToArray();
+        }
+
+        private ConstantExpression ConvertToTypedArrayExpression(Type propertyType, string valueList)
+        {
+            string[] values = ConvertToArray(valueList);
+            Array typedValues = Array.CreateInstance(propertyType, values.Length);
+            for (int i = 0; i < values.Length; i++)
+            {
+                ConstantExpression item = ConvertToConstantExpression(propertyType, values[i]);
+                if (item == null)
+                {
+                    return null;
+                }
+                typedValues.SetValue(item.Value, i);
+            }
+            return Expression.Constant(typedValues);
         }
 
         /// <summary>
