@@ -331,6 +331,21 @@ namespace Jalnotec.Plugins.RulesEngines
                         return minParameter;
                     }
 
+                case nameof(Core.Interfaces.EnumTypes.RuleClauseComparisonOperator.Contains):
+                    nameParameter = $"@ValueExpression{parameters.Count}";
+                    parameters.Add(new SqlParameter(nameParameter, "%" + rule.SimpleValue + "%"));
+                    return nameParameter;
+
+                case nameof(Core.Interfaces.EnumTypes.RuleClauseComparisonOperator.StartsWith):
+                    nameParameter = $"@ValueExpression{parameters.Count}";
+                    parameters.Add(new SqlParameter(nameParameter, rule.SimpleValue + "%"));
+                    return nameParameter;
+
+                case nameof(Core.Interfaces.EnumTypes.RuleClauseComparisonOperator.EndsWith):
+                    nameParameter = $"@ValueExpression{parameters.Count}";
+                    parameters.Add(new SqlParameter(nameParameter, "%" + rule.SimpleValue));
+                    return nameParameter;
+
                 default:
                     nameParameter = $"@ValueExpression{parameters.Count}";
                     parameters.Add(new SqlParameter(nameParameter, rule.SimpleValue));
