@@ -91,8 +91,8 @@ namespace Jalnotec.Plugins.RulesEngines
                 return !productRepository.GetTableAsNoTracking().Any(o => o.Id == objectToValidate.Id && o.CustomerVisibilityAdditions.Any());
             }
 
-            // Visible if the rules pass for at least one context entry taken on its own.
-            return context.Any(o => this.RulesEngine.Execute(objectToValidate, new List<object> { o }));
+            // Visible if the rules pass for the full context.
+            return this.RulesEngine.Execute(objectToValidate, context);
         }
 
         #endregion
