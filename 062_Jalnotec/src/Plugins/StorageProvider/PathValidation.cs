@@ -15,7 +15,10 @@ namespace Jalnotec.Plugins.StorageProvider
             {
                 // Both paths are resolved first, so ".." segments count against basePath; case is
                 // ignored. Any exception, such as a null path, counts as invalid.
-                valid = Path.GetFullPath(mappedPath).StartsWith(Path.GetFullPath(basePath), StringComparison.OrdinalIgnoreCase);
+                string fullBase = Path.GetFullPath(basePath).TrimEnd(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar);
+                string fullMapped = Path.GetFullPath(mappedPath);
+                valid = fullMapped.Equals(fullBase, StringComparison.OrdinalIgnoreCase)
+                    || fullMapped.StartsWith(fullBase + Path.DirectorySeparatorChar, StringComparison.OrdinalIgnoreCase);
             }
             catch
             {
