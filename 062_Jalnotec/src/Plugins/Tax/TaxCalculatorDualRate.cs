@@ -98,7 +98,7 @@ namespace Jalnotec.Plugins.Tax
 
             var stateTaxableTotal = base.GetStateTaxableTotal(customerOrder);
 
-            var environmentalHandling = customerOrder.CustomerOrderTaxes.FirstOrDefault(o => o.TaxCode.Equals(EnvironmentalHandlingFeeTaxCode));
+            var environmentalHandling = customerOrder.CustomerOrderTaxes.FirstOrDefault(o => EnvironmentalHandlingFeeTaxCode.Equals(o.TaxCode));
 
             if (environmentalHandling != null && !customerOrder.ShipTo.TaxCode2.Equals(SkipEnvironmentalHandlingFeeTaxCode))
             {
