@@ -235,13 +235,18 @@ namespace Jalnotec.StorageProviders.Amazon
                 return;
             using var client = this.CreateS3Client();
             var listObjectRequest = this.CreateListObjectRequest(normalizedOldPath);
-            var objectsResponse = client.ListObjectsAsync(listObjectRequest).Result;
-            // Subfolders are renamed first, recursively. Only the first page of the listing is
-            // processed, so keys beyond one response page are not moved.
-            foreach (var directory in objectsResponse.CommonPrefixes)
-                RenameFolder(directory, directory.Replace(normalizedOldPath, normalizedNewPath));
-            foreach (var s3Object in objectsResponse.S3Objects)
-                RenameFile(s3Object.Key, this.TransformPath(normalizedNewPath) + s3Object.Key.Replace(this.TransformPath(normalizedOldPath), string.Empty));
+            ListObjectsResponse objectsResponse;
+            // Subfolders are renamed first, recursively. Every page of the listing is processed.
+            do
+            {
+                objectsResponse = client.ListObjectsAsync(listObjectRequest).Result;
+                foreach (var directory in objectsResponse.CommonPrefixes)
+                    RenameFolder(directory, directory.Replace(normalizedOldPath, normalizedNewPath));
+                foreach (var s3Object in objectsResponse.S3Objects)
+                    RenameFile(s3Object.Key, this.TransformPath(normalizedNewPath) + s3Object.Key.Replace(this.TransformPath(normalizedOldPath), string.Empty));
+                listObjectRequest.Marker = objectsResponse.NextMarker;
+            }
+            while (objectsResponse.IsTruncated);
         }
 
         public virtual void RenameFile(string oldPath, string newPath)
@@ -294,8 +299,9 @@ namespace Jalnotec.StorageProviders.Amazon
         public virtual void SaveStream(string path, Stream inputStream, bool overwrite = false)
         {
             var transformedPath = this.TransformPath(path);
-            // When overwrite is false an existing object is still replaced, because a put to an
-            // existing key overwrites it.
+            // When overwrite is false an existing object is not replaced.
+            if (!overwrite && this.FileExists(transformedPath))
+                throw new IOException($"File {path} already exists");
             if (overwrite && this.FileExists(transformedPath))
                 this.DeleteFile(transformedPath);
             // Marker objects are created for each ancestor folder first, so the new file shows up
@@ -364,13 +370,13 @@ namespace Jalnotec.StorageProviders.Amazon
 
         public virtual string GetStoragePath(string url)
         {
-            // The URL is lower-cased and prefixed with the base folder before the check, so a full
-            // URL only matches if the public path is already lower case and the URL begins with
-            // "_thumbs" or the base folder.
+            // The URL and the public path are transformed the same way before the check, so the
+            // comparison ignores case.
             url = this.TransformPath(url);
-            if (!url.StartsWith(this.PublicPath))
+            var transformedPublicPath = this.TransformPath(this.PublicPath);
+            if (!url.StartsWith(transformedPublicPath))
                 return null;
-            string storagePath = url.Substring(this.PublicPath.Length);
+            string storagePath = url.Substring(transformedPublicPath.Length);
             if (storagePath.StartsWith("/"))
                 storagePath = storagePath.Substring(1);
             return storagePath;
@@ -380,6 +386,8 @@ namespace Jalnotec.StorageProviders.Amazon
         {
             var normalizedOldPath = TransformPath(oldPath);
             var normalizedNewPath = TransformPath(newPath);
+            if (!overwrite && this.FileExists(normalizedNewPath))
+                throw new IOException($"File {newPath} already exists");
 
             using var client = this.CreateS3Client();
             CopyObject(normalizedOldPath, normalizedNewPath, client);
@@ -551,11 +559,15 @@ namespace Jalnotec.StorageProviders.Amazon
             {
                 amazonS3Config = new AmazonS3Config
                 {
-                    ServiceURL = this.ServiceUrl,
                     ForcePathStyle = true,
                     UseAccelerateEndpoint = false,
                     RegionEndpoint = RegionEndpoint.GetBySystemName(this.S3Region)
                 };
+                if (!string.IsNullOrEmpty(this.amazonS3StorageProviderSettings.CustomDomain))
+                {
+                    amazonS3Config.ServiceURL = this.ServiceUrl;
+                    amazonS3Config.AuthenticationRegion = this.S3Region;
+                }
             }
             else
             {
