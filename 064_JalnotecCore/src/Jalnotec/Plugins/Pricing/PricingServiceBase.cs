@@ -93,6 +93,7 @@ namespace Jalnotec.Plugins.Pricing
         {
             // Cleared first because the instance can be reused by nested CalculatePrice calls.
             this.SelectedPriceMatrix = null;
+            this.currencyRateId = null;
 
             this.InitializeFromParameter(pricingServiceParameter);
 
@@ -374,7 +375,8 @@ namespace Jalnotec.Plugins.Pricing
                         ShipToId = this.ShipTo?.Id,
                         Product = pricingProduct,
                         QtyOrdered = this.OrderLine?.QtyOrdered ?? 1,
-                        UnitOfMeasure = pricingProduct.UnitOfMeasure
+                        UnitOfMeasure = pricingProduct.UnitOfMeasure,
+                        CurrencyCode = this.BaseCurrency.CurrencyCode
                     });
 
                     priceAmount = (isUnitRegularPrice ? pricingResult.UnitRegularPrice : pricingResult.UnitListPrice) * qty;
