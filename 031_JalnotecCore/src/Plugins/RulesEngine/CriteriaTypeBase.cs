@@ -162,9 +162,9 @@ namespace Jalnotec.Core.Plugins.RulesEngine
 			MemberExpression left = Expression.Property(parameter, ruleClause.CriteriaProperty);
             // DateTimeOffset bounds go through DateTimeOffset.Parse, while other types use
             // ChangeType.
-            ConstantExpression right1 = !(argumentPropertyType == typeof(DateTimeOffset)) ? Expression.Constant(Convert.ChangeType((object)ruleClause.ValueMinimum, argumentPropertyType)) : Expression.Constant((object)DateTimeOffset.Parse(ruleClause.ValueMinimum));
+            ConstantExpression right1 = !(argumentPropertyType == typeof(DateTimeOffset)) ? Expression.Constant(Convert.ChangeType((object)ruleClause.ValueMinimum, Nullable.GetUnderlyingType(argumentPropertyType) ?? argumentPropertyType), argumentPropertyType) : Expression.Constant((object)DateTimeOffset.Parse(ruleClause.ValueMinimum));
             BinaryExpression binaryExpressionLeft = Expression.MakeBinary(ExpressionType.GreaterThanOrEqual, left, right1);
-            ConstantExpression right2 = !(argumentPropertyType == typeof(DateTimeOffset)) ? Expression.Constant(Convert.ChangeType((object)ruleClause.ValueMaximum, argumentPropertyType)) : Expression.Constant((object)DateTimeOffset.Parse(ruleClause.ValueMaximum));
+            ConstantExpression right2 = !(argumentPropertyType == typeof(DateTimeOffset)) ? Expression.Constant(Convert.ChangeType((object)ruleClause.ValueMaximum, Nullable.GetUnderlyingType(argumentPropertyType) ?? argumentPropertyType), argumentPropertyType) : Expression.Constant((object)DateTimeOffset.Parse(ruleClause.ValueMaximum));
             BinaryExpression binaryExpressionRight = Expression.MakeBinary(ExpressionType.LessThanOrEqual, left, right2);
             return Expression.And(binaryExpressionLeft, binaryExpressionRight);
         }

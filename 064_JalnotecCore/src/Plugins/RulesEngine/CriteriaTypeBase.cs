@@ -295,7 +295,7 @@ namespace Jalnotec.Core.Plugins.RulesEngine
                ? (object)DateTimeOffset.Parse(ruleClause.ValueMinimum)
                : argumentPropertyType == typeof(DateTimeOffset?)
                   ? (object)DateTimeOffset.Parse(ruleClause.ValueMinimum) :
-                  Convert.ChangeType(ruleClause.ValueMinimum, argumentPropertyType);
+                  Convert.ChangeType(ruleClause.ValueMinimum, Nullable.GetUnderlyingType(argumentPropertyType) ?? argumentPropertyType);
 
             // The constant takes the property's own type, so a nullable property compares without
             // an extra conversion.
@@ -310,7 +310,7 @@ namespace Jalnotec.Core.Plugins.RulesEngine
                 ? (object)DateTimeOffset.Parse(ruleClause.ValueMaximum)
                 : argumentPropertyType == typeof(DateTimeOffset?)
                     ? (object)DateTimeOffset.Parse(ruleClause.ValueMaximum)
-                    : Convert.ChangeType(ruleClause.ValueMaximum, argumentPropertyType);
+                    : Convert.ChangeType(ruleClause.ValueMaximum, Nullable.GetUnderlyingType(argumentPropertyType) ?? argumentPropertyType);
 
             var constantMaximum = Expression.Constant(valueMaximum, argumentPropertyType);
             var valueUpperBound = Expression.LessThanOrEqual(member, constantMaximum);
