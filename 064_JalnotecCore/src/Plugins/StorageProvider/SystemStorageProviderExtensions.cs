@@ -29,6 +29,8 @@ public static class SystemStorageProviderExtensions
       }
     }
 
+    memoryStream.Position = 0;
+
     // Existing files at path are always overwritten.
     value.SaveStream(path, memoryStream, true);
   }
