@@ -88,7 +88,7 @@ namespace Jalnotec.Core.WebApi
             {
                 // A result Uri becomes the Location of the 201 with the result as body; without
                 // one the 201 carries no body.
-                return apiResult.Uri.IsBlank() ? (IHttpActionResult)this.StatusCode(HttpStatusCode.Created) : this.Created(apiResult.Uri, apiResult);
+                return apiResult == null || apiResult.Uri.IsBlank() ? (IHttpActionResult)this.StatusCode(HttpStatusCode.Created) : this.Created(apiResult.Uri, apiResult);
             }
 
             if (this.Request.Method == HttpMethod.Delete)

@@ -129,7 +129,7 @@ namespace Jalnotec.Core.WebApi
             // POST gives 201, with a Location header only when the result has a Uri.
             if (this.Request.Method == HttpMethod.Post)
             {
-                if (apiResult.Uri.IsBlank())
+                if (apiResult == null || apiResult.Uri.IsBlank())
                 {
                     return this.StatusCode(HttpStatusCode.Created);
                 }
