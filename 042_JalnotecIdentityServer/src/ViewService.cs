@@ -50,7 +50,7 @@ namespace Jalnotec.IdentityServer
             // The admin client gets the admin page; otherwise the site's CMS type picks the page.
             var url = signInMessage?.ClientId == "braretia_admin_ext"
                 ? "/RedirectTo/AdminSignInPage?externalError=" + encodedError
-                : Core.Context.SiteContext.Current.WebsiteDto.CmsType == Data.Entities.CmsType.Spire.ToString()
+                : Core.Context.SiteContext.Current.WebsiteDto?.CmsType == Data.Entities.CmsType.Spire.ToString()
                     ? "/RedirectTo/SpireSignInPage?externalError=" + encodedError
                     : "/RedirectTo/JsRedirect/SignInPage?externalError=" + encodedError;
             var returnUrl = this.GetReturnUrl(signInMessage);

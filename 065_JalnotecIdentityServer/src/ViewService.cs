@@ -60,7 +60,7 @@ namespace Jalnotec.IdentityServer
             // gets its own page and every other site gets the script-redirect page.
             var redirectUrl = signInMessage?.ClientId == "braretia_admin_ext" ?
                 "/RedirectTo/AdminSignInPage" + "?externalError=" + encodedError :
-                SiteContext.Current.WebsiteDto.CmsType == CmsType.Spire.ToString() ? "/RedirectTo/SpireSignInPage" + "?externalError=" + encodedError : "/RedirectTo/JsRedirect/SignInPage" + "?externalError=" + encodedError;
+                SiteContext.Current.WebsiteDto?.CmsType == CmsType.Spire.ToString() ? "/RedirectTo/SpireSignInPage" + "?externalError=" + encodedError : "/RedirectTo/JsRedirect/SignInPage" + "?externalError=" + encodedError;
 
             var returnUrl = GetReturnUrl(signInMessage);
             if (!returnUrl.IsBlank())
