@@ -141,12 +141,12 @@ namespace Jalnotec.Public.Integration.Helpers.Internal
                     else
                     {
                         DateTimeOffset parsedValue = DateTimeOffset.Parse(sourceValue);
-                        // Only the date part is kept. If the parsed offset equals the local base
-                        // offset, the value is used as written. Otherwise the text is reparsed
+                        // Only the date part is kept. If the parsed offset equals the local
+                        // offset for that date, the value is used as written. Otherwise the text is reparsed
                         // without a zone, converted from local time to the target zone, and then
-                        // truncated to the date. Because the check uses BaseUtcOffset, daylight
-                        // saving time is not taken into account.
-                        DateTime localDate = (parsedValue.Offset == TimeZoneInfo.Local.BaseUtcOffset)
+                        // truncated to the date. Because the check uses the offset in effect on that
+                        // date, daylight saving time is taken into account.
+                        DateTime localDate = (parsedValue.Offset == TimeZoneInfo.Local.GetUtcOffset(parsedValue.DateTime))
                                                  ? parsedValue.Date
                                                  : TimeZoneInfo.ConvertTime(DateTime.SpecifyKind(DateTime.Parse(sourceValue), DateTimeKind.Unspecified), TimeZoneInfo.Local, timeZone).Date;
                         propertyInfo.SetValue(destination, localDate, null);
@@ -167,7 +167,7 @@ namespace Jalnotec.Public.Integration.Helpers.Internal
                         propertyInfo.SetValue(destination, offset, null);
                     }
                 }
-                else if (type == typeof(bool))
+                else if (type == typeof(bool) || (type == typeof(bool?) && value != null))
                 {
                     // The true and false token lists are checked before falling back to
                     // Convert.ToBoolean. Text such as "maybe" reaches the fallback and throws
