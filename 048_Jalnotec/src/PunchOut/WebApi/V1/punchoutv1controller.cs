@@ -235,9 +235,8 @@ namespace Jalnotec.PunchOut.WebApi.V1
             xmlWriter.WriteStartElement("cXML");
             xmlWriter.WriteAttributeString("xml", "lang", string.Empty, "en-US");
             xmlWriter.WriteAttributeString("payloadID", DateTimeProvider.Current.Now.Ticks + "@" + HttpContextProvider.Current.HttpContext?.Request.ActualUrl().Host);
-            // UTC clock time followed by the local offset suffix from the date provider, such as
-            // +02:00 or Z.
-            xmlWriter.WriteAttributeString("timestamp", DateTime.UtcNow.ToString("yyyy-MM-ddTHH:mm:ss") + DateTimeProvider.Current.Now.ToString("%K"));
+            // The date provider's local clock time followed by its offset suffix, such as +02:00.
+            xmlWriter.WriteAttributeString("timestamp", DateTimeProvider.Current.Now.ToString("yyyy-MM-ddTHH:mm:ss") + DateTimeProvider.Current.Now.ToString("%K"));
             xmlWriter.WriteStartElement("Response");
             xmlWriter.WriteStartElement("Status");
             xmlWriter.WriteAttributeString("code", "500");

@@ -9,9 +9,9 @@ namespace JalnoTec.PunchOut.HttpHandlers
 	{
 		public virtual string FormatDate(DateTime dateTime)
 		{
-			// The clock part always comes from UtcNow; only the offset suffix comes from dateTime,
+			// The clock part comes from dateTime; the offset suffix also comes from dateTime,
 			// through "%K".
-			return DateTime.UtcNow.ToString("yyyy-MM-ddTHH:mm:ss") + dateTime.ToString("%K");
+			return dateTime.ToString("yyyy-MM-ddTHH:mm:ss") + dateTime.ToString("%K");
 		}
 	}
 }

@@ -60,9 +60,8 @@ namespace Jalnotec.PunchOut.Services.Handlers.OrderRequestHandler
             // Ticks plus the request host gives a payload ID that is distinct per call on one
             // host. Two responses written in the same tick would share an ID.
             xmlWriter.WriteAttributeString("payloadID", DateTimeProvider.Current.Now.Ticks + "@" + HttpContextProvider.Current.HttpContext.Request.ActualUrl().Host);
-            // The clock time comes from DateTime.UtcNow, while the "%K" offset suffix comes from
-            // DateTimeProvider. The two sources can disagree.
-            xmlWriter.WriteAttributeString("timestamp", DateTime.UtcNow.ToString("yyyy-MM-ddTHH:mm:ss") + DateTimeProvider.Current.Now.ToString("%K"));
+            // The clock part and the offset suffix both come from DateTimeProvider's Now.
+            xmlWriter.WriteAttributeString("timestamp", DateTimeProvider.Current.Now.ToString("yyyy-MM-ddTHH:mm:ss") + DateTimeProvider.Current.Now.ToString("%K"));
             xmlWriter.WriteStartElement("Response");
 
             xmlWriter.WriteStartElement("Status");

@@ -94,7 +94,7 @@ namespace Jalnotec.PunchOut.Services.Handlers.PoRequisitionHandler
             xmlWriter.WriteStartElement("cXML");
             xmlWriter.WriteAttributeString("xml", "lang", string.Empty, "en-US");
             xmlWriter.WriteAttributeString("payloadID", DateTimeProvider.Current.Now.Ticks.ToString() + "@" + HttpContextProvider.Current.HttpContext.Request.ActualUrl().Host);
-            xmlWriter.WriteAttributeString("timestamp", DateTime.UtcNow.ToString("yyyy-MM-ddTHH:mm:ss") + DateTimeProvider.Current.Now.ToString("%K"));
+            xmlWriter.WriteAttributeString("timestamp", DateTimeProvider.Current.Now.ToString("yyyy-MM-ddTHH:mm:ss") + DateTimeProvider.Current.Now.ToString("%K"));
 
             // Start Header
             xmlWriter.WriteStartElement("Header");

@@ -48,10 +48,8 @@ namespace Jalnotec.PunchOut.Services.Handlers.ProfileTransactionRequestHandler
             // The payload ID is the current tick count plus the request host, so two responses
             // built in the same tick on one host would share an ID.
             xmlWriter.WriteAttributeString("payloadID", DateTimeProvider.Current.Now.Ticks.ToString() + "@" + HttpContextProvider.Current.HttpContext.Request.ActualUrl().Host);
-            // The clock part is UTC but the offset suffix comes from DateTimeProvider's Now, so
-            // the pair reads correctly only when that provider's offset matches; with a local
-            // offset of +02:00 the stamp reads UTC time followed by "+02:00".
-            xmlWriter.WriteAttributeString("timestamp", DateTime.UtcNow.ToString("yyyy-MM-ddTHH:mm:ss") + DateTimeProvider.Current.Now.ToString("%K"));
+            // The clock part and the offset suffix both come from DateTimeProvider's Now.
+            xmlWriter.WriteAttributeString("timestamp", DateTimeProvider.Current.Now.ToString("yyyy-MM-ddTHH:mm:ss") + DateTimeProvider.Current.Now.ToString("%K"));
 
             // Response
             xmlWriter.WriteStartElement("Response");
@@ -63,7 +61,7 @@ namespace Jalnotec.PunchOut.Services.Handlers.ProfileTransactionRequestHandler
 
             // ProfileResponse
             xmlWriter.WriteStartElement("ProfileResponse");
-            xmlWriter.WriteAttributeString("effectiveDate", DateTime.UtcNow.ToString("yyyy-MM-ddTHH:mm:ss") + DateTimeProvider.Current.Now.ToString("%K"));
+            xmlWriter.WriteAttributeString("effectiveDate", DateTimeProvider.Current.Now.ToString("yyyy-MM-ddTHH:mm:ss") + DateTimeProvider.Current.Now.ToString("%K"));
 
             // Transactions
             xmlWriter.WriteStartElement("Transaction");

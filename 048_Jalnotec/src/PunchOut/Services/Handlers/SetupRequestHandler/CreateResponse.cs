@@ -50,9 +50,8 @@ namespace Jalnotec.PunchOut.Services.Handlers.SetupRequestHandler
             xmlWriter.WriteStartElement("cXML");
             xmlWriter.WriteAttributeString("xml", "lang", string.Empty, "en-US");
             xmlWriter.WriteAttributeString("payloadID", DateTimeProvider.Current.Now.Ticks + "@" + HttpContextProvider.Current.HttpContext.Request.ActualUrl().Host);
-            // The time is UTC formatted without an offset, followed by the "%K" offset of
-            // DateTimeProvider's current time.
-            xmlWriter.WriteAttributeString("timestamp", DateTime.UtcNow.ToString("yyyy-MM-ddTHH:mm:ss") + DateTimeProvider.Current.Now.ToString("%K"));
+            // The time is DateTimeProvider's current time, followed by its "%K" offset.
+            xmlWriter.WriteAttributeString("timestamp", DateTimeProvider.Current.Now.ToString("yyyy-MM-ddTHH:mm:ss") + DateTimeProvider.Current.Now.ToString("%K"));
 
             xmlWriter.WriteStartElement("Response");
             xmlWriter.WriteStartElement("Status");

@@ -62,9 +62,8 @@ namespace Jalnotec.PunchOut.HttpHandlers.Http
             xmlWriter.WriteStartElement("cXML");
             xmlWriter.WriteAttributeString("xml", "lang", string.Empty, "en-US");
             xmlWriter.WriteAttributeString("payloadID", DateTimeProvider.Current.Now.Ticks + "@" + domain);
-            // The time is taken in UTC, while the offset suffix comes from DateTimeProvider's
-            // local Now.
-            xmlWriter.WriteAttributeString("timestamp", DateTime.UtcNow.ToString("yyyy-MM-ddTHH:mm:ss") + DateTimeProvider.Current.Now.ToString("%K"));
+            // The time and its offset suffix both come from DateTimeProvider's local Now.
+            xmlWriter.WriteAttributeString("timestamp", DateTimeProvider.Current.Now.ToString("yyyy-MM-ddTHH:mm:ss") + DateTimeProvider.Current.Now.ToString("%K"));
 
             xmlWriter.WriteStartElement("Response");
 

@@ -201,10 +201,8 @@ namespace Jalnotec.PunchOut.WebApi.V1
             // The host part becomes empty when there is no current HTTP context, giving a
             // payloadID such as "638000000000000000@".
             writer.WriteAttributeString("payloadID", DateTimeProvider.Current.Now.Ticks.ToString() + "@" + HttpContextProvider.Current.HttpContext?.Request.ActualUrl().Host);
-            // The date and time come from UTC, but the offset comes from the provider's local Now.
-            // On a server that is not on UTC, "%K" adds a local offset such as "+02:00" to a UTC
-            // time.
-            writer.WriteAttributeString("timestamp", DateTime.UtcNow.ToString("yyyy-MM-ddTHH:mm:ss") + DateTimeProvider.Current.Now.ToString("%K"));
+            // The date, time and offset all come from the provider's local Now.
+            writer.WriteAttributeString("timestamp", DateTimeProvider.Current.Now.ToString("yyyy-MM-ddTHH:mm:ss") + DateTimeProvider.Current.Now.ToString("%K"));
             writer.WriteStartElement("Response");
             writer.WriteStartElement("Status");
             writer.WriteAttributeString("code", "500");

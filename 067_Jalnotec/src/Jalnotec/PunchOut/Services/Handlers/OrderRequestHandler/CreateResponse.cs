@@ -49,9 +49,8 @@ namespace Jalnotec.PunchOut.Services.Handlers.OrderRequestHandler
             responseWriter.WriteStartElement("cXML");
             responseWriter.WriteAttributeString("xml", "lang", string.Empty, "en-US");
             responseWriter.WriteAttributeString("payloadID", DateTimeProvider.Current.Now.Ticks + "@" + HttpContextProvider.Current.HttpContext.Request.ActualUrl().Host);
-            // The UTC clock supplies the date and time, and the offset comes from
-            // DateTimeProvider's Now.
-            responseWriter.WriteAttributeString("timestamp", DateTime.UtcNow.ToString("yyyy-MM-ddTHH:mm:ss") + DateTimeProvider.Current.Now.ToString("%K"));
+            // The date, time and offset all come from DateTimeProvider's Now.
+            responseWriter.WriteAttributeString("timestamp", DateTimeProvider.Current.Now.ToString("yyyy-MM-ddTHH:mm:ss") + DateTimeProvider.Current.Now.ToString("%K"));
             responseWriter.WriteStartElement("Response");
 
             responseWriter.WriteStartElement("Status");

@@ -76,7 +76,7 @@ namespace Jalnotec.PunchOut.Services.Handlers.PoRequisitionHandler
             xmlWriter.WriteStartElement("cXML");
             xmlWriter.WriteAttributeString("xml", "lang", string.Empty, "en-US");
             xmlWriter.WriteAttributeString("payloadID", $"{DateTimeProvider.Current.Now.Ticks}@{HttpContextProvider.Current.HttpContext.Request.ActualUrl().Host}");
-            xmlWriter.WriteAttributeString("timestamp", $"{DateTime.UtcNow:yyyy-MM-ddTHH:mm:ss}{DateTimeProvider.Current.Now.ToString("%K")}");
+            xmlWriter.WriteAttributeString("timestamp", $"{DateTimeProvider.Current.Now:yyyy-MM-ddTHH:mm:ss}{DateTimeProvider.Current.Now.ToString("%K")}");
             xmlWriter.WriteStartElement("Header");
             xmlWriter.WriteStartElement("From");
             // The From and To nodes are swapped relative to the incoming request and written raw,

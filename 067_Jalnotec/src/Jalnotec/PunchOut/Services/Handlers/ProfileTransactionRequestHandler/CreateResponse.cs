@@ -49,15 +49,14 @@ namespace Jalnotec.PunchOut.Services.Handlers.ProfileTransactionRequestHandler
             // payloadID joins the current tick count with the request host, so two responses from
             // the same host differ unless built in the same tick.
             xmlWriter.WriteAttributeString("payloadID", $"{DateTimeProvider.Current.Now.Ticks}@{HttpContextProvider.Current.HttpContext.Request.ActualUrl().Host}");
-            // The clock part is UTC but the offset comes from DateTimeProvider's local time via
-            // "%K", so the suffix matches the digits only when that clock reports UTC.
-            xmlWriter.WriteAttributeString("timestamp", $"{DateTime.UtcNow:yyyy-MM-ddTHH:mm:ss}{DateTimeProvider.Current.Now.ToString("%K")}");
+            // The clock part and the "%K" offset both come from DateTimeProvider's local time.
+            xmlWriter.WriteAttributeString("timestamp", $"{DateTimeProvider.Current.Now:yyyy-MM-ddTHH:mm:ss}{DateTimeProvider.Current.Now.ToString("%K")}");
             xmlWriter.WriteStartElement("Response");
             xmlWriter.WriteStartElement("Status");
             xmlWriter.WriteAttributeString("code", "200");
             xmlWriter.WriteAttributeString("text", "OK");
             xmlWriter.WriteStartElement("ProfileResponse");
-            xmlWriter.WriteAttributeString("effectiveDate", $"{DateTime.UtcNow:yyyy-MM-ddTHH:mm:ss}{DateTimeProvider.Current.Now.ToString("%K")}");
+            xmlWriter.WriteAttributeString("effectiveDate", $"{DateTimeProvider.Current.Now:yyyy-MM-ddTHH:mm:ss}{DateTimeProvider.Current.Now.ToString("%K")}");
             xmlWriter.WriteStartElement("Transaction");
             xmlWriter.WriteAttributeString("requestName", "PunchOutSetupRequest");
             // The endpoint URLs are always https on the host the request arrived on, whatever
