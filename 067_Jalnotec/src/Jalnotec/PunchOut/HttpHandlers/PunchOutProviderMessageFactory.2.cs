@@ -169,9 +169,8 @@ namespace JalnoTec.PunchOut.HttpHandlers
                     writer.WriteElementString("UnitOfMeasure", orderLine.UnitOfMeasure);
                     writer.WriteStartElement("Classification");
                     writer.WriteAttributeString("domain", "UNSPSC");
-                    // Trim throws if Unspsc is null, so every product in a non-inspection session
-                    // needs a UNSPSC value.
-                    writer.WriteValue(orderLine.Product.Unspsc.Trim());
+                    // A product with no UNSPSC value is written with an empty Classification.
+                    writer.WriteValue((orderLine.Product.Unspsc ?? string.Empty).Trim());
                     writer.WriteEndElement();
 
                     // ManufacturerName is optional and is left out when the product has no vendor.
@@ -252,6 +251,7 @@ namespace JalnoTec.PunchOut.HttpHandlers
             writer.WriteStartElement("Status");
             writer.WriteAttributeString("code", "200");
             writer.WriteAttributeString("text", "OK");
+            writer.WriteEndElement();
             writer.WriteStartElement("ProfileResponse");
             // This takes a second reading of Now, so effectiveDate can differ slightly from the
             // root timestamp.
@@ -270,7 +270,6 @@ namespace JalnoTec.PunchOut.HttpHandlers
             writer.WriteStartElement("Option");
             writer.WriteAttributeString("name", "changes");
             writer.WriteValue("yes");
-            writer.WriteEndElement();
             writer.WriteEndElement();
             writer.WriteEndElement();
             writer.WriteEndElement();

@@ -181,7 +181,7 @@ namespace Jalnotec.PunchOut.HttpHandlers
                     xmlWriter.WriteElementString("UnitOfMeasure", orderLine.UnitOfMeasure);
                     xmlWriter.WriteStartElement("Classification");
                     xmlWriter.WriteAttributeString("domain", "UNSPSC");
-                    xmlWriter.WriteValue(orderLine.Product.Unspsc.Trim());
+                    xmlWriter.WriteValue((orderLine.Product.Unspsc ?? string.Empty).Trim());
                     xmlWriter.WriteEndElement(); // end Classification
 
                     if (orderLine.Product.Vendor != null)
@@ -256,6 +256,9 @@ namespace Jalnotec.PunchOut.HttpHandlers
             xmlWriter.WriteAttributeString("code", "200");
             xmlWriter.WriteAttributeString("text", "OK");
 
+            // </Status>
+            xmlWriter.WriteEndElement();
+
             // <ProfileResponse>
             xmlWriter.WriteStartElement("ProfileResponse");
             xmlWriter.WriteAttributeString("effectiveDate", this.DateFormatter.FormatDate(DateTimeProvider.Current.Now.DateTime));
@@ -287,9 +290,6 @@ namespace Jalnotec.PunchOut.HttpHandlers
             xmlWriter.WriteEndElement();
 
             // </ProfileResponse>
-            xmlWriter.WriteEndElement();
-
-            // </Status>
             xmlWriter.WriteEndElement();
 
             // </Response>

@@ -191,9 +191,8 @@ namespace Jalnotec.PunchOut.Services.Handlers.PoRequisitionHandler
                     // Start Classification
                     xmlWriter.WriteStartElement("Classification");
                     xmlWriter.WriteAttributeString("domain", "UNSPSC");
-                    // Product.Unspsc is trimmed without a null check, so every product in the cart
-                    // needs a value.
-                    xmlWriter.WriteValue(customerOrderLine.Product.Unspsc.Trim());
+                    // A product with no UNSPSC value is written with an empty Classification.
+                    xmlWriter.WriteValue((customerOrderLine.Product.Unspsc ?? string.Empty).Trim());
                     xmlWriter.WriteEndElement();
 
                     // Start ManufacturerName

@@ -59,6 +59,9 @@ namespace Jalnotec.PunchOut.Services.Handlers.ProfileTransactionRequestHandler
             xmlWriter.WriteAttributeString("code", "200");
             xmlWriter.WriteAttributeString("text", "OK");
 
+            // End Status
+            xmlWriter.WriteEndElement();
+
             // ProfileResponse
             xmlWriter.WriteStartElement("ProfileResponse");
             xmlWriter.WriteAttributeString("effectiveDate", DateTimeProvider.Current.Now.ToString("yyyy-MM-ddTHH:mm:ss") + DateTimeProvider.Current.Now.ToString("%K"));
@@ -86,9 +89,6 @@ namespace Jalnotec.PunchOut.Services.Handlers.ProfileTransactionRequestHandler
             xmlWriter.WriteEndElement();
 
             // End ProfileResponse
-            xmlWriter.WriteEndElement();
-
-            // End Status
             xmlWriter.WriteEndElement();
 
             // End Response

@@ -140,9 +140,8 @@ namespace Jalnotec.PunchOut.Services.Handlers.PoRequisitionHandler
                     xmlWriter.WriteElementString("UnitOfMeasure", orderLine.UnitOfMeasure);
                     xmlWriter.WriteStartElement("Classification");
                     xmlWriter.WriteAttributeString("domain", "UNSPSC");
-                    // Trim() throws if the product has no UNSPSC code, which fails the whole
-                    // response.
-                    xmlWriter.WriteValue(orderLine.Product.Unspsc.Trim());
+                    // A product with no UNSPSC code is written with an empty Classification.
+                    xmlWriter.WriteValue((orderLine.Product.Unspsc ?? string.Empty).Trim());
                     xmlWriter.WriteEndElement();
                     // ManufacturerName is optional in the output and is written only when the
                     // product has a vendor.

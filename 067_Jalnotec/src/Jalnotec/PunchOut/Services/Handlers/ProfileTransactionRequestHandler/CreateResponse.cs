@@ -55,6 +55,7 @@ namespace Jalnotec.PunchOut.Services.Handlers.ProfileTransactionRequestHandler
             xmlWriter.WriteStartElement("Status");
             xmlWriter.WriteAttributeString("code", "200");
             xmlWriter.WriteAttributeString("text", "OK");
+            xmlWriter.WriteEndElement();
             xmlWriter.WriteStartElement("ProfileResponse");
             xmlWriter.WriteAttributeString("effectiveDate", $"{DateTimeProvider.Current.Now:yyyy-MM-ddTHH:mm:ss}{DateTimeProvider.Current.Now.ToString("%K")}");
             xmlWriter.WriteStartElement("Transaction");
@@ -75,9 +76,8 @@ namespace Jalnotec.PunchOut.Services.Handlers.ProfileTransactionRequestHandler
             xmlWriter.WriteAttributeString("name", "changes");
             xmlWriter.WriteValue("yes");
             xmlWriter.WriteEndElement();
-            // These five closes end Transaction, ProfileResponse, Status, Response and cXML in
+            // These four closes end Transaction, ProfileResponse, Response and cXML in
             // that order; adding an element means adding its close at the matching depth.
-            xmlWriter.WriteEndElement();
             xmlWriter.WriteEndElement();
             xmlWriter.WriteEndElement();
             xmlWriter.WriteEndElement();
