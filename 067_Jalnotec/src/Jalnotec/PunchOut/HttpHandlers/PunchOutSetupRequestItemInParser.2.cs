@@ -29,10 +29,10 @@ namespace JalnoTec.PunchOut.HttpHandlers
         {
             this.ArgumentContract.AssertNotNull(punchOutSession, "punchOutSession").AssertNotNull(xml, "xml");
 
-            // Edit sessions list items under SelectedItem; every other mode, including Unknown,
-            // reads ItemOut instead.
+            // Create sessions list items under SelectedItem; every other mode, including Edit,
+            // Inspect and Unknown, reads ItemOut instead.
             var selectedItemsNodes =
-                xml.SelectNodes(punchOutSession.PunchOutSessionMode == PunchOutSessionMode.Edit
+                xml.SelectNodes(punchOutSession.PunchOutSessionMode == PunchOutSessionMode.Create
                                     ? "cXML/Request/PunchOutSetupRequest/SelectedItem/ItemID"
                                     : "cXML/Request/PunchOutSetupRequest/ItemOut/ItemID");
 
