@@ -106,7 +106,7 @@ namespace JalnoTec.PunchOut.HttpHandlers
             {
                 // Errors thrown after a partial save are not rolled back here, and this reply is
                 // not stored on the request row.
-                return PunchOutProviderMessageFactory.CreateSetupRequestCreateErrorResponse(ex.ToString(), currentDomain);
+                return PunchOutProviderMessageFactory.CreateSetupRequestCreateErrorResponse("The punch out setup request could not be processed", currentDomain);
             }
         }
 
