@@ -119,7 +119,8 @@ namespace Jalnotec.PunchOut.HttpHandlers
             }
             catch (Exception exception)
             {
-                var failPunchOutErrorResponse = this.PunchOutProviderMessageFactory.CreateSetupRequestCreateErrorResponse(exception.ToString(), currentDomain);
+                Jalnotec.Common.Logging.LogHelper.For(this).Error(exception.Message, exception);
+                var failPunchOutErrorResponse = this.PunchOutProviderMessageFactory.CreateSetupRequestCreateErrorResponse("An error occurred while processing the request", currentDomain);
                 return failPunchOutErrorResponse;
             }
         }
