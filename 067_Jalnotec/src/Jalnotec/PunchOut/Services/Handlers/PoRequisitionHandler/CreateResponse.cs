@@ -1,5 +1,6 @@
 using System;
 using System.Globalization;
+using System.IO;
 using System.Linq;
 using System.Net;
 using System.Text;
@@ -65,7 +66,7 @@ namespace Jalnotec.PunchOut.Services.Handlers.PoRequisitionHandler
         private static string GetXml(PunchOutSession punchOutSession, string currencyCode, string customerOrderSubTotal)
         {
             StringBuilder stringBuilder = new StringBuilder();
-            XmlWriter xmlWriter = XmlWriter.Create(stringBuilder, new XmlWriterSettings
+            XmlWriter xmlWriter = XmlWriter.Create(new Utf8StringWriter(stringBuilder), new XmlWriterSettings
             {
                 Indent = true,
                 OmitXmlDeclaration = false,
@@ -185,6 +186,15 @@ namespace Jalnotec.PunchOut.Services.Handlers.PoRequisitionHandler
             stringBuilder.Append("</form></body></html>");
 
             return stringBuilder.ToString();
+        }
+
+        private sealed class Utf8StringWriter : StringWriter
+        {
+            public Utf8StringWriter(StringBuilder stringBuilder) : base(stringBuilder, CultureInfo.InvariantCulture)
+            {
+            }
+
+            public override Encoding Encoding => Encoding.UTF8;
         }
     }
 }
