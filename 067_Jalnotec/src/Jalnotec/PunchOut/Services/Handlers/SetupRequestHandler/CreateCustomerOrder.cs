@@ -35,7 +35,8 @@ namespace Jalnotec.PunchOut.Services.Handlers.SetupRequestHandler
         {
             // The mode is compared as text without regard to case, so "setuprequest" counts as a
             // match as well.
-            if (!result.PunchOutSession.PunchOutSessionMode.Equals(PunchOutSessionMode.SetupRequest.ToString(), StringComparison.OrdinalIgnoreCase))
+            if (!result.PunchOutSession.PunchOutSessionMode.Equals(PunchOutSessionMode.SetupRequest.ToString(), StringComparison.OrdinalIgnoreCase)
+                && !result.PunchOutSession.PunchOutSessionMode.Equals(PunchOutSessionMode.Create.ToString(), StringComparison.OrdinalIgnoreCase))
             {
                 return this.NextHandler.Execute(unitOfWork, parameter, result);
             }

@@ -27,7 +27,8 @@ namespace Jalnotec.PunchOut.Services.Handlers.SetupRequestHandler
         {
             // A plain setup request opens a new session, so there is nothing to reuse and the step
             // passes straight on.
-            if(result.PunchOutSession.PunchOutSessionMode.Equals(PunchOutSessionMode.SetupRequest.ToString(), StringComparison.OrdinalIgnoreCase))
+            if(result.PunchOutSession.PunchOutSessionMode.Equals(PunchOutSessionMode.SetupRequest.ToString(), StringComparison.OrdinalIgnoreCase)
+                || result.PunchOutSession.PunchOutSessionMode.Equals(PunchOutSessionMode.Create.ToString(), StringComparison.OrdinalIgnoreCase))
             {
                 return this.NextHandler.Execute(unitOfWork, parameter, result);
             }
