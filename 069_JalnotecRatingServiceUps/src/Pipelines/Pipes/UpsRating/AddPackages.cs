@@ -65,6 +65,11 @@ namespace Jalnotec.RatingService.Ups.Pipelines.Pipes.UpsRating
                 {
                     throw new Exception(DefaultPackageWeightException);
                 }
+                var weight = ParseWeightWithImpliedDecimal(package.Weight, isImperial);
+                if (Math.Round(weight, MidpointRounding.AwayFromZero) == 0)
+                {
+                    weight = Math.Ceiling(weight);
+                }
                 packages.Add(new Package() {
                                 UsPackagingType = new CodeDescriptionType() { Code = package.Type },
                            
@@ -76,7 +81,7 @@ namespace Jalnotec.RatingService.Ups.Pipelines.Pipes.UpsRating
                                             },
                                 UpsPackageWeight = new UpsPackageWeight() {
                                                         UpsUnitOfMeasurement = new CodeDescriptionType() { Code = weightUnitOfMeasurement },
-                                                        Weight = ParseWeightWithImpliedDecimal(package.Weight, isImperial).ToString("n0")
+                                                        Weight = weight.ToString("n0")
                                         }
                              }
                 );
