@@ -24,13 +24,13 @@ namespace Jalnotec.RatingService.Ups
 		}
 
 		/// <summary>
-		/// Tokens are cached per endpoint URL, not per account, so all carriers on the same
-		/// environment share one token.
+		/// Tokens are cached per endpoint URL, account number and client id, so carriers with
+		/// different credentials on the same environment do not share a token.
 		/// </summary>
 		public virtual string GetAccessToken(string accountNumber, string clientId, string clientSecret, bool isLive)
 		{
 			var url = RatingClient.AtServiceUrl(isLive ? ProductionUrl : SandboxUrl);
-			var cacheKey = CacheKey(url);
+			var cacheKey = CacheKey($"{url}_{accountNumber}_{clientId}");
 
 			var accessToken = _cacheManager.Get<string>(cacheKey);
 
