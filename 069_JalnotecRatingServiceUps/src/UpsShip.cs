@@ -557,7 +557,7 @@ namespace Jalnotec.RatingService.Ups
 
             try
             {
-                return dateString.Substring(5, 2) + "/" + dateString.Substring(dateString.Length - 2, 2) + "/" + dateString.Substring(0, 4);
+                return dateString.Substring(4, 2) + "/" + dateString.Substring(dateString.Length - 2, 2) + "/" + dateString.Substring(0, 4);
             }
             catch (Exception)
             {
@@ -566,8 +566,8 @@ namespace Jalnotec.RatingService.Ups
         }
 
         /// <summary>
-        /// Takes characters 0 to 1 and 3 to 4. For a compact HHmmss value such as "143000", this
-        /// gives "14:00", because the minutes come from positions 3 and 4 rather than 2 and 3.
+        /// Takes characters 0 to 1 and 2 to 3. For a compact HHmmss value such as "143000", this
+        /// gives "14:30".
         /// </summary>
         protected virtual string MakeTime(string timeString)
         {
@@ -578,7 +578,7 @@ namespace Jalnotec.RatingService.Ups
 
             try
             {
-                return timeString.Substring(0, 2) + ":" + timeString.Substring(3, 2);
+                return timeString.Substring(0, 2) + ":" + timeString.Substring(2, 2);
             }
             catch (Exception)
             {
