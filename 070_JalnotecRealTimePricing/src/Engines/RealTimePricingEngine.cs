@@ -188,6 +188,8 @@ namespace Jalnotec.RealTimePricing.Engines
                 // Option-only parameters added for configured products are not in
                 // productPriceParameters. They are therefore never returned or cached on their
                 // own.
+                if (!pricingServiceParameters.ContainsKey(productPriceParameter))
+                    continue;
                 PricingServiceResult pricingServiceResult = externalPricingServiceResults.FirstOrDefault(o => o.Key == pricingServiceParameters[productPriceParameter]).Value;
                 if (pricingServiceResult == null)
                     continue;
@@ -397,9 +399,9 @@ namespace Jalnotec.RealTimePricing.Engines
                                     if (sectionOption["UseProductPrice"] != DBNull.Value && Convert.ToBoolean(sectionOption["UseProductPrice"]) && sectionOption["ProductId"] is Guid)
                                     {
                                         // Finds the option's price parameter by product id,
-                                        // ignoring case. The first match wins when several options
-                                        // share a product.
-                                        PricingServiceParameter psp = pricingServiceParameters.FirstOrDefault(o => o.Key.ProductId.EqualsIgnoreCase(sectionOption["ProductId"].ToString())).Value;
+                                        // ignoring case, and by the ordered quantity. The first
+                                        // match wins when several options share a product.
+                                        PricingServiceParameter psp = pricingServiceParameters.FirstOrDefault(o => o.Key.ProductId.EqualsIgnoreCase(sectionOption["ProductId"].ToString()) && o.Value.QtyOrdered == productPriceParameter.QtyOrdered).Value;
                                         if (psp != null)
                                         {
                                             PricingServiceResult pricingServiceResult = externalPricingServiceResults.FirstOrDefault(o => o.Key == psp).Value;
