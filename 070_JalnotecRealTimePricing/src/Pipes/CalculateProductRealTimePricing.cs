@@ -65,9 +65,8 @@ namespace Jalnotec.RealTimePricing.Pipes
                 }
             }
 
-            // ProductPriceDtos is dereferenced here without a null check, unlike the one above, so
-            // it must be non-null at this point.
-            if (!result.ProductPriceDtos.Any())
+            // With no products to price, the service is not called.
+            if (!realTimePricingParameter.ProductPriceParameters.Any())
             {
                 return result;
             }
