@@ -84,7 +84,7 @@ namespace Jalnotec.Search.ElasticsearchNext
                 {
                     // The map is built once per type; lookups ignore case, so a field in any
                     // casing returns the declared name, and unknown fields come back unchanged.
-                    FieldNames[type] = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+                    var map = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
                     foreach (var prop in type.GetProperties())
                     {
                         foreach (var propertyDef in prop.GetCustomAttributes(true))
@@ -93,10 +93,12 @@ namespace Jalnotec.Search.ElasticsearchNext
                             {
                                 // Add throws if two properties declare text names differing only
                                 // in case.
-                                FieldNames[type].Add(textPropertyDef.Name.ToLower(), textPropertyDef.Name);
+                                map.Add(textPropertyDef.Name.ToLower(), textPropertyDef.Name);
                             }
                         }
                     }
+
+                    FieldNames[type] = map;
                 }
 
                 return FieldNames[type].ContainsKey(field) ? FieldNames[type][field] : field;

@@ -92,7 +92,7 @@ namespace Jalnotec.Search.ElasticsearchV7
                 {
                     // The map ignores case, so a field arriving in any casing finds its declared
                     // name.
-                    FieldNames[type] = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+                    var map = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
                     foreach (PropertyInfo property in type.GetProperties())
                     {
                         foreach (var attribute in property.GetCustomAttributes(true))
@@ -100,12 +100,13 @@ namespace Jalnotec.Search.ElasticsearchV7
                             if (attribute is TextAttribute textAttribute)
                             {
                                 // Add throws if two attributes on a type share a name differing
-                                // only in case, and the throw leaves a half-filled map for that
-                                // type.
-                                FieldNames[type].Add(textAttribute.Name.ToLower(), textAttribute.Name);
+                                // only in case; the map is cached only once it is whole.
+                                map.Add(textAttribute.Name.ToLower(), textAttribute.Name);
                             }
                         }
                     }
+
+                    FieldNames[type] = map;
                 }
 
                 // Fields with no matching Text attribute are returned unchanged.

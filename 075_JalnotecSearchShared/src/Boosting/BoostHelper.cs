@@ -68,16 +68,18 @@ namespace Jalnotec.Search.Shared.Boosting
                     // The map ignores case, so a field passed in any case finds its declared
                     // spelling; e.g. "PRODUCTNAME" returns "productName" when that name is
                     // declared.
-                    FieldNames[type] = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+                    var map = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
                     foreach (var propertyInfo in type.GetProperties())
                     {
                         foreach (var attribute in propertyInfo.GetCustomAttributes(true).OfType<TextAttribute>())
                         {
-                            // Add throws if two properties declare the same name, ignoring case,
-                            // and the half-built map stays cached for that type.
-                            FieldNames[type].Add(attribute.Name.ToLower(), attribute.Name);
+                            // Add throws if two properties declare the same name, ignoring case;
+                            // the map is cached only once it is whole.
+                            map.Add(attribute.Name.ToLower(), attribute.Name);
                         }
                     }
+
+                    FieldNames[type] = map;
                 }
 
                 // Unknown fields come back as passed.
