@@ -571,6 +571,12 @@ namespace Jalnotec.Search.ElasticsearchNext.Client
 						}
 					}
 
+					if (dic.Any(o => o.Key == elasticsearchAggregationsKeyValuePair.Key))
+					{
+						dic[elasticsearchAggregationsKeyValuePair.Key].Aggregations[filterAggregationKeyValuePair.Key] = aggregationContainer;
+						continue;
+					}
+
 					var filteredAggregations = searchAggregationContainer?.Filter?.Filter;
 					dic.Add(elasticsearchAggregationsKeyValuePair.Key, new AggregationContainer
 					{
@@ -756,11 +762,13 @@ namespace Jalnotec.Search.ElasticsearchNext.Client
 				return;
 			}
 
+			searchDescriptor.Suggest(suggest =>
+			{
 			foreach (var item in searchRequest.Suggest)
 			{
 				// Every entry becomes a phrase suggester named by its key. Entries that are not
 				// PhraseSuggesterDescriptor still add an empty phrase suggester under that name.
-				searchDescriptor.Suggest(suggest => suggest.Phrase(item.Key, phrase =>
+				suggest.Phrase(item.Key, phrase =>
 				{
 					var suggesterDescriptor = item.Value;
 					if (suggesterDescriptor is PhraseSuggesterDescriptor psd)
@@ -820,8 +828,10 @@ namespace Jalnotec.Search.ElasticsearchNext.Client
 						}
 					}
 					return phrase;
-				}));
+				});
 			}
+			return suggest;
+			});
 		}
 
 		/// <summary>

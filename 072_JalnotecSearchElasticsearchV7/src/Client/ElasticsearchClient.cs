@@ -518,8 +518,7 @@ namespace Jalnotec.Search.ElasticsearchV7.Client
 
         /// <summary>
         /// Each requested aggregation becomes a filter aggregation under the request key, wrapping
-        /// one inner terms or nested aggregation. Dictionary.Add throws if one request key yields
-        /// more than one inner aggregation.
+        /// its inner terms or nested aggregations.
         /// </summary>
         private AggregationDictionary GetAggregations<T>(Jalnotec.Search.Shared.ISearchRequest<T> searchRequest)
             where T : class, ISearchObject
@@ -612,6 +611,12 @@ namespace Jalnotec.Search.ElasticsearchV7.Client
                             // below, which recurses through any depth.
                             aggregationDescriptor.Aggregations = GetAggregations(nestedAggregationDescriptor.Aggregations);
                         }
+                    }
+
+                    if (descriptor.Any(o => o.Key == aggregation.Key))
+                    {
+                        descriptor[aggregation.Key].Aggregations[innerAggregation.Key] = aggregationDescriptor;
+                        continue;
                     }
 
                     var dicFilter = (aggregation.Value as AggregationContainer<T>)?.Filter?.Filter;
