@@ -82,14 +82,14 @@ namespace Jalnotec.Search.Elasticsearch.DocumentTypes.Content.Index.Pipelines.Pi
             bool forPageContentItemFieldsOnly = false,
             bool defaultLanguage = false)
         {
-            // When defaultLanguage is set, any field in a default language matches. Otherwise a
-            // field matches when its language equals the requested one, and a field with no
-            // language matches only when the requested language is the default.
+            // When defaultLanguage is set, any field in a default language or with no language
+            // matches. Otherwise a field matches when its language equals the requested one, and a
+            // field with no language matches only when the requested language is the default.
             var filters = new List<Func<ContentItemField, bool>>
             {
                 // Language
                 o => defaultLanguage
-                    ? o.LanguageId.HasValue && o.Language.IsDefault
+                    ? !o.LanguageId.HasValue || o.Language.IsDefault
                     : o.LanguageId?.Equals(parameter.Language.Id) == true
                     || (parameter.Language.IsDefault && o.LanguageId == null),
             };

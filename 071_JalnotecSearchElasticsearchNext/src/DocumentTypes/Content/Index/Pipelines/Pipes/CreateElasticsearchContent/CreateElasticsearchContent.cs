@@ -73,11 +73,10 @@ namespace Jalnotec.Search.ElasticsearchNext.DocumentTypes.Content.Index.Pipeline
         /// </summary>
         private static List<Func<ContentItemField, bool>> GetFilters(CreateElasticsearchContentParameter parameter, bool forPageContentItemFieldsOnly, bool defaultLanguage)
         {
-            // A row with a null LanguageId counts only when the requested language is the default
-            // one.
+            // A row with a null LanguageId counts as a default-language row.
             var result = new List<Func<ContentItemField, bool>>()
             {
-                o => defaultLanguage ? (o.LanguageId.HasValue && o.Language.IsDefault) 
+                o => defaultLanguage ? (!o.LanguageId.HasValue || o.Language.IsDefault) 
                     : (o.LanguageId == parameter.Language.Id || (parameter.Language.IsDefault && o.LanguageId == null))
             };
 

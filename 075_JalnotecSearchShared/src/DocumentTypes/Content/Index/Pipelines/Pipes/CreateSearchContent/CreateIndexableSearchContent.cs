@@ -81,7 +81,7 @@ namespace Jalnotec.Search.Shared.DocumentTypes.Content.Index.Pipelines.Pipes.Cre
             var filters = new List<Func<ContentItemField, bool>>
             {
                 o => defaultLanguage
-                    ? o.LanguageId.HasValue && o.Language.IsDefault
+                    ? !o.LanguageId.HasValue || o.Language.IsDefault
                     : o.LanguageId == parameter.Language.Id ||
                       (parameter.Language.IsDefault ? !o.LanguageId.HasValue : false)
             };
