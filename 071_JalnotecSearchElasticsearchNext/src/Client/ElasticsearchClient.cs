@@ -356,7 +356,7 @@ namespace Jalnotec.Search.ElasticsearchNext.Client
 				var queryAggregationResult = elasticsearchResponse.Aggregations.ToHitsTuples(aggregation.Key);
 				containerDictionary[aggregation.Key] = new AggregationContainer<T>
 				{
-					Items = queryAggregationResult.Select(a => new SearchAggregateItem<T>
+					Items = queryAggregationResult?.Select(a => new SearchAggregateItem<T>
 					{
 						Key = a.Item1,
 						DocCount = a.Item2

@@ -383,13 +383,12 @@ namespace Jalnotec.Search.ElasticsearchV7.Client
 
             foreach (var keyValuePair in aggregations ?? new AggregationDictionary())
             {
-                // Each key is expected to resolve to buckets here. The result is used without a
-                // null check.
+                // A key that resolves to no buckets here leaves Items null.
                 var bucket = response.Aggregations.ToHitsTuples(keyValuePair.Key);
 
                 aggregationResult[keyValuePair.Key] = new AggregationContainer<T>
                 {
-                    Items = bucket.Select(a => new SearchAggregateItem<T>
+                    Items = bucket?.Select(a => new SearchAggregateItem<T>
                     {
                         Key = a.Item1,
                         DocCount = a.Item2,
