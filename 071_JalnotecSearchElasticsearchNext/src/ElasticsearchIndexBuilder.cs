@@ -130,10 +130,15 @@ namespace Jalnotec.Search.ElasticsearchNext
                     this.ClearCache();
                     break;
                 default:
-                    // The personalization event index is created, merged and aliased but never
-                    // populated by an indexer here.
+                    // The personalization event index is created, merged and aliased, empty, only
+                    // when none exists; an existing one keeps its events.
                     foreach (var indexTypeEnum in new[] { "category", "content", "product", "dynamicpersonalizationevent" })
                     {
+                        if (indexTypeEnum == "dynamicpersonalizationevent" && this.IndexExists(indexTypeEnum))
+                        {
+                            continue;
+                        }
+
                         // Each type gets a fresh index with a unique suffix, so searches keep
                         // using the old index until the alias swap.
                         var newIndex = this.CreateNewIndex(indexTypeEnum, logger);

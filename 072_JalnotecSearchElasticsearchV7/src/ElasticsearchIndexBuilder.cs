@@ -156,10 +156,16 @@ namespace Jalnotec.Search.ElasticsearchV7
 						};
                         foreach (var indexTypeItem in indexTypes)
                         {
+                            // An existing event index keeps its events and is not rebuilt.
+                            if (indexTypeItem == "dynamicpersonalizationevent" && this.IndexExists(indexTypeItem))
+                            {
+                                continue;
+                            }
+
                             var newIndexName = this.CreateNewIndex(indexTypeItem, logger);
 
                             // "dynamicpersonalizationevent" has no case here. Its new index is
-                            // created, merged and swapped in empty.
+                            // created, merged and swapped in empty only when none existed.
                             switch (indexTypeItem)
                             {
                                 case "product":
