@@ -100,7 +100,7 @@ namespace Jalnotec.Search.GoogleCloudRetailSearch.Client
 
             return new GoogleCloudRetailProductsResponse
                    {
-                       Success = operation.IsFaulted,
+                       Success = !operation.IsFaulted,
                        Operation = operation
                    };
         }
