@@ -141,7 +141,7 @@ namespace Jalnotec.Search.GoogleCloudRetailSearch.DocumentTypes.Product
                 {
                     Page = 1, PageSize = response.SearchResponse.Results.Length,
                     Relevancy = false, DoFacetedSearches = false, IncludeProductsWithoutCategory = true,
-                    ProductIds = response.SearchResponse.Results.Select(o => Guid.Parse(o.Id)).ToList()
+                    ProductIds = response.SearchResponse.Results.Select(o => Guid.Parse(o.Id.Substring(0, 36))).ToList()
                 });
                 productsData = productSearchResults.Products;
             }
@@ -223,9 +223,9 @@ namespace Jalnotec.Search.GoogleCloudRetailSearch.DocumentTypes.Product
             // A result found in the catalog data is filled entirely from the catalog and returned
             // early; the service's own product fields are used only when the catalog returned no
             // product with this id.
-            if (productsData.Any(o => o.Id == Guid.Parse(result.Id)))
+            if (productsData.Any(o => o.Id == Guid.Parse(result.Id.Substring(0, 36))))
             {
-                var product = productsData.First(o => o.Id == Guid.Parse(result.Id));
+                var product = productsData.First(o => o.Id == Guid.Parse(result.Id.Substring(0, 36)));
                 
                 grsProduct.Id = product.Id.ToString();
                 grsProduct.ProductId = product.Id;
@@ -339,15 +339,15 @@ namespace Jalnotec.Search.GoogleCloudRetailSearch.DocumentTypes.Product
 
                         foreach (var field in (container.Field).Split(new[] {'þ'}).Where(o => o.Length > 0))
                         {
-                            // Dictionary.Add throws if two aggregations map to the same facet key.
-                            fields.Add(field.GrsFacetFieldName(), new[] {string.Empty});
+                            // Two aggregations that map to the same facet key produce a single entry.
+                            fields[field.GrsFacetFieldName()] = new[] {string.Empty};
                         }
 
                         continue;
                     }
                 }
                 
-                fields.Add(aggregation.Key.GrsFacetFieldName(), new[] {string.Empty});
+                fields[aggregation.Key.GrsFacetFieldName()] = new[] {string.Empty};
             }
 
             return fields;
