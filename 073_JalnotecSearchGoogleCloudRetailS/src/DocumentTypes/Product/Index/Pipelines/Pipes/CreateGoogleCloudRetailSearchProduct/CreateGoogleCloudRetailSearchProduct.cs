@@ -62,7 +62,7 @@ namespace Jalnotec.Search.GoogleCloudRetailSearch.DocumentTypes.Product.Index.Pi
             {
                 Id = searchIndexableProduct.ProductId.ToString(),
                 Name = searchIndexableProduct.Name,
-                Uri = searchIndexableProduct.ProductLineUrlSegment,
+                Uri = searchIndexableProduct.UrlSegment,
                 PrimaryProudctId = searchIndexableProduct.StyleParentId,
                 LanguageCode = searchIndexableProduct.LanguageCode.ToLower(),
                 Categories = SearchIndexableProduct.ExtractCategoryList(searchIndexableProduct.Categories),
@@ -277,9 +277,8 @@ namespace Jalnotec.Search.GoogleCloudRetailSearch.DocumentTypes.Product.Index.Pi
             cloudRetailSearchProduct.Attributes.AddText("SalePriceLabel", searchIndexableProduct.SalePriceLabel, parameter.LogMessage);
             cloudRetailSearchProduct.Attributes.AddBool("CantBuy", new bool?(searchIndexableProduct.CantBuy));
             cloudRetailSearchProduct.Attributes.AddBool("AllowZeroPricing", new bool?(searchIndexableProduct.AllowZeroPricing));
-            // A new Guid is written on every run, so this value differs on each indexing pass and
-            // carries no warehouse data.
-            cloudRetailSearchProduct.Attributes.AddGuid("StockedWarehouses", new Guid?(Guid.NewGuid()));
+            // The stocked warehouses are written as a text list so the catalog can filter on them.
+            cloudRetailSearchProduct.Attributes.AddText("StockedWarehouses", SearchIndexableProduct.ExtractList(searchIndexableProduct.StockedWarehouses, true), parameter.LogMessage);
             // Product attributes are added after all the fixed attributes, so they come later in
             // the map and are the first to be cut by the 200 limit.
             foreach (KeyValuePair<string, string> keyValuePair in SearchIndexableProduct.ExtractAttributes(searchIndexableProduct.Attributes))
