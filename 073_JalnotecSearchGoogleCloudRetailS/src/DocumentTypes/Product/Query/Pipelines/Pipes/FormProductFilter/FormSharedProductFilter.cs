@@ -14,9 +14,9 @@ namespace Jalnotec.Search.GoogleCloudRetailSearch.DocumentTypes.Product.Query.Pi
     /// </summary>
     public sealed class FormSharedProductFilter : IPipe<FormGoogleCloudRetailSearchProductFilterParameter, FormGoogleCloudRetailSearchProductFilterResult>
     {
-        private readonly IProductSearchPipeline productSearchPipeline;
+        private readonly Jalnotec.Search.Shared.DocumentTypes.Product.Query.Pipelines.IProductSearchPipeline productSearchPipeline;
 
-        public FormSharedProductFilter(IProductSearchPipeline productSearchPipeline)
+        public FormSharedProductFilter(Jalnotec.Search.Shared.DocumentTypes.Product.Query.Pipelines.IProductSearchPipeline productSearchPipeline)
         {
             this.productSearchPipeline = productSearchPipeline;
         }

@@ -13,9 +13,9 @@ namespace Jalnotec.Search.GoogleCloudRetailSearch.DocumentTypes.Product.Query.Pi
     /// </summary>
     public sealed class RunSharedProductFacetSearch : IPipe<RunGoogleCloudRetailSearchProductFacetSearchParameter, RunGoogleCloudRetailSearchProductFacetSearchResult>
     {
-        private readonly IProductSearchPipeline productSearchPipeline;
+        private readonly Jalnotec.Search.Shared.DocumentTypes.Product.Query.Pipelines.IProductSearchPipeline productSearchPipeline;
 
-        public RunSharedProductFacetSearch(IProductSearchPipeline productSearchPipeline)
+        public RunSharedProductFacetSearch(Jalnotec.Search.Shared.DocumentTypes.Product.Query.Pipelines.IProductSearchPipeline productSearchPipeline)
         {
             this.productSearchPipeline = productSearchPipeline;
         }
