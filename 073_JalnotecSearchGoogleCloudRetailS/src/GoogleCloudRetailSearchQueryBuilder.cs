@@ -2,6 +2,7 @@ namespace Jalnotec.Search.GoogleCloudRetailSearch
 {
     using System;
     using System.Collections.Generic;
+    using System.Globalization;
     using System.Linq;
     using Jalnotec.Core.Interfaces.Dependency;
     using Jalnotec.Core.Plugins.Search.Enums;
@@ -62,10 +63,10 @@ namespace Jalnotec.Search.GoogleCloudRetailSearch
         {
             // (ProductTags: ANY("rx", "caffeine free"))
             List<string> filteredValues = values.Where(value => value.IsNotBlank()).ToList();
-            // Each value is wrapped in double quotes with no escaping; e.g. values "rx", "" and
+            // Each value is wrapped in double quotes with backslashes and quotes escaped; e.g. values "rx", "" and
             // "caffeine free" give ProductTags: ANY("rx","caffeine free"). All-blank input gives
             // ANY().
-            string searchValues = string.Join(",", filteredValues.Select(value => $"\"{value}\""));
+            string searchValues = string.Join(",", filteredValues.Select(value => $"\"{value.Replace("\\", "\\\\").Replace("\"", "\\\"")}\""));
             var searchString = $"{field.GrsFieldName()}: ANY({searchValues})";
 
             return new GoogleCloudRetailSearchSearchQuery()
@@ -126,17 +127,17 @@ namespace Jalnotec.Search.GoogleCloudRetailSearch
             if (min.HasValue && max.HasValue)
             {
                 return new GoogleCloudRetailSearchSearchQuery()
-                    .SetQuery($"{field.GrsFieldName()} >={min.Value} AND {field.GrsFieldName()} <={max.Value}");
+                    .SetQuery($"{field.GrsFieldName()} >={min.Value.ToString(CultureInfo.InvariantCulture)} AND {field.GrsFieldName()} <={max.Value.ToString(CultureInfo.InvariantCulture)}");
             }
 
             if (min.HasValue)
             {
                 return new GoogleCloudRetailSearchSearchQuery()
-                    .SetQuery($"{field.GrsFieldName()} >={min.Value}");
+                    .SetQuery($"{field.GrsFieldName()} >={min.Value.ToString(CultureInfo.InvariantCulture)}");
             }
 
             return max.HasValue ? new GoogleCloudRetailSearchSearchQuery()
-                .SetQuery($"{field.GrsFieldName()} <={max.Value}") : null;
+                .SetQuery($"{field.GrsFieldName()} <={max.Value.ToString(CultureInfo.InvariantCulture)}") : null;
         }
 
         /// <summary>
