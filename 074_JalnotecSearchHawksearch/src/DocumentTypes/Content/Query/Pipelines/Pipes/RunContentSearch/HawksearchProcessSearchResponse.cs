@@ -32,11 +32,11 @@ namespace Jalnotec.Search.Hawksearch.DocumentTypes.Content.Query.Pipelines.Pipes
 
             // Each aggregation bucket key is matched to the first hit with that Url, so duplicate
             // hits collapse to one; keys with no matching hit are dropped, then results are sorted
-            // by Url and cut to PageSize, e.g. 12 distinct urls with PageSize 10 give 10 entries.
+            // by descending score and cut to PageSize, e.g. 12 distinct urls with PageSize 10 give 10 entries.
             result.ContentSearchResults = aggregationObjects.Items
                 .Select(o => result.SearchResponse.Hits.FirstOrDefault(a => a.Source.Url == o.Key))
                 .Where(o => o != null)
-                .OrderBy(a => a.Source.Url)
+                .OrderByDescending(a => a.Score)
                 .Take(parameter.PageSize)
                 .Select(o => parameter.SearchContentMapper.ToContentSearchResultDto(o.Source, SiteContext.Current, o.Score))
                 ?? new List<ContentSearchResultDto>();
