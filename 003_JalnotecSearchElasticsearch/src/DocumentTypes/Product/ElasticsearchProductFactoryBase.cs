@@ -48,7 +48,7 @@ namespace Jalnotec.Search.Elasticsearch.DocumentTypes.Product
 				IsSponsored = indexableProduct.IsSponsored,
 				LanguageCode = indexableProduct.LanguageCode.ToLower(),
 				ManufacturerItem = indexableProduct.ManufacturerItem,
-				ManufacturerItemWithoutSpecialCharacters = Regex.Replace(indexableProduct.ManufacturerItem, "[^a-zA-Z0-9 ]", string.Empty),
+				ManufacturerItemWithoutSpecialCharacters = indexableProduct.ManufacturerItem == null ? null : Regex.Replace(indexableProduct.ManufacturerItem, "[^a-zA-Z0-9 ]", string.Empty),
 				MediumImagePath = indexableProduct.MediumImagePath,
 				ModifiedOn = indexableProduct.ModifiedOn?.DateTime,
 				Name = indexableProduct.Name,

@@ -24,10 +24,10 @@ namespace Jalnotec.Search.Elasticsearch.DocumentTypes.Product.Index.Pipelines.Pi
             var indexableProduct = parameter.IndexableProduct;
 
             // Only ASCII letters, digits and spaces are kept, so "AB-12/3" becomes "AB123" and
-            // accented letters are dropped. A null ErpNumber or ManufacturerItem makes
-            // Regex.Replace throw.
+            // accented letters are dropped. A null ErpNumber makes Regex.Replace throw; a null
+            // ManufacturerItem stays null.
             string erpNumberWithoutSpecialCharacters = Regex.Replace(indexableProduct.ErpNumber, "[^a-zA-Z0-9 ]", string.Empty);
-            string manufacturerItemNumberWithoutSpecialCharacters = Regex.Replace(indexableProduct.ManufacturerItem, "[^a-zA-Z0-9 ]", string.Empty);
+            string manufacturerItemNumberWithoutSpecialCharacters = indexableProduct.ManufacturerItem == null ? null : Regex.Replace(indexableProduct.ManufacturerItem, "[^a-zA-Z0-9 ]", string.Empty);
 
             result.ElasticsearchProduct = new Models.ElasticsearchProduct
             {

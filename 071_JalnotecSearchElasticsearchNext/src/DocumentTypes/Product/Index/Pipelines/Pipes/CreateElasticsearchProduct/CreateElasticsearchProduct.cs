@@ -23,8 +23,8 @@ namespace Jalnotec.Search.ElasticsearchNext.DocumentTypes.Product.Index.Pipeline
             // Keeps only ASCII letters, digits and spaces, so "AB-12/3" becomes "AB123". ErpNumber
             // must not be null or Regex.Replace throws.
             var erpNumberWithoutSpecialCharacters = Regex.Replace(indexableProduct.ErpNumber, "[^a-zA-Z0-9 ]", string.Empty);
-            // Same stripping as the ERP number; ManufacturerItem must not be null either.
-            var manufacturerItemWithoutSpecialCharacters = Regex.Replace(indexableProduct.ManufacturerItem, "[^a-zA-Z0-9 ]", string.Empty);
+            // Same stripping as the ERP number; a null ManufacturerItem stays null.
+            var manufacturerItemWithoutSpecialCharacters = indexableProduct.ManufacturerItem == null ? null : Regex.Replace(indexableProduct.ManufacturerItem, "[^a-zA-Z0-9 ]", string.Empty);
 
             var (customerNames, customerNamesDisplay, customerUnitOfMeasures) = indexableProduct.ExtractCustomerSpecificData();
 

@@ -32,7 +32,7 @@ namespace Jalnotec.Search.Hawksearch.DocumentTypes.Product.Index.Pipelines.Pipes
             // "AB123". The result is indexed next to the raw value so a search term matches with
             // or without punctuation. A null ErpNumber throws here before the document is built.
             string erpNumberWithoutSpecialCharacter = Regex.Replace(indexable.ErpNumber, "[^a-zA-Z0-9 ]", string.Empty);
-            string manufacturerItemWithoutSpecialCharacter = Regex.Replace(indexable.ManufacturerItem, "[^a-zA-Z0-9 ]", string.Empty);
+            string manufacturerItemWithoutSpecialCharacter = indexable.ManufacturerItem == null ? null : Regex.Replace(indexable.ManufacturerItem, "[^a-zA-Z0-9 ]", string.Empty);
 
 
             // A null string such as Name or ShortDescription throws at its ToLower call, so those
