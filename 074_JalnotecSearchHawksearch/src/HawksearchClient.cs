@@ -566,7 +566,7 @@ namespace Jalnotec.Search.Hawksearch
                 hawksearchQuery = funcSearchRequest.FunctionQuery.Query;
 
                 var searchWithinQuery = funcSearchRequest.FunctionQuery.Queries?.FirstOrDefault();
-                keyword = searchWithinQuery.Keyword;
+                keyword = searchWithinQuery?.Keyword;
                 searchWithin = this.GetSearchWithin(searchWithinQuery);
             }
             else if (searchRequest.Query != null)
@@ -591,21 +591,23 @@ namespace Jalnotec.Search.Hawksearch
                 }
             }
 
+            var queryClause = hawksearchQuery.IsBlank() ? string.Empty : " AND " + hawksearchQuery;
+
             // Only products receive the keyword computed above. Category and content searches read
             // Query.Keyword themselves, so a function-score keyword does not reach them.
             if (indexType == typeof(HawksearchProduct))
             {
-                return await this.ProductSearchAsync(searchRequest, "type.keyword: product AND " + hawksearchQuery, keyword, searchWithin).ConfigureAwait(false);
+                return await this.ProductSearchAsync(searchRequest, "type.keyword: product" + queryClause, keyword, searchWithin).ConfigureAwait(false);
             }
 
             if (indexType == typeof(HawksearchCategory))
             {
-                return await this.CategorySearchAsync(searchRequest, "type.keyword: category AND " + hawksearchQuery, searchWithin).ConfigureAwait(false);
+                return await this.CategorySearchAsync(searchRequest, "type.keyword: category" + queryClause, searchWithin).ConfigureAwait(false);
             }
 
             if (indexType == typeof(HawksearchContent))
             {
-                return await this.ContentSearchAsync(searchRequest, "type.keyword: content AND " + hawksearchQuery, searchWithin).ConfigureAwait(false);
+                return await this.ContentSearchAsync(searchRequest, "type.keyword: content" + queryClause, searchWithin).ConfigureAwait(false);
             }
 
             // An index type not listed above returns an invalid response without any call to the
