@@ -190,26 +190,29 @@ namespace Jalnotec.Search.Hawksearch
             {
                 if (fieldType == "Single")
                 {
-                    return new HawksearchSearchQuery().SetNumericFieldValue(field, val.ToString())
-                        .IsNot(not);
+                    return new HawksearchSearchQuery().SetNumericFieldValue(field, val.ToString());
                 }
 
                 if (fieldType == "Boolean")
                 {
-                    return new HawksearchSearchQuery().SetBooleanFieldValue(field, val.ToString())
-                        .IsNot(not);
+                    return new HawksearchSearchQuery().SetBooleanFieldValue(field, val.ToString());
                 }
 
-                return new HawksearchSearchQuery().SetMatch(field, val.ToString())
-                    .IsNot(not);
+                return new HawksearchSearchQuery().SetMatch(field, val.ToString());
             }
             
             var joinOperator = operation == Operation.And ? " AND " : " OR ";
-            // Each value is turned into a string before mapping, and the clauses are joined
-            // without outer parentheses, unlike MakeBooleanQuery.
+            // Each value is turned into a string before mapping, and two or more clauses are
+            // wrapped in parentheses, like MakeBooleanQuery; negation applies to the whole group.
             var query = string.Join(joinOperator, values.Select(a => MapToSearchQuery(a.ToString())).Select(a => a.ToSearchQuery()));
+            if (values.Count() > 1)
+            {
+                query = "(" + query + ")";
+            }
+
             return new HawksearchSearchQuery()
-                .SetQuery(query);
+                .SetQuery(query)
+                .IsNot(not);
         }
 
         public SearchQuery MakeFunctionScoreQuery(SearchQuery searchQuery, List<ISearchScoreFunction> scoreFunctions, FunctionBoostMode boostMode)
@@ -229,6 +232,10 @@ namespace Jalnotec.Search.Hawksearch
             // One text-match clause per field, boosted fields first; analyzer, type, slop and
             // allMatch are not used.
             var q = string.Join(joinOperator, (fieldsWithBoost.Concat(fieldsWithoutBoost)).Select(field => new HawksearchSearchQuery().SetMatch(field, query)).Select(a => a.ToSearchQuery()));
+            if (fieldsWithBoost.Concat(fieldsWithoutBoost).Count() > 1)
+            {
+                q = "(" + q + ")";
+            }
             return new HawksearchSearchQuery()
                 .SetQuery(q);
         }
