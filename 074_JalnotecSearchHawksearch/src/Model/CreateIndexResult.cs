@@ -3,12 +3,12 @@ using Jalnotec.Search.Shared.Model;
 namespace Jalnotec.Search.Hawksearch.Model
 {
     /// <summary>
-    /// Adds read-only IndexName and IsValid to BaseIndex.
+    /// Adds IndexName and IsValid to BaseIndex.
     /// </summary>
     public class CreateIndexResult : BaseIndex
     {
-        public string IndexName { get; }
+        public string IndexName { get; set; }
 
-        public bool IsValid { get; }
+        public bool IsValid { get; set; }
     }
 }
