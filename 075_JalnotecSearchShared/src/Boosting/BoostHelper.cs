@@ -48,8 +48,9 @@ namespace Jalnotec.Search.Shared.Boosting
         public virtual float? GetBoostValue(string entityType, string query)
         {
             // SingleOrDefault throws if two boosts share the entity type and query. A missing
-            // boost yields 0, not null, because Convert.ToSingle turns null into 0.
-            return Convert.ToSingle(this.GetCachedSearchBoostTable().SingleOrDefault(b => b.EntityType.EqualsIgnoreCase(entityType) && b.Query.EqualsIgnoreCase(query))?.Value);
+            // boost yields null.
+            var boost = this.GetCachedSearchBoostTable().SingleOrDefault(b => b.EntityType.EqualsIgnoreCase(entityType) && b.Query.EqualsIgnoreCase(query));
+            return boost == null ? (float?)null : Convert.ToSingle(boost.Value);
         }
 
         private List<ISearchBoost> GetCachedSearchBoostTable()
