@@ -28,7 +28,7 @@ namespace Jalnotec.Search.Shared.DocumentTypes.Category.Index.Pipelines.Pipes.Ma
                             Type = "Boolean",
                             FieldType = "keyword",
                             IsQuery = false,
-                            Boost = ((int)parameter.SearchBoost.Value * 100),
+                            Boost = (int)(parameter.SearchBoost.Value * 100),
                         };
                         break;
                     case "Keyword":
@@ -38,7 +38,7 @@ namespace Jalnotec.Search.Shared.DocumentTypes.Category.Index.Pipelines.Pipes.Ma
                             Type = "String",
                             FieldType = "keyword",
                             Iterations = new[] { 1 },
-                            Boost = ((int)parameter.SearchBoost.Value * 100),
+                            Boost = (int)(parameter.SearchBoost.Value * 100),
                         };
                         break;
                     case "Number":
@@ -48,7 +48,7 @@ namespace Jalnotec.Search.Shared.DocumentTypes.Category.Index.Pipelines.Pipes.Ma
                             Type = "Single",
                             FieldType = "keyword",
                             IsQuery = false,
-                            Boost = ((int)parameter.SearchBoost.Value * 100),
+                            Boost = (int)(parameter.SearchBoost.Value * 100),
                             IgnoreMalformed = true,
                         };
                         break;
@@ -59,7 +59,7 @@ namespace Jalnotec.Search.Shared.DocumentTypes.Category.Index.Pipelines.Pipes.Ma
                             Type = "Datetime",
                             FieldType = "keyword",
                             Iterations = new[] { 1 },
-                            Boost = ((int)parameter.SearchBoost.Value * 100),
+                            Boost = (int)(parameter.SearchBoost.Value * 100),
                             IgnoreMalformed = true,
                         };
                         break;
@@ -70,7 +70,7 @@ namespace Jalnotec.Search.Shared.DocumentTypes.Category.Index.Pipelines.Pipes.Ma
                             Type = "String",
                             FieldType = "text",
                             Iterations = new[] { 1 },
-                            Boost = ((int)parameter.SearchBoost.Value * 100),
+                            Boost = (int)(parameter.SearchBoost.Value * 100),
                         };
                         // Blank analyzer names are left unset so the field keeps the index's
                         // default analyzer.

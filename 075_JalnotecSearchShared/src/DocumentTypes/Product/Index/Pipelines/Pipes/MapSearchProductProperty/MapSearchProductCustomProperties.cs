@@ -66,7 +66,7 @@ namespace Jalnotec.Search.Shared.DocumentTypes.Product.Index.Pipelines.Pipes.Map
                                         Type = "String",
                                         FieldType = "text",
                                         Iterations = new int[] { 1 },
-                                        Boost = (int)parameter.SearchBoost.Value * 100
+                                        Boost = (int)(parameter.SearchBoost.Value * 100)
                                     };
                                     if (!string.IsNullOrWhiteSpace(parameter.SearchBoost.IndexAnalyzer))
                                     {
@@ -90,7 +90,7 @@ namespace Jalnotec.Search.Shared.DocumentTypes.Product.Index.Pipelines.Pipes.Map
                                     Type = "Datetime",
                                     FieldType = "keyword",
                                     Iterations = new int[] { 1 },
-                                    Boost = (int)parameter.SearchBoost.Value * 100,
+                                    Boost = (int)(parameter.SearchBoost.Value * 100),
                                     IgnoreMalformed = true
                                 };
                             }
@@ -105,7 +105,7 @@ namespace Jalnotec.Search.Shared.DocumentTypes.Product.Index.Pipelines.Pipes.Map
                                 Type = "Single",
                                 FieldType = "keyword",
                                 IsQuery = false,
-                                Boost = (int)parameter.SearchBoost.Value * 100,
+                                Boost = (int)(parameter.SearchBoost.Value * 100),
                                 IgnoreMalformed = true
                             };
                         }
@@ -118,7 +118,7 @@ namespace Jalnotec.Search.Shared.DocumentTypes.Product.Index.Pipelines.Pipes.Map
                             Type = "String",
                             FieldType = "keyword",
                             Iterations = new int[] { 1 },
-                            Boost = (int)parameter.SearchBoost.Value * 100
+                            Boost = (int)(parameter.SearchBoost.Value * 100)
                         };
                     }
                 }
@@ -131,7 +131,7 @@ namespace Jalnotec.Search.Shared.DocumentTypes.Product.Index.Pipelines.Pipes.Map
                         Type = "Boolean",
                         FieldType = "keyword",
                         IsQuery = false,
-                        Boost = (int)parameter.SearchBoost.Value * 100
+                        Boost = (int)(parameter.SearchBoost.Value * 100)
                     };
                 }
             }
