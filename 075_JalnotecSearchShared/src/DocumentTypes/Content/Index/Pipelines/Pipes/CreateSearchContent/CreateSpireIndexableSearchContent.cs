@@ -125,14 +125,16 @@ namespace Jalnotec.Search.Shared.DocumentTypes.Content.Index.Pipelines.Pipes.Cre
                                 if (contextualValues.TryGetValue($"{languageId}|{deviceType}|{personaId}", out var value))
                                 {
                                     yield return (string)value;
-                                    // The first matching key ends the whole sequence, so no widget
-                                    // after this one adds text to the body.
-                                    yield break;
+                                    // The first matching key ends the search for this widget; later
+                                    // widgets still add their text to the body.
+                                    goto NextWidget;
                                 }
                             }
                         }
                     }
                 }
+
+                NextWidget:;
             }
         }
     }
