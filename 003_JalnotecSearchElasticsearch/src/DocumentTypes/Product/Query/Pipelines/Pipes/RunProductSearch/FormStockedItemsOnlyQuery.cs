@@ -52,10 +52,10 @@ namespace Jalnotec.Search.Elasticsearch.DocumentTypes.Product.Query.Pipelines.Pi
                     Operation.And);
 
             // Ship orders use the shipping warehouse and any other fulfillment method uses the
-            // pick-up warehouse. The chosen warehouse DTO must not be null.
+            // pick-up warehouse, or the shipping warehouse when no pick-up warehouse is chosen.
             var warehouseId = parameter.SiteContext.FulfillmentMethod == FulfillmentMethod.Ship.ToString()
                 ? parameter.SiteContext.WarehouseDto.Id
-                : parameter.SiteContext.PickUpWarehouseDto.Id;
+                : parameter.SiteContext.PickUpWarehouseDto?.Id ?? parameter.SiteContext.WarehouseDto.Id;
 
             var stockedAtWarehouseLevelProperty = $"{nameof(Jalnotec.Data.Entities.Product.IsStockedAtWarehouseLevel).ToCamelCase()}";
             var stockedWarehousesProperty = $"{nameof(ElasticsearchProduct.StockedWarehouses).ToCamelCase()}";

@@ -50,10 +50,10 @@ namespace Jalnotec.Search.Shared.DocumentTypes.Product.Query.Pipelines.Pipes.Run
 			});
 
 			// Shipping uses the site warehouse; any other fulfillment method falls back to the
-			// pick-up warehouse, whose Id is then read directly.
+			// pick-up warehouse, or to the site warehouse when no pick-up warehouse is chosen.
 			var warehouseId = parameter.SiteContext.FulfillmentMethod == FulfillmentMethod.Ship.ToString()
 				? parameter.SiteContext.WarehouseDto.Id
-				: parameter.SiteContext.PickUpWarehouseDto.Id;
+				: parameter.SiteContext.PickUpWarehouseDto?.Id ?? parameter.SiteContext.WarehouseDto.Id;
 
 			// Matches products tracked per warehouse only when the chosen warehouse appears in
 			// their StockedWarehouses list.
