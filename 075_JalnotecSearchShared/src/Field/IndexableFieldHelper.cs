@@ -64,7 +64,10 @@ namespace Jalnotec.Search.Shared.Field
                         Name = textAttribute.Name,
                         Type = "String",
                         FieldType = "text",
-                        Iterations = new[] { 1 }
+                        Iterations = new[] { 1 },
+                        Analyzer = textAttribute.Analyzer,
+                        SearchAnalyzer = textAttribute.SearchAnalyzer,
+                        StripHtml = textAttribute.StripHtml
                     };
                 }
 
