@@ -180,7 +180,7 @@ namespace Jalnotec.Spire
 
 			if (!this.pageService.AddPage(this.unitOfWorkFactory.GetUnitOfWork(), page, isVariant))
 			{
-				return this.Ok(new { Success = true });
+				return this.Ok(new { Success = false });
 			}
 
 			return this.Ok(new { });
@@ -197,7 +197,7 @@ namespace Jalnotec.Spire
 			}
 
 			if (page.TranslatableFields.TryGetValue("urlSegment", out var fields)
-				&& fields.Values.Any(v => SystemUris.Contains(v)))
+				&& fields.Values.Any(v => SystemUris.Contains(v as string)))
 			{
 				return new System.Web.Http.Results.BadRequestErrorMessageResult("urlSegment has reserved system value", this);
 			}
@@ -206,7 +206,7 @@ namespace Jalnotec.Spire
 
 			if (result == SavePageResult.DuplicateName || result == SavePageResult.DuplicateUrl)
 			{
-				return this.Ok(new { Success = true, DuplicateName = result == SavePageResult.DuplicateName, DuplicateUrl = result == SavePageResult.DuplicateUrl });
+				return this.Ok(new { Success = false, DuplicateName = result == SavePageResult.DuplicateName, DuplicateUrl = result == SavePageResult.DuplicateUrl });
 			}
 
 			if (result == SavePageResult.Success)
@@ -475,7 +475,7 @@ namespace Jalnotec.Spire
 
 			if (!this.pageService.SaveReorderPages(this.unitOfWorkFactory.GetUnitOfWork(), SiteContext.Current, pages))
 			{
-				return this.Ok(new { Success = true });
+				return this.Ok(new { Success = false });
 			}
 
 			return this.Ok(new { });
@@ -987,7 +987,10 @@ namespace Jalnotec.Spire
 					.Replace("[", "\\[")
 					.Replace("]", "\\]")
 					.Replace("(", "\\(")
-					.Replace(")", "\\)");
+					.Replace(")", "\\)")
+					.Replace("+", "\\+")
+					.Replace("*", "\\*")
+					.Replace("?", "\\?");
 
 				return Regex.IsMatch(item.Value, fixedValue, RegexOptions.IgnoreCase)
 					   || Regex.IsMatch(fixedItem, fixedValue, RegexOptions.IgnoreCase);
