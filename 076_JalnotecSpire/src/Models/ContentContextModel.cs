@@ -30,7 +30,7 @@ namespace Jalnotec.Spire.Models
 
         public override int GetHashCode()
         {
-            return (((this.LanguageId.GetHashCode() * 397) ^ (this.DeviceType != null ? this.DeviceType.GetHashCode() : 0)) * 397) ^ this.PersonaId.GetHashCode();
+            return (((this.LanguageId.GetHashCode() * 397) ^ (this.DeviceType != null ? StringComparer.OrdinalIgnoreCase.GetHashCode(this.DeviceType) : 0)) * 397) ^ this.PersonaId.GetHashCode();
         }
 
         public override string ToString()

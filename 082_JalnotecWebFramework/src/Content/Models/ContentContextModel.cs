@@ -46,7 +46,7 @@ namespace Jalnotec.WebFramework.Content.Models
 
         public override int GetHashCode()
         {
-            return (LanguageId.GetHashCode() * 397 ^ (DeviceType != null ? DeviceType.GetHashCode() : 0)) * 397 ^ PersonaId.GetHashCode();
+            return (LanguageId.GetHashCode() * 397 ^ (DeviceType != null ? StringComparer.OrdinalIgnoreCase.GetHashCode(DeviceType) : 0)) * 397 ^ PersonaId.GetHashCode();
         }
 
         public Guid LanguageId { get; set; }

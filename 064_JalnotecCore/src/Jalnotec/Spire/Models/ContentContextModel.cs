@@ -32,9 +32,7 @@ namespace Jalnotec.Spire.Models
             {
                 var hashCode = LanguageId.GetHashCode();
 
-                // Hashes the device type with case intact while Equals ignores case, so contexts
-                // that differ only in case are equal but can hash differently.
-                hashCode = (hashCode * 397) ^ (DeviceType != null ? DeviceType.GetHashCode() : 0);
+                hashCode = (hashCode * 397) ^ (DeviceType != null ? StringComparer.OrdinalIgnoreCase.GetHashCode(DeviceType) : 0);
                 hashCode = (hashCode * 397) ^ PersonaId.GetHashCode();
 
                 return hashCode;
