@@ -69,11 +69,10 @@ namespace Jalnotec.Spire.NavigationFilters
         private NavigationFilterResult CheckAvailabilityForUser(NavigationFilterParameter parameter, UserProfileDto userProfileDto)
         {
             var rolesForUser = this.authenticationService.Value.GetRolesForUser(userProfileDto.UserName);
-            // Users not allowed on this website get null here, so the role checks are skipped for
-            // them.
+            // Users not allowed on this website get not found here, before the role checks.
             if (!this.userProfileUtilities.Value.IsAllowedForWebsite(userProfileDto, parameter.SiteContext.WebsiteDto))
             {
-                return null;
+                return NotFoundResult();
             }
 
             // An empty or null role list means no restriction. Role names compare
