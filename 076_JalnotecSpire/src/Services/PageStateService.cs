@@ -82,7 +82,7 @@ namespace Jalnotec.Spire.Services
             // query for the latest published one.
             var publishedPage = pages.FirstOrDefault(o => o.PublishOn.HasValue && !o.IsRollback) ??
                                     pageVersionRepository.GetTable()
-                                        .Where(o => o.PageId == pageId && o.PublishOn != null)
+                                        .Where(o => o.PageId == pageId && o.PublishOn != null && !o.IsRollback)
                                         .OrderByDescending(o => o.PublishOn)
                                         .ThenByDescending(o => o.CreatedOn)
                                         .Include(o => o.Page).ThenInclude(p => p.Node)
@@ -281,7 +281,9 @@ namespace Jalnotec.Spire.Services
             {
                 // Contexts with a null language, such as the general one, are never removed. Any
                 // other context that is neither published nor drafted any longer is deleted.
-                if (context.LanguageId == null || fieldsWithDraftChanged.Contains(context) || fieldsWithDraftUpdated.Contains(context))
+                // Contexts outside a partial publish are left as they are.
+                if (context.LanguageId == null || fieldsWithDraftChanged.Contains(context) || fieldsWithDraftUpdated.Contains(context) ||
+                    (publishContexts != null && !publishContexts.Any(c => (c.DeviceType ?? string.Empty) == (context.DeviceType ?? string.Empty) && c.LanguageId == context.LanguageId && c.PersonaId == context.PersonaId)))
                 {
                     continue;
                 }
