@@ -122,9 +122,10 @@ namespace Jalnotec.Spire.Services
 				neededNodeIds.Add(pageState.ParentNodeId.Value);
 			}
 
-			// May return nodes that also matched. The result can then hold the same NodeId twice,
-			// once marked NonMatching.
-			var additionalPageStates = (from o in unitOfWork.GetRepository<PageState>().GetTable() where neededNodeIds.Contains(o.NodeId) select o).ToList();
+			// Nodes that already matched are left out, so each NodeId appears only once in the
+			// result.
+			neededNodeIds.ExceptWith(matches);
+			var additionalPageStates = (from o in unitOfWork.GetRepository<PageState>().GetTable() where neededNodeIds.Contains(o.NodeId) && (o.WebsiteId == websiteId || (o.WebsiteId == null && o.Type == "SharedContent")) select o).ToList();
 
 			var matchingPages = pageRepository.GetTableAsNoTracking().WhereContains(o => o.Id, pageStates.Select(p => p.PageId)).ToDictionary(o => o.Id);
 			var extraPages = pageRepository.GetTableAsNoTracking().WhereContains(o => o.Id, additionalPageStates.Select(p => p.PageId)).ToDictionary(o => o.Id);
