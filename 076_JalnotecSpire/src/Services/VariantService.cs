@@ -237,7 +237,7 @@ namespace Jalnotec.Spire.Services
 
                     if (latestVariantPageVersion != null && defaultPage != null)
                     {
-                        var latestDefaultPageVersion = pageVersionsRepository.GetTableAsNoTracking().Where(o => o.PageId == defaultPage.Id).OrderByDescending(o => o.PublishOn ?? DateTimeOffset.MaxValue).FirstOrDefault();
+                        var latestDefaultPageVersion = pageVersionsRepository.GetTable().Where(o => o.PageId == defaultPage.Id).OrderByDescending(o => o.PublishOn ?? DateTimeOffset.MaxValue).FirstOrDefault();
 
                         if (latestDefaultPageVersion != null)
                         {
