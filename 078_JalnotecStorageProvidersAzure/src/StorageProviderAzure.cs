@@ -146,6 +146,7 @@ namespace Jalnotec.StorageProviders.Azure
             {
                 // Any blob under the prefix, the marker included, counts as an existing folder.
                 // Every failure is reported as false.
+                path = NormalizeFolderPath(path);
                 if (container.GetBlobsByHierarchy(delimiter: "/", prefix: path).Any())
                 {
                     return false;
