@@ -75,6 +75,8 @@ WriteLiteral("</button>\r\n        <button");
 
 WriteLiteral(" class=\"button secondary\"");
 
+WriteLiteral(" type=\"button\"");
+
 WriteLiteral(" ng-click=\"vm.decode()\"");
 
 WriteLiteral(">");
