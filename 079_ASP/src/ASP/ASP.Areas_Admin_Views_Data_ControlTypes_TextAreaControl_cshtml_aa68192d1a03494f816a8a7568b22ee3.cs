@@ -55,7 +55,7 @@ namespace ASP {
                         WriteAttributeTo(__razor_template_writer, "max-rows", Tuple.Create("\r\n                                  max-rows=\"", 1935), Tuple.Create("\"", 2012), Tuple.Create(Tuple.Create("", 1981), Tuple.Create<System.Object, System.Int32>(Model.ControlType.MaxRows, 1981), false));
                         WriteAttributeTo(__razor_template_writer, "ng-model", Tuple.Create("\r\n                                  ng-model=\"", 2013), Tuple.Create("\"", 2091), Tuple.Create(Tuple.Create("", 2059), Tuple.Create<System.Object, System.Int32>(Model.EditPageModelBinding, 2059), false));
                         WriteLiteralTo(__razor_template_writer, "\r\n                                  ");
-                        WriteTo(__razor_template_writer, !regExp.IsBlank() ? "pattern=" + regExp : "");
+                        WriteLiteralTo(__razor_template_writer, !regExp.IsBlank() ? "pattern=\"" + System.Web.HttpUtility.HtmlAttributeEncode(regExp) + "\"" : "");
                         WriteLiteralTo(__razor_template_writer, "\r\n");
                         WriteTo(__razor_template_writer, maxLength > 0 ? "maxlength=" + maxLength : "");
                         WriteLiteralTo(__razor_template_writer, "\r\n");

@@ -60,7 +60,7 @@ namespace ASP {
                         WriteTo(__razor_template_writer, Model.Id);
                         WriteLiteralTo(__razor_template_writer, "\"");
                         WriteLiteralTo(__razor_template_writer, "\r\n                               ");
-                        WriteTo(__razor_template_writer, !regExp.IsBlank() ? "pattern=" + regExp : "");
+                        WriteLiteralTo(__razor_template_writer, !regExp.IsBlank() ? "pattern=\"" + System.Web.HttpUtility.HtmlAttributeEncode(regExp) + "\"" : "");
                         WriteLiteralTo(__razor_template_writer, "\r\n");
                         WriteTo(__razor_template_writer, maxLength > 0 ? "maxlength=" + maxLength : "");
                         WriteLiteralTo(__razor_template_writer, "\r\n");

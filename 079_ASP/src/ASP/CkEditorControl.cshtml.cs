@@ -92,7 +92,7 @@ WriteLiteralTo(__razor_template_writer, "\r\n                              ng-if
 
 WriteLiteralTo(__razor_template_writer, "\r\n                              ");
 
-WriteTo(__razor_template_writer, !regExp.IsBlank() ? "pattern=" + regExp : "");
+WriteLiteralTo(__razor_template_writer, !regExp.IsBlank() ? "pattern=\"" + HttpUtility.HtmlAttributeEncode(regExp) + "\"" : "");
 
 WriteLiteralTo(__razor_template_writer, "\r\n");
 

@@ -273,7 +273,7 @@ WriteLiteralTo(__razor_template_writer, "\r\n                   ");
 
             
             #line 49 "..\..\Areas\Admin\Views\Data\ControlTypes\Image360PickerControl.cshtml"
-                Write(!regExp.IsBlank() ? "pattern=" + regExp : "");
+                WriteLiteral(!regExp.IsBlank() ? "pattern=\"" + HttpUtility.HtmlAttributeEncode(regExp) + "\"" : "");
 
             
             #line default
