@@ -249,7 +249,7 @@ WriteLiteral(">");
 
             
             #line 245 "..\..\Areas\ContentAdmin\Views\PredefinedContent\Edit.cshtml"
-                                                                              Write(Html.Raw(Model.HtmlContent));
+                                                                              Write(Model.HtmlContent);
 
             
             #line default
