@@ -101,6 +101,23 @@ namespace Jalnotec.Tests.Catalog
             Assert.Equal(ResultCode.Error, again.ResultCode);
         }
 
+        /// <summary>POST api/v1/vmiLocations with a primary location: another customer's primary location stays primary.</summary>
+        [Fact]
+        public void ANewPrimaryLocation_LeavesAnotherCustomersPrimaryLocationPrimary()
+        {
+            var unitOfWork = TestDatabase.UnitOfWork();
+            var other = new Customer { CustomerNumber = "W" + this.key, CompanyName = "Other Co", IsBillTo = true, IsShipTo = true, IsActive = true };
+            var otherLocation = new VmiLocation { Customer = other, Name = "Other " + this.key, IsPrimaryLocation = true };
+            unitOfWork.GetRepository<VmiLocation>().Insert(otherLocation);
+            unitOfWork.Save();
+            var billTo = this.SignedIn();
+
+            var added = TestDatabase.Locator.GetInstance<IVmiLocationService>().AddVmiLocation(new AddVmiLocationParameter(new VmiLocationModel { Name = "Main " + this.key, BillToId = billTo.Id, IsPrimaryLocation = true }));
+
+            Assert.True(added.ResultCode == ResultCode.Success, added.SubCode + " " + added.Message);
+            Assert.True(TestDatabase.UnitOfWork().GetRepository<VmiLocation>().Get(otherLocation.Id).IsPrimaryLocation);
+        }
+
         /// <summary>GET api/v1/vmiLocations/{id} (and the bins, notes and removal that read a location by it).</summary>
         [Fact]
         public void ALocation_IsReadByItsOwnId_AndAnUnknownIdIsNotFound()
