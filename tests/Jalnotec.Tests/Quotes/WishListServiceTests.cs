@@ -168,5 +168,17 @@ namespace Jalnotec.Tests.Quotes
             Assert.Equal(ResultCode.Success, service.RemoveWishList(new RemoveWishListParameter(list.Id)).ResultCode);
             Assert.False(TestDatabase.UnitOfWork().GetRepository<WishList>().GetTable().Any(o => o.Id == list.Id));
         }
+
+        [Fact]
+        public void ATagSentTwiceInOneRequest_IsStoredOnce()
+        {
+            var service = SignedIn(NewUser());
+            var list = service.AddWishList(new AddWishListParameter { Name = "Tagged" }).WishList;
+
+            var added = service.AddWishListTagCollection(new AddWishListTagCollectionParameter { WishListId = list.Id, AddWishListTagParameterCollection = new[] { new AddWishListTagParameter { Tag = "Urgent" }, new AddWishListTagParameter { Tag = "urgent" } } });
+
+            Assert.Equal(ResultCode.Success, added.ResultCode);
+            Assert.Equal(1, TestDatabase.UnitOfWork().GetRepository<UserProfileWishListTag>().GetTable().Count(o => o.WishListId == list.Id));
+        }
     }
 }
