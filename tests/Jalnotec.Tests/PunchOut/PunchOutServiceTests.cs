@@ -197,6 +197,7 @@ namespace Jalnotec.Tests.PunchOut
 
             Assert.True(answered.ResultCode == ResultCode.Success, answered.Message);
             Assert.True(string.IsNullOrEmpty(answered.ErrorMessage), answered.ErrorMessage);
+            Assert.StartsWith("<?xml version=\"1.0\" encoding=\"utf-8\"?>", answered.Xml); // the reply is sent as UTF-8
             var orderId = answered.PunchOutOrderRequest.CustomerOrder.Id;
             var order = TestDatabase.UnitOfWork().GetRepository<CustomerOrder>().Get(orderId);
             Assert.Equal(new[] { (product.Id, 2m) }, order.OrderLines.Select(o => (o.ProductId, o.QtyOrdered)));
@@ -225,6 +226,7 @@ namespace Jalnotec.Tests.PunchOut
             }
 
             Assert.True(answer.Contains("<Status code=\"200\""), answer);
+            Assert.StartsWith("<?xml version=\"1.0\" encoding=\"utf-8\"?>", answer);
             var request = TestDatabase.UnitOfWork().GetRepository<PunchOutOrderRequest>().GetTable().Single(o => o.UserProfile.UserName == this.buyer);
             Assert.Equal(new[] { (product.Id, 2m) }, request.CustomerOrder.OrderLines.Select(o => (o.ProductId, o.QtyOrdered)));
             Assert.Equal("Completed", request.Status); // no warning: the product is visible
@@ -240,6 +242,8 @@ namespace Jalnotec.Tests.PunchOut
 
             Assert.True(answered.ResultCode == ResultCode.Success, answered.Message);
             Assert.Contains($"<Transaction requestName=\"PunchOutSetupRequest\"><URL>https://{this.buyer}.example/api/v1/punchout/setuprequest</URL>", answered.Xml.Replace("\r", string.Empty).Replace("\n", string.Empty).Replace("  ", string.Empty));
+            // The profile stands beside its status in the response, not inside it.
+            Assert.Equal("Response", System.Xml.Linq.XDocument.Load(System.Xml.XmlReader.Create(new StringReader(answered.Xml), new System.Xml.XmlReaderSettings { DtdProcessing = System.Xml.DtdProcessing.Ignore })).Descendants("ProfileResponse").Single().Parent.Name.LocalName);
         }
             [Fact]
         public void TheSetupRequestHandlersService_AnswersTheStartUrl()
