@@ -54,5 +54,21 @@ namespace Jalnotec.Tests.Content
             Assert.Null(Open("MyListDetailPage"));
             Assert.Equal(HttpStatusCode.Found, Open("AccountSettingsPage").StatusCode);
         }
+
+        /// <summary>
+        /// A signed-in user whose profile is not on the current website does not open a role-restricted page.
+        /// </summary>
+        [Fact]
+        public void ASignedInUserOfAnotherWebsite_DoesNotOpenARoleRestrictedPage()
+        {
+            var filter = (IsAuthorizedNavigationFilter)TestDatabase.Locator.GetInstance<INavigationFilter>("IsAuthorizedNavigationFilter");
+            filter.Properties = new IsAuthorizedProperties { AllowedRoles = new[] { "Administrator" } };
+            var siteContext = new Mock<ISiteContext>();
+            siteContext.Setup(o => o.WebsiteDto).Returns(new WebsiteDto { Id = Guid.NewGuid() });
+            siteContext.Setup(o => o.UserProfileDto).Returns(new UserProfileDto { UserName = "other" + Guid.NewGuid().ToString("N").Substring(0, 8) });
+
+            var result = filter.Apply(new NavigationFilterParameter { SiteContext = siteContext.Object, Url = "/Admin", Type = NavigationFilterType.RetrievingPage, Page = new PageModel { Type = "ContentPage" } });
+            Assert.Equal(HttpStatusCode.NotFound, result?.StatusCode);
+        }
     }
 }
