@@ -51,6 +51,8 @@ namespace Jalnotec.Tests.Plugins
 
         private readonly List<Guid> restricted = new List<Guid>();
 
+        private ContentMode contentMode = ContentMode.Viewing;
+
         private Promotion Promotion(string code, params PromotionResult[] results)
         {
             var promotion = new Promotion { Id = Guid.NewGuid(), PromoCode = code, IsLive = true, ActivateOn = DateTimeOffset.Now.AddDays(-1) };
@@ -143,7 +145,7 @@ namespace Jalnotec.Tests.Plugins
                         unitOfWorkFactory,
                         rules,
                         new PromotionResultServiceFactory(services.Object, unitOfWorkFactory),
-                        Mock.Of<IContentModeProvider>(o => o.CurrentContentMode == ContentMode.Viewing),
+                        Mock.Of<IContentModeProvider>(o => o.CurrentContentMode == this.contentMode),
                         checkout.Object,
                         Mock.Of<IProductUtilities>());
                     engine.ApplyPromotions(order);
@@ -165,6 +167,17 @@ namespace Jalnotec.Tests.Plugins
             var retail = this.Apply(this.Order("Retail"));
             Assert.Equal(20m, retail.OrderLines.Single().UnitNetPrice);
             Assert.Empty(retail.CustomerOrderPromotions);
+        }
+
+        [Fact]
+        public void PromotionNotLive_IsNotApplied_OnTheLiveSite()
+        {
+            this.Promotion(string.Empty, new PromotionResult { PromotionResultType = "DiscountProduct", Product = this.bolt, Amount = 10, IsPercent = true }).IsLive = false;
+            this.contentMode = ContentMode.Live;
+
+            var dealer = this.Apply(this.Order("Dealer"));
+            Assert.Equal(20m, dealer.OrderLines.Single().UnitNetPrice);
+            Assert.Empty(dealer.CustomerOrderPromotions);
         }
 
         [Fact]
