@@ -187,6 +187,7 @@ namespace Jalnotec.Tests.Plugins
         [InlineData(true, "U|2", 2.341, 2.35)]
         [InlineData(true, "D|1", 2.39, 2.3)]
         [InlineData(true, "N|1", 2.35, 2.4)]
+        [InlineData(false, "U|1", 12341, 12400)]
         [InlineData(false, "N|1", 12345, 12300)]
         [InlineData(false, "D", 12999, 12000)]
         [InlineData(false, "", 2.341, 2.341)]
