@@ -3,6 +3,7 @@ namespace Jalnotec.Tests.Plugins
     using System;
     using System.Collections.Generic;
     using System.Linq;
+    using Jalnotec.Core.ApplicationDictionary;
     using Jalnotec.Core.Interfaces.Data;
     using Jalnotec.Core.Interfaces.Plugins.Caching;
     using Jalnotec.Core.Plugins.RulesEngine;
@@ -90,6 +91,21 @@ namespace Jalnotec.Tests.Plugins
             this.retailer.CustomerType = "Dealer";
             Assert.True(engine.Execute(product, new List<object> { this.retailer }));
             Assert.True(engine.Execute(new Product { Id = Guid.NewGuid() }, new List<object> { this.retailer }));
+        }
+
+        [Fact]
+        public void CustomPropertyClause_ComparesTheValueOfTheNamedProperty()
+        {
+            var definitions = Mock.Of<IEntityDefinitionProvider>(o => o.GetByNameForRoles("Customer", It.IsAny<List<string>>()) == new EntityDefinitionDto("Jalnotec.Data.Entities.Customer") { Properties = { new PropertyDefinitionDto("System.String") { Name = "Region" } } });
+            var criteriaTypes = Mock.Of<ICriteriaTypeFactory>(o => o.GetCriteriaType("CustomProperty") == new CriteriaTypeCustomProperty(Mock.Of<IUnitOfWorkFactory>(), definitions, Mock.Of<IEnumModelProvider>(), null, null));
+            var clause = Clause("Customer", "Region", "EqualTo", "North");
+            clause.CriteriaType = "CustomProperty";
+            var product = new Product { Id = Guid.NewGuid(), RuleManager = Rules(clause) };
+            this.dealer.CustomProperties.Add(new CustomProperty { ParentId = this.dealer.Id, Name = "Region", Value = "North" });
+            var engine = new RulesEngine(criteriaTypes, this.RequestCache());
+
+            Assert.True(engine.Execute(product, new List<object> { this.dealer }));
+            Assert.False(engine.Execute(product, new List<object> { this.retailer }));
         }
 
         [Fact]
