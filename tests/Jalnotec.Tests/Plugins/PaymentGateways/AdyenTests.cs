@@ -70,5 +70,18 @@ namespace Jalnotec.Tests.Plugins.PaymentGateways
             Assert.False(declined.Success);
             Assert.Equal("Refused", declined.ResponseMessages.Single());
         }
+
+        [Fact]
+        public void AYenAuthorization_IsSentInWholeYen()
+        {
+            this.fixture.StandIn.SetApproving(true);
+            var payment = GatewayStandInFixture.Payment(TransactionType.Authorization, "4111111111111111", 2500m);
+            payment.CurrencyCode = "JPY";
+
+            var authorization = this.gateway.SubmitTransaction(payment);
+
+            // The yen has no minor unit: 2500 goes out as value 2500, which the stand-in reads as hundredths.
+            Assert.Equal(25m, this.fixture.StandIn.Transactions[authorization.ResponseToken]);
+        }
     }
 }
