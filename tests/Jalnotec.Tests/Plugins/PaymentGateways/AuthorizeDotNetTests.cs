@@ -64,5 +64,20 @@ namespace Jalnotec.Tests.Plugins.PaymentGateways
             Assert.True(this.gateway.RemoveStoredPaymentProfile(remove).Success);
             Assert.False(this.gateway.RemoveStoredPaymentProfile(remove).Success);
         }
+
+        [Fact]
+        public void ACardTheGatewayRejects_IsNotStored_AndASaleWithoutTheTransactionKey_FailsWithTheGatewaysMessage()
+        {
+            this.fixture.StandIn.SetApproving(true);
+            var rejected = this.gateway.StorePaymentProfile(new StorePaymentProfileParameter { CustomerNumber = "C101", CreditCard = GatewayStandInFixture.Card("4111"), BillToAddress = GatewayStandInFixture.Address(), CurrencyCode = "USD" });
+            Assert.False(rejected.Success);
+
+            var settings = Mock.Of<AuthorizeDotNetSettings>(o => o.MerchantId == "api-login");
+            var tokenEx = GatewayStandInFixture.TokenEx();
+            var unconfigured = new PaymentGatewayAuthorizeDotNet(settings, tokenEx, Mock.Of<IHttpContextAccessor>(), new AuthorizeDotNetClient(settings, tokenEx, new HttpClientProvider()));
+            var sale = unconfigured.SubmitTransaction(GatewayStandInFixture.Payment(TransactionType.Sale, "4111111111111111", 5m));
+            Assert.False(sale.Success);
+            Assert.Contains("User authentication failed", sale.ResponseMessages.Single());
+        }
     }
 }
