@@ -26,6 +26,7 @@ namespace Jalnotec.Tests.Search
     using Jalnotec.Search.ElasticsearchNext.Client;
     using Jalnotec.Search.ElasticsearchNext.DocumentTypes.Content;
     using Jalnotec.Search.ElasticsearchNext.DocumentTypes.Product;
+    using Jalnotec.Search.ElasticsearchNext.DocumentTypes.DynamicPersonalizationEvent;
     using Jalnotec.Search.ElasticsearchNext.TokenFilters;
     using Jalnotec.Core.SystemSetting.Groups.Search;
     using Jalnotec.Core.Interfaces.Plugins.Caching;
@@ -516,6 +517,37 @@ namespace Jalnotec.Tests.Search
 
             var found = new ElasticsearchClient().NestElasticClient("product").Search<ElasticsearchProduct>(s => s.Query(q => q.Term(t => t.Field("erpNumber").Value(erpNumber))));
             Assert.Contains(found.Documents, o => o.ProductId == saw.Id);
+        }
+
+        [Fact]
+        public void RebuildOfAllIndexes_KeepsTheRecordedPersonalizationEvents()
+        {
+            var unitOfWork = TestDatabase.UnitOfWork();
+            UseElasticsearchNext(unitOfWork);
+            var language = FirstLanguage(unitOfWork);
+            unitOfWork.Save();
+            TestDatabase.Locator.GetInstance<ISystemSettingProvider>().ClearCache();
+
+            var siteContext = new Mock<ISiteContext>();
+            siteContext.Setup(o => o.LanguageDto).Returns(new LanguageDto(language));
+            TestDatabase.CacheManager.Setup(o => o.GetEntityListCacheValue<Persona, PersonaDto>()).Returns(new[] { new PersonaDto { Id = Guid.NewGuid(), Name = "Default", IsDefault = true } });
+            var siteContextService = Mock.Get(TestDatabase.Locator.GetInstance<ISiteContextService>("NonHttpSiteContextService"));
+            siteContextService.Setup(o => o.GetSiteContext()).Returns(siteContext.Object);
+            var events = new ElasticsearchClient().NestElasticClient("dynamicpersonalizationevent");
+            var visit = new ElasticsearchDynamicPersonalizationEvent { Id = Guid.NewGuid(), SessionId = "s1", Time = DateTimeOffset.Now };
+            try
+            {
+                var builder = TestDatabase.Locator.GetInstance<ISearchIndexBuilder>("SearchGeneral_SearchIndexerName_ElasticsearchNext");
+                builder.Build(null, false);
+                events.Index(visit, o => o.Refresh(Elasticsearch.Net.Refresh.True));
+                builder.Build(null, false);
+            }
+            finally
+            {
+                siteContextService.Reset();
+            }
+
+            Assert.True(events.Get<ElasticsearchDynamicPersonalizationEvent>(visit.Id).Found);
         }
     }
 }
