@@ -196,7 +196,7 @@ namespace Jalnotec.PaymentGateway.Adyen
                 Amount = new Amount
                 {
                     Currency = parameter.CurrencyCode,
-                    Value = (long)(parameter.Amount * (int)Math.Pow(10, GetCurrencyDecimals(parameter.CurrencyCode)))
+                    Value = ToMinorUnits(parameter.Amount, parameter.CurrencyCode)
                 },
                 BillingAddress = GetAddress(parameter.BillToAddress),
                 DeliveryAddress = GetAddress(parameter.ShipToAddress),
@@ -242,7 +242,7 @@ namespace Jalnotec.PaymentGateway.Adyen
                 Amount = new Amount
                 {
                     Currency = parameter.CurrencyCode,
-                    Value = (long)(parameter.Amount * (int)Math.Pow(10, GetCurrencyDecimals(parameter.CurrencyCode)))
+                    Value = ToMinorUnits(parameter.Amount, parameter.CurrencyCode)
                 },
                 BillingAddress = GetAddress(parameter.BillToAddress),
                 DeliveryAddress = GetAddress(parameter.ShipToAddress),
@@ -320,7 +320,7 @@ namespace Jalnotec.PaymentGateway.Adyen
                 request.ModificationAmount = new Amount
                 {
                     Currency = parameter.CurrencyCode,
-                    Value = (long)(parameter.Amount * (int)Math.Pow(10, GetCurrencyDecimals(parameter.CurrencyCode)))
+                    Value = ToMinorUnits(parameter.Amount, parameter.CurrencyCode)
                 };
             }
 
@@ -672,6 +672,14 @@ namespace Jalnotec.PaymentGateway.Adyen
 
         #endregion
         #region Private Methods
+
+        /// <summary>
+        /// The amount in the currency's minor unit, e.g. 10.50 USD gives 1050 and 2500 JPY gives 2500.
+        /// </summary>
+        private static long ToMinorUnits(decimal amount, string currencyCode)
+        {
+            return (long)(amount * (int)Math.Pow(10, GetCurrencyDecimals(currencyCode)));
+        }
 
         private static int GetCurrencyDecimals(string currencyCode)
         {

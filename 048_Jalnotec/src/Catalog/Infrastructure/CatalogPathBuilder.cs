@@ -101,16 +101,11 @@ namespace Jalnotec.Catalog.Infrastructure
 
         public string MakeCanonicalProductUrlPath(string productUrlSegment, Language? language = null)
         {
+            // A segment that matches no product is used as it is.
             var product = unitOfWork.GetRepository<Product>().GetTable().FirstOrDefault(p => p.UrlSegment == productUrlSegment);
-            if (product == null)
-            {
-                var microsite = pathBuilderUtilities.GetMicrosite();
-                return (microsite.IsBlank() ? "/" : "/" + microsite + "/")
-                    + (pathBuilderUtilities.GetProductRootPath(language).IsBlank() ? string.Empty : pathBuilderUtilities.GetProductRootPath(language) + "/")
-                    + productUrlSegment;
-            }
-
-            return MakeCanonicalProductUrlPath(product, pathBuilderUtilities.GetMicrosite(), language);
+            return product == null
+                ? MakeProductUrlPath(pathBuilderUtilities.GetMicrosite(), productUrlSegment, language)
+                : MakeCanonicalProductUrlPath(product, pathBuilderUtilities.GetMicrosite(), language);
         }
 
         public string MakeCanonicalProductUrlPath(Product product, Language? language = null)
@@ -120,11 +115,18 @@ namespace Jalnotec.Catalog.Infrastructure
 
         public string MakeCanonicalProductUrlPath(Product product, string? micrositeOverride, Language? language = null)
         {
-            // A blank product root leaves the segment directly under the microsite prefix, as in
-            // "/shop/widget".
-            return (micrositeOverride.IsBlank() ? "/" : "/" + micrositeOverride + "/")
+            return MakeProductUrlPath(micrositeOverride, this.TranslateProductUrlSegment(product, language), language);
+        }
+
+        /// <summary>
+        /// A blank product root leaves the segment directly under the microsite prefix, as in
+        /// "/shop/widget".
+        /// </summary>
+        private string MakeProductUrlPath(string? microsite, string? urlSegment, Language? language)
+        {
+            return (microsite.IsBlank() ? "/" : "/" + microsite + "/")
                 + (pathBuilderUtilities.GetProductRootPath(language).IsBlank() ? string.Empty : pathBuilderUtilities.GetProductRootPath(language) + "/")
-                + this.TranslateProductUrlSegment(product, language);
+                + urlSegment;
         }
 
         /// <summary>

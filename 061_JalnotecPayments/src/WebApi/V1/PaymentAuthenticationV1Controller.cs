@@ -263,6 +263,7 @@ namespace Jalnotec.Payments.WebApi.V1 {
         /// <param name="currency">The ISO 3 currency code. (USD, CAD)</param>
         private string NormalizeAmount(string inputAmount, string currency) {
             string input = inputAmount;
+            var digits = Convert.ToInt32(IsoCurrency.FromCode(currency ?? "USD").DecimalDigits);
 
             // check to see if the amount has a decimal point in it.
             if (inputAmount.Contains(".")) {
@@ -270,15 +271,12 @@ namespace Jalnotec.Payments.WebApi.V1 {
                 input = inputAmount.Replace(".", string.Empty);
 
                 var fractionDigits = inputAmount.Length - inputAmount.IndexOf('.') - 1;
-                var digits = Convert.ToInt32(IsoCurrency.FromCode(currency ?? "USD").DecimalDigits);
 
                 // pad with 0's up to the currency's decimal digits
                 for (var i = fractionDigits; i < digits; i++) {
                     input += "0";
                 }
             } else {
-                var digits = Convert.ToInt32(IsoCurrency.FromCode(currency ?? "USD").DecimalDigits);
-
                 // pad with 0's
                 for (var i = 0; i < digits; i++) {
                     input += "0";

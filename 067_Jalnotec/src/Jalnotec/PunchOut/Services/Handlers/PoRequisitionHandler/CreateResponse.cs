@@ -1,6 +1,5 @@
 using System;
 using System.Globalization;
-using System.IO;
 using System.Linq;
 using System.Net;
 using System.Text;
@@ -186,15 +185,6 @@ namespace Jalnotec.PunchOut.Services.Handlers.PoRequisitionHandler
             stringBuilder.Append("</form></body></html>");
 
             return stringBuilder.ToString();
-        }
-
-        private sealed class Utf8StringWriter : StringWriter
-        {
-            public Utf8StringWriter(StringBuilder stringBuilder) : base(stringBuilder, CultureInfo.InvariantCulture)
-            {
-            }
-
-            public override Encoding Encoding => Encoding.UTF8;
         }
     }
 }
