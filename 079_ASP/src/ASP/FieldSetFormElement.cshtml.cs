@@ -87,7 +87,7 @@ WriteLiteral("                    ");
 
             
             #line 14 "..\..\Areas\Admin\Views\FormBuilder\FormElements\FieldSetFormElement.cshtml"
-               Write(Html.Raw(Model.Legend));
+               Write(Html.Raw(TS.Invoke(Model.Legend.GetTranslatedHtml())));
 
 #line default
 #line hidden
