@@ -1974,7 +1974,7 @@ WriteLiteralTo(__razor_template_writer, "\r\n        });\r\n\r\n        jalnotec
 
             
             #line 483 "/Areas/ContentAdmin/Views/Shell/Index.cshtml"
-WriteTo(__razor_template_writer, Html.Raw(JsonConvert.SerializeObject(Model, new JsonSerializerSettings { StringEscapeHandling = StringEscapeHandling.EscapeHtml }).Replace("'", "\\'")));
+WriteTo(__razor_template_writer, Html.Raw(JsonConvert.SerializeObject(Model, new JsonSerializerSettings { StringEscapeHandling = StringEscapeHandling.EscapeHtml }).Replace("\\", "\\\\").Replace("'", "\\'")));
 
             
             #line default
