@@ -407,7 +407,7 @@ namespace ASP
             WriteLiteral(" ng-if=\"vm.isInvalidSecurityCode\"");
             WriteLiteral(" class=\"tokenex-error\"");
             WriteLiteral(">[% translate 'Security code is invalid.' %]</label>\r\n                                </span>\r\n                                <span");
-            WriteLiteral(" ng-if=\"!vm.useTokenExGateway && !vm.bypassCvvForSavedCards\"");
+            WriteLiteral(" ng-if=\"!vm.useTokenExGateway\"");
             WriteLiteral(">\r\n                                    <input");
             WriteLiteral(" id=\"securityCode\"");
             WriteLiteral(" name=\"securityCode\"");
