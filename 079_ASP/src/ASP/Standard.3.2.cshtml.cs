@@ -118,9 +118,9 @@ WriteLiteral(" class=\"row order-details\"");
 
 WriteLiteral(">\r\n            <braretia-cart-lines");
 
-WriteLiteral(" cart=\"vm.cart\"\r\n                            include-inventory=\"true\"\r\n       " +
+WriteLiteral(" cart=\"vm.cart\"\r\n                            include-inventory=\"vm.showInventoryAvailability\"\r\n       " +
                           "                     show-add-to-list=\"true\"\r\n                       " +
-                          "     include-quote-required=\"vm.showInventoryAvailability\"\r\n            " +
+                          "     include-quote-required=\"true\"\r\n            " +
                           "                failed-to-get-real-time-inventory=\"vm.failedToGetRealTime" +
                           "Inventory\"");
 
