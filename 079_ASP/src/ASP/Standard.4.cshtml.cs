@@ -376,7 +376,7 @@ WriteLiteral(" type=\"text/ng-template\"");
 
 WriteLiteral(" id=\"/PartialViews/Catalog-CrossSellCarousel\"");
 
-WriteLiteral(">\r\n    [% partialView \'Cart-CartLines\' %]\r\n</script>");
+WriteLiteral(">\r\n    [% partialView \'Catalog-CrossSellCarousel\' %]\r\n</script>");
 
         }
     }
