@@ -7,10 +7,10 @@ namespace ASP {
         public override void Execute() {
 WriteLiteral("<div id=\"vmi-bin-modal\" class=\"reveal-modal vmi-bin-modal\" data-reveal data-reveal-init>\r\n" +
 "    <div class=\"modal-wrap\" ng-init=\"vm.cannotOrderConfigurableError = \'[% siteMessa" +
-"ge \'Vmi_CannotOrderConfigurable\' %]\';\r\n              vm.cannotOrderStyledError = \'" +
-"[% siteMessage \'Vmi_CannotOrderStyled\' %]\';\r\n              vm.productNotFoundErro" +
-"r = \'[% siteMessage \'Product_NotFound\' %]\';\r\n              vm.productUnavailableE" +
-"rror = \'[% siteMessage \'Vmi_ProductIsUnavailable\' %]\'\">\r\n        <h2 ng-bind=\"vm.vm" +
+"ge \'Vmi_CannotOrderConfigurable\' EscapeSingleQuotes %]\';\r\n              vm.cannotOrderStyledError = \'" +
+"[% siteMessage \'Vmi_CannotOrderStyled\' EscapeSingleQuotes %]\';\r\n              vm.productNotFoundErro" +
+"r = \'[% siteMessage \'Product_NotFound\' EscapeSingleQuotes %]\';\r\n              vm.productUnavailableE" +
+"rror = \'[% siteMessage \'Vmi_ProductIsUnavailable\' EscapeSingleQuotes %]\'\">\r\n        <h2 ng-bind=\"vm.vm" +
 "iBin.id ? \'[% translate \'Edit Product\' EscapeSingleQuotes %]\' : \'[% translate \'Ad" +
 "d Product\' EscapeSingleQuotes %]\'\"></h2>\r\n        <div class=\"pop-content\">\r\n   " +
 "         <form name=\"vm.vmiBinForm\" id=\"vmiBinForm\" ng-submit=\"vm.vmiBin.id ? vm.upda" +
