@@ -387,7 +387,7 @@ WriteLiteralTo(__razor_template_writer, @"["" + index + ""]"");
                 var value = e.item.text();
                 var comboBox = $(""#brandSelector"").data(""kendoComboBox"");
                 var selected = comboBox.dataSource.data().filter(o => o.name === value)[0];
-                var template = $('#brand-line-template').html().replace(new RegExp(""{{row}}"", 'g'), 1).replace(new RegExp(""{{value}}"", 'g'), value).replace(new RegExp(""{{id}}"", 'g'), selected.id);
+                var template = $('#brand-line-template').html().replace(new RegExp(""{{row}}"", 'g'), 1).replace(new RegExp(""{{value}}"", 'g'), () => $('<div>').text(value).html()).replace(new RegExp(""{{id}}"", 'g'), selected.id);
                 $("".cms-selectBrandWrap ul"").append(template);
                 
                 listOfSelectedBrands.push(selected);
@@ -402,7 +402,7 @@ WriteLiteralTo(__razor_template_writer, @"["" + index + ""]"");
                 serverFiltering: true,
                 transport: {
                     read: function (options) {
-                        var filter = options.data.filter.filters[0] ? options.data.filter.filters[0].value : """";
+                        var filter = options.data.filter && options.data.filter.filters[0] ? options.data.filter.filters[0].value : """";
                         getBrands(filter).done(brands => {
                             var dataForComboBox = brands.filter(o => listOfSelectedBrands.every(p => p.id !== o.id)).slice(0, 20);
                             options.success(dataForComboBox);
