@@ -375,7 +375,7 @@ WriteLiteral("></select>\r\n                                <span");
 
 WriteLiteral(" ng-if=\"!cart.canEditCostCode\"");
 
-WriteLiteral(" ng-bind=\"cart.costCodeLabel\"");
+WriteLiteral(" ng-bind=\"cartLine.costCode\"");
 
 WriteLiteral("></span>\r\n                            </div>\r\n                            <div");
 
