@@ -51,7 +51,7 @@ namespace ASP
             WriteLiteral(" class=\"datepicker q-ex-date\"");
             WriteLiteral("\r\n                                   braretia-pick-a-date=\"vm.quote.expirationDate\"" +
                     "");
-            WriteLiteral("\r\n                                   ng-class=\"{\'error\' : true}\"");
+            WriteLiteral("\r\n                                   ng-class=\"{\'error\' : !vm.quote.expirationDate}\"");
             WriteLiteral("\r\n                                   ng-attr-max-date=\"vm.quote.isJobQuote " +
                     "? null : vm.quoteExpireDays\"");
             WriteLiteral("\r\n                                   data-rule-required=\"true\"");
