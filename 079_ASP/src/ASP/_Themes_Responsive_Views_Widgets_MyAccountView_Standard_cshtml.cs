@@ -116,9 +116,9 @@ WriteLiteral(" ng-cloak");
 
 WriteLiteral("\r\n     order-panel-type=\"[[Model.OrderApprovalsDashboardPanelType]]\"");
 
-WriteLiteral("\r\n     requisition-panel-type=\"[[Model.RequestForQuoteDashboardPanelType]]\"");
+WriteLiteral("\r\n     requisition-panel-type=\"[[Model.RequisitionsDashboardPanelType]]\"");
 
-WriteLiteral("\r\n     quote-panel-type=\"[[Model.RequisitionsDashboardPanelType]]\"");
+WriteLiteral("\r\n     quote-panel-type=\"[[Model.RequestForQuoteDashboardPanelType]]\"");
 
 WriteLiteral(">\r\n    <div");
 
