@@ -88,9 +88,9 @@ namespace Jalnotec.TaxCalculator.CyberSource
                 {
                     decimal totalTax;
                     // A missing or unparsable amount is not treated as a failure: TryParse yields
-                    // zero and the order is still marked as calculated. Parsing uses the current
+                    // zero and the order is still marked as calculated. Parsing uses the invariant
                     // culture.
-                    decimal.TryParse(reply.taxReply.totalTaxAmount, out totalTax);
+                    decimal.TryParse(reply.taxReply.totalTaxAmount, NumberStyles.Number, CultureInfo.InvariantCulture, out totalTax);
                     customerOrder.StateTax = totalTax;
                     customerOrder.TaxCalculated = true;
                 }
@@ -220,7 +220,7 @@ namespace Jalnotec.TaxCalculator.CyberSource
                 var item = new Item
                 {
                     id = index.ToString(),
-                    unitPrice = orderLine.UnitNetPrice.ToString(CultureInfo.CurrentCulture),
+                    unitPrice = orderLine.UnitNetPrice.ToString(CultureInfo.InvariantCulture),
                     quantity = Convert.ToInt32(orderLine.QtyOrdered).ToString(CultureInfo.CurrentCulture),
                     productCode = orderLine.Product.ProductCode,
                     productName = orderLine.Product.ShortDescription,
