@@ -321,14 +321,14 @@ namespace Jalnotec.WebFramework.Content
             var cacheKey = this.BuildContextAwareKey($"ContentHelper:ParentToPages_{parentVariantKey}", hasCustomVariant);
 
             // Only an existing entry is read here; this method never fills it. If nothing is
-            // cached, children are read fresh. Cached keys are resolved through RetrievePage,
-            // which treats them as content keys. Nulls are dropped and the rest is ordered by
-            // SortOrder.
+            // cached, children are read fresh. Cached keys are resolved through
+            // RetrievePageByVariantKey, which treats them as variant keys. Nulls are dropped and
+            // the rest is ordered by SortOrder.
             var cachedChildPageVariantKeys = this.CacheManager.Get<int[]>(cacheKey);
             if (cachedChildPageVariantKeys != null)
             {
                 var orderedCachedChildPages = cachedChildPageVariantKeys
-                    .Select(o => this.RetrievePage<T>(o, false, prepareForDisplay))
+                    .Select(o => this.RetrievePageByVariantKey<T>(o, false, prepareForDisplay))
                     .Where(o => o != null).ToList().OrderBy(o => o.SortOrder).ToList();
                 return orderedCachedChildPages;
             }
