@@ -89,11 +89,11 @@ namespace Jalnotec.WebFramework.Content
         public IList<IContentCreator> FindCreators(bool returnSkipped, bool onlyOptional = false)
         {
             var creators = new List<IContentCreator>();
-            // Optional types are listed only when onlyOptional is set; otherwise only the required
-            // creatable types are listed.
+            // Only optional types are listed when onlyOptional is set; otherwise the required
+            // creatable types are listed, and the optional ones too when skipped creators are asked for.
             var pageTypes = onlyOptional
                 ? this.ContentItemTypeProvider.Value.GetTypes().Where(o => typeof(ICreatableOptionalContent).IsAssignableFrom(o)).ToList()
-                : this.ContentItemTypeProvider.Value.GetTypes().Where(o => typeof(ICreatableContent).IsAssignableFrom(o) && !typeof(ICreatableOptionalContent).IsAssignableFrom(o)).ToList();
+                : this.ContentItemTypeProvider.Value.GetTypes().Where(o => typeof(ICreatableContent).IsAssignableFrom(o) && (returnSkipped || !typeof(ICreatableOptionalContent).IsAssignableFrom(o))).ToList();
             foreach (var pageTypeToCreate in pageTypes)
             {
                 var contentCreator = this.GetCreator(pageTypeToCreate);
