@@ -97,20 +97,17 @@ namespace Jalnotec.WebFramework.Content
 		}
 
 		/// <summary>
-		/// A null value clears every slot and then falls through to the object slot, leaving
-		/// ObjectValue null.
+		/// Every slot is cleared first, so only the new value's slot is filled; a null value falls
+		/// through to the object slot, leaving ObjectValue null.
 		/// </summary>
 		public virtual void SetValue(object value)
 		{
-			if (value == null)
-			{
-				BooleanValue = null;
-				IntValue = null;
-				DecimalValue = null;
-				DateTimeValue = null;
-				StringValue = null;
-				ObjectValue = null;
-			}
+			BooleanValue = null;
+			IntValue = null;
+			DecimalValue = null;
+			DateTimeValue = null;
+			StringValue = null;
+			ObjectValue = null;
 
 			if (value is bool)
 			{

@@ -151,19 +151,14 @@ namespace Jalnotec.WebFramework.Content
 		/// </summary>
 		public virtual void SetValue(object value)
 		{
-			if (value == null)
-			{
-				// Null clears every slot, and no later branch matches it.
-				BooleanValue = null;
-				IntValue = null;
-				DecimalValue = null;
-				DateTimeValue = null;
-				StringValue = null;
-				ObjectValue = null;
-			}
+			// Every slot is cleared first, so only the matching slot below holds a value.
+			BooleanValue = null;
+			IntValue = null;
+			DecimalValue = null;
+			DateTimeValue = null;
+			StringValue = null;
+			ObjectValue = null;
 
-			// Only the matching slot is written; other slots keep earlier values, and GetValue's
-			// order then decides which one is read.
 			if (value is bool)
 			{
 				var valAsBool = (bool)value;
