@@ -94,7 +94,7 @@ namespace Jalnotec.WebFramework.Content
                 CreatedById = contentItemField.CreatedById,
                 DateTimeValue = contentItemField.DateTimeValue,
                 DecimalValue = contentItemField.DecimalValue,
-                DeviceType = contentItemField.LanguageId.HasValue ? contentItemField.DeviceType : string.Empty,
+                DeviceType = contentItemField.DeviceType,
                 FieldName = contentItemField.FieldName,
                 FieldType = (FieldType)Enum.Parse(typeof(FieldType), contentItemField.FieldType),
                 Id = contentItemField.Id,
