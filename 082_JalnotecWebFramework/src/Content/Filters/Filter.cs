@@ -69,8 +69,8 @@ namespace Jalnotec.WebFramework.Content.Filters
                 break;
             }
 
-            // When a predicate is set, its result replaces the role check entirely.
-            var result = this.Predicate != null ? this.Predicate() : hasRole;
+            // When a predicate is set, it must pass in addition to the role check.
+            var result = hasRole && (this.Predicate == null || this.Predicate());
             hasRole = result;
 
             return result;
