@@ -161,27 +161,44 @@ namespace Jalnotec.WebFramework.Content.Services
                 var header = ContentHelper.GetPage("Header", true).Page;
                 if (header != null)
                 {
-                    var contentKey = header.ContentKey;
-
                     // Swaps in the experiment variant key only while rendering, then puts the
                     // original key back so the shared page object is left unchanged.
-                    var experimentContentKey = ExperimentManager.HandleExperimentParticipation(contentKey, true, false);
-                    header.ContentKey = experimentContentKey;
+                    lock (header)
+                    {
+                        var contentKey = header.ContentKey;
+                        var experimentContentKey = ExperimentManager.HandleExperimentParticipation(contentKey, true, false);
+                        header.ContentKey = experimentContentKey;
 
-                    model.Add("Header", Render(header));
-                    header.ContentKey = contentKey;
+                        try
+                        {
+                            model.Add("Header", Render(header));
+                        }
+                        finally
+                        {
+                            header.ContentKey = contentKey;
+                        }
+                    }
                 }
 
                 var footer = ContentHelper.GetPage("Footer", true).Page;
                 if (footer != null)
                 {
-                    var contentKey = footer.ContentKey;
+                    lock (footer)
+                    {
+                        var contentKey = footer.ContentKey;
 
-                    var experimentContentKey = ExperimentManager.HandleExperimentParticipation(contentKey, false, true);
-                    footer.ContentKey = experimentContentKey;
+                        var experimentContentKey = ExperimentManager.HandleExperimentParticipation(contentKey, false, true);
+                        footer.ContentKey = experimentContentKey;
 
-                    model.Add("Footer", Render(footer));
-                    footer.ContentKey = contentKey;
+                        try
+                        {
+                            model.Add("Footer", Render(footer));
+                        }
+                        finally
+                        {
+                            footer.ContentKey = contentKey;
+                        }
+                    }
                 }
             }
 
@@ -233,7 +250,7 @@ namespace Jalnotec.WebFramework.Content.Services
                     if (!themeName.IsBlank())
                     {
                         var selectedTheme = FileSystemThemeProvider.GetByName(themeName);
-                        if (TryGetTemplate(selectedTheme, contentItemModel, viewName, out path))
+                        if (selectedTheme != null && TryGetTemplate(selectedTheme, contentItemModel, viewName, out path))
                         {
                             return TemplateRenderer.Render(ReadVirtualFile(path), contentItemModel, null);
                         }
