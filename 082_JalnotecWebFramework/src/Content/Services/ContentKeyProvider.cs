@@ -38,11 +38,11 @@ namespace Jalnotec.WebFramework.Content.Services
                 : "WITH d AS (DELETE FROM SeqContentKey) INSERT INTO SeqContentKey DEFAULT VALUES RETURNING CAST(SeqContentKey AS numeric)", (Collection<IDbDataParameter>)null, 90));
             if (ContentItemRepository.GetTable().Any(o => o.ContentKey == nextContentKey || o.VariantKey == nextContentKey))
             {
-                // Only keys below 100000000 count toward the new maximum. Max throws when no row
-                // matches, and this branch only runs once a collision has been found. Example:
+                // Only keys below 100000000 count toward the new maximum. A maximum counts as 0
+                // when no row matches, and this branch only runs once a collision has been found. Example:
                 // content maximum 500 and variant maximum 620 give 621 after the next line.
-                nextContentKey = ContentItemRepository.GetTable().Where(o => o.ContentKey < 100000000).Select(o => o.ContentKey).Distinct().Max() + 1;
-                var num2 = ContentItemRepository.GetTable().Where(o => o.VariantKey < 100000000).Select(o => o.VariantKey.Value).Distinct().Max() + 1;
+                nextContentKey = (ContentItemRepository.GetTable().Where(o => o.ContentKey < 100000000).Select(o => (int?)o.ContentKey).Distinct().Max() ?? 0) + 1;
+                var num2 = (ContentItemRepository.GetTable().Where(o => o.VariantKey < 100000000).Select(o => (int?)o.VariantKey.Value).Distinct().Max() ?? 0) + 1;
                 nextContentKey = (nextContentKey < num2 ? num2 : nextContentKey);
                 // Uses the admin connection string because SET IDENTITY_INSERT needs more rights
                 // than the unit-of-work connection has. This write is not part of the unit of
