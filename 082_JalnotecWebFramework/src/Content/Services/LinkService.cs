@@ -95,10 +95,16 @@ namespace Jalnotec.WebFramework.Content.Services
 
             var variantContentKeys = variantContent.Select(o => o.ContentKey).ToList();
 
+            var allVariantContentKeys = ContentItemRepository.GetTable()
+                .Where(o => o.VariantKey == variantKey)
+                .Select(o => o.ContentKey)
+                .Distinct()
+                .ToList();
+
             // Linked copies are grouped per target website, and each group is brought in line with
             // the current content of the source variant.
             var grouping = ContentItemRepository.GetTable()
-                .Where(o => o.LinkedToContentKey.HasValue && variantContentKeys.Contains(o.LinkedToContentKey.Value))
+                .Where(o => o.LinkedToContentKey.HasValue && allVariantContentKeys.Contains(o.LinkedToContentKey.Value))
                 .ToList()
                 .GroupBy(o => o.WebsiteId);
 
@@ -114,10 +120,14 @@ namespace Jalnotec.WebFramework.Content.Services
                     CreateLinkedContentItem(variantContent.First(o => o.ContentKey == missingContentKey), originalVariant.WebsiteId.Value, userProfile, originalVariant.ParentKey, originalVariant.VariantKey, originalVariant.SyncLinkedToChildren);
                 }
 
-                // Keys that are linked but no longer current in the source are deleted along with
-                // their linked copies, and the URL map is rebuilt so no URL points at a removed
-                // page.
-                var missingInOriginalVariant = linkedVariantContentKeys.Except(variantContentKeys).ToList();
+                // Linked copies whose source key is no longer current in the source are deleted,
+                // unless already retracted, and the URL map is rebuilt so no URL points at a
+                // removed page.
+                var missingInOriginalVariant = linkedVariants.Where(o => !variantContentKeys.Contains(o.LinkedToContentKey.Value))
+                    .GroupBy(o => o.ContentKey)
+                    .Where(o => !o.OrderByDescending(p => p.PublishOn ?? DateTimeOffset.MaxValue).First().IsRetracted)
+                    .Select(o => o.Key)
+                    .ToList();
                 if (missingInOriginalVariant.Any())
                 {
                     LogHelper.For(this).Debug($"Deleting child ContentItems: {string.Join(",", missingInOriginalVariant)}");
@@ -283,7 +293,6 @@ namespace Jalnotec.WebFramework.Content.Services
 
             int SortOrder = contentItem.SortOrder;
             int pageKey = contentItem.ContentKey;
-            ContentItem linkedItem = ContentItemRepository.GetLatestContentItemByKey(linkedContentKey);
 
             int VariantKey = contentItem.VariantKey.Value;
 
@@ -307,22 +316,20 @@ namespace Jalnotec.WebFramework.Content.Services
                     keyMap.Add(linkedContentItem.ContentKey, newContentKey);
                 }
 
-                // This modifies the tracked source entity, so the change may be saved to the
-                // source page as well as the copy.
+                var copiedItem = CopyService.CopyAll(ContentItemMapper.Map(linkedContentItem));
+
+                // Only the copy takes the linked page's sort order; the source page keeps its own.
                 if (linkedContentItem.ContentKey == linkedContentKey)
                 {
-                    linkedContentItem.SortOrder = SortOrder;
+                    copiedItem.SortOrder = SortOrder;
                 }
-
-                var copiedItem = CopyService.CopyAll(ContentItemMapper.Map(linkedContentItem));
                 copiedItem.PageContentKey = keyMap[linkedContentKey];
                 copiedItem.ContentKey = newContentKey;
                 copiedItem.WebsiteId = contentItem.WebsiteId;
                 copiedItem.LinkedToContentKey = null;
                 copiedItem.SyncLinkedToChildren = false;
-                // Each copied item gets its own new copy of the source page's rule manager, not
-                // the rule manager of that item.
-                copiedItem.RuleManagerId = linkedItem.RuleManagerId != null ? CopyRuleManager(linkedItem.RuleManager).Id : (Guid?)null;
+                // Each copied item gets its own new copy of the rule manager of that item.
+                copiedItem.RuleManagerId = linkedContentItem.RuleManagerId != null ? CopyRuleManager(linkedContentItem.RuleManager).Id : (Guid?)null;
 
                 if (copiedItem.IsPage)
                 {
