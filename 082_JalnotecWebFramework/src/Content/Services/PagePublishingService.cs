@@ -49,7 +49,7 @@ namespace Jalnotec.WebFramework.Content.Services
             if (IsVariantKey(key))
             {
                 var variantsQuery = ContentItemRepository.GetVariants(key);
-                contentItemsQuery = ContentItemRepository.GetTable().Where(o => variantsQuery.Any(p => p.PageContentKey == o.ContentKey));
+                contentItemsQuery = ContentItemRepository.GetTable().Where(o => variantsQuery.Any(p => p.ContentKey == o.PageContentKey));
             }
             else
             {
@@ -355,10 +355,13 @@ namespace Jalnotec.WebFramework.Content.Services
                 .ToDictionary(o => o.Key, o => o);
 
             List<int> widgetContentKeys = new List<int>();
-            foreach (var group in experimentWidgetsGrouped)
+            var pendingGroups = experimentWidgetsGrouped.ToList();
+            while (pendingGroups.Count > 0)
             {
-                // ParentKey must be set on every widget. A parent's group must already be copied
-                // before its children's group is reached, otherwise the map lookup throws.
+                // ParentKey must be set on every widget. A group is copied only once its parent
+                // has been copied, so the map lookup finds the new parent key.
+                var group = pendingGroups.First(o => o.Key.HasValue && contentKeyMap.ContainsKey(o.Key.Value));
+                pendingGroups.Remove(group);
                 var parentKey = group.Key.Value;
                 var newParentKey = contentKeyMap[parentKey];
                 foreach (var originalContentItem in group.Value)
@@ -703,9 +706,9 @@ namespace Jalnotec.WebFramework.Content.Services
             // Keys are matched as "ContentKey__FieldName". For example, key 42 with field Title
             // gives "42__Title".
             var contentKeyWithFields = contentItemFields.Select(o => o.ContentKey + "__" + o.FieldName).ToArray();
-            var contentItemFieldsQuery = this.ContentItemRepository.GetTable();
+            var contentItemFieldsQuery = contentItemFieldRepository.GetTable();
             var oldRollbacks = contentItemFieldRepository.GetTable().Where(field => contentKeyWithFields.Any(o => o == field.ContentKey + "__" + field.FieldName) && field.PublishOn.HasValue && field.PublishOn < publishOn
-                && !contentItemFieldsQuery.Any(o => o.ContentKey == field.ContentKey && o.PublishOn.HasValue && o.PublishOn < publishOn && o.PublishOn > field.PublishOn)).ToList();
+                && !contentItemFieldsQuery.Any(o => o.ContentKey == field.ContentKey && o.FieldName == field.FieldName && o.LanguageId == field.LanguageId && o.PersonaId == field.PersonaId && o.DeviceType == field.DeviceType && o.PublishOn.HasValue && o.PublishOn < publishOn && o.PublishOn > field.PublishOn)).ToList();
             HashSet<string> modifiedKeys = new HashSet<string>();
             foreach (var rollback in oldRollbacks)
             {
