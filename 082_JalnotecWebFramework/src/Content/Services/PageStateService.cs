@@ -34,8 +34,8 @@ namespace Jalnotec.WebFramework.Content.Services
         protected readonly IContentItemMapper ContentItemMapper;
 
         /// <summary>
-        /// Set per page in UpdateGeneralState and copied onto every state row by the basic-field
-        /// helpers. It must be assigned before any row for that page is created or refreshed.
+        /// Set per page in UpdateGeneralState and copied onto every page state row by
+        /// UpdateBasicFields. It must be assigned before any row for that page is created or refreshed.
         /// </summary>
         private bool isRetracted;
         /// <summary>
@@ -607,13 +607,13 @@ namespace Jalnotec.WebFramework.Content.Services
         /// </summary>
         private void UpdateVariantBasicFields(ContentPageState contentPageState)
         {
-            var contentItem = this.PerRequestCacheManager.Get("PageStateService:UpdateBasicFields_" + contentPageState.VariantKey, () => this.ContentItemRepository.GetTable().Where(o => o.VariantKey == contentPageState.VariantKey).OrderByDescending(o => o.PublishOn ?? DateTimeOffset.MaxValue).First());
+            var contentItem = this.PerRequestCacheManager.Get("PageStateService:UpdateVariantBasicFields_" + contentPageState.VariantKey, () => this.ContentItemRepository.GetTable().Where(o => o.VariantKey == contentPageState.VariantKey).OrderByDescending(o => o.PublishOn ?? DateTimeOffset.MaxValue).First());
             contentPageState.WebsiteId = contentItem.WebsiteId ?? Guid.Empty;
             contentPageState.Name = contentItem.Name;
             contentPageState.Path = this.ConvertPathToNodePath(contentItem.Path, null);
             contentPageState.SortOrder = contentItem.SortOrder;
             contentPageState.LinkedToContentKey = contentItem.LinkedToContentKey;
-            contentPageState.IsRetracted = this.isRetracted;
+            contentPageState.IsRetracted = contentItem.IsRetracted;
             contentPageState.IsDeletable = false;
         }
     }
