@@ -117,7 +117,7 @@ namespace Jalnotec.WebFramework.Content.Services
 			// Owner dates were de-duplicated but field dates were not, so Distinct runs again
 			// after the merge. A page item and one of its fields both publishing at the same
 			// moment yield that date once.
-			return ownerdates.Concat(childdates).OrderBy(o => o).Distinct();
+			return ownerdates.Concat(childdates).Distinct().OrderBy(o => o);
 		}
 
 		/// <summary>
@@ -207,7 +207,7 @@ namespace Jalnotec.WebFramework.Content.Services
 
 			var childdates = childQuery.Select(o => o.PublishOn.Value);
 
-			return ownerdates.Concat(childdates).OrderBy(o => o).Distinct();
+			return ownerdates.Concat(childdates).Distinct().OrderBy(o => o);
 		}
 
 		/// <summary>
