@@ -358,16 +358,16 @@ namespace Jalnotec.WebFramework.Content.Services
             Action<ContentItemField, bool> copyAndRetractField,
             Func<IQueryable<ContentItemField>, IQueryable<ContentItemField>> limitFields)
         {
-            // Value keeps the old contexts. It throws if a contextual field on the rollback date
-            // has a null LanguageId or PersonaId. Distinct needs ContentContextModel to compare by
+            // Null language or persona is replaced by the site default, as in the retract pass.
+            // Distinct needs ContentContextModel to compare by
             // value for duplicates to collapse.
             var contextualFieldsOnRollbackDate = contentFieldsOnRollbackDate
                 .Where(o => o.FieldType == FieldType.Contextual.ToString())
                 .Select(o => new ContentContextModel
                         {
                             DeviceType = o.DeviceType,
-                            LanguageId = o.LanguageId.Value,
-                            PersonaId = o.PersonaId.Value
+                            LanguageId = o.LanguageId ?? this.ContentContextProvider.DefaultLanguage.Id,
+                            PersonaId = o.PersonaId ?? this.ContentContextProvider.DefaultPersona.Id
                         })
                     .Distinct()
                     .ToList();
