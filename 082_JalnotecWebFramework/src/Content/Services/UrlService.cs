@@ -351,7 +351,7 @@ namespace Jalnotec.WebFramework.Content.Services
             IList<UrlInfo> source;
             // A missing website or variant in the cache gives an empty list, and then every
             // language maps to pageUrl.
-            List<UrlInfo> list = urlDictionaries.VariantKeyMap.TryGetValue(websiteId.Value, out websiteUrlDictionary) ? (websiteUrlDictionary.TryGetValue(variantKey, out source) ? source.Where(o => !HasUrlContextBeenInvalidated(o, websiteUrlDictionary)).ToList<UrlInfo>() : new List<UrlInfo>()) : new List<UrlInfo>();
+            List<UrlInfo> list = urlDictionaries.VariantKeyMap.TryGetValue(websiteId.Value, out websiteUrlDictionary) ? (websiteUrlDictionary.TryGetValue(variantKey, out source) ? source.Where(o => o.PublishOn <= DateTimeProvider.Current.Now && !HasUrlContextBeenInvalidated(o, websiteUrlDictionary)).ToList<UrlInfo>() : new List<UrlInfo>()) : new List<UrlInfo>();
             Dictionary<string, string> dictionary = new Dictionary<string, string>();
             foreach (LanguageDto language in languages)
             {
