@@ -51,6 +51,7 @@ namespace Jalnotec.WebFramework.Mvc
             // new or changed content.
             if (file.Exists && file.LastWriteTime >= lastUpdated)
             {
+                this.localPaths.TryAdd(key, localPath);
                 return;
             }
 
