@@ -241,7 +241,7 @@ namespace Jalnotec.WebFramework.Theming
             var frontEndResourceVersionQuery = UnitOfWorkFactory.GetUnitOfWork().GetRepository<FrontEndResourceVersion>().GetTableAsNoTracking();
 
             return GetThemeVersionResourcesToCompile(themeVersionId)
-                .Join(frontEndResourceVersionQuery.Where(o => !frontEndResourceVersionQuery.Any(p => p.FrontEndResourceId == o.FrontEndResourceId
+                .Join(frontEndResourceVersionQuery.Where(o => o.PublishedOn.HasValue && o.PublishedOn <= DateTimeProvider.Current.Now && !frontEndResourceVersionQuery.Any(p => p.FrontEndResourceId == o.FrontEndResourceId
                                                                                                      && p.PublishedOn.HasValue
                                                                                                      && p.PublishedOn > o.PublishedOn
                                                                                                      && p.PublishedOn <= DateTimeProvider.Current.Now)), themeVersionResource => themeVersionResource.FrontEndResourceId, frontEndResourceVersion => frontEndResourceVersion.FrontEndResourceId, (themeVersionResource, frontEndResourceVersion) => new
