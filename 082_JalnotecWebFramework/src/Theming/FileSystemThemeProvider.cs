@@ -162,9 +162,11 @@ namespace Jalnotec.WebFramework.Theming
                 }
                 else if (themeDto.Pages.TryGetValue(className, out var pageName))
                 {
-                    // Unlike the widget path, this branch does not fall back. If no template
-                    // matches the configured name, template stays null and the next line throws.
-                    template = templateGroup.FirstOrDefault(o => o.Name.EqualsIgnoreCase(pageName));
+                    // Like the widget path, a configured name that matches nothing falls back to
+                    // "Standard", then to the first template in the group.
+                    template = templateGroup.FirstOrDefault(o => o.Name.EqualsIgnoreCase(pageName))
+                        ?? templateGroup.FirstOrDefault(o => o.Name.EqualsIgnoreCase("Standard"))
+                        ?? templateGroup.FirstOrDefault();
                 }
                 else if (templateGroup.Any(o => o.Name.EqualsIgnoreCase("Standard")))
                 {
