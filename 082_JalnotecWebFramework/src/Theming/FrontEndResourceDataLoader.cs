@@ -92,8 +92,7 @@ namespace Jalnotec.WebFramework.Theming
             TypeScriptCompilationService.MarkThemeVersionsThatNeedToBeCompiled(typeScriptResources);
             ScssCompilationService.MarkThemeVersionsThatNeedToBeCompiled(scssResources);
 
-            // Saved before the deletion pass, so the IsDeleted flags set below are persisted only
-            // by a later Save.
+            // Saved before the deletion pass; the IsDeleted flags set below are saved at the end.
             UnitOfWork.Save();
 
             var deletedResources = UnitOfWork.GetRepository<FrontEndResource>().GetTable().Where(o => o.IsSystemResource);
@@ -108,6 +107,8 @@ namespace Jalnotec.WebFramework.Theming
                     resource.IsDeleted = true;
                 }
             }
+
+            UnitOfWork.Save();
         }
 
         private IList<string> GetThemeDirectories()
@@ -208,7 +209,7 @@ namespace Jalnotec.WebFramework.Theming
                 var scriptsDirectory = new DirectoryInfo(theme + "\\Scripts");
                 if (scriptsDirectory.Exists)
                 {
-                    AddWebDirectoryResources(FrontEndResourceLanguage.TypeScript, resourceData, scriptsDirectory, file => file.EndsWith(".ts"));
+                    AddWebDirectoryResources(FrontEndResourceLanguage.TypeScript, resourceData, scriptsDirectory, file => file.EndsWith(".ts") && !file.EndsWith(".d.ts"));
                     AddWebDirectoryResources(FrontEndResourceLanguage.JavaScript, resourceData, scriptsDirectory, file => file.EndsWith(".js") && !file.EndsWith(".min.js"));
                     AddWebDirectoryResources(FrontEndResourceLanguage.TypeScriptDefinition, resourceData, scriptsDirectory, file => file.EndsWith(".d.ts"));
                 }
