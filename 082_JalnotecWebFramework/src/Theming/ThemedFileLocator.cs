@@ -46,9 +46,10 @@ namespace Jalnotec.WebFramework.Theming
                 return this.DoFindViewInCurrentTheme(viewName, routeDataProvider.ControllerName, routeDataProvider.AreaName);
             }
 
-            // The theme name is part of the key because the same view resolves to different files
-            // per theme.
-            var cacheKey = "FindViewInCurrentTheme_" + viewName + "_" + routeDataProvider.ControllerName + "_" + routeDataProvider.AreaName + "_" + ThemeProvider.GetCurrentTheme().Name;
+            // The theme name and source are part of the key because the same view resolves to
+            // different files per theme.
+            var currentTheme = ThemeProvider.GetCurrentTheme();
+            var cacheKey = "FindViewInCurrentTheme_" + viewName + "_" + routeDataProvider.ControllerName + "_" + routeDataProvider.AreaName + "_" + currentTheme.Name + "_" + currentTheme.ThemeSourceId;
             return this.CacheManager.Get(this.ContentCacheKeyProvider.BuildKey(cacheKey), () => this.DoFindViewInCurrentTheme(viewName, routeDataProvider.ControllerName, routeDataProvider.AreaName));
         }
 
@@ -157,9 +158,9 @@ namespace Jalnotec.WebFramework.Theming
                 return this.DoFindFileInTheme(filePath, themeName, themeSourceId);
             }
 
-            // The key leaves out themeSourceId, so two themes with the same name but different
-            // sources share a cached result.
-            var cacheKey = "FindFileInTheme_" + filePath + "_" + themeName;
+            // The key includes themeSourceId, so two themes with the same name but different
+            // sources keep separate cached results.
+            var cacheKey = "FindFileInTheme_" + filePath + "_" + themeName + "_" + themeSourceId;
             return this.CacheManager.Get(this.ContentCacheKeyProvider.BuildKey(cacheKey), () => this.DoFindFileInTheme(filePath, themeName, themeSourceId));
         }
 
