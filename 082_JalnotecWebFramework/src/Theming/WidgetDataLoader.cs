@@ -41,6 +41,9 @@ namespace Jalnotec.WebFramework.Theming
             {
                 ContentItemTemplate contentItemTemplate = this.GetContentItemTemplate(contentItemTemplateRepository, widget);
                 loadedWidgetIds.Add(contentItemTemplate.Id);
+                // Clears a soft delete so a widget whose file comes back is restored rather than
+                // duplicated.
+                contentItemTemplate.IsDeleted = false;
                 // A template with no versions yet gets version 1; otherwise the next number after
                 // the highest existing one.
                 ContentItemTemplateVersion latestVersion = contentItemTemplate.Versions.OrderByDescending(o => o.VersionNumber).FirstOrDefault();
@@ -64,9 +67,6 @@ namespace Jalnotec.WebFramework.Theming
                     contentItemTemplate.LastEditedOn = DateTimeProvider.Current.Now;
                     contentItemTemplate.LastEditedVersionNumber = newVersionNumber;
                     contentItemTemplate.IsSystemTemplate = true;
-                    // Clears a soft delete so a widget whose file comes back is restored rather
-                    // than duplicated.
-                    contentItemTemplate.IsDeleted = false;
                 }
             }
 
