@@ -214,8 +214,8 @@ namespace Jalnotec.WIS.Broker.Plugins
 
             // The rows are taken from the first array found in document order, so an array that
             // appears before the data array would be read instead. A response with no array at all
-            // makes FirstOrDefault return null here.
-            return responseObject.FirstOrDefault(o => o is JArray).ToObject<List<ExpandoObject>>();
+            // gives no rows.
+            return responseObject.FirstOrDefault(o => o is JArray)?.ToObject<List<ExpandoObject>>() ?? new List<ExpandoObject>();
         }
 
         /// <summary>
