@@ -293,8 +293,8 @@ namespace Jalnotec.WIS.Broker.Plugins {
       IntegrationJob integrationJob,
       bool isBillToCustomer,
       SubmitCustomerResponse submitCustomerResponse) {
-      // The dataset is rebuilt from the job's XML and changed only in memory; nothing here saves
-      // it back to integrationJob.InitialData.
+      // The dataset is rebuilt from the job's XML, changed, and saved back to
+      // integrationJob.InitialData.
       var dataset = XmlDatasetManager.ConvertXmlToDataset(integrationJob.InitialData);
       if (isBillToCustomer) {
         foreach (DataRow dataRow in dataset.Tables[Constants.Data.CustomerTable].Rows) {
@@ -307,6 +307,8 @@ namespace Jalnotec.WIS.Broker.Plugins {
           dataRow[Constants.Data.ErpSequenceColumn] = submitCustomerResponse.ErpCustomerSequence;
         }
       }
+
+      integrationJob.InitialData = XmlDatasetManager.ConvertDatasetToXml(dataset);
     }
 
     /// <summary>
