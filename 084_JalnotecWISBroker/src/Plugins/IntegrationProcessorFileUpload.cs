@@ -28,6 +28,11 @@ namespace Jalnotec.WIS.Broker.Plugins {
     protected IFileProvider FileProvider;
     protected HttpClient HttpClient;
 
+    // Set while the entries of a zip are uploaded, so the zip itself, not the entry paths, is deleted
+    // once none of its entries failed.
+    private bool uploadingZipEntries;
+    private bool zipEntryUploadFailed;
+
     public virtual DataSet Execute(SiteConnection siteConnection, IntegrationJob integrationJob, JobDefinitionStep jobDefinitionStep) {
       SiteConnection = siteConnection;
       IntegrationJob = integrationJob;
@@ -76,6 +81,8 @@ namespace Jalnotec.WIS.Broker.Plugins {
     }
 
     protected virtual void UnzipAndUploadFile(FileUploadParameter fileUploadParameter, string sourceFilePath) {
+      uploadingZipEntries = true;
+      zipEntryUploadFailed = false;
       using (var stream = FileProvider.GetFile(sourceFilePath)) {
         using (var archive = new ZipArchive(stream)) {
           foreach (var entry in archive.Entries) {
@@ -92,6 +99,11 @@ namespace Jalnotec.WIS.Broker.Plugins {
           }
         }
       }
+
+      uploadingZipEntries = false;
+      if (!zipEntryUploadFailed) {
+        DeleteSourceFile(fileUploadParameter, sourceFilePath);
+      }
     }
 
     protected virtual void UploadStream(FileUploadParameter fileUploadParameter, Stream stream, string sourceFilePath) {
@@ -107,12 +119,15 @@ namespace Jalnotec.WIS.Broker.Plugins {
         var response = HttpClient.PutAsync(fileUploadParameter.RemoteServerUrl, content).Result;
         if (response.StatusCode != HttpStatusCode.OK) {
           LogHelper.LogFileUploadError(sourceFilePath, response.StatusCode.ToString());
+          zipEntryUploadFailed = true;
         }
         else {
           LogHelper.LogFileUploadFinish(sourceFilePath);
-          // For unzipped files this path is the made-up entry path under the source directory, not
-          // the zip itself.
-          DeleteSourceFile(fileUploadParameter, sourceFilePath);
+          // For unzipped files this path is the made-up entry path under the source directory, so
+          // the zip itself is deleted once all of its entries are uploaded instead.
+          if (!uploadingZipEntries) {
+            DeleteSourceFile(fileUploadParameter, sourceFilePath);
+          }
         }
       }
     }
