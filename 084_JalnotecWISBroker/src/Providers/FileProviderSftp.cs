@@ -81,7 +81,7 @@ namespace Jalnotec.WIS.Broker.Providers
             var regexes = filePatterns.Select(o => TransformFilePattern(o)).ToList();
 
             // Patterns are matched against the bare entry name, but full paths are returned.
-            return files.Where(o => regexes.Any(p => p.IsMatch(o.Name))).Select(o => o.FullName);
+            return files.Where(o => o.IsRegularFile && regexes.Any(p => p.IsMatch(o.Name))).Select(o => o.FullName);
         }
 
         /// <inheritdoc />
