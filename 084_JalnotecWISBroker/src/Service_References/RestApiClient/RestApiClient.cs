@@ -218,10 +218,8 @@ namespace Jalnotec.WIS.Broker.Service_References.RestApiClient
             object apiRequest,
             string url)
         {
-            var requestContent = SerializeRequest(apiRequest);
-
-            // The status code is ignored here, so a failed call to a void endpoint does not throw.
-            SendMessageAsync(requestContent, url).ConfigureAwait(false).GetAwaiter().GetResult();
+            // A failed call to a void endpoint throws just like the typed overload.
+            SendMessage<object>(apiRequest, url);
         }
 
         private async Task<(string, bool)> SendMessageAsync(string requestString, string url)
