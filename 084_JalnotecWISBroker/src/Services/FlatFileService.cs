@@ -44,7 +44,7 @@ namespace Jalnotec.WIS.Broker.Services
             fromFilePaths.AddRange(fromFilePaths.Select(o => o + ProcessedFileExtension).ToList());
 
             // Distinct drops a file matched by more than one pattern.
-            return FileProvider.GetFiles(IntegrationJob.JobDefinition.IntegrationConnection.Url, fromFilePaths).Distinct();
+            return FileProvider.GetFiles((JobDefinitionStep.IntegrationConnectionOverride ?? IntegrationJob.JobDefinition.IntegrationConnection).Url, fromFilePaths).Distinct();
         }
 
         public virtual DataTable ParseFile(string fileName)
