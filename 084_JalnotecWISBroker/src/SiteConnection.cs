@@ -407,10 +407,11 @@ namespace Jalnotec.WIS.Broker
             // Declared outside the try block so each warning names the endpoint that was last
             // attempted.
             string endpoint = null;
+            var baseUrl = UrlString.TrimEnd('/') + "/";
 
             try
             {
-                endpoint = UrlString + "Integration/Integration.svc/secure";
+                endpoint = baseUrl + "Integration/Integration.svc/secure";
                 var binding = new BasicHttpBinding("secureHttpBinding_IWebIntegrationService");
                 Logger.Info("Trying to connect to endpoint: " + endpoint);
                 InitializeConnection(endpoint, binding, windowsIntegrationServiceDto);
@@ -420,7 +421,7 @@ namespace Jalnotec.WIS.Broker
                 try
                 {
                     Logger.Warn("Could not connect to endpoint: " + endpoint + ".");
-                    endpoint = UrlString + "Integration/Integration.svc/basic";
+                    endpoint = baseUrl + "Integration/Integration.svc/basic";
                     var binding = new BasicHttpBinding("basicHttpBinding_IWebIntegrationService");
                     Logger.Info("Trying to connect to endpoint: " + endpoint);
                     InitializeConnection(endpoint, binding, windowsIntegrationServiceDto);
@@ -430,7 +431,7 @@ namespace Jalnotec.WIS.Broker
                     try
                     {
                         Logger.Warn("Could not connect to endpoint: " + endpoint + ".");
-                        endpoint = UrlString + "Integration/Integration.svc";
+                        endpoint = baseUrl + "Integration/Integration.svc";
                         var binding = new BasicHttpBinding("basicHttpBinding_IWebIntegrationService");
                         Logger.Info("Trying to connect to endpoint: " + endpoint);
                         InitializeConnection(endpoint, binding, windowsIntegrationServiceDto);

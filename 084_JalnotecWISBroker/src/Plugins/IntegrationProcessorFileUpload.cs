@@ -263,10 +263,10 @@ namespace Jalnotec.WIS.Broker.Plugins {
       var remoteServerUrl = GetParameterValue(jobParameters, "RemoteServerUrl",
         "Unable to find job definition parameter 'RemoteServerUrl'. This is an optional parameter used to indicate the URL to use on the server when uploading files.",
         IntegrationJobLogType.Warn);
-      // The site URL is joined to the path as plain text, so the default becomes "<site
-      // url>api/v1/admin/userfiles"; a custom value must be relative and must not start with a
-      // slash when the site URL ends with one.
-      remoteServerUrl = SiteConnection.Url + (remoteServerUrl.IsBlank()
+      // The site URL, ending in one slash, is joined to the path as plain text, so the default
+      // becomes "<site url>/api/v1/admin/userfiles"; a custom value must be relative and must not
+      // start with a slash.
+      remoteServerUrl = SiteConnection.UrlString.TrimEnd('/') + "/" + (remoteServerUrl.IsBlank()
         ? "api/v1/admin/userfiles"
         : remoteServerUrl);
 
