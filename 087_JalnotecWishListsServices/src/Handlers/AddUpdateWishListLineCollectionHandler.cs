@@ -77,6 +77,7 @@ namespace Jalnotec.WishLists.Services.Handlers
                     wishListProduct = wishListProductRepository.Create();
                     wishListProduct.WishList = wishList;
                     wishListProduct.Product = product;
+                    wishListProduct.UnitOfMeasure = line.UnitOfMeasure;
                     wishListProduct.QtyOrdered = qty;
                     wishListProductRepository.Insert(wishListProduct);
                 }
