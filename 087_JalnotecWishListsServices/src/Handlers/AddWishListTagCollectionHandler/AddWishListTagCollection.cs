@@ -50,8 +50,8 @@ namespace Jalnotec.WishLists.Services.Handlers.AddWishListTagCollectionHandler
                         continue;
                     }
 
-                    // Tags inserted in this loop are not added to the map, so the same new tag
-                    // sent twice is inserted twice.
+                    // Tags inserted in this loop are added to the map, so the same new tag
+                    // sent twice is inserted once.
                     if (!tagsMap.TryGetValue(tagParameter.Tag, out var wishListTag))
                     {
                         wishListTag = repository.Create();
@@ -59,6 +59,7 @@ namespace Jalnotec.WishLists.Services.Handlers.AddWishListTagCollectionHandler
                         wishListTag.UserProfileId = userProfileDto.Id;
                         wishListTag.WishListId = parameter.WishListId;
                         repository.Insert(wishListTag);
+                        tagsMap.Add(tagParameter.Tag, wishListTag);
                     }
 
                     // Existing and new tags both get a result entry; nothing is added when the
