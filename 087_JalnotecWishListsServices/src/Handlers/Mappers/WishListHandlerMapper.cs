@@ -57,12 +57,12 @@ namespace Jalnotec.WishLists.Services.Handlers.Mappers
                 string unitOfMeasure = wishListProduct.UnitOfMeasure;
                 // If no returned product carries the line's unit, the product's default unit for
                 // the current bill-to is used instead.
-                if (productDtos.All(p => p.UnitOfMeasure != wishListProduct.UnitOfMeasure))
+                if (productDtos.All(p => p.Id != wishListProduct.Product.Id || p.UnitOfMeasure != wishListProduct.UnitOfMeasure))
                 {
                     unitOfMeasure = GetProductHandlerHelper.GetDefaultUnitOfMeasure(UnitOfWork, SiteContext.Current.BillTo, wishListProduct.Product);
                 }
-                // May give null when no product matches both id and unit; MapWishListLine reads
-                // productDto without a null check.
+                // May give null when no product matches both id and unit; MapWishListLine allows
+                // a null productDto.
                 ProductDto productDto = productDtos.FirstOrDefault<ProductDto>(p =>
                 {
                     if (p.Id == wishListProduct.Product.Id)
@@ -116,10 +116,10 @@ namespace Jalnotec.WishLists.Services.Handlers.Mappers
             wishListLineResult.QtyOrdered = wishListProduct.QtyOrdered;
             wishListLineResult.MicroSite = SiteContext.Current.Microsite;
             wishListLineResult.ProductDto = productDto;
-            wishListLineResult.UnitOfMeasure = productDto.UnitOfMeasure;
-            wishListLineResult.UnitOfMeasureDisplay = productDto.UnitOfMeasureDisplay;
+            wishListLineResult.UnitOfMeasure = productDto?.UnitOfMeasure;
+            wishListLineResult.UnitOfMeasureDisplay = productDto?.UnitOfMeasureDisplay;
             // Break prices are set only when pricing was returned.
-            if (productDto.Pricing != null)
+            if (productDto != null && productDto.Pricing != null)
             {
                 wishListLineResult.BreakPrices = productDto.Pricing.UnitRegularBreakPrices;
             }
