@@ -77,9 +77,9 @@ namespace Jalnotec.WishLists.Services.Handlers
                 // The duplicate is saved as deleted before its quantity is folded into the edited
                 // line.
                 unitOfWork.Save();
-                // The ?? applies to the whole sum, so a missing requested quantity gives 0.
+                // The duplicate's quantity is added to the line's new quantity (1 when none was requested).
                 // Example: duplicate 3 and requested 2 give 5.
-                wishListLine.QtyOrdered = wishListProduct.QtyOrdered + parameter.WishListLineDto.Qty ?? new decimal();
+                wishListLine.QtyOrdered = wishListProduct.QtyOrdered + wishListLine.QtyOrdered;
             }
             // A null unit keeps the current unit.
             wishListLine.UnitOfMeasure = parameter.WishListLineDto.UnitOfMeasure ?? wishListLine.UnitOfMeasure;
