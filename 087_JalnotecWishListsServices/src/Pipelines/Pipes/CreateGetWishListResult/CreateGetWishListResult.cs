@@ -65,9 +65,9 @@ namespace Jalnotec.WishLists.Services.Pipelines.Pipes.CreateGetWishListResult
                 ShareOption = parameter.WishList.ShareOption,
                 IsGlobal = parameter.WishList.IsGlobal,
                 IsDynamic = parameter.WishList.IsDynamic,
-                UserProfileWishListTags = parameter.GetWishListTags ? parameter.WishList.UserProfileWishListTags.Where(o => o.UserProfileId == userProfileDto.Id).ToArray() : null,
-                UserProfileWishListHides = parameter.GetHidden ? parameter.WishList.UserProfileWishListHides.Where(o => o.UserProfileId == userProfileDto.Id).ToArray() : null,
-                UserProfileWishListFavorites = parameter.GetFavorite ? parameter.WishList.UserProfileWishListFavorites.Where(o => o.UserProfileId == userProfileDto.Id).ToArray() : null,
+                UserProfileWishListTags = parameter.GetWishListTags ? parameter.WishList.UserProfileWishListTags.Where(o => o.UserProfileId == userProfileDto?.Id).ToArray() : null,
+                UserProfileWishListHides = parameter.GetHidden ? parameter.WishList.UserProfileWishListHides.Where(o => o.UserProfileId == userProfileDto?.Id).ToArray() : null,
+                UserProfileWishListFavorites = parameter.GetFavorite ? parameter.WishList.UserProfileWishListFavorites.Where(o => o.UserProfileId == userProfileDto?.Id).ToArray() : null,
             };
 
             return result;
