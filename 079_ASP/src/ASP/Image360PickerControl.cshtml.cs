@@ -273,7 +273,7 @@ WriteLiteralTo(__razor_template_writer, "\r\n                   ");
 
             
             #line 49 "..\..\Areas\Admin\Views\Data\ControlTypes\Image360PickerControl.cshtml"
-                WriteLiteral(!regExp.IsBlank() ? "pattern=\"" + HttpUtility.HtmlAttributeEncode(regExp) + "\"" : "");
+                WriteLiteralTo(__razor_template_writer, !regExp.IsBlank() ? "pattern=\"" + HttpUtility.HtmlAttributeEncode(regExp) + "\"" : "");
 
             
             #line default
@@ -284,7 +284,7 @@ WriteLiteralTo(__razor_template_writer, "                   ");
 
             
             #line 50 "..\..\Areas\Admin\Views\Data\ControlTypes\Image360PickerControl.cshtml"
-                Write(maxLength > 0 ? "maxlength=" + maxLength : "");
+                WriteTo(__razor_template_writer, maxLength > 0 ? "maxlength=" + maxLength : "");
 
             
             #line default
@@ -295,7 +295,7 @@ WriteLiteralTo(__razor_template_writer, "                   ");
 
             
             #line 51 "..\..\Areas\Admin\Views\Data\ControlTypes\Image360PickerControl.cshtml"
-                Write(minLength > 0 ? "minlength=" + minLength : "");
+                WriteTo(__razor_template_writer, minLength > 0 ? "minlength=" + minLength : "");
 
             
             #line default
@@ -306,7 +306,7 @@ WriteLiteralTo(__razor_template_writer, "                   ");
 
             
             #line 52 "..\..\Areas\Admin\Views\Data\ControlTypes\Image360PickerControl.cshtml"
-                Write(required ? "required" : "");
+                WriteTo(__razor_template_writer, required ? "required" : "");
 
             
             #line default
@@ -317,7 +317,7 @@ WriteLiteralTo(__razor_template_writer, "                   ");
 
             
             #line 53 "..\..\Areas\Admin\Views\Data\ControlTypes\Image360PickerControl.cshtml"
-                Write(!ngDisabled.IsBlank() ? "ng-disabled=" + ngDisabled : "");
+                WriteTo(__razor_template_writer, !ngDisabled.IsBlank() ? "ng-disabled=" + ngDisabled : "");
 
             
             #line default
@@ -328,7 +328,7 @@ WriteLiteralTo(__razor_template_writer, "                   ");
 
             
             #line 54 "..\..\Areas\Admin\Views\Data\ControlTypes\Image360PickerControl.cshtml"
-                Write(disableAutocomplete ? "autocomplete=off" : "");
+                WriteTo(__razor_template_writer, disableAutocomplete ? "autocomplete=off" : "");
 
             
             #line default
@@ -354,7 +354,7 @@ WriteLiteralTo(__razor_template_writer, ">\r\n                {{::");
 
             
             #line 58 "..\..\Areas\Admin\Views\Data\ControlTypes\Image360PickerControl.cshtml"
-               Write(Model.EditPageModelBinding);
+               WriteTo(__razor_template_writer, Model.EditPageModelBinding);
 
             
             #line default
@@ -363,7 +363,7 @@ WriteLiteralTo(__razor_template_writer, " ");
 
             
             #line 58 "..\..\Areas\Admin\Views\Data\ControlTypes\Image360PickerControl.cshtml"
-                                                   Write(Html.Raw(Model.ControlType.DisplayFilter != "" ? "| " + Model.ControlType.DisplayFilter : ""));
+                                                   WriteTo(__razor_template_writer, Html.Raw(Model.ControlType.DisplayFilter != "" ? "| " + Model.ControlType.DisplayFilter : ""));
 
             
             #line default
