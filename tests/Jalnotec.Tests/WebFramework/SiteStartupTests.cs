@@ -221,6 +221,22 @@ namespace Jalnotec.Tests.WebFramework
                 return new[] { BootStrapper.IsComplete + " " + controllers.Count }.Concat(failures).ToArray();
             }
 
+            /// <summary>The state the content admin's shell hands its script's updateShell for a language of that name, as the script's string literal reads it.</summary>
+            public string ShellState(string languageName)
+            {
+                HttpContext.Current = new HttpContext(new SimpleWorkerRequest("contentadmin/shell/index", string.Empty, new StringWriter()));
+                HttpContext.Current.Items[SiteContext.SiteContextCacheKey] = Mock.Of<ISiteContext>(o => o.WebsiteDto == new Jalnotec.Data.Entities.Dtos.WebsiteDto { MicroSiteIdentifiers = string.Empty });
+                var route = new RouteData();
+                route.Values["controller"] = "Shell";
+                route.DataTokens["area"] = "ContentAdmin";
+                var context = new ControllerContext(new HttpContextWrapper(HttpContext.Current), route, DependencyLocator.Current.GetInstance<Jalnotec.Admin.Controllers.SearchController>());
+                var view = ViewEngines.Engines.FindView(context, "Index", null).View;
+                var model = new Jalnotec.ContentAdmin.Models.Shell.ShellViewModel { Languages = new[] { new KeyValuePair<Guid, string>(Guid.NewGuid(), languageName) }, Websites = new KeyValuePair<Guid, string>[0] };
+                var writer = new StringWriter();
+                view.Render(new ViewContext(context, view, new ViewDataDictionary(model), new TempDataDictionary(), writer), writer);
+                return System.Text.RegularExpressions.Regex.Unescape(System.Text.RegularExpressions.Regex.Match(writer.ToString(), @"updateShell\('((?:[^'\\]|\\.)*)'\)").Groups[1].Value);
+            }
+
             /// <summary>
             /// An administrator's import of a category, queued on a connection of the site's own, which the site's
             /// integration broker runs on this thread after the host has served a request through the OWIN host on it,
@@ -328,6 +344,14 @@ namespace Jalnotec.Tests.WebFramework
             // Mono's host leaves on the thread a request that ended on another; the job reached its disposed objects.
             Assert.Equal("True", result[0]);
             Assert.True(result[1] == "Success", string.Join("\n", result));
+        }
+
+        [Fact]
+        public void TheContentAdminShell_HandsItsScriptItsStateAsJson_WithANameInQuotes()
+        {
+            var state = Newtonsoft.Json.Linq.JObject.Parse(this.boot.ShellState("Deutsch \"DE\""));
+
+            Assert.Equal("Deutsch \"DE\"", (string)state["Languages"][0]["Value"]);
         }
 
         private static void Link(string folder, params string[] targets) =>
