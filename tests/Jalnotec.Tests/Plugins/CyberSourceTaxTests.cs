@@ -2,6 +2,7 @@ namespace Jalnotec.Tests.Plugins
 {
     using System;
     using System.Diagnostics;
+    using System.Globalization;
     using System.IO;
     using System.Linq;
     using System.Net.Sockets;
@@ -18,12 +19,50 @@ namespace Jalnotec.Tests.Plugins
     /// <summary>
     /// The "CyberSource" tax calculator against its replacement stubs/CyberSourceTax on
     /// 127.0.0.1:18095 (the tests' app setting cybs.serviceUrl): the order's tax is the reply's, at the
-    /// ship-to state's rate, and a place the service has no rate for leaves it untaxed.
+    /// ship-to state's rate, and a place the service has no rate for leaves it untaxed; amounts go both ways with a
+    /// decimal point whatever the server's culture.
     /// </summary>
     public class CyberSourceTaxTests
     {
         [Fact]
         public void CyberSource_TaxesTheActiveLines_AtTheShipTosRate()
+        {
+            WithService(calculator =>
+            {
+                var illinois = Order("IL");
+                calculator.CalculateTax(new OriginAddress(), illinois);
+                Assert.Equal(5.00m, illinois.StateTax);
+                Assert.True(illinois.TaxCalculated);
+
+                var elsewhere = Order("ZZ", "Nowhere");
+                calculator.CalculateTax(new OriginAddress(), elsewhere);
+                Assert.Equal(0m, elsewhere.StateTax);
+                Assert.False(elsewhere.TaxCalculated);
+            });
+        }
+
+        [Fact]
+        public void CyberSource_OnAServerWithACommaDecimalCulture_SendsAndReadsPointDecimals()
+        {
+            var culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                WithService(calculator =>
+                {
+                    var illinois = Order("IL");
+                    illinois.OrderLines.First().UnitNetPrice = 10.5m;
+                    calculator.CalculateTax(new OriginAddress(), illinois);
+                    Assert.Equal(5.09m, illinois.StateTax);
+                });
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
+
+        private static void WithService(Action<TaxCalculatorCyberSource> test)
         {
             var root = AppDomain.CurrentDomain.BaseDirectory;
             while (!Directory.Exists(Path.Combine(root, "stubs")))
@@ -45,15 +84,7 @@ namespace Jalnotec.Tests.Plugins
                         Thread.Sleep(100);
                     }
 
-                    var illinois = Order("IL");
-                    calculator.CalculateTax(new OriginAddress(), illinois);
-                    Assert.Equal(5.00m, illinois.StateTax);
-                    Assert.True(illinois.TaxCalculated);
-
-                    var elsewhere = Order("ZZ", "Nowhere");
-                    calculator.CalculateTax(new OriginAddress(), elsewhere);
-                    Assert.Equal(0m, elsewhere.StateTax);
-                    Assert.False(elsewhere.TaxCalculated);
+                    test(calculator);
                 }
                 finally
                 {
