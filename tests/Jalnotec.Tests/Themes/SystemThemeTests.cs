@@ -2,6 +2,7 @@ namespace Jalnotec.Tests.Themes
 {
     using System;
     using System.Collections.ObjectModel;
+    using System.IO;
     using System.Linq;
     using System.Reflection;
     using DotLiquid;
@@ -45,6 +46,32 @@ namespace Jalnotec.Tests.Themes
 
             // The pages SeoCatalogController renders for a search crawler.
             Assert.Equal(new[] { "SeoProductDetail", "SeoProductList" }, theme.ContentItemTemplates.Where(o => o.TemplateType == ContentItemTemplateType.SeoPage).Select(o => o.Name).OrderBy(o => o));
+        }
+
+        [Fact]
+        public void ATheme_NamingADefaultPageTemplateItLacks_LoadsWithTheTemplateItHas()
+        {
+            var site = Path.Combine(Path.GetTempPath(), "Site" + Guid.NewGuid().ToString("N"));
+            var pages = Path.Combine(site, "Themes", "Plain", "Views", "Pages", "Header");
+            Directory.CreateDirectory(pages);
+            File.WriteAllText(Path.Combine(site, "Themes", "Plain", "theme.json"), "{ \"Name\": \"Plain\", \"Pages\": { \"Header\": \"Dark\" } }");
+            File.WriteAllText(Path.Combine(pages, "Standard.liquid"), "<header></header>");
+            var files = new Mock<IFileSystemThemeProvider>();
+            files.Setup(o => o.MapPath(It.IsAny<string>())).Returns<string>(path => Path.Combine(site, path.TrimStart('~', '/')));
+            try
+            {
+                var theme = new ThemeParser(new LegacySystemResourceFileProvider(), Mock.Of<IHostEnvironment>(), files.Object).ParseTheme("~/Themes/Plain", "~/");
+                var provider = new FileSystemThemeProvider();
+
+                provider.Add(theme, Guid.NewGuid());
+
+                Assert.True(provider.GetByName("Plain").TryGetDefaultPageTemplate("Header", out var path));
+                Assert.Equal("~/Themes/Plain/Views/Pages/Header/Standard.liquid", path);
+            }
+            finally
+            {
+                Directory.Delete(site, true);
+            }
         }
 
         /// <summary>
