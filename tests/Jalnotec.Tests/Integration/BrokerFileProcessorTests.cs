@@ -66,6 +66,39 @@ namespace Jalnotec.Tests.Integration
         }
 
         [Fact]
+        public void FileUpload_UnzippingAZip_SendsItsEntry_AndDeletesTheZipNotTheSameNamedFileBesideIt()
+        {
+            var folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"))).FullName;
+            using (var zip = new System.IO.Compression.ZipArchive(File.Create(Path.Combine(folder, "prices.zip")), System.IO.Compression.ZipArchiveMode.Create))
+            using (var entry = new StreamWriter(zip.CreateEntry("prices.csv").Open()))
+            {
+                entry.Write("sku\nB-2");
+            }
+
+            File.WriteAllText(Path.Combine(folder, "prices.csv"), "kept");
+            var uploads = new List<string>();
+            using (var server = Serve((path, body) =>
+            {
+                lock (uploads)
+                {
+                    uploads.Add(body);
+                }
+
+                return path == "/identity/connect/token" ? "{\"access_token\":\"t\"}" : string.Empty;
+            }))
+            {
+                var job = Job(new Wis.IntegrationConnection { TypeName = "FlatFile", Url = folder }, ("SourceDirectory", folder), ("SourceMask", "*.zip"), ("DestinationDirectory", "imports"), ("DeleteSourceFilesOnCopy", "true"), ("UnzipFiles", "true"), ("RemoteServerUrl", string.Empty));
+
+                new IntegrationProcessorFileUpload().Execute(Site(server.Url).Object, job, new Wis.JobDefinitionStep());
+
+                Assert.Contains(uploads, o => o.Contains("filename=prices.csv") && o.Contains("B-2"));
+                Assert.Equal(new[] { "prices.csv" }, Directory.GetFiles(folder).Select(Path.GetFileName));
+            }
+
+            Directory.Delete(folder, true);
+        }
+
+        [Fact]
         public void ODataRefresh_PagesThroughTheSetWithTheConnectionsToken_IntoOneFlatTable()
         {
             var requests = new List<string>();
