@@ -85,6 +85,21 @@ namespace Jalnotec.Tests.Integration
         }
 
         [Fact]
+        public void ProcessNextIntegrationJob_WhenTheSiteRefusesTheResults_ReportsTheFailureToTheSite()
+        {
+            using (var site = new SiteStandIn(CreateJob(Path.GetTempPath(), InitialData)) { Refused = "ProcessIntegrationJobResults" })
+            {
+                var broker = CreateBroker();
+                var siteConnection = new SiteConnection { IntegrationConnectionName = "WIS", UrlString = site.Url, IsActive = true };
+                broker.IntegrationStart(Path.GetTempPath(), new[] { siteConnection }, false);
+
+                broker.ProcessNextIntegrationJob(siteConnection, false);
+
+                Assert.Equal(site.Job.Id.ToString(), (string)site.Requests.Single(o => o.Item1 == "ProcessIntegrationJobFailure").Item2["IntegrationJobId"]);
+            }
+        }
+
+        [Fact]
         public void ProcessDeltaDataSet_SendsChangedRowsAndMarksVanishedRowsDeleted()
         {
             var broker = CreateBroker();
@@ -190,6 +205,9 @@ namespace Jalnotec.Tests.Integration
 
             public IntegrationJob Job { get; }
 
+            /// <summary>The method answered with an error status.</summary>
+            public string Refused { get; set; }
+
             public string Url { get; }
 
             public ConcurrentQueue<Tuple<string, JObject>> Requests { get; } = new ConcurrentQueue<Tuple<string, JObject>>();
@@ -230,7 +248,8 @@ namespace Jalnotec.Tests.Integration
                         this.Requests.Enqueue(Tuple.Create(method, JObject.Parse(reader.ReadToEnd())));
                     }
 
-                    object answer = null;
+                    // A refused call gets the site's error body.
+                    object answer = method == this.Refused ? new { Message = "An error has occurred." } : null;
                     switch (method)
                     {
                         case "InitializeWindowsIntegrationService":
@@ -251,6 +270,7 @@ namespace Jalnotec.Tests.Integration
                     }
 
                     var body = Encoding.UTF8.GetBytes(JsonConvert.SerializeObject(answer));
+                    context.Response.StatusCode = method == this.Refused ? 500 : 200;
                     context.Response.ContentType = "application/json";
                     context.Response.OutputStream.Write(body, 0, body.Length);
                     context.Response.Close();
