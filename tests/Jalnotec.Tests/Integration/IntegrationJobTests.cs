@@ -130,6 +130,21 @@ namespace Jalnotec.Tests.Integration
         }
 
         [Fact]
+        public void OdbcQuery_WithAParameterUsedTwice_AndOneWhoseNameItBegins_BindsEachUseToItsValue()
+        {
+            var erpFile = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".db");
+            Sqlite(erpFile, "create table items (itemno text, altno text, descr text)", "insert into items values ('A', 'X', 'Wanted'), ('C', 'A', 'Wanted'), ('D', 'A', 'Other'), ('B', 'Y', 'Wanted')");
+            var wisStep = new Wis.JobDefinitionStep { Id = Guid.NewGuid(), Sequence = 1, ObjectName = "Items", IntegrationQuery = "SELECT itemno FROM items WHERE (itemno = @Item OR altno = @Item) AND descr = @ItemDescr ORDER BY itemno" };
+            var parameters = new[] { ("Item", "A"), ("ItemDescr", "Wanted") }.Select(o => new Wis.IntegrationJobParameter { JobDefinitionStepParameter = new Wis.JobDefinitionStepParameter { JobDefinitionStepId = wisStep.Id, Name = o.Item1, ValueType = "String" }, Value = o.Item2 });
+            var wisJob = new Wis.IntegrationJob { IntegrationJobParameters = parameters.ToArray(), JobDefinition = new Wis.JobDefinition { IntegrationConnection = new Wis.IntegrationConnection { ConnectionString = "Driver=SQLite3;Database=" + erpFile, Password = global::Jalnotec.Common.Helpers.EncryptionHelper.EncryptAes(string.Empty) } } };
+
+            var table = new IntegrationProcessorOdbcQuery().Execute(new SiteConnection(), wisJob, wisStep).Tables["1Items"];
+            File.Delete(erpFile);
+
+            Assert.Equal(new[] { "A", "C" }, table.Rows.Cast<DataRow>().Select(o => (string)o["itemno"]));
+        }
+
+        [Fact]
         public void SapCustomerRefresh_ReadsEachLevelByItsJobParameter_AndAppliesPayersAndShipTosRenumbered()
         {
             var soldTo = "S" + Guid.NewGuid().ToString("N").Substring(0, 8);
