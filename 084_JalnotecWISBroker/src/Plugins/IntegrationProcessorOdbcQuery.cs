@@ -1,9 +1,7 @@
 using System;
-using System.Collections.Generic;
 using System.Data;
 using System.Globalization;
 using System.Linq;
-using System.Text.RegularExpressions;
 using Jalnotec.Common.Helpers;
 using Jalnotec.Integration.Enums;
 using Jalnotec.WIS.Broker.Interfaces;
@@ -20,21 +18,8 @@ namespace Jalnotec.WIS.Broker.Plugins
     {
         public override DataSet Execute(SiteConnection siteConnection, IntegrationJob integrationJob, JobDefinitionStep jobStep)
         {
-            // Re-write stored procedure parameters with the '?' generic place marker, one for each use of
-            // a whole name; the driver binds by position, so the base is given the step's parameters in
-            // the order of their markers, once for each marker
-            var stepParameters = integrationJob.IntegrationJobParameters.Where(o => o.JobDefinitionStepParameter != null).Where(p => p.JobDefinitionStepParameter.JobDefinitionStepId == jobStep.Id).ToList();
-            var markerParameters = new List<IntegrationJobParameter>();
-            if (stepParameters.Any())
-            {
-                jobStep.IntegrationQuery = Regex.Replace(jobStep.IntegrationQuery, "@(" + string.Join("|", stepParameters.Select(o => Regex.Escape(o.JobDefinitionStepParameter.Name))) + @")(?![\w@$#])", match =>
-                {
-                    markerParameters.Add(stepParameters.First(o => o.JobDefinitionStepParameter.Name == match.Groups[1].Value));
-                    return "?";
-                });
-            }
-
-            return base.Execute(siteConnection, markerParameters.Any() ? new IntegrationJob { JobDefinition = integrationJob.JobDefinition, IntegrationJobParameters = markerParameters.ToArray() } : integrationJob, jobStep);
+            // Re-write stored procedure parameters with the '?' generic place marker
+            return base.Execute(siteConnection, this.WithPositionalMarkers(integrationJob, jobStep), jobStep);
         }
 
         public override IDbConnection GetDbConnection(IntegrationConnection integrationConnection)

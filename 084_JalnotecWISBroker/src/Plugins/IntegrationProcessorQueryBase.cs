@@ -1,8 +1,10 @@
 namespace Jalnotec.WIS.Broker.Plugins
 {
     using System;
+    using System.Collections.Generic;
     using System.Data;
     using System.Linq;
+    using System.Text.RegularExpressions;
 
     using Jalnotec.Integration.Enums;
     using Jalnotec.WIS.Broker.Interfaces;
@@ -39,6 +41,27 @@ namespace Jalnotec.WIS.Broker.Plugins
 
             dataSet.Tables[0].TableName = jobStep.Sequence + jobStep.ObjectName;
             return dataSet;
+        }
+
+        /// <summary>
+        /// For drivers that bind by position (ODBC, OLE DB): each use of a whole parameter name in the
+        /// step's IntegrationQuery becomes one '?', and the job handed on has the step's parameters in
+        /// the order of those markers, once for each marker; without markers the job is handed on as it is.
+        /// </summary>
+        protected IntegrationJob WithPositionalMarkers(IntegrationJob integrationJob, JobDefinitionStep jobStep)
+        {
+            var stepParameters = integrationJob.IntegrationJobParameters.Where(o => o.JobDefinitionStepParameter != null).Where(p => p.JobDefinitionStepParameter.JobDefinitionStepId == jobStep.Id).ToList();
+            var markerParameters = new List<IntegrationJobParameter>();
+            if (stepParameters.Any())
+            {
+                jobStep.IntegrationQuery = Regex.Replace(jobStep.IntegrationQuery, "@(" + string.Join("|", stepParameters.Select(o => Regex.Escape(o.JobDefinitionStepParameter.Name))) + @")(?![\w@$#])", match =>
+                {
+                    markerParameters.Add(stepParameters.First(o => o.JobDefinitionStepParameter.Name == match.Groups[1].Value));
+                    return "?";
+                });
+            }
+
+            return markerParameters.Any() ? new IntegrationJob { JobDefinition = integrationJob.JobDefinition, IntegrationJobParameters = markerParameters.ToArray() } : integrationJob;
         }
 
         public abstract IDbConnection GetDbConnection(IntegrationConnection integrationConnection);
