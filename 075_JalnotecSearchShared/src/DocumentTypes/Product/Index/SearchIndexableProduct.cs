@@ -440,44 +440,44 @@ public class SearchIndexableProduct
 
 	public (List<string>, List<string>, List<string>) ExtractCustomerSpecificData()
 	{
-		List<string> list = new List<string>();
-		List<string> list2 = new List<string>();
-		List<string> list3 = new List<string>();
+		List<string> customerNameFacets = new List<string>();
+		List<string> customerNamesDisplay = new List<string>();
+		List<string> customerUnitOfMeasures = new List<string>();
 		// CustomerNames entries are split on 'ÿ' (char 255) and their parts on 'þ' (char 254), the
 		// same separators the constructor writes. An entry with a fourth part "Styled" came from a
 		// styled child.
-		string[] array = CustomerNames?.Split(new char[1] { Convert.ToChar(255) }, StringSplitOptions.RemoveEmptyEntries) ?? Array.Empty<string>();
-		foreach (string text in array)
+		string[] contentParts = CustomerNames?.Split(new char[1] { Convert.ToChar(255) }, StringSplitOptions.RemoveEmptyEntries) ?? Array.Empty<string>();
+		foreach (string contentPart in contentParts)
 		{
-			string[] array2 = text?.Split(Convert.ToChar(254)) ?? Array.Empty<string>();
+			string[] details = contentPart?.Split(Convert.ToChar(254)) ?? Array.Empty<string>();
 			// Entries without at least a customer id and a name are skipped.
-			if (array2.Length < 2)
+			if (details.Length < 2)
 			{
 				continue;
 			}
 			// Styled-child entries add only to the lowercased name list. Only the parent's own
 			// customer products feed the original-case name list and the unit-of-measure list.
-			bool flag = array2.Length == 4 && array2[3] == "Styled";
+			bool isStyled = details.Length == 4 && details[3] == "Styled";
 			// The customer id is written uppercased, so it is lowercased here and used as a
 			// prefix. For example, "ABC…þWidgetþEA" yields "abc…widget", "abc…Widget" and
 			// "abc…EA".
-			string text2 = array2[0].ToLowerInvariant();
-			if (array2.Length >= 2 && array2[1].IsNotBlank())
+			string customerId = details[0].ToLowerInvariant();
+			if (details.Length >= 2 && details[1].IsNotBlank())
 			{
-				string text3 = array2[1];
-				list.Add(text2 + text3.ToLowerInvariant());
-				if (!flag)
+				string customerName = details[1];
+				customerNameFacets.Add(customerId + customerName.ToLowerInvariant());
+				if (!isStyled)
 				{
-					list2.Add(text2 + text3);
+					customerNamesDisplay.Add(customerId + customerName);
 				}
 			}
-			if (array2.Length >= 3 && array2[2].IsNotBlank() && !flag)
+			if (details.Length >= 3 && details[2].IsNotBlank() && !isStyled)
 			{
-				string text4 = array2[2];
-				list3.Add(text2 + text4);
+				string customerUnitOfMeasure = details[2];
+				customerUnitOfMeasures.Add(customerId + customerUnitOfMeasure);
 			}
 		}
-		return (list, list2, list3);
+		return (customerNameFacets, customerNamesDisplay, customerUnitOfMeasures);
 	}
 
 	public static List<string> ExtractHierarchyFromList(string content)
@@ -538,36 +538,36 @@ public class SearchIndexableProduct
 
 	public static Dictionary<string, string> ExtractAttributes(string content)
 	{
-		Dictionary<string, string> dictionary = new Dictionary<string, string>();
-		string[] array = content?.Split(new char[1] { Convert.ToChar(255) }, StringSplitOptions.RemoveEmptyEntries) ?? Array.Empty<string>();
-		foreach (string text in array)
+		Dictionary<string, string> result = new Dictionary<string, string>();
+		string[] keyValuePairs = content?.Split(new char[1] { Convert.ToChar(255) }, StringSplitOptions.RemoveEmptyEntries) ?? Array.Empty<string>();
+		foreach (string keyValuePair in keyValuePairs)
 		{
 			// Empty parts are removed before counting, so an entry whose name or value is empty is
 			// skipped. Later duplicates of a camel-cased name overwrite earlier ones.
-			string[] array2 = text?.Split(new char[1] { Convert.ToChar(254) }, StringSplitOptions.RemoveEmptyEntries) ?? Array.Empty<string>();
-			if (array2.Length == 2)
+			string[] items = keyValuePair?.Split(new char[1] { Convert.ToChar(254) }, StringSplitOptions.RemoveEmptyEntries) ?? Array.Empty<string>();
+			if (items.Length == 2)
 			{
-				dictionary[array2[0].ToCamelCase()] = array2[1];
+				result[items[0].ToCamelCase()] = items[1];
 			}
 		}
-		return dictionary;
+		return result;
 	}
 
 	public static Dictionary<string, string> ExtractCustomProperties(string content)
 	{
-		Dictionary<string, string> dictionary = new Dictionary<string, string>();
-		string[] array = content?.Split(new char[1] { Convert.ToChar(255) }, StringSplitOptions.RemoveEmptyEntries) ?? Array.Empty<string>();
-		foreach (string text in array)
+		Dictionary<string, string> result = new Dictionary<string, string>();
+		string[] keyValuePairs = content?.Split(new char[1] { Convert.ToChar(255) }, StringSplitOptions.RemoveEmptyEntries) ?? Array.Empty<string>();
+		foreach (string keyValuePair in keyValuePairs)
 		{
 			// Same rule as ExtractAttributes: only exact name/value pairs are kept, and the last
 			// one wins.
-			string[] array2 = text?.Split(new char[1] { Convert.ToChar(254) }, StringSplitOptions.RemoveEmptyEntries) ?? Array.Empty<string>();
-			if (array2.Length == 2)
+			string[] items = keyValuePair?.Split(new char[1] { Convert.ToChar(254) }, StringSplitOptions.RemoveEmptyEntries) ?? Array.Empty<string>();
+			if (items.Length == 2)
 			{
-				dictionary[array2[0].ToCamelCase()] = array2[1];
+				result[items[0].ToCamelCase()] = items[1];
 			}
 		}
-		return dictionary;
+		return result;
 	}
 
 	public static string StripHtmlTags(string content)
