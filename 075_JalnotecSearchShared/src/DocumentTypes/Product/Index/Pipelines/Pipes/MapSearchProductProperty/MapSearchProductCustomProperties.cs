@@ -32,20 +32,19 @@ namespace Jalnotec.Search.Shared.DocumentTypes.Product.Index.Pipelines.Pipes.Map
             if (parameter.SearchBoost != null && parameter.PropertyDefinition != null && parameter.SearchBoost.IsQueryable && parameter.PropertyDefinition.IsCustomProperty)
             {
                 string dataType = parameter.SearchBoost.DataType;
-                string text = dataType;
                 // The data type match is exact and case-sensitive; for example "boolean" falls
                 // through to the default text field.
-                if (!(text == "Boolean"))
+                if (!(dataType == "Boolean"))
                 {
-                    if (!(text == "Keyword"))
+                    if (!(dataType == "Keyword"))
                     {
-                        if (!(text == "Number"))
+                        if (!(dataType == "Number"))
                         {
-                            if (!(text == "Date"))
+                            if (!(dataType == "Date"))
                             {
                                 // Any data type other than the five named ones becomes a plain
                                 // text field with no boost or analyzers.
-                                if (!(text == "Text"))
+                                if (!(dataType == "Text"))
                                 {
                                     result.Field = new FieldModel
                                     {
