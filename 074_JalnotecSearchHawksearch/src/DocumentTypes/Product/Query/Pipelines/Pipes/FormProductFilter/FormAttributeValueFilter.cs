@@ -33,38 +33,38 @@ namespace Jalnotec.Search.Hawksearch.DocumentTypes.Product.Query.Pipelines.Pipes
         {
             // Entries that are not GUIDs are dropped, and a null list becomes empty, so bad input
             // narrows nothing instead of throwing.
-            Guid[] array = parameter.ProductSearchParameter.AttributeValueIds?.Where<string>((Func<string, bool>)(o =>
-                o.IsGuid())).Select<string, Guid>((Func<string, Guid>)(o => new Guid(o))).ToArray<Guid>() ?? Array.Empty<Guid>();
+            Guid[] attributeValueIds = parameter.ProductSearchParameter.AttributeValueIds?.Where(o =>
+                o.IsGuid()).Select(o => new Guid(o)).ToArray() ?? Array.Empty<Guid>();
 
             // With no usable ids, no attribute filter is added and the result passes through
             // unchanged.
-            if (array.Length == 0)
+            if (attributeValueIds.Length == 0)
             {
                 return result;
             }
 
-            IEnumerable<AttributeTypeFacetDto> attributeTypeFacetDtos = FormAttributeValueFilter.GetAttributeTypeFacetDtos(unitOfWork, (IEnumerable<Guid>)array);
+            IEnumerable<AttributeTypeFacetDto> attributeTypeFacetDtos = FormAttributeValueFilter.GetAttributeTypeFacetDtos(unitOfWork, attributeValueIds);
 
-            List<SearchQuery> searchQueryList1 = new List<SearchQuery>();
+            List<SearchQuery> filters = new List<SearchQuery>();
 
             // Values of the same attribute type are ORed, and the type groups are ANDed. For
             // example, Red or Blue colour and size M gives (Red OR Blue) AND M.
             foreach (AttributeTypeFacetDto attributeTypeFacetDto in attributeTypeFacetDtos)
             {
-                List<SearchQuery> searchQueryList2 = new List<SearchQuery>();
+                List<SearchQuery> attributeValueFilters = new List<SearchQuery>();
 
                 foreach (AttributeValueFacetDto attributeValueFacet in attributeTypeFacetDto.AttributeValueFacets)
                 {
                     // The id is upper-cased so its text matches the form used in the indexed
                     // filter ids field.
-                    searchQueryList2.Add(parameter.SearchQueryBuilder.MakeFieldQuery("FilterIds".ToCamelCase(),
+                    attributeValueFilters.Add(parameter.SearchQueryBuilder.MakeFieldQuery("FilterIds".ToCamelCase(),
                         attributeValueFacet.AttributeValueId.ToString().ToUpper(), FieldMatch.All));
                 }
 
-                searchQueryList1.Add(parameter.SearchQueryBuilder.MakeBooleanQuery(searchQueryList2, Operation.Or));
+                filters.Add(parameter.SearchQueryBuilder.MakeBooleanQuery(attributeValueFilters, Operation.Or));
             }
 
-            result.AttributeValueFilter = parameter.SearchQueryBuilder.MakeBooleanQuery(searchQueryList1, Operation.And);
+            result.AttributeValueFilter = parameter.SearchQueryBuilder.MakeBooleanQuery(filters, Operation.And);
             result.AllFilters.Add(result.AttributeValueFilter);
             return result;
         }
@@ -86,7 +86,7 @@ namespace Jalnotec.Search.Hawksearch.DocumentTypes.Product.Query.Pipelines.Pipes
             {
                 // A linear search over the groups built so far; it is fine because the list holds
                 // one entry per distinct type.
-                AttributeTypeFacetDto attributeTypeFacetDto = attributeTypeFacetDtoList.FirstOrDefault<AttributeTypeFacetDto>((Func<AttributeTypeFacetDto, bool>)(a => a.AttributeTypeId == attributeValue.AttributeType.Id));
+                AttributeTypeFacetDto attributeTypeFacetDto = attributeTypeFacetDtoList.FirstOrDefault(a => a.AttributeTypeId == attributeValue.AttributeType.Id);
 
                 if (attributeTypeFacetDto == null)
                 {
@@ -106,7 +106,7 @@ namespace Jalnotec.Search.Hawksearch.DocumentTypes.Product.Query.Pipelines.Pipes
                 });
             }
 
-            return (IEnumerable<AttributeTypeFacetDto>)attributeTypeFacetDtoList;
+            return attributeTypeFacetDtoList;
         }
     }
 }
