@@ -70,9 +70,9 @@ namespace Jalnotec.Search.ElasticsearchNext.DocumentTypes.Product.Index
 
             // Create preparation object
 
-            var parameter1 = new PrepareToRetrieveIndexableProductsParameter();
+            var prepareToRetrieveIndexableProductsParameter = new PrepareToRetrieveIndexableProductsParameter();
 
-            var prepareToRetrieveIndexableProductsResult = productIndexerPipeline.PrepareToRetrieveIndexableProducts(parameter1);
+            var prepareToRetrieveIndexableProductsResult = productIndexerPipeline.PrepareToRetrieveIndexableProducts(prepareToRetrieveIndexableProductsParameter);
 
             // A failed preparation stops the run before any product is read.
             PipelineHelper.VerifyResults(prepareToRetrieveIndexableProductsResult);
@@ -81,12 +81,12 @@ namespace Jalnotec.Search.ElasticsearchNext.DocumentTypes.Product.Index
 
             // Retrieve searchable products
 
-            var parameter2 = new GetSearchIndexableProductsParameter(isIncremental)
+            var getSearchIndexableProductsParameter = new GetSearchIndexableProductsParameter(isIncremental)
                 {
                     BuildVersion = BuildVersion.Version2
                 };
 
-            var getSearchIndexableProductsResult = searchProductIndexerPipeline.GetSearchIndexableProducts(parameter2);
+            var getSearchIndexableProductsResult = searchProductIndexerPipeline.GetSearchIndexableProducts(getSearchIndexableProductsParameter);
 
             PipelineHelper.VerifyResults(getSearchIndexableProductsResult);
 
@@ -101,13 +101,13 @@ namespace Jalnotec.Search.ElasticsearchNext.DocumentTypes.Product.Index
 
             foreach (var searchProduct in searchIndexableProducts)
             {
-                var parameter3 = new CreateElasticsearchProductParameter(
+                var createElasticsearchProductParameter = new CreateElasticsearchProductParameter(
                     searchProduct,
                     now,
                     version,
                     preparationObject);
 
-                var createElasticsearchProductResult = this.productIndexerPipeline.CreateElasticsearchProduct(parameter3);
+                var createElasticsearchProductResult = this.productIndexerPipeline.CreateElasticsearchProduct(createElasticsearchProductParameter);
 
                 // Checked per product, so a failure midway ends enumeration after earlier products
                 // were already yielded.

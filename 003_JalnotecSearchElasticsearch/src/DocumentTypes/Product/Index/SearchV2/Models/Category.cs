@@ -68,9 +68,9 @@ namespace Jalnotec.Search.Elasticsearch.DocumentTypes.Product.Index.SearchV2.Mod
 
             for (var i = 1; i < 6; i++)
             {
-                var parent1 = parent?.Parent;
-                yield return parent1;
-                parent = parent1;
+                var ancestor = parent?.Parent;
+                yield return ancestor;
+                parent = ancestor;
             }
         }
 
