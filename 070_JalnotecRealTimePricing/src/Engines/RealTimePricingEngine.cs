@@ -130,14 +130,14 @@ namespace Jalnotec.RealTimePricing.Engines
             // The pickup warehouse is used only when warehouse pickup is enabled and the
             // fulfillment method is PickUp. Otherwise the current warehouse is used. With no
             // warehouse the result is the empty string.
-            string str = !shippingGeneralSettings.EnableWarehousePickup || siteContext.FulfillmentMethod != FulfillmentMethod.PickUp.ToString() ? siteContext.WarehouseDto?.Name : siteContext.PickUpWarehouseDto?.Name;
-            return str ?? string.Empty;
+            string warehouseName = !shippingGeneralSettings.EnableWarehousePickup || siteContext.FulfillmentMethod != FulfillmentMethod.PickUp.ToString() ? siteContext.WarehouseDto?.Name : siteContext.PickUpWarehouseDto?.Name;
+            return warehouseName ?? string.Empty;
         }
 
         private IDictionary<ProductPriceParameter, PricingServiceResult> GetPricesFromCache(IDictionary<Guid, ProductPriceParameter> productPriceParameters)
         {
             Dictionary<ProductPriceParameter, PricingServiceResult> dictionary = new Dictionary<ProductPriceParameter, PricingServiceResult>();
-            Dictionary<string, ProductPriceParameter> dictionary2 = new Dictionary<string, ProductPriceParameter>();
+            Dictionary<string, ProductPriceParameter> uncachedParameters = new Dictionary<string, ProductPriceParameter>();
             foreach (KeyValuePair<Guid, ProductPriceParameter> productPriceParameter in productPriceParameters)
             {
                 string cacheKey = pricingCacheKeyProvider.GetCacheKey(productPriceParameter.Value, pricingWarehouse, pricingBillToId, SiteContext.Current);
@@ -145,18 +145,18 @@ namespace Jalnotec.RealTimePricing.Engines
                 if (pricingServiceResult != null)
                     dictionary[productPriceParameter.Value] = pricingServiceResult;
                 else
-                    dictionary2[cacheKey] = productPriceParameter.Value;
+                    uncachedParameters[cacheKey] = productPriceParameter.Value;
             }
 
             // Everything was found in the local cache, so the shared cache round trip is skipped.
-            if (!dictionary2.Any())
+            if (!uncachedParameters.Any())
                 return dictionary;
-            IEnumerable<SharedCacheParameter> sharedCacheParameters = dictionary2.Keys.Select(o => new SharedCacheParameter(SharedCacheRegion.Pricing, o));
+            IEnumerable<SharedCacheParameter> sharedCacheParameters = uncachedParameters.Keys.Select(o => new SharedCacheParameter(SharedCacheRegion.Pricing, o));
             foreach (SharedCacheResult<PricingServiceResult> pricingResult in sharedCacheManager.Get<PricingServiceResult>(sharedCacheParameters).Where(o => o.CachedValue != null))
             {
                 // The shared cache key equals the local cache key. That lets the hit be mapped
                 // back to its parameter and copied into the local cache for later calls.
-                ProductPriceParameter productPriceParameter = dictionary2[pricingResult.SharedCacheKeyValue];
+                ProductPriceParameter productPriceParameter = uncachedParameters[pricingResult.SharedCacheKeyValue];
                 CachePricingServiceResult(pricingResult.SharedCacheKeyValue, productPriceParameter, pricingResult.CachedValue);
                 dictionary[productPriceParameter] = pricingResult.CachedValue;
             }
@@ -247,11 +247,11 @@ namespace Jalnotec.RealTimePricing.Engines
             // without a second query. Only products that are configured or have a fixed
             // configuration are loaded.
             configuredProductDictionary = unitOfWorkFactory.GetUnitOfWork().GetRepository<Product>().GetTableAsNoTracking().Include(o => o.ProductKitSections).ThenInclude(o => o.ProductKitSectionOptions).WhereContains(o => (Guid?)o.Id, list).Where(o => o.IsConfigured || o.IsFixedConfiguration).ToDictionary(o => o.Id, o => o);
-            foreach (ProductPriceParameter productPriceParameter1 in productPriceParameters.Where(o => o.ProductId.IsGuid()))
+            foreach (ProductPriceParameter productPriceParameter in productPriceParameters.Where(o => o.ProductId.IsGuid()))
             {
-                Guid guid = productPriceParameter1.ProductId.ToGuid();
+                Guid productId = productPriceParameter.ProductId.ToGuid();
                 Product configuredProduct;
-                if (configuredProductDictionary.TryGetValue(guid, out configuredProduct) && configuredProduct != null)
+                if (configuredProductDictionary.TryGetValue(productId, out configuredProduct) && configuredProduct != null)
                 {
                     DataSet configDataSet = productUtilities.GetConfigDataSet(configuredProduct);
                     if (configDataSet != null && configDataSet.Tables.Contains("SectionOption"))
@@ -259,10 +259,10 @@ namespace Jalnotec.RealTimePricing.Engines
                         // A caller's configuration replaces the stored selection. Each option is
                         // selected only when its id is in Configuration. With no configuration,
                         // the DataSet's own Selected values apply.
-                        if (productPriceParameter1.Configuration != null)
+                        if (productPriceParameter.Configuration != null)
                         {
                             foreach (DataRow row in configDataSet.Tables["SectionOption"].Rows)
-                                row["Selected"] = productPriceParameter1.Configuration.Contains((Guid)row["SectionOptionId"]);
+                                row["Selected"] = productPriceParameter.Configuration.Contains((Guid)row["SectionOptionId"]);
                         }
 
                         foreach (DataRow dataRow in configDataSet.Tables["SectionOption"].Rows)
@@ -275,12 +275,12 @@ namespace Jalnotec.RealTimePricing.Engines
                                 {
                                     // This is a fresh key object, so every option adds its own
                                     // entry even when two products use the same option product.
-                                    ProductPriceParameter productPriceParameter2 = new ProductPriceParameter()
+                                    ProductPriceParameter optionPriceParameter = new ProductPriceParameter()
                                     {
                                         ProductId = dataRow["ProductId"].ToString()
                                     };
-                                    PricingServiceParameter pricingServiceParameter = GetPricingServiceParameter((Guid)dataRow["ProductId"], productPriceParameter1.QtyOrdered, productPriceParameter1.UnitOfMeasure, productPriceParameter1.Properties);
-                                    pricingServiceParameters[productPriceParameter2] = pricingServiceParameter;
+                                    PricingServiceParameter pricingServiceParameter = GetPricingServiceParameter((Guid)dataRow["ProductId"], productPriceParameter.QtyOrdered, productPriceParameter.UnitOfMeasure, productPriceParameter.Properties);
+                                    pricingServiceParameters[optionPriceParameter] = pricingServiceParameter;
                                 }
                             }
                         }
@@ -339,9 +339,9 @@ namespace Jalnotec.RealTimePricing.Engines
             // batchSizeOverride is greater than zero only after the first pass in
             // GetPricingResultsForProductList. Before that, the configured BatchSize applies. A
             // BatchSize of 0 or less would keep the page loop from ever advancing.
-            int num1 = batchSizeOverride > 0 ? batchSizeOverride : realTimePricingSettings.BatchSize;
-            for (int index = 0; index < pricingServiceParameters.Count; index += num1)
-                pages.Add(pricingServiceParameters.Skip(index).Take(Math.Min(num1, pricingServiceParameters.Count - index)).ToDictionary(o => o.Key, o => o.Value));
+            int batchSize = batchSizeOverride > 0 ? batchSizeOverride : realTimePricingSettings.BatchSize;
+            for (int index = 0; index < pricingServiceParameters.Count; index += batchSize)
+                pages.Add(pricingServiceParameters.Skip(index).Take(Math.Min(batchSize, pricingServiceParameters.Count - index)).ToDictionary(o => o.Key, o => o.Value));
             return pages;
         }
 
@@ -373,9 +373,9 @@ namespace Jalnotec.RealTimePricing.Engines
             CurrencyDto curr = siteContext?.CurrencyDto;
             foreach (ProductPriceParameter productPriceParameter in productPriceParameters.Where(o => o.ProductId.IsGuid()))
             {
-                Guid key1 = productPriceParameter.ProductId.ToGuid();
+                Guid productId = productPriceParameter.ProductId.ToGuid();
                 Product configuredProduct;
-                if (configuredProductDictionary.TryGetValue(key1, out configuredProduct) && configuredProduct != null)
+                if (configuredProductDictionary.TryGetValue(productId, out configuredProduct) && configuredProduct != null)
                 {
                     DataSet configDataSet = productUtilities.GetConfigDataSet(configuredProduct);
                     if (configDataSet != null && configDataSet.Tables.Contains("SectionOption"))
@@ -395,7 +395,7 @@ namespace Jalnotec.RealTimePricing.Engines
                                 {
                                     // Option quantity defaults to 1 when the column is not a
                                     // decimal, including when it is DBNull.
-                                    Decimal valueOrDefault = (sectionOption["Quantity"] is Decimal ? (Decimal?)sectionOption["Quantity"] : new Decimal?()).GetValueOrDefault(Decimal.One);
+                                    Decimal optionQuantity = (sectionOption["Quantity"] is Decimal ? (Decimal?)sectionOption["Quantity"] : new Decimal?()).GetValueOrDefault(Decimal.One);
                                     if (sectionOption["UseProductPrice"] != DBNull.Value && Convert.ToBoolean(sectionOption["UseProductPrice"]) && sectionOption["ProductId"] is Guid)
                                     {
                                         // Finds the option's price parameter by product id,
@@ -410,26 +410,26 @@ namespace Jalnotec.RealTimePricing.Engines
                                                 // Option product prices are scaled by the option
                                                 // quantity. Their extended prices already include
                                                 // the ordered quantity from the service.
-                                                serviceResult.UnitRegularPrice += pricingServiceResult.UnitRegularPrice * valueOrDefault;
-                                                serviceResult.UnitListPrice += pricingServiceResult.UnitListPrice * valueOrDefault;
-                                                serviceResult.ExtendedUnitRegularPrice += pricingServiceResult.ExtendedUnitRegularPrice * valueOrDefault;
-                                                serviceResult.ExtendedUnitListPrice += pricingServiceResult.ExtendedUnitListPrice * valueOrDefault;
+                                                serviceResult.UnitRegularPrice += pricingServiceResult.UnitRegularPrice * optionQuantity;
+                                                serviceResult.UnitListPrice += pricingServiceResult.UnitListPrice * optionQuantity;
+                                                serviceResult.ExtendedUnitRegularPrice += pricingServiceResult.ExtendedUnitRegularPrice * optionQuantity;
+                                                serviceResult.ExtendedUnitListPrice += pricingServiceResult.ExtendedUnitListPrice * optionQuantity;
                                             }
                                         }
                                     }
                                     else
                                     {
-                                        object obj = sectionOption["Price"];
-                                        if (obj is Decimal)
+                                        object price = sectionOption["Price"];
+                                        if (price is Decimal)
                                         {
-                                            Decimal num = (Decimal)obj;
-                                            serviceResult.UnitRegularPrice += num * valueOrDefault;
-                                            serviceResult.UnitListPrice += num * valueOrDefault;
+                                            Decimal optionPrice = (Decimal)price;
+                                            serviceResult.UnitRegularPrice += optionPrice * optionQuantity;
+                                            serviceResult.UnitListPrice += optionPrice * optionQuantity;
                                             // A fixed option price is per unit. The extended price
                                             // therefore also multiplies by the ordered quantity.
                                             // Example: price 2, QtyOrdered 5, Quantity 3 adds 30.
-                                            serviceResult.ExtendedUnitRegularPrice += num * productPriceParameter.QtyOrdered * valueOrDefault;
-                                            serviceResult.ExtendedUnitListPrice += num * productPriceParameter.QtyOrdered * valueOrDefault;
+                                            serviceResult.ExtendedUnitRegularPrice += optionPrice * productPriceParameter.QtyOrdered * optionQuantity;
+                                            serviceResult.ExtendedUnitListPrice += optionPrice * productPriceParameter.QtyOrdered * optionQuantity;
                                         }
                                     }
                                 }
