@@ -38,7 +38,7 @@ namespace Jalnotec.RealTimePricing.Plugins
             keyParts[9] = siteContext.CurrencyDto?.Id.ToString();
             // The configuration Guids are hashed so the key length stays fixed however many
             // options are chosen.
-            keyParts[10] = configuration == null ? "" : string.Join("", (IEnumerable<Guid>)configuration).Md5Hash();
+            keyParts[10] = configuration == null ? "" : string.Join("", configuration).Md5Hash();
             return string.Concat(keyParts);
         }
     }

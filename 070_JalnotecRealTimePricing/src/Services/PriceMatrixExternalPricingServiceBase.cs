@@ -68,9 +68,9 @@ namespace Jalnotec.RealTimePricing.Services
             }
             catch (Exception ex)
             {
-                LogHelper.For((object)this).Info("Unable to calculate price for product " + pricingServiceParameter.ProductId.ToString(), ex, (string)null);
+                LogHelper.For(this).Info("Unable to calculate price for product " + pricingServiceParameter.ProductId.ToString(), ex, null);
             }
-            return (PricingServiceResult)null;
+            return null;
         }
 
         /// <summary>
@@ -82,18 +82,18 @@ namespace Jalnotec.RealTimePricing.Services
             // Math.Abs makes a negative setting delay as well, e.g. ServiceDelay of -2 sleeps 2000
             // ms; zero means no delay.
             Thread.Sleep(Math.Abs(this.RealTimePricingSettings.ServiceDelay) * 1000);
-            List<Guid> list = pricingServiceParameters.Select<PricingServiceParameter, Guid>((Func<PricingServiceParameter, Guid>)(o => o.ProductId)).ToList<Guid>();
+            List<Guid> list = pricingServiceParameters.Select(o => o.ProductId).ToList();
             // Matrices are loaded into the per-request cache before any CalculatePrice call so the
             // pricing service can read them from there.
-            this.GetAndCachePriceMatrices((IEnumerable<Guid>)list);
-            GetInventoryResult inventoryResult = (GetInventoryResult)null;
+            this.GetAndCachePriceMatrices(list);
+            GetInventoryResult inventoryResult = null;
             if (this.InventoryService != null)
                 inventoryResult = this.InventoryService.GetInventory(new GetInventoryParameter()
                 {
                     ProductIds = list
                 });
             Dictionary<PricingServiceParameter, PricingServiceResult> dictionary = new Dictionary<PricingServiceParameter, PricingServiceResult>();
-            foreach (PricingServiceParameter serviceParameter in (IEnumerable<PricingServiceParameter>)pricingServiceParameters)
+            foreach (PricingServiceParameter serviceParameter in pricingServiceParameters)
             {
                 try
                 {
@@ -108,10 +108,10 @@ namespace Jalnotec.RealTimePricing.Services
                 }
                 catch (Exception ex)
                 {
-                    LogHelper.For((object)this).Info("Unable to calculate price for product " + serviceParameter.ProductId.ToString(), ex, (string)null);
+                    LogHelper.For(this).Info("Unable to calculate price for product " + serviceParameter.ProductId.ToString(), ex, null);
                 }
             }
-            return (IDictionary<PricingServiceParameter, PricingServiceResult>)dictionary;
+            return dictionary;
         }
 
         /// <summary>
@@ -122,20 +122,20 @@ namespace Jalnotec.RealTimePricing.Services
         {
             IUnitOfWork unitOfWork = this.UnitOfWorkFactory.GetUnitOfWork();
             ISiteContext current = Jalnotec.Core.Context.SiteContext.Current;
-            List<Product> list1 = unitOfWork.GetRepository<Product>().GetTableAsNoTracking().WhereContains<Product, Guid>((Expression<Func<Product, Guid>>)(o => o.Id), productIds).ToList<Product>();
-            List<string> productKeyParts = this.PriceMatrixUtilities.Value.GetProductKeyParts((IList<Product>)list1);
+            List<Product> products = unitOfWork.GetRepository<Product>().GetTableAsNoTracking().WhereContains(o => o.Id, productIds).ToList();
+            List<string> productKeyParts = this.PriceMatrixUtilities.Value.GetProductKeyParts(products);
             List<string> customerKeyParts = this.PriceMatrixUtilities.Value.GetCustomerKeyParts(current.BillTo, current.ShipTo, productKeyParts);
-            List<PriceMatrix> list2 = unitOfWork.GetRepository<PriceMatrix>().GetTableAsNoTracking().WhereContains<PriceMatrix, string>((Expression<Func<PriceMatrix, string>>)(o => o.ProductKeyPart), (IEnumerable<string>)productKeyParts).WhereContains<PriceMatrix, string>((Expression<Func<PriceMatrix, string>>)(o => o.CustomerKeyPart), (IEnumerable<string>)customerKeyParts).ToList<PriceMatrix>();
+            List<PriceMatrix> priceMatrices = unitOfWork.GetRepository<PriceMatrix>().GetTableAsNoTracking().WhereContains(o => o.ProductKeyPart, productKeyParts).WhereContains(o => o.CustomerKeyPart, customerKeyParts).ToList();
             // Repeated calls within one request append to the existing list rather than replace
             // it, so the list may hold the same matrix more than once.
             List<PriceMatrix> value = this.PerRequestCacheManager.Value.Get<List<PriceMatrix>>("PriceMatrixList");
             if (value == null)
             {
-                this.PerRequestCacheManager.Value.Add("PriceMatrixList", (object)list2);
+                this.PerRequestCacheManager.Value.Add("PriceMatrixList", priceMatrices);
             }
             else
             {
-                value.AddRange((IEnumerable<PriceMatrix>)list2);
+                value.AddRange(priceMatrices);
             }
         }
     }

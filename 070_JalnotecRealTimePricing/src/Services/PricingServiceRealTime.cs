@@ -27,8 +27,8 @@ namespace Jalnotec.RealTimePricing.Services
             return new PricingServiceResult()
             {
                 RequiresRealTimePrice = requiresRealTimePrice,
-                UnitListBreakPrices = (IList<ProductPrice>)new List<ProductPrice>(),
-                UnitRegularBreakPrices = (IList<ProductPrice>)new List<ProductPrice>()
+                UnitListBreakPrices = new List<ProductPrice>(),
+                UnitRegularBreakPrices = new List<ProductPrice>()
             };
         }
     }

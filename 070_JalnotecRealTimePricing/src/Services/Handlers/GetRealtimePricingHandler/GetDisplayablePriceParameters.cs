@@ -30,7 +30,7 @@ namespace Jalnotec.RealTimePricing.Services.Handlers.GetRealtimePricingHandler
             result.DisplayableProductPriceParameters = parameter.ProductPriceParameters;
             // An empty request stops the chain with the same no-products error used when the
             // engine returns nothing.
-            return !result.DisplayableProductPriceParameters.Any() ? this.CreateErrorServiceResult<GetRealTimePricingResult>(result, (SubCode)15001, MessageProvider.Current.RealTimePricing_NoProductsFound) : this.NextHandler.Execute(unitOfWork, parameter, result);
+            return !result.DisplayableProductPriceParameters.Any() ? this.CreateErrorServiceResult<GetRealTimePricingResult>(result, SubCode.RealTimePricingNoProductsFound, MessageProvider.Current.RealTimePricing_NoProductsFound) : this.NextHandler.Execute(unitOfWork, parameter, result);
         }
     }
 }

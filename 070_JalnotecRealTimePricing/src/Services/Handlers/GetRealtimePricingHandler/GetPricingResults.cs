@@ -59,7 +59,7 @@ namespace Jalnotec.RealTimePricing.Services.Handlers.GetRealtimePricingHandler
                 IDictionary<ProductPriceParameter, PricingServiceResult> dictionary = this._realTimePricingEngine.GetPricingResultsForProductList(result.DisplayableProductPriceParameters);
                 // An empty batch result triggers one call per product so a single bad product does
                 // not leave the whole list unpriced.
-                if (!dictionary.Any<KeyValuePair<ProductPriceParameter, PricingServiceResult>>())
+                if (!dictionary.Any())
                 {
                     foreach (KeyValuePair<Guid, ProductPriceParameter> productPriceParameter in result.DisplayableProductPriceParameters)
                     {
@@ -73,32 +73,32 @@ namespace Jalnotec.RealTimePricing.Services.Handlers.GetRealtimePricingHandler
                         try
                         {
                             PricingServiceResult pricingServiceResult;
-                            if (this._realTimePricingEngine.GetPricingResultsForProductList((IDictionary<Guid, ProductPriceParameter>)source).TryGetValue(productPriceParameter.Value, out pricingServiceResult))
+                            if (this._realTimePricingEngine.GetPricingResultsForProductList(source).TryGetValue(productPriceParameter.Value, out pricingServiceResult))
                                 dictionary.Add(productPriceParameter.Value, pricingServiceResult);
                         }
                         catch (Exception ex)
                         {
                             // Per-product failures are logged and skipped; the product later
                             // receives a load-failed entry.
-                            LogHelper.For((object)this).Error(ex.Message, ex, (string)null, (object)null);
+                            LogHelper.For(this).Error(ex.Message, ex, null, null);
                         }
                     }
                 }
                 // Only when even the per-product retry produced nothing does the whole request
                 // fail.
-                if (!dictionary.Any<KeyValuePair<ProductPriceParameter, PricingServiceResult>>())
-                    return this.CreateErrorServiceResult<GetRealTimePricingResult>(result, (SubCode)15001, MessageProvider.Current.RealTimePricing_NoProductsFound);
+                if (!dictionary.Any())
+                    return this.CreateErrorServiceResult<GetRealTimePricingResult>(result, SubCode.RealTimePricingNoProductsFound, MessageProvider.Current.RealTimePricing_NoProductsFound);
                 this.ProcessGetPricingResults(parameter, result, dictionary);
             }
             catch (OperationCanceledException)
             {
-                this._cacheManager.Add(GetRealtimePricingHandler.ValidateContext.GetCacheKey(), (object)"Real time pricing unavailable", new TimeSpan?(TimeSpan.FromMinutes((double)this._realTimePricingSettings.RetryMinutes)));
-                LogHelper.For((object)this).Error(MessageProvider.Current.RealTimePricing_ServiceTimedOut, (Exception)null, (string)null, (object)null);
-                return this.CreateErrorServiceResult<GetRealTimePricingResult>(result, (SubCode)15000, MessageProvider.Current.RealTimePricing_ServiceTimedOut);
+                this._cacheManager.Add(GetRealtimePricingHandler.ValidateContext.GetCacheKey(), "Real time pricing unavailable", TimeSpan.FromMinutes(this._realTimePricingSettings.RetryMinutes));
+                LogHelper.For(this).Error(MessageProvider.Current.RealTimePricing_ServiceTimedOut, null, null, null);
+                return this.CreateErrorServiceResult<GetRealTimePricingResult>(result, SubCode.RealTimePricingTimedOut, MessageProvider.Current.RealTimePricing_ServiceTimedOut);
             }
             catch (Exception ex)
             {
-                return this.CreateErrorServiceResult<GetRealTimePricingResult>(result, (SubCode)15003, ex.Message);
+                return this.CreateErrorServiceResult<GetRealTimePricingResult>(result, SubCode.RealTimePricingGeneralFailure, ex.Message);
             }
             return this.NextHandler.Execute(unitOfWork, parameter, result);
         }
@@ -121,7 +121,7 @@ namespace Jalnotec.RealTimePricing.Services.Handlers.GetRealtimePricingHandler
                     KeyValuePair<ProductPriceParameter, PricingServiceResult> pricingServiceResult = enumerator.Current;
                     // Matching uses reference equality, so the engine must return the same
                     // parameter instances it was given; otherwise First throws.
-                    Guid key = parameter.ProductPriceParameters.First<KeyValuePair<Guid, ProductPriceParameter>>((Func<KeyValuePair<Guid, ProductPriceParameter>, bool>)(o => (object)o.Value == (object)pricingServiceResult.Key)).Key;
+                    Guid key = parameter.ProductPriceParameters.First(o => o.Value == pricingServiceResult.Key).Key;
                     ProductPriceDto productPriceDto = new ProductPriceDto(pricingServiceResult.Value, saveMessage)
                     {
                         ProductId = Guid.Parse(pricingServiceResult.Key.ProductId),
@@ -137,7 +137,7 @@ namespace Jalnotec.RealTimePricing.Services.Handlers.GetRealtimePricingHandler
                     KeyValuePair<Guid, ProductPriceParameter> productPriceParameter = enumerator.Current;
                     // Each request entry is either priced above or gets a failed result here, so
                     // every requested key ends up in the output exactly once.
-                    if (pricingServiceResults.Keys.All<ProductPriceParameter>((Func<ProductPriceParameter, bool>)(o => o != productPriceParameter.Value)))
+                    if (pricingServiceResults.Keys.All(o => o != productPriceParameter.Value))
                     {
                         ProductPriceDto productPriceDto = new ProductPriceDto(GetPricingResults.CreateFailedPricingServiceResult(productPriceParameter, loadFailedMessage), saveMessage)
                         {
@@ -160,7 +160,7 @@ namespace Jalnotec.RealTimePricing.Services.Handlers.GetRealtimePricingHandler
             PricingServiceResult pricingServiceResult = new PricingServiceResult()
             {
                 GetInventoryResult = new GetInventoryResult(),
-                UnitRegularBreakPrices = (IList<Jalnotec.Core.Interfaces.Plugins.Pricing.ProductPrice>)new List<Jalnotec.Core.Interfaces.Plugins.Pricing.ProductPrice>()
+                UnitRegularBreakPrices = new List<Jalnotec.Core.Interfaces.Plugins.Pricing.ProductPrice>()
             };
             pricingServiceResult.UnitRegularBreakPrices.Add(new Jalnotec.Core.Interfaces.Plugins.Pricing.ProductPrice()
             {

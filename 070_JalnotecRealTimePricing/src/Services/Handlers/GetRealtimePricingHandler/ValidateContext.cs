@@ -28,7 +28,7 @@ namespace Jalnotec.RealTimePricing.Services.Handlers.GetRealtimePricingHandler
         /// </summary>
         public static string GetCacheKey()
         {
-            return string.Format("RealTimePricingDown_{0}", (object)SiteContext.Current.WebsiteDto.Id);
+            return string.Format("RealTimePricingDown_{0}", SiteContext.Current.WebsiteDto.Id);
         }
 
         public ValidateContext(ICacheManager cacheManager, IProductService productService)
@@ -58,11 +58,11 @@ namespace Jalnotec.RealTimePricing.Services.Handlers.GetRealtimePricingHandler
             // While the timeout flag is cached, requests fail fast without calling the pricing
             // engine, until the flag expires.
             if (this._cacheManager.Contains(cacheKey))
-                return this.CreateErrorServiceResult<GetRealTimePricingResult>(result, (SubCode)15000, MessageProvider.Current.RealTimePricing_ServiceDown);
+                return this.CreateErrorServiceResult<GetRealTimePricingResult>(result, SubCode.RealTimePricingTimedOut, MessageProvider.Current.RealTimePricing_ServiceDown);
             GetProductSettingsResult settings = this._productService.GetSettings(new GetSettingsParameter());
-            if (settings.ResultCode != 0)
+            if (settings.ResultCode != ResultCode.Success)
                 return this.CreateErrorServiceResult<GetRealTimePricingResult>(result, settings.SubCode, settings.Message);
-            return !settings.CanSeeProducts || !settings.CanSeePrices ? this.CreateErrorServiceResult<GetRealTimePricingResult>(result, (SubCode)1003, (string)null) : this.NextHandler.Execute(unitOfWork, parameter, result);
+            return !settings.CanSeeProducts || !settings.CanSeePrices ? this.CreateErrorServiceResult<GetRealTimePricingResult>(result, SubCode.Forbidden, null) : this.NextHandler.Execute(unitOfWork, parameter, result);
         }
     }
 }
