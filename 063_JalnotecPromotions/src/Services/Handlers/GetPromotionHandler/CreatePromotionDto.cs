@@ -33,11 +33,11 @@ namespace Jalnotec.Promotions.Services.Handlers.GetPromotionHandler
     {
       // Matches on the CustomerOrderPromotion Id, so callers pass the id of the cart's promotion
       // row.
-      CustomerOrderPromotion customerOrderPromotion = result.Cart.CustomerOrderPromotions.FirstOrDefault<CustomerOrderPromotion>(o => o.Id.Equals(parameter.PromotionId));
+      CustomerOrderPromotion customerOrderPromotion = result.Cart.CustomerOrderPromotions.FirstOrDefault(o => o.Id.Equals(parameter.PromotionId));
       // A missing row or a row with no Promotion gives NotFound instead of a null reference while
       // building the DTO.
       if (customerOrderPromotion?.Promotion == null)
-        return this.CreateErrorServiceResult(result, SubCode.NotFound, string.Format(MessageProvider.Current.Not_Found, (object) "Promotion"));
+        return this.CreateErrorServiceResult(result, SubCode.NotFound, string.Format(MessageProvider.Current.Not_Found, "Promotion"));
       // The DTO uses the cart currency so amounts are formatted in the shopper's currency.
       result.Promotion = new PromotionDto(customerOrderPromotion, this.currencyFormatProvider, this.promotionAmountProvider, this.entityTranslationService, result.Cart.Currency);
       return this.NextHandler.Execute(unitOfWork, parameter, result);

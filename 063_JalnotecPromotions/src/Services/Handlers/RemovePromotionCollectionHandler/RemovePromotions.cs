@@ -30,7 +30,7 @@ namespace Jalnotec.Promotions.Services.Handlers.RemovePromotionCollectionHandler
       IRepository<OrderPromotionCode> repository = unitOfWork.GetRepository<OrderPromotionCode>();
       // Iterates over a ToList copy so deleting codes cannot change the collection being looped
       // over.
-      foreach (OrderPromotionCode orderPromotionCode in cart.OrderPromotionCodes.ToList<OrderPromotionCode>())
+      foreach (OrderPromotionCode orderPromotionCode in cart.OrderPromotionCodes.ToList())
         repository.Delete(orderPromotionCode);
       // Clears every applied promotion before the flags make the cart recompute promotions,
       // shipping and tax.

@@ -24,11 +24,11 @@ namespace Jalnotec.Promotions.Services.Handlers.RemovePromotionHandler
       CustomerOrder cart = result.GetCartResult.Cart;
       // Collects every cart row for this promotion, so duplicates of the same promotion are all
       // removed together.
-      List<CustomerOrderPromotion> list = unitOfWork.GetRepository<CustomerOrderPromotion>().GetTable().Where<CustomerOrderPromotion>((p => p.CustomerOrderId == cart.Id && p.PromotionId == parameter.PromotionId)).ToList<CustomerOrderPromotion>();
+      List<CustomerOrderPromotion> list = unitOfWork.GetRepository<CustomerOrderPromotion>().GetTable().Where(p => p.CustomerOrderId == cart.Id && p.PromotionId == parameter.PromotionId).ToList();
       // No matching row gives NotFound and stops the chain before anything is changed.
-      if (!list.Any<CustomerOrderPromotion>())
-        return this.CreateErrorServiceResult(result, SubCode.NotFound, string.Format(MessageProvider.Current.Not_Found, (object) "Promotion"));
-      result.CustomerOrderPromotions = (ICollection<CustomerOrderPromotion>) list;
+      if (!list.Any())
+        return this.CreateErrorServiceResult(result, SubCode.NotFound, string.Format(MessageProvider.Current.Not_Found, "Promotion"));
+      result.CustomerOrderPromotions = list;
       return this.NextHandler.Execute(unitOfWork, parameter, result);
     }
   }

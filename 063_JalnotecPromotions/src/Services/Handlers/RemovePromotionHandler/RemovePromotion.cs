@@ -34,7 +34,7 @@ namespace Jalnotec.Promotions.Services.Handlers.RemovePromotionHandler
       Guid id = SiteContext.Current.WebsiteDto.Id;
       foreach (CustomerOrderPromotion customerOrderPromotion in result.CustomerOrderPromotions)
       {
-        Jalnotec.Data.Entities.Promotion promotion = unitOfWork.GetRepository<Jalnotec.Data.Entities.Promotion>().GetTable().Where<Jalnotec.Data.Entities.Promotion>((o => o.Websites.Any<Website>((p => p.Id == id)))).FirstOrDefault<Jalnotec.Data.Entities.Promotion>((o => o.Id == customerOrderPromotion.PromotionId));
+        Jalnotec.Data.Entities.Promotion promotion = unitOfWork.GetRepository<Jalnotec.Data.Entities.Promotion>().GetTable().Where(o => o.Websites.Any(p => p.Id == id)).FirstOrDefault(o => o.Id == customerOrderPromotion.PromotionId);
         if (promotion != null)
         {
           string promoCode = promotion.PromoCode;
@@ -42,7 +42,7 @@ namespace Jalnotec.Promotions.Services.Handlers.RemovePromotionHandler
           // drop.
           if (promoCode.IsNotBlank())
           {
-            OrderPromotionCode orderPromotionCode = cart.OrderPromotionCodes.FirstOrDefault<OrderPromotionCode>((o => o.Code == promoCode));
+            OrderPromotionCode orderPromotionCode = cart.OrderPromotionCodes.FirstOrDefault(o => o.Code == promoCode);
             if (orderPromotionCode != null)
             {
               unitOfWork.GetRepository<OrderPromotionCode>().Delete(orderPromotionCode);
@@ -51,11 +51,11 @@ namespace Jalnotec.Promotions.Services.Handlers.RemovePromotionHandler
           }
           // Each promotion result clears its own effect on the cart, for example a discount or an
           // added product.
-          promotion.PromotionResults.Each<PromotionResult>((o => this.promotionResultServiceFactory.GetPromotionResultService(o).ClearPromotionResult(cart)));
+          promotion.PromotionResults.Each(o => this.promotionResultServiceFactory.GetPromotionResultService(o).ClearPromotionResult(cart));
         }
         // Checked against the cart collection, so a row already gone from the cart is neither
         // removed again nor deleted.
-        if (cart.CustomerOrderPromotions.Any<CustomerOrderPromotion>((o => o.Id == customerOrderPromotion.Id)))
+        if (cart.CustomerOrderPromotions.Any(o => o.Id == customerOrderPromotion.Id))
         {
           cart.CustomerOrderPromotions.Remove(customerOrderPromotion);
           unitOfWork.GetRepository<CustomerOrderPromotion>().Delete(customerOrderPromotion);

@@ -30,9 +30,9 @@ namespace Jalnotec.Promotions.WebApi.V1.Mappers
         {
             // The cart id comes from the route value "cartid"; a missing route key throws
             // KeyNotFoundException rather than defaulting.
-            string str = ((IDictionary<string, object>)request.GetRouteData().Values)["cartid"].ToString();
+            string cartId = request.GetRouteData().Values["cartid"].ToString();
             // ToCurrentOrGuid turns the route text into the CartId Guid the service expects.
-            return new AddPromotionParameter(promotionModel.PromotionCode) { CartId = str.ToCurrentOrGuid() };
+            return new AddPromotionParameter(promotionModel.PromotionCode) { CartId = cartId.ToCurrentOrGuid() };
         }
 
         public virtual PromotionModel MapResult(AddPromotionResult serviceResult, HttpRequestMessage request)
