@@ -160,9 +160,8 @@ namespace Jalnotec.Core.Plugins
 			string sqlString = this.GetSqlString(ruleManager.RuleClauses, category, true, maxProducts);
 			if (sqlString != null)
 			{
-				int num;
-				IList<Product> list = ((IRepository<Product>)this.UnitOfWork.GetTypedRepository<IProductRepository>()).GetList(sqlString, out num, null);
-				return list;
+				int count;
+				return ((IRepository<Product>)this.UnitOfWork.GetTypedRepository<IProductRepository>()).GetList(sqlString, out count, null);
 			}
 			return new List<Product>();
 		}
@@ -212,15 +211,15 @@ namespace Jalnotec.Core.Plugins
 		protected virtual string GetSqlString(IEnumerable<RuleClause> rules, Category category, bool queryOnly = false, int maxProducts = 10)
 		{
 			Type type = typeof(Product);
-			string str = string.Format("declare @categoryid uniqueidentifier select @categoryid = '{0}'", (object)category.Id);
+			string sql = string.Format("declare @categoryid uniqueidentifier select @categoryid = '{0}'", category.Id);
 			// No clauses: the write batch only clears the category, while preview returns null so
 			// no products are listed.
 			if (!rules.Any())
 			{
 				if (!queryOnly)
 				{
-					str += " delete from CategoryProduct where categoryid=@categoryid";
-					return str;
+					sql += " delete from CategoryProduct where categoryid=@categoryid";
+					return sql;
 				}
 				return null;
 			}
@@ -228,17 +227,17 @@ namespace Jalnotec.Core.Plugins
 			{
 				// Preview replaces the declare prefix entirely, so @categoryid is not available in
 				// query mode.
-				str = string.Format(" select distinct top {0} p.* from product p with (nolock)", (object)maxProducts);
+				sql = string.Format(" select distinct top {0} p.* from product p with (nolock)", maxProducts);
 			}
 			else
 			{
 				// Delete and select share one batch; matched ids go to a temp table and are
 				// inserted at the end.
-				str += " delete from CategoryProduct where categoryid=@categoryid select distinct p.Id as productid into #productids from product p with (nolock)";
+				sql += " delete from CategoryProduct where categoryid=@categoryid select distinct p.Id as productid into #productids from product p with (nolock)";
 			}
-			string str1 = " where";
-			bool flag = false;
-			bool flag1 = false;
+			string whereClause = " where";
+			bool joinsAttributes = false;
+			bool joinsProductProperties = false;
 			IOrderedEnumerable<IGrouping<int, RuleClause>> executionGroup = 
 				from r in rules
 				group r by r.ExecutionGroup into r
@@ -246,27 +245,27 @@ namespace Jalnotec.Core.Plugins
 				select r;
 			// The highest group key marks where the final close paren is written without a
 			// trailing joiner.
-			IGrouping<int, RuleClause> ruleClauses = executionGroup.Last<IGrouping<int, RuleClause>>();
-			foreach (IGrouping<int, RuleClause> numArray in executionGroup)
+			IGrouping<int, RuleClause> lastGroup = executionGroup.Last();
+			foreach (IGrouping<int, RuleClause> clauseGroup in executionGroup)
 			{
 				IOrderedEnumerable<RuleClause> executionOrder = 
-					from r in numArray
+					from r in clauseGroup
 					orderby r.ExecutionOrder
 					select r;
-				RuleClause ruleClause = executionOrder.First<RuleClause>();
-				RuleClause ruleClause1 = executionOrder.Last<RuleClause>();
-				foreach (RuleClause ruleClause2 in executionOrder)
+				RuleClause firstClause = executionOrder.First();
+				RuleClause lastClause = executionOrder.Last();
+				foreach (RuleClause ruleClause in executionOrder)
 				{
 					// Each execution group becomes one parenthesised block; groups are joined by
 					// the last clause's condition.
-					if (ruleClause2.Equals(ruleClause))
+					if (ruleClause.Equals(firstClause))
 					{
-						str1 += " ( ";
+						whereClause += " ( ";
 					}
-					string str2 = this.SqlConditionOperator(ruleClause2.Condition);
-					string str3 = this.SqlComparisonOperation(ruleClause2.ComparisonOperator);
-					string simpleValue = ruleClause2.SimpleValue;
-					switch (ruleClause2.ComparisonOperator)
+					string condition = this.SqlConditionOperator(ruleClause.Condition);
+					string comparison = this.SqlComparisonOperation(ruleClause.ComparisonOperator);
+					string simpleValue = ruleClause.SimpleValue;
+					switch (ruleClause.ComparisonOperator)
 					{
 						case RuleClauseComparisonOperator.Like:
 						{
@@ -280,14 +279,14 @@ namespace Jalnotec.Core.Plugins
 							// ValueList entries are trimmed and quoted individually, e.g. a, b
 							// gives ('a','b').
 							simpleValue = string.Format("('{0}')", string.Join("','", 
-								from v in ruleClause2.ValueList
+								from v in ruleClause.ValueList
 								select EscapeSqlValue(v.Data.Trim())));
 							break;
 						}
 						case RuleClauseComparisonOperator.Between:
 						{
 							// Between uses ValueMinimum and ValueMaximum, ignoring SimpleValue.
-							simpleValue = string.Format("'{0}' and '{1}'", EscapeSqlValue(ruleClause2.ValueMinimum), EscapeSqlValue(ruleClause2.ValueMaximum));
+							simpleValue = string.Format("'{0}' and '{1}'", EscapeSqlValue(ruleClause.ValueMinimum), EscapeSqlValue(ruleClause.ValueMaximum));
 							break;
 						}
 						default:
@@ -296,81 +295,77 @@ namespace Jalnotec.Core.Plugins
 							break;
 						}
 					}
-					string criteriaType = ruleClause2.CriteriaType;
+					string criteriaType = ruleClause.CriteriaType;
 					if (criteriaType == "Object")
 					{
-						if (!ruleClause2.CriteriaObject.EqualsIgnoreCase("Product"))
+						if (!ruleClause.CriteriaObject.EqualsIgnoreCase("Product"))
 						{
-							throw new Exception("Unsupported rule CriteriaObject " + ruleClause2.CriteriaObject);
+							throw new Exception("Unsupported rule CriteriaObject " + ruleClause.CriteriaObject);
 						}
 						// The property name must match a public Product property, checked
 						// case-sensitively by GetProperty.
-						PropertyInfo property = type.GetProperty(ruleClause2.CriteriaProperty);
+						PropertyInfo property = type.GetProperty(ruleClause.CriteriaProperty);
 						if (property == null)
 						{
-							throw new Exception(string.Format("Unknown CriteriaProperty {0} ", ruleClause2.CriteriaProperty));
+							throw new Exception(string.Format("Unknown CriteriaProperty {0} ", ruleClause.CriteriaProperty));
 						}
 						if (property.PropertyType != typeof(bool))
 						{
-							object[] criteriaProperty = new object[] { ruleClause2.CriteriaProperty, str3, simpleValue };
-							str1 = string.Concat(str1, string.Format(" p.{0} {1} {2}", criteriaProperty));
+							whereClause = string.Concat(whereClause, string.Format(" p.{0} {1} {2}", new object[] { ruleClause.CriteriaProperty, comparison, simpleValue }));
 						}
 						else
 						{
-							object criteriaProperty1 = ruleClause2.CriteriaProperty;
-							string str4 = str3;
 							// Boolean columns compare to 1 or 0; only the exact lowercase value
 							// true gives 1.
-							object obj = (simpleValue == "'true'" ? 1 : 0);
-							str1 = string.Concat(str1, string.Format(" p.{0} {1} {2}", criteriaProperty1, str4, obj));
+							whereClause = string.Concat(whereClause, string.Format(" p.{0} {1} {2}", ruleClause.CriteriaProperty, comparison, (simpleValue == "'true'" ? 1 : 0)));
 						}
 					}
 					else if (criteriaType == "CustomProperty")
 					{
-						str1 += string.Format(" (pp.Name = '{0}' and pp.Value {1} {2})", EscapeSqlValue(ruleClause2.CriteriaValue), str3, simpleValue);
+						whereClause += string.Format(" (pp.Name = '{0}' and pp.Value {1} {2})", EscapeSqlValue(ruleClause.CriteriaValue), comparison, simpleValue);
 						// Flags record which joins the WHERE clause needs; the joins are added
 						// after the loop, before the WHERE text.
-						flag1 = true;
+						joinsProductProperties = true;
 					}
 					else if (criteriaType == "AttributeValue")
 					{
-						str1 += string.Format(" (a.{0} = '{1}' and av.Value {2} {3})", new object[] { EscapeSqlIdentifier(ruleClause2.CriteriaProperty), EscapeSqlValue(ruleClause2.CriteriaValue), str3, simpleValue });
-						flag = true;
+						whereClause += string.Format(" (a.{0} = '{1}' and av.Value {2} {3})", new object[] { EscapeSqlIdentifier(ruleClause.CriteriaProperty), EscapeSqlValue(ruleClause.CriteriaValue), comparison, simpleValue });
+						joinsAttributes = true;
 					}
 					else
 					{
-						throw new Exception("Unsupported rule CriteriaType " + ruleClause2.CriteriaType);
+						throw new Exception("Unsupported rule CriteriaType " + ruleClause.CriteriaType);
 					}
 					// Non-last clauses append their own condition; the last clause's condition
 					// joins to the next group, and is dropped for the final group.
-					if (!ruleClause2.Equals(ruleClause1))
+					if (!ruleClause.Equals(lastClause))
 					{
-						str1 += string.Format(" {0}", str2);
+						whereClause += string.Format(" {0}", condition);
 					}
-					else if (numArray.Key != ruleClauses.Key)
+					else if (clauseGroup.Key != lastGroup.Key)
 					{
-						str1 += string.Format(" ) {0}", str2);
+						whereClause += string.Format(" ) {0}", condition);
 					}
 					else
 					{
-						str1 += " ) ";
+						whereClause += " ) ";
 					}
 				}
 			}
-			if (flag1)
+			if (joinsProductProperties)
 			{
-				str += " left join ProductProperty pp with (nolock) on pp.ProductId = p.Id";
+				sql += " left join ProductProperty pp with (nolock) on pp.ProductId = p.Id";
 			}
-			if (flag)
+			if (joinsAttributes)
 			{
-				str += " left join ProductAttributeValue pav with (nolock) on pav.ProductId = p.Id left join AttributeValue av with (nolock) on av.AttributeValueId = pav.AttributeValueId left join Attribute a with (nolock) on a.Id = av.AttributeId";
+				sql += " left join ProductAttributeValue pav with (nolock) on pav.ProductId = p.Id left join AttributeValue av with (nolock) on av.AttributeValueId = pav.AttributeValueId left join Attribute a with (nolock) on a.Id = av.AttributeId";
 			}
-			str += str1;
+			sql += whereClause;
 			if (!queryOnly)
 			{
-				str += " insert into CategoryProduct (CategoryId, ProductId) select @categoryid, productid from #productids drop table #productids";
+				sql += " insert into CategoryProduct (CategoryId, ProductId) select @categoryid, productid from #productids drop table #productids";
 			}
-			return str;
+			return sql;
 		}
 
 		public virtual List<Product> GetMatchingProducts(IEnumerable<RuleClause> rules, IEnumerable<Product> products)
@@ -393,13 +388,13 @@ namespace Jalnotec.Core.Plugins
 			RuleClauseConditionOperator condition = RuleClauseConditionOperator.And;
 			Type type = typeof(Product);
 			ParameterExpression item = Expression.Parameter(type);
-			foreach (IGrouping<int, RuleClause> numArray in executionGroup)
+			foreach (IGrouping<int, RuleClause> clauseGroup in executionGroup)
 			{
 				IOrderedEnumerable<RuleClause> executionOrder = 
-					from r in numArray
+					from r in clauseGroup
 					orderby r.ExecutionOrder
 					select r;
-				Expression expression1 = null;
+				Expression groupExpression = null;
 				foreach (RuleClause ruleClause in executionOrder)
 				{
 					if (ruleClause.CriteriaType == "Object")
@@ -409,71 +404,71 @@ namespace Jalnotec.Core.Plugins
 							MemberExpression memberExpression = Expression.Property(item, ruleClause.CriteriaProperty);
 							Type propertyType = type.GetProperty(ruleClause.CriteriaProperty).PropertyType;
 							ExpressionType expressionType = ExpressionType.Equal;
-							if (Enum.TryParse<ExpressionType>(this.ExpressionOperatorMappings[ruleClause.ComparisonOperator], out expressionType))
+							if (Enum.TryParse(this.ExpressionOperatorMappings[ruleClause.ComparisonOperator], out expressionType))
 							{
 								// SimpleValue is converted to the property type with the current
 								// culture; a value that cannot convert throws.
 								ConstantExpression constantExpression = Expression.Constant(Convert.ChangeType(ruleClause.SimpleValue, propertyType));
 								BinaryExpression binaryExpression = Expression.MakeBinary(expressionType, memberExpression, constantExpression);
-								if (expression1 == null)
+								if (groupExpression == null)
 								{
-									expression1 = binaryExpression;
+									groupExpression = binaryExpression;
 								}
 								else if (condition != RuleClauseConditionOperator.And)
 								{
 									// Expression.Or and And are non-short-circuit; on bool
 									// operands they still give logical results.
-									expression1 = Expression.Or(expression1, binaryExpression);
+									groupExpression = Expression.Or(groupExpression, binaryExpression);
 								}
 								else
 								{
-									expression1 = Expression.And(expression1, binaryExpression);
+									groupExpression = Expression.And(groupExpression, binaryExpression);
 								}
 							}
 						}
 						else if (ruleClause.CriteriaObject.EqualsIgnoreCase("ProductProperty"))
 						{
-							MemberExpression memberExpression1 = Expression.Property(item, ruleClause.CriteriaProperty);
-							Type type1 = type.GetProperty(ruleClause.CriteriaProperty).PropertyType;
-							ExpressionType expressionType1 = ExpressionType.Equal;
-							if (Enum.TryParse<ExpressionType>(this.ExpressionOperatorMappings[ruleClause.ComparisonOperator], out expressionType1))
+							MemberExpression memberExpression = Expression.Property(item, ruleClause.CriteriaProperty);
+							Type propertyType = type.GetProperty(ruleClause.CriteriaProperty).PropertyType;
+							ExpressionType expressionType = ExpressionType.Equal;
+							if (Enum.TryParse(this.ExpressionOperatorMappings[ruleClause.ComparisonOperator], out expressionType))
 							{
-								ConstantExpression constantExpression1 = Expression.Constant(Convert.ChangeType(ruleClause.SimpleValue, type1));
-								BinaryExpression binaryExpression1 = Expression.MakeBinary(expressionType1, memberExpression1, constantExpression1);
-								if (expression1 == null)
+								ConstantExpression constantExpression = Expression.Constant(Convert.ChangeType(ruleClause.SimpleValue, propertyType));
+								BinaryExpression binaryExpression = Expression.MakeBinary(expressionType, memberExpression, constantExpression);
+								if (groupExpression == null)
 								{
-									expression1 = binaryExpression1;
+									groupExpression = binaryExpression;
 								}
 								else if (condition != RuleClauseConditionOperator.And)
 								{
-									expression1 = Expression.Or(expression1, binaryExpression1);
+									groupExpression = Expression.Or(groupExpression, binaryExpression);
 								}
 								else
 								{
-									expression1 = Expression.And(expression1, binaryExpression1);
+									groupExpression = Expression.And(groupExpression, binaryExpression);
 								}
 							}
 						}
 					}
 					condition = ruleClause.Condition;
 				}
-				// A group whose clauses were all skipped leaves expression1 null and is left out
+				// A group whose clauses were all skipped leaves groupExpression null and is left out
 				// of the match.
-				if (expression1 == null)
+				if (groupExpression == null)
 				{
 					continue;
 				}
 				if (expression == null)
 				{
-					expression = expression1;
+					expression = groupExpression;
 				}
 				else if (condition != RuleClauseConditionOperator.And)
 				{
-					expression = Expression.Or(expression, expression1);
+					expression = Expression.Or(expression, groupExpression);
 				}
 				else
 				{
-					expression = Expression.And(expression, expression1);
+					expression = Expression.And(expression, groupExpression);
 				}
 			}
 			// With no clauses the expression is null and Lambda throws, so GetMatchingProducts
