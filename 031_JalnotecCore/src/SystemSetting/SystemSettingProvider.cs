@@ -81,19 +81,19 @@ namespace Jalnotec.Core.SystemSetting
         private T GetValue<T>(T defaultValue, bool isEncrypted = false, Guid? overriddenWebsiteId = null, params string[] names)
         {
             var wasFound = false;
-            var value1 = defaultValue;
+            var value = defaultValue;
             foreach (var name in names)
             {
                 this.SetDefaultValue(name, defaultValue);
-                string s;
-                T obj;
-                if (!wasFound && this.TryGetValue(name, isEncrypted, overriddenWebsiteId, out s) && ObjectHelper.TryConvertValue(s, out obj))
+                string storedValue;
+                T convertedValue;
+                if (!wasFound && this.TryGetValue(name, isEncrypted, overriddenWebsiteId, out storedValue) && ObjectHelper.TryConvertValue(storedValue, out convertedValue))
                 {
-                    value1 = obj;
+                    value = convertedValue;
                     wasFound = true;
                 }
             }
-            return value1;
+            return value;
         }
 
         /// <summary>
@@ -104,19 +104,18 @@ namespace Jalnotec.Core.SystemSetting
         private bool TryGetValue(string name, bool isEncrypted, Guid? overriddenWebsiteId, out string value)
         {
             var dictionary = this.GetValues();
-            var websiteId1 = this.GetWebsiteId(overriddenWebsiteId);
-            var websiteId2 = websiteId1 ?? Guid.Empty;
-            if (!dictionary.TryGetValue(websiteId2, out var dictionary2))
+            var websiteId = this.GetWebsiteId(overriddenWebsiteId) ?? Guid.Empty;
+            if (!dictionary.TryGetValue(websiteId, out var websiteValues))
             {
                 // A null website id resolves to Guid.Empty, so lookups then see global values
                 // only.
-                throw new ArgumentException($"There were no values in the SystemSettingsDictionary for the websiteId {websiteId2}. It did have {string.Join<Guid>(", ", (IEnumerable<Guid>)dictionary.Keys.ToArray())}");
+                throw new ArgumentException($"There were no values in the SystemSettingsDictionary for the websiteId {websiteId}. It did have {string.Join<Guid>(", ", dictionary.Keys.ToArray())}");
             }
-            if (!dictionary.TryGetValue(Guid.Empty, out var dictionary3))
+            if (!dictionary.TryGetValue(Guid.Empty, out var globalValues))
             {
-                throw new ArgumentException($"There were no values in the SystemSettingsDictionary for the id {Guid.Empty}. It did have {string.Join<Guid>(", ", (IEnumerable<Guid>)dictionary.Keys.ToArray())}");
+                throw new ArgumentException($"There were no values in the SystemSettingsDictionary for the id {Guid.Empty}. It did have {string.Join<Guid>(", ", dictionary.Keys.ToArray())}");
             }
-            if (!dictionary2.TryGetValue(name, out value) && !dictionary3.TryGetValue(name, out value))
+            if (!websiteValues.TryGetValue(name, out value) && !globalValues.TryGetValue(name, out value))
             {
                 return false;
             }
