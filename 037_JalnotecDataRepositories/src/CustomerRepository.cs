@@ -144,7 +144,7 @@ namespace Jalnotec.Data.Repositories
 
         protected Customer GetFirstOrDefaultBillTo(IQueryable<Customer> billToList, Guid userProfileId)
         {
-            Customer customer1 = null;
+            Customer defaultBillTo = null;
             var userProfile = this.DataProvider.GetById<UserProfile>(userProfileId);
             if (userProfile?.DefaultCustomerId != null)
             {
@@ -152,13 +152,11 @@ namespace Jalnotec.Data.Repositories
                 // parentless default counts only if it is both bill-to and ship-to; otherwise
                 // there is no preference.
                 var defaultCustomerId = userProfile.DefaultCustomer.ParentId ?? (userProfile.DefaultCustomer.IsBillTo && userProfile.DefaultCustomer.IsShipTo ? userProfile.DefaultCustomerId : null);
-                customer1 = defaultCustomerId != null ? billToList.FirstOrDefault(m => m.Id == defaultCustomerId) : null;
+                defaultBillTo = defaultCustomerId != null ? billToList.FirstOrDefault(m => m.Id == defaultCustomerId) : null;
             }
 
             // Falls back to the lowest customer number; the result is null when the list is empty.
-            Customer customer2 = customer1 ?? billToList.OrderBy(c => c.CustomerNumber).FirstOrDefault();
-
-            return customer2;
+            return defaultBillTo ?? billToList.OrderBy(c => c.CustomerNumber).FirstOrDefault();
         }
     }
 }
