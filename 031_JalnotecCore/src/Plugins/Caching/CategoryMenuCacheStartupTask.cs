@@ -129,9 +129,9 @@ namespace Jalnotec.Core.Plugins.Caching
                 this.lastTimeExecuted = DateTimeProvider.Current.Now;
                 this.RunRefreshCategoryCache();
             }
-            catch (Exception e1)
+            catch (Exception ex)
             {
-                LogHelper.For(this).Error("There was an issue refreshing the category cache.", e1);
+                LogHelper.For(this).Error("There was an issue refreshing the category cache.", ex);
             }
             finally
             {
