@@ -23,13 +23,13 @@ namespace Jalnotec.Data.Repositories
             // The table is emptied before each insert, so it holds at most one row, and the
             // identity value read back becomes the next order number. The command has a 90-second
             // timeout.
-            var num = this.DataProvider.SqlExecuteScalar<decimal>(DbConnectionFactory.IsSqlServer
+            var nextNumber = this.DataProvider.SqlExecuteScalar<decimal>(DbConnectionFactory.IsSqlServer
                 ? "DELETE FROM SeqOrderNumber; INSERT INTO SeqOrderNumber (Prefix) VALUES (@orderNumberPrefix); SELECT @@IDENTITY AS Count;"
                 : "DELETE FROM SeqOrderNumber; INSERT INTO SeqOrderNumber (Prefix) VALUES (@orderNumberPrefix) RETURNING CAST(SeqOrderNumber AS numeric);", parameterList, 90);
-            var prefix = SequencePrefixProvider.Current.AddPrefixIfNeeded(Convert.ToInt32(num));
+            var prefixedNumber = SequencePrefixProvider.Current.AddPrefixIfNeeded(Convert.ToInt32(nextNumber));
             // The format string pads or shapes the number, e.g. format "000000" turns 42 into
             // "000042" before the prefix is prepended.
-            return orderNumberPrefix + prefix.ToString(orderNumberFormat);
+            return orderNumberPrefix + prefixedNumber.ToString(orderNumberFormat);
         }
     }
 }
