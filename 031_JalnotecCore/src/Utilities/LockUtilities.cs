@@ -143,7 +143,7 @@ namespace Jalnotec.Core.Utilities
         /// </summary>
         private object ExecuteSqlQuery(string sql, SqlParameter[] parameters = null, bool executeScalar = false)
         {
-            object obj = null;
+            object result = null;
             using (var sqlConnection = DbConnectionFactory.Create(this._connectionStringProvider.ConnectionString))
             {
                 sqlConnection.Open();
@@ -156,11 +156,11 @@ namespace Jalnotec.Core.Utilities
                         foreach (var parameter in parameters ?? new SqlParameter[0])
                             DbConnectionFactory.AddParameter(sqlCommand, parameter.ParameterName, parameter.Value);
                         if (executeScalar)
-                            obj = sqlCommand.ExecuteScalar();
+                            result = sqlCommand.ExecuteScalar();
                         else
                             sqlCommand.ExecuteNonQuery();
                         sqlTransaction.Commit();
-                        return obj;
+                        return result;
                     }
                 }
             }
