@@ -77,14 +77,14 @@ namespace Jalnotec.RealTimeInventory.Engines
       // is part of the cache key.
       var cachedInventory = this.GetInventoriesFromCache(getInventoryParameter);
 
-      var parameter1 = GetGetInventoryParameterWithProductsNotInGetInventoryResultInventories(getInventoryParameter, cachedInventory);
-      var serviceResult1 = this.GetInventoriesFromService(parameter1);
+      var firstPassParameter = GetGetInventoryParameterWithProductsNotInGetInventoryResultInventories(getInventoryParameter, cachedInventory);
+      var firstPassResult = this.GetInventoriesFromService(firstPassParameter);
 
       // The service only got products missing from the cache, so its keys are expected not to
       // overlap the cached keys. ToDictionary throws on a duplicate key.
       cachedInventory = new GetInventoryResult
       {
-        Inventories = serviceResult1.Inventories
+        Inventories = firstPassResult.Inventories
                         .Concat(cachedInventory.Inventories).ToDictionary(
                           o => o.Key, o => o.Value)
       };
@@ -94,12 +94,12 @@ namespace Jalnotec.RealTimeInventory.Engines
       // later calls on this instance also use batches of one.
       this.batchSizeOverride = 1;
 
-      var parameter2 = GetGetInventoryParameterWithProductsNotInGetInventoryResultInventories(getInventoryParameter, cachedInventory);
-      var serviceResult2 = this.GetInventoriesFromService(parameter2);
+      var secondPassParameter = GetGetInventoryParameterWithProductsNotInGetInventoryResultInventories(getInventoryParameter, cachedInventory);
+      var secondPassResult = this.GetInventoriesFromService(secondPassParameter);
 
       cachedInventory = new GetInventoryResult
       {
-        Inventories = serviceResult2.Inventories
+        Inventories = secondPassResult.Inventories
                         .Concat(cachedInventory.Inventories).ToDictionary(
                           o => o.Key, o => o.Value)
       };

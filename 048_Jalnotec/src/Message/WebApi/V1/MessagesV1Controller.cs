@@ -80,7 +80,7 @@ namespace Jalnotec.Message.WebApi.V1
     [HttpPost]
     public Task<IHttpActionResult> PostAsync([FromBody] MessageParameter parameter)
     {
-      return ExecuteAsync(postMessageMapper, (AddMessageParameter parameter1) => messageService.AddMessage(parameter1), parameter);
+      return ExecuteAsync(postMessageMapper, (AddMessageParameter addMessageParameter) => messageService.AddMessage(addMessageParameter), parameter);
     }
   }
 }

@@ -40,8 +40,8 @@ namespace Jalnotec.Account.Services.Handlers.UpdateVmiUserHandler
 				return this.NextHandler.Execute(unitOfWork, parameter, result);
 			}
 
-			var list = result.UserProfile.Customers.Where(o => o.IsVmiLocation && o.Id != SiteContext.Current.BillTo.Id).ToList();
-			foreach (var customer in list)
+			var currentVmiCustomers = result.UserProfile.Customers.Where(o => o.IsVmiLocation && o.Id != SiteContext.Current.BillTo.Id).ToList();
+			foreach (var customer in currentVmiCustomers)
 			{
 				var unassignCustomerResult = this._accountPipeline.UnassignCustomer(new UnassignCustomerParameter(result.UserProfile, customer));
 				if (unassignCustomerResult.ResultCode != ResultCode.Success)
@@ -61,8 +61,8 @@ namespace Jalnotec.Account.Services.Handlers.UpdateVmiUserHandler
 				return this.CreateErrorServiceResult<UpdateVmiUserResult>(result, getVmiLocationCollectionResult.SubCode, getVmiLocationCollectionResult.Message);
 			}
 
-			var list2 = getVmiLocationCollectionResult.VmiLocations.Where(o => o.Customer != null).Select(o => o.Customer).ToList();
-			foreach (var customer in list2)
+			var newVmiCustomers = getVmiLocationCollectionResult.VmiLocations.Where(o => o.Customer != null).Select(o => o.Customer).ToList();
+			foreach (var customer in newVmiCustomers)
 			{
 				var assignCustomerResult = this._accountPipeline.AssignCustomer(new AssignCustomerParameter(result.UserProfile, customer));
 				if (assignCustomerResult.ResultCode != ResultCode.Success)

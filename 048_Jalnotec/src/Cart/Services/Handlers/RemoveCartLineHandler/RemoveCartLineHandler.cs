@@ -139,7 +139,7 @@ namespace Jalnotec.Cart.Services.Handlers.RemoveCartLineHandler
             }
             else
             {
-                var parameter1 = new GetQtyOnHandParameter(true)
+                var getQtyOnHandParameter = new GetQtyOnHandParameter(true)
                 {
                     GetInventoryParameter = new GetInventoryParameter
                     {
@@ -148,7 +148,7 @@ namespace Jalnotec.Cart.Services.Handlers.RemoveCartLineHandler
                     }
                 };
                 // A product with no inventory entry reports zero on hand.
-                result.QtyLeft = this.inventoryPipeline.GetQtyOnHand(parameter1).Inventories[product.Id]?.QtyOnHand ?? decimal.Zero;
+                result.QtyLeft = this.inventoryPipeline.GetQtyOnHand(getQtyOnHandParameter).Inventories[product.Id]?.QtyOnHand ?? decimal.Zero;
             }
 
             return this.NextHandler.Execute(unitOfWork, parameter, result);

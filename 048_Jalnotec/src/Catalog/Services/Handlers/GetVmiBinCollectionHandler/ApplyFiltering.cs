@@ -61,7 +61,7 @@ namespace Jalnotec.Catalog.Services.Handlers.GetVmiBinCollectionHandler
                 // Page size equals the number of visible ids so one page can hold every candidate.
                 // Variants are grouped under their style parent so search can relate a parent hit
                 // to the bins' own variant ids.
-                var result2 = this.productSearchProvider.GetSearchResults(
+                var searchResult = this.productSearchProvider.GetSearchResults(
                     new ProductSearchParameter
                     {
                         SearchCriteria = parameter.Filter,
@@ -72,7 +72,7 @@ namespace Jalnotec.Catalog.Services.Handlers.GetVmiBinCollectionHandler
                             .GroupBy(o => o.StyleParentId.Value, o => o.ProductId)
                             .ToDictionary(o => o.Key, o => new System.Collections.Generic.HashSet<System.Guid>(o.Select(x => x)))
                     });
-                var productIds2 = result2.Products.Select(o => o.Id);
+                var searchProductIds = searchResult.Products.Select(o => o.Id);
 
                 var vmiBinsbyVmiBinNumberQuery = result.VmiBinQuery.Where(o => o.BinNumber.Contains(parameter.Filter));
 
@@ -92,9 +92,9 @@ namespace Jalnotec.Catalog.Services.Handlers.GetVmiBinCollectionHandler
                 // has a visible product, only the search matches are kept.
                 result.VmiBinQuery = visibleBinNumberProductIds != null && visibleBinNumberProductIds.Count > 0
                     ? result.VmiBinQuery.Where(
-                        o => productIds2.Contains(o.ProductId) || (o.BinNumber.Contains(parameter.Filter)
+                        o => searchProductIds.Contains(o.ProductId) || (o.BinNumber.Contains(parameter.Filter)
                         && ((visibleBinNumberProductIds.Contains(o.ProductId) || visibleBinNumberProductIds.Contains(o.Product.StyleParentId.Value)))))
-                    : result.VmiBinQuery.Where(o => productIds2.Contains(o.ProductId));
+                    : result.VmiBinQuery.Where(o => searchProductIds.Contains(o.ProductId));
             }
             else
             {

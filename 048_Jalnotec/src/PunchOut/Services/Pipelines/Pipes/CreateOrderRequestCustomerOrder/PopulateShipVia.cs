@@ -45,14 +45,14 @@ public sealed class PopulateShipVia : IPipe<CreateOrderRequestCustomerOrderParam
             // ship; it is updated only when it differs.
             if (shipVia.IsPickup && SiteContext.Current.FulfillmentMethod != FulfillmentMethod.PickUp.ToString())
             {
-                var parameter1 = new UpdateSessionParameter {FulfillmentMethod = FulfillmentMethod.PickUp.ToString()};
-                this.sessionService.Value.UpdateSession(parameter1);
+                var updateSessionParameter = new UpdateSessionParameter {FulfillmentMethod = FulfillmentMethod.PickUp.ToString()};
+                this.sessionService.Value.UpdateSession(updateSessionParameter);
             }
 
             if (!shipVia.IsPickup && SiteContext.Current.FulfillmentMethod != FulfillmentMethod.Ship.ToString())
             {
-                var parameter1 = new UpdateSessionParameter { FulfillmentMethod = FulfillmentMethod.Ship.ToString() };
-                this.sessionService.Value.UpdateSession(parameter1);
+                var updateSessionParameter = new UpdateSessionParameter { FulfillmentMethod = FulfillmentMethod.Ship.ToString() };
+                this.sessionService.Value.UpdateSession(updateSessionParameter);
             }
         }
 
