@@ -21,10 +21,10 @@ namespace Jalnotec.Rfq.Content
       parentItem.ExcludeFromNavigation = true;
       // The page is saved before its widget so the widget has a stored parent.
       SaveItem(parentItem, now);
-      RfqConfirmationView itemModel1 = this.InitializeWidget<RfqConfirmationView>("Content", parentItem);
-      SaveItem(itemModel1, now);
+      RfqConfirmationView rfqConfirmationView = this.InitializeWidget<RfqConfirmationView>("Content", parentItem);
+      SaveItem(rfqConfirmationView, now);
       // Moves any earlier top content into the new widget's TopContent zone when it exists.
-      CreateWidgetFromOldContentIfItExists("RfqConfirmation1_TopContent", "TopContent", itemModel1, now.DateTime);
+      CreateWidgetFromOldContentIfItExists("RfqConfirmation1_TopContent", "TopContent", rfqConfirmationView, now.DateTime);
       return parentItem;
     }
   }

@@ -14,18 +14,18 @@ namespace Jalnotec.Rfq.Content
     protected override RfqMyQuotesPage Create()
     {
       DateTimeOffset now = DateTimeProvider.Current.Now;
-      RfqMyQuotesPage itemModel1 = this.InitializePageWithParentType<RfqMyQuotesPage>(typeof (MyAccountPage));
-      itemModel1.Name = itemModel1.Title = "My Quotes";
-      itemModel1.Url = "/MyAccount/Rfq/MyQuotes";
+      RfqMyQuotesPage rfqMyQuotesPage = this.InitializePageWithParentType<RfqMyQuotesPage>(typeof (MyAccountPage));
+      rfqMyQuotesPage.Name = rfqMyQuotesPage.Title = "My Quotes";
+      rfqMyQuotesPage.Url = "/MyAccount/Rfq/MyQuotes";
       // Unlike the other quote pages, this one appears in navigation.
-      itemModel1.ExcludeFromNavigation = false;
-      this.SaveItem(itemModel1, now);
+      rfqMyQuotesPage.ExcludeFromNavigation = false;
+      this.SaveItem(rfqMyQuotesPage, now);
       // Widgets are saved in this order; it is the order they are added to the Content zone.
-      SaveItem(this.InitializeWidget<Breadcrumb>("Content", itemModel1), now);
-      SaveItem(this.InitializeWidget<PageTitle>("Content", itemModel1), now);
-      RfqMyQuotesView itemModel2 = this.InitializeWidget<RfqMyQuotesView>("Content", itemModel1);
-      SaveItem(itemModel2, now);
-      return itemModel1;
+      SaveItem(this.InitializeWidget<Breadcrumb>("Content", rfqMyQuotesPage), now);
+      SaveItem(this.InitializeWidget<PageTitle>("Content", rfqMyQuotesPage), now);
+      RfqMyQuotesView rfqMyQuotesView = this.InitializeWidget<RfqMyQuotesView>("Content", rfqMyQuotesPage);
+      SaveItem(rfqMyQuotesView, now);
+      return rfqMyQuotesPage;
     }
   }
 }

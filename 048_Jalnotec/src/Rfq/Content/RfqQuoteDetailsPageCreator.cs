@@ -13,17 +13,17 @@ namespace Jalnotec.Rfq.Content
     protected override RfqQuoteDetailsPage Create()
     {
       DateTimeOffset now = DateTimeProvider.Current.Now;
-      RfqQuoteDetailsPage itemModel1 = this.InitializePageWithParentType<RfqQuoteDetailsPage>(typeof (RfqMyQuotesPage));
-      itemModel1.Name = "Quote Details";
-      itemModel1.Url = "/MyAccount/Rfq/MyQuotes/QuoteDetails";
+      RfqQuoteDetailsPage rfqQuoteDetailsPage = this.InitializePageWithParentType<RfqQuoteDetailsPage>(typeof (RfqMyQuotesPage));
+      rfqQuoteDetailsPage.Name = "Quote Details";
+      rfqQuoteDetailsPage.Url = "/MyAccount/Rfq/MyQuotes/QuoteDetails";
       // Reached from a quote link, so it is kept out of navigation and site search.
-      itemModel1.ExcludeFromNavigation = true;
-      itemModel1.DisallowFromSiteSearch = true;
-      this.SaveItem(itemModel1, now);
-      SaveItem(this.InitializeWidget<Breadcrumb>("Content", itemModel1), now);
-      RfqQuoteDetailsView itemModel2 = this.InitializeWidget<RfqQuoteDetailsView>("Content", itemModel1);
-      SaveItem(itemModel2, now);
-      return itemModel1;
+      rfqQuoteDetailsPage.ExcludeFromNavigation = true;
+      rfqQuoteDetailsPage.DisallowFromSiteSearch = true;
+      this.SaveItem(rfqQuoteDetailsPage, now);
+      SaveItem(this.InitializeWidget<Breadcrumb>("Content", rfqQuoteDetailsPage), now);
+      RfqQuoteDetailsView rfqQuoteDetailsView = this.InitializeWidget<RfqQuoteDetailsView>("Content", rfqQuoteDetailsPage);
+      SaveItem(rfqQuoteDetailsView, now);
+      return rfqQuoteDetailsPage;
     }
   }
 }

@@ -13,15 +13,15 @@ namespace Jalnotec.Rfq.Content
     protected override RfqRequestQuotePage Create()
     {
       DateTimeOffset now = DateTimeProvider.Current.Now;
-      RfqRequestQuotePage itemModel1 = this.InitializePageWithParentType<RfqRequestQuotePage>(typeof (CartPage));
-      itemModel1.Name = itemModel1.Title = "Request a Quote";
-      itemModel1.Url = "/Rfq";
-      itemModel1.ExcludeFromNavigation = true;
+      RfqRequestQuotePage rfqRequestQuotePage = this.InitializePageWithParentType<RfqRequestQuotePage>(typeof (CartPage));
+      rfqRequestQuotePage.Name = rfqRequestQuotePage.Title = "Request a Quote";
+      rfqRequestQuotePage.Url = "/Rfq";
+      rfqRequestQuotePage.ExcludeFromNavigation = true;
       // The page is saved before its widget so the widget has a stored parent.
-      this.SaveItem(itemModel1, now);
-      RfqRequestQuoteView itemModel2 = this.InitializeWidget<RfqRequestQuoteView>("Content", itemModel1);
-      SaveItem(itemModel2, now);
-      return itemModel1;
+      this.SaveItem(rfqRequestQuotePage, now);
+      RfqRequestQuoteView rfqRequestQuoteView = this.InitializeWidget<RfqRequestQuoteView>("Content", rfqRequestQuotePage);
+      SaveItem(rfqRequestQuoteView, now);
+      return rfqRequestQuotePage;
     }
   }
 }
