@@ -58,8 +58,8 @@ namespace Jalnotec.Catalog.Services.Handlers.GetCatalogPageHandler
             // segments are consumed in order: brand first, then a catalog root or product line,
             // then anything after it. Example: "/brands/acme/all" yields the queue "acme", "all"
             // after the prefix is removed.
-            var enumerator = new Queue<string>(catalogPathBuilder.RemoveUrlPathPrefixes(HttpUtility.UrlDecode(parameter.Path)).TrimStart('/').TrimEnd('/').Split('/'));
-            var brandSegment = enumerator.Dequeue();
+            var pathSegments = new Queue<string>(catalogPathBuilder.RemoveUrlPathPrefixes(HttpUtility.UrlDecode(parameter.Path)).TrimStart('/').TrimEnd('/').Split('/'));
+            var brandSegment = pathSegments.Dequeue();
             var brand = unitOfWork.GetTypedRepository<IBrandRepository>().GetByUrlSegment(brandSegment);
             var facetSearchResult = brand == null ? null : productSearchProvider.GetProductFacets(new ProductFacetSearchParameter { BrandIds = new List<Guid> { brand.Id }, WebsiteId = SiteContext.Current.WebsiteDto.Id, SearchType = ProductFacetSearchType.Brand.ToString() });
             // The brand is exposed only when the facet search returns at least one facet for it; a
@@ -67,21 +67,21 @@ namespace Jalnotec.Catalog.Services.Handlers.GetCatalogPageHandler
             result.Brand = facetSearchResult?.Facets.Any() == true ? brand : null;
             // A path with a brand segment but nothing after it is rejected, as is an unknown
             // brand.
-            if (brand == null || enumerator.Count < 1)
+            if (brand == null || pathSegments.Count < 1)
             {
                 CreateErrorServiceResult(result, SubCode.InvalidRoute, "Invalid Route");
                 return result;
             }
             var brandPath = catalogPathBuilder.GetBrandRootPath();
-            var translate1 = entityTranslationService.TranslateProperty(brand, o => o.Name);
-            var translate2 = entityTranslationService.TranslateProperty(brand, o => o.UrlSegment);
+            var brandName = entityTranslationService.TranslateProperty(brand, o => o.Name);
+            var brandUrlSegment = entityTranslationService.TranslateProperty(brand, o => o.UrlSegment);
             result.BreadCrumb.Add(new NavLinkDto { LinkText = brandPath, Url = catalogPathBuilder.MakeBrandDetailUrlPath(string.Empty) });
-            result.BreadCrumb.Add(new NavLinkDto { LinkText = translate1, Url = catalogPathBuilder.MakeBrandDetailUrlPath(translate2) });
-            var catalogOrProductLineRoot = enumerator.Dequeue();
+            result.BreadCrumb.Add(new NavLinkDto { LinkText = brandName, Url = catalogPathBuilder.MakeBrandDetailUrlPath(brandUrlSegment) });
+            var catalogOrProductLineRoot = pathSegments.Dequeue();
             var validCatalogUrlRoots = catalogPathBuilder.GetValidCatalogUrlRoots().ToList();
             // When an empty string is a valid catalog root, the second segment may itself be the
             // final segment ("all"), so no further segment is required.
-            var flag = validCatalogUrlRoots.Any(root => root == string.Empty);
+            var hasEmptyCatalogRoot = validCatalogUrlRoots.Any(root => root == string.Empty);
             // A second segment that matches no catalog root is tried as a product line of this
             // brand.
             if (!validCatalogUrlRoots.Any(o => o.EqualsIgnoreCase(catalogOrProductLineRoot)))
@@ -90,32 +90,32 @@ namespace Jalnotec.Catalog.Services.Handlers.GetCatalogPageHandler
                 result.ProductLine = productLine;
                 // Without an empty catalog root, an unmatched segment that is also no product line
                 // cannot be routed.
-                if (!flag && productLine == null)
+                if (!hasEmptyCatalogRoot && productLine == null)
                 {
                     CreateErrorServiceResult(result, SubCode.InvalidRoute, "Invalid Route");
                     return result;
                 }
                 if (productLine != null)
                 {
-                    var translate3 = entityTranslationService.TranslateProperty(productLine, o => o.Name);
-                    var translate4 = entityTranslationService.TranslateProperty(productLine, o => o.UrlSegment);
-                    result.BreadCrumb.Add(new NavLinkDto { LinkText = translate3, Url = catalogPathBuilder.MakeBrandCatalogUrlPath(translate2, translate4) });
+                    var productLineName = entityTranslationService.TranslateProperty(productLine, o => o.Name);
+                    var productLineUrlSegment = entityTranslationService.TranslateProperty(productLine, o => o.UrlSegment);
+                    result.BreadCrumb.Add(new NavLinkDto { LinkText = productLineName, Url = catalogPathBuilder.MakeBrandCatalogUrlPath(brandUrlSegment, productLineUrlSegment) });
                     // A matched product line ends brand path handling here and skips the "shop
                     // all" check.
                     return NextHandler.Execute(unitOfWork, parameter, result);
                 }
             }
             // With a non-empty catalog root, a segment must follow it.
-            if (!flag && enumerator.Count < 1)
+            if (!hasEmptyCatalogRoot && pathSegments.Count < 1)
             {
                 CreateErrorServiceResult(result, SubCode.InvalidRoute, "Invalid Route");
                 return result;
             }
-            if (flag || enumerator.Count > 0)
+            if (hasEmptyCatalogRoot || pathSegments.Count > 0)
             {
                 // "all" counts only as the last segment; with an empty root it is the second
                 // segment itself, otherwise the one after the root.
-                if ((flag ? catalogOrProductLineRoot : enumerator.Dequeue()).EqualsIgnoreCase("all") && enumerator.Count <= 0)
+                if ((hasEmptyCatalogRoot ? catalogOrProductLineRoot : pathSegments.Dequeue()).EqualsIgnoreCase("all") && pathSegments.Count <= 0)
                 {
                     result.BrandFinalBreadCrumb = new NavLinkDto { LinkText = translationLocalizer.Translate(TranslationDictionarySource.Label, "Shop All Products") };
                 }
