@@ -38,7 +38,7 @@ namespace Jalnotec.Catalog.Services.Pipelines.Pipes.GetAlsoPurchasedProducts
                 return result;
             // Scores from every input product are summed per matched product. The input products
             // themselves are left out of the matches.
-            var source = unitOfWork.GetRepository<ProductAlsoPurchasedWith>().GetTableAsNoTracking().WhereContains(o => o.ProductId, (IEnumerable<Guid>)parameter.ProductIds).WhereNotContains(o => o.MatchProductId, (IEnumerable<Guid>)parameter.ProductIds).GroupBy(o => o.MatchProductId);
+            var source = unitOfWork.GetRepository<ProductAlsoPurchasedWith>().GetTableAsNoTracking().WhereContains(o => o.ProductId, parameter.ProductIds).WhereNotContains(o => o.MatchProductId, parameter.ProductIds).GroupBy(o => o.MatchProductId);
             // A zero or negative MaxResults falls back to the default page size, and the result is
             // capped at 25.
             var maxResults = parameter.MaxResults > 0 ? parameter.MaxResults : storefrontApiSettings.DefaultPageSize;
@@ -57,7 +57,7 @@ namespace Jalnotec.Catalog.Services.Pipelines.Pipes.GetAlsoPurchasedProducts
                 }).OrderByDescending(o => o.WeightedScore).ThenByDescending(o => o.MatchProductId).Select(o => o.MatchProductId).Skip(num * maxResults).Take(maxResults).ToList();
                 // An empty page means there are no more candidates. The loop stops with whatever
                 // has been collected, which may be fewer than maxResults.
-                if (list.Any<Guid>())
+                if (list.Any())
                 {
                     // The service may drop products excluded from recommendations, so one page can
                     // give fewer than maxResults and the loop fetches more pages.
@@ -71,10 +71,10 @@ namespace Jalnotec.Catalog.Services.Pipelines.Pipes.GetAlsoPurchasedProducts
                     {
                         // The join keeps the score order of the id list rather than the order the
                         // service returns.
-                        productDtoList.AddRange(list.Join<Guid, ProductDto, Guid, ProductDto>((IEnumerable<ProductDto>)productCollectionResult.ProductDtos, (Func<Guid, Guid>)(id => id), (Func<ProductDto, Guid>)(productDto => productDto.Id), (Func<Guid, ProductDto, ProductDto>)((id, productDto) => productDto)));
+                        productDtoList.AddRange(list.Join(productCollectionResult.ProductDtos, id => id, productDto => productDto.Id, (id, productDto) => productDto));
                         if (productDtoList.Count >= maxResults)
                         {
-                            productDtoList = productDtoList.Take<ProductDto>(maxResults).ToList<ProductDto>();
+                            productDtoList = productDtoList.Take(maxResults).ToList();
                             break;
                         }
                         ++num;
@@ -83,7 +83,7 @@ namespace Jalnotec.Catalog.Services.Pipelines.Pipes.GetAlsoPurchasedProducts
                     {
                         // Subcode 1002 skips the page and the loop goes on. Any other failure ends
                         // the pipe with an error result.
-                        if ((int)productCollectionResult.SubCode == 1002)
+                        if (productCollectionResult.SubCode == SubCode.NotFound)
                         {
                             ++num;
                             continue;
