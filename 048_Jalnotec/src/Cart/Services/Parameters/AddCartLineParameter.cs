@@ -26,9 +26,8 @@ namespace Jalnotec.Cart.Services.Parameters
             this.CartLineDto = cartLineDto ?? throw new ArgumentNullException("cartLineDto");
             if (product != null)
             {
-                var guid1 = product.Id;
                 Guid? productId = cartLineDto.ProductId;
-                if (!productId.HasValue || guid1 != productId.Value)
+                if (!productId.HasValue || product.Id != productId.Value)
                     throw new ArgumentException("cartLineDto.ProductId and product.Id do not match.");
             }
             this.Product = product;

@@ -36,9 +36,7 @@ namespace Jalnotec.Account.Services.Handlers.GetAccountPaymentProfileCollectionH
                     .ThenBy(o => o.CardType)
                     .ThenBy(o => o.MaskedCardNumber);
 
-                IHandlerResult nextHandlerResult1 = this.NextHandler.Execute(unitOfWork, parameter, result);
-
-                return nextHandlerResult1 as GetAccountPaymentProfileCollectionResult;
+                return this.NextHandler.Execute(unitOfWork, parameter, result);
             }
 
             // The first word must be a property name and may only be followed by a sort direction;
@@ -62,9 +60,7 @@ namespace Jalnotec.Account.Services.Handlers.GetAccountPaymentProfileCollectionH
 
             result.UserPaymentProfilesQuery = result.UserPaymentProfilesQuery.OrderBy(parameter.Sort);
 
-            IHandlerResult nextHandlerResult = this.NextHandler.Execute(unitOfWork, parameter, result);
-
-            return nextHandlerResult as GetAccountPaymentProfileCollectionResult;
+            return this.NextHandler.Execute(unitOfWork, parameter, result);
         }
     }
 }
