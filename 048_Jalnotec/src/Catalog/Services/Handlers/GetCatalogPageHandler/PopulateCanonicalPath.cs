@@ -65,9 +65,9 @@ public sealed class PopulateCanonicalPath :
                                           o.WebsiteLanguages.Any(
                                               wl => wl.IsLive && wl.WebsiteId == SiteContext.Current.WebsiteDto.Id)).ToList();
 
-        var dto = this.languageRepository.GetCachedDefault(SiteContext.Current.WebsiteDto.Id);
+        var defaultLanguageDto = this.languageRepository.GetCachedDefault(SiteContext.Current.WebsiteDto.Id);
 
-        var defaultLanguage = unitOfWork.GetRepository<Language>().Get(dto.Id);
+        var defaultLanguage = unitOfWork.GetRepository<Language>().Get(defaultLanguageDto.Id);
 
         if (result.Product != null)
         {

@@ -122,10 +122,10 @@ namespace Jalnotec.Catalog.WebApi.V1.Mappers
         /// </summary>
         private string GetFirstNonEmptyString(params string[] values)
         {
-            foreach (string str in values)
+            foreach (string value in values)
             {
-                if (!str.IsBlank())
-                    return this.UrlHelper.CreateCdnLinkIfCdnIsEnabled(str);
+                if (!value.IsBlank())
+                    return this.UrlHelper.CreateCdnLinkIfCdnIsEnabled(value);
             }
             return string.Empty;
         }

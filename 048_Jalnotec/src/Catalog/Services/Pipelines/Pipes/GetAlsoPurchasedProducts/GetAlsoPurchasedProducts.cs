@@ -38,32 +38,32 @@ namespace Jalnotec.Catalog.Services.Pipelines.Pipes.GetAlsoPurchasedProducts
                 return result;
             // Scores from every input product are summed per matched product. The input products
             // themselves are left out of the matches.
-            var source = unitOfWork.GetRepository<ProductAlsoPurchasedWith>().GetTableAsNoTracking().WhereContains(o => o.ProductId, parameter.ProductIds).WhereNotContains(o => o.MatchProductId, parameter.ProductIds).GroupBy(o => o.MatchProductId);
+            var matchesByProduct = unitOfWork.GetRepository<ProductAlsoPurchasedWith>().GetTableAsNoTracking().WhereContains(o => o.ProductId, parameter.ProductIds).WhereNotContains(o => o.MatchProductId, parameter.ProductIds).GroupBy(o => o.MatchProductId);
             // A zero or negative MaxResults falls back to the default page size, and the result is
             // capped at 25.
             var maxResults = parameter.MaxResults > 0 ? parameter.MaxResults : storefrontApiSettings.DefaultPageSize;
             if (maxResults > 25)
                 maxResults = 25;
             var productDtoList = new List<ProductDto>();
-            var num = 0;
+            var pageIndex = 0;
             while (true)
             {
                 // Pages by summed score, with the id as tie-breaker so paging is stable. For
                 // example, with maxResults 5, page 2 covers ranks 11 to 15.
-                var list = source.Select(o => new
+                var pageProductIds = matchesByProduct.Select(o => new
                 {
                     MatchProductId = o.Key,
                     WeightedScore = o.Sum(p => p.WeightedScore)
-                }).OrderByDescending(o => o.WeightedScore).ThenByDescending(o => o.MatchProductId).Select(o => o.MatchProductId).Skip(num * maxResults).Take(maxResults).ToList();
+                }).OrderByDescending(o => o.WeightedScore).ThenByDescending(o => o.MatchProductId).Select(o => o.MatchProductId).Skip(pageIndex * maxResults).Take(maxResults).ToList();
                 // An empty page means there are no more candidates. The loop stops with whatever
                 // has been collected, which may be fewer than maxResults.
-                if (list.Any())
+                if (pageProductIds.Any())
                 {
                     // The service may drop products excluded from recommendations, so one page can
                     // give fewer than maxResults and the loop fetches more pages.
                     var productCollectionResult = productService.GetProductCollection(new GetProductCollectionParameter()
                     {
-                        ProductIds = list,
+                        ProductIds = pageProductIds,
                         ExcludeFromRecommendationsByCategory = true,
                         GetBrand = true
                     });
@@ -71,13 +71,13 @@ namespace Jalnotec.Catalog.Services.Pipelines.Pipes.GetAlsoPurchasedProducts
                     {
                         // The join keeps the score order of the id list rather than the order the
                         // service returns.
-                        productDtoList.AddRange(list.Join(productCollectionResult.ProductDtos, id => id, productDto => productDto.Id, (id, productDto) => productDto));
+                        productDtoList.AddRange(pageProductIds.Join(productCollectionResult.ProductDtos, id => id, productDto => productDto.Id, (id, productDto) => productDto));
                         if (productDtoList.Count >= maxResults)
                         {
                             productDtoList = productDtoList.Take(maxResults).ToList();
                             break;
                         }
-                        ++num;
+                        ++pageIndex;
                     }
                     else
                     {
@@ -85,7 +85,7 @@ namespace Jalnotec.Catalog.Services.Pipelines.Pipes.GetAlsoPurchasedProducts
                         // the pipe with an error result.
                         if (productCollectionResult.SubCode == SubCode.NotFound)
                         {
-                            ++num;
+                            ++pageIndex;
                             continue;
                         }
                         return PipelineHelper.CreateErrorPipelineResult<GetAlsoPurchasedProductsResult>(result, productCollectionResult.SubCode, productCollectionResult.Message);

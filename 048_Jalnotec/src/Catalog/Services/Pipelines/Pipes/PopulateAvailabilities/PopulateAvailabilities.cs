@@ -46,12 +46,11 @@ namespace Jalnotec.Catalog.Services.Pipelines.Pipes.PopulateAvailabilities
             string inventorySignInForAvailability = MessageProvider.Current.Inventory_SignInForAvailability;
             // When the setting forbids showing inventory, every product gets no message, ahead of
             // all other checks.
-            bool flag = this.inventorySettings.ShowInventoryAvailability == InventoryAvailabilityDisplay.Never;
-            foreach (ProductAvailabilityParameterDto availabilityParameterDto1 in parameter.ProductAvailabilityParameterDtos)
+            bool neverShowInventory = this.inventorySettings.ShowInventoryAvailability == InventoryAvailabilityDisplay.Never;
+            foreach (ProductAvailabilityParameterDto availabilityParameterDto in parameter.ProductAvailabilityParameterDtos)
             {
-                ProductAvailabilityParameterDto availabilityParameterDto = availabilityParameterDto1;
                 Product product = availabilityParameterDto.Product;
-                if (flag)
+                if (neverShowInventory)
                 {
                     result.PopulateAvailabilitiesDtos.Add(product.Id, this.CreatePopulateAvailabilitiesDto(product, AvailabilityMessageType.NoMessage));
                 }

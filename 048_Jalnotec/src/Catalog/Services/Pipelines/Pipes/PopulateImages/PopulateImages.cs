@@ -89,12 +89,12 @@ namespace Jalnotec.Catalog.Services.Pipelines.Pipes.PopulateImages
         internal string GetImagePath(ProductDto styledParentProductDto, Product product, ImageSize imageSize, string currentImagePath, string defaultImagePath, string notFoundImagePath)
         {
             // Order is current path, then default path, then the not-found path from settings.
-            string empty = !currentImagePath.IsBlank() ? currentImagePath :
+            string imagePath = !currentImagePath.IsBlank() ? currentImagePath :
                 !defaultImagePath.IsBlank() ? defaultImagePath :
                 notFoundImagePath;
             // Only when the chosen path is the not-found image does a styled child look to its
             // style parent; comparison ignores case.
-            if (empty.EqualsIgnoreCase(notFoundImagePath))
+            if (imagePath.EqualsIgnoreCase(notFoundImagePath))
             {
                 if (product.StyleParentId.HasValue)
                 {
@@ -102,8 +102,7 @@ namespace Jalnotec.Catalog.Services.Pipelines.Pipes.PopulateImages
                     // through MapImagePath again.
                     if (styledParentProductDto != null)
                     {
-                        ImageSize imageSize1 = imageSize;
-                        switch (imageSize1)
+                        switch (imageSize)
                         {
                             case ImageSize.Medium:
                                 return styledParentProductDto.MediumImagePath;
@@ -116,27 +115,27 @@ namespace Jalnotec.Catalog.Services.Pipelines.Pipes.PopulateImages
                     else
                     {
                         ProductImage productImage = product.StyleParent.PrimaryImage ?? new ProductImage();
-                        string str;
+                        string parentImagePath;
                         switch (imageSize)
                         {
                             case ImageSize.Medium:
-                                str = _entityTranslationService.TranslateProperty<ProductImage>(productImage, (o => o.MediumImagePath));
+                                parentImagePath = _entityTranslationService.TranslateProperty<ProductImage>(productImage, (o => o.MediumImagePath));
                                 break;
                             case ImageSize.Small:
-                                str = _entityTranslationService.TranslateProperty<ProductImage>(productImage, (o => o.SmallImagePath));
+                                parentImagePath = _entityTranslationService.TranslateProperty<ProductImage>(productImage, (o => o.SmallImagePath));
                                 break;
                             default:
-                                str = _entityTranslationService.TranslateProperty<ProductImage>(productImage, (o => o.LargeImagePath));
+                                parentImagePath = _entityTranslationService.TranslateProperty<ProductImage>(productImage, (o => o.LargeImagePath));
                                 break;
                         }
-                        currentImagePath = str;
+                        currentImagePath = parentImagePath;
                         // Recursion passes null for the DTO, so it reads the parent's own primary
                         // image and may climb further while each parent also has a StyleParentId.
                         return MapImagePath(this.GetImagePath(null, product.StyleParent, imageSize, currentImagePath, defaultImagePath, notFoundImagePath));
                     }
                 }
             }
-            return MapImagePath(empty);
+            return MapImagePath(imagePath);
         }
 
         internal string MapImagePath(string imagePath)
@@ -158,10 +157,10 @@ namespace Jalnotec.Catalog.Services.Pipelines.Pipes.PopulateImages
 
         internal string GetImageAltText(ProductImage productImage, string defaultImageAltText)
         {
-            string empty = this._entityTranslationService.TranslateProperty<ProductImage>(productImage, (o => o.AltText));
-            if (empty.IsBlank())
+            string altText = this._entityTranslationService.TranslateProperty<ProductImage>(productImage, (o => o.AltText));
+            if (altText.IsBlank())
                 return defaultImageAltText;
-            return empty;
+            return altText;
         }
 
         /// <summary>
@@ -170,8 +169,8 @@ namespace Jalnotec.Catalog.Services.Pipelines.Pipes.PopulateImages
         /// </summary>
         internal string GetDefaultImageAltText(Product product)
         {
-            string empty = this._entityTranslationService.TranslateProperty<Product>(product, (o => o.ShortDescription));
-            if (empty.IsBlank())
+            string shortDescription = this._entityTranslationService.TranslateProperty<Product>(product, (o => o.ShortDescription));
+            if (shortDescription.IsBlank())
             {
                 if (product.ErpDescription.IsBlank())
                 {
@@ -181,7 +180,7 @@ namespace Jalnotec.Catalog.Services.Pipelines.Pipes.PopulateImages
                 }
                 return product.ErpDescription;
             }
-            return empty;
+            return shortDescription;
         }
     }
 }
