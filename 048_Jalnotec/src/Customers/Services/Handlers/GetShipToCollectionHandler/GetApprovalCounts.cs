@@ -37,10 +37,10 @@ namespace Jalnotec.Customers.Services.Handlers.GetShipToCollectionHandler
             {
                 // Administrators count every awaiting order; others count only orders they approve
                 // or initiated. One query per entry.
-                int num = repository.GetTable().Count(o => o.Status == "AwaitingApproval" && (isAdministrator || o.ApproverUserProfileId == userProfileId || o.InitiatedByUserProfileId == userProfileId) && o.CustomerId == getShipToResult.BillTo.Id && o.ShipToId == getShipToResult.ShipTo.Id);
+                int awaitingApprovalCount = repository.GetTable().Count(o => o.Status == "AwaitingApproval" && (isAdministrator || o.ApproverUserProfileId == userProfileId || o.InitiatedByUserProfileId == userProfileId) && o.CustomerId == getShipToResult.BillTo.Id && o.ShipToId == getShipToResult.ShipTo.Id);
                 // A zero count leaves the label unchanged.
-                if (num != 0)
-                    getShipToResult.Label = string.Format("({0}) {1}", num, getShipToResult.Label);
+                if (awaitingApprovalCount != 0)
+                    getShipToResult.Label = string.Format("({0}) {1}", awaitingApprovalCount, getShipToResult.Label);
             }
             return NextHandler.Execute(unitOfWork, parameter, result);
         }

@@ -32,13 +32,13 @@ namespace Jalnotec.Customers.Services.Handlers.GetShipToHandler
           GetShipToResult result)
         {
             // An explicit ShipToId wins over the current context ship-to.
-            Guid guid = parameter.ShipToId ?? SiteContext.Current.ShipTo.Id;
+            Guid shipToId = parameter.ShipToId ?? SiteContext.Current.ShipTo.Id;
             // Show All and Create New are excluded so only real addresses can fill the list and
             // the count check below holds.
             GetShipToCollectionResult shipToCollection = customerService.GetShipToCollection(new GetShipToCollectionParameter()
             {
                 BillToId = parameter.BillToId,
-                ShipToId = guid,
+                ShipToId = shipToId,
                 GetValidation = parameter.GetValidation,
                 ExcludeShowAll = true,
                 ExcludeCreateNew = true

@@ -40,7 +40,7 @@ namespace Jalnotec.Rfq.Services.Handlers.UpdateQuoteHandler
         /// </summary>
         public override UpdateQuoteResult Execute(IUnitOfWork unitOfWork, UpdateQuoteParameter parameter, UpdateQuoteResult result)
         {
-            int num = 100;
+            int hundredPercent = 100;
             if (parameter.CalculationMethod == null || parameter.Percent == null)
             {
                 return NextHandler.Execute(unitOfWork, parameter, result);
@@ -55,7 +55,7 @@ namespace Jalnotec.Rfq.Services.Handlers.UpdateQuoteHandler
             // Rejects a discount above the salesperson's maximum, or a margin below their minimum;
             // a limit of zero means no limit. A margin of 100 or more is always refused, since it
             // would divide by zero or go negative.
-            if (salesperson.MaxDiscountPercent != 0 && parameter.CalculationMethod != RfqCalculationMethod.Margin && parameter.Percent > salesperson.MaxDiscountPercent || salesperson.MinMarginAllowed != 0 && parameter.CalculationMethod == RfqCalculationMethod.Margin && parameter.Percent < salesperson.MinMarginAllowed || parameter.CalculationMethod == RfqCalculationMethod.Margin && parameter.Percent >= num)
+            if (salesperson.MaxDiscountPercent != 0 && parameter.CalculationMethod != RfqCalculationMethod.Margin && parameter.Percent > salesperson.MaxDiscountPercent || salesperson.MinMarginAllowed != 0 && parameter.CalculationMethod == RfqCalculationMethod.Margin && parameter.Percent < salesperson.MinMarginAllowed || parameter.CalculationMethod == RfqCalculationMethod.Margin && parameter.Percent >= hundredPercent)
             {
                 return CreateErrorServiceResult(result, SubCode.UserExceedsDiscountThreshold, MessageProvider.Current.Rfq_InvalidDiscount);
             }
