@@ -43,8 +43,7 @@ namespace Jalnotec.WishLists.Services.Handlers.AddWishListLineCollectionHandler
             if (!result.WishList.AllowEdit)
             {
                 Guid? wishListUserProfileId = result.WishList.UserProfileId;
-                Guid? userProfileId1 = userProfileId;
-                if (wishListUserProfileId.HasValue ? wishListUserProfileId.GetValueOrDefault() != userProfileId1.GetValueOrDefault() : true)
+                if (wishListUserProfileId.HasValue ? wishListUserProfileId.GetValueOrDefault() != userProfileId : true)
                     return this.CreateErrorServiceResult<AddWishListLineCollectionResult>(result, SubCode.WishListAccessIsForbidden, MessageProvider.Current.Forbidden);
             }
 
@@ -54,11 +53,10 @@ namespace Jalnotec.WishLists.Services.Handlers.AddWishListLineCollectionHandler
 
             // A non-empty copy-from collection replaces the caller's lines entirely, so the two
             // sources are never merged.
-            IEnumerable<AddWishListLineParameter> enumerable = result.CopyFromWishListLineCollection;
-            bool flag = enumerable != null && enumerable.Any();
-            foreach (var lineParameter in flag ? result.CopyFromWishListLineCollection : parameter.AddWishListLineParameterCollection)
+            IEnumerable<AddWishListLineParameter> copyFromLines = result.CopyFromWishListLineCollection;
+            bool copiesFromAnotherList = copyFromLines != null && copyFromLines.Any();
+            foreach (var line in copiesFromAnotherList ? result.CopyFromWishListLineCollection : parameter.AddWishListLineParameterCollection)
             {
-                AddWishListLineParameter line = lineParameter;
                 var productDto = result.ProductDtos.FirstOrDefault(o => o.Id == line.ProductId);
 
                 // Lines whose product was not resolved into ProductDtos are skipped without error.

@@ -148,27 +148,27 @@ namespace Jalnotec.WishLists.Services.Handlers.AddWishListTagCollectionHandler
                 var userProfileWishListTagRepository = unitOfWork.GetRepository<UserProfileWishListTag>();
                 // Existing tags are keyed case-insensitively, so "Urgent" and "urgent" resolve to
                 // the same tag and no duplicate row is inserted.
-                var dictionary = userProfileWishListTagRepository.GetTableAsNoTracking().Where<UserProfileWishListTag>(o => o.WishListId == parameter.WishListId && o.UserProfileId == userProfileDto.Id).ToDictionary<UserProfileWishListTag, string>(o => o.Tag, StringComparer.OrdinalIgnoreCase);
+                var tagsByName = userProfileWishListTagRepository.GetTableAsNoTracking().Where<UserProfileWishListTag>(o => o.WishListId == parameter.WishListId && o.UserProfileId == userProfileDto.Id).ToDictionary<UserProfileWishListTag, string>(o => o.Tag, StringComparer.OrdinalIgnoreCase);
                 foreach (var addWishListTagParameter in parameter.AddWishListTagParameterCollection)
                 {
                     // Blank tags are skipped without error.
                     if (!addWishListTagParameter.Tag.IsBlank())
                     {
-                        UserProfileWishListTag o;
+                        UserProfileWishListTag wishListTag;
                         // Tags are added to the dictionary after insert, so a repeat within one
                         // request resolves to the row already created.
-                        if (!dictionary.TryGetValue(addWishListTagParameter.Tag, out o))
+                        if (!tagsByName.TryGetValue(addWishListTagParameter.Tag, out wishListTag))
                         {
-                            o = userProfileWishListTagRepository.Create();
-                            o.Tag = addWishListTagParameter.Tag;
-                            o.UserProfileId = userProfileDto.Id;
-                            o.WishListId = parameter.WishListId;
-                            userProfileWishListTagRepository.Insert(o);
-                            dictionary.Add(o.Tag, o);
+                            wishListTag = userProfileWishListTagRepository.Create();
+                            wishListTag.Tag = addWishListTagParameter.Tag;
+                            wishListTag.UserProfileId = userProfileDto.Id;
+                            wishListTag.WishListId = parameter.WishListId;
+                            userProfileWishListTagRepository.Insert(wishListTag);
+                            tagsByName.Add(wishListTag.Tag, wishListTag);
                         }
                         // Both existing and newly created tags are reported; nothing is reported
                         // when the result collection is null.
-                        result.GetWishListTagResults?.Add(new GetWishListTagResult() {UserProfileWishListTag = o});
+                        result.GetWishListTagResults?.Add(new GetWishListTagResult() {UserProfileWishListTag = wishListTag});
                     }
                 }
             }
@@ -259,8 +259,7 @@ namespace Jalnotec.WishLists.Services.Handlers.AddWishListLineHandler
             if (!result.WishList.AllowEdit)
             {
                 var userProfileId = result.WishList.UserProfileId;
-                Guid guid = id;
-                if (!userProfileId.HasValue || userProfileId.GetValueOrDefault() != guid)
+                if (!userProfileId.HasValue || userProfileId.GetValueOrDefault() != id)
                     return CreateErrorServiceResult(result, SubCode.Forbidden, MessageProvider.Current.Forbidden);
             }
             var replaceOnAdd = cartSettings.ReplaceOnAdd;
@@ -269,7 +268,7 @@ namespace Jalnotec.WishLists.Services.Handlers.AddWishListLineHandler
             // in another unit becomes a separate line.
             var wishListProduct = repository.GetTable().FirstOrDefault<WishListProduct>(o => o.WishListId == parameter.WishListId && o.ProductId.Equals(result.ProductDto.Id) && o.UnitOfMeasure == parameter.UnitOfMeasure);
             // A missing quantity defaults to 1.
-            var num = parameter.Qty ?? 1M;
+            var qtyOrdered = parameter.Qty ?? 1M;
             if (wishListProduct == null)
             {
                 wishListProduct = repository.Create();
@@ -277,12 +276,12 @@ namespace Jalnotec.WishLists.Services.Handlers.AddWishListLineHandler
                 wishListProduct.ProductId = result.ProductDto.Id;
                 wishListProduct.Product = unitOfWork.GetRepository<Product>().Get(result.ProductDto.Id);
                 wishListProduct.UnitOfMeasure = parameter.UnitOfMeasure;
-                wishListProduct.QtyOrdered = num;
+                wishListProduct.QtyOrdered = qtyOrdered;
                 wishListProduct.CreatedByUserProfileId = id;
                 // Max over a nullable projection yields null for an empty list, so the first line
                 // gets sort order 1 and each later line the current maximum plus 1.
-                int? nullable = repository.GetTable().Where<WishListProduct>(o => o.WishListId == parameter.WishListId).Select<WishListProduct, int?>(i => i.SortOrder).Max();
-                wishListProduct.SortOrder = (nullable ?? 0) + 1;
+                int? maxSortOrder = repository.GetTable().Where<WishListProduct>(o => o.WishListId == parameter.WishListId).Select<WishListProduct, int?>(i => i.SortOrder).Max();
+                wishListProduct.SortOrder = (maxSortOrder ?? 0) + 1;
                 repository.Insert(wishListProduct);
             }
             else
@@ -290,7 +289,7 @@ namespace Jalnotec.WishLists.Services.Handlers.AddWishListLineHandler
                 wishListProduct.UnitOfMeasure = parameter.UnitOfMeasure;
                 // With ReplaceOnAdd the new quantity overwrites the stored one; otherwise it is
                 // added, so adding 2 to an existing 5 gives 7.
-                wishListProduct.QtyOrdered = replaceOnAdd ? num : wishListProduct.QtyOrdered + num;
+                wishListProduct.QtyOrdered = replaceOnAdd ? qtyOrdered : wishListProduct.QtyOrdered + qtyOrdered;
             }
             result.WishListLine = wishListProduct;
             // Touching ModifiedOn matters beyond auditing: when multiple lists are disabled, the
@@ -392,15 +391,15 @@ namespace Jalnotec.WishLists.Services.Handlers.AddWishListLineCollectionHandler
             // The recently purchased list is the one source that is loaded with its lines, because
             // its contents come back with the list rather than from the WishListProduct table;
             // every other source excludes lines here.
-            var flag = parameter.CopyFromWishListId.HasValue && parameter.CopyFromWishListId.GetValueOrDefault() == AddRecentlyPurchasedWishList.RecentlyPurchasedListId;
+            var copiesRecentlyPurchasedList = parameter.CopyFromWishListId.HasValue && parameter.CopyFromWishListId.GetValueOrDefault() == AddRecentlyPurchasedWishList.RecentlyPurchasedListId;
             var wishListResult = wishListService.Value.GetWishList(new GetWishListParameter()
             {
                 WishListId = parameter.CopyFromWishListId,
-                ExcludeListLines = !flag
+                ExcludeListLines = !copiesRecentlyPurchasedList
             });
             if (wishListResult.ResultCode != ResultCode.Success)
                 return CreateErrorServiceResult(result, wishListResult.SubCode, wishListResult.Message);
-            IEnumerable<WishListProduct> source;
+            IEnumerable<WishListProduct> sourceLines;
             // Dynamic lists hold no stored lines, so their products come from the rules engine and
             // each is wrapped in a transient line with quantity 1 and the product id reused as the
             // line id.
@@ -408,7 +407,7 @@ namespace Jalnotec.WishLists.Services.Handlers.AddWishListLineCollectionHandler
             {
                 // ToArray runs the rules engine once here, so the later filtering and projection
                 // do not evaluate it again.
-                source = dynamicWishListRulesEngine.Prepare(wishListResult.WishList).ToArray().Select<Product, WishListProduct>(o => new WishListProduct
+                sourceLines = dynamicWishListRulesEngine.Prepare(wishListResult.WishList).ToArray().Select<Product, WishListProduct>(o => new WishListProduct
                 {
                     Id = o.Id,
                     ProductId = o.Id,
@@ -416,20 +415,20 @@ namespace Jalnotec.WishLists.Services.Handlers.AddWishListLineCollectionHandler
                     QtyOrdered = 1.0M
                 });
             }
-            else if (flag)
+            else if (copiesRecentlyPurchasedList)
             {
-                source = wishListResult.WishList.WishListProducts;
+                sourceLines = wishListResult.WishList.WishListProducts;
             }
             else
             {
                 IRepository<WishListProduct> repository = unitOfWork.GetRepository<WishListProduct>();
                 // This query stays deferred and untracked; it runs only when
                 // CopyFromWishListLineCollection is enumerated by a later handler.
-                source = repository.GetTableAsNoTracking().Where<WishListProduct>(o => o.WishListId == parameter.CopyFromWishListId);
+                sourceLines = repository.GetTableAsNoTracking().Where<WishListProduct>(o => o.WishListId == parameter.CopyFromWishListId);
             }
             // Only lines whose product is active and visible are copied; the result is a lazy
             // sequence, so each enumeration reruns the filters and the quantity lookup.
-            result.CopyFromWishListLineCollection = source.Where<WishListProduct>(o => productUtilities.Value.IsActive(o.Product)).Where<WishListProduct>(o => productUtilities.Value.IsVisible(o.Product, true)).Select<WishListProduct, AddWishListLineParameter>(o =>
+            result.CopyFromWishListLineCollection = sourceLines.Where<WishListProduct>(o => productUtilities.Value.IsActive(o.Product)).Where<WishListProduct>(o => productUtilities.Value.IsVisible(o.Product, true)).Select<WishListProduct, AddWishListLineParameter>(o =>
             {
                 // Overridden quantities are keyed by the source line id as a string; for a dynamic
                 // list that id is the product id.
