@@ -42,14 +42,14 @@ namespace Jalnotec.Cart.WebApi.V1.Mappers
             // Expand is lower-cased and split on commas, so "HiddenProducts" turns on hidden
             // products but " hiddenproducts" with a leading space does not; a null Expand gives no
             // expansions.
-            var strArray = cartLineCollectionParameter.Expand?.ToLower().Split(',') ?? Array.Empty<string>();
+            var expansions = cartLineCollectionParameter.Expand?.ToLower().Split(',') ?? Array.Empty<string>();
             return new GetCartLineCollectionParameter()
             {
                 CartId = cartLineCollectionParameter.CartId.ToCurrentOrGuid(),
                 Page = cartLineCollectionParameter.Page,
                 PageSize = cartLineCollectionParameter.PageSize,
                 Sort = cartLineCollectionParameter.Sort,
-                GetHiddenProducts = ((IEnumerable<string>)strArray).Contains<string>("hiddenproducts")
+                GetHiddenProducts = expansions.Contains("hiddenproducts")
             };
         }
 

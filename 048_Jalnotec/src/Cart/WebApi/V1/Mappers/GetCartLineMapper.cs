@@ -54,7 +54,7 @@ namespace Jalnotec.Cart.WebApi.V1.Mappers
             string cartId = this.RouteDataProvider.GetRouteValue(request, "cartid");
             // Without a cart id in the route, as when this mapper is reached from the collection
             // or another route, the id of the line's own order is used for the link.
-            if (((string)cartId).IsBlank())
+            if (cartId.IsBlank())
                 cartId = serviceResult.CartLine.CustomerOrder.Id.ToString();
             var cartLineModel = this.ObjectToObjectMapper.Map<ProductDto, CartLineModel>(serviceResult.ProductDto);
             // The product mapping may leave Pricing null; it is created here so the order line
@@ -117,9 +117,9 @@ namespace Jalnotec.Cart.WebApi.V1.Mappers
             // With no section options, CantBuy keeps its mapped value. For a fixed configuration a
             // true value stays true and any option marked CantBuy also makes it true; otherwise
             // the result depends only on the options.
-            if (cartLineModel.SectionOptions.Any<SectionOptionDto>())
+            if (cartLineModel.SectionOptions.Any())
             {
-                cartLineModel.CantBuy = !cartLineModel.IsFixedConfiguration ? cartLineModel.SectionOptions.Any<SectionOptionDto>((Func<SectionOptionDto, bool>) (x => x.CantBuy)) : cartLineModel.CantBuy || cartLineModel.SectionOptions.Any<SectionOptionDto>((Func<SectionOptionDto, bool>) (x => x.CantBuy));
+                cartLineModel.CantBuy = !cartLineModel.IsFixedConfiguration ? cartLineModel.SectionOptions.Any(x => x.CantBuy) : cartLineModel.CantBuy || cartLineModel.SectionOptions.Any(x => x.CantBuy);
             }
             return cartLineModel;
         }
