@@ -22,14 +22,14 @@ namespace Jalnotec.Catalog.Services.Dtos
             this.Id = brand.Id;
             // Name, UrlSegment and LogoImageAltText come from the translation lookup, while the
             // logo paths are copied untranslated.
-            this.Name = GetProductDataUtilities.GetTranslation(translationProperties, brand, (Expression<Func<Brand, string>>)(o => o.Name));
-            this.UrlSegment = GetProductDataUtilities.GetTranslation(translationProperties, brand, (Expression<Func<Brand, string>>)(o => o.UrlSegment));
+            this.Name = GetProductDataUtilities.GetTranslation(translationProperties, brand, o => o.Name);
+            this.UrlSegment = GetProductDataUtilities.GetTranslation(translationProperties, brand, o => o.UrlSegment);
             // The detail path is built from the brand's own UrlSegment, not the translated one, so
             // it can differ from the UrlSegment property.
             this.DetailPagePath = catalogPathBuilder.MakeBrandDetailUrlPath(brand.UrlSegment);
             this.LogoSmallImagePath = brand.LogoSmallImagePath;
             this.LogoLargeImagePath = brand.LogoLargeImagePath;
-            this.LogoImageAltText = GetProductDataUtilities.GetTranslation(translationProperties, brand, (Expression<Func<Brand, string>>)(o => o.LogoAltText));
+            this.LogoImageAltText = GetProductDataUtilities.GetTranslation(translationProperties, brand, o => o.LogoAltText);
         }
 
         public Guid Id { get; set; }

@@ -23,12 +23,12 @@ namespace Jalnotec.Catalog.Services.Dtos
             this.ImageType = productImage.ImageType;
             // Blank or missing translations fall back to the entity's MediumImagePath, not its
             // SmallImagePath; the same fallback applies to the large image below.
-            this.SmallImagePath = GetProductDataUtilities.GetTranslation(translationProperties, productImage, (Expression<Func<ProductImage, string>>)(o => o.SmallImagePath)) is string smallImagePath && smallImagePath.IsNotBlank() ? smallImagePath : productImage.MediumImagePath;
-            this.MediumImagePath = GetProductDataUtilities.GetTranslation(translationProperties, productImage, (Expression<Func<ProductImage, string>>)(o => o.MediumImagePath)) is string mediumImagePath && mediumImagePath.IsNotBlank() ? mediumImagePath : productImage.MediumImagePath;
-            this.LargeImagePath = GetProductDataUtilities.GetTranslation(translationProperties, productImage, (Expression<Func<ProductImage, string>>)(o => o.LargeImagePath)) is string largeImagePath && largeImagePath.IsNotBlank() ? largeImagePath : productImage.MediumImagePath;
+            this.SmallImagePath = GetProductDataUtilities.GetTranslation(translationProperties, productImage, o => o.SmallImagePath) is string smallImagePath && smallImagePath.IsNotBlank() ? smallImagePath : productImage.MediumImagePath;
+            this.MediumImagePath = GetProductDataUtilities.GetTranslation(translationProperties, productImage, o => o.MediumImagePath) is string mediumImagePath && mediumImagePath.IsNotBlank() ? mediumImagePath : productImage.MediumImagePath;
+            this.LargeImagePath = GetProductDataUtilities.GetTranslation(translationProperties, productImage, o => o.LargeImagePath) is string largeImagePath && largeImagePath.IsNotBlank() ? largeImagePath : productImage.MediumImagePath;
             // Alt text falls back to the caller's default rather than the entity value, so an
             // untranslated image still gets text when a default is passed.
-            this.AltText = GetProductDataUtilities.GetTranslation(translationProperties, productImage, (Expression<Func<ProductImage, string>>)(o => o.AltText)) is string altText && altText.IsNotBlank() ? altText : defaultImageAltText;
+            this.AltText = GetProductDataUtilities.GetTranslation(translationProperties, productImage, o => o.AltText) is string altText && altText.IsNotBlank() ? altText : defaultImageAltText;
         }
 
         public Guid Id { get; set; }

@@ -20,7 +20,7 @@ namespace Jalnotec.Catalog.Services.Dtos
             this.Id = productLine.Id;
             // Unlike the image DTO, there is no fallback here: whatever the translation lookup
             // returns becomes the name.
-            this.Name = GetProductDataUtilities.GetTranslation(translationProperties, productLine, (Expression<Func<ProductLine, string>>)(o => o.Name));
+            this.Name = GetProductDataUtilities.GetTranslation(translationProperties, productLine, o => o.Name);
         }
 
         public Guid Id { get; set; }

@@ -153,8 +153,8 @@ namespace Jalnotec.Catalog.Services.V2.Dtos.Product
       // When there is no customer product, the customer fields become empty strings, never null.
       this.CustomerProductNumber = customerProduct?.Name ?? string.Empty;
       this.CustomerUnitOfMeasure = customerProduct?.UnitOfMeasure ?? string.Empty;
-      this.ProductTitle = GetProductDataUtilities.GetTranslation<Product>(collection, product, (Expression<Func<Product, string>>) (o => o.ShortDescription));
-      this.UrlSegment = GetProductDataUtilities.GetTranslation<Product>(collection, product, (Expression<Func<Product, string>>) (o => o.UrlSegment));
+      this.ProductTitle = GetProductDataUtilities.GetTranslation<Product>(collection, product, o => o.ShortDescription);
+      this.UrlSegment = GetProductDataUtilities.GetTranslation<Product>(collection, product, o => o.UrlSegment);
       // The canonical URL uses the product's own UrlSegment, not the translated one set on the
       // line above, so it stays the same across languages.
       this.CanonicalUrl = catalogPathBuilder.MakeCanonicalProductUrlPath(product.UrlSegment, siteContext);
@@ -170,15 +170,15 @@ namespace Jalnotec.Catalog.Services.V2.Dtos.Product
       // Only "Static" images count. The one with the lowest SortOrder wins, and for equal values
       // the first in input order wins, since OrderBy is a stable sort. A null or empty image list
       // gives no image.
-      ProductImage productImage = productImages != null ? productImages.Where<ProductImage>((Func<ProductImage, bool>) (o => o.ImageType == "Static")).OrderBy<ProductImage, int>((Func<ProductImage, int>) (o => o.SortOrder)).FirstOrDefault<ProductImage>() : (ProductImage) null;
+      ProductImage productImage = productImages != null ? productImages.Where(o => o.ImageType == "Static").OrderBy(o => o.SortOrder).FirstOrDefault() : null;
       if (productImage != null)
       {
         // Image paths are translated through the image's own id, so each language can point to a
         // different file.
         ICollection<TranslationProperty> translationProperties = translationPropertyDictionary.NullableGetValueOrDefault<Guid, ICollection<TranslationProperty>>(productImage.Id);
-        this.SmallImagePath = GetProductDataUtilities.GetTranslation<ProductImage>(translationProperties, productImage, (Expression<Func<ProductImage, string>>) (o => o.SmallImagePath)) ?? string.Empty;
-        this.MediumImagePath = GetProductDataUtilities.GetTranslation<ProductImage>(translationProperties, productImage, (Expression<Func<ProductImage, string>>) (o => o.MediumImagePath)) ?? string.Empty;
-        this.LargeImagePath = GetProductDataUtilities.GetTranslation<ProductImage>(translationProperties, productImage, (Expression<Func<ProductImage, string>>) (o => o.LargeImagePath)) ?? string.Empty;
+        this.SmallImagePath = GetProductDataUtilities.GetTranslation<ProductImage>(translationProperties, productImage, o => o.SmallImagePath) ?? string.Empty;
+        this.MediumImagePath = GetProductDataUtilities.GetTranslation<ProductImage>(translationProperties, productImage, o => o.MediumImagePath) ?? string.Empty;
+        this.LargeImagePath = GetProductDataUtilities.GetTranslation<ProductImage>(translationProperties, productImage, o => o.LargeImagePath) ?? string.Empty;
       }
       else
       {
@@ -198,7 +198,7 @@ namespace Jalnotec.Catalog.Services.V2.Dtos.Product
       this.IsVariantParent = product.StyleClassId.HasValue;
       this.VariantTypeId = product.StyleClassId;
       this.DefaultChildProductId = product.DefaultChildProductId;
-      this.SalePriceLabel = GetProductDataUtilities.GetTranslation<Product>(collection, product, (Expression<Func<Product, string>>) (o => o.SalePriceLabel));
+      this.SalePriceLabel = GetProductDataUtilities.GetTranslation<Product>(collection, product, o => o.SalePriceLabel);
       this.CantBuy = product.CantBuy;
       // A fixed configuration takes priority over IsConfigured. A product that has both flags set
       // reports "Fixed".
@@ -214,15 +214,15 @@ namespace Jalnotec.Catalog.Services.V2.Dtos.Product
         ICollection<TranslationProperty> translationProperties = translationPropertyDictionary.NullableGetValueOrDefault<Guid, ICollection<TranslationProperty>>(product.BrandId);
         // The translated segment is kept in a local variable because it is used both as UrlSegment
         // and to build DetailPagePath.
-        string urlSegment = GetProductDataUtilities.GetTranslation<Brand>(translationProperties, brand, (Expression<Func<Brand, string>>) (o => o.UrlSegment));
+        string urlSegment = GetProductDataUtilities.GetTranslation<Brand>(translationProperties, brand, o => o.UrlSegment);
         this.Brand = new BrandDto {
           Id = brand.Id,
-          Name = GetProductDataUtilities.GetTranslation<Brand>(translationProperties, brand, (Expression<Func<Brand, string>>) (o => o.Name)),
+          Name = GetProductDataUtilities.GetTranslation<Brand>(translationProperties, brand, o => o.Name),
           UrlSegment = urlSegment,
           LogoSmallImagePath = brand.LogoSmallImagePath,
           LogoLargeImagePath = brand.LogoLargeImagePath,
-          LogoImageAltText = GetProductDataUtilities.GetTranslation<Brand>(translationProperties, brand, (Expression<Func<Brand, string>>) (o => o.LogoAltText)),
-          DetailPagePath = product.IndexStatus == 1 ? (string) null : catalogPathBuilder.MakeBrandDetailUrlPath(urlSegment)
+          LogoImageAltText = GetProductDataUtilities.GetTranslation<Brand>(translationProperties, brand, o => o.LogoAltText),
+          DetailPagePath = product.IndexStatus == 1 ? null : catalogPathBuilder.MakeBrandDetailUrlPath(urlSegment)
         };
       }
       // A line id without a loaded line leaves ProductLine null, as it does for the brand.
