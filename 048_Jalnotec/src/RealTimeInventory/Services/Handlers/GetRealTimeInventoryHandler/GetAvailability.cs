@@ -80,7 +80,7 @@ namespace Jalnotec.RealTimeInventory.Services.Handlers.GetRealTimeInventoryHandl
 
                 // Units with a factor of zero or less are left out, because the factor is a
                 // divisor below. A factor of 0 would throw DivideByZeroException.
-                foreach (var unitOfMeasure in product.ProductUnitOfMeasures.Where((Func<ProductUnitOfMeasure, bool>)(o => o.QtyPerBaseUnitOfMeasure > 0M)))
+                foreach (var unitOfMeasure in product.ProductUnitOfMeasures.Where(o => o.QtyPerBaseUnitOfMeasure > 0M))
                 {
                     this.ProcessAvailability(
                         result,
@@ -111,12 +111,12 @@ namespace Jalnotec.RealTimeInventory.Services.Handlers.GetRealTimeInventoryHandl
             IUnitOfWork unitOfWork,
             GetRealTimeInventoryResult result)
         {
-            var source = result.RealTimeInventoryResults.Select((Func<KeyValuePair<Guid, ProductInventory>, Guid>)(r => r.Key));
+            var productIds = result.RealTimeInventoryResults.Select(r => r.Key);
             return unitOfWork.GetRepository<Product>().GetTable()
                 .Include<Product, ICollection<ProductUnitOfMeasure>>(o => o.ProductUnitOfMeasures)
                 .Include<Product, ICollection<ProductWarehouse>>(o => o.ProductWarehouses)
                 .ThenInclude<Product, ProductWarehouse, Warehouse>(p => p.Warehouse)
-                .WhereContains<Product, Guid>(o => o.Id, source)
+                .WhereContains<Product, Guid>(o => o.Id, productIds)
                 .ToDictionary<Product, Guid, Product>(o => o.Id, o => o);
         }
 
@@ -133,7 +133,7 @@ namespace Jalnotec.RealTimeInventory.Services.Handlers.GetRealTimeInventoryHandl
             decimal qtyPerBaseUnitOfMeasure,
             List<Guid> configuration)
         {
-            if (productInventory.InventoryAvailabilityDtos.OfType<InventoryAvailabilityDto>().Any<InventoryAvailabilityDto>((Func<InventoryAvailabilityDto, bool>)(o => o.UnitOfMeasure?.EqualsIgnoreCase(unitOfMeasure) ?? false)))
+            if (productInventory.InventoryAvailabilityDtos.OfType<InventoryAvailabilityDto>().Any(o => o.UnitOfMeasure?.EqualsIgnoreCase(unitOfMeasure) ?? false))
             {
                 return;
             }
@@ -190,7 +190,7 @@ namespace Jalnotec.RealTimeInventory.Services.Handlers.GetRealTimeInventoryHandl
                 {
                     // Skips warehouses that already have an entry for this unit, matched by name
                     // ignoring case, so each warehouse appears at most once per unit.
-                    if (productInventory.InventoryWarehousesDtos.Any((Func<InventoryWarehousesDto, bool>)(o => o.UnitOfMeasure.EqualsIgnoreCase(unitOfMeasure) && o.WarehouseDtos.Any((Func<WarehouseDto, bool>)(p => p.Name.EqualsIgnoreCase(warehouseQtyOnHandDto.Name))))))
+                    if (productInventory.InventoryWarehousesDtos.Any(o => o.UnitOfMeasure.EqualsIgnoreCase(unitOfMeasure) && o.WarehouseDtos.Any(p => p.Name.EqualsIgnoreCase(warehouseQtyOnHandDto.Name))))
                     {
                         continue;
                     }
@@ -202,7 +202,7 @@ namespace Jalnotec.RealTimeInventory.Services.Handlers.GetRealTimeInventoryHandl
 
                     // Only warehouses known to the store, matched by name ignoring case, get an
                     // entry. Names the store does not know are dropped.
-                    var warehouseDto = warehouses.FirstOrDefault((Func<Jalnotec.Data.Entities.Dtos.WarehouseDto, bool>)(o => o.Name.Equals(warehouseQtyOnHandDto.Name, StringComparison.OrdinalIgnoreCase)));
+                    var warehouseDto = warehouses.FirstOrDefault(o => o.Name.Equals(warehouseQtyOnHandDto.Name, StringComparison.OrdinalIgnoreCase));
                     if (warehouseDto == null)
                     {
                         continue;
