@@ -42,17 +42,17 @@ namespace Jalnotec.Websites.Services.Handlers.GetSettingsCollectionHandler
             
             // Only services that also implement ISettingsService<ResultBase> are kept. Other
             // registered settings services are silently skipped.
-            List<ISettingsService<ResultBase>> list = dependencyLocator.GetAllInstances<ISettingsService>().Select(x => (object)x as ISettingsService<ResultBase>).Where(x => x != null).ToList();
-            foreach (ISettingsService<ResultBase> settingsService in list)
+            List<ISettingsService<ResultBase>> settingsServices = dependencyLocator.GetAllInstances<ISettingsService>().Select(x => x as ISettingsService<ResultBase>).Where(x => x != null).ToList();
+            foreach (ISettingsService<ResultBase> settingsService in settingsServices)
             {
-                string name1 = settingsService.GetType().Name;
+                string typeName = settingsService.GetType().Name;
                 // The key is the type name with a trailing "Service" removed (case-insensitive)
                 // plus "Settings", so CartSettingsService becomes "CartSettingsSettings". Two
                 // providers giving the same key depend on how SettingsCollection.Add treats
                 // duplicates.
-                string name2 = name1.EndsWith("Service", true, System.Globalization.CultureInfo.InvariantCulture) ? name1.Substring(0, name1.LastIndexOf("Service", StringComparison.Ordinal)) : name1;
+                string settingsName = typeName.EndsWith("Service", true, System.Globalization.CultureInfo.InvariantCulture) ? typeName.Substring(0, typeName.LastIndexOf("Service", StringComparison.Ordinal)) : typeName;
                 ResultBase settings = settingsService.GetSettings(new GetSettingsParameter());
-                result.SettingsCollection.Add(name2 + "Settings", settings);
+                result.SettingsCollection.Add(settingsName + "Settings", settings);
             }
 
             // This returns without calling NextHandler, so no later handlers in this chain run.

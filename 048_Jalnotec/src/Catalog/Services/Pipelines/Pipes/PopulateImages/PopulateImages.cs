@@ -47,15 +47,15 @@ namespace Jalnotec.Catalog.Services.Pipelines.Pipes.PopulateImages
                 // A product with no primary image gets an empty image, so the translated paths
                 // come back blank and the fallback chain takes over.
                 ProductImage productImage = product.PrimaryImage ?? new ProductImage();
-                string productImagePath = _entityTranslationService.TranslateProperty<ProductImage>(productImage, (o => o.SmallImagePath));
-                string productImagePath1 = _entityTranslationService.TranslateProperty<ProductImage>(productImage, (o => o.MediumImagePath));
-                string productImagePath2 = _entityTranslationService.TranslateProperty<ProductImage>(productImage, (o => o.LargeImagePath));
+                string smallImagePath = _entityTranslationService.TranslateProperty<ProductImage>(productImage, (o => o.SmallImagePath));
+                string mediumImagePath = _entityTranslationService.TranslateProperty<ProductImage>(productImage, (o => o.MediumImagePath));
+                string largeImagePath = _entityTranslationService.TranslateProperty<ProductImage>(productImage, (o => o.LargeImagePath));
                 PopulateImagesDto populateImagesDto = new PopulateImagesDto()
                 {
                     ProductId = product.Id,
-                    SmallImagePath = this.GetImagePath(parameter.StyledParentProductDto, product, ImageSize.Small, productImagePath, productImagePath1, _catalogGeneralSettings.NotFoundSmallImagePath),
-                    MediumImagePath = this.GetImagePath(parameter.StyledParentProductDto, product, ImageSize.Medium, productImagePath1, productImagePath1, _catalogGeneralSettings.NotFoundMediumImagePath),
-                    LargeImagePath = this.GetImagePath(parameter.StyledParentProductDto, product, ImageSize.Large, productImagePath2, productImagePath1, _catalogGeneralSettings.NotFoundLargeImagePath)
+                    SmallImagePath = this.GetImagePath(parameter.StyledParentProductDto, product, ImageSize.Small, smallImagePath, mediumImagePath, _catalogGeneralSettings.NotFoundSmallImagePath),
+                    MediumImagePath = this.GetImagePath(parameter.StyledParentProductDto, product, ImageSize.Medium, mediumImagePath, mediumImagePath, _catalogGeneralSettings.NotFoundMediumImagePath),
+                    LargeImagePath = this.GetImagePath(parameter.StyledParentProductDto, product, ImageSize.Large, largeImagePath, mediumImagePath, _catalogGeneralSettings.NotFoundLargeImagePath)
                 };
                 string defaultImageAltText = this.GetDefaultImageAltText(product);
                 populateImagesDto.AltText = this.GetImageAltText(productImage, defaultImageAltText);
