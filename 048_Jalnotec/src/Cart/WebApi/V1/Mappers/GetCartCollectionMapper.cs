@@ -82,7 +82,7 @@ namespace Jalnotec.Cart.WebApi.V1.Mappers
             foreach (CustomerOrder cart in serviceResult.Carts)
             {
                 CartModel cartModel = this.ObjectToObjectMapper.Map<CustomerOrder, CartModel>(cart);
-                if (cart.DefaultWarehouse != (Warehouse)null)
+                if (cart.DefaultWarehouse != null)
                 {
                     cartModel.DefaultWarehouse = WarehouseModel.From(cart.DefaultWarehouse);
                 }
@@ -93,7 +93,7 @@ namespace Jalnotec.Cart.WebApi.V1.Mappers
                 serviceResult.CartPrices.TryGetValue(cart.Id, out cartPriceDto);
                 // Sequence and full name are joined by a space and trimmed, so a blank sequence
                 // gives just the name; a cart without a ship-to gets an empty label.
-                cartModel.ShipToLabel = cart.ShipTo == (Customer)null ? string.Empty : (cart.ShipTo.CustomerSequence + " " + cart.ShipTo.FullName()).Trim();
+                cartModel.ShipToLabel = cart.ShipTo == null ? string.Empty : (cart.ShipTo.CustomerSequence + " " + cart.ShipTo.FullName()).Trim();
                 cartModel.OrderSubTotal = cartPriceDto?.OrderSubTotal ?? decimal.Zero;
                 cartModel.OrderSubTotalDisplay = this.CurrencyFormatProvider.GetString(cartModel.OrderSubTotal, cart.Currency);
                 cartModel.OrderGrandTotal = cartPriceDto?.OrderGrandTotal ?? decimal.Zero;

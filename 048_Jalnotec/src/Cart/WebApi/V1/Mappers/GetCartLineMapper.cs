@@ -89,7 +89,7 @@ namespace Jalnotec.Cart.WebApi.V1.Mappers
             pricing.ExtendedUnitRegularPriceWithVatDisplay = this.CurrencyFormatProvider.GetString(pricing.ExtendedUnitRegularPriceWithVat, currency);
             // VAT fields are set only when the line has a VAT record; otherwise they keep whatever
             // value the product mapping left.
-            if (orderLine.OrderLineVat != (OrderLineVat)null)
+            if (orderLine.OrderLineVat != null)
             {
                 pricing.VatRate = orderLine.OrderLineVat.VatRate;
                 pricing.VatAmount = orderLine.OrderLineVat.VatAmount;

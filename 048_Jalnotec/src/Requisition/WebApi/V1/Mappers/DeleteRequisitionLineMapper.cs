@@ -29,7 +29,7 @@ namespace Jalnotec.Requisition.WebApi.V1.Mappers
     {
       // Null when the service returns no requisition; otherwise the requisition mapper shapes the
       // response.
-      return serviceResult.GetRequisitionResult == null ? (RequisitionModel) null : this.GetRequisitionMapper.MapResult(serviceResult.GetRequisitionResult, request);
+      return serviceResult.GetRequisitionResult == null ? null : this.GetRequisitionMapper.MapResult(serviceResult.GetRequisitionResult, request);
     }
   }
 }

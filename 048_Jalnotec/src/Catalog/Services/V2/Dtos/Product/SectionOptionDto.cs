@@ -88,7 +88,7 @@ namespace Jalnotec.Catalog.Services.V2.Dtos.Product
       this.ProductId = productKitSectionOption.ProductId;
       // The linked product is used only when product data was passed in and holds the option's
       // ProductId. Otherwise the option's own text is used.
-      Product product = getProductDataResult != null ? getProductDataResult.Products.NullableGetValueOrDefault<Guid, Product>(productKitSectionOption.ProductId) : (Product) null;
+      Product product = getProductDataResult != null ? getProductDataResult.Products.NullableGetValueOrDefault<Guid, Product>(productKitSectionOption.ProductId) : null;
       if (product != null)
       {
         // For a linked product, the product number is used as the name, and the option's name is
