@@ -36,8 +36,8 @@ namespace Jalnotec.Integration.WebService.Plugins.Postprocessor
         public virtual void Execute(DataSet dataSet, CancellationToken cancellationToken)
         {
             var count = 0;
-            var flag = true;
-            while (flag)
+            var moreRecords = true;
+            while (moreRecords)
             {
                 if (cancellationToken.IsCancellationRequested)
                 {
@@ -52,7 +52,7 @@ namespace Jalnotec.Integration.WebService.Plugins.Postprocessor
                 // exactly 100 causes one more query that may return zero rows.
                 if (records.Count < 100)
                 {
-                    flag = false;
+                    moreRecords = false;
                 }
 
                 foreach (var record in records)

@@ -160,8 +160,8 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor
         var abandonedCartRetentionDays = abandonedCartsSettings.RetentionDays;
         // A retention of zero or less is treated as 1 day, so carts are never converted on the
         // same day.
-        var num = abandonedCartRetentionDays <= 0 ? 1 : abandonedCartRetentionDays;
-        var dateForConversion = DateTimeProvider.Current.Now.Subtract(TimeSpan.FromDays(num));
+        var retentionDays = abandonedCartRetentionDays <= 0 ? 1 : abandonedCartRetentionDays;
+        var dateForConversion = DateTimeProvider.Current.Now.Subtract(TimeSpan.FromDays(retentionDays));
         foreach (var customerOrder in UnitOfWork.GetRepository<CustomerOrder>().GetTable().Where(o => o.Status == "Cart" && o.OrderLines.Any() && o.OrderDate < dateForConversion))
           customerOrder.Status = "AbandonedCart";
       }
@@ -180,8 +180,8 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor
         var cartRetentionDays = abandonedCartsSettings.AbandonedCartRetentionDays;
         // A negative abandoned-cart retention becomes 0, meaning every abandoned cart or alternate
         // cart dated before now is deleted.
-        var num = cartRetentionDays < 0 ? 0 : cartRetentionDays;
-        var dateForConversion = DateTimeProvider.Current.Now.Subtract(TimeSpan.FromDays(num));
+        var retentionDays = cartRetentionDays < 0 ? 0 : cartRetentionDays;
+        var dateForConversion = DateTimeProvider.Current.Now.Subtract(TimeSpan.FromDays(retentionDays));
         UnitOfWork.GetRepository<CustomerOrder>().BatchDelete(o => (o.Status == "AbandonedCart" || o.Type == "AlternateCart") && o.OrderDate < dateForConversion, 100, batchDeleteTimeoutSeconds);
       }
       catch (Exception exception)
@@ -198,8 +198,8 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor
         // Zero or negative retention is raised to 1 day, so the purge never reaches messages sent
         // in the last day. The same clamp is used for logs, jobs, quotes, punchout data and
         // ship-to addresses.
-        var num = EmailsSettings.EmailMessageRetentionDays <= 0 ? 1 : EmailsSettings.EmailMessageRetentionDays;
-        var dateForConversion = DateTimeProvider.Current.Now.Subtract(TimeSpan.FromDays(num));
+        var retentionDays = EmailsSettings.EmailMessageRetentionDays <= 0 ? 1 : EmailsSettings.EmailMessageRetentionDays;
+        var dateForConversion = DateTimeProvider.Current.Now.Subtract(TimeSpan.FromDays(retentionDays));
         UnitOfWork.GetRepository<EmailMessage>().BatchDelete(o => o.SentDate < dateForConversion, 100, batchDeleteTimeoutSeconds);
       }
       catch (Exception exception)
@@ -213,8 +213,8 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor
     {
       try
       {
-        var num1 = TroubleshootingSettings.LogRetentionDays <= 0 ? 1 : TroubleshootingSettings.LogRetentionDays;
-        var dateForConversion = DateTimeProvider.Current.Now.Subtract(TimeSpan.FromDays(num1));
+        var retentionDays = TroubleshootingSettings.LogRetentionDays <= 0 ? 1 : TroubleshootingSettings.LogRetentionDays;
+        var dateForConversion = DateTimeProvider.Current.Now.Subtract(TimeSpan.FromDays(retentionDays));
         UnitOfWork.GetRepository<ApplicationLog>().BatchDelete(o => o.LogDate < dateForConversion, 1000, longBatchDeleteTimeoutSeconds);
         var collection = new Collection<IDbDataParameter>
         {
@@ -251,8 +251,8 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor
     {
       try
       {
-        var num = IntegrationGeneralSettings.IntegrationJobRetentionDays <= 0 ? 1 : IntegrationGeneralSettings.IntegrationJobRetentionDays;
-        var dateForConversion = DateTimeProvider.Current.Now.Subtract(TimeSpan.FromDays(num));
+        var retentionDays = IntegrationGeneralSettings.IntegrationJobRetentionDays <= 0 ? 1 : IntegrationGeneralSettings.IntegrationJobRetentionDays;
+        var dateForConversion = DateTimeProvider.Current.Now.Subtract(TimeSpan.FromDays(retentionDays));
         foreach (var jobIdsBatch in (from o in UnitOfWork.GetRepository<IntegrationJob>().GetTableAsNoTracking()
                                     where o.StartDateTime < dateForConversion
                                     select o.Id).ToList().Batch(100))
@@ -270,8 +270,8 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor
     {
       try
       {
-        var num = RfqSettings.OrderRetentionDays <= 0 ? 1 : RfqSettings.OrderRetentionDays;
-        var dateForConversion = DateTimeProvider.Current.Now.Subtract(TimeSpan.FromDays(num));
+        var retentionDays = RfqSettings.OrderRetentionDays <= 0 ? 1 : RfqSettings.OrderRetentionDays;
+        var dateForConversion = DateTimeProvider.Current.Now.Subtract(TimeSpan.FromDays(retentionDays));
         var quoteStatuses = new[] {
           "QuoteCreated",
           "QuoteProposed",
@@ -293,8 +293,8 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor
     {
       try
       {
-        var num = PunchoutSettings.OrderRetentionDays <= 0 ? 1 : PunchoutSettings.OrderRetentionDays;
-        var dateForConversion = DateTimeProvider.Current.Now.Subtract(TimeSpan.FromDays(num));
+        var retentionDays = PunchoutSettings.OrderRetentionDays <= 0 ? 1 : PunchoutSettings.OrderRetentionDays;
+        var dateForConversion = DateTimeProvider.Current.Now.Subtract(TimeSpan.FromDays(retentionDays));
         // Messages and requests are deleted before sessions, and all three use the same ModifiedOn
         // cut-off.
         UnitOfWork.GetRepository<PunchOutOrderRequestMessage>().BatchDelete(o => o.ModifiedOn < dateForConversion, 100, batchDeleteTimeoutSeconds);
@@ -312,23 +312,23 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor
     {
       try
       {
-        var num1 = IntegrationGeneralSettings.SavedOrderRetentionDays <= 0 ? 1 : IntegrationGeneralSettings.SavedOrderRetentionDays;
-        var dateForConversion = DateTimeProvider.Current.Now.Subtract(TimeSpan.FromDays(num1));
-        var collection1 = new Collection<IDbDataParameter>
+        var retentionDays = IntegrationGeneralSettings.SavedOrderRetentionDays <= 0 ? 1 : IntegrationGeneralSettings.SavedOrderRetentionDays;
+        var dateForConversion = DateTimeProvider.Current.Now.Subtract(TimeSpan.FromDays(retentionDays));
+        var updateParameters = new Collection<IDbDataParameter>
         {
           new SqlParameter("dateForConversion", dateForConversion)
         };
         // Orders pointing at a drop-ship address older than the cut-off are first moved back to
         // their own customer. This lets the delete below find those addresses with no referencing
         // order.
-        UnitOfWork.DataProvider.SqlExecuteNonQuery(!DbConnectionFactory.IsSqlServer ? "UPDATE CustomerOrder co SET ShipToId = co.CustomerId FROM Customer c WHERE co.ShipToId = c.Id AND c.IsDropShip = true AND co.OrderDate < @dateForConversion" : "\r\n                    UPDATE CustomerOrder\r\n                    SET ShipToId = CustomerId\r\n                    FROM CustomerOrder AS co\r\n                    INNER JOIN Customer AS c\r\n                    ON co.ShipToId = c.Id\r\n                    WHERE c.IsDropShip = 1 AND co.OrderDate < @dateForConversion", collection1, 3600);
-        var collection2 = new Collection<IDbDataParameter>
+        UnitOfWork.DataProvider.SqlExecuteNonQuery(!DbConnectionFactory.IsSqlServer ? "UPDATE CustomerOrder co SET ShipToId = co.CustomerId FROM Customer c WHERE co.ShipToId = c.Id AND c.IsDropShip = true AND co.OrderDate < @dateForConversion" : "\r\n                    UPDATE CustomerOrder\r\n                    SET ShipToId = CustomerId\r\n                    FROM CustomerOrder AS co\r\n                    INNER JOIN Customer AS c\r\n                    ON co.ShipToId = c.Id\r\n                    WHERE c.IsDropShip = 1 AND co.OrderDate < @dateForConversion", updateParameters, 3600);
+        var deleteParameters = new Collection<IDbDataParameter>
         {
           new SqlParameter("dateForConversion", dateForConversion)
         };
         // Deletes only drop-ship customers created before the cut-off that no order uses as its
         // ship-to. The LEFT JOIN with co.Id IS NULL enforces this.
-        UnitOfWork.DataProvider.SqlExecuteNonQuery(!DbConnectionFactory.IsSqlServer ? "DELETE FROM Customer c WHERE c.IsDropShip = true AND c.CreatedOn < @dateForConversion AND NOT EXISTS (SELECT 1 FROM CustomerOrder co WHERE co.ShipToId = c.Id)" : "\r\n                    DELETE c FROM Customer c\r\n                    LEFT OUTER JOIN CustomerOrder co ON co.ShipToId = c.Id\r\n                    WHERE c.IsDropShip = 1 AND\tc.CreatedOn < @dateForConversion AND co.Id IS NULL", collection2, 3600);
+        UnitOfWork.DataProvider.SqlExecuteNonQuery(!DbConnectionFactory.IsSqlServer ? "DELETE FROM Customer c WHERE c.IsDropShip = true AND c.CreatedOn < @dateForConversion AND NOT EXISTS (SELECT 1 FROM CustomerOrder co WHERE co.ShipToId = c.Id)" : "\r\n                    DELETE c FROM Customer c\r\n                    LEFT OUTER JOIN CustomerOrder co ON co.ShipToId = c.Id\r\n                    WHERE c.IsDropShip = 1 AND\tc.CreatedOn < @dateForConversion AND co.Id IS NULL", deleteParameters, 3600);
       }
       catch (Exception exception)
       {
@@ -342,26 +342,26 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor
       if (!TokenExUtilities.UseTokenExGateway)
         return;
       var date = DateTimeProvider.Current.Now.AddYears(-1);
-      var sqlStatement1 = "SELECT cct.Token1\r\n                              FROM CreditCardTransaction cct\r\n                              LEFT OUTER JOIN UserPaymentProfile upp ON upp.CardIdentifier = cct.Token1\r\n                              WHERE cct.CreatedOn < @date AND cct.Token1 <> '' AND cct.Token1 IS NOT NULL AND upp.Id IS NULL";
-      var collection1 = new Collection<IDbDataParameter>
+      var selectStatement = "SELECT cct.Token1\r\n                              FROM CreditCardTransaction cct\r\n                              LEFT OUTER JOIN UserPaymentProfile upp ON upp.CardIdentifier = cct.Token1\r\n                              WHERE cct.CreatedOn < @date AND cct.Token1 <> '' AND cct.Token1 IS NOT NULL AND upp.Id IS NULL";
+      var selectParameters = new Collection<IDbDataParameter>
       {
         new SqlParameter("date", date)
       };
       // Token ids are read before the update below blanks Token1. Only tokens older than a year
       // that no payment profile references are sent to DeleteTokens.
-      var tokens = UnitOfWork.DataProvider.SqlQuery<string>(sqlStatement1, collection1);
+      var tokens = UnitOfWork.DataProvider.SqlQuery<string>(selectStatement, selectParameters);
       TokenExUtilities.DeleteTokens(tokens);
       // Blanks every Token1 older than a year, whether or not a profile still references it. The
       // timeout is 90 seconds.
-      var sqlStatement2 = "UPDATE CreditCardTransaction\r\n                              SET Token1 = ''\r\n                              FROM CreditCardTransaction cct\r\n                              WHERE cct.CreatedOn < @date AND cct.Token1 <> '' AND cct.Token1 IS NOT NULL";
+      var updateStatement = "UPDATE CreditCardTransaction\r\n                              SET Token1 = ''\r\n                              FROM CreditCardTransaction cct\r\n                              WHERE cct.CreatedOn < @date AND cct.Token1 <> '' AND cct.Token1 IS NOT NULL";
       // PostgreSQL's UPDATE ... FROM joins the table to itself, which would blank every row: the WHERE alone picks them.
       if (!DbConnectionFactory.IsSqlServer)
-        sqlStatement2 = "UPDATE CreditCardTransaction SET Token1 = '' WHERE CreatedOn < @date AND Token1 <> '' AND Token1 IS NOT NULL";
-      var collection2 = new Collection<IDbDataParameter>
+        updateStatement = "UPDATE CreditCardTransaction SET Token1 = '' WHERE CreatedOn < @date AND Token1 <> '' AND Token1 IS NOT NULL";
+      var updateParameters = new Collection<IDbDataParameter>
       {
         new SqlParameter("date", date)
       };
-      UnitOfWork.DataProvider.SqlExecuteNonQuery(sqlStatement2, collection2, 90);
+      UnitOfWork.DataProvider.SqlExecuteNonQuery(updateStatement, updateParameters, 90);
     }
 
     private void PurgeTemporaryPages()

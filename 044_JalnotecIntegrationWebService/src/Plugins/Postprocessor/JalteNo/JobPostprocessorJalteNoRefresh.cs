@@ -251,9 +251,9 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor.JalteNo
                 
                 this.JobLogger.Debug($"Request content: {content}");
 
-                var content2 = new StringContent(content, Encoding.UTF8, "application/json");
+                var httpContent = new StringContent(content, Encoding.UTF8, "application/json");
 
-                var response = client.PostAsync("odata/products/publishproducts/", content2).Result;
+                var response = client.PostAsync("odata/products/publishproducts/", httpContent).Result;
 
                 // Publish failures are only logged, not thrown. The job goes on to the next page,
                 // and the imported products are not reported as published.

@@ -42,9 +42,9 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor.ThreePlenish
 
         public virtual void Execute(DataSet dataSet, CancellationToken cancellationToken)
         {
-            string parameter1 = this.GetParameter(this.IntegrationJob, "ApiToken");
-            string parameter2 = this.GetParameter(this.IntegrationJob, "BaseEndpointAddress");
-            this.ThreePlenishService = this.ThreePlenishServiceFactory.Get3PlenishService(parameter2, parameter1);
+            string apiToken = this.GetParameter(this.IntegrationJob, "ApiToken");
+            string baseEndpointAddress = this.GetParameter(this.IntegrationJob, "BaseEndpointAddress");
+            this.ThreePlenishService = this.ThreePlenishServiceFactory.Get3PlenishService(baseEndpointAddress, apiToken);
             // The property configurations are ensured before any row is processed so SetProperty
             // has a configured custom property to write to.
             this.CreateCustomProperties();
@@ -126,10 +126,10 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor.ThreePlenish
                 // through UpdateVendorRecordWithProperty, which loads a tracked copy by the same
                 // name.
                 Vendor vendor = this.UnitOfWork.GetRepository<Vendor>().GetTableAsNoTracking().First<Vendor>(o => o.Name == vendorName);
-                CustomProperty vendorCustomProperty1 = vendor.CustomProperties.FirstOrDefault<CustomProperty>(o => o.Name == SupplierId);
-                CustomProperty vendorCustomProperty2 = vendor.CustomProperties.FirstOrDefault<CustomProperty>(o => o.Name == ManufacturerId);
-                string otherSupplierId = vendorCustomProperty1?.Value;
-                string otherManufacturerId = vendorCustomProperty2 == null ? (string) null : vendorCustomProperty2.Value;
+                CustomProperty supplierIdProperty = vendor.CustomProperties.FirstOrDefault<CustomProperty>(o => o.Name == SupplierId);
+                CustomProperty manufacturerIdProperty = vendor.CustomProperties.FirstOrDefault<CustomProperty>(o => o.Name == ManufacturerId);
+                string otherSupplierId = supplierIdProperty?.Value;
+                string otherManufacturerId = manufacturerIdProperty == null ? (string) null : manufacturerIdProperty.Value;
                 string id;
                 // With no stored id, the remote system is searched by name first so an existing
                 // manufacturer is adopted instead of duplicated.
@@ -174,8 +174,8 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor.ThreePlenish
             }
             catch (Exception ex)
             {
-                string str = ExceptionMessageHelper.GetFullErrorMessage(ex);
-                string message = this.AppendRowInError(dataRow, string.Format("Row {0} threw exception: {1}", (object) rowNumber, (object) str));
+                string fullErrorMessage = ExceptionMessageHelper.GetFullErrorMessage(ex);
+                string message = this.AppendRowInError(dataRow, string.Format("Row {0} threw exception: {1}", (object) rowNumber, (object) fullErrorMessage));
                 this.JobLogger.Error(message, jobDefinitionStep);
             }
         }
@@ -235,7 +235,7 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor.ThreePlenish
                 string supplierId = this.GetSupplierId(productByErpNumber);
                 string manufacturerId = this.GetManufacturerId(productByErpNumber);
                 CustomProperty customProperty = productByErpNumber.CustomProperties.FirstOrDefault<CustomProperty>(o => o.Name == PartId);
-                string str = customProperty == null ? (string) null : customProperty.Value;
+                string partId = customProperty == null ? (string) null : customProperty.Value;
                 // A blank id here can come from the empty-string fallback in GetManufacturerId or
                 // a null property value; either way the row is rejected before any remote call.
                 if (manufacturerId.IsBlank() || supplierId.IsBlank())
@@ -244,7 +244,7 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor.ThreePlenish
                     throw new Exception("The 3PlenishSupplierId: " + supplierId + " attached to this product doesn't exist in the 3Plenish system.");
                 if (!await this.ThreePlenishService.ManufacturerIdExistsAsync(manufacturerId))
                     throw new Exception("The 3PlenishManufacturerId: " + manufacturerId + " attached to this product doesn't exist in the 3Plenish system.");
-                if (str.IsBlank())
+                if (partId.IsBlank())
                 {
                     // The id always starts empty, so a part is always created here and the update
                     // branch below never runs; a stored PartId is required to reach
@@ -260,32 +260,32 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor.ThreePlenish
                 }
                 else
                 {
-                    if (!await this.ThreePlenishService.PartIdExistsAsync(str))
-                        throw new Exception("The 3PlenishPartId: " + str + " attached to this product doesn't exist in the 3Plenish system.");
-                    await this.ThreePlenishService.UpdatePartAsync(dataRow, str, supplierId, manufacturerId);
+                    if (!await this.ThreePlenishService.PartIdExistsAsync(partId))
+                        throw new Exception("The 3PlenishPartId: " + partId + " attached to this product doesn't exist in the 3Plenish system.");
+                    await this.ThreePlenishService.UpdatePartAsync(dataRow, partId, supplierId, manufacturerId);
                 }
             }
             catch (Exception ex)
             {
-                string str1 = ExceptionMessageHelper.GetFullErrorMessage(ex);
-                string message = this.AppendRowInError(dataRow, string.Format("Row {0} threw exception: {1}", (object) rowNumber, (object) str1));
+                string fullErrorMessage = ExceptionMessageHelper.GetFullErrorMessage(ex);
+                string message = this.AppendRowInError(dataRow, string.Format("Row {0} threw exception: {1}", (object) rowNumber, (object) fullErrorMessage));
                 this.JobLogger.Error(message, jobDefinitionStep);
             }
         }
 
         protected virtual string GetManufacturerId(Product product)
         {
-            Vendor vendor1 = product.Vendor;
-            string manufacturerId = vendor1?.CustomProperties.FirstOrDefault<CustomProperty>(o => o.Name == ManufacturerId)?.Value;
-            if (manufacturerId == null && vendor1 != null)
+            Vendor vendor = product.Vendor;
+            string manufacturerId = vendor?.CustomProperties.FirstOrDefault<CustomProperty>(o => o.Name == ManufacturerId)?.Value;
+            if (manufacturerId == null && vendor != null)
             {
                 // When the product's vendor lacks the property, this falls back to the stored
                 // copy of that same vendor, so the part is never linked to another vendor's
                 // manufacturer.
-                Vendor vendor2 = this.UnitOfWork.GetRepository<Vendor>().GetTableAsNoTracking().FirstOrDefault<Vendor>(o => o.Name == vendor1.Name && o.CustomProperties.Any<CustomProperty>(p => p.Name == ManufacturerId));
-                if (vendor2 == null)
+                Vendor storedVendor = this.UnitOfWork.GetRepository<Vendor>().GetTableAsNoTracking().FirstOrDefault<Vendor>(o => o.Name == vendor.Name && o.CustomProperties.Any<CustomProperty>(p => p.Name == ManufacturerId));
+                if (storedVendor == null)
                     return string.Empty;
-                CustomProperty customProperty = vendor2.CustomProperties.FirstOrDefault<CustomProperty>(o => o.Name == ManufacturerId);
+                CustomProperty customProperty = storedVendor.CustomProperties.FirstOrDefault<CustomProperty>(o => o.Name == ManufacturerId);
                 manufacturerId = customProperty == null ? (string) null : customProperty.Value;
             }
             return manufacturerId;
@@ -293,13 +293,13 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor.ThreePlenish
 
         protected virtual string GetSupplierId(Product product)
         {
-            string str1 = product.Vendor?.CustomProperties.FirstOrDefault<CustomProperty>(o => o.Name == SupplierId)?.Value;
+            string supplierId = product.Vendor?.CustomProperties.FirstOrDefault<CustomProperty>(o => o.Name == SupplierId)?.Value;
             // Same fallback as GetManufacturerId, limited to the product's own vendor, but First
             // throws when that vendor has no SupplierId; the row's catch turns that into a logged
             // row error.
-            if (str1 == null && product.Vendor != null)
-                str1 = this.UnitOfWork.GetRepository<Vendor>().GetTableAsNoTracking().First<Vendor>(o => o.Name == product.Vendor.Name && o.CustomProperties.Any<CustomProperty>(p => p.Name == SupplierId)).CustomProperties.FirstOrDefault<CustomProperty>(o => o.Name == SupplierId)?.Value;
-            return str1;
+            if (supplierId == null && product.Vendor != null)
+                supplierId = this.UnitOfWork.GetRepository<Vendor>().GetTableAsNoTracking().First<Vendor>(o => o.Name == product.Vendor.Name && o.CustomProperties.Any<CustomProperty>(p => p.Name == SupplierId)).CustomProperties.FirstOrDefault<CustomProperty>(o => o.Name == SupplierId)?.Value;
+            return supplierId;
         }
 
         protected virtual void UpdateVendorRecordWithProperty(
@@ -332,11 +332,11 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor.ThreePlenish
         {
             // First throws if the product or vendor entity configuration is missing, which stops
             // Execute before any remote call.
-            EntityConfiguration entityConfiguration1 = this.UnitOfWork.GetRepository<EntityConfiguration>().GetTableAsNoTracking().AsEnumerable().First<EntityConfiguration>(o => o.Name.EqualsIgnoreCase("product"));
-            EntityConfiguration entityConfiguration2 = this.UnitOfWork.GetRepository<EntityConfiguration>().GetTableAsNoTracking().AsEnumerable().First<EntityConfiguration>(o => o.Name.EqualsIgnoreCase("vendor"));
-            PropertyConfiguration partProperty = this.CreatePropertyConfiguration(PartId, "3Plenish Id", entityConfiguration1.Id);
-            PropertyConfiguration supplierProperty = this.CreatePropertyConfiguration(SupplierId, "3Plenish Supplier Id", entityConfiguration2.Id);
-            PropertyConfiguration manufacturerProperty = this.CreatePropertyConfiguration(ManufacturerId, "3Plenish Manufacturer Id", entityConfiguration2.Id);
+            EntityConfiguration productConfiguration = this.UnitOfWork.GetRepository<EntityConfiguration>().GetTableAsNoTracking().AsEnumerable().First<EntityConfiguration>(o => o.Name.EqualsIgnoreCase("product"));
+            EntityConfiguration vendorConfiguration = this.UnitOfWork.GetRepository<EntityConfiguration>().GetTableAsNoTracking().AsEnumerable().First<EntityConfiguration>(o => o.Name.EqualsIgnoreCase("vendor"));
+            PropertyConfiguration partProperty = this.CreatePropertyConfiguration(PartId, "3Plenish Id", productConfiguration.Id);
+            PropertyConfiguration supplierProperty = this.CreatePropertyConfiguration(SupplierId, "3Plenish Supplier Id", vendorConfiguration.Id);
+            PropertyConfiguration manufacturerProperty = this.CreatePropertyConfiguration(ManufacturerId, "3Plenish Manufacturer Id", vendorConfiguration.Id);
             this.CreateCustomProperty(partProperty);
             this.CreateCustomProperty(supplierProperty);
             this.CreateCustomProperty(manufacturerProperty);

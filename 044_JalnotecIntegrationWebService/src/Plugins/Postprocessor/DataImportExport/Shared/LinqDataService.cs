@@ -111,9 +111,9 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor.DataImportExport
                 return value?.ToString() ?? string.Empty;
             }
 
-            if (exportRow.TryGetValue($"{name}Id", out var value2))
+            if (exportRow.TryGetValue($"{name}Id", out var foreignKeyValue))
             {
-                return value2?.ToString() ?? string.Empty;
+                return foreignKeyValue?.ToString() ?? string.Empty;
             }
 
             return string.Empty;
