@@ -90,11 +90,11 @@ namespace Jalnotec.Integration.WebService.StartupTasks
       string standardJobName = jobDefinitionStandardJobName.ToString();
       string standardJobNameDisplay = jobDefinitionStandardJobName.GetAttribute<DisplayAttribute>().Name;
       // SingleOrDefault throws if two rows share a standard name, so that name must stay unique.
-      JobDefinition jobDefinition = jobDefinitionRepository.GetTable().SingleOrDefault<JobDefinition>((System.Linq.Expressions.Expression<Func<JobDefinition, bool>>) (o => o.StandardJobName == standardJobName));
+      JobDefinition jobDefinition = jobDefinitionRepository.GetTable().SingleOrDefault(o => o.StandardJobName == standardJobName);
       // Falls back to the display name so that rows created before StandardJobName was set are
       // still found. The first match wins.
       if (jobDefinition == null)
-        jobDefinition = jobDefinitionRepository.GetTable().FirstOrDefault<JobDefinition>((System.Linq.Expressions.Expression<Func<JobDefinition, bool>>) (o => o.Name == standardJobNameDisplay));
+        jobDefinition = jobDefinitionRepository.GetTable().FirstOrDefault(o => o.Name == standardJobNameDisplay);
       return jobDefinition;
     }
 
@@ -108,7 +108,7 @@ namespace Jalnotec.Integration.WebService.StartupTasks
     {
       // Parameter names are matched without regard to case; an existing parameter keeps its old
       // prompt, default and type.
-      if (jobDefinition.JobDefinitionParameters.Any<JobDefinitionParameter>((Func<JobDefinitionParameter, bool>) (o => o.Name.EqualsIgnoreCase(parameterName))))
+      if (jobDefinition.JobDefinitionParameters.Any(o => o.Name.EqualsIgnoreCase(parameterName)))
         return;
       jobDefinition.JobDefinitionParameters.Add(new JobDefinitionParameter
       {
@@ -132,7 +132,7 @@ namespace Jalnotec.Integration.WebService.StartupTasks
     {
       // Steps are keyed only by sequence. If a step already holds this sequence, it is returned
       // unchanged, even when its name or clauses differ.
-      if (jobDefinition.JobDefinitionSteps.All<JobDefinitionStep>((Func<JobDefinitionStep, bool>) (o => o.Sequence != sequence)))
+      if (jobDefinition.JobDefinitionSteps.All(o => o.Sequence != sequence))
       {
         JobDefinitionStep jobDefinitionStep = new JobDefinitionStep
         {
@@ -149,7 +149,7 @@ namespace Jalnotec.Integration.WebService.StartupTasks
         jobDefinition.JobDefinitionSteps.Add(jobDefinitionStep);
         return jobDefinitionStep;
       }
-      return jobDefinition.JobDefinitionSteps.First<JobDefinitionStep>((Func<JobDefinitionStep, bool>) (o => o.Sequence == sequence));
+      return jobDefinition.JobDefinitionSteps.First(o => o.Sequence == sequence);
     }
 
     protected virtual void AddJobDefinitionStepFieldMap(
@@ -163,7 +163,7 @@ namespace Jalnotec.Integration.WebService.StartupTasks
     {
       // A field map is a duplicate only when both the from and to properties match exactly, with
       // case counted.
-      if (jobDefinitionStep.JobDefinitionStepFieldMaps.Any<JobDefinitionStepFieldMap>((Func<JobDefinitionStepFieldMap, bool>) (o => o.FromProperty == fromProperty && o.ToProperty == toProperty)))
+      if (jobDefinitionStep.JobDefinitionStepFieldMaps.Any(o => o.FromProperty == fromProperty && o.ToProperty == toProperty))
         return;
       JobDefinitionStepFieldMap stepFieldMap = new JobDefinitionStepFieldMap
       {
@@ -185,7 +185,7 @@ namespace Jalnotec.Integration.WebService.StartupTasks
       string valueType)
     {
       // Step parameter names are matched without regard to case, and the first one added is kept.
-      if (jobDefinitionStep.JobDefinitionStepParameters.Any<JobDefinitionStepParameter>((Func<JobDefinitionStepParameter, bool>) (o => o.Name.EqualsIgnoreCase(name))))
+      if (jobDefinitionStep.JobDefinitionStepParameters.Any(o => o.Name.EqualsIgnoreCase(name)))
         return;
       JobDefinitionStepParameter definitionStepParameter = new JobDefinitionStepParameter
       {
@@ -218,7 +218,7 @@ namespace Jalnotec.Integration.WebService.StartupTasks
       IRepository<IntegrationConnection> repository = this.UnitOfWork.GetRepository<IntegrationConnection>();
       // There is one connection named "Internal"; it is reused if found, and two rows with that
       // name make SingleOrDefault throw.
-      IntegrationConnection connection = repository.GetTable().SingleOrDefault<IntegrationConnection>((System.Linq.Expressions.Expression<Func<IntegrationConnection, bool>>) (o => o.Name == "Internal"));
+      IntegrationConnection connection = repository.GetTable().SingleOrDefault(o => o.Name == "Internal");
       if (connection != null)
         return connection;
       connection = new IntegrationConnection

@@ -37,7 +37,7 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor
             // against the prefixed numbers.
             foreach (DataRow level3 in dataSet.Tables["3Customer"].Rows)
             {
-                var index = levelTwo.DefaultView.Find((object) level3["ParentCustomerNumber"]);
+                var index = levelTwo.DefaultView.Find(level3["ParentCustomerNumber"]);
 
                 // Built from the raw level 2 number, e.g. parent 100 and child 7 give SH-100-7,
                 // before the parent is replaced below.

@@ -50,7 +50,7 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor.ThreePlenish
             this.CreateCustomProperties();
             // Steps run in Sequence order, so a Vendor step placed before the Product step stores
             // the supplier and manufacturer ids that products need.
-            foreach (JobDefinitionStep jobDefinitionStep in this.IntegrationJob.JobDefinition.JobDefinitionSteps.OrderBy<JobDefinitionStep, int>(o => o.Sequence))
+            foreach (JobDefinitionStep jobDefinitionStep in this.IntegrationJob.JobDefinition.JobDefinitionSteps.OrderBy(o => o.Sequence))
             {
                 if (jobDefinitionStep.ObjectName.EqualsIgnoreCase("Vendor"))
                 {
@@ -91,7 +91,7 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor.ThreePlenish
                 this.CheckForRequiredColumn(table.Columns, "VendorNumber");
                 int i = 0;
                 int count = table.Rows.Count;
-                this.JobLogger.Info(string.Format("Starting processing for {0} records.", (object) count), jobDefinitionStep);
+                this.JobLogger.Info(string.Format("Starting processing for {0} records.", count), jobDefinitionStep);
                 while (i < count)
                 {
                     // The logger threshold ends the whole job with an exception, so many row
@@ -110,7 +110,7 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor.ThreePlenish
                     // failure or cancel does not lose ids for records already created remotely.
                     this.UnitOfWork.Save();
                 }
-                this.JobLogger.Info(string.Format("Finished processing {0} vendors.", (object) i));
+                this.JobLogger.Info(string.Format("Finished processing {0} vendors.", i));
             }
         }
 
@@ -125,11 +125,11 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor.ThreePlenish
                 // GetTableAsNoTracking means this vendor is read-only; the new id is written
                 // through UpdateVendorRecordWithProperty, which loads a tracked copy by the same
                 // name.
-                Vendor vendor = this.UnitOfWork.GetRepository<Vendor>().GetTableAsNoTracking().First<Vendor>(o => o.Name == vendorName);
-                CustomProperty supplierIdProperty = vendor.CustomProperties.FirstOrDefault<CustomProperty>(o => o.Name == SupplierId);
-                CustomProperty manufacturerIdProperty = vendor.CustomProperties.FirstOrDefault<CustomProperty>(o => o.Name == ManufacturerId);
+                Vendor vendor = this.UnitOfWork.GetRepository<Vendor>().GetTableAsNoTracking().First(o => o.Name == vendorName);
+                CustomProperty supplierIdProperty = vendor.CustomProperties.FirstOrDefault(o => o.Name == SupplierId);
+                CustomProperty manufacturerIdProperty = vendor.CustomProperties.FirstOrDefault(o => o.Name == ManufacturerId);
                 string otherSupplierId = supplierIdProperty?.Value;
-                string otherManufacturerId = manufacturerIdProperty == null ? (string) null : manufacturerIdProperty.Value;
+                string otherManufacturerId = manufacturerIdProperty == null ? null : manufacturerIdProperty.Value;
                 string id;
                 // With no stored id, the remote system is searched by name first so an existing
                 // manufacturer is adopted instead of duplicated.
@@ -175,7 +175,7 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor.ThreePlenish
             catch (Exception ex)
             {
                 string fullErrorMessage = ExceptionMessageHelper.GetFullErrorMessage(ex);
-                string message = this.AppendRowInError(dataRow, string.Format("Row {0} threw exception: {1}", (object) rowNumber, (object) fullErrorMessage));
+                string message = this.AppendRowInError(dataRow, string.Format("Row {0} threw exception: {1}", rowNumber, fullErrorMessage));
                 this.JobLogger.Error(message, jobDefinitionStep);
             }
         }
@@ -197,7 +197,7 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor.ThreePlenish
                 this.CheckForRequiredColumn(table.Columns, "BasicListPrice");
                 int i = 0;
                 int count = table.Rows.Count;
-                this.JobLogger.Info(string.Format("Starting processing for {0} records.", (object) count), jobDefinitionStep);
+                this.JobLogger.Info(string.Format("Starting processing for {0} records.", count), jobDefinitionStep);
                 while (i < count)
                 {
                     if (this.JobLogger.ThresholdReached())
@@ -213,11 +213,11 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor.ThreePlenish
                     // Progress is logged at Info every 2500 rows and at Debug every other 100,
                     // e.g. 2500 and 5000 at Info, 100 to 2400 at Debug.
                     if (i % 2500 == 0)
-                        this.JobLogger.Info(string.Format("Processed {0} products.", (object) i));
+                        this.JobLogger.Info(string.Format("Processed {0} products.", i));
                     else if (i % 100 == 0)
-                        this.JobLogger.Debug(string.Format("Processed {0} products.", (object) i));
+                        this.JobLogger.Debug(string.Format("Processed {0} products.", i));
                 }
-                this.JobLogger.Info(string.Format("Finished processing {0} products.", (object) i));
+                this.JobLogger.Info(string.Format("Finished processing {0} products.", i));
             }
         }
 
@@ -234,8 +234,8 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor.ThreePlenish
                 Product productByErpNumber = this.UnitOfWork.GetRepository<Product>().GetByNaturalKey((object) erpNumber);
                 string supplierId = this.GetSupplierId(productByErpNumber);
                 string manufacturerId = this.GetManufacturerId(productByErpNumber);
-                CustomProperty customProperty = productByErpNumber.CustomProperties.FirstOrDefault<CustomProperty>(o => o.Name == PartId);
-                string partId = customProperty == null ? (string) null : customProperty.Value;
+                CustomProperty customProperty = productByErpNumber.CustomProperties.FirstOrDefault(o => o.Name == PartId);
+                string partId = customProperty == null ? null : customProperty.Value;
                 // A blank id here can come from the empty-string fallback in GetManufacturerId or
                 // a null property value; either way the row is rejected before any remote call.
                 if (manufacturerId.IsBlank() || supplierId.IsBlank())
@@ -268,7 +268,7 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor.ThreePlenish
             catch (Exception ex)
             {
                 string fullErrorMessage = ExceptionMessageHelper.GetFullErrorMessage(ex);
-                string message = this.AppendRowInError(dataRow, string.Format("Row {0} threw exception: {1}", (object) rowNumber, (object) fullErrorMessage));
+                string message = this.AppendRowInError(dataRow, string.Format("Row {0} threw exception: {1}", rowNumber, fullErrorMessage));
                 this.JobLogger.Error(message, jobDefinitionStep);
             }
         }
@@ -276,29 +276,29 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor.ThreePlenish
         protected virtual string GetManufacturerId(Product product)
         {
             Vendor vendor = product.Vendor;
-            string manufacturerId = vendor?.CustomProperties.FirstOrDefault<CustomProperty>(o => o.Name == ManufacturerId)?.Value;
+            string manufacturerId = vendor?.CustomProperties.FirstOrDefault(o => o.Name == ManufacturerId)?.Value;
             if (manufacturerId == null && vendor != null)
             {
                 // When the product's vendor lacks the property, this falls back to the stored
                 // copy of that same vendor, so the part is never linked to another vendor's
                 // manufacturer.
-                Vendor storedVendor = this.UnitOfWork.GetRepository<Vendor>().GetTableAsNoTracking().FirstOrDefault<Vendor>(o => o.Name == vendor.Name && o.CustomProperties.Any<CustomProperty>(p => p.Name == ManufacturerId));
+                Vendor storedVendor = this.UnitOfWork.GetRepository<Vendor>().GetTableAsNoTracking().FirstOrDefault(o => o.Name == vendor.Name && o.CustomProperties.Any(p => p.Name == ManufacturerId));
                 if (storedVendor == null)
                     return string.Empty;
-                CustomProperty customProperty = storedVendor.CustomProperties.FirstOrDefault<CustomProperty>(o => o.Name == ManufacturerId);
-                manufacturerId = customProperty == null ? (string) null : customProperty.Value;
+                CustomProperty customProperty = storedVendor.CustomProperties.FirstOrDefault(o => o.Name == ManufacturerId);
+                manufacturerId = customProperty == null ? null : customProperty.Value;
             }
             return manufacturerId;
         }
 
         protected virtual string GetSupplierId(Product product)
         {
-            string supplierId = product.Vendor?.CustomProperties.FirstOrDefault<CustomProperty>(o => o.Name == SupplierId)?.Value;
+            string supplierId = product.Vendor?.CustomProperties.FirstOrDefault(o => o.Name == SupplierId)?.Value;
             // Same fallback as GetManufacturerId, limited to the product's own vendor, but First
             // throws when that vendor has no SupplierId; the row's catch turns that into a logged
             // row error.
             if (supplierId == null && product.Vendor != null)
-                supplierId = this.UnitOfWork.GetRepository<Vendor>().GetTableAsNoTracking().First<Vendor>(o => o.Name == product.Vendor.Name && o.CustomProperties.Any<CustomProperty>(p => p.Name == SupplierId)).CustomProperties.FirstOrDefault<CustomProperty>(o => o.Name == SupplierId)?.Value;
+                supplierId = this.UnitOfWork.GetRepository<Vendor>().GetTableAsNoTracking().First(o => o.Name == product.Vendor.Name && o.CustomProperties.Any(p => p.Name == SupplierId)).CustomProperties.FirstOrDefault(o => o.Name == SupplierId)?.Value;
             return supplierId;
         }
 
@@ -309,7 +309,7 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor.ThreePlenish
         {
             // GetTable, unlike the no-tracking reads, returns tracked entities, so the property
             // change is picked up by the next UnitOfWork.Save.
-            this.UnitOfWork.GetRepository<Vendor>().GetTable().First<Vendor>(o => o.Name == vendorName).SetProperty(propertyName, id);
+            this.UnitOfWork.GetRepository<Vendor>().GetTable().First(o => o.Name == vendorName).SetProperty(propertyName, id);
         }
 
         protected virtual void UpdateProductRecordWithProperty(
@@ -332,8 +332,8 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor.ThreePlenish
         {
             // First throws if the product or vendor entity configuration is missing, which stops
             // Execute before any remote call.
-            EntityConfiguration productConfiguration = this.UnitOfWork.GetRepository<EntityConfiguration>().GetTableAsNoTracking().AsEnumerable().First<EntityConfiguration>(o => o.Name.EqualsIgnoreCase("product"));
-            EntityConfiguration vendorConfiguration = this.UnitOfWork.GetRepository<EntityConfiguration>().GetTableAsNoTracking().AsEnumerable().First<EntityConfiguration>(o => o.Name.EqualsIgnoreCase("vendor"));
+            EntityConfiguration productConfiguration = this.UnitOfWork.GetRepository<EntityConfiguration>().GetTableAsNoTracking().AsEnumerable().First(o => o.Name.EqualsIgnoreCase("product"));
+            EntityConfiguration vendorConfiguration = this.UnitOfWork.GetRepository<EntityConfiguration>().GetTableAsNoTracking().AsEnumerable().First(o => o.Name.EqualsIgnoreCase("vendor"));
             PropertyConfiguration partProperty = this.CreatePropertyConfiguration(PartId, "3Plenish Id", productConfiguration.Id);
             PropertyConfiguration supplierProperty = this.CreatePropertyConfiguration(SupplierId, "3Plenish Supplier Id", vendorConfiguration.Id);
             PropertyConfiguration manufacturerProperty = this.CreatePropertyConfiguration(ManufacturerId, "3Plenish Manufacturer Id", vendorConfiguration.Id);
@@ -348,7 +348,7 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor.ThreePlenish
             IRepository<PropertyConfiguration> repository = this.UnitOfWork.GetRepository<PropertyConfiguration>();
             // The existence check keys on name plus entity, so rerunning the job inserts nothing
             // twice.
-            if (repository.GetTableAsNoTracking().FirstOrDefault<PropertyConfiguration>(o => o.Name == customProperty.Name && o.EntityConfigurationId == customProperty.EntityConfigurationId) != null)
+            if (repository.GetTableAsNoTracking().FirstOrDefault(o => o.Name == customProperty.Name && o.EntityConfigurationId == customProperty.EntityConfigurationId) != null)
                 return;
             repository.Insert(customProperty);
         }
