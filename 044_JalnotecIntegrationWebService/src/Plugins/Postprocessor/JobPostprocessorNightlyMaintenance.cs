@@ -321,14 +321,14 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor
         // Orders pointing at a drop-ship address older than the cut-off are first moved back to
         // their own customer. This lets the delete below find those addresses with no referencing
         // order.
-        UnitOfWork.DataProvider.SqlExecuteNonQuery(!DbConnectionFactory.IsSqlServer ? "UPDATE CustomerOrder co SET ShipToId = co.CustomerId FROM Customer c WHERE co.ShipToId = c.Id AND c.IsDropShip = true AND co.OrderDate < @dateForConversion" : "\r\n                    UPDATE CustomerOrder\r\n                    SET ShipToId = CustomerId\r\n                    FROM CustomerOrder AS co\r\n                    INNER JOIN Customer AS c\r\n                    ON co.ShipToId = c.Id\r\n                    WHERE c.IsDropShip = 1 AND co.OrderDate < @dateForConversion", updateParameters, 3600);
+        UnitOfWork.DataProvider.SqlExecuteNonQuery(!DbConnectionFactory.IsSqlServer ? "UPDATE CustomerOrder co SET ShipToId = co.CustomerId FROM Customer c WHERE co.ShipToId = c.Id AND c.IsDropShip = true AND co.OrderDate < @dateForConversion" : "\r\n                    UPDATE CustomerOrder\r\n                    SET ShipToId = CustomerId\r\n                    FROM CustomerOrder AS co\r\n                    INNER JOIN Customer AS c\r\n                    ON co.ShipToId = c.Id\r\n                    WHERE c.IsDropShip = 1 AND co.OrderDate < @dateForConversion", updateParameters, longBatchDeleteTimeoutSeconds);
         var deleteParameters = new Collection<IDbDataParameter>
         {
           new SqlParameter("dateForConversion", dateForConversion)
         };
         // Deletes only drop-ship customers created before the cut-off that no order uses as its
         // ship-to. The LEFT JOIN with co.Id IS NULL enforces this.
-        UnitOfWork.DataProvider.SqlExecuteNonQuery(!DbConnectionFactory.IsSqlServer ? "DELETE FROM Customer c WHERE c.IsDropShip = true AND c.CreatedOn < @dateForConversion AND NOT EXISTS (SELECT 1 FROM CustomerOrder co WHERE co.ShipToId = c.Id)" : "\r\n                    DELETE c FROM Customer c\r\n                    LEFT OUTER JOIN CustomerOrder co ON co.ShipToId = c.Id\r\n                    WHERE c.IsDropShip = 1 AND\tc.CreatedOn < @dateForConversion AND co.Id IS NULL", deleteParameters, 3600);
+        UnitOfWork.DataProvider.SqlExecuteNonQuery(!DbConnectionFactory.IsSqlServer ? "DELETE FROM Customer c WHERE c.IsDropShip = true AND c.CreatedOn < @dateForConversion AND NOT EXISTS (SELECT 1 FROM CustomerOrder co WHERE co.ShipToId = c.Id)" : "\r\n                    DELETE c FROM Customer c\r\n                    LEFT OUTER JOIN CustomerOrder co ON co.ShipToId = c.Id\r\n                    WHERE c.IsDropShip = 1 AND\tc.CreatedOn < @dateForConversion AND co.Id IS NULL", deleteParameters, longBatchDeleteTimeoutSeconds);
       }
       catch (Exception exception)
       {
