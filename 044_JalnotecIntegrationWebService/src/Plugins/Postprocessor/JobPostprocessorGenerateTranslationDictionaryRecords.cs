@@ -45,28 +45,28 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor
             // is kept so it can be restored after the loop.
             providerConfiguration.ChangeTrackingEnabled = false;
             providerConfiguration.ValidationEnabled = false;
-            this.UnitOfWork.DataProvider.SetConfiguration((IDataProviderConfiguration)providerConfiguration);
+            this.UnitOfWork.DataProvider.SetConfiguration(providerConfiguration);
             LanguageDto languageDto = this.GetSystemDefaultLanguage();
-            List<string> defaultSystemLabels = this.TranslationDictionarySystemLabelGenerator.GenerateDefaultSystemLabels().ToList<string>();
+            List<string> defaultSystemLabels = this.TranslationDictionarySystemLabelGenerator.GenerateDefaultSystemLabels().ToList();
             List<string> defaultLanguageLabels = this.GetLabelsForSystemDefaultLanguage();
-            foreach (Language language in this.UnitOfWork.GetRepository<Language>().GetTable().ToList<Language>())
+            foreach (Language language in this.UnitOfWork.GetRepository<Language>().GetTable().ToList())
             {
-                this.AddMissingTranslations(repository, this.UnitOfWork.GetRepository<AttributeType>().GetTable().Select<AttributeType, string>((System.Linq.Expressions.Expression<System.Func<AttributeType, string>>)(o => o.Name)), language.Id, "Attribute");
-                this.AddMissingTranslations(repository, this.UnitOfWork.GetRepository<AttributeValue>().GetTable().Select<AttributeValue, string>((System.Linq.Expressions.Expression<System.Func<AttributeValue, string>>)(o => o.Value)), language.Id, "AttributeValue");
-                this.AddMissingTranslations(repository, this.UnitOfWork.GetRepository<PaymentMethod>().GetTable().Select<PaymentMethod, string>((System.Linq.Expressions.Expression<System.Func<PaymentMethod, string>>)(o => o.Description)), language.Id, "PaymentMethod");
-                this.AddMissingTranslations(repository, this.UnitOfWork.GetRepository<StyleTrait>().GetTable().Select<StyleTrait, string>((System.Linq.Expressions.Expression<System.Func<StyleTrait, string>>)(o => o.Name)), language.Id, "StyleTrait");
-                this.AddMissingTranslations(repository, this.UnitOfWork.GetRepository<StyleTraitValue>().GetTable().Select<StyleTraitValue, string>((System.Linq.Expressions.Expression<System.Func<StyleTraitValue, string>>)(o => o.Value)), language.Id, "StyleTraitValue");
+                this.AddMissingTranslations(repository, this.UnitOfWork.GetRepository<AttributeType>().GetTable().Select(o => o.Name), language.Id, "Attribute");
+                this.AddMissingTranslations(repository, this.UnitOfWork.GetRepository<AttributeValue>().GetTable().Select(o => o.Value), language.Id, "AttributeValue");
+                this.AddMissingTranslations(repository, this.UnitOfWork.GetRepository<PaymentMethod>().GetTable().Select(o => o.Description), language.Id, "PaymentMethod");
+                this.AddMissingTranslations(repository, this.UnitOfWork.GetRepository<StyleTrait>().GetTable().Select(o => o.Name), language.Id, "StyleTrait");
+                this.AddMissingTranslations(repository, this.UnitOfWork.GetRepository<StyleTraitValue>().GetTable().Select(o => o.Value), language.Id, "StyleTraitValue");
                 // Units of measure are gathered from the product unit field plus both the unit and
                 // description of product units; the outer Distinct removes values that appear in
                 // more than one of these.
-                IQueryable<string> entityValues = this.UnitOfWork.GetRepository<Product>().GetTable().Select<Product, string>((System.Linq.Expressions.Expression<System.Func<Product, string>>)(p => p.UnitOfMeasure)).Distinct<string>().Concat<string>((IEnumerable<string>)this.UnitOfWork.GetRepository<ProductUnitOfMeasure>().GetTable().Select<ProductUnitOfMeasure, string>((System.Linq.Expressions.Expression<System.Func<ProductUnitOfMeasure, string>>)(p => p.UnitOfMeasure)).Distinct<string>()).Concat<string>((IEnumerable<string>)this.UnitOfWork.GetRepository<ProductUnitOfMeasure>().GetTable().Select<ProductUnitOfMeasure, string>((System.Linq.Expressions.Expression<System.Func<ProductUnitOfMeasure, string>>)(p => p.Description)).Distinct<string>()).Distinct<string>();
+                IQueryable<string> entityValues = this.UnitOfWork.GetRepository<Product>().GetTable().Select(p => p.UnitOfMeasure).Distinct().Concat(this.UnitOfWork.GetRepository<ProductUnitOfMeasure>().GetTable().Select(p => p.UnitOfMeasure).Distinct()).Concat(this.UnitOfWork.GetRepository<ProductUnitOfMeasure>().GetTable().Select(p => p.Description).Distinct()).Distinct();
                 this.AddMissingTranslations(repository, entityValues, language.Id, "UnitOfMeasure");
                 // Every language except the default also gets the labels that already exist for
                 // the default language, matched case-insensitively so keys differing only by case
                 // collapse. With no default language, or for the default itself, only the
                 // generated labels are used.
-                IEnumerable<string> labels = languageDto == null || !(languageDto.Id != language.Id) ? defaultSystemLabels.AsEnumerable<string>() : defaultSystemLabels.Union<string>((IEnumerable<string>)defaultLanguageLabels, (IEqualityComparer<string>)StringComparer.InvariantCultureIgnoreCase);
-                this.AddMissingTranslations(repository, labels.AsQueryable<string>(), language.Id, "Label");
+                IEnumerable<string> labels = languageDto == null || !(languageDto.Id != language.Id) ? defaultSystemLabels.AsEnumerable() : defaultSystemLabels.Union(defaultLanguageLabels, StringComparer.InvariantCultureIgnoreCase);
+                this.AddMissingTranslations(repository, labels.AsQueryable(), language.Id, "Label");
                 // Fixed setting keys are seeded per language like any other keyword.
                 this.AddMissingTranslations(repository, new string[4]
                 {
@@ -74,11 +74,11 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor
           "Product_UrlRoot",
           "Brand_UrlRoot",
           "Product_SearchPath"
-                }.AsQueryable<string>(), language.Id, "Setting");
+                }.AsQueryable(), language.Id, "Setting");
             }
             // This restore runs only when the loop finishes without an exception.
             this.UnitOfWork.DataProvider.SetConfiguration(configuration);
-            this.JobLogger.Info(string.Format("Job finished: {0} TranslationDictionary records created", (object)this.Count));
+            this.JobLogger.Info(string.Format("Job finished: {0} TranslationDictionary records created", this.Count));
         }
 
         public void Cancel()
@@ -99,14 +99,14 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor
             // Anti-join run as one query: each keyword is left-joined to existing rows with the
             // same keyword, source and language, and only keywords with no match are kept.
             // Distinct stops a value used by many entities from being inserted twice in this pass.
-            IEnumerable<IEnumerable<string>> sources = entityValues.SelectMany(e => translationDictionaries.Where<TranslationDictionary>(o => o.Keyword == e && o.Source == source && o.LanguageId == (System.Guid?)languageId).DefaultIfEmpty<TranslationDictionary>(), (e, td) => new
+            IEnumerable<IEnumerable<string>> sources = entityValues.SelectMany(e => translationDictionaries.Where(o => o.Keyword == e && o.Source == source && o.LanguageId == languageId).DefaultIfEmpty(), (e, td) => new
             {
                 e = e,
                 td = td
-            }).Where(pair => pair.td == null).Select(pair => pair.e).Distinct<string>().ToList<string>().Batch<string>(1000);
+            }).Where(pair => pair.td == null).Select(pair => pair.e).Distinct().ToList().Batch(1000);
             foreach (IEnumerable<string> values in sources)
             {
-                values.Each<string>((System.Action<string>)(o => this.CreateTranslation(translationDictionaryRepository, languageId, source, o)));
+                values.Each(o => this.CreateTranslation(translationDictionaryRepository, languageId, source, o));
                 // Saving once per batch of 1000 keeps each save bounded; 2500 missing keywords
                 // give three saves of 1000, 1000 and 500 rows.
                 this.UnitOfWork.Save();
@@ -140,7 +140,7 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor
             // Keywords are trimmed here, so a stored label with surrounding spaces is compared in
             // its trimmed form. A missing default language or a blank language code yields an
             // empty list.
-            return systemDefaultLanguage == null || systemDefaultLanguage.LanguageCode.IsBlank() ? Enumerable.Empty<string>().ToList<string>() : this.UnitOfWork.GetRepository<TranslationDictionary>().GetTableAsNoTracking().Where<TranslationDictionary>((System.Linq.Expressions.Expression<System.Func<TranslationDictionary, bool>>)(translation => translation.LanguageId == (System.Guid?)systemDefaultLanguage.Id && translation.Source == "Label")).Select<TranslationDictionary, string>((System.Linq.Expressions.Expression<System.Func<TranslationDictionary, string>>)(translation => translation.Keyword.Trim())).ToList<string>();
+            return systemDefaultLanguage == null || systemDefaultLanguage.LanguageCode.IsBlank() ? Enumerable.Empty<string>().ToList() : this.UnitOfWork.GetRepository<TranslationDictionary>().GetTableAsNoTracking().Where(translation => translation.LanguageId == systemDefaultLanguage.Id && translation.Source == "Label").Select(translation => translation.Keyword.Trim()).ToList();
         }
     }
 }
