@@ -35,16 +35,16 @@ namespace Jalnotec.Plugins.EntityUtilities
         {
 			string hostName = website.GetDefaultDomainName();
 			string microSiteIdentifier = GetDefaultMicroSiteIdentifier(website);
-			string str1 = string.Empty;
+			string pathWithMicroSite = string.Empty;
 			if (!StringExtensions.IsBlank(microSiteIdentifier))
-				str1 += microSiteIdentifier;
+				pathWithMicroSite += microSiteIdentifier;
 			if (!StringExtensions.IsBlank(path))
-				str1 = str1 + "/" + path.TrimStart('/');
+				pathWithMicroSite = pathWithMicroSite + "/" + path.TrimStart('/');
 			return new UriBuilder()
 			{
 				Scheme = "https",
 				Host = hostName,
-				Path = str1 == "/" ? string.Empty : str1,
+				Path = pathWithMicroSite == "/" ? string.Empty : pathWithMicroSite,
 				Query = query
 			}.Uri;
 		}

@@ -507,16 +507,16 @@ namespace Jalnotec.StorageProviders.Amazon
         private void CreateDirectoryHierarchy(string path)
         {
             path = TransformPath(path);
-            string[] strArray = path.Split(new[] { '/' });
+            string[] segments = path.Split(new[] { '/' });
             var directory = string.Empty;
-            foreach (var str2 in strArray)
+            foreach (var segment in segments)
             {
                 // A segment containing a dot is taken to be a file name and skipped.
                 // "userfiles/a/b.png" therefore creates markers only for "userfiles/" and
                 // "userfiles/a/".
-                if (!str2.Contains("."))
+                if (!segment.Contains("."))
                 {
-                    directory = directory + str2 + this.FolderDelimiter;
+                    directory = directory + segment + this.FolderDelimiter;
                     if (!this.FolderExists(directory))
                         this.CreateFolder(directory);
                 }
