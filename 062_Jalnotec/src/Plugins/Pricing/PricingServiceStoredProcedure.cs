@@ -133,7 +133,7 @@ namespace Jalnotec.Plugins.Pricing
                 sqlCommand.Parameters.Add(new SqlParameter("@UnitOfMeasure", pricingServiceParameter.UnitOfMeasure));
                 sqlCommand.Parameters.Add(new SqlParameter("@PricingDate", pricingServiceParameter.PricingDate));
                 sqlCommand.Parameters.Add(new SqlParameter("@RegularPrice", isUnitListPrice));
-                var sqlParameter = new SqlParameter("@Price", SqlDbType.BigInt)
+                var priceParameter = new SqlParameter("@Price", SqlDbType.BigInt)
                 {
                     Direction = ParameterDirection.Output,
                     SqlDbType = SqlDbType.Decimal,
@@ -141,17 +141,17 @@ namespace Jalnotec.Plugins.Pricing
                     Scale = 5
                 };
 
-                sqlCommand.Parameters.Add(sqlParameter);
-                var sqlParameter2 = new SqlParameter("@IsSalePrice", false)
+                sqlCommand.Parameters.Add(priceParameter);
+                var isSalePriceParameter = new SqlParameter("@IsSalePrice", false)
                 {
                     Direction = ParameterDirection.Output,
                     SqlDbType = SqlDbType.TinyInt
                 };
 
-                sqlCommand.Parameters.Add(sqlParameter2);
-                var list = new List<ProductPrice>();
-                decimal value = 0M;
-                bool flag = false;
+                sqlCommand.Parameters.Add(isSalePriceParameter);
+                var breakPrices = new List<ProductPrice>();
+                decimal price = 0M;
+                bool isSalePrice = false;
                 IDataReader dataReader = null;
                 try
                 {
@@ -160,21 +160,21 @@ namespace Jalnotec.Plugins.Pricing
                     {
                         // A DBNull value or text that does not parse in the current culture counts
                         // as 0.
-                        if (!decimal.TryParse(dataReader["BreakQty"].ToString(), out var result))
+                        if (!decimal.TryParse(dataReader["BreakQty"].ToString(), out var breakQty))
                         {
-                            result = 0M;
+                            breakQty = 0M;
                         }
 
-                        if (!decimal.TryParse(dataReader["Price"].ToString(), out var result2))
+                        if (!decimal.TryParse(dataReader["Price"].ToString(), out var breakPrice))
                         {
-                            result2 = 0M;
+                            breakPrice = 0M;
                         }
 
                         // Break rows with a zero, negative or unparsable price are left out of the
                         // table.
-                        if (result2 > 0M)
+                        if (breakPrice > 0M)
                         {
-                            list.Add(new ProductPrice
+                            breakPrices.Add(new ProductPrice
                             {
                                 BreakQty = dataReader["BreakQty"] == DBNull.Value ? 0M : Convert.ToDecimal(dataReader["BreakQty"]),
                                 Price = Convert.ToDecimal(dataReader["Price"])
@@ -185,13 +185,13 @@ namespace Jalnotec.Plugins.Pricing
                     dataReader.NextResult();
                     while (dataReader.Read())
                     {
-                        if (!decimal.TryParse(dataReader["Price"].ToString(), out value))
+                        if (!decimal.TryParse(dataReader["Price"].ToString(), out price))
                         {
-                            value = 0M;
+                            price = 0M;
                         }
 
                         // Only the exact text "1" marks a sale.
-                        flag = dataReader["IsSalePrice"].ToString().Equals("1");
+                        isSalePrice = dataReader["IsSalePrice"].ToString().Equals("1");
                     }
                 }
                 catch (Exception exception)
@@ -217,16 +217,16 @@ namespace Jalnotec.Plugins.Pricing
 
                 if (isUnitListPrice)
                 {
-                    pricingServiceResult.UnitListPrice = ConfigurePrice(value, pricingServiceParameter.ConfigDataSet, Product.IsFixedConfiguration, pricingServiceParameter.CurrencyCode, true);
-                    pricingServiceResult.UnitListBreakPrices = list;
+                    pricingServiceResult.UnitListPrice = ConfigurePrice(price, pricingServiceParameter.ConfigDataSet, Product.IsFixedConfiguration, pricingServiceParameter.CurrencyCode, true);
+                    pricingServiceResult.UnitListBreakPrices = breakPrices;
                 }
                 else
                 {
-                    pricingServiceResult.UnitRegularPrice = ConfigurePrice(value, pricingServiceParameter.ConfigDataSet, Product.IsFixedConfiguration, pricingServiceParameter.CurrencyCode, true);
-                    pricingServiceResult.UnitRegularBreakPrices = list;
+                    pricingServiceResult.UnitRegularPrice = ConfigurePrice(price, pricingServiceParameter.ConfigDataSet, Product.IsFixedConfiguration, pricingServiceParameter.CurrencyCode, true);
+                    pricingServiceResult.UnitRegularBreakPrices = breakPrices;
                 }
 
-                pricingServiceResult.IsOnSale = flag;
+                pricingServiceResult.IsOnSale = isSalePrice;
             }
 
             return pricingServiceResult;
