@@ -324,11 +324,11 @@ namespace Jalnotec.Plugins.Context
             {
                 this.PerRequestCacheManager.Add("PersonaServiceAlreadyRunning", true);
 
-                var cookieFormat1 = this.CookieManager.Value.Get("SetContextPersonaIds");
+                var personaIdsCookie = this.CookieManager.Value.Get("SetContextPersonaIds");
                 // Persona ids come from a comma-separated cookie; entries that do not parse as
                 // Guids are dropped silently, e.g. "a,{guid}" yields one id. A missing cookie
                 // passes null, not an empty array.
-                personas = this.PersonaService.Value.GetPersonas(new GetPersonaParameter(unitOfWork, (IWebsite)websiteResult.WebsiteDto, (IUserProfile)finalUserProfile, billTo, shipTo, httpContext.GetQueryStringValue("SetContextPersona"), cookieFormat1 != null ? cookieFormat1.Split(',').Select(o => o.ToGuidOrNull()).Where(o => o.HasValue).Select(o => o.Value).ToArray() : null, httpContext.Request.ClientIp("X-Forwarded-For", true), httpContext.Request.Path, adminUserProfile));
+                personas = this.PersonaService.Value.GetPersonas(new GetPersonaParameter(unitOfWork, (IWebsite)websiteResult.WebsiteDto, (IUserProfile)finalUserProfile, billTo, shipTo, httpContext.GetQueryStringValue("SetContextPersona"), personaIdsCookie != null ? personaIdsCookie.Split(',').Select(o => o.ToGuidOrNull()).Where(o => o.HasValue).Select(o => o.Value).ToArray() : null, httpContext.Request.ClientIp("X-Forwarded-For", true), httpContext.Request.Path, adminUserProfile));
                 this.PerRequestCacheManager.Remove("PersonaServiceAlreadyRunning");
             }
 

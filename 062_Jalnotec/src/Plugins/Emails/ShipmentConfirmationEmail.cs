@@ -82,14 +82,14 @@ namespace Jalnotec.Plugins.Emails
                 // Picks the first website whose order numbers include this shipment's web or ERP
                 // number; if none matches, Key is Guid.Empty and the current site's website is
                 // kept.
-                var websiteId1 = websiteCustomerOrders.FirstOrDefault(o =>
+                var orderWebsiteId = websiteCustomerOrders.FirstOrDefault(o =>
                     (shipment.WebOrderNumber.IsNotBlank() && o.Value.Contains(shipment.WebOrderNumber)) ||
                     (shipment.ErpOrderNumber.IsNotBlank() && o.Value.Contains(shipment.ErpOrderNumber))).Key;
                 // A blank or unmatched order leaves websiteId as the SiteContext website, which
                 // may be null outside a request.
-                if (websiteId1 != default(Guid))
+                if (orderWebsiteId != default(Guid))
                 {
-                    websiteId = websiteId1;
+                    websiteId = orderWebsiteId;
                 }
             }
 

@@ -244,19 +244,19 @@ namespace Jalnotec.Plugins.EntityUtilities
 
         public virtual OrderLine Copy(OrderLine orderLine)
         {
-            var orderLine2 = this.UnitOfWork.GetRepository<OrderLine>().Create();
-            ObjectHelper.SimplePropertyCopyObject(orderLine, orderLine2, true);
-            orderLine2.Website = orderLine.Website;
-            orderLine2.Product = orderLine.Product;
+            var orderLineCopy = this.UnitOfWork.GetRepository<OrderLine>().Create();
+            ObjectHelper.SimplePropertyCopyObject(orderLine, orderLineCopy, true);
+            orderLineCopy.Website = orderLine.Website;
+            orderLineCopy.Product = orderLine.Product;
             // The custom properties are cleared and re-added so the copy ends with exactly the
             // source's name and value pairs.
-            orderLine2.CustomProperties.Clear();
+            orderLineCopy.CustomProperties.Clear();
             foreach (var customProperty in orderLine.CustomProperties)
             {
-                orderLine2.SetProperty(customProperty.Name, customProperty.Value);
+                orderLineCopy.SetProperty(customProperty.Name, customProperty.Value);
             }
 
-            return orderLine2;
+            return orderLineCopy;
         }
 
         public virtual decimal GetTotalCost(OrderLine orderLine)

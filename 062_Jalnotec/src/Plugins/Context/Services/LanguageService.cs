@@ -175,10 +175,10 @@ namespace Jalnotec.Plugins.Context.Services
             
             // An exact case-insensitive code match is tried before alternates, so a language whose
             // own code matches wins over one that lists that code as an alternate.
-            var languageDto1 = languages.Where(o => o.LanguageCode.EqualsIgnoreCase(languageCode)).Where(o => isReviewer || o.WebsiteLanguages.Any(p => p.WebsiteId == website.Id && p.IsLive)).FirstOrDefault();
-            if (languageDto1 != null)
+            var languageWithCode = languages.Where(o => o.LanguageCode.EqualsIgnoreCase(languageCode)).Where(o => isReviewer || o.WebsiteLanguages.Any(p => p.WebsiteId == website.Id && p.IsLive)).FirstOrDefault();
+            if (languageWithCode != null)
             {
-                return languageDto1;
+                return languageWithCode;
             }
 
             // AlternateLanguages is a comma-separated list matched whole-entry after lowercasing;

@@ -174,22 +174,22 @@ namespace Jalnotec.Plugins.Pipelines.Pricing.Pipes.GetCartPricingPipes
             }
 
             // The primary carrier's default method wins over either flag alone.
-            var shippingCost1 = shippingCosts.FirstOrDefault(s => s.ShipVia.Carrier.IsPrimaryCarrier && s.ShipVia.IsDefault);
-            if (shippingCost1 != null)
+            var primaryDefaultShippingCost = shippingCosts.FirstOrDefault(s => s.ShipVia.Carrier.IsPrimaryCarrier && s.ShipVia.IsDefault);
+            if (primaryDefaultShippingCost != null)
             {
-                return shippingCost1;
+                return primaryDefaultShippingCost;
             }
 
-            var shippingCost2 = shippingCosts.FirstOrDefault(s => s.ShipVia.Carrier.IsPrimaryCarrier);
-            if (shippingCost2 != null)
+            var primaryShippingCost = shippingCosts.FirstOrDefault(s => s.ShipVia.Carrier.IsPrimaryCarrier);
+            if (primaryShippingCost != null)
             {
-                return shippingCost2;
+                return primaryShippingCost;
             }
 
-            var shippingCost3 = shippingCosts.FirstOrDefault(s => s.ShipVia.IsDefault);
-            if (shippingCost3 != null)
+            var defaultShippingCost = shippingCosts.FirstOrDefault(s => s.ShipVia.IsDefault);
+            if (defaultShippingCost != null)
             {
-                return shippingCost3;
+                return defaultShippingCost;
             }
 
             return shippingCosts.FirstOrDefault();
