@@ -200,9 +200,7 @@ namespace Jalnotec.Plugins.Tax
                 type = AvaTaxEnvironment.Production;
             else
                 type = AvaTaxEnvironment.Sandbox;
-            AvaTaxClient avaTaxClient1 = new AvaTaxClient("JalnoTec eCommerce", "1.0", Environment.MachineName, type, null);
-            AvaTaxClient withSecurity = avaTaxClient1.WithSecurity(taxServiceAccount, taxServiceLicense);
-            return withSecurity;
+            return new AvaTaxClient("JalnoTec eCommerce", "1.0", Environment.MachineName, type, null).WithSecurity(taxServiceAccount, taxServiceLicense);
         }
 
         private static void CopyAddress(TransactionBuilder transactionBuilder, TransactionAddressType type, OriginAddress originAddress) 
