@@ -914,8 +914,8 @@ namespace Jalnotec.Payments.Services
 
       var creditCardTransaction = this.CreateCreditCardTransaction(parameter);
       submitTransactionParameter.OriginalRequestToken = submitTransactionResult.ResponseToken;
-      var submitTransactionResult1 = this.SubmitTransaction(parameter);
-      this.UpdateCreditCardTransaction(creditCardTransaction, parameter, submitTransactionResult1);
+      var reversalResult = this.SubmitTransaction(parameter);
+      this.UpdateCreditCardTransaction(creditCardTransaction, parameter, reversalResult);
     }
 
     private SubmitTransactionResult SubmitTransaction(SubmitTransactionParameter parameter)
