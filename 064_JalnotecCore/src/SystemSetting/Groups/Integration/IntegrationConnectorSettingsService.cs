@@ -275,28 +275,28 @@ namespace Jalnotec.Core.SystemSetting.Groups.Integration
                 jobDefinition.IntegrationConnection = internalIntegrationConnection;
 
                 // Sequence sets the prompt order: website name 0, months 1, rollup 2.
-                JobDefinitionParameter jobDefinitionParameter = jobDefinitionParameterRepository.Create();
-                jobDefinitionParameter.Name = "WebsiteName";
-                jobDefinitionParameter.Prompt = "Website Name (Optional)";
-                jobDefinitionParameter.Sequence = 0;
-                jobDefinition.JobDefinitionParameters.Add(jobDefinitionParameter);
+                JobDefinitionParameter websiteNameParameter = jobDefinitionParameterRepository.Create();
+                websiteNameParameter.Name = "WebsiteName";
+                websiteNameParameter.Prompt = "Website Name (Optional)";
+                websiteNameParameter.Sequence = 0;
+                jobDefinition.JobDefinitionParameters.Add(websiteNameParameter);
 
-                JobDefinitionParameter jobDefinitionParameter2 = jobDefinitionParameterRepository.Create();
-                jobDefinitionParameter2.Name = "NumberOfMonthsToLookBack";
-                jobDefinitionParameter2.Prompt = "Number of Months to Look Back";
-                jobDefinitionParameter2.ValueType = IntegrationParameterValueType.Number.ToString();
+                JobDefinitionParameter monthsToLookBackParameter = jobDefinitionParameterRepository.Create();
+                monthsToLookBackParameter.Name = "NumberOfMonthsToLookBack";
+                monthsToLookBackParameter.Prompt = "Number of Months to Look Back";
+                monthsToLookBackParameter.ValueType = IntegrationParameterValueType.Number.ToString();
                 // The default is stored as a string and read as Int through ValueType, so it must
                 // parse as an integer.
-                jobDefinitionParameter2.DefaultValue = "6";
-                jobDefinitionParameter2.Sequence = 1;
-                jobDefinition.JobDefinitionParameters.Add(jobDefinitionParameter2);
+                monthsToLookBackParameter.DefaultValue = "6";
+                monthsToLookBackParameter.Sequence = 1;
+                jobDefinition.JobDefinitionParameters.Add(monthsToLookBackParameter);
 
-                JobDefinitionParameter jobDefinitionParameter3 = jobDefinitionParameterRepository.Create();
-                jobDefinitionParameter3.Name = "RollupVariantProductToParent";
-                jobDefinitionParameter3.Prompt = "Rollup Variant Product To Parent (if yes, the variant number is going to be changed to its parent value))";
-                jobDefinitionParameter3.ValueType = IntegrationParameterValueType.Boolean.ToString();
-                jobDefinitionParameter3.Sequence = 2;
-                jobDefinition.JobDefinitionParameters.Add(jobDefinitionParameter3);
+                JobDefinitionParameter rollupVariantParameter = jobDefinitionParameterRepository.Create();
+                rollupVariantParameter.Name = "RollupVariantProductToParent";
+                rollupVariantParameter.Prompt = "Rollup Variant Product To Parent (if yes, the variant number is going to be changed to its parent value))";
+                rollupVariantParameter.ValueType = IntegrationParameterValueType.Boolean.ToString();
+                rollupVariantParameter.Sequence = 2;
+                jobDefinition.JobDefinitionParameters.Add(rollupVariantParameter);
                 
                 jobDefinitionRepository.Insert(jobDefinition);
             }
