@@ -40,7 +40,7 @@ namespace Jalnotec.Plugins.Shipping.RatingServices
             RateShipmentResult shipmentResult = new RateShipmentResult();
             // A ship via must already be active (ActivateOn strictly before now); a missing
             // DeactivateOn means it never expires, otherwise it must lie strictly after now.
-            foreach (ShipVia shipVia in carrier.ShipVias.Where<ShipVia>((Func<ShipVia, bool>)(s =>
+            foreach (ShipVia shipVia in carrier.ShipVias.Where(s =>
             {
                 if (s.Enable && s.ActivateOn < now)
                 {
@@ -51,7 +51,7 @@ namespace Jalnotec.Plugins.Shipping.RatingServices
                     return deactivateOn.GetValueOrDefault() > now;
                 }
                 return false;
-            })))
+            }))
             {
                 ShippingCost shippingCost = new ShippingCost(shipVia, Decimal.Zero);
                 // With rate tiers the flat fee is ignored: the matching tier plus enabled charges
@@ -76,23 +76,23 @@ namespace Jalnotec.Plugins.Shipping.RatingServices
         /// Counts only active lines without a product shipping override; quote-required products
         /// count only when the order itself is a quote.
         /// </summary>
-        public virtual Decimal GetOrderFreightableTotal(CustomerOrder customerOrder) => customerOrder.OrderLines.Where<OrderLine>((Func<OrderLine, bool>)(ol =>
+        public virtual Decimal GetOrderFreightableTotal(CustomerOrder customerOrder) => customerOrder.OrderLines.Where(ol =>
         {
             if (this.OrderLineUtilities.GetIsActive(ol) && !ol.Product.ShippingAmountOverride.HasValue)
                 return customerOrder.Type == "Quote" || !productUtilities.IsQuoteRequired(ol.Product);
             return false;
-        })).Sum<OrderLine>((Func<OrderLine, Decimal>)(ol => this.OrderLineUtilities.GetTotalNetPrice(ol)));
+        }).Sum(ol => this.OrderLineUtilities.GetTotalNetPrice(ol));
 
         /// <summary>
         /// Uses the same line filter as the freightable total so quantity and amount describe the
         /// same lines.
         /// </summary>
-        public virtual Decimal GetOrderFreightableQuantity(CustomerOrder customerOrder) => customerOrder.OrderLines.Where<OrderLine>((Func<OrderLine, bool>)(ol =>
+        public virtual Decimal GetOrderFreightableQuantity(CustomerOrder customerOrder) => customerOrder.OrderLines.Where(ol =>
         {
             if (this.OrderLineUtilities.GetIsActive(ol) && !ol.Product.ShippingAmountOverride.HasValue)
                 return customerOrder.Type == "Quote" || !productUtilities.IsQuoteRequired(ol.Product);
             return false;
-        })).Sum<OrderLine>((Func<OrderLine, Decimal>)(ol => ol.QtyOrdered));
+        }).Sum(ol => ol.QtyOrdered);
 
         protected virtual Decimal GetShipRate(ShipVia shipVia, Decimal quantity, Decimal amount)
         {
@@ -103,7 +103,7 @@ namespace Jalnotec.Plugins.Shipping.RatingServices
             // Picks the highest tier whose OrderAmount does not exceed the amount. With tiers at 0
             // and 100, an amount of 150 uses the 100 tier; a PerEach tier of 2 with quantity 3
             // gives 6.
-            foreach (ShipRate shipRate in shipVia.ShipRates.OrderByDescending<ShipRate, Decimal>((Func<ShipRate, Decimal>)(o => o.OrderAmount)).Where<ShipRate>((Func<ShipRate, bool>)(o => o.OrderAmount <= amount)))
+            foreach (ShipRate shipRate in shipVia.ShipRates.OrderByDescending(o => o.OrderAmount).Where(o => o.OrderAmount <= amount))
             {
                 if (shipRate.PerEach)
                     return shipRate.ChargeAmount * quantity;
@@ -118,6 +118,6 @@ namespace Jalnotec.Plugins.Shipping.RatingServices
         /// Carrier-wide charges and this ship via's own charges are added together; disabled ones
         /// are skipped.
         /// </summary>
-        protected virtual Decimal GetShipChargeAmount(ShipVia shipVia) => shipVia.Carrier.ShipCharges.Concat<ShipCharge>((IEnumerable<ShipCharge>)shipVia.ShipCharges).Where<ShipCharge>((Func<ShipCharge, bool>)(c => c.Enable)).Sum<ShipCharge>((Func<ShipCharge, Decimal>)(c => c.Charge));
+        protected virtual Decimal GetShipChargeAmount(ShipVia shipVia) => shipVia.Carrier.ShipCharges.Concat(shipVia.ShipCharges).Where(c => c.Enable).Sum(c => c.Charge);
     }
 }

@@ -31,7 +31,7 @@ namespace Jalnotec.Plugins.Shipping.RatingServices
             DateTimeOffset now = DateTimeProvider.Current.Now;
             // Uses the same activation window as the other rating services: active strictly after
             // ActivateOn and, when DeactivateOn is set, strictly before it.
-            shipmentResult.ShippingCosts = carrier.ShipVias.Where<ShipVia>((Func<ShipVia, bool>)(s =>
+            shipmentResult.ShippingCosts = carrier.ShipVias.Where(s =>
             {
                 if (s.Enable && s.ActivateOn < now)
                 {
@@ -42,7 +42,7 @@ namespace Jalnotec.Plugins.Shipping.RatingServices
                     return deactivateOn.GetValueOrDefault() > now;
                 }
                 return false;
-            })).Select<ShipVia, ShippingCost>((Func<ShipVia, ShippingCost>)(shipVia => new ShippingCost(shipVia, Decimal.Zero))).ToList<ShippingCost>();
+            }).Select(shipVia => new ShippingCost(shipVia, Decimal.Zero)).ToList();
             return shipmentResult;
         }
     }

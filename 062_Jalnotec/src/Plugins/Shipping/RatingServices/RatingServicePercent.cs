@@ -37,7 +37,7 @@ namespace Jalnotec.Plugins.Shipping.RatingServices
         {
             DateTimeOffset now = DateTimeProvider.Current.Now;
             RateShipmentResult shipmentResult = new RateShipmentResult();
-            foreach (ShipVia shipVia in carrier.ShipVias.Where<ShipVia>((Func<ShipVia, bool>)(s =>
+            foreach (ShipVia shipVia in carrier.ShipVias.Where(s =>
             {
                 if (s.Enable && s.ActivateOn < now)
                 {
@@ -48,13 +48,13 @@ namespace Jalnotec.Plugins.Shipping.RatingServices
                     return deactivateOn.GetValueOrDefault() > now;
                 }
                 return false;
-            })))
+            }))
             {
                 // ChargeAmount is a percentage. A total of 200 with ChargeAmount 5 and FlatFee 3
                 // gives 200 * 0.05 + 3 = 13.
                 Decimal cost = this.GetOrderFreightableTotal(customerOrder) * (shipVia.ChargeAmount / 100M) + shipVia.FlatFee;
-                Decimal num = cost < shipVia.MinimumFee ? shipVia.MinimumFee : cost;
-                shipmentResult.ShippingCosts.Add(new ShippingCost(shipVia, num));
+                Decimal amount = cost < shipVia.MinimumFee ? shipVia.MinimumFee : cost;
+                shipmentResult.ShippingCosts.Add(new ShippingCost(shipVia, amount));
             }
             return shipmentResult;
         }
@@ -63,11 +63,11 @@ namespace Jalnotec.Plugins.Shipping.RatingServices
         /// Same line filter as the flat service: active lines without a shipping override, and
         /// quote-required products only on quotes.
         /// </summary>
-        public virtual Decimal GetOrderFreightableTotal(CustomerOrder customerOrder) => customerOrder.OrderLines.Where<OrderLine>((Func<OrderLine, bool>)(ol =>
+        public virtual Decimal GetOrderFreightableTotal(CustomerOrder customerOrder) => customerOrder.OrderLines.Where(ol =>
         {
             if (this.OrderLineUtilities.GetIsActive(ol) && !ol.Product.ShippingAmountOverride.HasValue)
                 return customerOrder.Type == "Quote" || !productUtilities.IsQuoteRequired(ol.Product);
             return false;
-        })).Sum<OrderLine>((Func<OrderLine, Decimal>)(ol => this.OrderLineUtilities.GetTotalNetPrice(ol)));
+        }).Sum(ol => this.OrderLineUtilities.GetTotalNetPrice(ol));
     }
 }

@@ -32,7 +32,7 @@ namespace Jalnotec.Plugins.Shipping.RatingServices
         {
             DateTimeOffset now = DateTimeProvider.Current.Now;
             RateShipmentResult shipmentResult = new RateShipmentResult();
-            foreach (ShipVia shipVia in carrier.ShipVias.Where<ShipVia>((Func<ShipVia, bool>)(s =>
+            foreach (ShipVia shipVia in carrier.ShipVias.Where(s =>
             {
                 if (s.Enable && s.ActivateOn < now)
                 {
@@ -43,41 +43,41 @@ namespace Jalnotec.Plugins.Shipping.RatingServices
                     return deactivateOn.GetValueOrDefault() > now;
                 }
                 return false;
-            })))
+            }))
             {
                 // The zone depends only on the carrier and the postal code, not on the ship via.
                 // When no zone matches, that ship via gets no cost entry at all.
                 CarrierZone carrierZone = this.GetCarrierZone(carrier, customerOrder.ShipTo.PostalCode.Trim());
                 if (carrierZone != null)
                 {
-                    Decimal num = 0M;
-                    foreach (Package package in (IEnumerable<Package>)packages)
+                    Decimal totalAmount = 0M;
+                    foreach (Package package in packages)
                     {
                         // Each package is priced on its own and the amounts are summed; GetAmount
                         // turns the zone rate into this ship via's amount.
                         CarrierZoneRate carrierZoneRate = this.GetCarrierZoneRate(carrierZone, package.Weight);
                         if (carrierZoneRate != null)
-                            num += this.ShipViaUtilities.GetAmount(shipVia, carrierZoneRate.Rate);
+                            totalAmount += this.ShipViaUtilities.GetAmount(shipVia, carrierZoneRate.Rate);
                     }
-                    shipmentResult.ShippingCosts.Add(new ShippingCost(shipVia, num));
+                    shipmentResult.ShippingCosts.Add(new ShippingCost(shipVia, totalAmount));
                 }
             }
             return shipmentResult;
         }
 
-        public virtual bool ValidateCarrierZone(CarrierZone carrierZone, string postalCode) => carrierZone.CarrierZonePostalCodeRanges.Any<CarrierZonePostalCodeRange>((Func<CarrierZonePostalCodeRange, bool>)(carrierZonePostalCodeRange => this.ValidateCarrierZonePostalCodeRange(carrierZonePostalCodeRange, postalCode)));
+        public virtual bool ValidateCarrierZone(CarrierZone carrierZone, string postalCode) => carrierZone.CarrierZonePostalCodeRanges.Any(carrierZonePostalCodeRange => this.ValidateCarrierZonePostalCodeRange(carrierZonePostalCodeRange, postalCode));
 
         /// <summary>
         /// Zones are checked in collection order, so with overlapping ranges the first zone wins.
         /// </summary>
-        public virtual CarrierZone GetCarrierZone(Carrier carrier, string postalCode) => carrier.CarrierZones.FirstOrDefault<CarrierZone>((Func<CarrierZone, bool>)(carrierZone => this.ValidateCarrierZone(carrierZone, postalCode)));
+        public virtual CarrierZone GetCarrierZone(Carrier carrier, string postalCode) => carrier.CarrierZones.FirstOrDefault(carrierZone => this.ValidateCarrierZone(carrierZone, postalCode));
 
         /// <summary>
         /// Takes the smallest weight bracket that holds the package. If the package is heavier than
         /// every bracket, it falls back to the entry with the highest rate. This returns null only
         /// when the zone has no rates.
         /// </summary>
-        public virtual CarrierZoneRate GetCarrierZoneRate(CarrierZone carrierZone, Decimal weight) => carrierZone.CarrierZoneRates.OrderBy<CarrierZoneRate, Decimal>((Func<CarrierZoneRate, Decimal>)(r => r.Weight)).FirstOrDefault<CarrierZoneRate>((Func<CarrierZoneRate, bool>)(carrierZoneRate => this.ValidateCarrierZoneRate(carrierZoneRate, weight))) ?? carrierZone.CarrierZoneRates.OrderBy<CarrierZoneRate, Decimal>((Func<CarrierZoneRate, Decimal>)(r => r.Rate)).LastOrDefault<CarrierZoneRate>();
+        public virtual CarrierZoneRate GetCarrierZoneRate(CarrierZone carrierZone, Decimal weight) => carrierZone.CarrierZoneRates.OrderBy(r => r.Weight).FirstOrDefault(carrierZoneRate => this.ValidateCarrierZoneRate(carrierZoneRate, weight)) ?? carrierZone.CarrierZoneRates.OrderBy(r => r.Rate).LastOrDefault();
 
         /// <summary>
         /// Weight is rounded up to whole units first: a package of 2.1 is checked as 3, so it needs

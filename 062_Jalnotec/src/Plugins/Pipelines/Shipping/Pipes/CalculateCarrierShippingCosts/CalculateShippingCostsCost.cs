@@ -58,19 +58,17 @@ namespace Jalnotec.Plugins.Pipelines.Shipping.Pipes.CalculateCarrierShippingCost
     /// </summary>
     private decimal GetProductOverriddenFreightTotal(CustomerOrder customerOrder)
     {
-      return customerOrder.OrderLines.Where<OrderLine>((System.Func<OrderLine, bool>) (o =>
+      return customerOrder.OrderLines.Where(o =>
       {
         if (this.orderLineUtilities.GetIsActive(o))
         {
-          decimal? nullable = o.Product.ShippingAmountOverride;
-          return nullable.HasValue;
+          return o.Product.ShippingAmountOverride.HasValue;
         }
         return false;
-      })).Sum<OrderLine>((System.Func<OrderLine, decimal>) (o =>
+      }).Sum(o =>
       {
-        decimal? nullable = o.Product.ShippingAmountOverride;
-        return (nullable ?? 0M) * o.QtyOrdered;
-      }));
+        return (o.Product.ShippingAmountOverride ?? 0M) * o.QtyOrdered;
+      });
     }
 
     private bool GetSupportsMultiCurrency(Carrier carrier)

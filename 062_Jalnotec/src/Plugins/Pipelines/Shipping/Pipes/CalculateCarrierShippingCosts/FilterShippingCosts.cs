@@ -25,22 +25,21 @@ namespace Jalnotec.Plugins.Pipelines.Shipping.Pipes.CalculateCarrierShippingCost
     {
       List<ShippingCost> list = new List<ShippingCost>();
       Guid? sviaId = this.GetSubscriptionShipViaId(parameter.CustomerOrder);
-      foreach (ShippingCost shippingCost in (IEnumerable<ShippingCost>)result.ShippingCosts)
+      foreach (ShippingCost shippingCost in result.ShippingCosts)
       {
         // The first cost seen for each carrier and ship code pair is kept; later duplicates are
         // dropped even if they would pass the filters below.
-        if (!list.Any<ShippingCost>((System.Func<ShippingCost, bool>)(o => o.ShipVia.CarrierId == shippingCost.ShipVia.CarrierId && o.ShipCode == shippingCost.ShipCode)))
+        if (!list.Any(o => o.ShipVia.CarrierId == shippingCost.ShipVia.CarrierId && o.ShipCode == shippingCost.ShipCode))
         {
-          Guid? nullable = sviaId;
           // A cost is kept only if it matches the subscription ship via (when one is set), is a
           // pickup method for pickup orders, and is not a pickup method for ship orders. Any other
           // fulfillment method skips both pickup checks.
-          if (!(nullable.HasValue && shippingCost.ShipVia.Id != nullable.Value) && (!parameter.CustomerOrder.FulfillmentMethod.EqualsIgnoreCase(FulfillmentMethod.PickUp.ToString()) || shippingCost.ShipVia.IsPickup) && (!parameter.CustomerOrder.FulfillmentMethod.EqualsIgnoreCase(FulfillmentMethod.Ship.ToString()) || !shippingCost.ShipVia.IsPickup))
+          if (!(sviaId.HasValue && shippingCost.ShipVia.Id != sviaId.Value) && (!parameter.CustomerOrder.FulfillmentMethod.EqualsIgnoreCase(FulfillmentMethod.PickUp.ToString()) || shippingCost.ShipVia.IsPickup) && (!parameter.CustomerOrder.FulfillmentMethod.EqualsIgnoreCase(FulfillmentMethod.Ship.ToString()) || !shippingCost.ShipVia.IsPickup))
             list.Add(shippingCost);
         }
       }
       // The filtered list replaces the result's list, so later pipes only see the surviving costs.
-      result.ShippingCosts = (IList<ShippingCost>) list;
+      result.ShippingCosts = list;
       return result;
     }
 
@@ -48,11 +47,11 @@ namespace Jalnotec.Plugins.Pipelines.Shipping.Pipes.CalculateCarrierShippingCost
     {
       // A fixed ship via applies only when every line is a subscription product. An order with no
       // lines also passes this check.
-      if (!customerOrder.OrderLines.All<OrderLine>((System.Func<OrderLine, bool>) (o => o.Product.IsSubscription)))
+      if (!customerOrder.OrderLines.All(o => o.Product.IsSubscription))
         return new Guid?();
       // The first line with a ship via set decides; any different ids on other lines are ignored.
       // If no line has one, the result is null and no ship via filter applies.
-      return customerOrder.OrderLines.Where<OrderLine>((System.Func<OrderLine, bool>) (o => o.Product.SubscriptionShipViaId.HasValue)).Select<OrderLine, Guid?>((System.Func<OrderLine, Guid?>) (o => o.Product.SubscriptionShipViaId)).FirstOrDefault<Guid?>();
+      return customerOrder.OrderLines.Where(o => o.Product.SubscriptionShipViaId.HasValue).Select(o => o.Product.SubscriptionShipViaId).FirstOrDefault();
     }
 
     public int Order => 500;
