@@ -64,7 +64,7 @@ namespace Jalnotec.Plugins.PromotionEngines
 
         public virtual bool CheckForValidPromotionCode(string promotionCode)
         {
-            return this.Promotions.Count != 0 && this.ListContainsPromotionCode(this.Promotions.Select((Func<Promotion, string>)(p => p.PromoCode)), promotionCode);
+            return this.Promotions.Count != 0 && this.ListContainsPromotionCode(this.Promotions.Select(p => p.PromoCode), promotionCode);
         }
 
         public Promotion GetValidPromotionForPromotionCode(string promotionCode)

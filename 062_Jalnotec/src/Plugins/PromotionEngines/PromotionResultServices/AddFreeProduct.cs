@@ -110,8 +110,8 @@ namespace Jalnotec.Plugins.PromotionEngines.PromotionResultServices
             // full Amount. For example, Amount 3 with 2 on hand adds nothing.
             if (this.PromotionResult.Product.TrackInventory)
             {
-                bool flag = SiteContext.Current.FulfillmentMethod.Equals(FulfillmentMethod.PickUp.ToString()) ? this.InventorySettings.AllowBackOrder && this.InventorySettings.AllowBackOrderForPickup : this.InventorySettings.AllowBackOrder;
-                if (!flag || this.PromotionResult.Product.IsDiscontinued)
+                bool allowBackOrder = SiteContext.Current.FulfillmentMethod.Equals(FulfillmentMethod.PickUp.ToString()) ? this.InventorySettings.AllowBackOrder && this.InventorySettings.AllowBackOrderForPickup : this.InventorySettings.AllowBackOrder;
+                if (!allowBackOrder || this.PromotionResult.Product.IsDiscontinued)
                 {
                     GetQtyOnHandParameter qtyOnHandParameter = new GetQtyOnHandParameter(true)
                     {
@@ -129,9 +129,9 @@ namespace Jalnotec.Plugins.PromotionEngines.PromotionResultServices
                     };
 
                     GetQtyOnHandResult qtyOnHandResult = this.InventoryPipeline.Value.GetQtyOnHand(qtyOnHandParameter);
-                    decimal num = qtyOnHandResult.Inventories[this.PromotionResult.Product.Id]?.QtyOnHand ?? 0M;
+                    decimal qtyOnHand = qtyOnHandResult.Inventories[this.PromotionResult.Product.Id]?.QtyOnHand ?? 0M;
 
-                    if (!(num >= this.PromotionResult.Amount.Value))
+                    if (!(qtyOnHand >= this.PromotionResult.Amount.Value))
                     {
                         return;
                     }
@@ -145,29 +145,29 @@ namespace Jalnotec.Plugins.PromotionEngines.PromotionResultServices
                 return;
             }
 
-            OrderLine obj = new OrderLine()
+            OrderLine orderLine = new OrderLine()
             {
                 UnitOfMeasure = this.PromotionResult.Product.UnitOfMeasure,
                 Id = Guid.NewGuid(),
                 QtyOrdered = this.PromotionResult.Amount.Value
             };
 
-            this.OrderLineUtilities.SetProduct(obj, this.PromotionResult.Product);
+            this.OrderLineUtilities.SetProduct(orderLine, this.PromotionResult.Product);
             PipelineHelper.VerifyResults(this.CartPipeline.AddCartLine(new AddCartLineParameter()
             {
                 Cart = customerOrder,
-                CartLine = obj
+                CartLine = orderLine
             }));
 
             // These are assigned after AddCartLine, so they override whatever the pipeline set for
             // these fields. The PromotionResult link is how ProductDiscount and
             // ClearPromotionResult find the line.
-            obj.PromotionResult = this.PromotionResult;
-            obj.IsPromotionItem = true;
+            orderLine.PromotionResult = this.PromotionResult;
+            orderLine.IsPromotionItem = true;
             // The net price is zero and the regular price is the list price, so the discount is
             // the full list value.
-            obj.UnitNetPrice = 0M;
-            obj.UnitRegularPrice = this.PromotionResult.Product.BasicListPrice;
+            orderLine.UnitNetPrice = 0M;
+            orderLine.UnitRegularPrice = this.PromotionResult.Product.BasicListPrice;
 
             // An existing entry for this promotion is zeroed before it is updated with the new
             // line.
@@ -178,7 +178,7 @@ namespace Jalnotec.Plugins.PromotionEngines.PromotionResultServices
                 customerOrderPromotion.Amount = 0;
             }
 
-            this.AddOrUpdateCustomerOrderPromotion(customerOrder, null, obj, this.PromotionResult);
+            this.AddOrUpdateCustomerOrderPromotion(customerOrder, null, orderLine, this.PromotionResult);
         }
 
         public override void ClearPromotionResult(CustomerOrder customerOrder)
