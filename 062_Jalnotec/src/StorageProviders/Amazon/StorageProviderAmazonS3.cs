@@ -105,9 +105,9 @@ namespace Jalnotec.StorageProviders.Amazon
                 path += "/";
             List<S3File> s3FileList = new List<S3File>();
             using var client = this.CreateS3Client();
-            bool flag = false;
+            bool isListingComplete = false;
             var request = this.CreateListObjectRequest(path);
-            int num = 0;
+            int requestCount = 0;
             do
             {
                 var objectsResponse = client.ListObjectsAsync(request).Result;
@@ -124,11 +124,11 @@ namespace Jalnotec.StorageProviders.Amazon
                 }
                 else
                 {
-                    flag = true;
+                    isListingComplete = true;
                 }
-                ++num;
+                ++requestCount;
             }
-            while (!flag && num < 1000);
+            while (!isListingComplete && requestCount < 1000);
 
             return s3FileList;
         }
@@ -143,9 +143,9 @@ namespace Jalnotec.StorageProviders.Amazon
 
             List<S3Folder> s3FolderList = new List<S3Folder>();
             using var client = this.CreateS3Client();
-            bool flag = false;
+            bool isListingComplete = false;
             var request = this.CreateListObjectRequest(path);
-            int num = 0;
+            int requestCount = 0;
             do
             {
                 var objectsResponse = client.ListObjectsAsync(request).Result;
@@ -188,11 +188,11 @@ namespace Jalnotec.StorageProviders.Amazon
                 }
                 else
                 {
-                    flag = true;
+                    isListingComplete = true;
                 }
-                ++num;
+                ++requestCount;
             }
-            while (!flag && num < 1000);
+            while (!isListingComplete && requestCount < 1000);
 
             return s3FolderList;
         }
@@ -622,10 +622,10 @@ namespace Jalnotec.StorageProviders.Amazon
         {
             get
             {
-                string str = string.IsNullOrEmpty(this.amazonS3StorageProviderSettings.CustomDomain) ? "s3.amazonaws.com" : this.amazonS3StorageProviderSettings.CustomDomain;
-                if (!str.StartsWith("http://") && !str.StartsWith("https://"))
-                    str = "https://" + str;
-                return str;
+                string serviceUrl = string.IsNullOrEmpty(this.amazonS3StorageProviderSettings.CustomDomain) ? "s3.amazonaws.com" : this.amazonS3StorageProviderSettings.CustomDomain;
+                if (!serviceUrl.StartsWith("http://") && !serviceUrl.StartsWith("https://"))
+                    serviceUrl = "https://" + serviceUrl;
+                return serviceUrl;
             }
         }
     }
