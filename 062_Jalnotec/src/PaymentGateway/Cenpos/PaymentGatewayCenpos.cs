@@ -268,31 +268,31 @@ namespace Jalnotec.PaymentGateway.Cenpos
         /// </summary>
         protected virtual string GetTransactionType(TransactionType transactionType)
         {
-            string str = string.Empty;
+            string transactionTypeName = string.Empty;
             switch (transactionType)
             {
                 case TransactionType.Authorization:
-                    str = "Auth";
+                    transactionTypeName = "Auth";
                     break;
 
                 case TransactionType.Sale:
-                    str = "Sale";
+                    transactionTypeName = "Sale";
                     break;
 
                 case TransactionType.Void:
-                    str = "Void";
+                    transactionTypeName = "Void";
                     break;
 
                 case TransactionType.Credit:
-                    str = "Refund";
+                    transactionTypeName = "Refund";
                     break;
 
                 case TransactionType.Capture:
-                    str = "SpecialForce";
+                    transactionTypeName = "SpecialForce";
                     break;
             }
 
-            return str;
+            return transactionTypeName;
         }
 
         protected virtual ProcessCreditCardRequest GetCardRequest(SubmitTransactionParameter parameter)

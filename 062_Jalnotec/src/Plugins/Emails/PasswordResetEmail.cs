@@ -148,23 +148,23 @@ namespace Jalnotec.Plugins.Emails
         /// </summary>
         private string GetCountryAbbreviation()
         {
-            string str;
+            string countryAbbreviation;
 
             try
             {
                 var geocoderResult = GeocoderProviderFactory.GetGeocoderProvider("FreeGeoip").Geocode(HttpContextProvider.Current.HttpContext.Request.ClientIp("X-Forwarded-For", true));
 
-                str = geocoderResult?.CountryAbbreviation;
+                countryAbbreviation = geocoderResult?.CountryAbbreviation;
             }
             catch (Exception)
             {
-                str = "(Error)";
+                countryAbbreviation = "(Error)";
             }
-            if (string.IsNullOrWhiteSpace(str))
+            if (string.IsNullOrWhiteSpace(countryAbbreviation))
             {
-                str = "(Unknown)";
+                countryAbbreviation = "(Unknown)";
             }
-            return str;
+            return countryAbbreviation;
         }
     }
 }

@@ -77,13 +77,13 @@ namespace Jalnotec.Plugins.Tax
                 customerOrder.StateTax = 0.0M;
             }
 
-            bool flag;
+            bool storePickup;
             // PreFunctionCheck returning false means there is no ship-to street address yet, so
             // the request is skipped and StateTax keeps its earlier value.
-            if (!PreFunctionCheck(customerOrder, out flag))
+            if (!PreFunctionCheck(customerOrder, out storePickup))
                 return;
 
-            TransactionBuilder transactionBuilderFromOrder = GetTransactionBuilderFromOrder(originAddress, customerOrder, flag, DocumentType.SalesOrder);
+            TransactionBuilder transactionBuilderFromOrder = GetTransactionBuilderFromOrder(originAddress, customerOrder, storePickup, DocumentType.SalesOrder);
             CreateTransactionModel createTransactionModel = transactionBuilderFromOrder.GetCreateTransactionModel();
             if (!createTransactionModel.lines.Any()) 
             {

@@ -26,12 +26,12 @@ namespace Jalnotec.IocContainer.Unity.AOP
         {
           // Scans the declaring type's own and inherited attributes; if several DependencyOrder or
           // DependencyName attributes match, the last one enumerated wins.
-          foreach (object obj in Enumerable.Select<object, object>(Enumerable.Where<object>((IEnumerable<object>)type.GetCustomAttributes(true), (Func<object, bool>)(x => x is DependencyName || x is DependencyOrder)), x => x))
+          foreach (object attribute in Enumerable.Select<object, object>(Enumerable.Where<object>((IEnumerable<object>)type.GetCustomAttributes(true), (Func<object, bool>)(x => x is DependencyName || x is DependencyOrder)), x => x))
           {
-            if (obj != null && obj is DependencyOrder)
-              order = ((DependencyOrder)obj).Order;
-            else if (obj != null && obj is DependencyName)
-              handlerName = ((DependencyName)obj).Name;
+            if (attribute != null && attribute is DependencyOrder)
+              order = ((DependencyOrder)attribute).Order;
+            else if (attribute != null && attribute is DependencyName)
+              handlerName = ((DependencyName)attribute).Name;
           }
         }
         // The original exception is kept as inner exception so its stack trace survives the
