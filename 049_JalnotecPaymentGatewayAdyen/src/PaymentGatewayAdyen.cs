@@ -582,7 +582,7 @@ namespace Jalnotec.PaymentGateway.Adyen
                         siteContext.SetShipTo(cart.ShipToId);
                         siteContext.SetCurrency(cart.CurrencyId);
 
-                        var result1 = cartService.UpdateCart(new UpdateCartParameter
+                        var updateCartResult = cartService.UpdateCart(new UpdateCartParameter
                         {
                             CreditCard = new CreditCardDto
                             {
@@ -597,7 +597,7 @@ namespace Jalnotec.PaymentGateway.Adyen
                             TermsCode = "AdyenDropIn"
                         });
 
-                        if (result1.ResultCode == ResultCode.Success)
+                        if (updateCartResult.ResultCode == ResultCode.Success)
                         {
                             LogHelper.For(this)
                                 .Debug($"{message}cart was updated successfully");
@@ -605,7 +605,7 @@ namespace Jalnotec.PaymentGateway.Adyen
                         }
 
                         var resultMessage = $"{message}PSP reference \"{parameter.TransactionId}\": payment succeeded, but " +
-                                            $"order submit failed. {result1.SubCode}: {result1.Message}";
+                                            $"order submit failed. {updateCartResult.SubCode}: {updateCartResult.Message}";
                         SendFailedEmail(
                             unitOfWork, $"{message}payment succeeded, but order submit failed", resultMessage);
                         LogHelper.For(this)

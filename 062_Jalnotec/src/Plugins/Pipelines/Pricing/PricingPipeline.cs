@@ -20,19 +20,19 @@ namespace Jalnotec.Plugins.Pipelines.Pricing
     public GetCartPricingResult GetCartPricing(GetCartPricingParameter parameter)
     {
       // The cart is put on the result up front so pipes can read and change it.
-      GetCartPricingResult result1 = new GetCartPricingResult() {Cart = parameter.Cart};
-      return this.pipeAssemblyFactory.ExecutePipeline<GetCartPricingParameter, GetCartPricingResult>(parameter, result1);
+      GetCartPricingResult result = new GetCartPricingResult() {Cart = parameter.Cart};
+      return this.pipeAssemblyFactory.ExecutePipeline<GetCartPricingParameter, GetCartPricingResult>(parameter, result);
     }
   
     public GetProductPricingResult GetProductPricing(GetProductPricingParameter parameter)
     {
       // The dictionary is made empty here because pipes such as CalculatePrice add to it and don't
       // create it.
-      GetProductPricingResult result1 = new GetProductPricingResult()
+      GetProductPricingResult result = new GetProductPricingResult()
       {
           ProductPriceDtos = (IDictionary<System.Guid, ProductPriceDto>) new Dictionary<System.Guid, ProductPriceDto>()
       };
-      return this.pipeAssemblyFactory.ExecutePipeline<GetProductPricingParameter, GetProductPricingResult>(parameter, result1);
+      return this.pipeAssemblyFactory.ExecutePipeline<GetProductPricingParameter, GetProductPricingResult>(parameter, result);
     }
   }
 }
