@@ -627,10 +627,10 @@ namespace Jalnotec.PaymentGateway.Adyen
                 return result;
             }
 
-            var message1 = $"{message}PSP reference: {parameter.TransactionId} payment failed";
-            SendFailedEmail(unitOfWork, $"{message}payment failed", message1);
+            var paymentFailedMessage = $"{message}PSP reference: {parameter.TransactionId} payment failed";
+            SendFailedEmail(unitOfWork, $"{message}payment failed", paymentFailedMessage);
             LogHelper.For(this)
-                .Debug(message1);
+                .Debug(paymentFailedMessage);
             return result;
         }
 

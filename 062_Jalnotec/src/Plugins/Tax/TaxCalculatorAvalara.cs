@@ -107,12 +107,12 @@ namespace Jalnotec.Plugins.Tax
                 }
                 catch (Exception ex) when (ex is AvaTaxError) 
                 {
-                    var ex2 = (AvaTaxError) ex;
-                    LogHelper.For(this).Error(ex2.error.error.message ?? "", "TaxCalculator_Avalara");
+                    var avaTaxError = (AvaTaxError) ex;
+                    LogHelper.For(this).Error(avaTaxError.error.error.message ?? "", "TaxCalculator_Avalara");
                     // Address-type failures, matched by fault sub-code text or by error code,
                     // become an HTTP 400 carrying the invalid-address message. Every other service
                     // error is logged and rethrown unchanged.
-                    if (ex2.error.error.details != null && ex2.error.error.details.Any(o => addressErrorMessages.Contains(o.faultSubCode) || addressErrorCodes.Any(p => p == o.code))) 
+                    if (avaTaxError.error.error.details != null && avaTaxError.error.error.details.Any(o => addressErrorMessages.Contains(o.faultSubCode) || addressErrorCodes.Any(p => p == o.code))) 
                     {
                         throw new HttpException(400, TaxCalculatorMessages.InvalidAddress);
                     }

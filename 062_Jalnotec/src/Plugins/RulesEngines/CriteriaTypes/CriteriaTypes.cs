@@ -199,12 +199,12 @@ namespace Jalnotec.Plugins.RulesEngines.CriteriaTypes
 
             if (ruleClause.ComparisonOperator == RuleClauseComparisonOperator.Between.ToString())
             {
-                var between1 = TryParseDecimal(nameof(ruleClause.ValueMinimum), ruleClause.ValueMinimum);
-                var between2 = TryParseDecimal(nameof(ruleClause.ValueMaximum), ruleClause.ValueMaximum);
+                var minimum = TryParseDecimal(nameof(ruleClause.ValueMinimum), ruleClause.ValueMinimum);
+                var maximum = TryParseDecimal(nameof(ruleClause.ValueMaximum), ruleClause.ValueMaximum);
 
                 // Both bounds are inclusive; with minimum 5 and maximum 10, a weight of 5 or 10
                 // matches. If the minimum is greater than the maximum, nothing ever matches.
-                return between1 <= totalWeight && totalWeight <= between2;
+                return minimum <= totalWeight && totalWeight <= maximum;
             }
 
             // The operator is compared as its enum name string, so any value outside the five
@@ -534,10 +534,10 @@ namespace Jalnotec.Plugins.RulesEngines.CriteriaTypes
             // inclusive: with minimum 50 and maximum 100, totals of 50 and 100 both match.
             if (ruleClause.ComparisonOperator == RuleClauseComparisonOperator.Between.ToString())
             {
-                var between1 = TryParseDecimal(nameof(ruleClause.ValueMinimum), ruleClause.ValueMinimum);
-                var between2 = TryParseDecimal(nameof(ruleClause.ValueMaximum), ruleClause.ValueMaximum);
+                var minimum = TryParseDecimal(nameof(ruleClause.ValueMinimum), ruleClause.ValueMinimum);
+                var maximum = TryParseDecimal(nameof(ruleClause.ValueMaximum), ruleClause.ValueMaximum);
 
-                return between1 <= total && total <= between2;
+                return minimum <= total && total <= maximum;
             }
 
             // For every operator other than Between, SimpleValue is parsed before the operator is
