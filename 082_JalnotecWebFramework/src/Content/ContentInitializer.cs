@@ -308,8 +308,8 @@ namespace Jalnotec.WebFramework.Content
             {
                 // GetPage is generic and takes (bool, Guid?); it is called by reflection with
                 // false and a null Guid, and its result is read through the Page property.
-                var findPageResults1 = this.ContentHelper.Value.GetType().GetMethod("GetPage", new[] {typeof(bool), typeof(Guid?)}).MakeGenericMethod(type).Invoke(this.ContentHelper.Value, new object[] {false, null});
-                return findPageResults1.GetType().GetProperty("Page").GetValue(findPageResults1) != null;
+                var findPageResults = this.ContentHelper.Value.GetType().GetMethod("GetPage", new[] {typeof(bool), typeof(Guid?)}).MakeGenericMethod(type).Invoke(this.ContentHelper.Value, new object[] {false, null});
+                return findPageResults.GetType().GetProperty("Page").GetValue(findPageResults) != null;
             }
             catch (TargetInvocationException ex)
             {

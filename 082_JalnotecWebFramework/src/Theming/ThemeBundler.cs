@@ -155,23 +155,23 @@ namespace Jalnotec.WebFramework.Theming
 
 			foreach (var file in files)
             {
-                var file2 = file;
-                if(file2.EndsWith(".ts", StringComparison.OrdinalIgnoreCase))
+                var resourcePath = file;
+                if(resourcePath.EndsWith(".ts", StringComparison.OrdinalIgnoreCase))
                 {
-                    file2 = file2.Substring(0, file2.Length - 2) + "js"; //Swap file extension.
+                    resourcePath = resourcePath.Substring(0, resourcePath.Length - 2) + "js"; //Swap file extension.
                 }
 
-                if(file2.StartsWith("~"))
+                if(resourcePath.StartsWith("~"))
                 {
 					//Local files are bundled together.
-					nextResourcePaths.Add(file2);
+					nextResourcePaths.Add(resourcePath);
 				}
 				else
                 {
 					// This flushes the current local run before the URL, even when the run is
 					// empty. For example, [a, url, b] gives bundle1=[a], url, bundle2=[b].
 					bundles.Add(new ThemeBundle{ BundlePath = Path(), ResourcePaths = nextResourcePaths});
-					bundles.Add(new ThemeBundle { ResourcePaths = new[] { file2 }.ToList() }); //Urls go in their own entry without a bundle path.
+					bundles.Add(new ThemeBundle { ResourcePaths = new[] { resourcePath }.ToList() }); //Urls go in their own entry without a bundle path.
 					nextResourcePaths = new List<string>();
 					// The next run gets a new number so the bundle paths before and after a URL
 					// never clash.

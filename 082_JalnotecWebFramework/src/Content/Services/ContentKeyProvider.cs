@@ -42,8 +42,8 @@ namespace Jalnotec.WebFramework.Content.Services
                 // when no row matches, and this branch only runs once a collision has been found. Example:
                 // content maximum 500 and variant maximum 620 give 621 after the next line.
                 nextContentKey = (ContentItemRepository.GetTable().Where(o => o.ContentKey < 100000000).Select(o => (int?)o.ContentKey).Distinct().Max() ?? 0) + 1;
-                var num2 = (ContentItemRepository.GetTable().Where(o => o.VariantKey < 100000000).Select(o => (int?)o.VariantKey.Value).Distinct().Max() ?? 0) + 1;
-                nextContentKey = (nextContentKey < num2 ? num2 : nextContentKey);
+                var nextVariantKey = (ContentItemRepository.GetTable().Where(o => o.VariantKey < 100000000).Select(o => (int?)o.VariantKey.Value).Distinct().Max() ?? 0) + 1;
+                nextContentKey = (nextContentKey < nextVariantKey ? nextVariantKey : nextContentKey);
                 // Uses the admin connection string because SET IDENTITY_INSERT needs more rights
                 // than the unit-of-work connection has. This write is not part of the unit of
                 // work.

@@ -44,8 +44,8 @@ namespace Jalnotec.WebFramework.Content.Services
         /// </summary>
         public IEnumerable<object> GetRestrictedPages()
         {
-            var str = $"ContentSearchRestrictions.{SiteContext.Current.UserProfileDto?.Id ?? Guid.Empty}";
-            return this.cacheManager.Get<IEnumerable<object>>(str, RetrieveRestrictedPages, new TimeSpan?(TimeSpan.FromMinutes(20.0)));
+            var cacheKey = $"ContentSearchRestrictions.{SiteContext.Current.UserProfileDto?.Id ?? Guid.Empty}";
+            return this.cacheManager.Get<IEnumerable<object>>(cacheKey, RetrieveRestrictedPages, new TimeSpan?(TimeSpan.FromMinutes(20.0)));
         }
 
         protected IEnumerable<object> RetrieveRestrictedPages()
@@ -56,21 +56,21 @@ namespace Jalnotec.WebFramework.Content.Services
             // Keeps only pages that are approved and published before now and not retracted. For
             // each content key it then takes the latest PublishOn version. Items the mapper cannot
             // turn into an AbstractPage are dropped.
-            var list1 = unitOfWork.DataProvider.LinqQuery<ContentItem>().Where(ci => !ci.IsRetracted && ci.IsPage && ci.ApprovedOn < (DateTimeOffset?)now && ci.PublishOn < (DateTimeOffset?)now).GroupBy(ci => ci.ContentKey).Select(g => g.OrderByDescending(o => o.PublishOn).FirstOrDefault()).ToList().Select(o => new { Page = this.contentItemMapper.Map(o) as AbstractPage, o.Class }).Where(o => o.Page != null).ToList();
-            var array = list1.Select(o => o.Page.ContentKey).ToArray();
+            var pages = unitOfWork.DataProvider.LinqQuery<ContentItem>().Where(ci => !ci.IsRetracted && ci.IsPage && ci.ApprovedOn < (DateTimeOffset?)now && ci.PublishOn < (DateTimeOffset?)now).GroupBy(ci => ci.ContentKey).Select(g => g.OrderByDescending(o => o.PublishOn).FirstOrDefault()).ToList().Select(o => new { Page = this.contentItemMapper.Map(o) as AbstractPage, o.Class }).Where(o => o.Page != null).ToList();
+            var contentKeys = pages.Select(o => o.Page.ContentKey).ToArray();
             // Loads only the ExcludeFromSignInRequired field, and only its latest live version for
             // each page. The filters can read it from CurrentContentItemFields without any other
             // fields being loaded.
-            var dictionary = unitOfWork.DataProvider.LinqQuery<ContentItemField>().Where(o => array.Contains(o.ContentKey) && o.FieldName == "ExcludeFromSignInRequired" && !o.IsRetracted && o.ApprovedOn < (DateTimeOffset?)now && o.PublishOn < (DateTimeOffset?)now).AsEnumerable().GroupBy(o => o.ContentKey).ToDictionary(o => o.Key, o => o.OrderByDescending(p => p.PublishOn).First());
+            var excludeFromSignInRequiredFields = unitOfWork.DataProvider.LinqQuery<ContentItemField>().Where(o => contentKeys.Contains(o.ContentKey) && o.FieldName == "ExcludeFromSignInRequired" && !o.IsRetracted && o.ApprovedOn < (DateTimeOffset?)now && o.PublishOn < (DateTimeOffset?)now).AsEnumerable().GroupBy(o => o.ContentKey).ToDictionary(o => o.Key, o => o.OrderByDescending(p => p.PublishOn).First());
             // Pages whose class could not be mapped are logged with their stored class names and
             // are left out of filtering. Because of that, they are never listed as restricted.
-            var source = list1.Where(o => o.Page.Class == "UnsupportedPage");
-            if (source.Any())
-                LogHelper.For(this).Error("Unsupported page types found in database: " + string.Join(", ", new HashSet<string>(source.Select(o => o.Class))));
-            foreach (var abstractPage in list1.Where(o => o.Page.Class != "UnsupportedPage").Select(o => o.Page))
+            var unsupportedPages = pages.Where(o => o.Page.Class == "UnsupportedPage");
+            if (unsupportedPages.Any())
+                LogHelper.For(this).Error("Unsupported page types found in database: " + string.Join(", ", new HashSet<string>(unsupportedPages.Select(o => o.Class))));
+            foreach (var abstractPage in pages.Where(o => o.Page.Class != "UnsupportedPage").Select(o => o.Page))
             {
                 ContentItemField contentItemField;
-                dictionary.TryGetValue(abstractPage.ContentKey, out contentItemField);
+                excludeFromSignInRequiredFields.TryGetValue(abstractPage.ContentKey, out contentItemField);
                 if (contentItemField != null)
                     abstractPage.CurrentContentItemFields.Add(contentItemField.FieldName, this.contentItemMapper.Map(contentItemField));
                 // Filters are found for the page's type and its base types. The first Execute that

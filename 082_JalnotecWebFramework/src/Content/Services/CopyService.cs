@@ -76,27 +76,27 @@ namespace Jalnotec.WebFramework.Content.Services
         /// </summary>
         public ContentItemFieldModel CopyAll(ContentItemFieldModel contentItemFieldModel)
         {
-            var contentItemFieldModel2 = CopyBasic(contentItemFieldModel);
-            contentItemFieldModel2.PublishOn = contentItemFieldModel.PublishOn;
-            contentItemFieldModel2.ApprovedOn = contentItemFieldModel.ApprovedOn;
-            contentItemFieldModel2.SubmittedForApprovalOn = contentItemFieldModel.SubmittedForApprovalOn;
-            contentItemFieldModel2.CreatedById = contentItemFieldModel.CreatedById;
-            contentItemFieldModel2.ApprovedById = contentItemFieldModel.ApprovedById;
-            contentItemFieldModel2.IsRetracted = contentItemFieldModel.IsRetracted;
-            return contentItemFieldModel2;
+            var copy = CopyBasic(contentItemFieldModel);
+            copy.PublishOn = contentItemFieldModel.PublishOn;
+            copy.ApprovedOn = contentItemFieldModel.ApprovedOn;
+            copy.SubmittedForApprovalOn = contentItemFieldModel.SubmittedForApprovalOn;
+            copy.CreatedById = contentItemFieldModel.CreatedById;
+            copy.ApprovedById = contentItemFieldModel.ApprovedById;
+            copy.IsRetracted = contentItemFieldModel.IsRetracted;
+            return copy;
         }
 
         public ContentItemField CopyAll(ContentItemField contentItemField)
         {
-            var contentItemField2 = CopyBasic(contentItemField);
-            contentItemField2.PublishOn = contentItemField.PublishOn;
-            contentItemField2.ApprovedOn = contentItemField.ApprovedOn;
-            contentItemField2.SubmittedForApprovalOn = contentItemField.SubmittedForApprovalOn;
-            contentItemField2.CreatedOn = contentItemField.CreatedOn;
-            contentItemField2.CreatedById = contentItemField.CreatedById;
-            contentItemField2.ApprovedById = contentItemField.ApprovedById;
-            contentItemField2.IsRetracted = contentItemField.IsRetracted;
-            return contentItemField2;
+            var copy = CopyBasic(contentItemField);
+            copy.PublishOn = contentItemField.PublishOn;
+            copy.ApprovedOn = contentItemField.ApprovedOn;
+            copy.SubmittedForApprovalOn = contentItemField.SubmittedForApprovalOn;
+            copy.CreatedOn = contentItemField.CreatedOn;
+            copy.CreatedById = contentItemField.CreatedById;
+            copy.ApprovedById = contentItemField.ApprovedById;
+            copy.IsRetracted = contentItemField.IsRetracted;
+            return copy;
         }
 
         /// <summary>
@@ -106,30 +106,30 @@ namespace Jalnotec.WebFramework.Content.Services
         /// </summary>
         public ContentItemModel CopyBasic(ContentItemModel contentItemModel)
         {
-            var contentItemModel2 = ContentItemTypeProvider.CreateForClassName(contentItemModel.Class, contentItemModel.IsPage);
-            contentItemModel2.TemplateView = contentItemModel.TemplateView;
-            contentItemModel2.SortOrder = contentItemModel.SortOrder;
-            contentItemModel2.ContentKey = contentItemModel.ContentKey;
-            contentItemModel2.ParentKey = contentItemModel.ParentKey;
-            contentItemModel2.PageContentKey = contentItemModel.PageContentKey;
-            contentItemModel2.Zone = contentItemModel.Zone;
-            contentItemModel2.Path = contentItemModel.Path;
-            contentItemModel2.IsPage = contentItemModel.IsPage;
-            contentItemModel2.IsTemplate = contentItemModel.IsTemplate;
-            contentItemModel2.WebsiteId = contentItemModel.WebsiteId;
-            contentItemModel2.TemplateContentKey = contentItemModel.TemplateContentKey;
-            contentItemModel2.Name = contentItemModel.Name;
-            contentItemModel2.LinkedToContentKey = contentItemModel.LinkedToContentKey;
-            contentItemModel2.SyncLinkedToChildren = contentItemModel.SyncLinkedToChildren;
-            contentItemModel2.IsDeleted = contentItemModel.IsDeleted;
-            contentItemModel2.UseDefaultTemplate = contentItemModel.UseDefaultTemplate;
-            contentItemModel2.RuleManagerId = contentItemModel.RuleManagerId;
-            contentItemModel2.ExperimentId = contentItemModel.ExperimentId;
-            contentItemModel2.IsDefaultVariant = contentItemModel.IsDefaultVariant;
-            contentItemModel2.VariantKey = contentItemModel.VariantKey;
-            contentItemModel2.VariantName = contentItemModel.VariantName;
-            contentItemModel2.IsMobileAppPage = contentItemModel.IsMobileAppPage;
-            return contentItemModel2;
+            var copy = ContentItemTypeProvider.CreateForClassName(contentItemModel.Class, contentItemModel.IsPage);
+            copy.TemplateView = contentItemModel.TemplateView;
+            copy.SortOrder = contentItemModel.SortOrder;
+            copy.ContentKey = contentItemModel.ContentKey;
+            copy.ParentKey = contentItemModel.ParentKey;
+            copy.PageContentKey = contentItemModel.PageContentKey;
+            copy.Zone = contentItemModel.Zone;
+            copy.Path = contentItemModel.Path;
+            copy.IsPage = contentItemModel.IsPage;
+            copy.IsTemplate = contentItemModel.IsTemplate;
+            copy.WebsiteId = contentItemModel.WebsiteId;
+            copy.TemplateContentKey = contentItemModel.TemplateContentKey;
+            copy.Name = contentItemModel.Name;
+            copy.LinkedToContentKey = contentItemModel.LinkedToContentKey;
+            copy.SyncLinkedToChildren = contentItemModel.SyncLinkedToChildren;
+            copy.IsDeleted = contentItemModel.IsDeleted;
+            copy.UseDefaultTemplate = contentItemModel.UseDefaultTemplate;
+            copy.RuleManagerId = contentItemModel.RuleManagerId;
+            copy.ExperimentId = contentItemModel.ExperimentId;
+            copy.IsDefaultVariant = contentItemModel.IsDefaultVariant;
+            copy.VariantKey = contentItemModel.VariantKey;
+            copy.VariantName = contentItemModel.VariantName;
+            copy.IsMobileAppPage = contentItemModel.IsMobileAppPage;
+            return copy;
         }
 
         /// <summary>
@@ -138,14 +138,14 @@ namespace Jalnotec.WebFramework.Content.Services
         /// </summary>
         public ContentItemModel CopyAll(ContentItemModel contentItemModel)
         {
-            var contentItemModel2 = CopyBasic(contentItemModel);
-            contentItemModel2.PublishOn = contentItemModel.PublishOn;
-            contentItemModel2.ApprovedOn = contentItemModel.ApprovedOn;
-            contentItemModel2.SubmittedForApprovalOn = contentItemModel.SubmittedForApprovalOn;
-            contentItemModel2.CreatedById = contentItemModel.CreatedById;
-            contentItemModel2.ApprovedById = contentItemModel.ApprovedById;
-            contentItemModel2.IsRetracted = contentItemModel.IsRetracted;
-            return contentItemModel2;
+            var copy = CopyBasic(contentItemModel);
+            copy.PublishOn = contentItemModel.PublishOn;
+            copy.ApprovedOn = contentItemModel.ApprovedOn;
+            copy.SubmittedForApprovalOn = contentItemModel.SubmittedForApprovalOn;
+            copy.CreatedById = contentItemModel.CreatedById;
+            copy.ApprovedById = contentItemModel.ApprovedById;
+            copy.IsRetracted = contentItemModel.IsRetracted;
+            return copy;
         }
 
         /// <summary>
@@ -154,14 +154,14 @@ namespace Jalnotec.WebFramework.Content.Services
         /// </summary>
         public ContentItem CopyAll(ContentItem contentItem)
         {
-            var contentItem2 = CopyBasic(contentItem);
-            contentItem2.PublishOn = contentItem.PublishOn;
-            contentItem2.ApprovedOn = contentItem.ApprovedOn;
-            contentItem2.SubmittedForApprovalOn = contentItem.SubmittedForApprovalOn;
-            contentItem2.CreatedById = contentItem.CreatedById;
-            contentItem2.ApprovedById = contentItem.ApprovedById;
-            contentItem2.IsRetracted = contentItem.IsRetracted;
-            return contentItem2;
+            var copy = CopyBasic(contentItem);
+            copy.PublishOn = contentItem.PublishOn;
+            copy.ApprovedOn = contentItem.ApprovedOn;
+            copy.SubmittedForApprovalOn = contentItem.SubmittedForApprovalOn;
+            copy.CreatedById = contentItem.CreatedById;
+            copy.ApprovedById = contentItem.ApprovedById;
+            copy.IsRetracted = contentItem.IsRetracted;
+            return copy;
         }
 
         /// <summary>

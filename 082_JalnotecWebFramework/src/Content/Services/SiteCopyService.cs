@@ -31,19 +31,19 @@ namespace Jalnotec.WebFramework.Content.Services
         {
             // Content keys and variant keys of the source site share one key map, so a variant key
             // that is also a content key gets only one new key.
-            List<int> list1 = ContentItemRepository.GetTable().Where(o => o.WebsiteId == fromWebsiteId).Select(o => o.ContentKey).Distinct().ToList();
-            List<int> list2 = ContentItemRepository.GetTable().Where(o => o.WebsiteId == fromWebsiteId && o.VariantKey.HasValue).Select(o => o.VariantKey.Value).Distinct().ToList();
-            var dictionary = new Dictionary<int, int>();
+            List<int> contentKeys = ContentItemRepository.GetTable().Where(o => o.WebsiteId == fromWebsiteId).Select(o => o.ContentKey).Distinct().ToList();
+            List<int> variantKeys = ContentItemRepository.GetTable().Where(o => o.WebsiteId == fromWebsiteId && o.VariantKey.HasValue).Select(o => o.VariantKey.Value).Distinct().ToList();
+            var keyMap = new Dictionary<int, int>();
 
             // Every source key is mapped before any item is copied, so the parent, variant and
             // path lookups made during copying can find their targets.
-            foreach (var index in list1.Concat(list2))
+            foreach (var key in contentKeys.Concat(variantKeys))
             {
-                dictionary[index] = ContentKeyProvider.GetNextContentKey();
+                keyMap[key] = ContentKeyProvider.GetNextContentKey();
             }
 
-            foreach (var contentKey in list1)
-                CopyContent(fromWebsiteId, toWebsiteId, contentKey, dictionary);
+            foreach (var contentKey in contentKeys)
+                CopyContent(fromWebsiteId, toWebsiteId, contentKey, keyMap);
 
             // Unlinking runs after all copies are saved, because it reads the copied items' link
             // keys on the target site.
@@ -52,20 +52,20 @@ namespace Jalnotec.WebFramework.Content.Services
 
             // Linked pages take their state from the items they link to, so those items' variant
             // keys are refreshed along with the target's unlinked pages.
-            var list3 = ContentItemRepository.GetTable().Where(o => o.WebsiteId == toWebsiteId && !o.IsTemplate && o.IsPage && o.LinkedToContentKey.HasValue).Select(o => o.LinkedToContentKey).Distinct().ToList();
-            var list4 = ContentItemRepository.GetTable().Where(o => list3.Contains(o.ContentKey)).Select(o => o.VariantKey.Value).Distinct().ToList();
+            var linkedToContentKeys = ContentItemRepository.GetTable().Where(o => o.WebsiteId == toWebsiteId && !o.IsTemplate && o.IsPage && o.LinkedToContentKey.HasValue).Select(o => o.LinkedToContentKey).Distinct().ToList();
+            var linkedVariantKeys = ContentItemRepository.GetTable().Where(o => linkedToContentKeys.Contains(o.ContentKey)).Select(o => o.VariantKey.Value).Distinct().ToList();
 
-            foreach (var variantKey in ContentItemRepository.GetTable().Where(o => o.WebsiteId == toWebsiteId && !o.IsTemplate && o.IsPage && !o.LinkedToContentKey.HasValue).Select(o => o.VariantKey.Value).Distinct().ToList().Union(list4))
+            foreach (var variantKey in ContentItemRepository.GetTable().Where(o => o.WebsiteId == toWebsiteId && !o.IsTemplate && o.IsPage && !o.LinkedToContentKey.HasValue).Select(o => o.VariantKey.Value).Distinct().ToList().Union(linkedVariantKeys))
                 PageStateService.UpdateAll(variantKey);
         }
 
         protected void CopyAndUnlink(Guid fromWebsiteId, Guid toWebsiteId)
         {
-            var website = UnitOfWork.GetRepository<Website>().Get(fromWebsiteId);
-            var website2 = UnitOfWork.GetRepository<Website>().Get(toWebsiteId);
+            var fromWebsite = UnitOfWork.GetRepository<Website>().Get(fromWebsiteId);
+            var toWebsite = UnitOfWork.GetRepository<Website>().Get(toWebsiteId);
             // Sites with the same parent, or with no parent at all, keep their shared links; only
             // a difference in parent leads to unlinking.
-            if (website.ParentWebsite == website2.ParentWebsite && (website.ParentWebsite == null || website2.ParentWebsite == null || website.ParentWebsite.Id == website2.ParentWebsite.Id))
+            if (fromWebsite.ParentWebsite == toWebsite.ParentWebsite && (fromWebsite.ParentWebsite == null || toWebsite.ParentWebsite == null || fromWebsite.ParentWebsite.Id == toWebsite.ParentWebsite.Id))
                 return;
             foreach (var variantKey in ContentItemRepository.GetTable().Where(o => o.WebsiteId == toWebsiteId && o.LinkedToContentKey != null && o.VariantKey.HasValue).Select(o => o.VariantKey.Value).Distinct().ToList())
                 LinkService.CopyAndUnlink(variantKey);
@@ -93,8 +93,8 @@ namespace Jalnotec.WebFramework.Content.Services
 
             // A null publish date sorts as the latest, so an unscheduled version counts as the
             // current one. If the current version is retracted, the whole content key is skipped.
-            var contentItem1 = contentItems.OrderByDescending(o => o.PublishOn ?? DateTimeOffset.MaxValue).FirstOrDefault();
-            if (contentItem1 != null && contentItem1.IsRetracted)
+            var currentContentItem = contentItems.OrderByDescending(o => o.PublishOn ?? DateTimeOffset.MaxValue).FirstOrDefault();
+            if (currentContentItem != null && currentContentItem.IsRetracted)
                 return;
 
             var contentItemModelList = new List<ContentItemModel>();
@@ -103,17 +103,17 @@ namespace Jalnotec.WebFramework.Content.Services
             // for its new key; for example "3,7" with map 3→40, 7→41 becomes "40,41".
             var path = contentItems.First().IsPage ? UpdatePath(contentItems.First().Path, keyMap) : string.Empty;
 
-            foreach (var contentItem2 in contentItems)
+            foreach (var sourceContentItem in contentItems)
             {
-                var contentInfo = CopyService.CopyAll(ContentItemMapper.Map(contentItem2));
+                var contentInfo = CopyService.CopyAll(ContentItemMapper.Map(sourceContentItem));
                 contentInfo.WebsiteId = toWebsiteId;
-                contentInfo.ContentKey = keyMap[contentItem2.ContentKey];
-                contentInfo.VariantKey = contentItem2.VariantKey.HasValue ? keyMap[contentItem2.VariantKey.Value] : new int?();
+                contentInfo.ContentKey = keyMap[sourceContentItem.ContentKey];
+                contentInfo.VariantKey = sourceContentItem.VariantKey.HasValue ? keyMap[sourceContentItem.VariantKey.Value] : new int?();
                 int id;
                 // A page content key that has no mapping becomes 0 rather than throwing.
-                contentInfo.PageContentKey = keyMap.TryGetValue(contentItem2.PageContentKey, out id) ? id : 0;
-                contentInfo.ParentKey = contentItem2.ParentKey.HasValue ? keyMap[contentItem2.ParentKey.Value] : new int?();
-                contentInfo.TemplateContentKey = contentItem2.TemplateContentKey;
+                contentInfo.PageContentKey = keyMap.TryGetValue(sourceContentItem.PageContentKey, out id) ? id : 0;
+                contentInfo.ParentKey = sourceContentItem.ParentKey.HasValue ? keyMap[sourceContentItem.ParentKey.Value] : new int?();
+                contentInfo.TemplateContentKey = sourceContentItem.TemplateContentKey;
                 contentInfo.Path = path;
                 contentItemModelList.Add(contentInfo);
             }

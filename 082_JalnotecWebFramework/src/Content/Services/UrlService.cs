@@ -61,11 +61,11 @@ namespace Jalnotec.WebFramework.Content.Services
                     // The variant map for a website always exists when its URL map does, because
                     // both are filled together in GenerateUrlDictionaries. That makes the indexer
                     // lookup here hold.
-                    bool flag = HasUrlContextBeenInvalidated(urlInfo, urlDictionaries.VariantKeyMap[websiteId]);
+                    bool isInvalidated = HasUrlContextBeenInvalidated(urlInfo, urlDictionaries.VariantKeyMap[websiteId]);
                     // An entry is returned only if it is already live and has not been superseded
                     // by a later live URL for the same context. A URL not in the map gives an
                     // empty list.
-                    if (urlInfo.PublishOn <= DateTimeProvider.Current.Now && !flag)
+                    if (urlInfo.PublishOn <= DateTimeProvider.Current.Now && !isInvalidated)
                         urlInfoList.Add(urlInfo);
                 }
             }

@@ -54,10 +54,10 @@ namespace Jalnotec.WebFramework.Content.Pipelines.Pipes.InvalidateCache
                     // The table name is per database: ##ETag_ followed by only the letters and
                     // digits of the database name. For example, database Shop-Dev gives
                     // ##ETag_ShopDev.
-                    string str = "##ETag_" + new string(connection.Database.Where(ch => char.IsLetterOrDigit(ch)).ToArray());
+                    string tableName = "##ETag_" + new string(connection.Database.Where(ch => char.IsLetterOrDigit(ch)).ToArray());
 
                     // When the table does not exist yet, the command does nothing.
-                    sqlCommand.CommandText = $"IF OBJECT_ID(N'{str}', N'U') IS NOT NULL\r\n            BEGIN\r\n                BEGIN TRANSACTION DELETE FROM {str} WHERE RoutePattern = @resource COMMIT TRANSACTION\r\n            END";
+                    sqlCommand.CommandText = $"IF OBJECT_ID(N'{tableName}', N'U') IS NOT NULL\r\n            BEGIN\r\n                BEGIN TRANSACTION DELETE FROM {tableName} WHERE RoutePattern = @resource COMMIT TRANSACTION\r\n            END";
 
                     // Cached rows are keyed by the route pattern followed by the JalnotecCacheId
                     // cookie value, so only the row for the current cookie is removed.
