@@ -86,7 +86,7 @@ namespace Jalnotec.WebFramework.Content.Services
                 }
             }
 
-            return (IEnumerable<object>)objectList;
+            return objectList;
         }
     }
 }
