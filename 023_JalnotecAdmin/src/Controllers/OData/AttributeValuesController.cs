@@ -211,11 +211,11 @@ namespace Jalnotec.Admin.Controllers.OData
                     // Ids with no matching row are skipped without error. The Contains check keeps
                     // an already linked item from being added twice, so repeating the request
                     // changes nothing.
-                    foreach (Category item in UnitOfWork.GetRepository<Category>().GetTable().Where((Category x) => relatedKeys.Contains(x.Id)))
+                    foreach (Category category in UnitOfWork.GetRepository<Category>().GetTable().Where((Category x) => relatedKeys.Contains(x.Id)))
                     {
-                        if (!dataItem.Categories.Contains(item))
+                        if (!dataItem.Categories.Contains(category))
                         {
-                            dataItem.Categories.Add(item);
+                            dataItem.Categories.Add(category);
                         }
                     }
                     break;
@@ -226,16 +226,16 @@ namespace Jalnotec.Admin.Controllers.OData
                     {
                         return StatusCode(HttpStatusCode.Forbidden);
                     }
-                    AttributeValue dataItem2 = dataItemAsQueryable.Include((AttributeValue x) => x.Products).SingleOrDefault();
-                    if (dataItem2 == null)
+                    AttributeValue dataItem = dataItemAsQueryable.Include((AttributeValue x) => x.Products).SingleOrDefault();
+                    if (dataItem == null)
                     {
                         return NotFound();
                     }
-                    foreach (Product item2 in UnitOfWork.GetRepository<Product>().GetTable().Where((Product x) => relatedKeys.Contains(x.Id)))
+                    foreach (Product product in UnitOfWork.GetRepository<Product>().GetTable().Where((Product x) => relatedKeys.Contains(x.Id)))
                     {
-                        if (!dataItem2.Products.Contains(item2))
+                        if (!dataItem.Products.Contains(product))
                         {
-                            dataItem2.Products.Add(item2);
+                            dataItem.Products.Add(product);
                         }
                     }
                     break;
@@ -246,16 +246,16 @@ namespace Jalnotec.Admin.Controllers.OData
                     {
                         return StatusCode(HttpStatusCode.Forbidden);
                     }
-                    AttributeValue dataItem3 = dataItemAsQueryable.Include((AttributeValue x) => x.Badges).SingleOrDefault();
-                    if (dataItem3 == null)
+                    AttributeValue dataItem = dataItemAsQueryable.Include((AttributeValue x) => x.Badges).SingleOrDefault();
+                    if (dataItem == null)
                     {
                         return NotFound();
                     }
-                    foreach (Badge item3 in UnitOfWork.GetRepository<Badge>().GetTable().Where((Badge x) => relatedKeys.Contains(x.Id)))
+                    foreach (Badge badge in UnitOfWork.GetRepository<Badge>().GetTable().Where((Badge x) => relatedKeys.Contains(x.Id)))
                     {
-                        if (!dataItem3.Badges.Contains(item3))
+                        if (!dataItem.Badges.Contains(badge))
                         {
-                            dataItem3.Badges.Add(item3);
+                            dataItem.Badges.Add(badge);
                         }
                     }
                     break;
@@ -266,16 +266,16 @@ namespace Jalnotec.Admin.Controllers.OData
                     {
                         return StatusCode(HttpStatusCode.Forbidden);
                     }
-                    AttributeValue dataItem4 = dataItemAsQueryable.Include((AttributeValue x) => x.CustomProperties).SingleOrDefault();
-                    if (dataItem4 == null)
+                    AttributeValue dataItem = dataItemAsQueryable.Include((AttributeValue x) => x.CustomProperties).SingleOrDefault();
+                    if (dataItem == null)
                     {
                         return NotFound();
                     }
-                    foreach (CustomProperty item4 in UnitOfWork.GetRepository<CustomProperty>().GetTable().Where((CustomProperty x) => relatedKeys.Contains(x.Id)))
+                    foreach (CustomProperty customProperty in UnitOfWork.GetRepository<CustomProperty>().GetTable().Where((CustomProperty x) => relatedKeys.Contains(x.Id)))
                     {
-                        if (!dataItem4.CustomProperties.Contains(item4))
+                        if (!dataItem.CustomProperties.Contains(customProperty))
                         {
-                            dataItem4.CustomProperties.Add(item4);
+                            dataItem.CustomProperties.Add(customProperty);
                         }
                     }
                     break;
@@ -313,9 +313,9 @@ namespace Jalnotec.Admin.Controllers.OData
                     }
                     // ToList takes a snapshot because removing items from the collection while
                     // enumerating it would throw. Ids that are not currently linked are ignored.
-                    foreach (Category item in dataItem.Categories.Where((Category x) => relatedKeys.Contains(x.Id)).ToList())
+                    foreach (Category category in dataItem.Categories.Where((Category x) => relatedKeys.Contains(x.Id)).ToList())
                     {
-                        dataItem.Categories.Remove(item);
+                        dataItem.Categories.Remove(category);
                     }
                     break;
                 }
@@ -325,14 +325,14 @@ namespace Jalnotec.Admin.Controllers.OData
                     {
                         return StatusCode(HttpStatusCode.Forbidden);
                     }
-                    AttributeValue dataItem2 = dataItemAsQueryable.Include((AttributeValue x) => x.Products).SingleOrDefault();
-                    if (dataItem2 == null)
+                    AttributeValue dataItem = dataItemAsQueryable.Include((AttributeValue x) => x.Products).SingleOrDefault();
+                    if (dataItem == null)
                     {
                         return NotFound();
                     }
-                    foreach (Product item2 in dataItem2.Products.Where((Product x) => relatedKeys.Contains(x.Id)).ToList())
+                    foreach (Product product in dataItem.Products.Where((Product x) => relatedKeys.Contains(x.Id)).ToList())
                     {
-                        dataItem2.Products.Remove(item2);
+                        dataItem.Products.Remove(product);
                     }
                     break;
                 }
@@ -342,14 +342,14 @@ namespace Jalnotec.Admin.Controllers.OData
                     {
                         return StatusCode(HttpStatusCode.Forbidden);
                     }
-                    AttributeValue dataItem3 = dataItemAsQueryable.Include((AttributeValue x) => x.Badges).SingleOrDefault();
-                    if (dataItem3 == null)
+                    AttributeValue dataItem = dataItemAsQueryable.Include((AttributeValue x) => x.Badges).SingleOrDefault();
+                    if (dataItem == null)
                     {
                         return NotFound();
                     }
-                    foreach (Badge item3 in dataItem3.Badges.Where((Badge x) => relatedKeys.Contains(x.Id)).ToList())
+                    foreach (Badge badge in dataItem.Badges.Where((Badge x) => relatedKeys.Contains(x.Id)).ToList())
                     {
-                        dataItem3.Badges.Remove(item3);
+                        dataItem.Badges.Remove(badge);
                     }
                     break;
                 }
@@ -359,14 +359,14 @@ namespace Jalnotec.Admin.Controllers.OData
                     {
                         return StatusCode(HttpStatusCode.Forbidden);
                     }
-                    AttributeValue dataItem4 = dataItemAsQueryable.Include((AttributeValue x) => x.CustomProperties).SingleOrDefault();
-                    if (dataItem4 == null)
+                    AttributeValue dataItem = dataItemAsQueryable.Include((AttributeValue x) => x.CustomProperties).SingleOrDefault();
+                    if (dataItem == null)
                     {
                         return NotFound();
                     }
-                    foreach (CustomProperty item4 in dataItem4.CustomProperties.Where((CustomProperty x) => relatedKeys.Contains(x.Id)).ToList())
+                    foreach (CustomProperty customProperty in dataItem.CustomProperties.Where((CustomProperty x) => relatedKeys.Contains(x.Id)).ToList())
                     {
-                        dataItem4.CustomProperties.Remove(item4);
+                        dataItem.CustomProperties.Remove(customProperty);
                     }
                     break;
                 }

@@ -73,8 +73,8 @@ namespace Jalnotec.Admin.Controllers.OData
 
                     // Include loads the existing links so the Contains check below compares
                     // against the full current set.
-                    var result1 = query.Include(x => x.CustomProperties).SingleOrDefault();
-                    if (result1 == null)
+                    var orderPromotionCode = query.Include(x => x.CustomProperties).SingleOrDefault();
+                    if (orderPromotionCode == null)
                         return this.NotFound();
             
                     // Keys with no matching CustomProperty are skipped silently; only found rows
@@ -83,8 +83,8 @@ namespace Jalnotec.Admin.Controllers.OData
                     {
                         // Skipping ones already present keeps a repeated POST or PUT from adding a
                         // duplicate link.
-                        if (!result1.CustomProperties.Contains(relatedEntity))
-                            result1.CustomProperties.Add(relatedEntity);
+                        if (!orderPromotionCode.CustomProperties.Contains(relatedEntity))
+                            orderPromotionCode.CustomProperties.Add(relatedEntity);
                     }
                     break;
                 default:
@@ -109,14 +109,14 @@ namespace Jalnotec.Admin.Controllers.OData
                     if (!this.GetPropertyDefinition("OrderPromotionCode", "CustomProperties").CanEdit)
                         return this.StatusCode(HttpStatusCode.Forbidden);
 
-                    var result1 = query.Include(x => x.CustomProperties).SingleOrDefault();
-                    if (result1 == null)
+                    var orderPromotionCode = query.Include(x => x.CustomProperties).SingleOrDefault();
+                    if (orderPromotionCode == null)
                         return this.NotFound();
             
                     // ToList takes a snapshot first; removing from the collection while
                     // enumerating it directly would throw.
-                    foreach (var relatedEntity in result1.CustomProperties.Where(x => relatedKeys.Contains(x.Id)).ToList())
-                        result1.CustomProperties.Remove(relatedEntity);
+                    foreach (var relatedEntity in orderPromotionCode.CustomProperties.Where(x => relatedKeys.Contains(x.Id)).ToList())
+                        orderPromotionCode.CustomProperties.Remove(relatedEntity);
                     break;
                 default:
                     return this.StatusCode(HttpStatusCode.NotImplemented);

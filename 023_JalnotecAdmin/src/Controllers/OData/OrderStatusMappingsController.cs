@@ -68,15 +68,15 @@ namespace Jalnotec.Admin.Controllers.OData
                         return this.StatusCode(HttpStatusCode.Forbidden);
 
                     // Loading the current links first lets the loop avoid adding one twice.
-                    var result1 = query.Include(x => x.CustomProperties).SingleOrDefault();
-                    if (result1 == null)
+                    var orderStatusMapping = query.Include(x => x.CustomProperties).SingleOrDefault();
+                    if (orderStatusMapping == null)
                         return this.NotFound();
             
                     // Requested keys that match no CustomProperty are ignored without error.
                     foreach (var relatedEntity in UnitOfWork.GetRepository<CustomProperty>().GetTable().Where(x => relatedKeys.Contains(x.Id)))
                     {
-                        if (!result1.CustomProperties.Contains(relatedEntity))
-                            result1.CustomProperties.Add(relatedEntity);
+                        if (!orderStatusMapping.CustomProperties.Contains(relatedEntity))
+                            orderStatusMapping.CustomProperties.Add(relatedEntity);
                     }
                     break;
                 default:
@@ -101,14 +101,14 @@ namespace Jalnotec.Admin.Controllers.OData
                     if (!this.GetPropertyDefinition("OrderStatusMapping", "CustomProperties").CanEdit)
                         return this.StatusCode(HttpStatusCode.Forbidden);
 
-                    var result1 = query.Include(x => x.CustomProperties).SingleOrDefault();
-                    if (result1 == null)
+                    var orderStatusMapping = query.Include(x => x.CustomProperties).SingleOrDefault();
+                    if (orderStatusMapping == null)
                         return this.NotFound();
             
                     // The snapshot is required because Remove alters the same collection being
                     // filtered.
-                    foreach (var relatedEntity in result1.CustomProperties.Where(x => relatedKeys.Contains(x.Id)).ToList())
-                        result1.CustomProperties.Remove(relatedEntity);
+                    foreach (var relatedEntity in orderStatusMapping.CustomProperties.Where(x => relatedKeys.Contains(x.Id)).ToList())
+                        orderStatusMapping.CustomProperties.Remove(relatedEntity);
                     break;
                 default:
                     return this.StatusCode(HttpStatusCode.NotImplemented);

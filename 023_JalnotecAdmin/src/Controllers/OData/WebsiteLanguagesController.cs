@@ -86,8 +86,8 @@ namespace Jalnotec.Admin.Controllers.OData
                 }
                 
                 // Include loads the existing links so the Contains check below can see them.
-                var list = iquerable.Include(x => x.CustomProperties).SingleOrDefault();
-                if (list == null)
+                var websiteLanguage = iquerable.Include(x => x.CustomProperties).SingleOrDefault();
+                if (websiteLanguage == null)
                 {
                     return this.NotFound();
                 }
@@ -98,9 +98,9 @@ namespace Jalnotec.Admin.Controllers.OData
                 {
                     // Already linked properties are skipped, so repeated keys or repeated calls
                     // add nothing twice.
-                    if (!list.CustomProperties.Contains(item))
+                    if (!websiteLanguage.CustomProperties.Contains(item))
                     {
-                        list.CustomProperties.Add(item);
+                        websiteLanguage.CustomProperties.Add(item);
                     }
                 }
             }
@@ -130,18 +130,18 @@ namespace Jalnotec.Admin.Controllers.OData
                     return this.StatusCode(HttpStatusCode.Forbidden);
                 }
                 
-                var list = iquerable.Include(x => x.CustomProperties).SingleOrDefault();
-                if (list == null)
+                var websiteLanguage = iquerable.Include(x => x.CustomProperties).SingleOrDefault();
+                if (websiteLanguage == null)
                 {
                     return this.NotFound();
                 }
                 
                 // Copied with ToList first, because removing from the collection while the Where
                 // still enumerates it would throw. Keys not currently linked are ignored.
-                var list2 = list.CustomProperties.Where(x => relatedKeys.Contains(x.Id)).ToList();
-                foreach (var item in list2)
+                var linkedCustomProperties = websiteLanguage.CustomProperties.Where(x => relatedKeys.Contains(x.Id)).ToList();
+                foreach (var item in linkedCustomProperties)
                 {
-                    list.CustomProperties.Remove(item);
+                    websiteLanguage.CustomProperties.Remove(item);
                 }
             }
             else

@@ -87,8 +87,8 @@ namespace Jalnotec.Admin.Controllers.OData
                 }
                 
                 // Include brings in the current links so the Contains test below sees them.
-                var list = iquerable.Include(x => x.CustomProperties).SingleOrDefault();
-                if (list == null)
+                var websiteProductCrossSell = iquerable.Include(x => x.CustomProperties).SingleOrDefault();
+                if (websiteProductCrossSell == null)
                 {
                     return this.NotFound();
                 }
@@ -99,9 +99,9 @@ namespace Jalnotec.Admin.Controllers.OData
                 {
                     // Properties already attached are skipped, so duplicates in the body or
                     // repeated calls add no second link.
-                    if (!list.CustomProperties.Contains(item))
+                    if (!websiteProductCrossSell.CustomProperties.Contains(item))
                     {
-                        list.CustomProperties.Add(item);
+                        websiteProductCrossSell.CustomProperties.Add(item);
                     }
                 }
             }
@@ -132,18 +132,18 @@ namespace Jalnotec.Admin.Controllers.OData
                     return this.StatusCode(HttpStatusCode.Forbidden);
                 }
                 
-                var list = iquerable.Include(x => x.CustomProperties).SingleOrDefault();
-                if (list == null)
+                var websiteProductCrossSell = iquerable.Include(x => x.CustomProperties).SingleOrDefault();
+                if (websiteProductCrossSell == null)
                 {
                     return this.NotFound();
                 }
                 
                 // ToList takes a copy first; removing items from the collection during the Where
                 // enumeration would throw. Keys that are not linked are skipped.
-                var list2 = list.CustomProperties.Where(x => relatedKeys.Contains(x.Id)).ToList();
-                foreach (var item in list2)
+                var linkedCustomProperties = websiteProductCrossSell.CustomProperties.Where(x => relatedKeys.Contains(x.Id)).ToList();
+                foreach (var item in linkedCustomProperties)
                 {
-                    list.CustomProperties.Remove(item);
+                    websiteProductCrossSell.CustomProperties.Remove(item);
                 }
             }
             else

@@ -86,8 +86,8 @@ namespace Jalnotec.Admin.Controllers.OData
                 }
                 
                 // Include loads existing links so the Contains check below has them.
-                var list = iquerable.Include(x => x.CustomProperties).SingleOrDefault();
-                if (list == null)
+                var websitePromotion = iquerable.Include(x => x.CustomProperties).SingleOrDefault();
+                if (websitePromotion == null)
                 {
                     return this.NotFound();
                 }
@@ -98,9 +98,9 @@ namespace Jalnotec.Admin.Controllers.OData
                 {
                     // Skips properties already linked, so repeated keys or calls create no
                     // duplicate link.
-                    if (!list.CustomProperties.Contains(item))
+                    if (!websitePromotion.CustomProperties.Contains(item))
                     {
-                        list.CustomProperties.Add(item);
+                        websitePromotion.CustomProperties.Add(item);
                     }
                 }
             }
@@ -131,18 +131,18 @@ namespace Jalnotec.Admin.Controllers.OData
                     return this.StatusCode(HttpStatusCode.Forbidden);
                 }
                 
-                var list = iquerable.Include(x => x.CustomProperties).SingleOrDefault();
-                if (list == null)
+                var websitePromotion = iquerable.Include(x => x.CustomProperties).SingleOrDefault();
+                if (websitePromotion == null)
                 {
                     return this.NotFound();
                 }
                 
                 // ToList makes a copy first, since removing from the collection while the Where
                 // enumerates it would throw. Keys not currently linked are ignored.
-                var list2 = list.CustomProperties.Where(x => relatedKeys.Contains(x.Id)).ToList();
-                foreach (var item in list2)
+                var linkedCustomProperties = websitePromotion.CustomProperties.Where(x => relatedKeys.Contains(x.Id)).ToList();
+                foreach (var item in linkedCustomProperties)
                 {
-                    list.CustomProperties.Remove(item);
+                    websitePromotion.CustomProperties.Remove(item);
                 }
             }
             else
