@@ -251,28 +251,28 @@ namespace Jalnotec.ContentAdmin.Services
             // although their keys were still resolved and loaded.
             if (this.isMobileApp)
             {
-                var shopNode1 = new RootContentTreeNodeModel { BaseCssClass = "sec-mobileshoppage" };
-                var shopPageNode = this.PopulateContentPageNode(this.mobileShopPageNodeKey, shopNode1);
+                var shopRootNode = new RootContentTreeNodeModel { BaseCssClass = "sec-mobileshoppage" };
+                var shopPageNode = this.PopulateContentPageNode(this.mobileShopPageNodeKey, shopRootNode);
                 // A root with several variants keeps its VariantRoot type so the editor treats it
                 // as a variant container; otherwise it gets the mobile page type.
                 shopPageNode.Type = shopPageNode.Type == "VariantRoot" ? shopPageNode.Type : "MobileShop";
                 shopPageNode.IsDeletable = false;
                 nodes.Add(shopPageNode);
 
-                var searchNode1 = new RootContentTreeNodeModel { BaseCssClass = "sec-mobilesearchlandingpage" };
-                var searchPageNode = this.PopulateContentPageNode(this.mobileSearchLandingPageNodeKey, searchNode1);
+                var searchRootNode = new RootContentTreeNodeModel { BaseCssClass = "sec-mobilesearchlandingpage" };
+                var searchPageNode = this.PopulateContentPageNode(this.mobileSearchLandingPageNodeKey, searchRootNode);
                 searchPageNode.Type = searchPageNode.Type == "VariantRoot" ? searchPageNode.Type : "MobileSearchLanding";
                 searchPageNode.IsDeletable = false;
                 nodes.Add(searchPageNode);
 
-                var accountNode1 = new RootContentTreeNodeModel { BaseCssClass = "sec-mobileaccountpage" };
-                var accountPageNode = this.PopulateContentPageNode(this.mobileAccountPageNodeKey, accountNode1);
+                var accountRootNode = new RootContentTreeNodeModel { BaseCssClass = "sec-mobileaccountpage" };
+                var accountPageNode = this.PopulateContentPageNode(this.mobileAccountPageNodeKey, accountRootNode);
                 accountPageNode.Type = accountPageNode.Type == "VariantRoot" ? accountPageNode.Type : "MobileAccount";
                 accountPageNode.IsDeletable = false;
                 nodes.Add(accountPageNode);
 
-                var cartNode1 = new RootContentTreeNodeModel { BaseCssClass = "sec-mobilecartpage" };
-                var cartPageNode = this.PopulateContentPageNode(this.mobileCartPageNodeKey, cartNode1);
+                var cartRootNode = new RootContentTreeNodeModel { BaseCssClass = "sec-mobilecartpage" };
+                var cartPageNode = this.PopulateContentPageNode(this.mobileCartPageNodeKey, cartRootNode);
                 cartPageNode.Type = cartPageNode.Type == "VariantRoot" ? cartPageNode.Type : "MobileCart";
                 cartPageNode.IsDeletable = false;
                 nodes.Add(cartPageNode);
@@ -280,26 +280,26 @@ namespace Jalnotec.ContentAdmin.Services
                 return nodes;
             }
 
-            var headerNode1 = new RootContentTreeNodeModel { BaseCssClass = "sec-header" };
-            var headerNode2 = this.PopulateContentPageNode(this.headerNodeKey, headerNode1);
+            var headerRootNode = new RootContentTreeNodeModel { BaseCssClass = "sec-header" };
+            var headerPageNode = this.PopulateContentPageNode(this.headerNodeKey, headerRootNode);
             // Unlike the mobile roots, header and footer always override the type, even for a
             // VariantRoot.
-            headerNode2.Type = "Header";
-            headerNode2.IsDeletable = false;
-            nodes.Add(headerNode2);
+            headerPageNode.Type = "Header";
+            headerPageNode.IsDeletable = false;
+            nodes.Add(headerPageNode);
 
-            var footerNode1 = new RootContentTreeNodeModel { BaseCssClass = "sec-footer" };
-            var footerNode2 = this.PopulateContentPageNode(this.footerNodeKey, footerNode1);
-            footerNode2.Type = "Footer";
-            footerNode2.IsDeletable = false;
-            nodes.Add(footerNode2);
+            var footerRootNode = new RootContentTreeNodeModel { BaseCssClass = "sec-footer" };
+            var footerPageNode = this.PopulateContentPageNode(this.footerNodeKey, footerRootNode);
+            footerPageNode.Type = "Footer";
+            footerPageNode.IsDeletable = false;
+            nodes.Add(footerPageNode);
 
-            var rootPageNode1 = new RootContentTreeNodeModel { BaseCssClass = "sec-homepage" };
+            var homeRootNode = new RootContentTreeNodeModel { BaseCssClass = "sec-homepage" };
             // The home page keeps the type and deletability set by PopulateContentPageNode.
-            nodes.Add(this.PopulateContentPageNode(this.homePageNodeKey, rootPageNode1));
+            nodes.Add(this.PopulateContentPageNode(this.homePageNodeKey, homeRootNode));
 
-            var rootPageNode2 = new RootContentTreeNodeModel { BaseCssClass = "sec-maintenance" };
-            var maintenanceNode = this.PopulateContentPageNode(this.maintenancePageNodeKey, rootPageNode2);
+            var maintenanceRootNode = new RootContentTreeNodeModel { BaseCssClass = "sec-maintenance" };
+            var maintenanceNode = this.PopulateContentPageNode(this.maintenancePageNodeKey, maintenanceRootNode);
             maintenanceNode.Type = "MaintenancePage";
             nodes.Add(maintenanceNode);
             return nodes;
