@@ -48,10 +48,10 @@ namespace Jalnotec.WebFramework.Content.Attributes
       // No details text is returned in the IsEqual case.
       if (IsEqual)
         return PageTypeNames.All(o => o != pageClass);
-      var flag = PageTypeNames.Any(o => o == pageClass);
-      if (flag)
+      var hasDependency = PageTypeNames.Any(o => o == pageClass);
+      if (hasDependency)
         dependencyText = DependencyDetailsText;
-      return flag;
+      return hasDependency;
     }
 
     public string[] PageTypeNames { get; }
