@@ -34,7 +34,7 @@ namespace Jalnotec.WebFramework
         public static void SetContextTo(AbstractPage page, Controller controller, ContentMode contentMode)
         {
             // Stored in the per-request cache, so each request sees only its own page context.
-            PerRequestCacheManager.Add("PageContext_Current", (object)new PageContext(page, controller, contentMode));
+            PerRequestCacheManager.Add("PageContext_Current", new PageContext(page, controller, contentMode));
             // The callback reads Current when it is invoked, not when it is registered, so it
             // follows whichever context is in place at that time; where none is (a provider kept
             // past its request, as the content cache warmer's), the provider's own mode.

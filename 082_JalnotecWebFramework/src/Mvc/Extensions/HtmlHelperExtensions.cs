@@ -194,7 +194,7 @@ namespace Jalnotec.WebFramework.Mvc.Extensions
         public static string GetViewName(this HtmlHelper htmlHelper)
         {
             // assume mvc
-            string viewPath = ((BuildManagerCompiledView)(object)htmlHelper.ViewContext.View).ViewPath;
+            string viewPath = ((BuildManagerCompiledView)htmlHelper.ViewContext.View).ViewPath;
 
             return viewPath.ToLower().Replace(".cshtml", string.Empty).Replace("~/", string.Empty);
         }
