@@ -113,23 +113,23 @@ namespace Jalnotec.Admin.Controllers.OData
 
                     // Include loads the current links so the Contains check below sees all of
                     // them.
-                    var entity1 = q.Include(x => x.CustomProperties).SingleOrDefault();
+                    var entity = q.Include(x => x.CustomProperties).SingleOrDefault();
 
-                    if (entity1 == null)
+                    if (entity == null)
                     {
                         return this.NotFound();
                     }
 
                     // The keys go to the database as a list. Keys with no matching custom property
                     // are skipped without error.
-                    var relatedItems1 = this.UnitOfWork.GetRepository<CustomProperty>().GetTable().Where(x => relatedKeys.Contains(x.Id)).ToList();
+                    var relatedItems = this.UnitOfWork.GetRepository<CustomProperty>().GetTable().Where(x => relatedKeys.Contains(x.Id)).ToList();
 
-                    foreach (var relatedItem in relatedItems1)
+                    foreach (var relatedItem in relatedItems)
                     {
                         // A repeated or already linked key does not add the link a second time.
-                        if (!entity1.CustomProperties.Contains(relatedItem))
+                        if (!entity.CustomProperties.Contains(relatedItem))
                         {
-                            entity1.CustomProperties.Add(relatedItem);
+                            entity.CustomProperties.Add(relatedItem);
                         }
                     }
 
@@ -162,20 +162,20 @@ namespace Jalnotec.Admin.Controllers.OData
                         return this.StatusCode(System.Net.HttpStatusCode.Forbidden);
                     }
 
-                    var entity1 = q.Include(x => x.CustomProperties).SingleOrDefault();
+                    var entity = q.Include(x => x.CustomProperties).SingleOrDefault();
 
-                    if (entity1 == null)
+                    if (entity == null)
                     {
                         return this.NotFound();
                     }
 
                     // ToList copies the matches first, since removing from the collection while
                     // enumerating it would throw. Keys that are not currently linked are ignored.
-                    var deleteItems1 = entity1.CustomProperties.Where(x => relatedKeys.Contains(x.Id)).ToList();
+                    var deleteItems = entity.CustomProperties.Where(x => relatedKeys.Contains(x.Id)).ToList();
 
-                    foreach (var deleteItem in deleteItems1)
+                    foreach (var deleteItem in deleteItems)
                     {
-                        entity1.CustomProperties.Remove(deleteItem);
+                        entity.CustomProperties.Remove(deleteItem);
                     }
 
                     break;

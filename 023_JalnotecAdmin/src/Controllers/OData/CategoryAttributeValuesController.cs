@@ -100,22 +100,22 @@ namespace Jalnotec.Admin.Controllers.OData
                     }
 
                     // Include loads the existing links so Contains below sees them.
-                    var entity1 = q.Include(x => x.CustomProperties).SingleOrDefault();
+                    var entity = q.Include(x => x.CustomProperties).SingleOrDefault();
 
-                    if (entity1 == null)
+                    if (entity == null)
                     {
                         return this.NotFound();
                     }
 
                     // Keys with no matching custom property are skipped without error.
-                    var relatedItems1 = this.UnitOfWork.GetRepository<CustomProperty>().GetTable().Where(x => relatedKeys.Contains(x.Id)).ToList();
+                    var relatedItems = this.UnitOfWork.GetRepository<CustomProperty>().GetTable().Where(x => relatedKeys.Contains(x.Id)).ToList();
 
-                    foreach (var relatedItem in relatedItems1)
+                    foreach (var relatedItem in relatedItems)
                     {
                         // Prevents a duplicate or already linked key from being added twice.
-                        if (!entity1.CustomProperties.Contains(relatedItem))
+                        if (!entity.CustomProperties.Contains(relatedItem))
                         {
-                            entity1.CustomProperties.Add(relatedItem);
+                            entity.CustomProperties.Add(relatedItem);
                         }
                     }
 
@@ -147,20 +147,20 @@ namespace Jalnotec.Admin.Controllers.OData
                         return this.StatusCode(System.Net.HttpStatusCode.Forbidden);
                     }
 
-                    var entity1 = q.Include(x => x.CustomProperties).SingleOrDefault();
+                    var entity = q.Include(x => x.CustomProperties).SingleOrDefault();
 
-                    if (entity1 == null)
+                    if (entity == null)
                     {
                         return this.NotFound();
                     }
 
                     // Copied first, because removing while enumerating the same collection would
                     // throw. Unlinked keys are ignored.
-                    var deleteItems1 = entity1.CustomProperties.Where(x => relatedKeys.Contains(x.Id)).ToList();
+                    var deleteItems = entity.CustomProperties.Where(x => relatedKeys.Contains(x.Id)).ToList();
 
-                    foreach (var deleteItem in deleteItems1)
+                    foreach (var deleteItem in deleteItems)
                     {
-                        entity1.CustomProperties.Remove(deleteItem);
+                        entity.CustomProperties.Remove(deleteItem);
                     }
 
                     break;

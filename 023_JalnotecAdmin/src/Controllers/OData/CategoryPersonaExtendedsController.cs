@@ -101,22 +101,22 @@ namespace Jalnotec.Admin.Controllers.OData
                     }
 
                     // Include brings in the current links for the Contains check below.
-                    var entity1 = q.Include(x => x.CustomProperties).SingleOrDefault();
+                    var entity = q.Include(x => x.CustomProperties).SingleOrDefault();
 
-                    if (entity1 == null)
+                    if (entity == null)
                     {
                         return this.NotFound();
                     }
 
                     // Keys with no matching custom property are silently skipped.
-                    var relatedItems1 = this.UnitOfWork.GetRepository<CustomProperty>().GetTable().Where(x => relatedKeys.Contains(x.Id)).ToList();
+                    var relatedItems = this.UnitOfWork.GetRepository<CustomProperty>().GetTable().Where(x => relatedKeys.Contains(x.Id)).ToList();
 
-                    foreach (var relatedItem in relatedItems1)
+                    foreach (var relatedItem in relatedItems)
                     {
                         // A repeated or already linked key is added only once.
-                        if (!entity1.CustomProperties.Contains(relatedItem))
+                        if (!entity.CustomProperties.Contains(relatedItem))
                         {
-                            entity1.CustomProperties.Add(relatedItem);
+                            entity.CustomProperties.Add(relatedItem);
                         }
                     }
 
@@ -149,20 +149,20 @@ namespace Jalnotec.Admin.Controllers.OData
                         return this.StatusCode(System.Net.HttpStatusCode.Forbidden);
                     }
 
-                    var entity1 = q.Include(x => x.CustomProperties).SingleOrDefault();
+                    var entity = q.Include(x => x.CustomProperties).SingleOrDefault();
 
-                    if (entity1 == null)
+                    if (entity == null)
                     {
                         return this.NotFound();
                     }
 
                     // Copied before removal, since changing the collection during enumeration
                     // would throw. Keys not linked are ignored.
-                    var deleteItems1 = entity1.CustomProperties.Where(x => relatedKeys.Contains(x.Id)).ToList();
+                    var deleteItems = entity.CustomProperties.Where(x => relatedKeys.Contains(x.Id)).ToList();
 
-                    foreach (var deleteItem in deleteItems1)
+                    foreach (var deleteItem in deleteItems)
                     {
-                        entity1.CustomProperties.Remove(deleteItem);
+                        entity.CustomProperties.Remove(deleteItem);
                     }
 
                     break;

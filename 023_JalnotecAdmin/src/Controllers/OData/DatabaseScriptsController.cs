@@ -99,8 +99,8 @@ namespace Jalnotec.Admin.Controllers.OData
 					}
 
 					// Keys with no matching custom property are skipped without error.
-					var match1 = this.UnitOfWork.GetRepository<CustomProperty>().GetTable().Where(x => relatedKeys.Contains(x.Id));
-					foreach (var item in match1)
+					var matches = this.UnitOfWork.GetRepository<CustomProperty>().GetTable().Where(x => relatedKeys.Contains(x.Id));
+					foreach (var item in matches)
 					{
 						// Properties already linked are skipped, so repeating the request adds no
 						// second link.

@@ -99,8 +99,8 @@ namespace Jalnotec.Admin.Controllers.OData
 					}
 
 					// Keys that match no custom property are silently skipped.
-					var match1 = this.UnitOfWork.GetRepository<CustomProperty>().GetTable().Where(x => relatedKeys.Contains(x.Id));
-					foreach (var item in match1)
+					var matches = this.UnitOfWork.GetRepository<CustomProperty>().GetTable().Where(x => relatedKeys.Contains(x.Id));
+					foreach (var item in matches)
 					{
 						// Already linked properties are skipped, so resending the same keys adds
 						// no duplicate link.

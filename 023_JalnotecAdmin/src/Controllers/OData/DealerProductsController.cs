@@ -97,8 +97,8 @@ namespace Jalnotec.Admin.Controllers.OData
 					}
 
 					// Keys that match no custom property are skipped without error.
-					var match1 = this.UnitOfWork.GetRepository<CustomProperty>().GetTable().Where(x => relatedKeys.Contains(x.Id));
-					foreach (var item in match1)
+					var matches = this.UnitOfWork.GetRepository<CustomProperty>().GetTable().Where(x => relatedKeys.Contains(x.Id));
+					foreach (var item in matches)
 					{
 						// Skipping properties already linked keeps a repeated request from adding
 						// a second link.

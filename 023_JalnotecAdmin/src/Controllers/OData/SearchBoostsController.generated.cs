@@ -88,22 +88,22 @@ namespace Jalnotec.Admin.Controllers.OData
 					}
 					
 					// Include loads the existing links, so Contains and Add act on the full set.
-					var coll1 = searchBoosts.Include(x => x.CustomProperties).SingleOrDefault();
-					if (coll1 == null)
+					var searchBoost = searchBoosts.Include(x => x.CustomProperties).SingleOrDefault();
+					if (searchBoost == null)
 					{
 						return NotFound();
 					}
 
-					var asEnumerable1 = relatedKeys.AsEnumerable();
+					var asEnumerable = relatedKeys.AsEnumerable();
 					// Keys that match no custom property are dropped without error.
-					var toAdd1 = UnitOfWork.GetRepository<CustomProperty>().GetTable().Where(x => asEnumerable1.Contains(x.Id));
-					foreach (var item in toAdd1)
+					var toAdd = UnitOfWork.GetRepository<CustomProperty>().GetTable().Where(x => asEnumerable.Contains(x.Id));
+					foreach (var item in toAdd)
 					{
 						// Skips properties already linked, so a repeated key adds no duplicate
 						// link.
-						if (!coll1.CustomProperties.Contains(item))
+						if (!searchBoost.CustomProperties.Contains(item))
 						{
-							coll1.CustomProperties.Add(item);
+							searchBoost.CustomProperties.Add(item);
 						}
 					}
 					break;
@@ -133,17 +133,17 @@ namespace Jalnotec.Admin.Controllers.OData
 						return StatusCode(HttpStatusCode.Forbidden);
 					}
 					
-					var coll1 = searchBoosts.Include(x => x.CustomProperties).SingleOrDefault();
-					if (coll1 == null)
+					var searchBoost = searchBoosts.Include(x => x.CustomProperties).SingleOrDefault();
+					if (searchBoost == null)
 					{
 						return NotFound();
 					}
 					// ToList copies the matches first, because removing while enumerating the live
 					// collection would throw.
-					var toRemove1 = coll1.CustomProperties.Where(x => relatedKeys.Contains(x.Id)).ToList();
-					foreach (var item in toRemove1)
+					var toRemove = searchBoost.CustomProperties.Where(x => relatedKeys.Contains(x.Id)).ToList();
+					foreach (var item in toRemove)
 					{
-						coll1.CustomProperties.Remove(item);
+						searchBoost.CustomProperties.Remove(item);
 					}
 					break;
 

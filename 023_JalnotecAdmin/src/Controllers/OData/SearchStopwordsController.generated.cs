@@ -88,22 +88,22 @@ namespace Jalnotec.Admin.Controllers.OData
 					
 					// Include brings in the current links so Add and Remove work on the complete
 					// collection.
-					var coll1 = searchStopwords.Include(x => x.CustomProperties).SingleOrDefault();
-					if (coll1 == null)
+					var searchStopword = searchStopwords.Include(x => x.CustomProperties).SingleOrDefault();
+					if (searchStopword == null)
 					{
 						return NotFound();
 					}
 
-					var asEnumerable1 = relatedKeys.AsEnumerable();
+					var asEnumerable = relatedKeys.AsEnumerable();
 					// Only ids of existing custom properties are linked. Unknown ids are ignored.
-					var toAdd1 = UnitOfWork.GetRepository<CustomProperty>().GetTable().Where(x => asEnumerable1.Contains(x.Id));
-					foreach (var item in toAdd1)
+					var toAdd = UnitOfWork.GetRepository<CustomProperty>().GetTable().Where(x => asEnumerable.Contains(x.Id));
+					foreach (var item in toAdd)
 					{
 						// Already linked properties are skipped, so posting the same key twice is
 						// harmless.
-						if (!coll1.CustomProperties.Contains(item))
+						if (!searchStopword.CustomProperties.Contains(item))
 						{
-							coll1.CustomProperties.Add(item);
+							searchStopword.CustomProperties.Add(item);
 						}
 					}
 					break;
@@ -133,17 +133,17 @@ namespace Jalnotec.Admin.Controllers.OData
 						return StatusCode(HttpStatusCode.Forbidden);
 					}
 					
-					var coll1 = searchStopwords.Include(x => x.CustomProperties).SingleOrDefault();
-					if (coll1 == null)
+					var searchStopword = searchStopwords.Include(x => x.CustomProperties).SingleOrDefault();
+					if (searchStopword == null)
 					{
 						return NotFound();
 					}
 					// Materialised before removal, since changing the collection while iterating
 					// it would throw.
-					var toRemove1 = coll1.CustomProperties.Where(x => relatedKeys.Contains(x.Id)).ToList();
-					foreach (var item in toRemove1)
+					var toRemove = searchStopword.CustomProperties.Where(x => relatedKeys.Contains(x.Id)).ToList();
+					foreach (var item in toRemove)
 					{
-						coll1.CustomProperties.Remove(item);
+						searchStopword.CustomProperties.Remove(item);
 					}
 					break;
 

@@ -89,21 +89,21 @@ namespace Jalnotec.Admin.Controllers.OData
 					}
 					
 					// Include loads the existing links so Contains and Add see all of them.
-					var coll1 = searchSynonyms.Include(x => x.CustomProperties).SingleOrDefault();
-					if (coll1 == null)
+					var searchSynonym = searchSynonyms.Include(x => x.CustomProperties).SingleOrDefault();
+					if (searchSynonym == null)
 					{
 						return NotFound();
 					}
 
-					var asEnumerable1 = relatedKeys.AsEnumerable();
+					var asEnumerable = relatedKeys.AsEnumerable();
 					// Custom property ids that do not exist are silently skipped.
-					var toAdd1 = UnitOfWork.GetRepository<CustomProperty>().GetTable().Where(x => asEnumerable1.Contains(x.Id));
-					foreach (var item in toAdd1)
+					var toAdd = UnitOfWork.GetRepository<CustomProperty>().GetTable().Where(x => asEnumerable.Contains(x.Id));
+					foreach (var item in toAdd)
 					{
 						// Prevents a duplicate link when a key is already attached.
-						if (!coll1.CustomProperties.Contains(item))
+						if (!searchSynonym.CustomProperties.Contains(item))
 						{
-							coll1.CustomProperties.Add(item);
+							searchSynonym.CustomProperties.Add(item);
 						}
 					}
 					break;
@@ -133,17 +133,17 @@ namespace Jalnotec.Admin.Controllers.OData
 						return StatusCode(HttpStatusCode.Forbidden);
 					}
 					
-					var coll1 = searchSynonyms.Include(x => x.CustomProperties).SingleOrDefault();
-					if (coll1 == null)
+					var searchSynonym = searchSynonyms.Include(x => x.CustomProperties).SingleOrDefault();
+					if (searchSynonym == null)
 					{
 						return NotFound();
 					}
 					// ToList snapshots the matches, because removing during enumeration of the
 					// same collection would throw.
-					var toRemove1 = coll1.CustomProperties.Where(x => relatedKeys.Contains(x.Id)).ToList();
-					foreach (var item in toRemove1)
+					var toRemove = searchSynonym.CustomProperties.Where(x => relatedKeys.Contains(x.Id)).ToList();
+					foreach (var item in toRemove)
 					{
-						coll1.CustomProperties.Remove(item);
+						searchSynonym.CustomProperties.Remove(item);
 					}
 					break;
 
