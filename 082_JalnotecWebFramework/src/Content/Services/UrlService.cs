@@ -52,11 +52,11 @@ namespace Jalnotec.WebFramework.Content.Services
             url = UrlUtilities.CleanUrl(url);
             List<UrlInfo> urlInfoList = new List<UrlInfo>();
             UrlDictionaries urlDictionaries = CacheManager.Get(ContentCacheKeyProvider.BuildKey(CacheKey), GenerateUrlDictionaries, new TimeSpan?());
-            Dictionary<string, IList<UrlInfo>> stringIListDictionary;
-            IList<UrlInfo> source;
-            if (urlDictionaries.UrlKeyMap.TryGetValue(websiteId, out stringIListDictionary) && stringIListDictionary.TryGetValue(url, out source))
+            Dictionary<string, IList<UrlInfo>> urlInfosByUrl;
+            IList<UrlInfo> urlInfos;
+            if (urlDictionaries.UrlKeyMap.TryGetValue(websiteId, out urlInfosByUrl) && urlInfosByUrl.TryGetValue(url, out urlInfos))
             {
-                foreach (UrlInfo urlInfo in source)
+                foreach (UrlInfo urlInfo in urlInfos)
                 {
                     // The variant map for a website always exists when its URL map does, because
                     // both are filled together in GenerateUrlDictionaries. That makes the indexer
@@ -123,22 +123,22 @@ namespace Jalnotec.WebFramework.Content.Services
             foreach (var variant in variantInfo)
             {
                 // Items without a website are grouped under Guid.Empty.
-                Guid guid = variant.WebsiteId ?? Guid.Empty;
-                if (!urlDictionaries.UrlKeyMap.ContainsKey(guid))
-                    urlDictionaries.UrlKeyMap.Add(guid, new Dictionary<string, IList<UrlInfo>>());
-                if (!urlDictionaries.VariantKeyMap.ContainsKey(guid))
-                    urlDictionaries.VariantKeyMap.Add(guid, new Dictionary<int, IList<UrlInfo>>());
-                List<UrlInfo> list = GetUrlsFromContexts(variant.VariantKey, variant.ContentKey, variant.LinkedToContentKey, urlContentItemDictionary).ToList<UrlInfo>();
+                Guid websiteId = variant.WebsiteId ?? Guid.Empty;
+                if (!urlDictionaries.UrlKeyMap.ContainsKey(websiteId))
+                    urlDictionaries.UrlKeyMap.Add(websiteId, new Dictionary<string, IList<UrlInfo>>());
+                if (!urlDictionaries.VariantKeyMap.ContainsKey(websiteId))
+                    urlDictionaries.VariantKeyMap.Add(websiteId, new Dictionary<int, IList<UrlInfo>>());
+                List<UrlInfo> urlInfos = GetUrlsFromContexts(variant.VariantKey, variant.ContentKey, variant.LinkedToContentKey, urlContentItemDictionary).ToList<UrlInfo>();
                 if (variant.LinkedToContentKey.HasValue)
                 {
                     // LinkedVariantKey is set only when the linked item is itself among the
                     // selected variants. Otherwise it stays unset.
                     var linkedVariantKey = variantInfo.FirstOrDefault(o => o.ContentKey == variant.LinkedToContentKey.Value);
                     if (linkedVariantKey != null)
-                        list.ForEach(o => o.LinkedVariantKey = linkedVariantKey.VariantKey);
+                        urlInfos.ForEach(o => o.LinkedVariantKey = linkedVariantKey.VariantKey);
                 }
-                AddUrlInfosToWebsiteUrlKeyMap(urlDictionaries.UrlKeyMap[guid], list);
-                AddUrlInfosToWebsiteVariantKeyMap(urlDictionaries.VariantKeyMap[guid], list);
+                AddUrlInfosToWebsiteUrlKeyMap(urlDictionaries.UrlKeyMap[websiteId], urlInfos);
+                AddUrlInfosToWebsiteVariantKeyMap(urlDictionaries.VariantKeyMap[websiteId], urlInfos);
             }
             return urlDictionaries;
         }
@@ -348,20 +348,20 @@ namespace Jalnotec.WebFramework.Content.Services
                 return new Dictionary<string, string>();
             UrlDictionaries urlDictionaries = CacheManager.Get(ContentCacheKeyProvider.BuildKey(CacheKey), GenerateUrlDictionaries, new TimeSpan?());
             Dictionary<int, IList<UrlInfo>> websiteUrlDictionary;
-            IList<UrlInfo> source;
+            IList<UrlInfo> urlInfos;
             // A missing website or variant in the cache gives an empty list, and then every
             // language maps to pageUrl.
-            List<UrlInfo> list = urlDictionaries.VariantKeyMap.TryGetValue(websiteId.Value, out websiteUrlDictionary) ? (websiteUrlDictionary.TryGetValue(variantKey, out source) ? source.Where(o => o.PublishOn <= DateTimeProvider.Current.Now && !HasUrlContextBeenInvalidated(o, websiteUrlDictionary)).ToList<UrlInfo>() : new List<UrlInfo>()) : new List<UrlInfo>();
-            Dictionary<string, string> dictionary = new Dictionary<string, string>();
+            List<UrlInfo> liveUrlInfos = urlDictionaries.VariantKeyMap.TryGetValue(websiteId.Value, out websiteUrlDictionary) ? (websiteUrlDictionary.TryGetValue(variantKey, out urlInfos) ? urlInfos.Where(o => o.PublishOn <= DateTimeProvider.Current.Now && !HasUrlContextBeenInvalidated(o, websiteUrlDictionary)).ToList<UrlInfo>() : new List<UrlInfo>()) : new List<UrlInfo>();
+            Dictionary<string, string> alternateUrls = new Dictionary<string, string>();
             foreach (LanguageDto language in languages)
             {
                 LanguageDto languageDto = language;
-                UrlInfo urlInfo = list.FirstOrDefault(o => o.Context.LanguageId == languageDto.Id);
+                UrlInfo urlInfo = liveUrlInfos.FirstOrDefault(o => o.Context.LanguageId == languageDto.Id);
                 // A language with no URL for this variant falls back to pageUrl. The result
                 // therefore has exactly one entry per live language.
-                dictionary.Add(language.LanguageCode, urlInfo?.Url ?? pageUrl);
+                alternateUrls.Add(language.LanguageCode, urlInfo?.Url ?? pageUrl);
             }
-            return dictionary;
+            return alternateUrls;
         }
     }
 }
