@@ -128,7 +128,7 @@ namespace Jalnotec.WebFramework.Content.Services
                     urlDictionaries.UrlKeyMap.Add(websiteId, new Dictionary<string, IList<UrlInfo>>());
                 if (!urlDictionaries.VariantKeyMap.ContainsKey(websiteId))
                     urlDictionaries.VariantKeyMap.Add(websiteId, new Dictionary<int, IList<UrlInfo>>());
-                List<UrlInfo> urlInfos = GetUrlsFromContexts(variant.VariantKey, variant.ContentKey, variant.LinkedToContentKey, urlContentItemDictionary).ToList<UrlInfo>();
+                List<UrlInfo> urlInfos = GetUrlsFromContexts(variant.VariantKey, variant.ContentKey, variant.LinkedToContentKey, urlContentItemDictionary).ToList();
                 if (variant.LinkedToContentKey.HasValue)
                 {
                     // LinkedVariantKey is set only when the linked item is itself among the
@@ -215,7 +215,7 @@ namespace Jalnotec.WebFramework.Content.Services
                 else
                     futureUrls[key] = urlInfo;
             }
-            return publishedUrls.Select<KeyValuePair<ContentContextModel, UrlInfo>, UrlInfo>(o => o.Value).Concat<UrlInfo>(futureUrls.Select<KeyValuePair<ContentContextModel, UrlInfo>, UrlInfo>(o => o.Value));
+            return publishedUrls.Select(o => o.Value).Concat(futureUrls.Select(o => o.Value));
         }
 
         private void AddUrlInfosToWebsiteVariantKeyMap(
@@ -351,12 +351,11 @@ namespace Jalnotec.WebFramework.Content.Services
             IList<UrlInfo> urlInfos;
             // A missing website or variant in the cache gives an empty list, and then every
             // language maps to pageUrl.
-            List<UrlInfo> liveUrlInfos = urlDictionaries.VariantKeyMap.TryGetValue(websiteId.Value, out websiteUrlDictionary) ? (websiteUrlDictionary.TryGetValue(variantKey, out urlInfos) ? urlInfos.Where(o => o.PublishOn <= DateTimeProvider.Current.Now && !HasUrlContextBeenInvalidated(o, websiteUrlDictionary)).ToList<UrlInfo>() : new List<UrlInfo>()) : new List<UrlInfo>();
+            List<UrlInfo> liveUrlInfos = urlDictionaries.VariantKeyMap.TryGetValue(websiteId.Value, out websiteUrlDictionary) ? (websiteUrlDictionary.TryGetValue(variantKey, out urlInfos) ? urlInfos.Where(o => o.PublishOn <= DateTimeProvider.Current.Now && !HasUrlContextBeenInvalidated(o, websiteUrlDictionary)).ToList() : new List<UrlInfo>()) : new List<UrlInfo>();
             Dictionary<string, string> alternateUrls = new Dictionary<string, string>();
             foreach (LanguageDto language in languages)
             {
-                LanguageDto languageDto = language;
-                UrlInfo urlInfo = liveUrlInfos.FirstOrDefault(o => o.Context.LanguageId == languageDto.Id);
+                UrlInfo urlInfo = liveUrlInfos.FirstOrDefault(o => o.Context.LanguageId == language.Id);
                 // A language with no URL for this variant falls back to pageUrl. The result
                 // therefore has exactly one entry per live language.
                 alternateUrls.Add(language.LanguageCode, urlInfo?.Url ?? pageUrl);
