@@ -51,7 +51,7 @@ namespace Jalnotec.WebFramework.Content.Services
         protected IEnumerable<object> RetrieveRestrictedPages()
         {
             var unitOfWork = this.unitOfWorkFactory.GetUnitOfWork();
-            var objectList = new List<object>();
+            var restrictedContentKeys = new List<object>();
             var now = DateTimeProvider.Current.Now;
             // Keeps only pages that are approved and published before now and not retracted. For
             // each content key it then takes the latest PublishOn version. Items the mapper cannot
@@ -80,13 +80,13 @@ namespace Jalnotec.WebFramework.Content.Services
                 {
                     if (instancesFor.GetType().GetMethod("Execute")?.Invoke(instancesFor, new object[] { abstractPage }) is FilterResult)
                     {
-                        objectList.Add(abstractPage.ContentKey);
+                        restrictedContentKeys.Add(abstractPage.ContentKey);
                         break;
                     }
                 }
             }
 
-            return objectList;
+            return restrictedContentKeys;
         }
     }
 }
