@@ -76,8 +76,8 @@ namespace Jalnotec.Catalog.Services.Handlers
 				// The trailing slash is removed before splitting so "a/b/" yields two segments; an
 				// empty path still yields one empty segment, which then fails lookup as an invalid
 				// route.
-				Queue<string> categoryProductQueue = new Queue<string>((IEnumerable<string>)this.CatalogPathBuilder.RemoveUrlPathPrefixes(requestPath, (Language)null).TrimEnd('/').Split('/'));
-				result.BreadCrumb = (ICollection<NavLinkDto>)this.MakeBreadcrumbRoot();
+				Queue<string> categoryProductQueue = new Queue<string>(this.CatalogPathBuilder.RemoveUrlPathPrefixes(requestPath, (Language)null).TrimEnd('/').Split('/'));
+				result.BreadCrumb = this.MakeBreadcrumbRoot();
 				this.ParseCategoryProductData(unitOfWork, SiteContext.Current.WebsiteDto.Id, result, categoryProductQueue, string.Empty);
 				if (parameter.GetSubCategories && result.Category != null)
 				{
@@ -85,7 +85,7 @@ namespace Jalnotec.Catalog.Services.Handlers
 					bool? customerProductInclude = this.CategoryHelper.Value.GetCustomerProductInclude(unitOfWork);
 					// Subcategories with no products the current customer may see are dropped,
 					// then the rest are sorted by sort order and then by name.
-					result.SubCategories = Enumerable.ToList<Category>(Enumerable.ThenBy<Category, string>(Enumerable.OrderBy<Category, int>(Enumerable.Where<Category>(this.CategoryRepository.GetActiveSubCategories(result.Category.Id).ToList<Category>(), (Func<Category, bool>)(c => this.CategoryHelper.Value.CategoryProductCount(unitOfWork, currentWebsite.Id, c.Id, customerProductInclude) != 0)), (Func<Category, int>)(o => o.SortOrder)), (Func<Category, string>)(o => o.Name))).AsReadOnly();
+					result.SubCategories = Enumerable.ToList<Category>(Enumerable.ThenBy<Category, string>(Enumerable.OrderBy<Category, int>(Enumerable.Where<Category>(this.CategoryRepository.GetActiveSubCategories(result.Category.Id).ToList<Category>(), c => this.CategoryHelper.Value.CategoryProductCount(unitOfWork, currentWebsite.Id, c.Id, customerProductInclude) != 0), o => o.SortOrder), o => o.Name)).AsReadOnly();
 				}
 				this.GenerateCanonicalPath(unitOfWork, result);
 				this.CheckIfRedirectIsNeeded(requestPath, result);
@@ -106,14 +106,14 @@ namespace Jalnotec.Catalog.Services.Handlers
 
 		protected virtual void GenerateCanonicalPath(IUnitOfWork unitOfWork, GetCategoryByPathResult result)
 		{
-			string str = StringExtensions.IsBlank(SiteContext.Current.Microsite) ? string.Empty : "/" + SiteContext.Current.Microsite;
+			string micrositePrefix = StringExtensions.IsBlank(SiteContext.Current.Microsite) ? string.Empty : "/" + SiteContext.Current.Microsite;
 			if (result.Product != null)
 			{
 				result.CanonicalPath = this.CatalogPathBuilder.MakeCanonicalProductUrlPath(result.Product, (Language)null);
 				// On a microsite, unless microsite canonical products are enabled, the canonical
 				// path falls back to the main domain's path, but only when the product is visible
 				// on that website.
-				if (!StringExtensions.IsBlank(str) && !this.SeoSettings.MicrositeCanonicalProducts)
+				if (!StringExtensions.IsBlank(micrositePrefix) && !this.SeoSettings.MicrositeCanonicalProducts)
 				{
 					string domainName = SiteContext.Current.WebsiteDto.DomainName;
 					IWebsiteRepository typedRepository = unitOfWork.GetTypedRepository<IWebsiteRepository>();
@@ -156,7 +156,7 @@ namespace Jalnotec.Catalog.Services.Handlers
 
 		protected virtual IList<NavLinkDto> MakeBreadcrumbRoot()
 		{
-			return (IList<NavLinkDto>)new List<NavLinkDto>()
+			return new List<NavLinkDto>()
 			{
 				new NavLinkDto()
 				{
@@ -174,7 +174,7 @@ namespace Jalnotec.Catalog.Services.Handlers
 
 		protected virtual Category GetActiveBaseCategoryByName(Guid websiteId, string name)
 		{
-			return Queryable.FirstOrDefault<Category>(this.CategoryRepository.GetActiveBaseCategories(websiteId), (Expression<Func<Category, bool>>)(c => c.Name.Equals(name, StringComparison.OrdinalIgnoreCase)));
+			return Queryable.FirstOrDefault<Category>(this.CategoryRepository.GetActiveBaseCategories(websiteId), c => c.Name.Equals(name, StringComparison.OrdinalIgnoreCase));
 		}
 
 		protected virtual Category GetActiveSubCategoryByUrlSegment(Category category, string urlSegment)
@@ -184,7 +184,7 @@ namespace Jalnotec.Catalog.Services.Handlers
 
 		protected virtual Category GetActiveSubCategoryByName(Category category, string name)
 		{
-			return Queryable.FirstOrDefault<Category>(this.CategoryRepository.GetActiveSubCategories(category.Id), (Expression<Func<Category, bool>>)(sc => sc.Name.Equals(name, StringComparison.OrdinalIgnoreCase)));
+			return Queryable.FirstOrDefault<Category>(this.CategoryRepository.GetActiveSubCategories(category.Id), sc => sc.Name.Equals(name, StringComparison.OrdinalIgnoreCase));
 		}
 
 		protected virtual Category GetCategoryByUrlSegment(IQueryable<Category> categories, string urlSegment)
@@ -215,7 +215,7 @@ namespace Jalnotec.Catalog.Services.Handlers
 		{
 			// This name comparison is exact, unlike the category name fallbacks, which ignore
 			// case.
-			return Queryable.FirstOrDefault<Product>(((IRepository<Product>)this.ProductRepository).GetTable(), (Expression<Func<Product, bool>>)(s => s.Name == name));
+			return Queryable.FirstOrDefault<Product>(((IRepository<Product>)this.ProductRepository).GetTable(), s => s.Name == name);
 		}
 
 		protected virtual void ParseCategoryProductData(IUnitOfWork unitOfWork, Guid websiteId, GetCategoryByPathResult result, Queue<string> categoryProductQueue, string categoryProductPath)
@@ -223,19 +223,19 @@ namespace Jalnotec.Catalog.Services.Handlers
 			// Takes one path segment per call and recurses until the queue is empty, so the last
 			// segment decides between a category and a product while every earlier segment must
 			// resolve to a category.
-			string str = categoryProductQueue.Dequeue();
-			categoryProductPath = StringExtensions.IsBlank(categoryProductPath) ? str : categoryProductPath + "/" + str;
+			string urlSegment = categoryProductQueue.Dequeue();
+			categoryProductPath = StringExtensions.IsBlank(categoryProductPath) ? urlSegment : categoryProductPath + "/" + urlSegment;
 			if (categoryProductQueue.Count == 0)
 			{
 				// The last segment is tried as a category first, so a product whose URL segment
 				// equals an active subcategory's segment at this level cannot be reached by this
 				// path.
-				Category category = result.Category != null ? this.GetActiveSubCategoryByUrlSegment(result.Category, str) : this.GetActiveBaseCategoryByUrlSegment(websiteId, str);
+				Category category = result.Category != null ? this.GetActiveSubCategoryByUrlSegment(result.Category, urlSegment) : this.GetActiveBaseCategoryByUrlSegment(websiteId, urlSegment);
 				if (category == null)
 				{
 					// A match by name instead of URL segment is accepted but flagged as obsolete,
 					// letting old name-based links still resolve.
-					category = result.Category != null ? this.GetActiveSubCategoryByName(result.Category, str) : this.GetActiveBaseCategoryByName(websiteId, str);
+					category = result.Category != null ? this.GetActiveSubCategoryByName(result.Category, urlSegment) : this.GetActiveBaseCategoryByName(websiteId, urlSegment);
 					if (category != null)
 						result.ObsoletePath = true;
 				}
@@ -243,22 +243,20 @@ namespace Jalnotec.Catalog.Services.Handlers
 				{
 					result.Category = category;
 					ICollection<NavLinkDto> breadCrumb = result.BreadCrumb;
-					NavLinkDto navLinkDto1 = new NavLinkDto();
-					navLinkDto1.LinkText = this.EntityTranslationService.Value.TranslateProperty<Category>(category, (Expression<Func<Category, string>>)(c => c.ShortDescription));
-					navLinkDto1.IsSelected = true;
-					Guid local = result.Category.Id;
-					navLinkDto1.CategoryId = local;
-					navLinkDto1.Category = result.Category;
-					NavLinkDto navLinkDto2 = navLinkDto1;
-					breadCrumb.Add(navLinkDto2);
+					NavLinkDto navLinkDto = new NavLinkDto();
+					navLinkDto.LinkText = this.EntityTranslationService.Value.TranslateProperty<Category>(category, c => c.ShortDescription);
+					navLinkDto.IsSelected = true;
+					navLinkDto.CategoryId = result.Category.Id;
+					navLinkDto.Category = result.Category;
+					breadCrumb.Add(navLinkDto);
 					return;
 				}
 				// The product lookup is not scoped to the category parsed so far, so any earlier
 				// category segments only shape the breadcrumb, not which product is found.
-				result.Product = this.GetProductByUrlSegment(str);
+				result.Product = this.GetProductByUrlSegment(urlSegment);
 				if (result.Product == null)
 				{
-					result.Product = this.GetProductByName(str);
+					result.Product = this.GetProductByName(urlSegment);
 					if (result.Product == null)
 						throw new GetCategoryByPathHandler.RouteExeception("Invalid Route: " + categoryProductPath);
 					result.ObsoletePath = true;
@@ -276,7 +274,7 @@ namespace Jalnotec.Catalog.Services.Handlers
 				// The product must already be active, not yet deactivated, and linked to at least
 				// one category active on this website; failing any of these reports an invalid
 				// route rather than a restriction.
-				if (!(result.Product.ActivateOn <= DateTimeProvider.Current.Now && (!result.Product.DeactivateOn.HasValue || !(result.Product.DeactivateOn.Value < DateTimeProvider.Current.Now)) && Enumerable.Any<Category>((IEnumerable<Category>)result.Product.Categories, (Func<Category, bool>)(m => this.CategoryUtilities.Value.CheckActiveCategory(m.Id, websiteCategories)))))
+				if (!(result.Product.ActivateOn <= DateTimeProvider.Current.Now && (!result.Product.DeactivateOn.HasValue || !(result.Product.DeactivateOn.Value < DateTimeProvider.Current.Now)) && Enumerable.Any<Category>(result.Product.Categories, m => this.CategoryUtilities.Value.CheckActiveCategory(m.Id, websiteCategories))))
 					throw new GetCategoryByPathHandler.RouteExeception("Invalid Route: " + categoryProductPath);
 				Guid productId = result.Product.Id;
 				// Visibility is checked against the style parent when one exists, so a style child
@@ -300,10 +298,10 @@ namespace Jalnotec.Catalog.Services.Handlers
 			{
 				// Intermediate segments follow the same lookup order as the last one: URL segment,
 				// then the translated URL segment, then name as an obsolete fallback.
-				Category category = result.Category != null ? this.GetActiveSubCategoryByUrlSegment(result.Category, str) : this.GetActiveBaseCategoryByUrlSegment(websiteId, str);
+				Category category = result.Category != null ? this.GetActiveSubCategoryByUrlSegment(result.Category, urlSegment) : this.GetActiveBaseCategoryByUrlSegment(websiteId, urlSegment);
 				if (category == null)
 				{
-					category = result.Category != null ? this.GetActiveSubCategoryByName(result.Category, str) : this.GetActiveBaseCategoryByName(websiteId, str);
+					category = result.Category != null ? this.GetActiveSubCategoryByName(result.Category, urlSegment) : this.GetActiveBaseCategoryByName(websiteId, urlSegment);
 					if (category != null)
 						result.ObsoletePath = true;
 				}
@@ -311,14 +309,12 @@ namespace Jalnotec.Catalog.Services.Handlers
 				if (result.Category != null)
 				{
 					ICollection<NavLinkDto> breadCrumb = result.BreadCrumb;
-					NavLinkDto navLinkDto1 = new NavLinkDto();
-					navLinkDto1.LinkText = this.EntityTranslationService.Value.TranslateProperty<Category>(result.Category, (Expression<Func<Category, string>>)(c => c.ShortDescription));
-					navLinkDto1.Url = this.CatalogPathBuilder.MakeCatalogUrlPath(categoryProductPath, (Language)null);
-					Guid local = result.Category.Id;
-					navLinkDto1.CategoryId = local;
-					navLinkDto1.Category = result.Category;
-					NavLinkDto navLinkDto2 = navLinkDto1;
-					breadCrumb.Add(navLinkDto2);
+					NavLinkDto navLinkDto = new NavLinkDto();
+					navLinkDto.LinkText = this.EntityTranslationService.Value.TranslateProperty<Category>(result.Category, c => c.ShortDescription);
+					navLinkDto.Url = this.CatalogPathBuilder.MakeCatalogUrlPath(categoryProductPath, (Language)null);
+					navLinkDto.CategoryId = result.Category.Id;
+					navLinkDto.Category = result.Category;
+					breadCrumb.Add(navLinkDto);
 					this.ParseCategoryProductData(unitOfWork, websiteId, result, categoryProductQueue, categoryProductPath);
 				}
 				else
@@ -339,24 +335,18 @@ namespace Jalnotec.Catalog.Services.Handlers
                 .FirstOrDefault(m => this.CategoryUtilities.Value.CheckActiveCategory(m.Id, websiteCategories));
 			if (category == null)
 				return;
-			int num = 0;
+			int depth = 0;
 			List<NavLinkDto> list = new List<NavLinkDto>();
 			// Walks up from the category through its parents, at most 20 levels, so a cyclic
 			// parent chain cannot loop forever; inserting at index 0 puts the root category first.
-			for (; category != null && num++ < 20; category = category.Parent)
+			for (; category != null && depth++ < 20; category = category.Parent)
 			{
-				NavLinkDto navLinkDto1;
-				NavLinkDto navLinkDto2 = navLinkDto1 = new NavLinkDto();
-				string str = this.EntityTranslationService.Value.TranslateProperty<Category>(category, (Expression<Func<Category, string>>)(o => o.ShortDescription));
-				navLinkDto1.LinkText = str;
-				string path = this.CatalogPathBuilder.MakeCatalogUrlPath(category, (Language)null);
-				navLinkDto1.Url = path;
-				Guid local = category.Id;
-				navLinkDto1.CategoryId = local;
-				Category category1 = category;
-				navLinkDto1.Category = category1;
-				NavLinkDto navLinkDto3 = navLinkDto2;
-				list.Insert(0, navLinkDto3);
+				NavLinkDto categoryLink = new NavLinkDto();
+				categoryLink.LinkText = this.EntityTranslationService.Value.TranslateProperty<Category>(category, o => o.ShortDescription);
+				categoryLink.Url = this.CatalogPathBuilder.MakeCatalogUrlPath(category, (Language)null);
+				categoryLink.CategoryId = category.Id;
+				categoryLink.Category = category;
+				list.Insert(0, categoryLink);
 			}
 			foreach (NavLinkDto navLinkDto in list)
 				breadCrumb.Add(navLinkDto);
@@ -367,14 +357,14 @@ namespace Jalnotec.Catalog.Services.Handlers
 		{
 			// Combines every category in the helper's dictionary with this website's active base
 			// categories; this list is what category activity checks are run against.
-			return (IList<Category>)Enumerable.Concat<Category>(Enumerable.SelectMany<KeyValuePair<Guid, List<Category>>, Category>((IEnumerable<KeyValuePair<Guid, List<Category>>>)this.CategoryHelper.Value.GetCategoryDictionary(unitOfWork), (Func<KeyValuePair<Guid, List<Category>>, IEnumerable<Category>>)(o => (IEnumerable<Category>)o.Value)), (IEnumerable<Category>)this.CategoryRepository.GetActiveBaseCategories(SiteContext.Current.WebsiteDto.Id)).ToList<Category>();
+			return Enumerable.Concat<Category>(Enumerable.SelectMany<KeyValuePair<Guid, List<Category>>, Category>(this.CategoryHelper.Value.GetCategoryDictionary(unitOfWork), o => o.Value), this.CategoryRepository.GetActiveBaseCategories(SiteContext.Current.WebsiteDto.Id)).ToList();
 		}
 
 		protected virtual void AddProductToBreadCrumb(Product product, ICollection<NavLinkDto> breadCrumb)
 		{
 			ICollection<NavLinkDto> navLinkDtos = breadCrumb;
 			NavLinkDto navLinkDto = new NavLinkDto();
-			navLinkDto.LinkText = this.EntityTranslationService.Value.TranslateProperty<Product>(product, (Expression<Func<Product, string>>)(o => o.ShortDescription));
+			navLinkDto.LinkText = this.EntityTranslationService.Value.TranslateProperty<Product>(product, o => o.ShortDescription);
 			navLinkDto.IsSelected = true;
 			navLinkDtos.Add(navLinkDto);
 		}

@@ -479,9 +479,9 @@ namespace Jalnotec.Catalog.Services.Handlers.Helpers
         {
             bool canSeePrice = CurrentWebsiteCanSeePrice(unitOfWork);
             // Price filters only work with the "List Price" pricing service.
-            bool flag = this.PricingSettings.Service == "List Price";
+            bool isListPriceService = this.PricingSettings.Service == "List Price";
             bool showPriceFilter = this.ProductListSettings.ShowPriceFilter;
-            return flag && canSeePrice && showPriceFilter;
+            return isListPriceService && canSeePrice && showPriceFilter;
         }
 
         public virtual string GetProductDetailUrl(
@@ -502,29 +502,29 @@ namespace Jalnotec.Catalog.Services.Handlers.Helpers
 
         public virtual bool GetShowInventoryAvailability(IUnitOfWork unitOfWork)
         {
-            bool flag = false;
+            bool showInventoryAvailability = false;
             switch (InventorySettings.ShowInventoryAvailability)
             {
                 case InventoryAvailabilityDisplay.Always:
-                    flag = true;
+                    showInventoryAvailability = true;
                     break;
                 case InventoryAvailabilityDisplay.Secure:
                     // Secure shows stock to anonymous users only when the storefront
                     // doesn't require registration.
-                    flag = SiteContext.Current.UserProfile != null || SecuritySettings.StorefrontAccess != StorefrontAccess.SignInRequiredToBrowse && SecuritySettings.StorefrontAccess != StorefrontAccess.SignInRequiredToAddToCartOrSeePrices;
+                    showInventoryAvailability = SiteContext.Current.UserProfile != null || SecuritySettings.StorefrontAccess != StorefrontAccess.SignInRequiredToBrowse && SecuritySettings.StorefrontAccess != StorefrontAccess.SignInRequiredToAddToCartOrSeePrices;
                     break;
             }
-            return flag;
+            return showInventoryAvailability;
         }
 
         protected virtual void PopulateCustomerData(IUnitOfWork unitOfWork, Customer customer, ProductDto productDto)
         {
             if (customer == null)
                 return;
-            bool flag;
+            bool hasCustomerProducts;
             // Only a cached false short-circuits; a true is never stored, so customers with
             // customer products are queried for every product.
-            if (this.hasCustomerProducts.TryGetValue(customer.Id, out flag) && !flag)
+            if (this.hasCustomerProducts.TryGetValue(customer.Id, out hasCustomerProducts) && !hasCustomerProducts)
                 return;
             IRepository<CustomerProduct> repository = unitOfWork.GetRepository<CustomerProduct>();
             if (!repository.GetTable().Any(cp => cp.CustomerId == customer.Id))
@@ -1053,11 +1053,11 @@ namespace Jalnotec.Catalog.Services.Handlers.Helpers
                 return false;
             // TrackInventory is read from the dto, where the mapper is expected to copy it from
             // the product.
-            bool flag = product.QtyOnHand > Decimal.Zero || product.CanBackOrder || !product.TrackInventory;
+            bool isAvailable = product.QtyOnHand > Decimal.Zero || product.CanBackOrder || !product.TrackInventory;
             bool isStyleProductParent = product.IsStyleProductParent;
             bool canAddToCart = this.CurrentWebSiteCanAddToCart(unitOfWork);
             bool configurationAllowed = ignoreIsConfigured || !product.IsConfigured || product.IsFixedConfiguration;
-            return (canAddToCart && flag && !isStyleProductParent) && configurationAllowed && !product.CanConfigure;
+            return (canAddToCart && isAvailable && !isStyleProductParent) && configurationAllowed && !product.CanConfigure;
         }
 
         protected virtual bool AllowedAddToCart(IUnitOfWork unitOfWork, ProductDto product)
