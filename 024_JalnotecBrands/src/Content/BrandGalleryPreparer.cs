@@ -59,7 +59,7 @@ namespace Jalnotec.Brands.Content
       // is not narrowed to chosen brands.
       if (brandGallery.BrandsToDisplay != BrandsToDisplayType.SelectBrands)
       {
-        guidList = Enumerable.Empty<Guid>().ToList<Guid>();
+        guidList = Enumerable.Empty<Guid>().ToList();
       }
       else
       {
@@ -72,21 +72,21 @@ namespace Jalnotec.Brands.Content
       collectionParameter.PageSize = new int?(numberOfBrandsToDisplay);
       // Brands without a small logo and brands whose result creation fails are dropped, so the
       // list can be shorter than the page size.
-      IEnumerable<CreateGetBrandResultResult> source = this.brandService.GetBrandCollection(collectionParameter).Brands.Where<Brand>(o => o.LogoSmallImagePath.IsNotBlank()).Select<Brand, CreateGetBrandResultResult>(o => this.brandPipeline.CreateGetBrandResult(new CreateGetBrandResultParameter()
+      IEnumerable<CreateGetBrandResultResult> source = this.brandService.GetBrandCollection(collectionParameter).Brands.Where(o => o.LogoSmallImagePath.IsNotBlank()).Select(o => this.brandPipeline.CreateGetBrandResult(new CreateGetBrandResultParameter()
       {
         Brand = o
-      })).Where<CreateGetBrandResultResult>(o => o.ResultCode == ResultCode.Success);
+      })).Where(o => o.ResultCode == ResultCode.Success);
       // Restores the editor's order, e.g. Brands [C, A] shows C before A. An id not in the list
       // gets index -1 and sorts first.
       if (brandGallery.BrandsToDisplay == BrandsToDisplayType.SelectBrands)
-        source = source.OrderBy<CreateGetBrandResultResult, int>(o => brandGallery.Brands.IndexOf(o.GetBrandResult.Id));
+        source = source.OrderBy(o => brandGallery.Brands.IndexOf(o.GetBrandResult.Id));
       // Alt text falls back to the brand name when no logo alt text is set.
-      model.BrandList = source.Select<CreateGetBrandResultResult, BrandDrop>(o => new BrandDrop()
+      model.BrandList = source.Select(o => new BrandDrop()
       {
         Url = o.GetBrandResult.DetailPagePath,
         LogoPath = o.GetBrandResult.LogoSmallImagePath,
         LogoAltText = o.GetBrandResult.LogoAltText.IsNotBlank() ? o.GetBrandResult.LogoAltText : o.GetBrandResult.Name
-      }).ToList<BrandDrop>();
+      }).ToList();
     }
   }
 }

@@ -56,9 +56,9 @@ namespace Jalnotec.Brands.Content
 
     public bool ExistsForWebsite(out string message)
     {
-      bool flag = BrandsPageCreator.ExistsForWebsite(this.unitOfWork, this.urlService, this.contentHelper, this.contentContextProvider, this.catalogPathBuilder, out message);
+      bool exists = BrandsPageCreator.ExistsForWebsite(this.unitOfWork, this.urlService, this.contentHelper, this.contentContextProvider, this.catalogPathBuilder, out message);
       this.LogMessage(message);
-      return flag;
+      return exists;
     }
 
     /// <summary>
@@ -83,30 +83,30 @@ namespace Jalnotec.Brands.Content
     internal static bool ExistsForWebsite(IUnitOfWork unitOfWork, IUrlService urlService, IContentHelper contentHelper, IContentContextProvider contentContextProvider, ICatalogPathBuilder catalogPathBuilder, out string message)
     {
       message = string.Empty;
-      Guid guid = contentContextProvider.CurrentWebsite.Id;
+      Guid websiteId = contentContextProvider.CurrentWebsite.Id;
       IContentItemRepository typedRepository = unitOfWork.GetTypedRepository<IContentItemRepository>();
-      int? pageWithBrandsNameVariantKey = typedRepository.GetVariantKeyByName("Brands", guid, false);
-      bool flag = urlService.IsUrlInUse("/" + catalogPathBuilder.GetBrandRootPath((Language) null), guid);
+      int? pageWithBrandsNameVariantKey = typedRepository.GetVariantKeyByName("Brands", websiteId, false);
+      bool isBrandRootUrlInUse = urlService.IsUrlInUse("/" + catalogPathBuilder.GetBrandRootPath((Language) null), websiteId);
       // Lazy so the page is loaded only when a page with that name exists.
-      Lazy<BrandsPage> lazy = new Lazy<BrandsPage>(() => pageWithBrandsNameVariantKey.HasValue ? contentHelper.GetPageByVariantKey<BrandsPage>(pageWithBrandsNameVariantKey.Value, false, false).Page : null);
+      Lazy<BrandsPage> brandsPage = new Lazy<BrandsPage>(() => pageWithBrandsNameVariantKey.HasValue ? contentHelper.GetPageByVariantKey<BrandsPage>(pageWithBrandsNameVariantKey.Value, false, false).Page : null);
       // A page named "Brands" that does not load as a BrandsPage is a conflict; an existing
       // BrandsPage is not.
-      if (pageWithBrandsNameVariantKey.HasValue && lazy.Value == null)
+      if (pageWithBrandsNameVariantKey.HasValue && brandsPage.Value == null)
       {
         message = "Trying to create the brands landing page but there is a page with the name 'Brands' already. Delete the conflicting page with the name 'Brands' to enable brands functionality.";
         return true;
       }
       // Any page at the brand root path counts as existing, even a real brands page, which stops a
       // second one being created.
-      if (flag)
+      if (isBrandRootUrlInUse)
       {
         message = string.Format("A landing page with the URL '/{0}' (BrandRootPath) already exists. If this was not an Jalnotec-generated page, the Brand landing page may not work as expected. To automatically create the base Jalnotec Brands page, delete the conflicting page with URL '/{0}' (BrandRootPath) before saving.", catalogPathBuilder.GetBrandRootPath((Language) null));
         return true;
       }
-      int? pageWithBrandDetailNameVariantKey = typedRepository.GetVariantKeyByName("Brand Detail", guid, false);
-      Lazy<BrandDetailPage> lazy2 = new Lazy<BrandDetailPage>(() => pageWithBrandDetailNameVariantKey.HasValue ? contentHelper.GetPageByVariantKey<BrandDetailPage>(pageWithBrandDetailNameVariantKey.Value, false, false).Page : null);
+      int? pageWithBrandDetailNameVariantKey = typedRepository.GetVariantKeyByName("Brand Detail", websiteId, false);
+      Lazy<BrandDetailPage> brandDetailPage = new Lazy<BrandDetailPage>(() => pageWithBrandDetailNameVariantKey.HasValue ? contentHelper.GetPageByVariantKey<BrandDetailPage>(pageWithBrandDetailNameVariantKey.Value, false, false).Page : null);
       // Same rule for "Brand Detail": only a page that is not a BrandDetailPage conflicts.
-      if (pageWithBrandDetailNameVariantKey.HasValue && lazy2.Value == null)
+      if (pageWithBrandDetailNameVariantKey.HasValue && brandDetailPage.Value == null)
       {
         message = "Trying to create the brand details page but there is a page with the name 'Brand Detail' already. Delete the conflicting page with the name 'Brand Detail' to enable brands functionality.";
         return true;

@@ -47,8 +47,8 @@ namespace Jalnotec.Brands.Content
     /// </summary>
     public override void Prepare(BrandsPage brandsPage)
     {
-      string str = SiteContext.Current.Microsite.IsNotBlank() ? "/" + SiteContext.Current.Microsite : string.Empty;
-      brandsPage.Url = str + "/" + CatalogPathBuilder.GetBrandRootPath((Language) null);
+      string micrositePrefix = SiteContext.Current.Microsite.IsNotBlank() ? "/" + SiteContext.Current.Microsite : string.Empty;
+      brandsPage.Url = micrositePrefix + "/" + CatalogPathBuilder.GetBrandRootPath((Language) null);
       brandsPage.AlternateLanguageUrls = this.PopulateAlternateLanguageUrls();
     }
 
@@ -58,20 +58,20 @@ namespace Jalnotec.Brands.Content
     /// </summary>
     private Dictionary<string, string> PopulateAlternateLanguageUrls()
     {
-      string str1 = SiteContext.Current.Microsite.IsNotBlank() ? "/" + SiteContext.Current.Microsite : string.Empty;
+      string micrositePrefix = SiteContext.Current.Microsite.IsNotBlank() ? "/" + SiteContext.Current.Microsite : string.Empty;
       Dictionary<string, string> dictionary = new Dictionary<string, string>();
-      List<Language> langs = this.UnitOfWork.GetRepository<Language>().GetTableAsNoTracking().Where<Language>(o => o.WebsiteLanguages.Any<WebsiteLanguage>(wl => wl.IsLive && wl.WebsiteId == SiteContext.Current.WebsiteDto.Id)).ToList<Language>();
+      List<Language> langs = this.UnitOfWork.GetRepository<Language>().GetTableAsNoTracking().Where(o => o.WebsiteLanguages.Any(wl => wl.IsLive && wl.WebsiteId == SiteContext.Current.WebsiteDto.Id)).ToList();
       if (langs.Count < 2)
         return dictionary;
       // Default-language root path, used to spot languages whose path is the same.
-      string str2 = str1 + "/" + this.CatalogPathBuilder.GetBrandRootPath((Language) null);
+      string defaultRootPath = micrositePrefix + "/" + this.CatalogPathBuilder.GetBrandRootPath((Language) null);
       foreach (Language lang in langs)
       {
-        string str3 = str1 + "/" + this.CatalogPathBuilder.GetBrandRootPath(lang);
+        string rootPath = micrositePrefix + "/" + this.CatalogPathBuilder.GetBrandRootPath(lang);
         // When a language's path equals the default one, the URL alone can't pick the language, so
         // setContextLanguageCode is appended. Two languages with the same code would throw on Add.
-        string str4 = !(UrlUtilities.NormalizeUrl(str3) != UrlUtilities.NormalizeUrl(str2)) ? this.CreateAbsoluteUrl(str3) + "?setContextLanguageCode=" + lang.LanguageCode : this.CreateAbsoluteUrl(str3) ?? "";
-        dictionary.Add(lang.LanguageCode, str4);
+        string url = !(UrlUtilities.NormalizeUrl(rootPath) != UrlUtilities.NormalizeUrl(defaultRootPath)) ? this.CreateAbsoluteUrl(rootPath) + "?setContextLanguageCode=" + lang.LanguageCode : this.CreateAbsoluteUrl(rootPath) ?? "";
+        dictionary.Add(lang.LanguageCode, url);
       }
       return dictionary;
     }
