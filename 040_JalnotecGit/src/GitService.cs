@@ -90,12 +90,10 @@ namespace Jalnotec.Git
             }
             using (Repository repository = new Repository(LocalRepositoryFilePath))
             {
-                PullOptions options1 = new PullOptions();
+                PullOptions options = new PullOptions();
                 FetchOptions fetchOptions = new FetchOptions();
                 fetchOptions.CredentialsProvider = GetCredentialsProvider();
-                FetchOptions fetchOptions1 = fetchOptions;
-                options1.FetchOptions = fetchOptions1;
-                PullOptions options = options1;
+                options.FetchOptions = fetchOptions;
                 // The pull signature has the fixed name and email "system" and is stamped with the
                 // provider's clock.
                 LibGit2Sharp.Commands.Pull(repository, new Signature("system", "system", DateTimeProvider.Current.Now), options);
@@ -105,12 +103,11 @@ namespace Jalnotec.Git
         public bool HasChanges()
         {
             // True when the directory was missing and a fresh clone was just made.
-            bool flag = CloneRepositoryIfNeeded();
+            bool wasCloned = CloneRepositoryIfNeeded();
             using (Repository repository = new Repository(LocalRepositoryFilePath))
             {
-                FetchOptions fetchOptions = new FetchOptions();
-                fetchOptions.CredentialsProvider = GetCredentialsProvider();
-                FetchOptions options = fetchOptions;
+                FetchOptions options = new FetchOptions();
+                options.CredentialsProvider = GetCredentialsProvider();
                 // Fetches every branch from origin with the default refspecs, so the tracking
                 // counts read below are current.
                 LibGit2Sharp.Commands.Fetch(repository, "origin", new List<string>(), options, string.Empty);
@@ -123,15 +120,14 @@ namespace Jalnotec.Git
                 }
                 // A fresh clone always counts as changed, even though it already matches the
                 // remote.
-                if (flag)
+                if (wasCloned)
                     return true;
                 if (repository.Branches[Branch].TrackingDetails.BehindBy.HasValue)
                 {
                     int? behindBy = repository.Branches[Branch].TrackingDetails.BehindBy;
-                    int num = 0;
                     // Only true when the branch is at least one commit behind. Local commits ahead
                     // of the remote do not count.
-                    return behindBy.GetValueOrDefault() > num & behindBy.HasValue;
+                    return behindBy.GetValueOrDefault() > 0 & behindBy.HasValue;
                 }
             }
 
@@ -150,10 +146,9 @@ namespace Jalnotec.Git
 
         private void Clone()
         {
-            CloneOptions options1 = new CloneOptions();
-            options1.FetchOptions.CredentialsProvider = GetCredentialsProvider();
-            options1.BranchName = Branch;
-            CloneOptions options = options1;
+            CloneOptions options = new CloneOptions();
+            options.FetchOptions.CredentialsProvider = GetCredentialsProvider();
+            options.BranchName = Branch;
             Repository.Clone(Url, LocalRepositoryFilePath, options);
         }
 
