@@ -23,27 +23,27 @@ namespace Jalnotec.Invoice.Services.Handlers.Helpers
 			DataSet dataSet = XmlDatasetManager.ConvertXmlToDataset(invoiceCollectionData);
 			List<InvoiceHistory> invoiceHistoryList = new List<InvoiceHistory>();
 			if (!dataSet.Tables.Contains("InvoiceHistory"))
-				return (IList<InvoiceHistory>)invoiceHistoryList;
-			foreach (DataRow row1 in dataSet.Tables["InvoiceHistory"].Rows)
+				return invoiceHistoryList;
+			foreach (DataRow invoiceRow in dataSet.Tables["InvoiceHistory"].Rows)
 			{
 				InvoiceHistory invoiceHistory = new InvoiceHistory();
-				ObjectHelper.CopyDataRowToObject(row1, (object)invoiceHistory);
+				ObjectHelper.CopyDataRowToObject(invoiceRow, invoiceHistory);
 				// Without a line table, InvoiceHistoryLines keeps whatever the new entity starts
 				// with.
 				if (dataSet.Tables.Contains("InvoiceHistoryLine"))
 				{
 					List<InvoiceHistoryLine> invoiceHistoryLineList = new List<InvoiceHistoryLine>();
-					foreach (DataRow row2 in dataSet.Tables["InvoiceHistoryLine"].Rows)
+					foreach (DataRow lineRow in dataSet.Tables["InvoiceHistoryLine"].Rows)
 					{
 						InvoiceHistoryLine invoiceHistoryLine = new InvoiceHistoryLine();
-						ObjectHelper.CopyDataRowToObject(row2, (object)invoiceHistoryLine);
+						ObjectHelper.CopyDataRowToObject(lineRow, invoiceHistoryLine);
 						invoiceHistoryLineList.Add(invoiceHistoryLine);
 					}
-					invoiceHistory.InvoiceHistoryLines = (ICollection<InvoiceHistoryLine>)new List<InvoiceHistoryLine>((IEnumerable<InvoiceHistoryLine>)invoiceHistoryLineList);
+					invoiceHistory.InvoiceHistoryLines = new List<InvoiceHistoryLine>(invoiceHistoryLineList);
 				}
 				invoiceHistoryList.Add(invoiceHistory);
 			}
-			return (IList<InvoiceHistory>)invoiceHistoryList;
+			return invoiceHistoryList;
 		}
 	}
 }

@@ -40,7 +40,7 @@ namespace Jalnotec.WishLists.Services.Handlers.Mappers
             wishListResult.UserProfile = wishList.UserProfile;
             wishListResult.Customer = wishList.Customer;
             wishListResult.WishList = wishList;
-            wishListResult.HasAnyLines = wishList.WishListProducts.Any<WishListProduct>();
+            wishListResult.HasAnyLines = wishList.WishListProducts.Any();
             return wishListResult;
         }
 
@@ -63,7 +63,7 @@ namespace Jalnotec.WishLists.Services.Handlers.Mappers
                 }
                 // May give null when no product matches both id and unit; MapWishListLine allows
                 // a null productDto.
-                ProductDto productDto = productDtos.FirstOrDefault<ProductDto>(p =>
+                ProductDto productDto = productDtos.FirstOrDefault(p =>
                 {
                     if (p.Id == wishListProduct.Product.Id)
                     {
@@ -90,7 +90,7 @@ namespace Jalnotec.WishLists.Services.Handlers.Mappers
             {
                 unitOfMeasure = GetProductHandlerHelper.GetDefaultUnitOfMeasure(UnitOfWork, SiteContext.Current.BillTo, wishListProduct.Product);
             }
-            ProductDto productDto = productDtos.FirstOrDefault<ProductDto>(o =>
+            ProductDto productDto = productDtos.FirstOrDefault(o =>
             {
                 if (o.Id == wishListProduct.Product.Id)
                 {

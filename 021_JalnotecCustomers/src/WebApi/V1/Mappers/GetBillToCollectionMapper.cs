@@ -46,10 +46,10 @@ namespace Jalnotec.Customers.WebApi.V1.Mappers
             string[] excludeParameters = parameter?.Exclude?.ToLower().Split(',') ?? Array.Empty<string>();
             return new GetBillToCollectionParameter()
             {
-                GetShipTos = expandParameters.Contains<string>("shiptos"),
-                GetValidation = expandParameters.Contains<string>("validation"),
-                ExcludeOneTime = expandParameters.Contains<string>("excludeonetime") || excludeParameters.Contains<string>("onetime"),
-                ExcludeCreateNew = expandParameters.Contains<string>("excludecreatenew") || excludeParameters.Contains<string>("createnew"),
+                GetShipTos = expandParameters.Contains("shiptos"),
+                GetValidation = expandParameters.Contains("validation"),
+                ExcludeOneTime = expandParameters.Contains("excludeonetime") || excludeParameters.Contains("onetime"),
+                ExcludeCreateNew = expandParameters.Contains("excludecreatenew") || excludeParameters.Contains("createnew"),
                 Filter = HttpUtility.UrlDecode(parameter?.Filter),
                 Page = parameter?.Page,
                 PageSize = parameter?.PageSize,
@@ -73,7 +73,7 @@ namespace Jalnotec.Customers.WebApi.V1.Mappers
                 billToCollectionModel.Pagination.PrevPageUri = this.GetLink(serviceResult, request, new int?(serviceResult.Page - 1));
             if (serviceResult.Page < serviceResult.TotalPages)
                 billToCollectionModel.Pagination.NextPageUri = this.GetLink(serviceResult, request, new int?(serviceResult.Page + 1));
-            foreach (GetBillToResult result in (IEnumerable<GetBillToResult>) serviceResult.GetBillToResults)
+            foreach (GetBillToResult result in serviceResult.GetBillToResults)
             {
                 billToCollectionModel.BillTos.Add(this.GetBillToMapper.MapResult(result, request));
             }

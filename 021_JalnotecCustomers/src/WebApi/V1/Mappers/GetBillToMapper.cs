@@ -58,12 +58,12 @@ namespace Jalnotec.Customers.WebApi.V1.Mappers
             return new GetBillToParameter()
             {
                 BillToId = billToId.ToCurrentOrGuid(),
-                GetValidation = expandParameters.Contains<string>("validation"),
-                GetShipTos = expandParameters.Contains<string>("shiptos"),
-                GetCostCodes = expandParameters.Contains<string>("costcodes"),
-                GetAccountsReceivable = expandParameters.Contains<string>("accountsreceivable"),
-                ExcludeOneTime = expandParameters.Contains<string>("excludeonetime") || excludeParameters.Contains<string>("onetime"),
-                ExcludeCreateNew = expandParameters.Contains<string>("excludecreatenew") || excludeParameters.Contains<string>("createnew")
+                GetValidation = expandParameters.Contains("validation"),
+                GetShipTos = expandParameters.Contains("shiptos"),
+                GetCostCodes = expandParameters.Contains("costcodes"),
+                GetAccountsReceivable = expandParameters.Contains("accountsreceivable"),
+                ExcludeOneTime = expandParameters.Contains("excludeonetime") || excludeParameters.Contains("onetime"),
+                ExcludeCreateNew = expandParameters.Contains("excludecreatenew") || excludeParameters.Contains("createnew")
             };
         }
 
@@ -108,13 +108,13 @@ namespace Jalnotec.Customers.WebApi.V1.Mappers
             // Cost codes are copied only when the query string asks for "costcodes", independent
             // of GetCostCodes on the service side; BillTo.CustomerCostCodes must be non-null when
             // requested.
-            if ((request.GetQueryString("expand") ?? string.Empty).ToLower().Split(',').Contains<string>("costcodes"))
+            if ((request.GetQueryString("expand") ?? string.Empty).ToLower().Split(',').Contains("costcodes"))
             {
-                billToModel.CostCodes = this.ObjectToObjectMapper.Map<IList<CustomerCostCode>, IList<CostCodeModel>>(serviceResult.BillTo.CustomerCostCodes.ToList<CustomerCostCode>()).ToList<CostCodeModel>();
+                billToModel.CostCodes = this.ObjectToObjectMapper.Map<IList<CustomerCostCode>, IList<CostCodeModel>>(serviceResult.BillTo.CustomerCostCodes.ToList()).ToList();
             }
             // GetShipToResults must be non-null; an empty list leaves ShipTos as the model's own
             // initial collection.
-            foreach (GetShipToResult result in (IEnumerable<GetShipToResult>)serviceResult.GetShipToResults)
+            foreach (GetShipToResult result in serviceResult.GetShipToResults)
             {
                 billToModel.ShipTos.Add(this.GetShipToMapper.MapResult(result, request));
             }
