@@ -336,7 +336,7 @@ namespace Jalnotec.Catalog.Services.Handlers
 			if (category == null)
 				return;
 			int depth = 0;
-			List<NavLinkDto> list = new List<NavLinkDto>();
+			List<NavLinkDto> categoryLinks = new List<NavLinkDto>();
 			// Walks up from the category through its parents, at most 20 levels, so a cyclic
 			// parent chain cannot loop forever; inserting at index 0 puts the root category first.
 			for (; category != null && depth++ < 20; category = category.Parent)
@@ -346,9 +346,9 @@ namespace Jalnotec.Catalog.Services.Handlers
 				categoryLink.Url = this.CatalogPathBuilder.MakeCatalogUrlPath(category, (Language)null);
 				categoryLink.CategoryId = category.Id;
 				categoryLink.Category = category;
-				list.Insert(0, categoryLink);
+				categoryLinks.Insert(0, categoryLink);
 			}
-			foreach (NavLinkDto navLinkDto in list)
+			foreach (NavLinkDto navLinkDto in categoryLinks)
 				breadCrumb.Add(navLinkDto);
 			this.AddProductToBreadCrumb(product, breadCrumb);
 		}
@@ -362,11 +362,10 @@ namespace Jalnotec.Catalog.Services.Handlers
 
 		protected virtual void AddProductToBreadCrumb(Product product, ICollection<NavLinkDto> breadCrumb)
 		{
-			ICollection<NavLinkDto> navLinkDtos = breadCrumb;
 			NavLinkDto navLinkDto = new NavLinkDto();
 			navLinkDto.LinkText = this.EntityTranslationService.Value.TranslateProperty<Product>(product, o => o.ShortDescription);
 			navLinkDto.IsSelected = true;
-			navLinkDtos.Add(navLinkDto);
+			breadCrumb.Add(navLinkDto);
 		}
 
 		/// <summary>

@@ -230,13 +230,13 @@ namespace Jalnotec.Catalog.Services.Handlers.Helpers
             // children's stock, without loading anything else about them.
             if (!parameter.GetProductStyles && productDto.IsStyleProductParent)
             {
-                List<StyledProductDto> list = typedRepository.GetStyledChildren(product.Id).Where(p => p.ActivateOn < DateTimeProvider.Current.Now && (p.DeactivateOn ?? DateTimeOffset.MaxValue) > DateTimeProvider.Current.Now).ToList().Select(styledProduct => new StyledProductDto
+                List<StyledProductDto> styledChildren = typedRepository.GetStyledChildren(product.Id).Where(p => p.ActivateOn < DateTimeProvider.Current.Now && (p.DeactivateOn ?? DateTimeOffset.MaxValue) > DateTimeProvider.Current.Now).ToList().Select(styledProduct => new StyledProductDto
                 {
                     QtyOnHand = this.InventoryProvider.Value.GetQtyOnHand(styledProduct)
                 }).ToList();
-                foreach (StyledProductDto styledProduct in list)
+                foreach (StyledProductDto styledProduct in styledChildren)
                     styledProduct.Availability = this.GetAvailability(unitOfWork, productDto, styledProduct, product);
-                productDto.Availability = this.GetParentAvailability(list.Select(a => a.Availability));
+                productDto.Availability = this.GetParentAvailability(styledChildren.Select(a => a.Availability));
             }
             if (parameter.GetAttributeValues)
                 this.PopulateProductAttributeValues(product, productDto, category);
@@ -425,29 +425,29 @@ namespace Jalnotec.Catalog.Services.Handlers.Helpers
       IProductRepository productRepository,
       ICollection<Product> products)
         {
-            Dictionary<Guid, List<Product>> dictionary = new Dictionary<Guid, List<Product>>();
+            Dictionary<Guid, List<Product>> productsByStyleParentId = new Dictionary<Guid, List<Product>>();
             foreach (Product product in products)
             {
                 Guid key = productRepository.GetStyleParent(product)?.Id ?? product.Id;
-                if (dictionary.ContainsKey(key))
-                    dictionary[key].Add(product);
+                if (productsByStyleParentId.ContainsKey(key))
+                    productsByStyleParentId[key].Add(product);
                 else
-                    dictionary.Add(key, new List<Product>()
+                    productsByStyleParentId.Add(key, new List<Product>()
           {
             product
           });
             }
-            List<Guid> source = dictionary.Keys.ToList();
-            List<Guid> list = this.ProductSearchProvider.Value.GetVisibleProducts(source);
+            List<Guid> productIds = productsByStyleParentId.Keys.ToList();
+            List<Guid> visibleProductIds = this.ProductSearchProvider.Value.GetVisibleProducts(productIds);
             // When every key comes back visible, the input is returned in its original order;
             // otherwise products follow the order of the visible ids returned.
-            if (source.Count == list.Count)
+            if (productIds.Count == visibleProductIds.Count)
                 return products.ToList();
             List<Product> productList = new List<Product>();
-            foreach (Guid key in list)
+            foreach (Guid key in visibleProductIds)
             {
-                if (dictionary.ContainsKey(key))
-                    productList.AddRange(dictionary[key]);
+                if (productsByStyleParentId.ContainsKey(key))
+                    productList.AddRange(productsByStyleParentId[key]);
             }
             return productList;
         }
@@ -688,10 +688,10 @@ namespace Jalnotec.Catalog.Services.Handlers.Helpers
       Category category,
       ICurrency currency)
         {
-            List<Product> list = productRepository.GetActiveCrossSells(product.Id).ToList();
-            if (!list.Any())
+            List<Product> crossSells = productRepository.GetActiveCrossSells(product.Id).ToList();
+            if (!crossSells.Any())
                 return;
-            productDto.CrossSells = this.LoadProductDtoList(unitOfWork, parameter, list, category, currency);
+            productDto.CrossSells = this.LoadProductDtoList(unitOfWork, parameter, crossSells, category, currency);
         }
 
         protected virtual void PopulateProductAccessories(
@@ -703,10 +703,10 @@ namespace Jalnotec.Catalog.Services.Handlers.Helpers
       Category category,
       ICurrency currency)
         {
-            List<Product> list = productRepository.GetActiveAccessories(product.Id).ToList();
-            if (!list.Any())
+            List<Product> accessories = productRepository.GetActiveAccessories(product.Id).ToList();
+            if (!accessories.Any())
                 return;
-            productDto.Accessories = this.LoadProductDtoList(unitOfWork, parameter, list, category, currency);
+            productDto.Accessories = this.LoadProductDtoList(unitOfWork, parameter, accessories, category, currency);
         }
 
         protected virtual void PopulateWarehouses(IUnitOfWork unitOfWork, Product product, ProductDto productDto)
@@ -927,11 +927,11 @@ namespace Jalnotec.Catalog.Services.Handlers.Helpers
             List<BreakPriceDto> breakPriceDtoList = new List<BreakPriceDto>();
             if (productPrices != null)
             {
-                IOrderedEnumerable<ProductPrice> source = productPrices.Where(bp => bp.BreakQty > Decimal.Zero).OrderBy(bp => bp.BreakQty);
-                if (source.Any())
+                IOrderedEnumerable<ProductPrice> breakPrices = productPrices.Where(bp => bp.BreakQty > Decimal.Zero).OrderBy(bp => bp.BreakQty);
+                if (breakPrices.Any())
                 {
-                    Decimal price = source.First().Price;
-                    foreach (ProductPrice productPrice in source)
+                    Decimal price = breakPrices.First().Price;
+                    foreach (ProductPrice productPrice in breakPrices)
                     {
                         string saveDisplay = !(price != Decimal.Zero) || !(price != productPrice.Price) ? string.Empty : string.Format("{0} {1:P0}", saveLabel, decimal.Round((price - productPrice.Price) / price, 2));
                         breakPriceDtoList.Add(new BreakPriceDto(productPrice.BreakQty, productPrice.Price, productPrice.PriceDisplay, saveDisplay));
@@ -954,27 +954,27 @@ namespace Jalnotec.Catalog.Services.Handlers.Helpers
       bool getPrices)
         {
             IProductRepository typedRepository = unitOfWork.GetTypedRepository<IProductRepository>();
-            List<Product> list = FilterByRestrictionGroups(unitOfWork, typedRepository.GetStyledChildren(product.Id)).Where(p => p.ActivateOn < DateTimeProvider.Current.Now && (p.DeactivateOn ?? DateTimeOffset.MaxValue) > DateTimeProvider.Current.Now).ToList();
-            if (!list.Any())
+            List<Product> styledChildren = FilterByRestrictionGroups(unitOfWork, typedRepository.GetStyledChildren(product.Id)).Where(p => p.ActivateOn < DateTimeProvider.Current.Now && (p.DeactivateOn ?? DateTimeOffset.MaxValue) > DateTimeProvider.Current.Now).ToList();
+            if (!styledChildren.Any())
                 return;
             // All children are priced in one pipeline call, keyed by child id, so each price can
             // be matched back to its child.
-            Dictionary<Guid, PricingServiceParameter> dictionary = new Dictionary<Guid, PricingServiceParameter>();
-            foreach (Product childProduct in list)
+            Dictionary<Guid, PricingServiceParameter> pricingServiceParameters = new Dictionary<Guid, PricingServiceParameter>();
+            foreach (Product childProduct in styledChildren)
             {
                 PricingServiceParameter pricingServiceParameter = new PricingServiceParameter(childProduct.Id)
                 {
                     CurrencyCode = currency.CurrencyCode
                 };
-                dictionary.Add(childProduct.Id, pricingServiceParameter);
+                pricingServiceParameters.Add(childProduct.Id, pricingServiceParameter);
             }
             GetProductPricingParameter pricingParameter = new GetProductPricingParameter(false)
             {
-                PricingServiceParameters = dictionary
+                PricingServiceParameters = pricingServiceParameters
             };
             GetProductPricingResult productPricing = this.PricingPipeline.Value.GetProductPricing(pricingParameter);
             PipelineHelper.VerifyResults(productPricing);
-            foreach (Product styledProduct in list)
+            foreach (Product styledProduct in styledChildren)
             {
                 bool requiresQuote = this.ProductUtilities.Value.IsQuoteRequired(styledProduct);
                 StyledProductDto styledProductDto = new StyledProductDto();
