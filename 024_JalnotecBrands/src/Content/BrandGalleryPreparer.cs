@@ -54,34 +54,34 @@ namespace Jalnotec.Brands.Content
       GetBrandCollectionParameter collectionParameter = new GetBrandCollectionParameter();
       collectionParameter.WebsiteId = new Guid?(SiteContext.Current.WebsiteDto.Id);
       collectionParameter.Randomize = brandGallery.BrandsToDisplay == BrandsToDisplayType.Random;
-      IList<Guid> guidList;
+      IList<Guid> brandIds;
       // Only SelectBrands sends explicit ids; for Random an empty id list is passed so the service
       // is not narrowed to chosen brands.
       if (brandGallery.BrandsToDisplay != BrandsToDisplayType.SelectBrands)
       {
-        guidList = Enumerable.Empty<Guid>().ToList();
+        brandIds = Enumerable.Empty<Guid>().ToList();
       }
       else
       {
-        guidList = brandGallery.Brands;
+        brandIds = brandGallery.Brands;
       }
-      collectionParameter.BrandIds = guidList;
+      collectionParameter.BrandIds = brandIds;
       // Always the first page, so PageSize caps the gallery at NumberOfBrandsToDisplay brands
       // before any logo filtering; fewer may show.
       collectionParameter.Page = new int?(0);
       collectionParameter.PageSize = new int?(numberOfBrandsToDisplay);
       // Brands without a small logo and brands whose result creation fails are dropped, so the
       // list can be shorter than the page size.
-      IEnumerable<CreateGetBrandResultResult> source = this.brandService.GetBrandCollection(collectionParameter).Brands.Where(o => o.LogoSmallImagePath.IsNotBlank()).Select(o => this.brandPipeline.CreateGetBrandResult(new CreateGetBrandResultParameter()
+      IEnumerable<CreateGetBrandResultResult> brandResults = this.brandService.GetBrandCollection(collectionParameter).Brands.Where(o => o.LogoSmallImagePath.IsNotBlank()).Select(o => this.brandPipeline.CreateGetBrandResult(new CreateGetBrandResultParameter()
       {
         Brand = o
       })).Where(o => o.ResultCode == ResultCode.Success);
       // Restores the editor's order, e.g. Brands [C, A] shows C before A. An id not in the list
       // gets index -1 and sorts first.
       if (brandGallery.BrandsToDisplay == BrandsToDisplayType.SelectBrands)
-        source = source.OrderBy(o => brandGallery.Brands.IndexOf(o.GetBrandResult.Id));
+        brandResults = brandResults.OrderBy(o => brandGallery.Brands.IndexOf(o.GetBrandResult.Id));
       // Alt text falls back to the brand name when no logo alt text is set.
-      model.BrandList = source.Select(o => new BrandDrop()
+      model.BrandList = brandResults.Select(o => new BrandDrop()
       {
         Url = o.GetBrandResult.DetailPagePath,
         LogoPath = o.GetBrandResult.LogoSmallImagePath,

@@ -59,10 +59,10 @@ namespace Jalnotec.Brands.Content
     private Dictionary<string, string> PopulateAlternateLanguageUrls()
     {
       string micrositePrefix = SiteContext.Current.Microsite.IsNotBlank() ? "/" + SiteContext.Current.Microsite : string.Empty;
-      Dictionary<string, string> dictionary = new Dictionary<string, string>();
+      Dictionary<string, string> alternateLanguageUrls = new Dictionary<string, string>();
       List<Language> langs = this.UnitOfWork.GetRepository<Language>().GetTableAsNoTracking().Where(o => o.WebsiteLanguages.Any(wl => wl.IsLive && wl.WebsiteId == SiteContext.Current.WebsiteDto.Id)).ToList();
       if (langs.Count < 2)
-        return dictionary;
+        return alternateLanguageUrls;
       // Default-language root path, used to spot languages whose path is the same.
       string defaultRootPath = micrositePrefix + "/" + this.CatalogPathBuilder.GetBrandRootPath((Language) null);
       foreach (Language lang in langs)
@@ -71,9 +71,9 @@ namespace Jalnotec.Brands.Content
         // When a language's path equals the default one, the URL alone can't pick the language, so
         // setContextLanguageCode is appended. Two languages with the same code would throw on Add.
         string url = !(UrlUtilities.NormalizeUrl(rootPath) != UrlUtilities.NormalizeUrl(defaultRootPath)) ? this.CreateAbsoluteUrl(rootPath) + "?setContextLanguageCode=" + lang.LanguageCode : this.CreateAbsoluteUrl(rootPath) ?? "";
-        dictionary.Add(lang.LanguageCode, url);
+        alternateLanguageUrls.Add(lang.LanguageCode, url);
       }
-      return dictionary;
+      return alternateLanguageUrls;
     }
   }
 }
