@@ -271,12 +271,12 @@ namespace Jalnotec.Budget.Services.Handlers.Helpers
 		protected virtual DateTime GetDateTime(BudgetCalendar currentBudgetCalendar, string propertyName)
 		{
 			var temp = typeof(BudgetCalendar).GetProperty(propertyName).GetValue(currentBudgetCalendar, null);
-			var startDate2 = DateTime.MinValue;
+			var dateTime = DateTime.MinValue;
 			// A null or unparsable value yields DateTime.MinValue, which callers treat as an unset
 			// period.
 			if (temp != null && DateTimeOffset.TryParse(temp.ToString(), out var parsedOffset))
-				startDate2 = parsedOffset.DateTime;
-			return startDate2;
+				dateTime = parsedOffset.DateTime;
+			return dateTime;
 		}
 	}
 }
