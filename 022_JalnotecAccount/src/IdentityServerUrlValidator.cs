@@ -30,7 +30,7 @@ namespace Jalnotec.Account
             // Only a passing check reaches the cache: every failure throws out of the factory
             // instead of returning, so the check reruns on the next call. The cached value itself
             // is never read.
-            this.CacheManager.Get<bool>("IdentityServerValidationPassed", (Func<bool>)(() =>
+            this.CacheManager.Get<bool>("IdentityServerValidationPassed", () =>
             {
                 string identityServerUrl = IdentityServerUrlProvider.GetIdentityServerUrl();
                 if (identityServerUrl == null)
@@ -53,7 +53,7 @@ namespace Jalnotec.Account
                 string configuredHostName = result.Host.ToLower();
                 // A Website's DomainName may list several names, e.g. "a.com;b.com,c.com" gives
                 // three entries, each cleaned before comparison.
-                List<string> cleanedDomainNames = this.UnitOfWork.GetRepository<Website>().GetTable().Select(o => o.DomainName).ToList().SelectMany(o => o.Split(new char[2] { ',', ';' })).Select((Func<string, string>)WebsiteRepository.CleanDomainName).ToList();
+                List<string> cleanedDomainNames = this.UnitOfWork.GetRepository<Website>().GetTable().Select(o => o.DomainName).ToList().SelectMany(o => o.Split(new char[2] { ',', ';' })).Select(WebsiteRepository.CleanDomainName).ToList();
                 if (cleanedDomainNames.Any(domainName => domainName == configuredHostName))
                     return true;
                 // Falls back to the host of the current request, ignoring case.
@@ -62,9 +62,9 @@ namespace Jalnotec.Account
                 // Only the value "true", in any case, bypasses the check; an absent or other value
                 // throws.
                 if (!AppSettingProvider.Current["IdentityServerSkipUrlValidation"].EqualsIgnoreCase("true"))
-                    throw new InvalidOperationException("The AppSetting (from web.config or config/appSettings.config) 'IdentityServerUrl' has a value of '" + identityServerUrl + "' but the host name '" + configuredHostName + "' was not found as a valid domain name for any Website. Domain Names that exist: " + string.Join(", ", (IEnumerable<string>)cleanedDomainNames) + ". " + Environment.NewLine + "This usually means the AppSetting 'IdentityServerUrl' was not configured properly and the site's signin process will be broken. If this AppSetting is configured properly then adding an AppSetting 'IdentityServerSkipUrlValidation' with a value of 'true' will bypass this check.");
+                    throw new InvalidOperationException("The AppSetting (from web.config or config/appSettings.config) 'IdentityServerUrl' has a value of '" + identityServerUrl + "' but the host name '" + configuredHostName + "' was not found as a valid domain name for any Website. Domain Names that exist: " + string.Join(", ", cleanedDomainNames) + ". " + Environment.NewLine + "This usually means the AppSetting 'IdentityServerUrl' was not configured properly and the site's signin process will be broken. If this AppSetting is configured properly then adding an AppSetting 'IdentityServerSkipUrlValidation' with a value of 'true' will bypass this check.");
                 return true;
-            }), TimeSpan.FromMinutes(5.0));
+            }, TimeSpan.FromMinutes(5.0));
         }
     }
 }
