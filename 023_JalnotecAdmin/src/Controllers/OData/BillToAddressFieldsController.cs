@@ -42,11 +42,11 @@ namespace Jalnotec.Admin.Controllers.OData
             // It is checked before any query is built.
             if (!this.GetPropertyDefinition(nameof(BillToAddressField), nameof(BillToAddressField.CustomProperties)).CanView)
             {
-                return (IHttpActionResult)this.StatusCode(HttpStatusCode.Forbidden);
+                return this.StatusCode(HttpStatusCode.Forbidden);
             }
             // An unknown key gives an empty collection, not 404.
-            IQueryable<CustomProperty> result = this.Repository.GetTable().Where<BillToAddressField>((System.Linq.Expressions.Expression<Func<BillToAddressField, bool>>)(o => o.Id == key)).SelectMany<BillToAddressField, CustomProperty>((System.Linq.Expressions.Expression<Func<BillToAddressField, IEnumerable<CustomProperty>>>)(o => o.CustomProperties));
-            return (IHttpActionResult)this.Ok<IQueryable<CustomProperty>>(result);
+            IQueryable<CustomProperty> result = this.Repository.GetTable().Where(o => o.Id == key).SelectMany(o => o.CustomProperties);
+            return this.Ok(result);
         }
 
         /// <summary>
@@ -60,12 +60,12 @@ namespace Jalnotec.Admin.Controllers.OData
         {
             if (!this.GetPropertyDefinition(nameof(BillToAddressField), nameof(BillToAddressField.CustomProperties)).CanView)
             {
-                return (IHttpActionResult)this.StatusCode(HttpStatusCode.Forbidden);
+                return this.StatusCode(HttpStatusCode.Forbidden);
             }
             // Both keys must match, so a custom property that exists but is not linked to this
             // field gives an empty result.
-            SingleResult<CustomProperty> result = SingleResult.Create<CustomProperty>(this.Repository.GetTable().Where<BillToAddressField>((System.Linq.Expressions.Expression<Func<BillToAddressField, bool>>)(o => o.Id == key)).SelectMany<BillToAddressField, CustomProperty>((System.Linq.Expressions.Expression<Func<BillToAddressField, IEnumerable<CustomProperty>>>)(o => o.CustomProperties.Where(p => p.Id == custompropertyKey))));
-            return (IHttpActionResult)this.Ok<SingleResult<CustomProperty>>(result);
+            SingleResult<CustomProperty> result = SingleResult.Create(this.Repository.GetTable().Where(o => o.Id == key).SelectMany(o => o.CustomProperties.Where(p => p.Id == custompropertyKey)));
+            return this.Ok(result);
         }
 
         [AcceptVerbs("POST", "PUT")]
@@ -74,28 +74,28 @@ namespace Jalnotec.Admin.Controllers.OData
             // Select is lazy, so Guid.Parse runs again each time relatedKeys is enumerated: in
             // PreCreateRef, in the query below and in PostCreateRef. A malformed key throws there,
             // not here. A null body throws at once.
-            IEnumerable<Guid> relatedKeys = relatedKeyStrings.Select<string, Guid>(new Func<string, Guid>(Guid.Parse));
+            IEnumerable<Guid> relatedKeys = relatedKeyStrings.Select(new Func<string, Guid>(Guid.Parse));
             // This runs before the navigation name is checked, so it also sees requests that end
             // in 501.
             this.PreCreateRef(key, navigationProperty, relatedKeys);
-            IQueryable<BillToAddressField> queryable = this.Repository.GetTable().Where<BillToAddressField>((System.Linq.Expressions.Expression<Func<BillToAddressField, bool>>)(x => x.Id.Equals(key)));
+            IQueryable<BillToAddressField> queryable = this.Repository.GetTable().Where(x => x.Id.Equals(key));
             // Only the custom properties link is supported, matched case-insensitively. Any other
             // navigation property gets 501 and nothing is saved.
             if (string.Equals(navigationProperty, "customproperties", StringComparison.InvariantCultureIgnoreCase))
             {
                 if (!this.GetPropertyDefinition(nameof(BillToAddressField), nameof(BillToAddressField.CustomProperties)).CanEdit)
                 {
-                    return (IHttpActionResult)this.StatusCode(HttpStatusCode.Forbidden);
+                    return this.StatusCode(HttpStatusCode.Forbidden);
                 }
                 // Existing links are loaded so the Contains check below sees them.
-                BillToAddressField entity = queryable.Include<BillToAddressField, ICollection<CustomProperty>>((System.Linq.Expressions.Expression<Func<BillToAddressField, ICollection<CustomProperty>>>)(x => (ICollection<CustomProperty>)x.CustomProperties)).SingleOrDefault<BillToAddressField>();
+                BillToAddressField entity = queryable.Include(x => (ICollection<CustomProperty>)x.CustomProperties).SingleOrDefault();
                 if (entity == null)
                 {
-                    return (IHttpActionResult)this.NotFound();
+                    return this.NotFound();
                 }
                 // Keys with no matching custom property are skipped without error. Duplicate keys
                 // match a single row.
-                foreach (CustomProperty customProperty in this.UnitOfWork.GetRepository<CustomProperty>().GetTable().Where<CustomProperty>((System.Linq.Expressions.Expression<Func<CustomProperty, bool>>)(x => relatedKeys.Contains<Guid>(x.Id))))
+                foreach (CustomProperty customProperty in this.UnitOfWork.GetRepository<CustomProperty>().GetTable().Where(x => relatedKeys.Contains(x.Id)))
                 {
                     // Links already present are skipped, so repeating the same request adds
                     // nothing.
@@ -107,42 +107,42 @@ namespace Jalnotec.Admin.Controllers.OData
             }
             else
             {
-                return (IHttpActionResult)this.StatusCode(HttpStatusCode.NotImplemented);
+                return this.StatusCode(HttpStatusCode.NotImplemented);
             }
             // Saved first so PostCreateRef runs only after the new links are stored.
             this.UnitOfWork.Save();
             this.PostCreateRef(key, navigationProperty, relatedKeys);
-            return (IHttpActionResult)this.StatusCode(HttpStatusCode.NoContent);
+            return this.StatusCode(HttpStatusCode.NoContent);
         }
 
         public IHttpActionResult DeleteRef([FromODataUri] Guid key, string navigationProperty, [FromBody] IEnumerable<string> relatedKeyStrings)
         {
-            IEnumerable<Guid> relatedKeys = relatedKeyStrings.Select<string, Guid>(new Func<string, Guid>(Guid.Parse));
-            IQueryable<BillToAddressField> queryable = this.Repository.GetTable().Where<BillToAddressField>((System.Linq.Expressions.Expression<Func<BillToAddressField, bool>>)(x => x.Id.Equals(key)));
+            IEnumerable<Guid> relatedKeys = relatedKeyStrings.Select(new Func<string, Guid>(Guid.Parse));
+            IQueryable<BillToAddressField> queryable = this.Repository.GetTable().Where(x => x.Id.Equals(key));
             if (string.Equals(navigationProperty, "customproperties", StringComparison.InvariantCultureIgnoreCase))
             {
                 if (!this.GetPropertyDefinition(nameof(BillToAddressField), nameof(BillToAddressField.CustomProperties)).CanEdit)
                 {
-                    return (IHttpActionResult)this.StatusCode(HttpStatusCode.Forbidden);
+                    return this.StatusCode(HttpStatusCode.Forbidden);
                 }
-                BillToAddressField billToAddressField = queryable.Include<BillToAddressField, ICollection<CustomProperty>>((System.Linq.Expressions.Expression<Func<BillToAddressField, ICollection<CustomProperty>>>)(x => (ICollection<CustomProperty>)x.CustomProperties)).SingleOrDefault<BillToAddressField>();
+                BillToAddressField billToAddressField = queryable.Include(x => (ICollection<CustomProperty>)x.CustomProperties).SingleOrDefault();
                 if (billToAddressField == null)
                 {
-                    return (IHttpActionResult)this.NotFound();
+                    return this.NotFound();
                 }
                 // Matches are copied with ToList because removing from the collection while
                 // iterating it would throw. Keys not linked to this field are ignored.
-                foreach (CustomProperty customProperty in billToAddressField.CustomProperties.Where<CustomProperty>((Func<CustomProperty, bool>)(x => relatedKeys.Contains<Guid>(x.Id))).ToList<CustomProperty>())
+                foreach (CustomProperty customProperty in billToAddressField.CustomProperties.Where(x => relatedKeys.Contains(x.Id)).ToList())
                 {
                     billToAddressField.CustomProperties.Remove(customProperty);
                 }
             }
             else
             {
-                return (IHttpActionResult)this.StatusCode(HttpStatusCode.NotImplemented);
+                return this.StatusCode(HttpStatusCode.NotImplemented);
             }
             this.UnitOfWork.Save();
-            return (IHttpActionResult)this.StatusCode(HttpStatusCode.NoContent);
+            return this.StatusCode(HttpStatusCode.NoContent);
         }
 
         /// <summary>
@@ -170,16 +170,16 @@ namespace Jalnotec.Admin.Controllers.OData
             // locked for every field.
             if (entity.IsSystemField)
             {
-                if (delta.PropertyChanged<BillToAddressField>(nameof(BillToAddressField.IsRequired)))
+                if (delta.PropertyChanged(nameof(BillToAddressField.IsRequired)))
                 {
                     throw new HttpException((int)HttpStatusCode.Forbidden, "This field is required for the system to function. You cannot make it optional.");
                 }
-                if (delta.PropertyChanged<BillToAddressField>(nameof(BillToAddressField.IsVisible)))
+                if (delta.PropertyChanged(nameof(BillToAddressField.IsVisible)))
                 {
                     throw new HttpException((int)HttpStatusCode.Forbidden, "This field is required for the system to function. You cannot make it invisible.");
                 }
             }
-            if (delta.PropertyChanged<BillToAddressField>(nameof(BillToAddressField.FieldName)))
+            if (delta.PropertyChanged(nameof(BillToAddressField.FieldName)))
             {
                 throw new HttpException((int)HttpStatusCode.Forbidden, "The \"FieldName\" property is required for the system to function. You cannot modify it.");
             }
@@ -190,7 +190,7 @@ namespace Jalnotec.Admin.Controllers.OData
             // This applies only when the stored field needs a length and the patch touches
             // MaxFieldLength. Clearing the value gives 400, while a patch that leaves it out
             // passes.
-            if (entity.IsMaxFieldLengthRequired && delta.PropertyChanged<BillToAddressField>(nameof(BillToAddressField.MaxFieldLength)) && !delta.GetInstance().MaxFieldLength.HasValue)
+            if (entity.IsMaxFieldLengthRequired && delta.PropertyChanged(nameof(BillToAddressField.MaxFieldLength)) && !delta.GetInstance().MaxFieldLength.HasValue)
             {
                 throw new HttpException((int)HttpStatusCode.BadRequest, "The MaxFieldLength value is required for this field and must be a valid number.");
             }

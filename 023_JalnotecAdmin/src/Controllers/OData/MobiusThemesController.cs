@@ -45,13 +45,13 @@ namespace Jalnotec.Admin.Controllers.OData
             // to the entity.
             if (!this.GetPropertyDefinition(nameof(MobiusTheme), "CustomProperties").CanView)
             {
-                return (IHttpActionResult)this.StatusCode(HttpStatusCode.Forbidden);
+                return this.StatusCode(HttpStatusCode.Forbidden);
             }
 
             // Stays an IQueryable so the query options are applied in the database. An unknown key
             // yields an empty set, not 404.
-            IQueryable<CustomProperty> queryable = this.Repository.GetTable().Where<MobiusTheme>((o => o.Id == key)).SelectMany<MobiusTheme, CustomProperty>((o => o.CustomProperties));
-            return (IHttpActionResult)this.Ok<IQueryable<CustomProperty>>(queryable);
+            IQueryable<CustomProperty> queryable = this.Repository.GetTable().Where(o => o.Id == key).SelectMany(o => o.CustomProperties);
+            return this.Ok(queryable);
         }
 
         [SecureEnableQuery]
@@ -60,12 +60,12 @@ namespace Jalnotec.Admin.Controllers.OData
         {
             if (!this.GetPropertyDefinition(nameof(MobiusTheme), "CustomProperties").CanView)
             {
-                return (IHttpActionResult)this.StatusCode(HttpStatusCode.Forbidden);
+                return this.StatusCode(HttpStatusCode.Forbidden);
             }
 
             // Filtering through the parent's collection returns a property only when it is linked
             // to this theme. SingleResult marks the reply as one entity.
-            return (IHttpActionResult)this.Ok<SingleResult<CustomProperty>>(SingleResult.Create<CustomProperty>(this.Repository.GetTable().Where<MobiusTheme>((o => o.Id == key)).SelectMany<MobiusTheme, CustomProperty>((o => o.CustomProperties.Where<CustomProperty>((p => p.Id == custompropertyKey))))));
+            return this.Ok(SingleResult.Create(this.Repository.GetTable().Where(o => o.Id == key).SelectMany(o => o.CustomProperties.Where(p => p.Id == custompropertyKey))));
         }
 
         /// <summary>
@@ -77,28 +77,28 @@ namespace Jalnotec.Admin.Controllers.OData
         {
             // Lazy: each string is parsed with Guid.Parse only when the keys are enumerated. A
             // malformed one throws then, and a null body throws at once.
-            IEnumerable<Guid> relatedKeys = relatedKeyStrings.Select<string, Guid>((Func<string, Guid>)(x => Guid.Parse(x)));
+            IEnumerable<Guid> relatedKeys = relatedKeyStrings.Select(x => Guid.Parse(x));
             // Runs before the property name, edit right and theme are checked, so it also runs for
             // requests that end in 403, 404 or 501.
             this.PreCreateRef(key, navigationProperty, relatedKeys);
-            IQueryable<MobiusTheme> mobiusThemes = this.Repository.GetTable().Where<MobiusTheme>((x => x.Id.Equals(key)));
+            IQueryable<MobiusTheme> mobiusThemes = this.Repository.GetTable().Where(x => x.Id.Equals(key));
             // Matched case-insensitively. Any other navigation property returns 501 before
             // anything is saved.
             if (navigationProperty.ToLowerInvariant() == "customproperties")
             {
                 if (!this.GetPropertyDefinition(nameof(MobiusTheme), "CustomProperties").CanEdit)
                 {
-                    return (IHttpActionResult)this.StatusCode(HttpStatusCode.Forbidden);
+                    return this.StatusCode(HttpStatusCode.Forbidden);
                 }
 
                 // Loads the current links so the duplicate check below sees them all.
-                MobiusTheme entity = mobiusThemes.Include<MobiusTheme, ICollection<CustomProperty>>((x => x.CustomProperties)).SingleOrDefault<MobiusTheme>();
+                MobiusTheme entity = mobiusThemes.Include(x => x.CustomProperties).SingleOrDefault();
                 if (entity == null)
                 {
-                    return (IHttpActionResult)this.NotFound();
+                    return this.NotFound();
                 }
 
-                foreach (CustomProperty customProperty in this.UnitOfWork.GetRepository<CustomProperty>().GetTable().Where<CustomProperty>((x => relatedKeys.Contains<Guid>(x.Id))))
+                foreach (CustomProperty customProperty in this.UnitOfWork.GetRepository<CustomProperty>().GetTable().Where(x => relatedKeys.Contains(x.Id)))
                 {
                     // Skips properties already linked, so repeating a request adds nothing.
                     if (!entity.CustomProperties.Contains(customProperty))
@@ -109,13 +109,13 @@ namespace Jalnotec.Admin.Controllers.OData
             }
             else
             {
-                return (IHttpActionResult)this.StatusCode(HttpStatusCode.NotImplemented);
+                return this.StatusCode(HttpStatusCode.NotImplemented);
             }
 
             this.UnitOfWork.Save();
             // Runs only after the save went through.
             this.PostCreateRef(key, navigationProperty, relatedKeys);
-            return (IHttpActionResult)this.StatusCode(HttpStatusCode.NoContent);
+            return this.StatusCode(HttpStatusCode.NoContent);
         }
 
         /// <summary>
@@ -124,35 +124,35 @@ namespace Jalnotec.Admin.Controllers.OData
         /// </summary>
         public IHttpActionResult DeleteRef([FromODataUri] Guid key, string navigationProperty, [FromBody] IEnumerable<string> relatedKeyStrings)
         {
-            IEnumerable<Guid> relatedKeys = relatedKeyStrings.Select<string, Guid>((Func<string, Guid>)(x => Guid.Parse(x)));
-            IQueryable<MobiusTheme> mobiusThemes = this.Repository.GetTable().Where<MobiusTheme>((x => x.Id.Equals(key)));
+            IEnumerable<Guid> relatedKeys = relatedKeyStrings.Select(x => Guid.Parse(x));
+            IQueryable<MobiusTheme> mobiusThemes = this.Repository.GetTable().Where(x => x.Id.Equals(key));
             if (navigationProperty.ToLowerInvariant() == "customproperties")
             {
                 if (!this.GetPropertyDefinition(nameof(MobiusTheme), "CustomProperties").CanEdit)
                 {
-                    return (IHttpActionResult)this.StatusCode(HttpStatusCode.Forbidden);
+                    return this.StatusCode(HttpStatusCode.Forbidden);
                 }
 
-                MobiusTheme entity = mobiusThemes.Include<MobiusTheme, ICollection<CustomProperty>>((x => x.CustomProperties)).SingleOrDefault<MobiusTheme>();
+                MobiusTheme entity = mobiusThemes.Include(x => x.CustomProperties).SingleOrDefault();
                 if (entity == null)
                 {
-                    return (IHttpActionResult)this.NotFound();
+                    return this.NotFound();
                 }
 
                 // ToList copies the matches first, because removing from the collection while
                 // enumerating it would throw.
-                foreach (CustomProperty customProperty in ((IEnumerable<CustomProperty>)entity.CustomProperties).Where<CustomProperty>((Func<CustomProperty, bool>)(x => relatedKeys.Contains<Guid>(x.Id))).ToList<CustomProperty>())
+                foreach (CustomProperty customProperty in entity.CustomProperties.Where(x => relatedKeys.Contains(x.Id)).ToList())
                 {
                     entity.CustomProperties.Remove(customProperty);
                 }
             }
             else
             {
-                return (IHttpActionResult)this.StatusCode(HttpStatusCode.NotImplemented);
+                return this.StatusCode(HttpStatusCode.NotImplemented);
             }
 
             this.UnitOfWork.Save();
-            return (IHttpActionResult)this.StatusCode(HttpStatusCode.NoContent);
+            return this.StatusCode(HttpStatusCode.NoContent);
         }
     }
 }
