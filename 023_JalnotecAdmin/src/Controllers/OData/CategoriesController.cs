@@ -74,7 +74,7 @@ namespace Jalnotec.Admin.Controllers.OData
 
             // Filters to the parent key and then flattens its collection. An unknown key gives an
             // empty result, not 404.
-            IQueryable<AttributeValue> value = ((IQueryable<Category>)this.Repository.GetTable()).Where(o => o.Id == key).SelectMany(o => o.AttributeValues);
+            IQueryable<AttributeValue> value = this.Repository.GetTable().Where(o => o.Id == key).SelectMany(o => o.AttributeValues);
             // A null filter or All returns archived and unarchived rows together. Archived
             // receives true only for ArchiveFilter.Archived, and false for every other value.
             if (archiveFilter != null && archiveFilter != ArchiveFilter.All)
@@ -101,7 +101,7 @@ namespace Jalnotec.Admin.Controllers.OData
 
             // Both keys must match, so a child that exists but is not linked to this category
             // yields no element. SingleResult then makes OData answer 404.
-            return this.Ok(SingleResult.Create(((IQueryable<Category>)this.Repository.GetTable()).Where(o => o.Id == key).SelectMany(o => o.AttributeValues.Where(p => p.Id == attributevalueKey))));
+            return this.Ok(SingleResult.Create(this.Repository.GetTable().Where(o => o.Id == key).SelectMany(o => o.AttributeValues.Where(p => p.Id == attributevalueKey))));
         }
 
         /// <summary>
@@ -122,7 +122,7 @@ namespace Jalnotec.Admin.Controllers.OData
                 return this.BadRequest(ODataMaxNodeCountLimit.ExceededMessage);
             }
 
-            IQueryable<CategoryAttributeType> value = ((IQueryable<Category>)this.Repository.GetTable()).Where(o => o.Id == key).SelectMany(o => o.CategoryAttributeTypes);
+            IQueryable<CategoryAttributeType> value = this.Repository.GetTable().Where(o => o.Id == key).SelectMany(o => o.CategoryAttributeTypes);
             if (archiveFilter != null && archiveFilter != ArchiveFilter.All)
             {
                 value = value.Archived(archiveFilter == ArchiveFilter.Archived);
@@ -145,7 +145,7 @@ namespace Jalnotec.Admin.Controllers.OData
                 return this.StatusCode(HttpStatusCode.Forbidden);
             }
 
-            return this.Ok(SingleResult.Create(((IQueryable<Category>)this.Repository.GetTable()).Where(o => o.Id == key).SelectMany(o => o.CategoryAttributeTypes.Where(p => p.Id == categoryattributetypeKey))));
+            return this.Ok(SingleResult.Create(this.Repository.GetTable().Where(o => o.Id == key).SelectMany(o => o.CategoryAttributeTypes.Where(p => p.Id == categoryattributetypeKey))));
         }
 
         /// <summary>
@@ -161,7 +161,7 @@ namespace Jalnotec.Admin.Controllers.OData
                 return this.StatusCode(HttpStatusCode.Forbidden);
             }
 
-            IQueryable<Product> value = ((IQueryable<Category>)this.Repository.GetTable()).Where(o => o.Id == key).SelectMany(o => o.Products);
+            IQueryable<Product> value = this.Repository.GetTable().Where(o => o.Id == key).SelectMany(o => o.Products);
             if (archiveFilter != null && archiveFilter != ArchiveFilter.All)
             {
                 value = value.Archived(archiveFilter == ArchiveFilter.Archived);
@@ -184,7 +184,7 @@ namespace Jalnotec.Admin.Controllers.OData
                 return this.StatusCode(HttpStatusCode.Forbidden);
             }
 
-            return this.Ok(SingleResult.Create(((IQueryable<Category>)this.Repository.GetTable()).Where(o => o.Id == key).SelectMany(o => o.Products.Where(p => p.Id == productKey))));
+            return this.Ok(SingleResult.Create(this.Repository.GetTable().Where(o => o.Id == key).SelectMany(o => o.Products.Where(p => p.Id == productKey))));
         }
 
         /// <summary>
@@ -239,7 +239,7 @@ namespace Jalnotec.Admin.Controllers.OData
                 return this.StatusCode(HttpStatusCode.Forbidden);
             }
 
-            var value = ((IQueryable<Category>)this.Repository.GetTable()).Where(o => o.Id == key).SelectMany(o => o.Dealers);
+            var value = this.Repository.GetTable().Where(o => o.Id == key).SelectMany(o => o.Dealers);
 
             return this.Ok(value);
         }
@@ -258,7 +258,7 @@ namespace Jalnotec.Admin.Controllers.OData
                 return this.StatusCode(HttpStatusCode.Forbidden);
             }
 
-            return this.Ok(SingleResult.Create(((IQueryable<Category>)this.Repository.GetTable()).Where(o => o.Id == key).SelectMany(o => o.Dealers.Where(p => p.Id == dealerKey))));
+            return this.Ok(SingleResult.Create(this.Repository.GetTable().Where(o => o.Id == key).SelectMany(o => o.Dealers.Where(p => p.Id == dealerKey))));
         }
 
         /// <summary>
@@ -274,7 +274,7 @@ namespace Jalnotec.Admin.Controllers.OData
                 return this.StatusCode(HttpStatusCode.Forbidden);
             }
 
-            var value = ((IQueryable<Category>)this.Repository.GetTable()).Where(o => o.Id == key).SelectMany(o => o.Documents);
+            var value = this.Repository.GetTable().Where(o => o.Id == key).SelectMany(o => o.Documents);
 
             return this.Ok(value);
         }
@@ -293,7 +293,7 @@ namespace Jalnotec.Admin.Controllers.OData
                 return this.StatusCode(HttpStatusCode.Forbidden);
             }
 
-            return this.Ok(SingleResult.Create(((IQueryable<Category>)this.Repository.GetTable()).Where(o => o.Id == key).SelectMany(o => o.Documents.Where(p => p.Id == documentKey))));
+            return this.Ok(SingleResult.Create(this.Repository.GetTable().Where(o => o.Id == key).SelectMany(o => o.Documents.Where(p => p.Id == documentKey))));
         }
 
         /// <summary>
@@ -309,7 +309,7 @@ namespace Jalnotec.Admin.Controllers.OData
                 return this.StatusCode(HttpStatusCode.Forbidden);
             }
 
-            IQueryable<Persona> value = ((IQueryable<Category>)this.Repository.GetTable()).Where(o => o.Id == key).SelectMany(o => o.Personas);
+            IQueryable<Persona> value = this.Repository.GetTable().Where(o => o.Id == key).SelectMany(o => o.Personas);
             if (archiveFilter != null && archiveFilter != ArchiveFilter.All)
             {
                 value = value.Archived(archiveFilter == ArchiveFilter.Archived);
@@ -332,7 +332,7 @@ namespace Jalnotec.Admin.Controllers.OData
                 return this.StatusCode(HttpStatusCode.Forbidden);
             }
 
-            return this.Ok(SingleResult.Create(((IQueryable<Category>)this.Repository.GetTable()).Where(o => o.Id == key).SelectMany(o => o.Personas.Where(p => p.Id == personaKey))));
+            return this.Ok(SingleResult.Create(this.Repository.GetTable().Where(o => o.Id == key).SelectMany(o => o.Personas.Where(p => p.Id == personaKey))));
         }
 
         /// <summary>
@@ -348,7 +348,7 @@ namespace Jalnotec.Admin.Controllers.OData
                 return this.StatusCode(HttpStatusCode.Forbidden);
             }
 
-            IQueryable<Specification> value = ((IQueryable<Category>)this.Repository.GetTable()).Where(o => o.Id == key).SelectMany(o => o.Specifications);
+            IQueryable<Specification> value = this.Repository.GetTable().Where(o => o.Id == key).SelectMany(o => o.Specifications);
             if (archiveFilter != null && archiveFilter != ArchiveFilter.All)
             {
                 value = value.Archived(archiveFilter == ArchiveFilter.Archived);
@@ -371,7 +371,7 @@ namespace Jalnotec.Admin.Controllers.OData
                 return this.StatusCode(HttpStatusCode.Forbidden);
             }
 
-            return this.Ok(SingleResult.Create(((IQueryable<Category>)this.Repository.GetTable()).Where(o => o.Id == key).SelectMany(o => o.Specifications.Where(p => p.Id == specificationKey))));
+            return this.Ok(SingleResult.Create(this.Repository.GetTable().Where(o => o.Id == key).SelectMany(o => o.Specifications.Where(p => p.Id == specificationKey))));
         }
 
         /// <summary>
@@ -387,7 +387,7 @@ namespace Jalnotec.Admin.Controllers.OData
                 return this.StatusCode(HttpStatusCode.Forbidden);
             }
 
-            IQueryable<TaxExemption> value = ((IQueryable<Category>)this.Repository.GetTable()).Where(o => o.Id == key).SelectMany(o => o.TaxExemptions);
+            IQueryable<TaxExemption> value = this.Repository.GetTable().Where(o => o.Id == key).SelectMany(o => o.TaxExemptions);
             if (archiveFilter != null && archiveFilter != ArchiveFilter.All)
             {
                 value = value.Archived(archiveFilter == ArchiveFilter.Archived);
@@ -410,7 +410,7 @@ namespace Jalnotec.Admin.Controllers.OData
                 return this.StatusCode(HttpStatusCode.Forbidden);
             }
 
-            return this.Ok(SingleResult.Create(((IQueryable<Category>)this.Repository.GetTable()).Where(o => o.Id == key).SelectMany(o => o.TaxExemptions.Where(p => p.Id == taxexemptionKey))));
+            return this.Ok(SingleResult.Create(this.Repository.GetTable().Where(o => o.Id == key).SelectMany(o => o.TaxExemptions.Where(p => p.Id == taxexemptionKey))));
         }
 
         /// <summary>
@@ -426,7 +426,7 @@ namespace Jalnotec.Admin.Controllers.OData
                 return this.StatusCode(HttpStatusCode.Forbidden);
             }
 
-            IQueryable<Category> value = ((IQueryable<Category>)this.Repository.GetTable()).Where(o => o.Id == key).SelectMany(o => o.SubCategories);
+            IQueryable<Category> value = this.Repository.GetTable().Where(o => o.Id == key).SelectMany(o => o.SubCategories);
             if (archiveFilter != null && archiveFilter != ArchiveFilter.All)
             {
                 value = value.Archived(archiveFilter == ArchiveFilter.Archived);
@@ -449,7 +449,7 @@ namespace Jalnotec.Admin.Controllers.OData
                 return this.StatusCode(HttpStatusCode.Forbidden);
             }
 
-            return this.Ok(SingleResult.Create(((IQueryable<Category>)this.Repository.GetTable()).Where(o => o.Id == key).SelectMany(o => o.SubCategories.Where(p => p.Id == categoryKey))));
+            return this.Ok(SingleResult.Create(this.Repository.GetTable().Where(o => o.Id == key).SelectMany(o => o.SubCategories.Where(p => p.Id == categoryKey))));
         }
 
         /// <summary>
@@ -465,7 +465,7 @@ namespace Jalnotec.Admin.Controllers.OData
                 return this.StatusCode(HttpStatusCode.Forbidden);
             }
 
-            var value = ((IQueryable<Category>)this.Repository.GetTable()).Where(o => o.Id == key).SelectMany(o => o.CustomProperties);
+            var value = this.Repository.GetTable().Where(o => o.Id == key).SelectMany(o => o.CustomProperties);
 
             return this.Ok(value);
         }
@@ -484,7 +484,7 @@ namespace Jalnotec.Admin.Controllers.OData
                 return this.StatusCode(HttpStatusCode.Forbidden);
             }
 
-            return this.Ok(SingleResult.Create(((IQueryable<Category>)this.Repository.GetTable()).Where(o => o.Id == key).SelectMany(o => o.CustomProperties.Where(p => p.Id == custompropertyKey))));
+            return this.Ok(SingleResult.Create(this.Repository.GetTable().Where(o => o.Id == key).SelectMany(o => o.CustomProperties.Where(p => p.Id == custompropertyKey))));
         }
 
         /// <summary>
