@@ -70,7 +70,7 @@ namespace Jalnotec.Admin.Controllers.OData
             // Parsing is lazy, so a malformed key throws only when relatedKeys is enumerated. A
             // null body throws here.
             IEnumerable<Guid> relatedKeys = relatedKeyStrings.Select(Guid.Parse);
-            PreCreateRef((Guid) key, navigationProperty, relatedKeys);
+            PreCreateRef(key, navigationProperty, relatedKeys);
 
             var singleResult = Repository.GetTable().Where(x => x.Id.Equals(key));
 
@@ -108,7 +108,7 @@ namespace Jalnotec.Admin.Controllers.OData
 
             UnitOfWork.Save();
             // This runs only after Save succeeds.
-            PostCreateRef((Guid) key, navigationProperty, relatedKeys);
+            PostCreateRef(key, navigationProperty, relatedKeys);
             return StatusCode(HttpStatusCode.NoContent);
         }
 
