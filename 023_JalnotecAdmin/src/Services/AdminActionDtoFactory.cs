@@ -71,7 +71,7 @@ namespace Jalnotec.Admin.Services
             {
                 // With several matching roles, the lowest underlying enum value wins. For example,
                 // roles parsing to values 1 and 3 give 1. Unparseable entries count as Custom.
-                return adminActionConfiguration.ActionPermissions.Where(o => roles.Contains(o.RoleName)).Select(o => this.ParseAdminActionPermission(o.PermissionType)).OrderBy(o => o).First<AdminActionPermissionType>();
+                return adminActionConfiguration.ActionPermissions.Where(o => roles.Contains(o.RoleName)).Select(o => this.ParseAdminActionPermission(o.PermissionType)).OrderBy(o => o).First();
             }
             
             // Non-editable entities get Custom unless a role permission matched above.

@@ -39,7 +39,7 @@ namespace Jalnotec.Admin.StartupTasks
             }
 
             Type entityBaseType = typeof(EntityBase);
-            foreach (Type type in assemblyProvider.ExtensionsAssembly.GetTypesWithLoaderExceptions().Where<Type>(o => entityBaseType.IsAssignableFrom(o) && !o.IsAbstract))
+            foreach (Type type in assemblyProvider.ExtensionsAssembly.GetTypesWithLoaderExceptions().Where(o => entityBaseType.IsAssignableFrom(o) && !o.IsAbstract))
             {
                 string entityName = type.Name;
                 // Any existing definition with the same name aborts the whole task with
