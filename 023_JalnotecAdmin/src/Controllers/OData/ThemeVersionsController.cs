@@ -111,7 +111,7 @@ namespace Jalnotec.Admin.Controllers.OData
                     // The collection is expanded so the Contains check compares against the links
                     // already stored, and the same resource is never linked twice.
                     entity = objects.Expand(x => x.ThemeVersionResources).SingleOrDefault();
-                    if ((object)entity == null)
+                    if (entity == null)
                     {
                         return this.NotFound();
                     }
@@ -135,7 +135,7 @@ namespace Jalnotec.Admin.Controllers.OData
                     }
 
                     entity = objects.Expand(x => x.CustomProperties).SingleOrDefault();
-                    if ((object)entity == null)
+                    if (entity == null)
                     {
                         return this.NotFound();
                     }
@@ -175,7 +175,7 @@ namespace Jalnotec.Admin.Controllers.OData
                     }
 
                     entity = objects.Expand(x => x.ThemeVersionResources).SingleOrDefault();
-                    if ((object)entity == null)
+                    if (entity == null)
                     {
                         return this.NotFound();
                     }
@@ -197,7 +197,7 @@ namespace Jalnotec.Admin.Controllers.OData
                     }
 
                     entity = objects.Expand(x => x.CustomProperties).SingleOrDefault();
-                    if ((object)entity == null)
+                    if (entity == null)
                     {
                         return this.NotFound();
                     }
@@ -248,7 +248,7 @@ namespace Jalnotec.Admin.Controllers.OData
 
             // Takes the newest published version by CreatedOn, not by version number.
             var lastPublishedVersion = this.Repository.GetTable().Where(o => o.PublishedOn.HasValue && o.ThemeId == theme.Id).OrderByDescending(o => o.CreatedOn).FirstOrDefault();
-            if ((object)lastPublishedVersion != null)
+            if (lastPublishedVersion != null)
             {
                 // A theme with no published version keeps its last edited version number.
                 // Version is stored as a string and must parse as an integer, e.g. "7" gives 7; any
