@@ -85,7 +85,7 @@ namespace Jalnotec.Catalog.Services.Handlers
 					bool? customerProductInclude = this.CategoryHelper.Value.GetCustomerProductInclude(unitOfWork);
 					// Subcategories with no products the current customer may see are dropped,
 					// then the rest are sorted by sort order and then by name.
-					result.SubCategories = Enumerable.ToList<Category>(Enumerable.ThenBy<Category, string>(Enumerable.OrderBy<Category, int>(Enumerable.Where<Category>(this.CategoryRepository.GetActiveSubCategories(result.Category.Id).ToList<Category>(), c => this.CategoryHelper.Value.CategoryProductCount(unitOfWork, currentWebsite.Id, c.Id, customerProductInclude) != 0), o => o.SortOrder), o => o.Name)).AsReadOnly();
+					result.SubCategories = Enumerable.ToList(Enumerable.ThenBy(Enumerable.OrderBy(Enumerable.Where(this.CategoryRepository.GetActiveSubCategories(result.Category.Id).ToList(), c => this.CategoryHelper.Value.CategoryProductCount(unitOfWork, currentWebsite.Id, c.Id, customerProductInclude) != 0), o => o.SortOrder), o => o.Name)).AsReadOnly();
 				}
 				this.GenerateCanonicalPath(unitOfWork, result);
 				this.CheckIfRedirectIsNeeded(requestPath, result);
@@ -174,7 +174,7 @@ namespace Jalnotec.Catalog.Services.Handlers
 
 		protected virtual Category GetActiveBaseCategoryByName(Guid websiteId, string name)
 		{
-			return Queryable.FirstOrDefault<Category>(this.CategoryRepository.GetActiveBaseCategories(websiteId), c => c.Name.Equals(name, StringComparison.OrdinalIgnoreCase));
+			return Queryable.FirstOrDefault(this.CategoryRepository.GetActiveBaseCategories(websiteId), c => c.Name.Equals(name, StringComparison.OrdinalIgnoreCase));
 		}
 
 		protected virtual Category GetActiveSubCategoryByUrlSegment(Category category, string urlSegment)
@@ -184,7 +184,7 @@ namespace Jalnotec.Catalog.Services.Handlers
 
 		protected virtual Category GetActiveSubCategoryByName(Category category, string name)
 		{
-			return Queryable.FirstOrDefault<Category>(this.CategoryRepository.GetActiveSubCategories(category.Id), sc => sc.Name.Equals(name, StringComparison.OrdinalIgnoreCase));
+			return Queryable.FirstOrDefault(this.CategoryRepository.GetActiveSubCategories(category.Id), sc => sc.Name.Equals(name, StringComparison.OrdinalIgnoreCase));
 		}
 
 		protected virtual Category GetCategoryByUrlSegment(IQueryable<Category> categories, string urlSegment)
@@ -215,7 +215,7 @@ namespace Jalnotec.Catalog.Services.Handlers
 		{
 			// This name comparison is exact, unlike the category name fallbacks, which ignore
 			// case.
-			return Queryable.FirstOrDefault<Product>(((IRepository<Product>)this.ProductRepository).GetTable(), s => s.Name == name);
+			return Queryable.FirstOrDefault(((IRepository<Product>)this.ProductRepository).GetTable(), s => s.Name == name);
 		}
 
 		protected virtual void ParseCategoryProductData(IUnitOfWork unitOfWork, Guid websiteId, GetCategoryByPathResult result, Queue<string> categoryProductQueue, string categoryProductPath)
@@ -274,7 +274,7 @@ namespace Jalnotec.Catalog.Services.Handlers
 				// The product must already be active, not yet deactivated, and linked to at least
 				// one category active on this website; failing any of these reports an invalid
 				// route rather than a restriction.
-				if (!(result.Product.ActivateOn <= DateTimeProvider.Current.Now && (!result.Product.DeactivateOn.HasValue || !(result.Product.DeactivateOn.Value < DateTimeProvider.Current.Now)) && Enumerable.Any<Category>(result.Product.Categories, m => this.CategoryUtilities.Value.CheckActiveCategory(m.Id, websiteCategories))))
+				if (!(result.Product.ActivateOn <= DateTimeProvider.Current.Now && (!result.Product.DeactivateOn.HasValue || !(result.Product.DeactivateOn.Value < DateTimeProvider.Current.Now)) && Enumerable.Any(result.Product.Categories, m => this.CategoryUtilities.Value.CheckActiveCategory(m.Id, websiteCategories))))
 					throw new GetCategoryByPathHandler.RouteExeception("Invalid Route: " + categoryProductPath);
 				Guid productId = result.Product.Id;
 				// Visibility is checked against the style parent when one exists, so a style child
@@ -357,7 +357,7 @@ namespace Jalnotec.Catalog.Services.Handlers
 		{
 			// Combines every category in the helper's dictionary with this website's active base
 			// categories; this list is what category activity checks are run against.
-			return Enumerable.Concat<Category>(Enumerable.SelectMany<KeyValuePair<Guid, List<Category>>, Category>(this.CategoryHelper.Value.GetCategoryDictionary(unitOfWork), o => o.Value), this.CategoryRepository.GetActiveBaseCategories(SiteContext.Current.WebsiteDto.Id)).ToList();
+			return Enumerable.Concat(Enumerable.SelectMany(this.CategoryHelper.Value.GetCategoryDictionary(unitOfWork), o => o.Value), this.CategoryRepository.GetActiveBaseCategories(SiteContext.Current.WebsiteDto.Id)).ToList();
 		}
 
 		protected virtual void AddProductToBreadCrumb(Product product, ICollection<NavLinkDto> breadCrumb)
