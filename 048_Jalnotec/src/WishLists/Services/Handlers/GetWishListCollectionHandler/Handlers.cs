@@ -148,7 +148,7 @@ namespace Jalnotec.WishLists.Services.Handlers.AddWishListTagCollectionHandler
                 var userProfileWishListTagRepository = unitOfWork.GetRepository<UserProfileWishListTag>();
                 // Existing tags are keyed case-insensitively, so "Urgent" and "urgent" resolve to
                 // the same tag and no duplicate row is inserted.
-                var tagsByName = userProfileWishListTagRepository.GetTableAsNoTracking().Where<UserProfileWishListTag>(o => o.WishListId == parameter.WishListId && o.UserProfileId == userProfileDto.Id).ToDictionary<UserProfileWishListTag, string>(o => o.Tag, StringComparer.OrdinalIgnoreCase);
+                var tagsByName = userProfileWishListTagRepository.GetTableAsNoTracking().Where(o => o.WishListId == parameter.WishListId && o.UserProfileId == userProfileDto.Id).ToDictionary(o => o.Tag, StringComparer.OrdinalIgnoreCase);
                 foreach (var addWishListTagParameter in parameter.AddWishListTagParameterCollection)
                 {
                     // Blank tags are skipped without error.
@@ -266,7 +266,7 @@ namespace Jalnotec.WishLists.Services.Handlers.AddWishListLineHandler
             var repository = unitOfWork.GetRepository<WishListProduct>();
             // A line is matched on list, product and unit of measure together, so the same product
             // in another unit becomes a separate line.
-            var wishListProduct = repository.GetTable().FirstOrDefault<WishListProduct>(o => o.WishListId == parameter.WishListId && o.ProductId.Equals(result.ProductDto.Id) && o.UnitOfMeasure == parameter.UnitOfMeasure);
+            var wishListProduct = repository.GetTable().FirstOrDefault(o => o.WishListId == parameter.WishListId && o.ProductId.Equals(result.ProductDto.Id) && o.UnitOfMeasure == parameter.UnitOfMeasure);
             // A missing quantity defaults to 1.
             var qtyOrdered = parameter.Qty ?? 1M;
             if (wishListProduct == null)
@@ -280,7 +280,7 @@ namespace Jalnotec.WishLists.Services.Handlers.AddWishListLineHandler
                 wishListProduct.CreatedByUserProfileId = id;
                 // Max over a nullable projection yields null for an empty list, so the first line
                 // gets sort order 1 and each later line the current maximum plus 1.
-                int? maxSortOrder = repository.GetTable().Where<WishListProduct>(o => o.WishListId == parameter.WishListId).Select<WishListProduct, int?>(i => i.SortOrder).Max();
+                int? maxSortOrder = repository.GetTable().Where(o => o.WishListId == parameter.WishListId).Select<WishListProduct, int?>(i => i.SortOrder).Max();
                 wishListProduct.SortOrder = (maxSortOrder ?? 0) + 1;
                 repository.Insert(wishListProduct);
             }
@@ -325,7 +325,7 @@ namespace Jalnotec.WishLists.Services.Handlers.AddWishListLineHandler
                 return CreateErrorServiceResult(result, getWishListLineResultsResult.SubCode, getWishListLineResultsResult.Message);
             // Only one line was passed in, so the first result is the result for that line, or
             // null if none came back.
-            result.GetWishListLineResult = getWishListLineResultsResult.GetWishListLineResults.FirstOrDefault<GetWishListLineResult>();
+            result.GetWishListLineResult = getWishListLineResultsResult.GetWishListLineResults.FirstOrDefault();
             return NextHandler.Execute(unitOfWork, parameter, result);
         }
     }
@@ -407,7 +407,7 @@ namespace Jalnotec.WishLists.Services.Handlers.AddWishListLineCollectionHandler
             {
                 // ToArray runs the rules engine once here, so the later filtering and projection
                 // do not evaluate it again.
-                sourceLines = dynamicWishListRulesEngine.Prepare(wishListResult.WishList).ToArray().Select<Product, WishListProduct>(o => new WishListProduct
+                sourceLines = dynamicWishListRulesEngine.Prepare(wishListResult.WishList).ToArray().Select(o => new WishListProduct
                 {
                     Id = o.Id,
                     ProductId = o.Id,
@@ -424,11 +424,11 @@ namespace Jalnotec.WishLists.Services.Handlers.AddWishListLineCollectionHandler
                 IRepository<WishListProduct> repository = unitOfWork.GetRepository<WishListProduct>();
                 // This query stays deferred and untracked; it runs only when
                 // CopyFromWishListLineCollection is enumerated by a later handler.
-                sourceLines = repository.GetTableAsNoTracking().Where<WishListProduct>(o => o.WishListId == parameter.CopyFromWishListId);
+                sourceLines = repository.GetTableAsNoTracking().Where(o => o.WishListId == parameter.CopyFromWishListId);
             }
             // Only lines whose product is active and visible are copied; the result is a lazy
             // sequence, so each enumeration reruns the filters and the quantity lookup.
-            result.CopyFromWishListLineCollection = sourceLines.Where<WishListProduct>(o => productUtilities.Value.IsActive(o.Product)).Where<WishListProduct>(o => productUtilities.Value.IsVisible(o.Product, true)).Select<WishListProduct, AddWishListLineParameter>(o =>
+            result.CopyFromWishListLineCollection = sourceLines.Where(o => productUtilities.Value.IsActive(o.Product)).Where(o => productUtilities.Value.IsVisible(o.Product, true)).Select(o =>
             {
                 // Overridden quantities are keyed by the source line id as a string; for a dynamic
                 // list that id is the product id.
