@@ -141,7 +141,7 @@ namespace Jalnotec.Catalog.Services.V2.Dtos.Product
     {
       // The translation rows for the product are looked up by its id. If there is no entry, this
       // is null, and GetTranslation is then given a null collection.
-      ICollection<TranslationProperty> collection = translationPropertyDictionary.NullableGetValueOrDefault<Guid, ICollection<TranslationProperty>>(product.Id);
+      ICollection<TranslationProperty> collection = translationPropertyDictionary.NullableGetValueOrDefault(product.Id);
       DateTimeOffset? deactivateOn = product.DeactivateOn;
       // A product is active from ActivateOn (inclusive) until DeactivateOn (exclusive), and a
       // missing DeactivateOn means it never ends. For example, with ActivateOn at 09:00 and
@@ -153,8 +153,8 @@ namespace Jalnotec.Catalog.Services.V2.Dtos.Product
       // When there is no customer product, the customer fields become empty strings, never null.
       this.CustomerProductNumber = customerProduct?.Name ?? string.Empty;
       this.CustomerUnitOfMeasure = customerProduct?.UnitOfMeasure ?? string.Empty;
-      this.ProductTitle = GetProductDataUtilities.GetTranslation<Product>(collection, product, o => o.ShortDescription);
-      this.UrlSegment = GetProductDataUtilities.GetTranslation<Product>(collection, product, o => o.UrlSegment);
+      this.ProductTitle = GetProductDataUtilities.GetTranslation(collection, product, o => o.ShortDescription);
+      this.UrlSegment = GetProductDataUtilities.GetTranslation(collection, product, o => o.UrlSegment);
       // The canonical URL uses the product's own UrlSegment, not the translated one set on the
       // line above, so it stays the same across languages.
       this.CanonicalUrl = catalogPathBuilder.MakeCanonicalProductUrlPath(product.UrlSegment, siteContext);
@@ -175,10 +175,10 @@ namespace Jalnotec.Catalog.Services.V2.Dtos.Product
       {
         // Image paths are translated through the image's own id, so each language can point to a
         // different file.
-        ICollection<TranslationProperty> translationProperties = translationPropertyDictionary.NullableGetValueOrDefault<Guid, ICollection<TranslationProperty>>(productImage.Id);
-        this.SmallImagePath = GetProductDataUtilities.GetTranslation<ProductImage>(translationProperties, productImage, o => o.SmallImagePath) ?? string.Empty;
-        this.MediumImagePath = GetProductDataUtilities.GetTranslation<ProductImage>(translationProperties, productImage, o => o.MediumImagePath) ?? string.Empty;
-        this.LargeImagePath = GetProductDataUtilities.GetTranslation<ProductImage>(translationProperties, productImage, o => o.LargeImagePath) ?? string.Empty;
+        ICollection<TranslationProperty> translationProperties = translationPropertyDictionary.NullableGetValueOrDefault(productImage.Id);
+        this.SmallImagePath = GetProductDataUtilities.GetTranslation(translationProperties, productImage, o => o.SmallImagePath) ?? string.Empty;
+        this.MediumImagePath = GetProductDataUtilities.GetTranslation(translationProperties, productImage, o => o.MediumImagePath) ?? string.Empty;
+        this.LargeImagePath = GetProductDataUtilities.GetTranslation(translationProperties, productImage, o => o.LargeImagePath) ?? string.Empty;
       }
       else
       {
@@ -198,30 +198,30 @@ namespace Jalnotec.Catalog.Services.V2.Dtos.Product
       this.IsVariantParent = product.StyleClassId.HasValue;
       this.VariantTypeId = product.StyleClassId;
       this.DefaultChildProductId = product.DefaultChildProductId;
-      this.SalePriceLabel = GetProductDataUtilities.GetTranslation<Product>(collection, product, o => o.SalePriceLabel);
+      this.SalePriceLabel = GetProductDataUtilities.GetTranslation(collection, product, o => o.SalePriceLabel);
       this.CantBuy = product.CantBuy;
       // A fixed configuration takes priority over IsConfigured. A product that has both flags set
       // reports "Fixed".
       this.ConfigurationType = product.IsFixedConfiguration ? "Fixed" : (product.IsConfigured ? "Standard" : "None");
       // A null unit list gives an empty array, so SearchUnitOfMeasures is never null from this
       // constructor.
-      this.SearchUnitOfMeasures = productUnitOfMeasures?.Select<ProductUnitOfMeasure, SearchUnitOfMeasureDto>(o => new SearchUnitOfMeasureDto(o, translationLocalizer)).ToArray<SearchUnitOfMeasureDto>() ?? Array.Empty<SearchUnitOfMeasureDto>();
+      this.SearchUnitOfMeasures = productUnitOfMeasures?.Select(o => new SearchUnitOfMeasureDto(o, translationLocalizer)).ToArray() ?? Array.Empty<SearchUnitOfMeasureDto>();
       // Both the brand id and the loaded brand are needed. An id whose brand was not loaded leaves
       // Brand null.
       if (product.BrandId.HasValue && brand != null)
       {
         // Brand translations are keyed by product.BrandId, the same id the brand was loaded by.
-        ICollection<TranslationProperty> translationProperties = translationPropertyDictionary.NullableGetValueOrDefault<Guid, ICollection<TranslationProperty>>(product.BrandId);
+        ICollection<TranslationProperty> translationProperties = translationPropertyDictionary.NullableGetValueOrDefault(product.BrandId);
         // The translated segment is kept in a local variable because it is used both as UrlSegment
         // and to build DetailPagePath.
-        string urlSegment = GetProductDataUtilities.GetTranslation<Brand>(translationProperties, brand, o => o.UrlSegment);
+        string urlSegment = GetProductDataUtilities.GetTranslation(translationProperties, brand, o => o.UrlSegment);
         this.Brand = new BrandDto {
           Id = brand.Id,
-          Name = GetProductDataUtilities.GetTranslation<Brand>(translationProperties, brand, o => o.Name),
+          Name = GetProductDataUtilities.GetTranslation(translationProperties, brand, o => o.Name),
           UrlSegment = urlSegment,
           LogoSmallImagePath = brand.LogoSmallImagePath,
           LogoLargeImagePath = brand.LogoLargeImagePath,
-          LogoImageAltText = GetProductDataUtilities.GetTranslation<Brand>(translationProperties, brand, o => o.LogoAltText),
+          LogoImageAltText = GetProductDataUtilities.GetTranslation(translationProperties, brand, o => o.LogoAltText),
           DetailPagePath = product.IndexStatus == 1 ? null : catalogPathBuilder.MakeBrandDetailUrlPath(urlSegment)
         };
       }
@@ -229,7 +229,7 @@ namespace Jalnotec.Catalog.Services.V2.Dtos.Product
       if (!product.ProductLineId.HasValue || productLine == null)
         return;
       // Product line translations are keyed by the line's own id.
-      this.ProductLine = new ProductLineDto(productLine, translationPropertyDictionary.NullableGetValueOrDefault<Guid, ICollection<TranslationProperty>>(productLine.Id));
+      this.ProductLine = new ProductLineDto(productLine, translationPropertyDictionary.NullableGetValueOrDefault(productLine.Id));
     }
 
     /// <summary>Gets or sets the id.</summary>

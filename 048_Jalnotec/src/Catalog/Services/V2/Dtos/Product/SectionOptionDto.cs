@@ -88,7 +88,7 @@ namespace Jalnotec.Catalog.Services.V2.Dtos.Product
       this.ProductId = productKitSectionOption.ProductId;
       // The linked product is used only when product data was passed in and holds the option's
       // ProductId. Otherwise the option's own text is used.
-      Product product = getProductDataResult != null ? getProductDataResult.Products.NullableGetValueOrDefault<Guid, Product>(productKitSectionOption.ProductId) : null;
+      Product product = getProductDataResult != null ? getProductDataResult.Products.NullableGetValueOrDefault(productKitSectionOption.ProductId) : null;
       if (product != null)
       {
         // For a linked product, the product number is used as the name, and the option's name is
@@ -96,7 +96,7 @@ namespace Jalnotec.Catalog.Services.V2.Dtos.Product
         this.Name = product.ErpNumber ?? productKitSectionOption.Name;
         // The product's translated short description is preferred. When it is null, the option's
         // translated description is used instead.
-        this.Description = GetProductDataUtilities.GetTranslation<Product>(getProductDataResult.TranslationProperties.NullableGetValueOrDefault<Guid, ICollection<TranslationProperty>>(product.Id), product, o => o.ShortDescription) ?? GetProductDataUtilities.GetTranslation<ProductKitSectionOption>(getProductDataResult.TranslationProperties.NullableGetValueOrDefault<Guid, ICollection<TranslationProperty>>(productKitSectionOption.Id), productKitSectionOption, o => o.Description);
+        this.Description = GetProductDataUtilities.GetTranslation(getProductDataResult.TranslationProperties.NullableGetValueOrDefault(product.Id), product, o => o.ShortDescription) ?? GetProductDataUtilities.GetTranslation(getProductDataResult.TranslationProperties.NullableGetValueOrDefault(productKitSectionOption.Id), productKitSectionOption, o => o.Description);
         // CantBuy is set only from a linked product. Options without one keep false.
         this.CantBuy = product.CantBuy;
       }
@@ -105,7 +105,7 @@ namespace Jalnotec.Catalog.Services.V2.Dtos.Product
         // Without product data, the description is used untranslated. With data but no linked
         // product, the option's translation is applied.
         this.Name = productKitSectionOption.Name;
-        this.Description = getProductDataResult != null ? GetProductDataUtilities.GetTranslation<ProductKitSectionOption>(getProductDataResult.TranslationProperties.NullableGetValueOrDefault<Guid, ICollection<TranslationProperty>>(productKitSectionOption.Id), productKitSectionOption, o => o.Description) : productKitSectionOption.Description;
+        this.Description = getProductDataResult != null ? GetProductDataUtilities.GetTranslation(getProductDataResult.TranslationProperties.NullableGetValueOrDefault(productKitSectionOption.Id), productKitSectionOption, o => o.Description) : productKitSectionOption.Description;
       }
       // Price and UseProductPrice are copied as they are. Choosing between them is left to the
       // callers.

@@ -80,7 +80,7 @@ namespace Jalnotec.Catalog.Services.V2.Dtos.Product
       this.SwatchType = styleTraitValue.SwatchType;
       // Only the swatch image is translated per value. A null result becomes an empty string,
       // while SwatchColorValue is copied untranslated and can be null.
-      this.SwatchImageValue = GetProductDataUtilities.GetTranslation<StyleTraitValue>(translationProperties, styleTraitValue, (o => o.SwatchImageValue)) ?? string.Empty;
+      this.SwatchImageValue = GetProductDataUtilities.GetTranslation(translationProperties, styleTraitValue, (o => o.SwatchImageValue)) ?? string.Empty;
       this.SwatchColorValue = styleTraitValue.SwatchColorValue;
     }
   }

@@ -89,7 +89,7 @@ namespace Jalnotec.Catalog.Services.V2.Dtos.Product
       // Each value's translations are looked up by its own id. A null value list gives an empty
       // array. The obsolete constructor passes a null dictionary, which NullableGetValueOrDefault
       // is relied on to accept.
-      this.ProductTraitValues = traitValues?.Select<StyleTraitValue, TraitValueDto>((o => new TraitValueDto(o, translationLocalizer, (ICollection<TranslationProperty>) translationProperties.NullableGetValueOrDefault<Guid, ICollection<TranslationProperty>>(o.Id)))).ToArray<TraitValueDto>() ?? Array.Empty<TraitValueDto>();
+      this.ProductTraitValues = traitValues?.Select(o => new TraitValueDto(o, translationLocalizer, translationProperties.NullableGetValueOrDefault(o.Id))).ToArray() ?? Array.Empty<TraitValueDto>();
     }
   }
 }
