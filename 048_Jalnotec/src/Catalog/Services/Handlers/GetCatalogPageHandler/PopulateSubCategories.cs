@@ -56,7 +56,7 @@ namespace Jalnotec.Catalog.Services.Handlers.GetCatalogPageHandler;
             else
             {
                 var subCategoryDtosFromRepository = unitOfWork.GetTypedRepository<ICategoryRepository>().GetActiveSubCategories(result.Category.Id)
-                    .ToList<Category>().Cast<ICategory>().ToList();
+                    .ToList().Cast<ICategory>().ToList();
 
                 result.SubCategories = subCategoryDtosFromRepository;
             }

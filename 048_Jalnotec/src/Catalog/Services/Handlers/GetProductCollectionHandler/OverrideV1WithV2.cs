@@ -382,7 +382,7 @@ namespace Jalnotec.Catalog.Services.Handlers.GetProductCollectionHandler
 
             // The result is lazily evaluated over the dictionary and set that were built above.
             return groupedRestrictedProductsDtos
-                .Where(o => o.Value.Any<RestrictedProductDto>(p => !restrictedVariantChildrenIds.Contains(p.Id)))
+                .Where(o => o.Value.Any(p => !restrictedVariantChildrenIds.Contains(p.Id)))
                 .Select(o => o.Key);
         }
 

@@ -48,7 +48,7 @@ namespace Jalnotec.Catalog.Services.Handlers.GetVmiBinHandler
                 return this.CreateErrorServiceResult<GetVmiBinResult>(result, SubCode.NotFound, MessageProvider.Current.Vmi_VmiBinNotFound);
             // The result object is replaced by the collection's item, so anything earlier handlers
             // set on the old result is dropped.
-            result = vmiBinCollection.GetVmiBinResults.First<GetVmiBinResult>();
+            result = vmiBinCollection.GetVmiBinResults.First();
             return this.NextHandler.Execute(unitOfWork, parameter, result);
         }
     }

@@ -30,7 +30,7 @@ namespace Jalnotec.Catalog.Services.Handlers.GetVmiCountCollectionHandler
             result.Sort = parameter.Sort;
             // The sort text is parsed by System.Linq.Dynamic.Core and must name VmiCount
             // properties.
-            result.VmiCountQuery = result.VmiCountQuery.OrderBy<Data.Entities.VmiCount>(parameter.Sort);
+            result.VmiCountQuery = result.VmiCountQuery.OrderBy(parameter.Sort);
             return this.NextHandler.Execute(unitOfWork, parameter, result);
         }
     }

@@ -42,7 +42,7 @@ namespace Jalnotec.Catalog.Services.Handlers.GetVmiCountHandler
             if (vmiCountCollection.GetVmiCountResults.Count <= 0)
                 return this.CreateErrorServiceResult<GetVmiCountResult>(result, SubCode.NotFound, MessageProvider.Current.Vmi_BinCountNotFound);
             // Only the first result is used; with a count id filter at most one row is expected.
-            result.VmiCount = vmiCountCollection.GetVmiCountResults.First<GetVmiCountResult>().VmiCount;
+            result.VmiCount = vmiCountCollection.GetVmiCountResults.First().VmiCount;
             return this.NextHandler.Execute(unitOfWork, parameter, result);
         }
     }

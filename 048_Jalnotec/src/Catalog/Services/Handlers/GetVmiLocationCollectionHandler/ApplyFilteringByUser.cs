@@ -27,7 +27,7 @@ namespace Jalnotec.Catalog.Services.Handlers.GetVmiLocationCollectionHandler
             // With no user id the query passes through unchanged, so every location stays visible.
             if (!parameter.UserId.HasValue)
                 return this.NextHandler.Execute(unitOfWork, parameter, result);
-            result.VmiLocationQuery = result.VmiLocationQuery.Where<VmiLocation>((o => o.Customer.UserProfiles.Any<UserProfile>((p => p.Id == parameter.UserId))));
+            result.VmiLocationQuery = result.VmiLocationQuery.Where(o => o.Customer.UserProfiles.Any(p => p.Id == parameter.UserId));
             return this.NextHandler.Execute(unitOfWork, parameter, result);
         }
     }

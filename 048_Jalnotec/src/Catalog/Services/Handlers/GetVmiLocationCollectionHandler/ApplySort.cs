@@ -31,7 +31,7 @@ namespace Jalnotec.Catalog.Services.Handlers.GetVmiLocationCollectionHandler
             result.Sort = parameter.Sort;
             // The sort text is parsed by System.Linq.Dynamic.Core, so it must name properties of
             // VmiLocation.
-            result.VmiLocationQuery = result.VmiLocationQuery.OrderBy<Data.Entities.VmiLocation>(parameter.Sort);
+            result.VmiLocationQuery = result.VmiLocationQuery.OrderBy(parameter.Sort);
             return this.NextHandler.Execute(unitOfWork, parameter, result);
         }
     }

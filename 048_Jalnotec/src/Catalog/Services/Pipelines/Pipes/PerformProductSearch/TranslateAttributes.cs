@@ -29,7 +29,7 @@ namespace Jalnotec.Catalog.Services.Pipelines.Pipes.PerformProductSearch
         public PerformProductSearchResult Execute(IUnitOfWork unitOfWork, PerformProductSearchParameter parameter, PerformProductSearchResult result)
         {
             // Nothing to translate when facets are absent or hidden until a category is chosen.
-            if (result.ProductSearchResult?.AttributeTypeDtos == null || !result.ProductSearchResult.AttributeTypeDtos.Any<Core.Plugins.Search.Dtos.AttributeTypeFacetDto>() || parameter.HideFacetsUntilCategorySelected)
+            if (result.ProductSearchResult?.AttributeTypeDtos == null || !result.ProductSearchResult.AttributeTypeDtos.Any() || parameter.HideFacetsUntilCategorySelected)
                 return result;
             foreach (var attributeTypeDto in result.ProductSearchResult.AttributeTypeDtos)
             {
