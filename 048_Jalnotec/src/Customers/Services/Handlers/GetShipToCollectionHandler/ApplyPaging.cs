@@ -25,8 +25,8 @@ namespace Jalnotec.Customers.Services.Handlers.GetShipToCollectionHandler
             // With no PageSize, the page size becomes the full row count, so everything comes back
             // in one page; this costs an extra count query.
             if (!parameter.PageSize.HasValue)
-                parameter.PageSize = new int?(result.ShipToQuery.Count<Customer>());
-            result.ShipToQuery = this.ApplyPaging(unitOfWork, parameter, (PagingResultBase)result, result.ShipToQuery);
+                parameter.PageSize = result.ShipToQuery.Count();
+            result.ShipToQuery = this.ApplyPaging(unitOfWork, parameter, result, result.ShipToQuery);
             return NextHandler.Execute(unitOfWork, parameter, result);
         }
     }

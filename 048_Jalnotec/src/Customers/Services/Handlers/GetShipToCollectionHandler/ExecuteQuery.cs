@@ -21,7 +21,7 @@ namespace Jalnotec.Customers.Services.Handlers.GetShipToCollectionHandler
           GetShipToCollectionParameter parameter,
           GetShipToCollectionResult result)
         {
-            result.ShipToCollection = result.ShipToQuery.ToList<Customer>();
+            result.ShipToCollection = result.ShipToQuery.ToList();
             return NextHandler.Execute(unitOfWork, parameter, result);
         }
     }

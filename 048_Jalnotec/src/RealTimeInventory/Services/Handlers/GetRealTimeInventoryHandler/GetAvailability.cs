@@ -117,7 +117,7 @@ namespace Jalnotec.RealTimeInventory.Services.Handlers.GetRealTimeInventoryHandl
                 .Include<Product, ICollection<ProductWarehouse>>(o => o.ProductWarehouses)
                 .ThenInclude<Product, ProductWarehouse, Warehouse>(p => p.Warehouse)
                 .WhereContains<Product, Guid>(o => o.Id, productIds)
-                .ToDictionary<Product, Guid, Product>(o => o.Id, o => o);
+                .ToDictionary(o => o.Id, o => o);
         }
 
         /// <summary>

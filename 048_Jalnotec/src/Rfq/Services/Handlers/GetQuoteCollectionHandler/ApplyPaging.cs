@@ -29,7 +29,7 @@ namespace Jalnotec.Rfq.Services.Handlers.GetQuoteCollectionHandler
     {
       // The filtered list is paged in memory and copied back to a list, so later handlers see only
       // the current page.
-      result.QuoteCollection = this.ApplyPaging(unitOfWork, (PagingParameterBase) parameter, (PagingResultBase) result, result.QuoteCollection.AsQueryable<CustomerOrder>()).ToList<CustomerOrder>();
+      result.QuoteCollection = this.ApplyPaging(unitOfWork, parameter, result, result.QuoteCollection.AsQueryable()).ToList();
       return this.NextHandler.Execute(unitOfWork, parameter, result);
     }
   }
