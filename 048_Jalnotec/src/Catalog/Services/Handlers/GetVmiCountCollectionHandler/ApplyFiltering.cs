@@ -27,14 +27,14 @@ namespace Jalnotec.Catalog.Services.Handlers.GetVmiCountCollectionHandler
             if (parameter.GetUniqueByUser)
             {
                 // Counts with an empty creator are dropped before grouping by creator.
-                IQueryable<IGrouping<string, Data.Entities.VmiCount>> source = result.VmiCountQuery.Where(o => o.CreatedBy != string.Empty).GroupBy(o => o.CreatedBy);
+                IQueryable<IGrouping<string, Data.Entities.VmiCount>> countsByCreator = result.VmiCountQuery.Where(o => o.CreatedBy != string.Empty).GroupBy(o => o.CreatedBy);
                 // In this branch the username is matched as a substring of the creator.
                 if (parameter.Username.IsNotBlank())
-                    source = source.Where(o => o.Key.Contains(parameter.Username));
+                    countsByCreator = countsByCreator.Where(o => o.Key.Contains(parameter.Username));
                 // Keeps one count per creator, ordered by name. ToList runs the query here, so
                 // later filters, sorting and paging work in memory and the first count per creator
                 // is not chosen by date.
-                result.VmiCountQuery = source.OrderBy(o => o.Key).Select(o => o.FirstOrDefault()).ToList().AsQueryable();
+                result.VmiCountQuery = countsByCreator.OrderBy(o => o.Key).Select(o => o.FirstOrDefault()).ToList().AsQueryable();
             }
             else if (parameter.Username.IsNotBlank())
                 result.VmiCountQuery = result.VmiCountQuery.Where(o => o.CreatedBy == parameter.Username);

@@ -42,24 +42,24 @@ namespace Jalnotec.Customers.Services.Handlers.GetShipToCollectionHandler
                 CustomerAddressFieldsShipTo cachedShipToAddressFieldsForWebsite = unitOfWork.GetTypedRepository<IShipToAddressFieldRepository>().GetCachedShipToAddressFieldsForWebsite(SiteContext.Current.WebsiteDto.Id);
                 // Editing is allowed when the settings allow ship-to edits or the address is
                 // drop-ship, so one-time addresses stay editable.
-                System.Collections.Generic.IList<IAddressFieldBase> list = customerUtilities.Value.GetDisabledShipToAddressFields(unitOfWork, result.GetCustomerSettingsResult.AllowShipToAddressEdit || getShipToResult.ShipTo.IsDropShip, cachedShipToAddressFieldsForWebsite, getShipToResult.BillTo, getShipToResult.ShipTo);
+                System.Collections.Generic.IList<IAddressFieldBase> disabledAddressFields = customerUtilities.Value.GetDisabledShipToAddressFields(unitOfWork, result.GetCustomerSettingsResult.AllowShipToAddressEdit || getShipToResult.ShipTo.IsDropShip, cachedShipToAddressFieldsForWebsite, getShipToResult.BillTo, getShipToResult.ShipTo);
                 getShipToResult.Validation = new CustomerValidationDto()
                 {
-                    CompanyName = new FieldValidationDto(cachedShipToAddressFieldsForWebsite.CompanyName, list),
-                    FirstName = new FieldValidationDto(cachedShipToAddressFieldsForWebsite.FirstName, list),
-                    LastName = new FieldValidationDto(cachedShipToAddressFieldsForWebsite.LastName, list),
-                    Attention = new FieldValidationDto(cachedShipToAddressFieldsForWebsite.Attention, list),
-                    Address1 = new FieldValidationDto(cachedShipToAddressFieldsForWebsite.Address1, list),
-                    Address2 = new FieldValidationDto(cachedShipToAddressFieldsForWebsite.Address2, list),
-                    Address3 = new FieldValidationDto(cachedShipToAddressFieldsForWebsite.Address3, list),
-                    Address4 = new FieldValidationDto(cachedShipToAddressFieldsForWebsite.Address4, list),
-                    City = new FieldValidationDto(cachedShipToAddressFieldsForWebsite.City, list),
-                    State = new FieldValidationDto(cachedShipToAddressFieldsForWebsite.State, list),
-                    PostalCode = new FieldValidationDto(cachedShipToAddressFieldsForWebsite.PostalCode, list),
-                    Country = new FieldValidationDto(cachedShipToAddressFieldsForWebsite.Country, list),
-                    Phone = new FieldValidationDto(cachedShipToAddressFieldsForWebsite.Phone, list),
-                    Fax = new FieldValidationDto(cachedShipToAddressFieldsForWebsite.Fax, list),
-                    Email = new FieldValidationDto(cachedShipToAddressFieldsForWebsite.Email, list)
+                    CompanyName = new FieldValidationDto(cachedShipToAddressFieldsForWebsite.CompanyName, disabledAddressFields),
+                    FirstName = new FieldValidationDto(cachedShipToAddressFieldsForWebsite.FirstName, disabledAddressFields),
+                    LastName = new FieldValidationDto(cachedShipToAddressFieldsForWebsite.LastName, disabledAddressFields),
+                    Attention = new FieldValidationDto(cachedShipToAddressFieldsForWebsite.Attention, disabledAddressFields),
+                    Address1 = new FieldValidationDto(cachedShipToAddressFieldsForWebsite.Address1, disabledAddressFields),
+                    Address2 = new FieldValidationDto(cachedShipToAddressFieldsForWebsite.Address2, disabledAddressFields),
+                    Address3 = new FieldValidationDto(cachedShipToAddressFieldsForWebsite.Address3, disabledAddressFields),
+                    Address4 = new FieldValidationDto(cachedShipToAddressFieldsForWebsite.Address4, disabledAddressFields),
+                    City = new FieldValidationDto(cachedShipToAddressFieldsForWebsite.City, disabledAddressFields),
+                    State = new FieldValidationDto(cachedShipToAddressFieldsForWebsite.State, disabledAddressFields),
+                    PostalCode = new FieldValidationDto(cachedShipToAddressFieldsForWebsite.PostalCode, disabledAddressFields),
+                    Country = new FieldValidationDto(cachedShipToAddressFieldsForWebsite.Country, disabledAddressFields),
+                    Phone = new FieldValidationDto(cachedShipToAddressFieldsForWebsite.Phone, disabledAddressFields),
+                    Fax = new FieldValidationDto(cachedShipToAddressFieldsForWebsite.Fax, disabledAddressFields),
+                    Email = new FieldValidationDto(cachedShipToAddressFieldsForWebsite.Email, disabledAddressFields)
                 };
             }
             return NextHandler.Execute(unitOfWork, parameter, result);

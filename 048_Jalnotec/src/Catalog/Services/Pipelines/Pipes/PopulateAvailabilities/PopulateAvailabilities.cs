@@ -118,12 +118,12 @@ namespace Jalnotec.Catalog.Services.Pipelines.Pipes.PopulateAvailabilities
             };
             // A placeholder with Guid.Empty stands for the base unit so every message-only result
             // carries the same keys as the computed one.
-            var source = new List<ProductUnitOfMeasure>()
+            var placeholderUnits = new List<ProductUnitOfMeasure>()
             {
                 new ProductUnitOfMeasure() { Id = Guid.Empty },
             };
             // ToDictionary throws if a product unit of measure also has Guid.Empty as its id.
-            availabilitiesDto.UnitOfMeasureAvailabilityDtos = source.Union(product.ProductUnitOfMeasures).Select(o => new
+            availabilitiesDto.UnitOfMeasureAvailabilityDtos = placeholderUnits.Union(product.ProductUnitOfMeasures).Select(o => new
             {
                 o.Id,
                 AvailabilityDto = new AvailabilityDto()
