@@ -291,8 +291,8 @@ namespace Jalnotec.Plugins.EntityUtilities
                 return orderLine.Product.TaxExemptions.All((taxExemption) => !this.OrderLineQualifies(taxExemption, orderLine));
             }
 
-            var list = this.UnitOfWork.GetTypedRepository<IProductRepository>().CategoryTree(orderLine.Product).SelectMany((c) => c.TaxExemptions).ToList();
-            return !list.Any() || list.All((taxExemption) => !this.OrderLineQualifies(taxExemption, orderLine));
+            var categoryTaxExemptions = this.UnitOfWork.GetTypedRepository<IProductRepository>().CategoryTree(orderLine.Product).SelectMany((c) => c.TaxExemptions).ToList();
+            return !categoryTaxExemptions.Any() || categoryTaxExemptions.All((taxExemption) => !this.OrderLineQualifies(taxExemption, orderLine));
         }
 
         protected virtual bool OrderLineQualifies(TaxExemption taxExemption, OrderLine orderLine)
@@ -351,12 +351,12 @@ namespace Jalnotec.Plugins.EntityUtilities
 
         public virtual ICollection<Guid> GetSectionOptions(OrderLine orderLine)
         {
-            var list = new List<Guid>();
+            var sectionOptionIds = new List<Guid>();
             var configDataSet = this.GetConfigDataSet(orderLine);
             // A missing data set, or one without both tables, gives an empty list.
             if (configDataSet == null || !configDataSet.Tables.Contains("ConfigSection") || !configDataSet.Tables.Contains("SectionOption"))
             {
-                return list;
+                return sectionOptionIds;
             }
 
             foreach (DataRow row in configDataSet.Tables["SectionOption"].Rows)
@@ -365,11 +365,11 @@ namespace Jalnotec.Plugins.EntityUtilities
                 // skipped.
                 if (bool.TryParse(row["Selected"].ToString(), out var selected) && selected && Guid.TryParse(row["SectionOptionId"].ToString(), out var result))
                 {
-                    list.Add(result);
+                    sectionOptionIds.Add(result);
                 }
             }
 
-            return list;
+            return sectionOptionIds;
         }
 
         public virtual bool PropertiesAreTheSame(OrderLine orderLine, ICollection<CustomProperty> newProperties)

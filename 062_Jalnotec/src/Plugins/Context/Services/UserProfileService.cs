@@ -141,16 +141,16 @@ namespace Jalnotec.Plugins.Context.Services
                 return null;
             }
 
-            UserProfile source = this.UnitOfWork.GetTypedRepository<IUserProfileRepository>().Get(userId);
+            UserProfile userProfile = this.UnitOfWork.GetTypedRepository<IUserProfileRepository>().Get(userId);
 
             // A well-formed id with no matching profile throws, unlike an empty or unparseable
             // cookie.
-            if (source == null)
+            if (userProfile == null)
             {
                 throw new InvalidOperationException(UserProfileForIdentityNotFound);
             }
 
-            return source;
+            return userProfile;
         }
 
         /// <summary>

@@ -45,9 +45,8 @@ namespace Jalnotec.Plugins.Pipelines.Pricing.Pipes.GetProductPricingPipes
 
       foreach (var keyValuePair in parameter.PricingServiceParameters)
       {
-        Dictionary<Guid, IPricingService> dictionary = pricingServices;
         Guid? customerOrderId = keyValuePair.Value?.CustomerOrderId;
-        var  pricingServiceResult = dictionary[customerOrderId.HasValue ? customerOrderId.GetValueOrDefault() : Guid.Empty].CalculatePrice(keyValuePair.Value);
+        var  pricingServiceResult = pricingServices[customerOrderId.HasValue ? customerOrderId.GetValueOrDefault() : Guid.Empty].CalculatePrice(keyValuePair.Value);
         // Add throws if a key repeats. The save label is used only when the site context has a
         // language; otherwise it is empty.
         result.ProductPriceDtos.Add(keyValuePair.Key, new ProductPriceDto(pricingServiceResult, SiteContext.Current.LanguageDto != null ? localizedSave : string.Empty));
