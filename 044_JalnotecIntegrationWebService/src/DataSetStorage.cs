@@ -84,7 +84,7 @@ namespace Jalnotec.Integration.WebService
 
         public virtual ICollection<string> ExpiredFiles(DateTime dateBoundary)
         {
-            var list = new Collection<string>();
+            var expiredFilePaths = new Collection<string>();
 
             // Create the dataset directory if it doesn't already exist
             if (!this.SystemStorageProvider.FolderExists(this.DataSetDirectoryPath))
@@ -103,10 +103,10 @@ namespace Jalnotec.Integration.WebService
 
             foreach (var file in expiredfiles)
             {
-                list.Add(file.GetPath());
+                expiredFilePaths.Add(file.GetPath());
             }
 
-            return list;
+            return expiredFilePaths;
         }
 
         public virtual void DeleteFile(string fullPath)
@@ -124,7 +124,7 @@ namespace Jalnotec.Integration.WebService
 
         public virtual ICollection<string> ExpiredImportExportFiles(DateTime dateBoundary)
         {
-            var list = new Collection<string>();
+            var expiredFilePaths = new Collection<string>();
             
             // Create the import/export directory if it doesn't already exist
             if (!this.SystemStorageProvider.FolderExists(this.ImportExportDirectoryPath))
@@ -141,10 +141,10 @@ namespace Jalnotec.Integration.WebService
                 .ToList();
             foreach (var file in excelFiles)
             {
-                list.Add(file.GetPath());
+                expiredFilePaths.Add(file.GetPath());
             }
 
-            return list;
+            return expiredFilePaths;
         }
 
         public virtual void WriteDataSet(DataSet dataSet, string fileName, IntegrationJob integrationJob)

@@ -82,7 +82,7 @@ namespace Jalnotec.Integration.WebService.PlugIns.Pipelines.Pipes.JobStatusRepor
             IEnumerable<IGrouping<string, IntegrationJob>> groupedJobs,
             IList<string> statuses)
         {
-            List<ExpandoObject> list = new List<ExpandoObject>();
+            List<ExpandoObject> jobsGroupModels = new List<ExpandoObject>();
             foreach (IGrouping<string, IntegrationJob> jobsGroup in groupedJobs)
             {
                 dynamic jobsGroupModel = new ExpandoObject();
@@ -120,10 +120,10 @@ namespace Jalnotec.Integration.WebService.PlugIns.Pipelines.Pipes.JobStatusRepor
                                 }
                             })
                     .ToList();
-                list.Add(jobsGroupModel);
+                jobsGroupModels.Add(jobsGroupModel);
             }
 
-            return list;
+            return jobsGroupModels;
         }
     }
 }
