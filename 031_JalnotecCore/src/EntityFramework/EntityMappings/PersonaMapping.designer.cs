@@ -10,7 +10,7 @@ namespace Jalnotec.Core.EntityFramework.EntityMappings
     {
         public PersonaMapping()
         {
-            this.HasMany<Jalnotec.Data.Entities.Category>((Expression<Func<Jalnotec.Data.Entities.Persona, System.Collections.Generic.ICollection<Category>>>)((e) => e.Categories)).WithMany((Expression<Func<Category, System.Collections.Generic.ICollection<Jalnotec.Data.Entities.Persona>>>)((e) => e.Personas)).Map(m => {
+            this.HasMany(e => e.Categories).WithMany(e => e.Personas).Map(m => {
                 m.ToTable("CategoryPersonaView").MapLeftKey("PersonaId"
                     ).MapRightKey("CategoryId");
             }

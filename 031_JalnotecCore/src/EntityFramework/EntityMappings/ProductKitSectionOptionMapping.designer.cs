@@ -10,7 +10,7 @@ namespace Jalnotec.Core.EntityFramework.EntityMappings
     {
         public ProductKitSectionOptionMapping()
         {
-            this.Property((Expression<Func<Jalnotec.Data.Entities.ProductKitSectionOption, decimal>>)((e) => e.Quantity)).HasPrecision(18, 5);
+            this.Property(e => e.Quantity).HasPrecision(18, 5);
         }
     }
 }

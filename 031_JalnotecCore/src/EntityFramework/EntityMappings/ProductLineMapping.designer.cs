@@ -10,10 +10,10 @@ namespace Jalnotec.Core.EntityFramework.EntityMappings
     {
         public ProductLineMapping()
         {
-            this.HasRequired<Jalnotec.Data.Entities.Brand>((Expression<Func<Jalnotec.Data.Entities.ProductLine, Brand>>)((e) => e.Brand));
-            this.HasOptional<Jalnotec.Data.Entities.Product>((Expression<Func<Jalnotec.Data.Entities.ProductLine, Product>>)((e) => e.ManualImageProduct));
-            this.HasMany<Jalnotec.Data.Entities.Product>((Expression<Func<Jalnotec.Data.Entities.ProductLine, System.Collections.Generic.ICollection<Product>>>)((e) => e.Products)).WithOptional((Expression<Func<Jalnotec.Data.Entities.Product, Jalnotec.Data.Entities.ProductLine>>)((e) => e.ProductLine));
-            this.Property((Expression<Func<Jalnotec.Data.Entities.ProductLine, decimal>>)((e) => e.SearchBoost)).HasPrecision(18, 5);
+            this.HasRequired(e => e.Brand);
+            this.HasOptional(e => e.ManualImageProduct);
+            this.HasMany(e => e.Products).WithOptional(e => e.ProductLine);
+            this.Property(e => e.SearchBoost).HasPrecision(18, 5);
         }
     }
 }
