@@ -98,10 +98,10 @@ namespace Jalnotec.Core.BootStrapper
         private void RunStartupTasks(IAppBuilder app)
         {
             var startupTasks = DependencyLocator.Current.GetAllInstances<IStartupTask>();
-            var enumerable = startupTasks as IStartupTask[] ?? startupTasks.ToArray();
+            var tasks = startupTasks as IStartupTask[] ?? startupTasks.ToArray();
             // Every task must carry BootStrapperOrder; if any lacks it, startup stops before any
             // task runs.
-            var unordered = enumerable.Where(s => s.GetType().GetCustomAttribute<BootStrapperOrder>() == null).ToList();
+            var unordered = tasks.Where(s => s.GetType().GetCustomAttribute<BootStrapperOrder>() == null).ToList();
             if (unordered.Any())
             {
                 throw new InvalidOperationException("All IStartupTasks must have a BootStrapperOrder attribute. The following did not: " + string.Join(", ", unordered.Select(o => o.ToString()).ToArray()));
@@ -111,7 +111,7 @@ namespace Jalnotec.Core.BootStrapper
 
             // Tasks run in ascending Order; the order among tasks that share a value is not
             // defined here.
-            foreach (var task in enumerable.OrderBy(s => s.GetType().GetCustomAttribute<BootStrapperOrder>().Order))
+            foreach (var task in tasks.OrderBy(s => s.GetType().GetCustomAttribute<BootStrapperOrder>().Order))
             {
                 stopwatch.Reset();
                 stopwatch.Start();

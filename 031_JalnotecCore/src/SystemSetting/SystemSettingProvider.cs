@@ -103,17 +103,17 @@ namespace Jalnotec.Core.SystemSetting
         /// </summary>
         private bool TryGetValue(string name, bool isEncrypted, Guid? overriddenWebsiteId, out string value)
         {
-            var dictionary = this.GetValues();
+            var valuesByWebsiteId = this.GetValues();
             var websiteId = this.GetWebsiteId(overriddenWebsiteId) ?? Guid.Empty;
-            if (!dictionary.TryGetValue(websiteId, out var websiteValues))
+            if (!valuesByWebsiteId.TryGetValue(websiteId, out var websiteValues))
             {
                 // A null website id resolves to Guid.Empty, so lookups then see global values
                 // only.
-                throw new ArgumentException($"There were no values in the SystemSettingsDictionary for the websiteId {websiteId}. It did have {string.Join<Guid>(", ", dictionary.Keys.ToArray())}");
+                throw new ArgumentException($"There were no values in the SystemSettingsDictionary for the websiteId {websiteId}. It did have {string.Join<Guid>(", ", valuesByWebsiteId.Keys.ToArray())}");
             }
-            if (!dictionary.TryGetValue(Guid.Empty, out var globalValues))
+            if (!valuesByWebsiteId.TryGetValue(Guid.Empty, out var globalValues))
             {
-                throw new ArgumentException($"There were no values in the SystemSettingsDictionary for the id {Guid.Empty}. It did have {string.Join<Guid>(", ", dictionary.Keys.ToArray())}");
+                throw new ArgumentException($"There were no values in the SystemSettingsDictionary for the id {Guid.Empty}. It did have {string.Join<Guid>(", ", valuesByWebsiteId.Keys.ToArray())}");
             }
             if (!websiteValues.TryGetValue(name, out value) && !globalValues.TryGetValue(name, out value))
             {
@@ -194,10 +194,10 @@ namespace Jalnotec.Core.SystemSetting
         
         public bool HasWebsiteSpecificValue(string name)
         {
-            var dictionary = this.GetValues();
-            foreach (var websiteId in dictionary.Keys.Where(o => o != Guid.Empty))
+            var valuesByWebsiteId = this.GetValues();
+            foreach (var websiteId in valuesByWebsiteId.Keys.Where(o => o != Guid.Empty))
             {
-                if (dictionary[websiteId].ContainsKey(name))
+                if (valuesByWebsiteId[websiteId].ContainsKey(name))
                 {
                     return true;
                 }
@@ -293,7 +293,7 @@ namespace Jalnotec.Core.SystemSetting
         /// </summary>
         protected Dictionary<Guid, Dictionary<string, string>> LoadValues()
         {
-            var dictionary = new Dictionary<Guid, Dictionary<string, string>>()
+            var valuesByWebsiteId = new Dictionary<Guid, Dictionary<string, string>>()
             {
                 {
                     Guid.Empty,
@@ -305,18 +305,18 @@ namespace Jalnotec.Core.SystemSetting
             {
                 foreach (var id in context.Set<SimpleWebsite>().AsNoTracking().Select(x => x.Id))
                 {
-                    dictionary.Add(id, new Dictionary<string, string>());
+                    valuesByWebsiteId.Add(id, new Dictionary<string, string>());
                 }
 
                 foreach (var simpleSystemSetting in context.Set<SimpleSystemSetting>().AsNoTracking())
                 {
-                    dictionary[simpleSystemSetting.WebsiteId ?? Guid.Empty][simpleSystemSetting.Name] = simpleSystemSetting.Value;
+                    valuesByWebsiteId[simpleSystemSetting.WebsiteId ?? Guid.Empty][simpleSystemSetting.Name] = simpleSystemSetting.Value;
                 }
             }
 
             // After the first successful load, the health check reports healthy until restart.
             SettingsCached = true;
-            return dictionary;
+            return valuesByWebsiteId;
         }
 
         public void SetGlobalValue(string name, string value, bool isEncrypted = false)

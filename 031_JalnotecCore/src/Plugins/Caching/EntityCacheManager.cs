@@ -649,10 +649,10 @@ namespace Jalnotec.Core.Plugins.Caching
         protected void CacheEntityList(string entityName, Guid currentCacheId)
         {
             var configuration = this.CacheableEntities[entityName];
-            var list = configuration.GetListToCache.Invoke();
+            var entityList = configuration.GetListToCache.Invoke();
             lock (EntityCacheState)
             {
-                EntityListCache[entityName] = list;
+                EntityListCache[entityName] = entityList;
                 EntityCacheState[entityName] = currentCacheId;
             }
         }
