@@ -115,16 +115,16 @@ namespace Jalnotec.Data.Repositories
             Customer customer = null;
             // Drop-ship addresses are never picked as the default. Ordering by sequence makes the
             // fallback choice deterministic.
-            var source = this.GetAvailableShipTos(billTo, userProfileId, websiteId).Where(o => !o.IsDropShip).OrderBy(x => x.CustomerSequence);
+            var shipTos = this.GetAvailableShipTos(billTo, userProfileId, websiteId).Where(o => !o.IsDropShip).OrderBy(x => x.CustomerSequence);
             var userProfile = this.DataProvider.GetById<UserProfile>(userProfileId);
             if (userProfile?.DefaultCustomerId != null)
             {
-                customer = source.FirstOrDefault(m => m.Id == userProfile.DefaultCustomerId);
+                customer = shipTos.FirstOrDefault(m => m.Id == userProfile.DefaultCustomerId);
             }
 
             // The profile's default customer is used only if it appears among the available
             // ship-tos; otherwise the first one by sequence is chosen.
-            return customer ?? source.FirstOrDefault();
+            return customer ?? shipTos.FirstOrDefault();
         }
 
         public virtual void AddShipTo(Customer billTo, Customer shipTo)
