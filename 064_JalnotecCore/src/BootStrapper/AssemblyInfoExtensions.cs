@@ -36,7 +36,7 @@ namespace Jalnotec.Core.BootStrapper
             // counted from the Unix epoch.
             dateTime = dateTime.AddSeconds(BitConverter.ToInt32(bytes, BitConverter.ToInt32(bytes, 60) + 8));
             // Shifts by the local time zone's whole-hour offset.
-            var date = dateTime.AddHours((int)TimeZone.CurrentTimeZone.GetUtcOffset(dateTime).Hours);
+            var date = dateTime.AddHours(TimeZone.CurrentTimeZone.GetUtcOffset(dateTime).Hours);
 
             return date;
         }

@@ -114,20 +114,20 @@ namespace Jalnotec.Core.Plugins.PromotionEngine
 
             // Reuses the caller's list when it already is one, so the sequence is not enumerated
             // more than once.
-            var list = orderLines as IList<OrderLine> ?? orderLines.ToList();
+            var lines = orderLines as IList<OrderLine> ?? orderLines.ToList();
 
             // No lines means no pricing call and no change to the order.
-            if (!list.Any())
+            if (!lines.Any())
             {
                 return;
             }
 
-            var pricingServiceResult = this.GetPricingServiceResult(list);
+            var pricingServiceResult = this.GetPricingServiceResult(lines);
             // Looked up once, before the loop. AddOrUpdateCustomerOrderPromotion attaches this
             // record to the first line only, and later lines get new records.
             var appliedPromotion = customerOrder.CustomerOrderPromotions.FirstOrDefault(p => p.PromotionId == promotionResult.PromotionId && p.PromotionResultId == promotionResult.Id);
 
-            foreach (var orderLine in list)
+            foreach (var orderLine in lines)
             {
                 // First throws if the pricing result has no entry for this line.
                 var productPriceDto = pricingServiceResult.First(o => o.Key == orderLine.Id).Value;
@@ -245,22 +245,22 @@ namespace Jalnotec.Core.Plugins.PromotionEngine
         /// </summary>
         protected virtual void ClearDiscountFromOrderLines(PromotionResult promotionResult, CustomerOrder customerOrder)
         {
-            var list = customerOrder.OrderLines.Where(o => o.PromotionResult?.Id == promotionResult.Id).ToList();
-            if (!list.Any())
+            var lines = customerOrder.OrderLines.Where(o => o.PromotionResult?.Id == promotionResult.Id).ToList();
+            if (!lines.Any())
             {
                 return;
             }
 
-            foreach (var orderLine in list)
+            foreach (var orderLine in lines)
             {
                 // This is cleared before the pricing call, because the pricing parameter carries
                 // the order line itself.
                 orderLine.PromotionResult = null;
             }
 
-            var pricingServiceResult = this.GetPricingServiceResult(list);
+            var pricingServiceResult = this.GetPricingServiceResult(lines);
 
-            foreach (var orderLine in list)
+            foreach (var orderLine in lines)
             {
                 var productPriceDto = pricingServiceResult.First(o => o.Key == orderLine.Id).Value;
                 // Only the unit net price is restored. Totals, VAT and CustomerOrderPromotion
@@ -290,10 +290,10 @@ namespace Jalnotec.Core.Plugins.PromotionEngine
                 return decimal.Zero;
             }
 
-            var list = new List<OrderLine>() { customerOrderPromotion.OrderLine };
+            var lines = new List<OrderLine>() { customerOrderPromotion.OrderLine };
 
             // A missing price falls back to 0, which makes a percent discount zero.
-            var unitPrice = this.GetPricingServiceResult(list)
+            var unitPrice = this.GetPricingServiceResult(lines)
                 .FirstOrDefault(o => o.Key == customerOrderPromotion.OrderLine.Id).Value?.UnitRegularPrice
                             ?? decimal.Zero;
 
