@@ -155,7 +155,7 @@ namespace Jalnotec.WebFramework.Content
             // key has two distinct variant keys.
             var query = contentItemRepository.GetTable().Where(o => o.IsPage && !o.IsTemplate && o.VariantKey != null);
 
-            var dictionary = query.Select(o => new { o.ContentKey, o.VariantKey }).Distinct().AsEnumerable().ToDictionary(o => o.ContentKey, o => o.VariantKey.Value);
+            var variantKeysByContentKey = query.Select(o => new { o.ContentKey, o.VariantKey }).Distinct().AsEnumerable().ToDictionary(o => o.ContentKey, o => o.VariantKey.Value);
             // Every item in a group gets the path of the group's first item, rewritten piece by
             // piece. For example "1,5," with 5 mapped to 9 becomes "1,9". Keys with no mapping
             // stay as they are.
@@ -169,7 +169,7 @@ namespace Jalnotec.WebFramework.Content
                     // Every non-blank path piece must be an integer, or Convert.ToInt32 throws and
                     // the upgrade is not recorded.
                     var contentKey = Convert.ToInt32(pathPiece);
-                    variantKeys.Add(dictionary.TryGetValue(contentKey, out int foundValue) ? foundValue : contentKey);
+                    variantKeys.Add(variantKeysByContentKey.TryGetValue(contentKey, out int foundValue) ? foundValue : contentKey);
                 }
 
                 var path = string.Join(",", variantKeys);

@@ -117,8 +117,8 @@ namespace Jalnotec.WebFramework.Theming
                     // Assumes every bundle under this prefix carries a full-length timestamp right
                     // after it; a shorter or differently shaped path makes Substring or ParseExact
                     // throw.
-                    DateTimeOffset dateTime = DateTimeOffset.ParseExact(bundle.Path.Substring("~/bundles/previewedThemes/".Length).Substring(0, ThemePreviewService.BundleTimeFormat.Length), ThemePreviewService.BundleTimeFormat, null, DateTimeStyles.AssumeUniversal);
-                    if (dateTime < DateTimeProvider.Current.Now.AddHours(-2.0))
+                    DateTimeOffset bundleTime = DateTimeOffset.ParseExact(bundle.Path.Substring("~/bundles/previewedThemes/".Length).Substring(0, ThemePreviewService.BundleTimeFormat.Length), ThemePreviewService.BundleTimeFormat, null, DateTimeStyles.AssumeUniversal);
+                    if (bundleTime < DateTimeProvider.Current.Now.AddHours(-2.0))
                     {
                         BundleTable.Bundles.Remove(bundle);
                     }

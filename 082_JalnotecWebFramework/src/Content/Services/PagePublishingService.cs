@@ -213,9 +213,9 @@ namespace Jalnotec.WebFramework.Content.Services
 
                 var fieldPublishDates = PublishInfoService.FindPublishDates(key, dateFilter, true).Where(o => o >= dateFilter);
                 var fieldContexts = new List<ModifiedContextModel>();
-                foreach (var dateTime in fieldPublishDates)
+                foreach (var publishDate in fieldPublishDates)
                 {
-                    fieldContexts.AddRange(PublishInfoService.GetModifiedContexts(key, dateTime, publishSharedFields, publishNonSharedFields));
+                    fieldContexts.AddRange(PublishInfoService.GetModifiedContexts(key, publishDate, publishSharedFields, publishNonSharedFields));
                 }
 
                 // Contexts are rebuilt from every field modified at the found dates, with
@@ -254,9 +254,9 @@ namespace Jalnotec.WebFramework.Content.Services
                 // at the current time.
                 var fieldPublishDates = this.PublishInfoService.FindPublishDates(key, publishOn.AddSeconds(-1), true);
                 var fieldContexts = new List<ModifiedContextModel>();
-                foreach (var dateTime in fieldPublishDates)
+                foreach (var publishDate in fieldPublishDates)
                 {
-                    fieldContexts.AddRange(this.PublishInfoService.GetModifiedContexts(key, dateTime, publishSharedFields, publishNonSharedFields));
+                    fieldContexts.AddRange(this.PublishInfoService.GetModifiedContexts(key, publishDate, publishSharedFields, publishNonSharedFields));
                 }
 
                 contexts = fieldContexts
