@@ -234,8 +234,8 @@ namespace Jalnotec.Core.EntityFramework
 
                     entityBase.CustomProperties.Each(o => o.ParentId = entityBase.Id);
 
-                    entityBase.CreatedOn = (DateTimeOffset)DateTime.UtcNow;
-                    entityBase.ModifiedOn = (DateTimeOffset)DateTime.UtcNow;
+                    entityBase.CreatedOn = DateTime.UtcNow;
+                    entityBase.ModifiedOn = DateTime.UtcNow;
                     // Keeps creator names already set by the caller.
                     entityBase.CreatedBy = entityBase.CreatedBy ?? userName;
                     entityBase.ModifiedBy = entityBase.ModifiedBy ?? userName;
@@ -244,7 +244,7 @@ namespace Jalnotec.Core.EntityFramework
                 {
                     if (this.Configuration.AutoDetectChangesEnabled)
                     {
-                        entityBase.ModifiedOn = (DateTimeOffset)DateTime.UtcNow;
+                        entityBase.ModifiedOn = DateTime.UtcNow;
                     }
                     else
                     {

@@ -109,11 +109,11 @@ namespace Jalnotec.Core.SystemSetting
             {
                 // A null website id resolves to Guid.Empty, so lookups then see global values
                 // only.
-                throw new ArgumentException($"There were no values in the SystemSettingsDictionary for the websiteId {websiteId}. It did have {string.Join<Guid>(", ", valuesByWebsiteId.Keys.ToArray())}");
+                throw new ArgumentException($"There were no values in the SystemSettingsDictionary for the websiteId {websiteId}. It did have {string.Join(", ", valuesByWebsiteId.Keys.ToArray())}");
             }
             if (!valuesByWebsiteId.TryGetValue(Guid.Empty, out var globalValues))
             {
-                throw new ArgumentException($"There were no values in the SystemSettingsDictionary for the id {Guid.Empty}. It did have {string.Join<Guid>(", ", valuesByWebsiteId.Keys.ToArray())}");
+                throw new ArgumentException($"There were no values in the SystemSettingsDictionary for the id {Guid.Empty}. It did have {string.Join(", ", valuesByWebsiteId.Keys.ToArray())}");
             }
             if (!websiteValues.TryGetValue(name, out value) && !globalValues.TryGetValue(name, out value))
             {
