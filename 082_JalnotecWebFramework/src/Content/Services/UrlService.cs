@@ -161,7 +161,7 @@ namespace Jalnotec.WebFramework.Content.Services
                 linkedFields = new List<ContentItemField>();
             // Fields of the linked content item are merged in after the item's own fields. A
             // linked page therefore also answers to the URLs of the item it links to.
-            foreach (ContentItemField itemField in fields.Concat<ContentItemField>(linkedFields))
+            foreach (ContentItemField itemField in fields.Concat(linkedFields))
             {
                 Guid? nullableId = itemField.LanguageId;
                 // A field with no language is treated as belonging to the default language. If no
@@ -225,7 +225,7 @@ namespace Jalnotec.WebFramework.Content.Services
             foreach (UrlInfo websiteContextUrl in websiteContextUrls)
             {
                 if (!currentWebsiteVariantKeyMap.ContainsKey(websiteContextUrl.VariantKey))
-                    currentWebsiteVariantKeyMap[websiteContextUrl.VariantKey] = (IList<UrlInfo>)new List<UrlInfo>();
+                    currentWebsiteVariantKeyMap[websiteContextUrl.VariantKey] = new List<UrlInfo>();
                 currentWebsiteVariantKeyMap[websiteContextUrl.VariantKey].Add(websiteContextUrl);
             }
         }
@@ -237,7 +237,7 @@ namespace Jalnotec.WebFramework.Content.Services
             foreach (UrlInfo websiteContextUrl in websiteContextUrls)
             {
                 if (!currentWebsiteUrlKeyMap.ContainsKey(websiteContextUrl.Url))
-                    currentWebsiteUrlKeyMap[websiteContextUrl.Url] = (IList<UrlInfo>)new List<UrlInfo>();
+                    currentWebsiteUrlKeyMap[websiteContextUrl.Url] = new List<UrlInfo>();
                 currentWebsiteUrlKeyMap[websiteContextUrl.Url].Add(websiteContextUrl);
             }
             // This loop goes over every URL collected so far for the website, not only the ones
@@ -245,14 +245,14 @@ namespace Jalnotec.WebFramework.Content.Services
             // merged in.
             foreach (KeyValuePair<string, IList<UrlInfo>> pair in currentWebsiteUrlKeyMap)
             {
-                IEnumerable<int> orderedEnumerable = pair.Value.Select(o => o.VariantKey).Distinct().OrderBy(o => o);
-                if (orderedEnumerable.Count() > 1)
+                IEnumerable<int> variantKeys = pair.Value.Select(o => o.VariantKey).Distinct().OrderBy(o => o);
+                if (variantKeys.Count() > 1)
                 {
                     // Building the cache also writes to the database. Every variant key except the
                     // lowest one sharing this URL gets IsDeleted = 1, so with keys 7, 12 and 30 on
                     // one URL, 12 and 30 are marked deleted.
-                    UnitOfWork.DataProvider.SqlExecuteNonQuery("UPDATE ContentItem SET IsDeleted = 1 WHERE VariantKey in (" + string.Join<int>(",", orderedEnumerable.Skip(1)) + ")", null, 90, true);
-                    LogHelper.For(this).Error("Found the same URL '" + pair.Key + "' with different VariantKeys: " + string.Join(",", orderedEnumerable) + ". Marked as deleted all except the first one.");
+                    UnitOfWork.DataProvider.SqlExecuteNonQuery("UPDATE ContentItem SET IsDeleted = 1 WHERE VariantKey in (" + string.Join(",", variantKeys.Skip(1)) + ")", null, 90, true);
+                    LogHelper.For(this).Error("Found the same URL '" + pair.Key + "' with different VariantKeys: " + string.Join(",", variantKeys) + ". Marked as deleted all except the first one.");
                 }
             }
         }
