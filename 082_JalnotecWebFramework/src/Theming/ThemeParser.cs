@@ -359,13 +359,13 @@ namespace Jalnotec.WebFramework.Theming
             theme.BodyEndScripts = ProcessPaths(theme, theme.BodyEndScripts, "BodyEndScripts", themeSourceRootPath, processedResourcePaths);
             theme.ThemeLocation = StripThemeSourceRoot(theme.ThemeLocation, themeSourceRootPath);
 
-            foreach (var keyValuePair in theme.Views.ToList())
+            foreach (var view in theme.Views.ToList())
             {
-                if (!keyValuePair.Value.StartsWith("~"))
+                if (!view.Value.StartsWith("~"))
                 {
                     // View values that do not start with "~" are relative to the theme. They are
                     // resolved after ThemeLocation has had the source root stripped.
-                    theme.Views[keyValuePair.Key] = CombineThemeSourcePaths(theme.ThemeLocation, keyValuePair.Value);
+                    theme.Views[view.Key] = CombineThemeSourcePaths(theme.ThemeLocation, view.Value);
                 }
             }
         }

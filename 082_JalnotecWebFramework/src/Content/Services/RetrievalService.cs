@@ -427,12 +427,12 @@ namespace Jalnotec.WebFramework.Content.Services
                     fieldsDictionary.Add(contentItemModel.ContentKey, contentItemDictionary);
                 }
 
-                if (!contentItemDictionary.TryGetValue(contentItemModel.FieldName, out var list))
+                if (!contentItemDictionary.TryGetValue(contentItemModel.FieldName, out var fieldModels))
                 {
-                    list = [];
-                    contentItemDictionary.Add(contentItemModel.FieldName, list);
+                    fieldModels = [];
+                    contentItemDictionary.Add(contentItemModel.FieldName, fieldModels);
                 }
-                list.Add(contentItemModel);
+                fieldModels.Add(contentItemModel);
             }
 
             var contentPages = new List<AbstractPage>();
