@@ -64,7 +64,7 @@ namespace Jalnotec.WebFramework.Mvc
                     AppSettingProvider.Current["Gen2GarbageCollectionStandardThresholdMb"],
                     out var lowGarbageCollectionMemoryMb)
                     ? lowGarbageCollectionMemoryMb * 1024L * 1024L
-                    : (long)uint.MaxValue;
+                    : uint.MaxValue;
 
                 // When this setting is missing, the max threshold is the standard threshold plus
                 // int.MaxValue bytes, about 2 GB above it.
@@ -72,7 +72,7 @@ namespace Jalnotec.WebFramework.Mvc
                     AppSettingProvider.Current["Gen2GarbageCollectionMaxThresholdMb"],
                     out var highGarbageCollectionMemoryMb)
                     ? highGarbageCollectionMemoryMb * 1024L * 1024L
-                    : lowGarbageCollectionMemory + (long)int.MaxValue;
+                    : lowGarbageCollectionMemory + int.MaxValue;
 
                 if (memoryUsage > lowGarbageCollectionMemory)
                 {
