@@ -173,6 +173,30 @@ namespace Jalnotec.Tests.Admin
                 });
         }
 
+        /// <summary>An archivable set listed with its archive filter takes the same query checks and limits as its plain list.</summary>
+        [Fact]
+        public void AnArchivableSetListedWithItsArchiveFilter_TakesTheListsQueryChecks()
+        {
+            var name = "Resale " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            AsConsoleAdministrator(
+                new[] { typeof(TaxExemptionsController) },
+                "taxexemptions",
+                invoker =>
+                {
+                    var unitOfWork = TestDatabase.UnitOfWork();
+                    unitOfWork.GetRepository<TaxExemption>().Insert(new TaxExemption { Name = name, Description = "For resale" });
+                    unitOfWork.Save();
+                    var filter = $"Name eq '{name}' or States/any(s: s/Websites/any(w: w/Name eq '{name}'))";
+
+                    foreach (var path in new[] { $"taxexemptions?$filter={filter}&$count=true", $"taxexemptions?archiveFilter=Both&$filter={filter}&$count=true" })
+                    {
+                        var listed = Send(invoker, HttpMethod.Get, path);
+                        Assert.True(listed.IsSuccessStatusCode, path + ": " + listed.Content.ReadAsStringAsync().Result);
+                        Assert.Equal(1, (int)JObject.Parse(listed.Content.ReadAsStringAsync().Result)["@odata.count"]);
+                    }
+                });
+        }
+
         [Fact]
         public void ASaveThatBreaksAForeignKey_AnswersAsABadBody()
         {

@@ -28,7 +28,7 @@ namespace Jalnotec.Admin.Controllers.OData
         /// These settings cap $expand nesting at four levels and the parsed query at 1000 nodes for
         /// this unbounded list.
         /// </summary>
-        [EnableQueryAttribute(MaxExpansionDepth=4, MaxNodeCount=1000)]
+        [SecureEnableQuery(MaxExpansionDepth=4, MaxNodeCount=1000)]
         [ODataRoute("forproduct(productId={productId})")]
         public virtual IHttpActionResult GetAttributeValuesAvailable([FromODataUri] Guid productId, [FromUri] ArchiveFilter? archiveFilter = null)
         {

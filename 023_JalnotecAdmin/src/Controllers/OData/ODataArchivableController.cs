@@ -5,6 +5,7 @@ using System.Net;
 using System.Web.Http;
 using Jalnotec.Admin.Dtos;
 using Jalnotec.Admin.Exceptions;
+using Jalnotec.Admin.ODataExtensions;
 using Jalnotec.Core.Interfaces.Data;
 using Jalnotec.Core.Interfaces.EnumTypes;
 using Jalnotec.Data.Entities;
@@ -25,7 +26,7 @@ namespace Jalnotec.Admin.Controllers.OData
         {
         }
 
-        [EnableQuery(MaxExpansionDepth = 4, MaxNodeCount = 1000)]
+        [SecureEnableQuery(MaxExpansionDepth = 4, MaxNodeCount = 1000, MaxAnyAllExpressionDepth = 2)]
         public virtual IQueryable<T> Get(ArchiveFilter archiveFilter)
         {
             var results = this.UnitOfWork.GetRepository<T>().GetTable();
