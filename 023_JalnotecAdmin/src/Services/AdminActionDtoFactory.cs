@@ -36,9 +36,9 @@ namespace Jalnotec.Admin.Services
             // The name match ignores case. If the entity type has no such action, adminAction is
             // null, AngularDirective stays null and master edit is not blocked.
             IAdminAction adminAction = this.AdminActionProvider.GetActionsForType(entityDefinition.EntityType).FirstOrDefault(o => o.Name.EqualsIgnoreCase(adminActionDefinition.Name));
-            // The configuration is looked up by form name, not by action name. Its Label and
-            // ToolTip override the definition's whenever they are non-null.
-            AdminActionConfiguration byNaturalKey = this.UnitOfWork.GetRepository<AdminActionConfiguration>().GetByNaturalKey(formName);
+            // The configuration is looked up by form name and action name, its natural key. Its
+            // Label and ToolTip override the definition's whenever they are non-null.
+            AdminActionConfiguration byNaturalKey = this.UnitOfWork.GetRepository<AdminActionConfiguration>().GetByNaturalKey(formName, adminActionDefinition.Name);
             return new AdminActionDto()
             {
                 Name = adminActionDefinition.Name,

@@ -9,14 +9,19 @@ namespace Jalnotec.Tests.Admin
     using System.Web.Http.Controllers;
 
     using Jalnotec.Admin;
+    using Jalnotec.Admin.AdminActions;
     using Jalnotec.Admin.Attributes;
     using Jalnotec.Admin.Controllers;
     using Jalnotec.Admin.Providers;
     using Jalnotec.Admin.Services;
     using Jalnotec.Core.ApplicationDictionary;
+    using Jalnotec.Core.Interfaces.Data;
     using Jalnotec.Data.Entities;
+    using Jalnotec.Tests.Data;
 
     using Microsoft.OData.Edm;
+
+    using Moq;
 
     using Xunit;
 
@@ -126,6 +131,29 @@ namespace Jalnotec.Tests.Admin
             Assert.True(AdminApiAuthorizationAttribute.IsAllowed(dto, new HttpMethod("PATCH")));
             Assert.False(AdminApiAuthorizationAttribute.IsAllowed(dto, HttpMethod.Post));
             Assert.False(AdminApiAuthorizationAttribute.IsAllowed(dto, HttpMethod.Delete));
+        }
+
+        /// <summary>Each action of a form takes its own configuration's label, tooltip and role permission.</summary>
+        [Fact]
+        public void AdminActions_EachActionOfAForm_TakesItsOwnConfiguration()
+        {
+            var formName = "Form" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            var unitOfWork = TestDatabase.UnitOfWork();
+            var repository = unitOfWork.GetRepository<AdminActionConfiguration>();
+            repository.Insert(new AdminActionConfiguration { FormName = formName, Name = "Save", Label = "Keep", ToolTip = "Keeps it" });
+            var delete = new AdminActionConfiguration { FormName = formName, Name = "Delete", Label = "Remove", ToolTip = "Removes it" };
+            delete.ActionPermissions.Add(new AdminActionPermission { AdminActionConfiguration = delete, RoleName = "editor", PermissionType = "Disallowed" });
+            repository.Insert(delete);
+            unitOfWork.Save();
+            var factory = new AdminActionDtoFactory(
+                Mock.Of<IAdminActionProvider>(o => o.GetActionsForType(It.IsAny<Type>()) == new List<IAdminAction>()),
+                Mock.Of<IMasterEditModeService>(),
+                TestDatabase.Locator.GetInstance<IUnitOfWorkFactory>());
+            var definition = new EntityDefinitionDto(typeof(Website).AssemblyQualifiedName) { CanEdit = true };
+
+            var actions = new[] { "Save", "Delete" }.Select(o => factory.Create(new AdminActionDefinition { Name = o }, definition, formName, new List<string> { "editor" }));
+
+            Assert.Equal(new[] { "Keep Keeps it Allowed", "Remove Removes it Disallowed" }, actions.Select(o => $"{o.Label} {o.ToolTip} {o.PermissionType}"));
         }
     }
 }
