@@ -28,6 +28,13 @@ namespace Jalnotec.Tests.Accounts
     using Jalnotec.Message.WebApi.V1;
     using Jalnotec.Message.WebApi.V1.ApiModels;
     using Jalnotec.Message.WebApi.V1.Mappers;
+    using Jalnotec.Order.Services;
+    using Jalnotec.Order.Services.Parameters;
+    using Jalnotec.Order.Services.Results;
+    using Jalnotec.Order.WebApi.V1;
+    using Jalnotec.Order.WebApi.V1.ApiModels;
+    using Jalnotec.Order.WebApi.V1.Mappers;
+    using Jalnotec.Order.WebApi.V1.Mappers.Interfaces;
     using Jalnotec.Plugins.Utilities;
     using Jalnotec.Websites.Services.Results;
     using Jalnotec.Websites.WebApi.V1.ApiModels;
@@ -220,6 +227,28 @@ namespace Jalnotec.Tests.Accounts
             Assert.Equal("United States", model.CompanyCountry);
             Assert.Equal("US", model.Countries.Countries.Single().Abbreviation);
             Assert.Equal("MN", model.Countries.Countries.Single().States.Single().Abbreviation);
+        }
+
+        /// <summary>An order patched at its web number's address updates that order, whatever ERP number the body carries.</summary>
+        [Fact]
+        public void AnOrderPatchedAtItsWebNumber_UpdatesTheOrderTheAddressNames()
+        {
+            UpdateOrderParameter sent = null;
+            var service = new Mock<IOrderService>();
+            service.Setup(o => o.UpdateOrder(It.IsAny<UpdateOrderParameter>()))
+                .Callback<UpdateOrderParameter>(o => sent = o)
+                .Returns(new UpdateOrderResult { OrderResult = new GetOrderResult() });
+            var getOrderMapper = Mock.Of<IGetOrderMapper>(o => o.MapResult(It.IsAny<GetOrderResult>(), It.IsAny<HttpRequestMessage>()) == new OrderModel());
+            var controller = Controller(
+                new OrdersV1Controller(Cookies(), service.Object, null, getOrderMapper, null, null, new PatchOrderMapper(getOrderMapper), null, null),
+                new HttpMethod("PATCH"),
+                "http://localhost/api/v1/orders/W1001");
+
+            var answer = controller.PatchAsync("W1001", new OrderModel { WebOrderNumber = "W1001", ErpOrderNumber = "E2002", Status = "Cancelled" }).Result;
+
+            Assert.IsType<OkNegotiatedContentResult<OrderModel>>(answer);
+            Assert.Equal("W1001", sent.OrderNumber);
+            Assert.Equal("Cancelled", sent.Status);
         }
     }
 }

@@ -131,6 +131,13 @@ namespace Jalnotec.Order.WebApi.V1
                 return Task.FromResult<IHttpActionResult>(BadRequest());
             }
 
+            // The mapper prefers the ERP number, so one that is not the route id is dropped and
+            // the order the URL names is the one updated.
+            if (orderId != order.ErpOrderNumber)
+            {
+                order.ErpOrderNumber = null;
+            }
+
             return ExecuteAsync<IPatchOrderMapper, OrderModel, UpdateOrderParameter, UpdateOrderResult, OrderModel>(patchOrderMapper, orderService.UpdateOrder, order);
         }
 
