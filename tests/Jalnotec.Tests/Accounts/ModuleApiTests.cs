@@ -36,6 +36,8 @@ namespace Jalnotec.Tests.Accounts
     using Jalnotec.Order.WebApi.V1.Mappers;
     using Jalnotec.Order.WebApi.V1.Mappers.Interfaces;
     using Jalnotec.Plugins.Utilities;
+    using Jalnotec.Websites.Services.Handlers.GetStateCollectionHandler;
+    using Jalnotec.Websites.Services.Parameters;
     using Jalnotec.Websites.Services.Results;
     using Jalnotec.Websites.WebApi.V1.ApiModels;
     using Jalnotec.Websites.WebApi.V1.Mappers;
@@ -249,6 +251,19 @@ namespace Jalnotec.Tests.Accounts
             Assert.IsType<OkNegotiatedContentResult<OrderModel>>(answer);
             Assert.Equal("W1001", sent.OrderNumber);
             Assert.Equal("Cancelled", sent.Status);
+        }
+
+        /// <summary>A state list sorted by a name that is no state's property keeps its order by name.</summary>
+        [Fact]
+        public void AStateListSortedByAnUnknownName_IsOrderedByName()
+        {
+            var states = new[] { new State { Name = "Texas", Abbreviation = "TX" }, new State { Name = "Iowa", Abbreviation = "IA" } }.AsQueryable();
+
+            var byAbbreviation = new ApplySort().Execute(null, new GetStateCollectionParameter { Sort = "Abbreviation desc" }, new GetStateCollectionResult { StateQuery = states });
+            var byUnknown = new ApplySort().Execute(null, new GetStateCollectionParameter { Sort = "Population desc" }, new GetStateCollectionResult { StateQuery = states });
+
+            Assert.Equal(new[] { "Texas", "Iowa" }, byAbbreviation.StateQuery.Select(o => o.Name));
+            Assert.Equal(new[] { "Iowa", "Texas" }, byUnknown.StateQuery.Select(o => o.Name));
         }
     }
 }
