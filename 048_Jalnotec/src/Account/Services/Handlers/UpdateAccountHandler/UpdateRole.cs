@@ -38,18 +38,11 @@ namespace Jalnotec.Account.Services.Handlers.UpdateAccountHandler
         {
             var accountResult = result.GetAccountResult.UserProfile;
 
-            // A blank role removes the current role with no permission check, before the
-            // unchanged-role exit below.
-            if (parameter.Role.IsBlank() && result.GetRoleNameResult.RoleName.IsNotBlank())
-            {
-                this.authenticationService.RemoveUserFromRole(accountResult.UserName, result.GetRoleNameResult.RoleName);
-            }
-
-            // Blank or unchanged (case-insensitive) role skips SetRole; the result still records
-            // the requested role, which may be blank.
+            // Blank or unchanged (case-insensitive) role skips SetRole; a blank role keeps the
+            // current role, as UpdateApprover reads it, and the result records that role.
             if (parameter.Role.IsBlank() || parameter.Role.EqualsIgnoreCase(result.GetRoleNameResult.RoleName))
             {
-                result.GetAccountResult.Role = parameter.Role;
+                result.GetAccountResult.Role = parameter.Role.IsBlank() ? result.GetRoleNameResult.RoleName : parameter.Role;
                 return NextHandler.Execute(unitOfWork, parameter, result);
             }
 

@@ -1,0 +1,75 @@
+namespace Jalnotec.Tests.Accounts
+{
+    using System;
+    using System.IO;
+    using System.Linq;
+    using System.Web;
+    using Jalnotec.Account.Emails;
+    using Jalnotec.Account.Services.Handlers.UpdateAccountHandler;
+    using Jalnotec.Account.Services.Handlers.UpdateSessionHandler;
+    using Jalnotec.Account.Services.Parameters;
+    using Jalnotec.Account.Services.Pipelines;
+    using Jalnotec.Account.Services.Pipelines.Results;
+    using Jalnotec.Account.Services.Results;
+    using Jalnotec.Account.SystemSettings;
+    using Jalnotec.Core.Context;
+    using Jalnotec.Core.Interfaces.Data;
+    using Jalnotec.Core.Interfaces.Plugins.Security;
+    using Jalnotec.Core.Plugins.EntityUtilities;
+    using Jalnotec.Core.Plugins.ReCaptcha;
+    using Jalnotec.Core.Services;
+    using Jalnotec.Core.Services.Handlers;
+    using Jalnotec.Data.Entities;
+    using Jalnotec.Data.Entities.Dtos;
+    using Jalnotec.Data.Entities.Dtos.Interfaces;
+    using Jalnotec.Data.Repositories.Interfaces;
+    using Moq;
+    using Xunit;
+
+    /// <summary>
+    /// Steps of the account update (PATCH accounts) and session update (PATCH sessions) chains, on a
+    /// request whose site context is the website on domain shop.example.
+    /// </summary>
+    public class AccountUpdateStepsTests : IDisposable
+    {
+        private readonly WebsiteDto website = new WebsiteDto { Id = Guid.NewGuid(), DomainName = "shop.example", MicroSiteIdentifiers = string.Empty };
+        private readonly Mock<IAuthenticationService> authentication = new Mock<IAuthenticationService>();
+
+        public AccountUpdateStepsTests()
+        {
+            this.Request("http://shop.example:8080/api/v1/sessions/current");
+        }
+
+        public void Dispose() => HttpContext.Current = null;
+
+        private void Request(string url)
+        {
+            HttpContext.Current = new HttpContext(new HttpRequest(string.Empty, url, string.Empty), new HttpResponse(new StringWriter()));
+            HttpContext.Current.Items[SiteContext.SiteContextCacheKey] = Mock.Of<ISiteContext>(o => o.WebsiteDto == this.website && o.UserProfileDto == new UserProfileDto());
+        }
+
+        private static THandler Chained<THandler, TParameter, TResult>(THandler handler)
+            where THandler : HandlerBase<TParameter, TResult>
+            where TParameter : ParameterBase
+            where TResult : ResultBase
+        {
+            var next = new Mock<IHandler<TParameter, TResult>>();
+            next.Setup(o => o.Execute(It.IsAny<IUnitOfWork>(), It.IsAny<TParameter>(), It.IsAny<TResult>())).Returns<IUnitOfWork, TParameter, TResult>((u, p, r) => r);
+            handler.NextHandler = next.Object;
+            return handler;
+        }
+
+        [Fact]
+        public void UpdateRole_KeepsTheCurrentRole_WhenNoRoleIsSent()
+        {
+            var result = new UpdateAccountResult { GetAccountResult = new GetAccountResult { UserProfile = new UserProfile { UserName = "ann" }, Role = "Buyer1" }, GetRoleNameResult = new GetRoleNameResult { RoleName = "Buyer1" } };
+            var step = Chained<UpdateRole, UpdateAccountParameter, UpdateAccountResult>(new UpdateRole(Mock.Of<IAccountPipeline>(), this.authentication.Object));
+
+            step.Execute(Mock.Of<IUnitOfWork>(), new UpdateAccountParameter { FirstName = "Ann" }, result);
+
+            this.authentication.Verify(o => o.RemoveUserFromRole(It.IsAny<string>(), It.IsAny<string>()), Times.Never);
+            Assert.Equal(ResultCode.Success, result.ResultCode);
+            Assert.Equal("Buyer1", result.GetAccountResult.Role);
+        }
+    }
+}
