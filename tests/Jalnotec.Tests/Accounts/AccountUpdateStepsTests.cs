@@ -71,5 +71,25 @@ namespace Jalnotec.Tests.Accounts
             Assert.Equal(ResultCode.Success, result.ResultCode);
             Assert.Equal("Buyer1", result.GetAccountResult.Role);
         }
+
+        [Fact]
+        public void ResetPasswordAndActivateAccount_LinkToTheWebsitesDomain_NotToTheHostTheRequestNames()
+        {
+            this.Request("http://elsewhere.example:8080/api/v1/sessions/current");
+            var userProfile = new UserProfile { Id = Guid.NewGuid(), UserName = "ann", Email = "ann@example.com" };
+            var profiles = Mock.Of<IUserProfileRepository>(r => r.GetCollectionByEmail("ann@example.com") == new[] { userProfile }.AsQueryable());
+            var unitOfWork = Mock.Of<IUnitOfWork>(o => o.GetTypedRepository<IUserProfileRepository>() == profiles);
+            var utilities = new Lazy<IUserProfileUtilities>(() => Mock.Of<IUserProfileUtilities>(o => o.IsAllowedForWebsite(userProfile, this.website)));
+            var resetEmail = new Mock<IPasswordResetEmail>();
+            var activationEmail = new Mock<IAccountActivationEmail>();
+            var reset = Chained<ResetPassword, UpdateSessionParameter, UpdateSessionResult>(new ResetPassword(utilities, new Lazy<IPasswordResetEmail>(() => resetEmail.Object), Mock.Of<IReCaptchaService>(o => o.ValidateRequest("ForgotPassword"))));
+            var activate = Chained<ActivateAccount, UpdateSessionParameter, UpdateSessionResult>(new ActivateAccount(utilities, new Lazy<IAccountActivationEmail>(() => activationEmail.Object)));
+
+            reset.Execute(unitOfWork, new UpdateSessionParameter { Email = "ann@example.com", ResetPassword = true }, new UpdateSessionResult());
+            activate.Execute(unitOfWork, new UpdateSessionParameter { Email = "ann@example.com", ActivateAccount = true }, new UpdateSessionResult());
+
+            resetEmail.Verify(o => o.Send(userProfile, "http://shop.example:8080", this.website.Id));
+            activationEmail.Verify(o => o.Send(userProfile, "http://shop.example:8080", this.website.Id));
+        }
     }
 }

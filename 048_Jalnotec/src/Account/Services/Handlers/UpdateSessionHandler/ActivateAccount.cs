@@ -15,6 +15,7 @@ namespace Jalnotec.Account.Services.Handlers.UpdateSessionHandler
     using Jalnotec.Core.Services;
     using Jalnotec.Core.Services.Handlers;
     using Jalnotec.Data.Entities;
+    using Jalnotec.Data.Entities.Extensions;
     using Jalnotec.Data.Repositories.Interfaces;
 
     /// <summary>
@@ -76,7 +77,8 @@ namespace Jalnotec.Account.Services.Handlers.UpdateSessionHandler
                 return this.CreateErrorServiceResult<UpdateSessionResult>(result, SubCode.UserNotAllowedForSite, MessageProvider.Current.SignInInfo_UserNotAllowedForWebsite);
             }
 
-            var baseURl = HttpContextProvider.Current.HttpContext.Request.ActualUrl().GetLeftPart(UriPartial.Authority);
+            // The link's host is the website's own domain, not the one the request names.
+            var baseURl = new UriBuilder(HttpContextProvider.Current.HttpContext.Request.ActualUrl()) { Host = websiteDto.GetDefaultDomainName() }.Uri.GetLeftPart(UriPartial.Authority);
             // The null-conditional makes a null identifier list skip the branch; an empty string
             // also skips it because its length is 0.
             if (websiteDto.MicroSiteIdentifiers?.Length > 0)

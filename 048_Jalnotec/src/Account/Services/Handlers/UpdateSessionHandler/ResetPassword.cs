@@ -16,6 +16,7 @@ namespace Jalnotec.Account.Services.Handlers.UpdateSessionHandler
     using Jalnotec.Core.Services;
     using Jalnotec.Core.Services.Handlers;
     using Jalnotec.Data.Entities;
+    using Jalnotec.Data.Entities.Extensions;
     using Jalnotec.Data.Repositories.Interfaces;
 
     /// <summary>
@@ -94,7 +95,9 @@ namespace Jalnotec.Account.Services.Handlers.UpdateSessionHandler
                 return this.CreateErrorServiceResult<UpdateSessionResult>(result, SubCode.UserNotAllowedForSite, MessageProvider.Current.SignInInfo_UserNotAllowedForWebsite);
             }
 
-            this.passwordResetEmail.Value.Send(userProfile, HttpContextProvider.Current.HttpContext.Request.ActualUrl().GetLeftPart(UriPartial.Authority), SiteContext.Current.WebsiteDto.Id);
+            // The link's host is the website's own domain, not the one the request names, so the
+            // token goes to no other host.
+            this.passwordResetEmail.Value.Send(userProfile, new UriBuilder(HttpContextProvider.Current.HttpContext.Request.ActualUrl()) { Host = SiteContext.Current.WebsiteDto.GetDefaultDomainName() }.Uri.GetLeftPart(UriPartial.Authority), SiteContext.Current.WebsiteDto.Id);
 
             return this.NextHandler.Execute(unitOfWork, parameter, result);
         }
