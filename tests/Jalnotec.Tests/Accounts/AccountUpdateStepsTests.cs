@@ -73,6 +73,22 @@ namespace Jalnotec.Tests.Accounts
         }
 
         [Fact]
+        public void UpdateEmail_SendsNoNotice_WhenTheRenameFails()
+        {
+            var settings = new Mock<StorefrontSecuritySettings>();
+            settings.SetupGet(o => o.UseEmailAsUserName).Returns(true);
+            this.authentication.Setup(o => o.UpdateUser("ann@example.com", "bob@example.com", "bob@example.com")).Returns("Name bob@example.com is already taken.");
+            var notice = new Mock<IUserNameChangedEmail>();
+            var userProfile = new UserProfile { UserName = "ann@example.com", Email = "ann@example.com" };
+            var step = Chained<UpdateEmail, UpdateAccountParameter, UpdateAccountResult>(new UpdateEmail(new Lazy<IAuthenticationService>(() => this.authentication.Object), new Lazy<StorefrontSecuritySettings>(() => settings.Object), new Lazy<IUserNameChangedEmail>(() => notice.Object)));
+
+            var result = step.Execute(Mock.Of<IUnitOfWork>(), new UpdateAccountParameter { Email = "bob@example.com" }, new UpdateAccountResult { GetAccountResult = new GetAccountResult { UserProfile = userProfile } });
+
+            Assert.Equal(SubCode.DuplicateEntry, result.SubCode);
+            notice.Verify(o => o.Send(It.IsAny<IUserProfile>(), It.IsAny<string>(), It.IsAny<string>(), It.IsAny<string>(), It.IsAny<Guid?>()), Times.Never);
+        }
+
+        [Fact]
         public void ResetPasswordAndActivateAccount_LinkToTheWebsitesDomain_NotToTheHostTheRequestNames()
         {
             this.Request("http://elsewhere.example:8080/api/v1/sessions/current");

@@ -187,10 +187,6 @@ namespace Jalnotec.Account.Services.Handlers.UpdateAccountHandler
 
             if (this._storeFrontSecuritySettings.Value.UseEmailAsUserName)
             {
-                // The notice goes out before the rename, carrying both the old and new address and
-                // the site root taken from the current request.
-                this._userNameChangedEmail.Value.Send(userProfile, userProfile.Email, parameter.Email, HttpContextProvider.Current.HttpContext.Request.ActualUrl().GetLeftPart(UriPartial.Authority), SiteContext.Current.WebsiteDto.Id);
-
                 var oldUserName = userProfile.UserName;
                 userProfile.UserName = parameter.Email;
                 // A non-blank return is an error message, reported as a duplicate entry.
@@ -200,6 +196,10 @@ namespace Jalnotec.Account.Services.Handlers.UpdateAccountHandler
                 {
                     return this.CreateErrorServiceResult(result, SubCode.DuplicateEntry, email);
                 }
+
+                // The notice goes out once the rename has succeeded, carrying both the old and new
+                // address and the site root taken from the current request.
+                this._userNameChangedEmail.Value.Send(userProfile, userProfile.Email, parameter.Email, HttpContextProvider.Current.HttpContext.Request.ActualUrl().GetLeftPart(UriPartial.Authority), SiteContext.Current.WebsiteDto.Id);
 
                 // Only re-issue the sign-in when the edited profile is the signed-in user,
                 // otherwise the current session would switch identity.
