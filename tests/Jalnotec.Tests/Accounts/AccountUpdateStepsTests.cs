@@ -73,7 +73,7 @@ namespace Jalnotec.Tests.Accounts
         }
 
         [Fact]
-        public void UpdateEmail_SendsNoNotice_WhenTheRenameFails()
+        public void UpdateEmail_SendsNoNoticeAndKeepsTheUserName_WhenTheRenameFails()
         {
             var settings = new Mock<StorefrontSecuritySettings>();
             settings.SetupGet(o => o.UseEmailAsUserName).Returns(true);
@@ -86,6 +86,7 @@ namespace Jalnotec.Tests.Accounts
 
             Assert.Equal(SubCode.DuplicateEntry, result.SubCode);
             notice.Verify(o => o.Send(It.IsAny<IUserProfile>(), It.IsAny<string>(), It.IsAny<string>(), It.IsAny<string>(), It.IsAny<Guid?>()), Times.Never);
+            Assert.Equal("ann@example.com", userProfile.UserName);
         }
 
         [Fact]

@@ -188,14 +188,16 @@ namespace Jalnotec.Account.Services.Handlers.UpdateAccountHandler
             if (this._storeFrontSecuritySettings.Value.UseEmailAsUserName)
             {
                 var oldUserName = userProfile.UserName;
-                userProfile.UserName = parameter.Email;
-                // A non-blank return is an error message, reported as a duplicate entry.
+                // A non-blank return is an error message, reported as a duplicate entry; the profile
+                // then keeps the sign-in's name.
                 var email = this._authenticationService.Value.UpdateUser(oldUserName, parameter.Email, parameter.Email);
 
                 if (!email.IsBlank())
                 {
                     return this.CreateErrorServiceResult(result, SubCode.DuplicateEntry, email);
                 }
+
+                userProfile.UserName = parameter.Email;
 
                 // The notice goes out once the rename has succeeded, carrying both the old and new
                 // address and the site root taken from the current request.
