@@ -60,16 +60,15 @@ namespace Jalnotec.Tests.Accounts
         }
 
         [Fact]
-        public void UpdateRole_KeepsTheCurrentRole_WhenNoRoleIsSent()
+        public void UpdateRole_KeepsTheCurrentRole_WhenNoRoleIsSentByAUserWhoCannotUpdateUsers()
         {
-            var result = new UpdateAccountResult { GetAccountResult = new GetAccountResult { UserProfile = new UserProfile { UserName = "ann" }, Role = "Buyer1" }, GetRoleNameResult = new GetRoleNameResult { RoleName = "Buyer1" } };
+            var result = new UpdateAccountResult { GetAccountResult = new GetAccountResult { UserProfile = new UserProfile { UserName = "ann" }, Role = "Buyer1" }, GetRoleNameResult = new GetRoleNameResult { RoleName = "Buyer1" }, GetRolesResult = new GetRolesResult { RolesThatCanUpdateUsers = new[] { "Administrator" }.ToList() } };
             var step = Chained<UpdateRole, UpdateAccountParameter, UpdateAccountResult>(new UpdateRole(Mock.Of<IAccountPipeline>(), this.authentication.Object));
 
             step.Execute(Mock.Of<IUnitOfWork>(), new UpdateAccountParameter { FirstName = "Ann" }, result);
 
             this.authentication.Verify(o => o.RemoveUserFromRole(It.IsAny<string>(), It.IsAny<string>()), Times.Never);
             Assert.Equal(ResultCode.Success, result.ResultCode);
-            Assert.Equal("Buyer1", result.GetAccountResult.Role);
         }
 
         [Fact]

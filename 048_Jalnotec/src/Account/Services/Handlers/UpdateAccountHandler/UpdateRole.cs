@@ -38,11 +38,19 @@ namespace Jalnotec.Account.Services.Handlers.UpdateAccountHandler
         {
             var accountResult = result.GetAccountResult.UserProfile;
 
-            // Blank or unchanged (case-insensitive) role skips SetRole; a blank role keeps the
-            // current role, as UpdateApprover reads it, and the result records that role.
+            // A blank role removes the current role, before the unchanged-role exit below, when the
+            // signed-in user holds a role that can update users; for anyone else it keeps the role,
+            // as UpdateApprover reads it.
+            if (parameter.Role.IsBlank() && result.GetRoleNameResult.RoleName.IsNotBlank() && result.GetRolesResult.RolesThatCanUpdateUsers.Any(o => SiteContext.Current.IsUserInRole(o)))
+            {
+                this.authenticationService.RemoveUserFromRole(accountResult.UserName, result.GetRoleNameResult.RoleName);
+            }
+
+            // Blank or unchanged (case-insensitive) role skips SetRole; the result still records
+            // the requested role, which may be blank.
             if (parameter.Role.IsBlank() || parameter.Role.EqualsIgnoreCase(result.GetRoleNameResult.RoleName))
             {
-                result.GetAccountResult.Role = parameter.Role.IsBlank() ? result.GetRoleNameResult.RoleName : parameter.Role;
+                result.GetAccountResult.Role = parameter.Role;
                 return NextHandler.Execute(unitOfWork, parameter, result);
             }
 
