@@ -52,12 +52,12 @@ namespace Jalnotec.PaymentGateway.Evo.Service
             var authBytes = Encoding.ASCII.GetBytes(authInFormat);
             var httpClient = httpClientProvider.GetHttpClient(new Uri(baseUrl));
 
-            // Headers go on the shared client from the provider, so each call adds another Accept
-            // entry and replaces Authorization on that client.
-            httpClient.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
-            httpClient.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Basic", Convert.ToBase64String(authBytes));
-
+            // Headers go on this request's message, as the client from the provider is shared by
+            // every website's device.
             var message = new HttpRequestMessage();
+            message.Headers.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
+            message.Headers.Authorization = new AuthenticationHeaderValue("Basic", Convert.ToBase64String(authBytes));
+
             // The token helper may rewrite the address to route the request through the tokenizing
             // proxy, so the final URI is taken from its result.
             var tokenExUrl = tokenExUtilities.SetUpTokenExIfNecessary(message, baseUrl + relativeUrl, transactionType);
