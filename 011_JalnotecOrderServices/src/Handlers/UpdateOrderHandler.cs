@@ -34,7 +34,12 @@ namespace Jalnotec.Order.Services.Handlers
                 return this.NextHandler.Execute(unitOfWork, parameter, result);
             }
 
-            // Assumes the lookup found an order; a null OrderHistory would throw here.
+            // An order the lookup did not find ends the update with the lookup's error.
+            if (orderHistory == null)
+            {
+                return this.ErrorFromResult(result, result.OrderResult);
+            }
+
             orderHistory.Status = parameter.Status;
 
             // Mapping is matched on the exact status text; it is null when no mapping exists.

@@ -132,5 +132,16 @@ namespace Jalnotec.Tests.Cart
             Assert.Equal(ResultCode.Success, result.ResultCode);
             Assert.Equal("CancellationRequested", TestDatabase.UnitOfWork().GetRepository<OrderHistory>().GetTableAsNoTracking().Single(o => o.CustomerNumber == customerNumber).Status);
         }
+
+        /// <summary>A status for an order number the bill-to has no order under ends as not found, as the get does.</summary>
+        [Fact]
+        public void AnUnknownOrdersCancellationRequest_IsNotFound()
+        {
+            SignInAs("C" + Guid.NewGuid().ToString("N").Substring(0, 8));
+
+            var result = TestDatabase.Locator.GetInstance<IOrderService>().UpdateOrder(new UpdateOrderParameter("ZNOPE99") { Status = "CancellationRequested" });
+
+            Assert.Equal(SubCode.NotFound, result.SubCode);
+        }
     }
 }
