@@ -10,7 +10,7 @@ namespace Jalnotec.Invoice.Services.Handlers.Helpers
 {
 	/// <summary>
 	/// Turns real-time invoice XML into invoice records, each with lines taken from the
-	/// "InvoiceHistoryLine" table.
+	/// "InvoiceHistoryLine" table (those of its own number, when both tables carry one).
 	/// </summary>
 	public class RealTimeInvoiceCollectionDataSetMapper : IRealTimeInvoiceCollectionDataSetMapper, IDependency
 	{
@@ -33,8 +33,11 @@ namespace Jalnotec.Invoice.Services.Handlers.Helpers
 				if (dataSet.Tables.Contains("InvoiceHistoryLine"))
 				{
 					List<InvoiceHistoryLine> invoiceHistoryLineList = new List<InvoiceHistoryLine>();
+					bool matchByNumber = dataSet.Tables["InvoiceHistoryLine"].Columns.Contains("InvoiceNumber") && dataSet.Tables["InvoiceHistory"].Columns.Contains("InvoiceNumber");
 					foreach (DataRow lineRow in dataSet.Tables["InvoiceHistoryLine"].Rows)
 					{
+						if (matchByNumber && !string.Equals(Convert.ToString(lineRow["InvoiceNumber"]), Convert.ToString(invoiceRow["InvoiceNumber"]), StringComparison.Ordinal))
+							continue;
 						InvoiceHistoryLine invoiceHistoryLine = new InvoiceHistoryLine();
 						ObjectHelper.CopyDataRowToObject(lineRow, invoiceHistoryLine);
 						invoiceHistoryLineList.Add(invoiceHistoryLine);

@@ -1,13 +1,16 @@
 namespace Jalnotec.Tests.Cart
 {
     using System;
+    using System.Data;
     using System.Linq;
+    using Jalnotec.Common.Helpers;
     using Jalnotec.Core.Context;
     using Jalnotec.Core.Services;
     using Jalnotec.Core.SystemSetting.Groups.SiteConfigurations;
     using Jalnotec.Data.Entities;
     using Jalnotec.Data.Entities.Dtos;
     using Jalnotec.Invoice.Services;
+    using Jalnotec.Invoice.Services.Handlers.Helpers;
     using Jalnotec.Invoice.Services.Parameters;
     using Jalnotec.Invoice.SystemSettings;
     using Jalnotec.Order.Services;
@@ -142,6 +145,27 @@ namespace Jalnotec.Tests.Cart
             var result = TestDatabase.Locator.GetInstance<IOrderService>().UpdateOrder(new UpdateOrderParameter("ZNOPE99") { Status = "CancellationRequested" });
 
             Assert.Equal(SubCode.NotFound, result.SubCode);
+        }
+
+        /// <summary>The real-time invoice list of two invoices: each invoice gets only the lines of its own number.</summary>
+        [Fact]
+        public void RealTimeInvoices_EachGetOnlyTheLinesOfTheirNumber()
+        {
+            var dataSet = new DataSet();
+            var invoices = dataSet.Tables.Add("InvoiceHistory");
+            var lines = dataSet.Tables.Add("InvoiceHistoryLine");
+            invoices.Columns.Add("InvoiceNumber");
+            lines.Columns.Add("InvoiceNumber");
+            lines.Columns.Add("Description");
+            invoices.Rows.Add("I1");
+            invoices.Rows.Add("I2");
+            lines.Rows.Add("I1", "Bolt");
+            lines.Rows.Add("I2", "Nut");
+            lines.Rows.Add("I2", "Washer");
+
+            var mapped = new RealTimeInvoiceCollectionDataSetMapper().MapDataSetToInvoiceCollection(XmlDatasetManager.ConvertDatasetToXml(dataSet));
+
+            Assert.Equal(new[] { "I1 Bolt", "I2 Nut,Washer" }, mapped.Select(o => o.InvoiceNumber + " " + string.Join(",", o.InvoiceHistoryLines.Select(l => l.Description))));
         }
     }
 }
