@@ -1,5 +1,6 @@
 namespace Jalnotec.Tests.Cart
 {
+    using System.Data;
     using System.Linq;
     using Jalnotec.Core.Context;
     using Jalnotec.Core.Interfaces.Data;
@@ -7,6 +8,7 @@ namespace Jalnotec.Tests.Cart
     using Jalnotec.Data.Repositories.Interfaces;
     using Jalnotec.Order.Services.Handlers;
     using Jalnotec.Order.Services.Handlers.GetOrderCollectionHandler;
+    using Jalnotec.Order.Services.Handlers.Helpers;
     using Jalnotec.Order.Services.Parameters;
     using Jalnotec.Order.Services.Results;
     using Jalnotec.Tests.Data;
@@ -111,6 +113,29 @@ namespace Jalnotec.Tests.Cart
             var result = new GetStoredOrderHandler(null).Execute(null, new GetOrderParameter(listed.ErpOrderNumber), new GetOrderResult { OrderHistory = listed });
 
             Assert.Same(listed, result.OrderHistory);
+        }
+
+        /// <summary>The real-time order list of two orders: each order gets only the lines of its own ERP number.</summary>
+        [Fact]
+        public void RealTimeOrders_EachGetOnlyTheLinesOfTheirNumber()
+        {
+            var dataSet = new DataSet();
+            var orders = dataSet.Tables.Add("OrderHistory");
+            var lines = dataSet.Tables.Add("OrderHistoryLine");
+            orders.Columns.Add("ErpOrderNumber");
+            lines.Columns.Add("ErpOrderNumber");
+            lines.Columns.Add("Description");
+            orders.Rows.Add("E1");
+            orders.Rows.Add("E2");
+            lines.Rows.Add("E1", "Bolt");
+            lines.Rows.Add("E2", "Nut");
+            lines.Rows.Add("E2", "Washer");
+
+#pragma warning disable CS0618 // the real-time order list's own mapper
+            var mapped = new RealTimeOrderCollectionDataSetMapper().MapDataSetToOrderCollection(dataSet);
+#pragma warning restore CS0618
+
+            Assert.Equal(new[] { "E1 Bolt", "E2 Nut,Washer" }, mapped.Select(o => o.ErpOrderNumber + " " + string.Join(",", o.OrderHistoryLines.Select(l => l.Description))));
         }
     }
 }

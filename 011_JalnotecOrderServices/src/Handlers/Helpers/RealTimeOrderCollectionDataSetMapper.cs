@@ -32,8 +32,15 @@ namespace Jalnotec.Order.Services.Handlers.Helpers
 				if (orderCollectionDataSet.Tables.Contains("OrderHistoryLine"))
 				{
 					var orderlineCollection = new List<OrderHistoryLine>();
+					// Lines are matched to their order by ERP order number when both tables carry one.
+					var matchByNumber = orderCollectionDataSet.Tables["OrderHistoryLine"].Columns.Contains("ErpOrderNumber") && orderCollectionDataSet.Tables["OrderHistory"].Columns.Contains("ErpOrderNumber");
 					foreach (DataRow orderLineRow in orderCollectionDataSet.Tables["OrderHistoryLine"].Rows)
 					{
+						if (matchByNumber && !string.Equals(Convert.ToString(orderLineRow["ErpOrderNumber"]), Convert.ToString(dataRow["ErpOrderNumber"]), StringComparison.Ordinal))
+						{
+							continue;
+						}
+
 						var orderline = new OrderHistoryLine();
 						ObjectHelper.CopyDataRowToObject(orderLineRow, orderline);
 						orderlineCollection.Add(orderline);
