@@ -45,13 +45,19 @@ namespace Jalnotec.Order.Services.Handlers
                 var orderHistory = new OrderHistory();
                 ObjectHelper.CopyDataRowToObject(orderRow, orderHistory);
 
-                // Every order gets all rows of the OrderHistoryLine table, not only its own lines.
-                // For 3 orders and 10 line rows, each order gets 10 lines, 30 line objects in all.
+                // Lines are matched to their order by ERP order number when both tables carry one;
+                // without it every order gets all rows of the OrderHistoryLine table.
                 if (parameter.RealTimeDataSet.Tables.Contains("OrderHistoryLine"))
                 {
                     var lines = new List<OrderHistoryLine>();
+                    var matchByNumber = parameter.RealTimeDataSet.Tables["OrderHistoryLine"].Columns.Contains("ErpOrderNumber") && parameter.RealTimeDataSet.Tables["OrderHistory"].Columns.Contains("ErpOrderNumber");
                     foreach (DataRow lineRow in parameter.RealTimeDataSet.Tables["OrderHistoryLine"].Rows)
                     {
+                        if (matchByNumber && !string.Equals(Convert.ToString(lineRow["ErpOrderNumber"]), Convert.ToString(orderRow["ErpOrderNumber"]), StringComparison.Ordinal))
+                        {
+                            continue;
+                        }
+
                         var orderHistoryLine = new OrderHistoryLine();
                         ObjectHelper.CopyDataRowToObject(lineRow, orderHistoryLine);
                         lines.Add(orderHistoryLine);
