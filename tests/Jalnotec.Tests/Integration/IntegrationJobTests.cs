@@ -10,12 +10,15 @@ namespace Jalnotec.Tests.Integration
     using Jalnotec.Cart.Services.Pipelines.Parameters;
     using Jalnotec.Core.Context;
     using Jalnotec.Core.Enums;
+    using Jalnotec.Core.Interfaces.Data;
     using Jalnotec.Core.Interfaces.Plugins.SystemSetting;
     using Jalnotec.Core.Plugins.Integration;
     using Jalnotec.Data.Entities.Dtos;
     using Jalnotec.Data.Entities;
     using Jalnotec.Integration.Enums;
     using Jalnotec.Integration.WebService.Interfaces;
+    using Jalnotec.Integration.WebService.PlugIns.Postprocessor;
+    using Jalnotec.Integration.WebService.PlugIns.Postprocessor.FieldMap;
     using Jalnotec.Tests.Data;
     using Jalnotec.WIS.Broker;
     using Jalnotec.WIS.Broker.Plugins;
@@ -193,6 +196,30 @@ namespace Jalnotec.Tests.Integration
             var logs = TestDatabase.UnitOfWork().GetRepository<IntegrationJobLog>().GetTable().Where(o => o.IntegrationJobId == job.Id).Select(o => o.Message).ToList();
             Assert.True(customers.Count == 2, string.Join("\n", logs));
             Assert.Equal(new[] { "PY-" + soldTo + "P Payer", "SH-" + soldTo + "P-7 Dock" }, customers.Select(o => o.ErpNumber + " " + o.CompanyName));
+        }
+
+        /// <summary>A ship-to whose payer is not among the level 2 rows keeps its payer's number as its parent; the others still take their payer's parent, and the field map runs.</summary>
+        [Fact]
+        public void SapCustomerRefresh_WithAShipToOfAPayerNotInTheJob_KeepsItsParent_AndImports()
+        {
+            var dataSet = new DataSet();
+            var levelTwo = dataSet.Tables.Add("2Customer");
+            var levelThree = dataSet.Tables.Add("3Customer");
+            foreach (var table in new[] { levelTwo, levelThree })
+            {
+                table.Columns.Add("ParentCustomerNumber");
+                table.Columns.Add("ChildCustomerNumber");
+            }
+
+            levelTwo.Rows.Add("S1", "P1");
+            levelThree.Rows.Add("P1", "7");
+            levelThree.Rows.Add("P9", "8");
+            var fieldMap = new Mock<JobPostprocessorFieldMap>(Mock.Of<IUnitOfWorkFactory>(), null, null, null);
+
+            new JobPostprocessorCustomerRefreshSap(fieldMap.Object).Execute(dataSet, CancellationToken.None);
+
+            Assert.Equal(new[] { "S1 SH-P1-7", "P9 SH-P9-8" }, levelThree.Rows.Cast<DataRow>().Select(o => o["ParentCustomerNumber"] + " " + o["ChildCustomerNumber"]));
+            fieldMap.Verify(o => o.Execute(dataSet, CancellationToken.None));
         }
 
         [Fact]

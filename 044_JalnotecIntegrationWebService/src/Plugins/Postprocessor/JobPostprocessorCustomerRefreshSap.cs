@@ -29,7 +29,7 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor
             }
             
             // Level 2 is sorted by its own number so each level 3 row can look up its level 2
-            // parent by key; Find returns -1 when absent and the indexer then throws.
+            // parent by key; Find returns -1 when absent, and the row then keeps its parent.
             var levelTwo = dataSet.Tables["2Customer"];
             levelTwo.DefaultView.Sort = "ChildCustomerNumber";
 
@@ -43,7 +43,10 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor
                 // before the parent is replaced below.
                 level3["ChildCustomerNumber"] = "SH-" + level3["ParentCustomerNumber"] + "-" + level3["ChildCustomerNumber"];
                 //Update Level 3 ParentCustomerNumber with the parent of its level 2
-                level3["ParentCustomerNumber"] = levelTwo.DefaultView[index]["ParentCustomerNumber"];
+                if (index >= 0)
+                {
+                    level3["ParentCustomerNumber"] = levelTwo.DefaultView[index]["ParentCustomerNumber"];
+                }
             }
 
             // Editing level 2 rows after the level 3 pass leaves the sorted view unused from here
