@@ -21,37 +21,37 @@ namespace Jalnotec.Integration
             // The name has no assembly part, so Type.GetType looks only in the calling assembly
             // and mscorlib. If the type is not found it returns null, and AddEnumDetails then
             // throws.
-            var integrationJobLogTypeList = Type.GetType("Jalnotec.Core.Interfaces.Integration.Enums.IntegrationJobLogType");
+            var integrationJobLogTypeList = Type.GetType("Jalnotec.Integration.Enums.IntegrationJobLogType");
             AddEnumDetails(enumList, integrationJobLogTypeList);
 
-            var integrationParameterValueTypeList = Type.GetType("Jalnotec.Core.Interfaces.Integration.Enums.IntegrationParameterValueType");
+            var integrationParameterValueTypeList = Type.GetType("Jalnotec.Integration.Enums.IntegrationParameterValueType");
             AddEnumDetails(enumList, integrationParameterValueTypeList);
 
-            var integrationFieldTypeList = Type.GetType("Jalnotec.Core.Interfaces.Integration.Enums.IntegrationFieldType");
+            var integrationFieldTypeList = Type.GetType("Jalnotec.Integration.Enums.IntegrationFieldType");
             AddEnumDetails(enumList, integrationFieldTypeList);
 
-            var jobDefinitionTypeList = Type.GetType("Jalnotec.Core.Interfaces.Integration.Enums.JobDefinitionType");
+            var jobDefinitionTypeList = Type.GetType("Jalnotec.Integration.Enums.JobDefinitionType");
             AddEnumDetails(enumList, jobDefinitionTypeList);
 
-            var integrationJobNotifyConditionList = Type.GetType("Jalnotec.Core.Interfaces.Integration.Enums.IntegrationJobNotifyCondition");
+            var integrationJobNotifyConditionList = Type.GetType("Jalnotec.Integration.Enums.IntegrationJobNotifyCondition");
             AddEnumDetails(enumList, integrationJobNotifyConditionList);
 
-            var integrationRecurringTypeList = Type.GetType("Jalnotec.Core.Interfaces.Integration.Enums.IntegrationRecurringType");
+            var integrationRecurringTypeList = Type.GetType("Jalnotec.Integration.Enums.IntegrationRecurringType");
             AddEnumDetails(enumList, integrationRecurringTypeList);
 
-            var integrationJobStatusList = Type.GetType("Jalnotec.Core.Interfaces.Integration.Enums.IntegrationJobStatus");
+            var integrationJobStatusList = Type.GetType("Jalnotec.Integration.Enums.IntegrationJobStatus");
             AddEnumDetails(enumList, integrationJobStatusList);
 
-            var integrationConnectionTypeList = Type.GetType("Jalnotec.Core.Interfaces.Integration.Enums.IntegrationConnectionType");
+            var integrationConnectionTypeList = Type.GetType("Jalnotec.Integration.Enums.IntegrationConnectionType");
             AddEnumDetails(enumList, integrationConnectionTypeList);
 
-            var deleteActionList = Type.GetType("Jalnotec.Core.Interfaces.Integration.Enums.DeleteAction");
+            var deleteActionList = Type.GetType("Jalnotec.Integration.Enums.DeleteAction");
             AddEnumDetails(enumList, deleteActionList);
 
-            var linkedJobConditionsList = Type.GetType("Jalnotec.Core.Interfaces.Integration.Enums.IntegrationJobLinkedJobCondition");
+            var linkedJobConditionsList = Type.GetType("Jalnotec.Integration.Enums.IntegrationJobLinkedJobCondition");
             AddEnumDetails(enumList, linkedJobConditionsList);
             
-            var lookupErrorHandlingTypeList = Type.GetType("Jalnotec.Core.Interfaces.Integration.Enums.LookupErrorHandlingType");
+            var lookupErrorHandlingTypeList = Type.GetType("Jalnotec.Integration.Enums.LookupErrorHandlingType");
             AddEnumDetails(enumList, lookupErrorHandlingTypeList);
             
             // OrderBy on strings uses the current culture's comparison.
