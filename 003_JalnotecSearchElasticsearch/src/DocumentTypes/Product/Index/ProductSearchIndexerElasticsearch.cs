@@ -1,6 +1,7 @@
 namespace Jalnotec.Search.Elasticsearch.DocumentTypes.Product.Index
 {
     using System;
+    using Jalnotec.Core.EntityFramework;
     using Jalnotec.Core.Interfaces.Data;
     using Jalnotec.Core.Interfaces.Dependency;
     using Jalnotec.Core.Plugins.Search;
@@ -36,6 +37,7 @@ namespace Jalnotec.Search.Elasticsearch.DocumentTypes.Product.Index
         {
             try
             {
+                var startedOn = DateTimeOffset.UtcNow;
                 logMessage?.Invoke("Starting to index products.");
 
                 if (incremental)
@@ -52,7 +54,7 @@ namespace Jalnotec.Search.Elasticsearch.DocumentTypes.Product.Index
 
                 // Clearing the flags only after a successful build means a failed run throws first
                 // and leaves the flags set, so the products are picked up again on the next run.
-                this.RunQuery();
+                this.RunQuery(startedOn);
 
                 logMessage?.Invoke("Product index is complete.");
             }
@@ -66,16 +68,17 @@ namespace Jalnotec.Search.Elasticsearch.DocumentTypes.Product.Index
             }
         }
 
-        private void RunQuery()
+        private void RunQuery(DateTimeOffset startedOn)
         {
             using (var connection = this.dbConnectionFactory.CreateConnection())
             using (var command = connection.CreateCommand())
             {
                 connection.Open();
 
-                // This clears every flagged product, including any flagged after this run began
-                // enumerating products.
-                command.CommandText = "UPDATE product SET indexstatus = 0 WHERE indexstatus = 1";
+                // This clears the flagged products last changed before this run began; one changed
+                // while it was enumerating keeps its flag for the next run.
+                command.CommandText = "UPDATE product SET indexstatus = 0 WHERE indexstatus = 1 AND modifiedon < @startedOn";
+                DbConnectionFactory.AddParameter(command, "startedOn", startedOn);
                 // The timeout is one hour, because this update can touch a large share of the
                 // product table.
                 command.CommandTimeout = 3600;
