@@ -134,8 +134,10 @@ namespace Jalnotec.Tests.Cart
 #pragma warning disable CS0618 // the real-time order list's own mapper
             var mapped = new RealTimeOrderCollectionDataSetMapper().MapDataSetToOrderCollection(dataSet);
 #pragma warning restore CS0618
+            var listed = new MapRealTimeDataSet().Execute(null, new GetOrderCollectionParameter(), new GetOrderCollectionResult { IsRealTime = true, RealTimeDataSet = dataSet }).OrdersQuery;
 
             Assert.Equal(new[] { "E1 Bolt", "E2 Nut,Washer" }, mapped.Select(o => o.ErpOrderNumber + " " + string.Join(",", o.OrderHistoryLines.Select(l => l.Description))));
+            Assert.Equal(new[] { "E1 Bolt", "E2 Nut,Washer" }, listed.Select(o => o.ErpOrderNumber + " " + string.Join(",", o.OrderHistoryLines.Select(l => l.Description))));
         }
     }
 }

@@ -50,6 +50,8 @@ namespace Jalnotec.Order.Services.Handlers.GetOrderCollectionHandler
             }
 
             var orderHistoryLineTable = result.RealTimeDataSet.Tables.Cast<DataTable>().FirstOrDefault(table => table.TableName.ContainsIgnoreCase("OrderHistoryLine"));
+            // Lines are matched to their order by ERP order number when both tables carry one.
+            var matchByNumber = orderHistoryLineTable != null && orderHistoryLineTable.Columns.Contains("ErpOrderNumber") && orderHistoryTable.Columns.Contains("ErpOrderNumber");
 
             foreach (DataRow row in orderHistoryTable.Rows)
             {
@@ -57,12 +59,17 @@ namespace Jalnotec.Order.Services.Handlers.GetOrderCollectionHandler
                 ObjectHelper.CopyDataRowToObject(row, orderHistory);
                 ordersList.Add(orderHistory);
 
-                // Every line row is copied onto every order; lines are not matched to orders by
-                // any key here.
+                // Without an ERP order number in both tables, every line row is copied onto every
+                // order.
                 if (orderHistoryLineTable != null)
                 {
                     foreach (DataRow lineRow in orderHistoryLineTable.Rows)
                     {
+                        if (matchByNumber && !string.Equals(Convert.ToString(lineRow["ErpOrderNumber"]), Convert.ToString(row["ErpOrderNumber"]), StringComparison.Ordinal))
+                        {
+                            continue;
+                        }
+
                         var orderHistoryLine = new OrderHistoryLine();
                         ObjectHelper.CopyDataRowToObject(lineRow, orderHistoryLine);
                         orderHistory.OrderHistoryLines.Add(orderHistoryLine);
