@@ -89,6 +89,21 @@ namespace Jalnotec.Tests.Quotes
         }
 
         [Fact]
+        public void AUsersWishLists_AreTheListsItOwns_NotTheOnesItLastEdited()
+        {
+            var owner = NewUser();
+            var editor = NewUser();
+            var unitOfWork = TestDatabase.UnitOfWork();
+            var list = new WishList { Name = "Owned", UserProfileId = owner, ModifiedByUserProfileId = editor };
+            unitOfWork.DataProvider.Insert(list);
+            unitOfWork.Save();
+
+            var users = TestDatabase.UnitOfWork().GetRepository<UserProfile>();
+            Assert.Equal(new[] { list.Id }, users.Get(owner).WishLists.Select(o => o.Id));
+            Assert.Empty(users.Get(editor).WishLists);
+        }
+
+        [Fact]
         public void WithoutASignedInShopper_AddingAList_IsForbidden()
         {
             var result = SignedIn(Guid.Empty).AddWishList(new AddWishListParameter { Name = "Nobody's" });

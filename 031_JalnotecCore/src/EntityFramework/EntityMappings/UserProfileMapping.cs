@@ -22,8 +22,6 @@ namespace Jalnotec.Core.EntityFramework.EntityMappings
 			HasOptional(e => e.DefaultWarehouse).WithMany().HasForeignKey(e => e.DefaultWarehouseId);
 			// Deleting the owning user also removes that user's wish lists.
 			HasMany(e => e.WishLists).WithOptional(e => e.UserProfile).WillCascadeOnDelete();
-			// Unlike ownership, being the last editor never cascades a delete.
-			HasMany(e => e.WishLists).WithOptional(e => e.ModifiedByUserProfile).WillCascadeOnDelete(false);
 			HasMany(e => e.WishListProducts).WithOptional(e => e.CreatedByUserProfile).WillCascadeOnDelete(false);
 			HasMany(e => e.Salespersons).WithOptional(e => e.UserProfile).WillCascadeOnDelete(false);
 			// The many-to-many link is read through a view, with the user profile as the left key.

@@ -14,6 +14,10 @@ namespace Jalnotec.Core.EntityFramework.EntityMappings
                 .WithRequired(o => o.WishList)
                 .WillCascadeOnDelete();
 
+            // Unlike ownership, being the last editor never cascades a delete, and the user
+            // profile's WishLists are the lists it owns.
+            HasOptional(e => e.ModifiedByUserProfile).WithMany().HasForeignKey(e => e.ModifiedByUserProfileId).WillCascadeOnDelete(false);
+
             // Many-to-many link between wish lists and customers, read through
             // WishListCustomerView with WishListId as the wish list side and CustomerId as the
             // customer side.
