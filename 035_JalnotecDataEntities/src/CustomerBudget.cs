@@ -12,8 +12,8 @@ namespace Jalnotec.Data.Entities
     public class CustomerBudget : EntityBase
     {
         /// <summary>
-        /// The natural key is CustomerId, then ShipToCustomerId, then UserProfileId; FiscalYear is
-        /// not part of it.
+        /// The natural key is CustomerId, then ShipToCustomerId, then UserProfileId, then
+        /// FiscalYear.
         /// </summary>
         [NaturalKeyField(Order = 0)]
         public virtual Guid CustomerId { get; set; }
@@ -30,6 +30,7 @@ namespace Jalnotec.Data.Entities
         [NaturalKeyField(Order = 2)]
         public virtual Guid? UserProfileId { get; set; }
 
+        [NaturalKeyField(Order = 3)]
         public virtual int FiscalYear { get; set; }
 
         /// <summary>

@@ -58,6 +58,19 @@ namespace Jalnotec.Tests.Data
         }
 
         [Fact]
+        public void GetFromListByNaturalKey_TellsACustomersBudgetsApartByFiscalYear()
+        {
+            var customerId = Guid.NewGuid();
+            var lastYear = new CustomerBudget { CustomerId = customerId, FiscalYear = 2024 };
+            var thisYear = new CustomerBudget { CustomerId = customerId, FiscalYear = 2025 };
+
+            using (var provider = new ProviderWithoutDatabase())
+            {
+                Assert.Same(thisYear, provider.GetFromListByNaturalKey(new object[] { customerId, null, null, 2025 }, new[] { lastYear, thisYear }));
+            }
+        }
+
+        [Fact]
         public void IncludeAndThenInclude_BuildTheDottedPathThatTheQueryIncludes()
         {
             var paths = new List<string>();

@@ -8,9 +8,9 @@ namespace Jalnotec.Data.Entities
     using Jalnotec.Data.Entities.Internal;
 
     /// <summary>
-    /// The natural key is customer, then ship-to, then user profile; ship-to and user profile are
-    /// nullable, so a budget can apply to the whole customer or be narrowed to one ship-to or one
-    /// user.
+    /// The natural key is customer, then ship-to, then user profile, then fiscal year; ship-to and
+    /// user profile are nullable, so a budget can apply to the whole customer or be narrowed to one
+    /// ship-to or one user.
     /// </summary>
     [Table("CustomerBudget")]
     public class CustomerBudget : EntityBase
@@ -24,10 +24,7 @@ namespace Jalnotec.Data.Entities
         [NaturalKeyField(Order = 2)]
         public virtual Guid? UserProfileId { get; set; }
 
-        /// <summary>
-        /// FiscalYear is not part of the natural key, so the key alone does not tell apart budgets
-        /// for the same customer in different years.
-        /// </summary>
+        [NaturalKeyField(Order = 3)]
         public virtual int FiscalYear { get; set; }
 
         /// <summary>
