@@ -176,6 +176,8 @@ namespace Jalnotec.Core.Plugins.Caching
                         }
                     }
                 }
+
+                CategoryCacheLoaded = true;
             }
             catch (Exception ex)
             {
@@ -185,7 +187,6 @@ namespace Jalnotec.Core.Plugins.Caching
             }
             finally
             {
-                CategoryCacheLoaded = true;
                 unitOfWork.Close();
                 // The unit of work is closed and the fallback cache cleared whether or not the
                 // refresh threw.
