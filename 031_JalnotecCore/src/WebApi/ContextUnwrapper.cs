@@ -36,7 +36,7 @@ namespace Jalnotec.Core.WebApi
                 var unitOfWork = UnitOfWorkFactory.GetUnitOfWork();
                 var referrer = request.Headers.Referrer;
 
-                var billToId = request.GetCookie("CurrentCustomerId");
+                var billToId = request.GetCookie("CurrentBillToId");
                 if (billToId == null && ContextProvider.CurrentCustomer != null)
                 {
                     billToId = ContextProvider.CurrentCustomer.Id.ToString();
