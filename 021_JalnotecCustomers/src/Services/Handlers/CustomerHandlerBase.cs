@@ -123,7 +123,7 @@ namespace Jalnotec.Customers.Services.Handlers
             shipTo.EndUserType = billTo.EndUserType;
             shipTo.DefaultWarehouse = billTo.DefaultWarehouse;
             shipTo.ERPNumber = billTo.ERPNumber;
-            shipTo.GetCustomerProperty("IsNew", "true");
+            shipTo.SetProperty("IsNew", "true");
         }
 
         protected virtual CustomerValidationDto PopulateBillToValidation(IUnitOfWork unitOfWork, GetCustomerSettingsResult settings, Customer billTo)
