@@ -420,6 +420,7 @@ namespace Jalnotec.Plugins.ProductSearch
 		/// </summary>
 		protected virtual int LoadProductsSqlLoop(object context, Action<string> logger, bool incremental) {
 			var dateTimeNow = DateTimeProvider.Current.Now;
+			var startedOn = DateTimeOffset.UtcNow;
 			int loop = 0;
 			using (var conn = new SqlConnection(ConnectionStringProvider.Current.ConnectionString)) {
 				conn.Open();
@@ -469,8 +470,9 @@ namespace Jalnotec.Plugins.ProductSearch
 					reader.Close();                                        
 					// Pending products are marked done only after every row has been loaded and
 					// flushed. An exception before this point leaves them at status 1, so the next
-					// incremental run picks them up again.
-					sqlCommand = new SqlCommand("update product set indexstatus = 0 where indexstatus = 1", conn) { CommandTimeout = 300 };
+					// incremental run picks them up again, as it does one changed after this run began.
+					sqlCommand = new SqlCommand("update product set indexstatus = 0 where indexstatus = 1 and modifiedon < @startedOn", conn) { CommandTimeout = 300 };
+					sqlCommand.Parameters.AddWithValue("startedOn", startedOn);
 					sqlCommand.ExecuteNonQuery();
 				} catch (Exception e) {
 					// The error is logged under the concrete indexer's type name and then

@@ -1,4 +1,7 @@
 using System;
+using System.Collections.ObjectModel;
+using System.Data;
+using System.Data.SqlClient;
 using Jalnotec.Core.Interfaces.Data;
 using Jalnotec.Core.Interfaces.Dependency;
 using Jalnotec.Core.Plugins.Search;
@@ -23,6 +26,7 @@ namespace Jalnotec.Search.ElasticsearchNext.DocumentTypes.Product.Index
             try
             {
                 var unitOfWork = unitOfWorkFactory.GetUnitOfWork();
+                var startedOn = DateTimeOffset.UtcNow;
                 logMessage?.Invoke("ElasticsearchNext- Starting to index products.");
 
                 if (incremental)
@@ -39,8 +43,9 @@ namespace Jalnotec.Search.ElasticsearchNext.DocumentTypes.Product.Index
                 }
 
                 // The flag reset runs only after every batch finished; an exception earlier skips
-                // it, so flagged products stay flagged for the next incremental run.
-                unitOfWork.DataProvider.SqlExecuteNonQuery("UPDATE product SET indexstatus = 0 WHERE indexstatus = 1", null);
+                // it, so flagged products stay flagged for the next incremental run. A product
+                // changed after this run began keeps its flag too.
+                unitOfWork.DataProvider.SqlExecuteNonQuery("UPDATE product SET indexstatus = 0 WHERE indexstatus = 1 AND modifiedon < @startedOn", new Collection<IDbDataParameter> { new SqlParameter("startedOn", startedOn) });
 
                 logMessage?.Invoke("ElasticsearchNext- Product index is complete.");
             }

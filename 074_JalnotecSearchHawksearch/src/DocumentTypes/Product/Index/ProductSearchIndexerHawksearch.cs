@@ -1,4 +1,7 @@
 using System;
+using System.Collections.ObjectModel;
+using System.Data;
+using System.Data.SqlClient;
 using Jalnotec.Core.Interfaces.Data;
 using Jalnotec.Core.Interfaces.Dependency;
 using Jalnotec.Core.Plugins.Search;
@@ -30,6 +33,7 @@ namespace Jalnotec.Search.Hawksearch.DocumentTypes.Product.Index
             try
             {
                 IUnitOfWork unitOfWork = this.unitOfWorkFactory.GetUnitOfWork();
+                var startedOn = DateTimeOffset.UtcNow;
 
                 if (logMessage != null)
                 {
@@ -48,9 +52,10 @@ namespace Jalnotec.Search.Hawksearch.DocumentTypes.Product.Index
                     BatchIndexItemsAsync(indexName, this.hawksearchProductRepository.GetAllHawksearchProducts, "product", logMessage, true).GetAwaiter().GetResult();
                 }
 
-                // Clears the pending flag only after indexing. If any batch throws, this is
-                // skipped, so the products stay flagged for the next run.
-                unitOfWork.DataProvider.SqlExecuteNonQuery("UPDATE product SET indexstatus = 0 WHERE indexstatus = 1");
+                // Clears the pending flag only after indexing, and only of products last changed
+                // before this run began. If any batch throws, this is skipped, so the products stay
+                // flagged for the next run.
+                unitOfWork.DataProvider.SqlExecuteNonQuery("UPDATE product SET indexstatus = 0 WHERE indexstatus = 1 AND modifiedon < @startedOn", new Collection<IDbDataParameter> { new SqlParameter("startedOn", startedOn) });
 
                 if (logMessage != null)
                 {
