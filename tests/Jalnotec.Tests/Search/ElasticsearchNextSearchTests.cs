@@ -460,6 +460,8 @@ namespace Jalnotec.Tests.Search
                 ((WindowsIntegrationBroker)TestDatabase.Locator.GetInstance<IWindowsIntegrationBroker>()).ProcessNextIntegrationJob(connection, false);
                 // The admin's rebuild of the product index alone writes into the index that the alias names.
                 TestDatabase.Locator.GetInstance<ISearchIndexBuilder>("SearchGeneral_SearchIndexerName_ElasticsearchNext").Build("product");
+                // An incremental build after it indexes the changed products and keeps the others.
+                TestDatabase.Locator.GetInstance<ISearchIndexBuilder>("SearchGeneral_SearchIndexerName_ElasticsearchNext").Build("product", true);
             }
             finally
             {

@@ -33,7 +33,7 @@ namespace Jalnotec.Search.ElasticsearchNext.DocumentTypes.Product.Index
                 {
                     // Incremental runs index changed products first, then send the deactivated ids
                     // with different flags so they are taken out rather than added.
-                    BatchIndexItems(indexName, this.elasticsearchProductRepository.GetIncrementalElasticsearchProducts, "product", logMessage);
+                    BatchIndexItems(indexName, this.elasticsearchProductRepository.GetIncrementalElasticsearchProducts, "product", logMessage, false);
                     BatchIndexItems(indexName, this.elasticsearchProductRepository.GetDeactivatedElasticsearchProducts, "product", logMessage, false, true);
                 }
                 else

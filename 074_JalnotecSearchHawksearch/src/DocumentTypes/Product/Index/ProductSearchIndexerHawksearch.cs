@@ -44,7 +44,7 @@ namespace Jalnotec.Search.Hawksearch.DocumentTypes.Product.Index
                 {
                     // Each batch is awaited synchronously, so the two incremental passes never
                     // overlap.
-                    BatchIndexItemsAsync(indexName, this.hawksearchProductRepository.GetIncrementalHawksearchProducts, "product", logMessage).GetAwaiter().GetResult();
+                    BatchIndexItemsAsync(indexName, this.hawksearchProductRepository.GetIncrementalHawksearchProducts, "product", logMessage, false).GetAwaiter().GetResult();
                     BatchIndexItemsAsync(indexName, this.hawksearchProductRepository.GetDeactivatedHawksearchProducts, "product", logMessage, false, true).GetAwaiter().GetResult();
                 }
                 else
