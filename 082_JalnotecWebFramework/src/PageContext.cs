@@ -102,9 +102,9 @@ namespace Jalnotec.WebFramework
 
         public string GenerateUrl(AbstractPage page)
         {
-            // Only linkable content in Live mode gets its public URL; everything else falls back
+            // Only linkable content in Viewing mode gets its public URL; everything else falls back
             // to the Content/Item action.
-            if (page is ILinkableContent && ContentMode == ContentMode.Live)
+            if (page is ILinkableContent && ContentMode == ContentMode.Viewing)
             {
                 return DependencyLocator.Current.GetInstance<IUrlProvider>().PrepareUrl(((ILinkableContent)page).Url);
             }

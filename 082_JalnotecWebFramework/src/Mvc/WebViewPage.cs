@@ -60,9 +60,9 @@ namespace Jalnotec.WebFramework.Mvc
 
         public virtual string GenerateUrl(AbstractPage contentPage)
         {
-            // A direct URL is used only in ContentManager mode for linkable pages. In every other
+            // A direct URL is used only in Viewing mode for linkable pages. In every other
             // case the page is addressed by key, for example "/Content/Item/42".
-            if (contentPage is ILinkableContent linkableContentPage && ContentMode == ContentMode.Editing)
+            if (contentPage is ILinkableContent linkableContentPage && ContentMode == ContentMode.Viewing)
             {
                 return DependencyLocator.Current.GetInstance<IUrlProvider>().PrepareUrl(linkableContentPage.Url);
             }

@@ -11,6 +11,10 @@ namespace Jalnotec.Tests.Content
     using Jalnotec.Core.Plugins.Utilities;
     using Jalnotec.Plugins.Caching;
     using Jalnotec.WebFramework;
+    using Jalnotec.WebFramework.Content;
+    using Jalnotec.WebFramework.Content.Interfaces;
+    using Jalnotec.WebFramework.Mvc;
+    using Jalnotec.WebFramework.Routing;
     using Moq;
     using Xunit;
 
@@ -26,9 +30,21 @@ namespace Jalnotec.Tests.Content
             public readonly ContentModeProvider Provider = new ContentModeProvider(new Mock<ICookieManager>().Object);
 
             protected override object DoGetInstance(Type serviceType, string key) =>
-                serviceType == typeof(IPerRequestCacheManager) ? new PerRequestCacheManager() : (object)this.Provider;
+                serviceType == typeof(IPerRequestCacheManager) ? new PerRequestCacheManager() : serviceType == typeof(IUrlProvider) ? new UrlProvider(null) : (object)this.Provider;
 
             protected override IEnumerable<object> DoGetAllInstances(Type serviceType) => new object[0];
+        }
+
+        private class LinkablePage : AbstractPage, ILinkableContent
+        {
+            public string Url => "/AboutUs";
+        }
+
+        private class View : WebViewPage
+        {
+            public override void Execute()
+            {
+            }
         }
 
         private static HttpContext Request() =>
@@ -48,6 +64,24 @@ namespace Jalnotec.Tests.Content
                 HttpContext.Current = Request();
                 Assert.Null(PageContext.Current);
                 Assert.False(locator.Provider.DisplayUnpublishedContent);
+            }
+            finally
+            {
+                HttpContext.Current = null;
+            }
+        }
+
+        [Fact]
+        public void AViewInViewingMode_LinksALinkablePageByItsUrl()
+        {
+            var locator = new Locator();
+            ServiceLocator.SetLocatorProvider(() => locator);
+            try
+            {
+                HttpContext.Current = Request();
+                HttpContext.Current.Items[SiteContext.SiteContextCacheKey] = new Mock<ISiteContext>().Object;
+                PageContext.SetContextTo(null, null, ContentMode.Viewing);
+                Assert.Equal("/AboutUs", new View().GenerateUrl(new LinkablePage()));
             }
             finally
             {
