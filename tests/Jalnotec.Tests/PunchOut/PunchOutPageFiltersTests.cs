@@ -65,6 +65,32 @@ namespace Jalnotec.Tests.PunchOut
             Assert.Equal("/api/v1/punchOut/porequisition", ((RedirectResult)sent.ReplacementAction).Url);
         }
 
+        /// <summary>The address page's filters in the content helper's order, the first that answers deciding: a punch-out buyer goes to the PO requisition, not home.</summary>
+        [Fact]
+        public void APunchOutSession_TheFirstAddressPageFilterThatAnswers_SendsTheBuyerToTheRequisition()
+        {
+            var key = Guid.NewGuid().ToString("N").Substring(0, 10);
+            var unitOfWork = TestDatabase.UnitOfWork();
+            var billTo = new Customer { CustomerNumber = key, CompanyName = "Acme", IsBillTo = true, IsShipTo = true, IsActive = true };
+            var cart = new CustomerOrder { OrderNumber = key, Status = "Cart", Type = "Order", Customer = billTo, ShipTo = billTo, Website = new Website { Name = "Filters " + key, DomainName = key + ".example", Theme = new Theme { Name = "Filters " + key } }, Currency = new Currency { CurrencyCode = "PO" + key.Substring(0, 1), Description = "Punch-out", CurrencySymbol = "$" }, OrderDate = DateTimeOffset.Now };
+            var session = new PunchOutSession { UserProfile = new UserProfile { UserName = key, FirstName = "Pat", LastName = "Buyer", Email = key + "@example.com" }, CustomerOrder = cart };
+            unitOfWork.DataProvider.Insert(session);
+            unitOfWork.Save();
+            var filters = TestDatabase.Locator.GetInstance<IHierarchicalGenericTypeLocator>().LocateInstancesFor(typeof(CheckoutAddressPage), typeof(IFilter<>)).ToList();
+            AppDomain.CurrentDomain.SetData(".appPath", AppDomain.CurrentDomain.BaseDirectory);
+            AppDomain.CurrentDomain.SetData(".appVPath", "/");
+            HttpContext.Current = new HttpContext(new HttpRequest(string.Empty, $"http://{key}.example/Checkout/Addresses", string.Empty), new HttpResponse(new StringWriter()));
+            foreach (var item in FallBackCache.PerRequestLifetimeManagerFallBackLifetime)
+            {
+                HttpContext.Current.Items[item.Key] = item.Value;
+            }
+
+            HttpContext.Current.Response.Cookies.Add(new HttpCookie("PunchOutSessionId", session.Id.ToString()));
+            var first = filters.Select(o => o.GetType().GetMethod("Execute").Invoke(o, new object[] { new CheckoutAddressPage() }) as FilterResult).First(o => o != null);
+
+            Assert.Equal("/api/v1/punchOut/porequisition", (first.ReplacementAction as RedirectResult)?.Url);
+        }
+
         public void Dispose()
         {
             HttpContext.Current = null;

@@ -8,7 +8,7 @@ using Jalnotec.WebFramework.Routing;
 namespace Jalnotec.Punchout.Content
 {
     /// <summary>
-    /// Ordered at 100, the same as the disallow filters applied to this page.
+    /// Ordered at 100, before this page's disallow filter (101), so its redirect is the one taken.
     /// </summary>
     [DependencyOrder(100)]
     public class CheckoutAddressPageFilter : IFilter<CheckoutAddressPage>
