@@ -36,7 +36,10 @@ namespace Jalnotec.Tests.Quotes
     using Jalnotec.Requisition.Services;
     using Jalnotec.Rfq.Content;
     using Jalnotec.Rfq.Services;
+    using Jalnotec.Rfq.Services.Dtos;
     using Jalnotec.Rfq.Services.Parameters;
+    using Jalnotec.Rfq.Services.Pipelines;
+    using Jalnotec.Rfq.Services.Pipelines.Parameters;
     using Jalnotec.Tests.Data;
     using Jalnotec.WebFramework.Content;
     using Jalnotec.WebFramework.Content.Interfaces;
@@ -269,6 +272,27 @@ namespace Jalnotec.Tests.Quotes
             Assert.Equal(4m, order.OrderLines.Single().QtyOrdered);
             // One that is not there answers not found (PATCH api/v1/jobquotes/{unknown id} was a null reference).
             Assert.Equal(SubCode.NotFound, TestDatabase.Locator.GetInstance<IJobQuoteService>().UpdateJobQuote(new UpdateJobQuoteParameter { JobQuoteId = Guid.NewGuid(), JobQuoteLineCollection = new[] { new CartLineDto { OrderLineId = line.Id, QtyOrdered = 1 } } }).SubCode);
+        }
+
+        /// <summary>
+        /// A quote line's pricing for the sales rep (GET api/v1/quotes/{id}): a line whose product has a configurator
+        /// takes its own net price as list price and as the base of the discount floor, and offers no customer price.
+        /// </summary>
+        [Fact]
+        public void AQuoteLineOfAConfiguredProduct_IsPricedFromItsOwnNetPrice()
+        {
+            var website = this.Saved(new Website { Name = "Configured " + this.key, DomainName = this.key + ".example", Theme = new Theme { Name = "Configured " + this.key } });
+            var billTo = this.Saved(new Customer { CustomerNumber = "C" + this.key, CompanyName = "Config Co", IsBillTo = true, IsShipTo = true, IsActive = true });
+            var currency = this.DefaultCurrency();
+            var line = new OrderLine { Line = 1, QtyOrdered = 1, UnitOfMeasure = "EA", UnitNetPrice = 50, WebsiteId = website.Id, Product = new Product { ErpNumber = "C" + this.key, Name = "Door", ShortDescription = "Door", UrlSegment = "c" + this.key, UnitOfMeasure = "EA", ConfigurationObject = new Configuration { Name = "Door " + this.key } } };
+            this.Saved(new CustomerOrder { OrderNumber = "C1" + this.key, Status = "QuoteRequested", Type = "Quote", CustomerId = billTo.Id, ShipToId = billTo.Id, WebsiteId = website.Id, CurrencyId = currency.Id, OrderDate = DateTimeOffset.Now, OrderLines = { line } });
+            SignedIn(this.User("rep"), billTo, website, currency);
+            var methods = new[] { RfqCalculationMethod.List, RfqCalculationMethod.Customer }.Select(o => new CalculationMethodDto { Value = o, Name = o.ToString() }).ToList();
+
+            var result = TestDatabase.Locator.GetInstance<IRfqPipeline>().GetPricingRfq(new GetPricingRfqParameter { QuoteLine = TestDatabase.UnitOfWork().GetRepository<OrderLine>().Get(line.Id), CalculationMethods = methods, Currency = currency, Product = new Jalnotec.Catalog.Services.Dtos.ProductDto(), Salesperson = new Salesperson { MaxDiscountPercent = 20 } });
+
+            Assert.True(result.ResultCode == ResultCode.Success, result.SubCode + " " + result.Message);
+            Assert.Equal((50m, 40m, false), (result.PricingRfq.ListPrice, result.PricingRfq.MinimumPriceAllowed, result.PricingRfq.ShowCustomerPrice));
         }
 
         /// <summary>

@@ -17,7 +17,7 @@ namespace Jalnotec.Rfq.Services.Pipelines.Pipes.GetPricingRfq
 
         public GetPricingRfqResult Execute(IUnitOfWork unitOfWork, GetPricingRfqParameter parameter, GetPricingRfqResult result)
         {
-            result.PricingRfq = new PricingRfqDto();
+            result.PricingRfq = new PricingRfqDto { HasAdvancedConfiguration = parameter.QuoteLine.Product.ConfigurationObject != null };
             return result;
         }
     }
