@@ -2,16 +2,22 @@ namespace Jalnotec.Tests.Quotes
 {
     using System;
     using System.Linq;
+    using System.Net.Http;
+    using System.Web.Http;
+    using System.Web.Http.Routing;
     using Jalnotec.Cart.Services.Dtos;
     using Jalnotec.Cart.Services.Parameters;
     using Jalnotec.Cart.Services.Pipelines;
     using Jalnotec.Cart.Services.Results;
     using Jalnotec.Core.Context;
     using Jalnotec.Core.Interfaces.Plugins.SystemSetting;
+    using Jalnotec.Core.WebApi;
     using Jalnotec.Data.Entities;
     using Jalnotec.Data.Entities.Dtos;
     using Jalnotec.Requisition.Services.Handlers.AddCartLineRequisitionHandler;
     using Jalnotec.Requisition.Services.Pipelines;
+    using Jalnotec.Requisition.Services.Results;
+    using Jalnotec.Requisition.WebApi.V1.Mappers.Interfaces;
     using Jalnotec.Tests.Data;
     using Moq;
     using Xunit;
@@ -75,6 +81,27 @@ namespace Jalnotec.Tests.Quotes
             Assert.True(result.ResultCode == Jalnotec.Core.Services.ResultCode.Success, result.SubCode + " " + result.Message);
             Assert.Contains($"Requested By: {requester.UserName}. Qty Requested: 4.", cartLine.Notes);
             Assert.Empty(TestDatabase.UnitOfWork().GetRepository<OrderLine>().GetTable().Where(o => o.CustomerOrderId == order.Id));
+        }
+
+        /// <summary>A requisition's lines (GET api/v1/requisitions/{id}/requisitionlines) each link the line's own route.</summary>
+        [Fact]
+        public void ARequisitionLine_LinksItsOwnRoute()
+        {
+            Assert.NotNull(TestDatabase.Locator); // attributes of other controllers read the container
+            var config = new HttpConfiguration();
+            config.MapHttpAttributeRoutes(new InheritanceDirectRouteProvider());
+            config.EnsureInitialized();
+            var path = $"http://localhost/api/v1/requisitions/{Guid.NewGuid()}/requisitionlines";
+            var request = new HttpRequestMessage(HttpMethod.Get, path);
+            request.SetConfiguration(config);
+            request.SetRouteData(config.Routes.GetRouteData(request).GetSubRoutes().First());
+            var line = new OrderLineRequisition { Id = Guid.NewGuid(), QtyOrdered = 4 };
+            Jalnotec.Core.WebApi.Extensions.StaticMapper.Apply();
+            Mock.Get(TestDatabase.Locator.GetInstance<ISiteContextService>("NonHttpSiteContextService")).Setup(o => o.GetSiteContext()).Returns(Mock.Of<ISiteContext>(o => o.LanguageDto == new LanguageDto { Id = Guid.NewGuid(), LanguageCode = "en-us" }));
+
+            var model = TestDatabase.Locator.GetInstance<IGetRequisitionLineMapper>().MapResult(new GetRequisitionLineResult { RequisitionLine = line }, request);
+
+            Assert.Equal($"{path}/{line.Id}", model.Uri);
         }
     }
 }

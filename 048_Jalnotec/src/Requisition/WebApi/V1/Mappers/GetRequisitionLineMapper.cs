@@ -36,7 +36,7 @@ namespace Jalnotec.Requisition.WebApi.V1.Mappers
         public virtual RequisitionLineModel MapResult(GetRequisitionLineResult serviceResult, Net.HttpRequestMessage request)
         {
             var result = ObjectToObjectMapper.Map<OrderLineRequisition, RequisitionLineModel>(serviceResult.RequisitionLine);
-            result.Uri = UrlHelper.Link("RequisitionLineV1", new { id = result.Id }, request);
+            result.Uri = UrlHelper.Link("RequisitionLineV1", new { requisitionLineId = result.Id }, request);
             // A line without a user profile leaves the name fields null.
             result.FirstName = serviceResult.RequisitionLine.UserProfile?.FirstName;
             result.LastName = serviceResult.RequisitionLine.UserProfile?.LastName;
