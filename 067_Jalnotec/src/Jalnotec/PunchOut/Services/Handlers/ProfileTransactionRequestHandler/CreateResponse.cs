@@ -34,7 +34,7 @@ namespace Jalnotec.PunchOut.Services.Handlers.ProfileTransactionRequestHandler
         private static string GetXml()
         {
             StringBuilder stringBuilder = new StringBuilder();
-            XmlWriter xmlWriter = XmlWriter.Create(stringBuilder, new XmlWriterSettings
+            XmlWriter xmlWriter = XmlWriter.Create(new Utf8StringWriter(stringBuilder), new XmlWriterSettings
             {
                 Indent = true,
                 OmitXmlDeclaration = false,
