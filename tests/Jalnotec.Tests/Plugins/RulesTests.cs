@@ -6,6 +6,7 @@ namespace Jalnotec.Tests.Plugins
     using Jalnotec.Core.ApplicationDictionary;
     using Jalnotec.Core.Interfaces.Data;
     using Jalnotec.Core.Interfaces.Plugins.Caching;
+    using Jalnotec.Core.Plugins.EntityUtilities;
     using Jalnotec.Core.Plugins.RulesEngine;
     using Jalnotec.Core.Plugins.Search;
     using Jalnotec.Core.Services;
@@ -106,6 +107,20 @@ namespace Jalnotec.Tests.Plugins
 
             Assert.True(engine.Execute(product, new List<object> { this.dealer }));
             Assert.False(engine.Execute(product, new List<object> { this.retailer }));
+        }
+
+        [Fact]
+        public void OrderLineCountClause_ComparesTheOrdersLineCountWithTheValue()
+        {
+            var lines = Mock.Of<IOrderLineUtilities>(o => o.GetIsActive(It.IsAny<OrderLine>()) == true);
+            var criteriaTypes = Mock.Of<ICriteriaTypeFactory>(o => o.GetCriteriaType("OrderLineCount") == new CriteriaTypeOrderLineCount(lines, Mock.Of<IEnumModelProvider>(), Mock.Of<IProductUtilities>()));
+            var clause = Clause(null, null, "LessThan", "3");
+            clause.CriteriaType = "OrderLineCount";
+            var promotion = new Promotion { Id = Guid.NewGuid(), RuleManager = Rules(clause) };
+            var order = new CustomerOrder();
+            order.OrderLines.Add(new OrderLine { Product = new Product() });
+
+            Assert.True(new RulesEngine(criteriaTypes, this.RequestCache()).Execute(promotion, new List<object> { order }));
         }
 
         [Fact]

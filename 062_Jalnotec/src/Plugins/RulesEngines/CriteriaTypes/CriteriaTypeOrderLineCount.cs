@@ -148,26 +148,25 @@ namespace Jalnotec.Plugins.RulesEngines.CriteriaTypes
 
             if (ruleClause.ComparisonOperator == RuleClauseComparisonOperator.LessThan.ToString())
             {
-                // The configured value is on the left, so this is true when the order has more
-                // lines than SimpleValue. With SimpleValue 3, an order of 5 lines passes.
-                return simpleValue < orderLineCount;
+                // True when the order has fewer lines than SimpleValue. With SimpleValue 3, an
+                // order of 1 line passes.
+                return orderLineCount < simpleValue;
             }
 
             if (ruleClause.ComparisonOperator == RuleClauseComparisonOperator.LessThanOrEqualTo.ToString())
             {
-                return simpleValue <= orderLineCount;
+                return orderLineCount <= simpleValue;
             }
 
             if (ruleClause.ComparisonOperator == RuleClauseComparisonOperator.GreaterThan.ToString())
             {
-                // The configured value is on the left, so this is true when the order has fewer
-                // lines than SimpleValue.
-                return simpleValue > orderLineCount;
+                // True when the order has more lines than SimpleValue.
+                return orderLineCount > simpleValue;
             }
 
             if (ruleClause.ComparisonOperator == RuleClauseComparisonOperator.GreaterThanOrEqualTo.ToString())
             {
-                return simpleValue >= orderLineCount;
+                return orderLineCount >= simpleValue;
             }
 
             throw new ArgumentException("ComparisonOperator is not valid, it was " + ruleClause.ComparisonOperator);
