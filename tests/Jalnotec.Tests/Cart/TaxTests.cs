@@ -6,11 +6,13 @@ namespace Jalnotec.Tests.Cart
     using Jalnotec.Core.Context;
     using Jalnotec.Core.Interfaces.Data;
     using Jalnotec.Core.Plugins.EntityUtilities;
+    using Jalnotec.Core.Plugins.PromotionEngine;
     using Jalnotec.Core.Plugins.Utilities;
     using Jalnotec.Core.SystemSetting.Groups.OrderManagement;
     using Jalnotec.Data.Entities;
     using Jalnotec.Plugins.EntityUtilities;
     using Jalnotec.Plugins.Tax;
+    using Jalnotec.Plugins.Utilities;
     using Moq;
     using Xunit;
 
@@ -22,6 +24,8 @@ namespace Jalnotec.Tests.Cart
     {
         private readonly OrderLine taxedLine = new OrderLine { Id = Guid.NewGuid(), Product = new Product(), QtyOrdered = 2 };
         private readonly OrderLine locallyTaxedLine = new OrderLine { Id = Guid.NewGuid(), Product = new Product() };
+
+        private decimal percentOffOrder;
 
         private CustomerOrder Calculate(TaxCalculationType type, decimal taxAmount = 0, bool dualRate = false)
         {
@@ -41,7 +45,10 @@ namespace Jalnotec.Tests.Cart
             settings.Setup(o => o.TaxCalculation).Returns(type);
             settings.Setup(o => o.TaxAmount).Returns(taxAmount);
             settings.Setup(o => o.TaxFreeTaxCode).Returns("EXEMPT");
-            var utilities = new CustomerOrderUtilities(unitOfWorkFactory, new Lazy<IOrderLineUtilities>(() => lines.Object), null, new Lazy<IPromotionAmountProvider>(() => new Mock<IPromotionAmountProvider>().Object), new Lazy<ICartPipeline>(() => null), new Lazy<IAdminContext>(() => null), settings.Object);
+            var results = Mock.Of<IPromotionResultServiceFactory>(o => o.GetPromotionResultService(It.IsAny<PromotionResult>()) == Mock.Of<IPromotionResultService>(s => s.PercentOffOrder(It.IsAny<CustomerOrder>()) == this.percentOffOrder));
+            CustomerOrderUtilities utilities = null;
+            var amounts = new PromotionAmountProvider(results, Mock.Of<CheckoutSettings>(), new Lazy<ICustomerOrderUtilities>(() => utilities), new Lazy<IOrderLineUtilities>(() => lines.Object));
+            utilities = new CustomerOrderUtilities(unitOfWorkFactory, new Lazy<IOrderLineUtilities>(() => lines.Object), null, new Lazy<IPromotionAmountProvider>(() => amounts), new Lazy<ICartPipeline>(() => null), new Lazy<IAdminContext>(() => null), settings.Object);
 
             var order = new CustomerOrder
             {
@@ -53,6 +60,7 @@ namespace Jalnotec.Tests.Cart
             };
             order.OrderLines.Add(this.taxedLine);
             order.OrderLines.Add(this.locallyTaxedLine);
+            order.CustomerOrderPromotions.Add(new CustomerOrderPromotion { CustomerOrder = order, PromotionResult = new PromotionResult() });
             if (dualRate)
             {
                 new TaxCalculatorDualRate(unitOfWorkFactory, utilities, lines.Object, settings.Object).CalculateTax(null, order);
@@ -84,6 +92,15 @@ namespace Jalnotec.Tests.Cart
 
             Assert.Equal(7.50m, order.LocalTax);
             Assert.Equal(0m, order.StateTax);
+        }
+
+        [Fact]
+        public void PercentOffOrder_IsTakenFromTheLinesTaxedEverywhere_AsIsThePercentTax()
+        {
+            this.percentOffOrder = 10;
+
+            // 7.5% of (100 less 10% of it).
+            Assert.Equal(6.75m, this.Calculate(TaxCalculationType.Percent, 7.5m).LocalTax);
         }
 
         [Fact]

@@ -88,14 +88,13 @@ namespace Jalnotec.Plugins.Utilities
                 return decimal.Zero;
             }
 
-            // The three flags choose which non-taxable lines make up the base. The lines are used
-            // only by the UnitPrice and Orderline levels.
+            // The three flags choose which non-taxable lines make up the base.
             var orderLines = this.CustomerOrderUtilities.Value.GetOrderLinesForSubTotal(customerOrder, includeNonTaxableProducts, includeStateNonTaxableLines, includeLocalNonTaxableLines);
 
             decimal amount;
             // The rounding level sets where GetDiscount is applied. UnitPrice applies it per
             // unit price and then multiplies by quantity. Orderline applies it per line total. Any
-            // other level applies it once to the order subtotal. Any rounding inside GetDiscount
+            // other level applies it once to the lines' subtotal. Any rounding inside GetDiscount
             // therefore happens per unit, per line or once.
             switch (this.CheckoutSettings.PromotionRoundingLevel)
             {
@@ -106,9 +105,7 @@ namespace Jalnotec.Plugins.Utilities
                     amount = orderLines.Select(ol => Common.Helpers.NumberHelper.GetDiscount(this.OrderLineUtilities.Value.GetTotalNetPrice(ol), percentOffOrder)).Sum();
                     break;
                 default:
-                    // This branch uses GetOrderSubTotal(customerOrder) and does not use the
-                    // filtered orderLines.
-                    amount = Common.Helpers.NumberHelper.GetDiscount(this.CustomerOrderUtilities.Value.GetOrderSubTotal(customerOrder), percentOffOrder);
+                    amount = Common.Helpers.NumberHelper.GetDiscount(Common.Helpers.NumberHelper.RoundCurrency(orderLines.Sum(ol => this.OrderLineUtilities.Value.GetTotalNetPrice(ol))), percentOffOrder);
                     break;
             }
 
