@@ -191,6 +191,7 @@ namespace Jalnotec.Search.ElasticsearchNext
                 PrefixLength = prefixLength,
                 Boost = boost ?? 1,
                 Name = field,
+                Field = field,
                 Value = value
             };
             return searchQuery;

@@ -172,6 +172,18 @@ namespace Jalnotec.Tests.Search
         }
 
         [Fact]
+        public void FuzzyQuery_IsSentOnItsField()
+        {
+            var products = new ElasticsearchClient().NestElasticClient("product");
+            var query = (Jalnotec.Search.ElasticsearchNext.Models.ElasticsearchSearchQuery)new ElasticsearchQueryBuilder(null, null, null).MakeFuzzyQuery("name", "hamer", 1, 0, null);
+
+            // NEST leaves out a fuzzy query without a field, and the search then answers every product.
+            var body = Elasticsearch.Net.ElasticsearchSerializerExtensions.SerializeToString(products.RequestResponseSerializer, new Nest.SearchRequest { Query = query.QueryContainer });
+
+            Assert.Contains("\"fuzzy\":{\"name\":", body);
+        }
+
+        [Fact]
         public async Task ProductIndex_WrittenOnADataFolder_AnswersWhenTheServerStartsAgainOnIt()
         {
             var dataFolder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "elasticsearch-" + Guid.NewGuid().ToString("N"))).FullName;
