@@ -24,6 +24,7 @@ namespace Jalnotec.Tests.Search
     using Jalnotec.Integration.WebService.Interfaces;
     using Jalnotec.Search.ElasticsearchNext;
     using Jalnotec.Search.ElasticsearchNext.Client;
+    using Jalnotec.Search.ElasticsearchNext.DocumentTypes.Category;
     using Jalnotec.Search.ElasticsearchNext.DocumentTypes.Content;
     using Jalnotec.Search.ElasticsearchNext.DocumentTypes.Product;
     using Jalnotec.Search.ElasticsearchNext.DocumentTypes.DynamicPersonalizationEvent;
@@ -169,6 +170,23 @@ namespace Jalnotec.Tests.Search
             Assert.Equal("Blue hammer", response.Documents.Single().Name);
             var brands = ((AggregationContainer<ElasticsearchProduct>)response.Aggregations)["brands"].Items;
             Assert.Equal(new[] { "Acme:1", "Bolt:1" }, brands.Select(o => o.Key + ":" + o.DocCount).OrderBy(o => o));
+        }
+
+        [Fact]
+        public async Task CategorySearch_InTheStoredSortOrder_ListsTheLowestSortOrderFirst()
+        {
+            var client = new ElasticsearchClient();
+            Nest.IndexManyExtensions.IndexMany(client.NestElasticClient("category"), new[]
+            {
+                new ElasticsearchCategory { Id = "1", CategoryId = Guid.NewGuid(), ShortDescription = "Saws", SortOrder = 2 },
+                new ElasticsearchCategory { Id = "2", CategoryId = Guid.NewGuid(), ShortDescription = "Drills", SortOrder = 1 },
+            });
+            var result = new Jalnotec.Search.Shared.DocumentTypes.Category.Query.Pipelines.Pipes.RunCategorySearch.ApplySortOrder(new Mock<IPerRequestCacheManager>().Object)
+                .Execute(null, null, new Jalnotec.Search.Shared.DocumentTypes.Category.Query.Pipelines.Results.RunCategorySearchResult());
+
+            var response = await client.SearchAsync(typeof(ElasticsearchCategory), result.SearchDescriptor.WithSize(10));
+
+            Assert.Equal(new[] { "Drills", "Saws" }, response.Documents.Select(o => o.ShortDescription));
         }
 
         [Fact]

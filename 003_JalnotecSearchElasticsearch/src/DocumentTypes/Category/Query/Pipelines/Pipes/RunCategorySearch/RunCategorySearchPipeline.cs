@@ -152,9 +152,9 @@ namespace Jalnotec.Search.Elasticsearch.DocumentTypes.Category.Query.Pipelines.P
             // falls back to SortOrder first.
             bool returnCategoriesBasedOnSearchScore = perRequestCacheManager.Get<bool>("ReturnCategoriesBasedOnSearchScore");
 
-            // Either relevance only, or SortOrder descending with score as the tie-breaker. The
+            // Either relevance only, or SortOrder ascending with score as the tie-breaker. The
             // field name is camel-cased to match the index mapping.
-            result.SearchDescriptor = result.SearchDescriptor.Sort(o => returnCategoriesBasedOnSearchScore ? o.Field("_score", SortOrder.Descending) : o.Field(nameof(ElasticsearchCategory.SortOrder).ToCamelCase(), SortOrder.Descending).Field("_score", SortOrder.Descending));
+            result.SearchDescriptor = result.SearchDescriptor.Sort(o => returnCategoriesBasedOnSearchScore ? o.Field("_score", SortOrder.Descending) : o.Field(nameof(ElasticsearchCategory.SortOrder).ToCamelCase(), SortOrder.Ascending).Field("_score", SortOrder.Descending));
 
             return result;
         }

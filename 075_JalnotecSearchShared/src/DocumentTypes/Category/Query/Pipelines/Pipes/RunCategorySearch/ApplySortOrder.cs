@@ -31,12 +31,12 @@ namespace Jalnotec.Search.Shared.DocumentTypes.Category.Query.Pipelines.Pipes.Ru
             var returnCategoriesBasedOnSearchScore = _perRequestCacheManager.Get<bool>("ReturnCategoriesBasedOnSearchScore");
 
             var sortDescriptor = new SortDescriptor();
-            // Both fields sort descending. Without the flag, a higher sortOrder wins and _score
-            // only breaks ties between equal sort orders.
+            // The score sorts descending and the stored sort order ascending. Without the flag, a
+            // lower sortOrder comes first and _score only breaks ties between equal sort orders.
             sortDescriptor = (returnCategoriesBasedOnSearchScore
                 ? new List<SortOrderField> { new("_score") }
                 : new List<SortOrderField> { new("SortOrder".ToCamelCase()), new("_score") })
-                .Aggregate(sortDescriptor, (current, sortOrderField) => current.Field(sortOrderField.SearchField, SortOrder.Descending));
+                .Aggregate(sortDescriptor, (current, sortOrderField) => current.Field(sortOrderField.SearchField, sortOrderField.SearchField == SortOrderField.Score ? SortOrder.Descending : SortOrder.Ascending));
             result.SearchDescriptor = result.SearchDescriptor.WithSort(sortDescriptor);
 
             return result;
