@@ -173,6 +173,18 @@ namespace Jalnotec.Tests.Search
         }
 
         [Fact]
+        public void ProductSearch_TakesTheProductNumberTiebreakerFromTheIndexSettings()
+        {
+            var settings = new Mock<Jalnotec.Search.ElasticsearchNext.SystemSettings.ElasticsearchSearchIndexSettings>();
+            settings.Setup(o => o.EnableProductNumberTiebreaker).Returns(true);
+            var pipe = new Jalnotec.Search.ElasticsearchNext.DocumentTypes.Product.Query.Pipelines.Pipes.RunProductSearch.InitializeElasticsearchSearchProperties(new Mock<IElasticsearchIndex>().Object, null, null, settings.Object);
+
+            var result = pipe.Execute(null, null, new Jalnotec.Search.ElasticsearchNext.DocumentTypes.Product.Query.Pipelines.Results.RunElasticsearchProductSearchResult());
+
+            Assert.True(result.EnableProductNumberTiebreaker);
+        }
+
+        [Fact]
         public async Task CategorySearch_InTheStoredSortOrder_ListsTheLowestSortOrderFirst()
         {
             var client = new ElasticsearchClient();

@@ -47,6 +47,7 @@ namespace Jalnotec.Search.ElasticsearchNext.DocumentTypes.Product.Query.Pipeline
             // Taken from the index settings on every run, so a settings change applies to later
             // searches.
             result.EnableNgram = this.searchIndexSettings.EnableNgram;
+            result.EnableProductNumberTiebreaker = this.searchIndexSettings.EnableProductNumberTiebreaker;
             result.SearchClient = this.elasticsearchIndex.Client;
             result.SearchQueryBuilder = this.elasticsearchQueryBuilder;
             result.SearchProductMapper = this.elasticsearchProductMapper;

@@ -10,8 +10,8 @@ namespace Jalnotec.Search.ElasticsearchV7.DocumentTypes.Product.Query.Pipelines.
 
     /// <summary>
     /// First step, at Order 100, of the product search pipeline. It supplies the Elasticsearch
-    /// index type, client, query builder, mapper and n-gram setting that RunSharedProductSearch
-    /// forwards to the shared pipeline.
+    /// index type, client, query builder, mapper, n-gram and tiebreaker settings that
+    /// RunSharedProductSearch forwards to the shared pipeline.
     /// </summary>
     public sealed class InitializeElasticsearchSearchProperties : IPipe<RunElasticsearchProductSearchParameter, RunElasticsearchProductSearchResult>, IMultiInstanceDependency, IDependency, IExtension
     {
@@ -47,6 +47,7 @@ namespace Jalnotec.Search.ElasticsearchV7.DocumentTypes.Product.Query.Pipelines.
             // Copied from the index settings on every run, so a change to EnableNgram takes effect
             // per search rather than at construction.
             result.EnableNgram = this.searchIndexSettings.EnableNgram;
+            result.EnableProductNumberTiebreaker = this.searchIndexSettings.EnableProductNumberTiebreaker;
             // The client is read from the index on every call rather than cached in the
             // constructor.
             result.SearchClient = this.elasticsearchIndex.Client;
