@@ -1,11 +1,14 @@
 namespace Jalnotec.Tests.Search
 {
+    using System;
+    using System.Collections.Generic;
     using System.Linq;
     using Jalnotec.Catalog.Services.Handlers.Helpers;
     using Jalnotec.Catalog.Services.Parameters;
     using Jalnotec.Catalog.Services.Results;
     using Jalnotec.Core.Services.Handlers;
     using Jalnotec.Core.Plugins.Pipelines;
+    using Jalnotec.Search.Shared.DocumentTypes.Product.Query;
     using Jalnotec.Search.Shared.DocumentTypes.Product.Query.Pipelines.Parameters;
     using Jalnotec.Search.Shared.DocumentTypes.Product.Query.Pipelines.Pipes.RunProductSearch;
     using Jalnotec.Search.Shared.DocumentTypes.Product.Query.Pipelines.Results;
@@ -34,6 +37,19 @@ namespace Jalnotec.Tests.Search
             Assert.Contains(typeof(PerformSponsoredSearch), pipes);
             Assert.Contains(typeof(ProcessSponsoredSearchResponse), pipes);
             Assert.Equal(autocomplete.Distinct().OrderBy(o => o), autocomplete.OrderBy(o => o));
+        }
+
+        /// <summary>Two hits of one attribute value (its text changed between index builds) give the value once.</summary>
+        [Fact]
+        public void AttributeFacets_TwoHitsOfOneValue_GiveTheValueOnce()
+        {
+            var valueId = Guid.NewGuid();
+            var typeId = Guid.NewGuid();
+            Func<string, Tuple<string, long>> hit = text => Tuple.Create(string.Join("\u00fe", valueId, text, 1, typeId, "Voltage", 0, 1), 3L);
+
+            var facets = TestDatabase.Locator.GetInstance<IProductSearchFacetProcessor>().ProcessAttributeTypeFacets(new List<Tuple<string, long>> { hit("18V"), hit("18 V") }, null);
+
+            Assert.Single(facets.Single().AttributeValueFacets);
         }
 
         /// <summary>

@@ -105,7 +105,7 @@ namespace Jalnotec.Search.Hawksearch.DocumentTypes.Product.Query
 
                 // skip the value if it already exists
                 if (attributeTypeDto.AttributeValueFacets.Exists(o => o.AttributeValueId == attributeValueGuid &&
-                                                                      attributeTypeDto.Sort == attributeValueSortOrder &&
+                                                                      o.SortOrder == attributeValueSortOrder &&
                                                                       o.StyleParentId == styleParentId &&
                                                                       o.StyleChildId == styleChildId))
                 {

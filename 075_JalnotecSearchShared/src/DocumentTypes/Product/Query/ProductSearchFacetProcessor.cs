@@ -126,7 +126,7 @@ namespace Jalnotec.Search.Shared.DocumentTypes.Product.Query
                 }
 
                 if (!attributeTypeDto.AttributeValueFacets.Exists(
-                    o => o.AttributeValueId == attributeValueGuid && attributeTypeDto.SortOrder == attributeValueSortOrder
+                    o => o.AttributeValueId == attributeValueGuid && o.SortOrder == attributeValueSortOrder
                     && o.StyleParentId == styleParentId && o.StyleChildId == styleChildId))
                 {
                     attributeTypeDto.AttributeValueFacets.Add(new AttributeValueFacetDto
