@@ -152,11 +152,16 @@ namespace Jalnotec.Search.Shared.DocumentTypes.Product.Index.SearchV2
             }
 
             /// <summary>
-            /// Replaces the single value whatever key is given, and the cached Values collection
-            /// keeps the old value. Keys are never added.
+            /// Replaces the single value of the stored key, and the cached Values collection keeps
+            /// the old value. Another key is never added: it throws, as Add does.
             /// </summary>
             public override void SetValue(TKey key, TValue value)
             {
+                if (!comparer.Equals(key, this.key))
+                {
+                    throw new NotSupportedException();
+                }
+
                 this.value = value;
             }
 
