@@ -280,5 +280,30 @@ namespace Jalnotec.Tests.Cart
             Assert.Equal(new[] { (1, 1m), (2, 3m) }, lines.Select(o => (o.Line, o.QtyOrdered)));
             Assert.True(cart.RecalculatePromotions && cart.RecalculateTax);
         }
+
+        /// <summary>A line that a punch-out order request's item names is removed with that item (emptying the cart removes every line).</summary>
+        [Fact]
+        public void ALineOfAPunchOutOrder_IsRemovedWithItsPunchOutItem()
+        {
+            var name = "O" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            var unitOfWork = TestDatabase.UnitOfWork();
+            var website = new Website { Name = name, DomainName = name + ".example", Theme = new Theme { Name = name } };
+            var billTo = new Customer { CustomerNumber = name, CompanyName = "Acme", IsBillTo = true, IsShipTo = true, IsActive = true };
+            var cart = new CustomerOrder { Status = "Cart", Type = "Order", OrderNumber = name, Customer = billTo, ShipTo = billTo, Website = website };
+            cart.OrderLines.Add(new OrderLine { Line = 1, QtyOrdered = 1, Website = website, Product = new Product { ErpNumber = name, Name = name, UrlSegment = name, UnitOfMeasure = "EA" } });
+            unitOfWork.DataProvider.Insert(cart);
+            unitOfWork.DataProvider.Insert(new PunchOutOrderRequest { CustomerOrder = cart, PunchOutOrderRequestItemOuts = { new PunchOutOrderRequestItemOut { OrderLine = cart.OrderLines.Single() } } });
+            unitOfWork.Save();
+            unitOfWork = TestDatabase.UnitOfWork();
+            cart = unitOfWork.GetRepository<CustomerOrder>().Get(cart.Id);
+            Mock.Get(TestDatabase.Locator.GetInstance<ISiteContextService>("NonHttpSiteContextService")).Setup(o => o.GetSiteContext()).Returns(Mock.Of<ISiteContext>(o => o.WebsiteDto == new WebsiteDto(website)));
+
+            var result = TestDatabase.Locator.GetInstance<ICartPipeline>().RemoveCartLines(new RemoveCartLinesParameter { Cart = cart, CartLines = cart.OrderLines.ToList() });
+            unitOfWork.Save();
+
+            Assert.True(result.ResultCode == ResultCode.Success, result.Message);
+            Assert.False(TestDatabase.UnitOfWork().GetRepository<OrderLine>().GetTable().Any(o => o.CustomerOrderId == cart.Id));
+            Assert.False(TestDatabase.UnitOfWork().GetRepository<PunchOutOrderRequestItemOut>().GetTable().Any(o => o.PunchOutOrderRequest.CustomerOrderId == cart.Id));
+        }
     }
 }

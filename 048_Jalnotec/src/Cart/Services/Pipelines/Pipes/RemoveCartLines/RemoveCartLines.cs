@@ -1,3 +1,6 @@
+using System.Collections.ObjectModel;
+using System.Data;
+using System.Data.SqlClient;
 using System.Linq;
 using Jalnotec.Cart.Services.Pipelines.Parameters;
 using Jalnotec.Cart.Services.Pipelines.Results;
@@ -28,8 +31,8 @@ namespace Jalnotec.Cart.Services.Pipelines.Pipes.RemoveCartLines
                     continue;
                 }
 
-                // Children go first so no custom property or promotion is left pointing at a
-                // deleted line.
+                // Children go first so no custom property, promotion or punch-out row is left
+                // pointing at a deleted line.
                 RemoveCustomProperties(unitOfWork, cartLine);
                 RemoveCustomerOrderPromotions(unitOfWork, parameter.Cart, cartLine);
                 RemoveOrderLine(unitOfWork, parameter.Cart, cartLine);
@@ -62,6 +65,8 @@ namespace Jalnotec.Cart.Services.Pipelines.Pipes.RemoveCartLines
 
         private static void RemoveOrderLine(IUnitOfWork unitOfWork, CustomerOrder customerOrder, OrderLine orderLine)
         {
+            // Punch-out rows reference the line by OrderLineId, so they are removed before it.
+            unitOfWork.DataProvider.SqlExecuteNonQuery("DELETE FROM PunchOutOrderRequestItemOut WHERE OrderLineId = @OrderLineId", new Collection<IDbDataParameter> { new SqlParameter("OrderLineId", orderLine.Id) }, 90, true);
             unitOfWork.GetRepository<OrderLine>().Delete(orderLine);
 #pragma warning disable DF0070 // Incorrect exception type.
             // The line is also dropped from the in-memory collection so later pipes, such as
