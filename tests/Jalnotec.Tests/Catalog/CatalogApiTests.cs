@@ -79,5 +79,18 @@ namespace Jalnotec.Tests.Catalog
 
             Assert.Equal("none", Assert.IsType<Jalnotec.Core.WebApi.Extensions.NotFoundWithMessageActionResult>(result).Message);
         }
+
+        /// <summary>A product (api/v1/products/{id}) that may show its price answers a cross-sell that may not show its own without that price.</summary>
+        [Fact]
+        public void AProductsCrossSell_ThatMayNotShowItsPrice_IsAnsweredWithoutIt()
+        {
+            var crossSell = new Jalnotec.Catalog.Services.Dtos.ProductDto { Id = Guid.NewGuid(), CanShowPrice = false, BasicListPrice = 5m };
+            var product = new Jalnotec.Catalog.Services.Dtos.ProductDto { Id = Guid.NewGuid(), CanShowPrice = true, BasicListPrice = 9m, CrossSells = { crossSell } };
+
+            var model = new GetProductMapper(UrlHelper().Object, null).MapResult(new GetProductResult { ProductDto = product }, new HttpRequestMessage());
+
+            Assert.Equal(9m, model.Product.BasicListPrice);
+            Assert.Equal(0m, Assert.Single(model.Product.CrossSells).BasicListPrice);
+        }
     }
 }

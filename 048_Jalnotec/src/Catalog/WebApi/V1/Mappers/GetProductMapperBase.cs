@@ -63,18 +63,10 @@ namespace Jalnotec.Catalog.WebApi.V1.Mappers
 
         /// <summary>
         /// Zeroes or resets every price on a product whose CanShowPrice is false; products that may
-        /// show prices are left as they are.
+        /// show prices are left as they are, though their cross-sells are still cleared.
         /// </summary>
         protected virtual void ClearPricesIfNotAllowed(ProductDto productDto, bool clearCrossSellPrices)
         {
-            if (productDto.CanShowPrice)
-            {
-                return;
-            }
-
-            productDto.BasicListPrice = 0.0M;
-            productDto.BasicSalePrice = 0.0M;
-            productDto.Pricing = new Jalnotec.Core.Plugins.Pricing.ProductPriceDto();
             // Recursion into cross-sells is limited to one level by passing false, and skips a
             // cross-sell that is the product itself, so self-references cannot loop.
             if (clearCrossSellPrices && productDto.CrossSells != null)
@@ -88,6 +80,15 @@ namespace Jalnotec.Catalog.WebApi.V1.Mappers
                     }
                 }
             }
+
+            if (productDto.CanShowPrice)
+            {
+                return;
+            }
+
+            productDto.BasicListPrice = 0.0M;
+            productDto.BasicSalePrice = 0.0M;
+            productDto.Pricing = new Jalnotec.Core.Plugins.Pricing.ProductPriceDto();
 
             if (productDto.StyledProducts != null)
             {
