@@ -50,9 +50,9 @@ namespace Jalnotec.Account.WebApi.V1.Mappers
 					// result itself, so the result's own values overwrite any fields both share.
 					accountPaymentProfileDto = ObjectToObjectMapper.Map(o.UserPaymentProfile, accountPaymentProfileDto);
 					accountPaymentProfileDto = ObjectToObjectMapper.Map(o, accountPaymentProfileDto);
-					// Item links use the collection route name, "AccountPaymentProfilesV1", not
-					// the single-item route.
-					accountPaymentProfileDto.Uri = UrlHelper.Link("AccountPaymentProfilesV1", new { id = accountPaymentProfileDto.Id }, request);
+					// Item links use the single-item route, "AccountPaymentProfileV1", with the
+					// profile's id as its route value.
+					accountPaymentProfileDto.Uri = UrlHelper.Link("AccountPaymentProfileV1", new { accountPaymentProfileId = accountPaymentProfileDto.Id }, request);
 
 					return accountPaymentProfileDto;
 				}).ToList()
