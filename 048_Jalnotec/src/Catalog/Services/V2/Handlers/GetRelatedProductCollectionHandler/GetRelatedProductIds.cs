@@ -16,8 +16,8 @@ namespace Jalnotec.Catalog.Services.V2.Handlers.GetRelatedProductCollectionHandl
     using Jalnotec.Data.Entities;
 
     /// <summary>
-    /// Collects visible related product ids in batches, stopping once at least a page worth is
-    /// found, then pages and orders them by relationship order.
+    /// Collects visible related product ids in batches, stopping once the requested page is
+    /// filled, then pages and orders them by relationship order.
     /// </summary>
     [DependencyName(nameof(GetRelatedProductIds))]
     public sealed class GetRelatedProductIds
