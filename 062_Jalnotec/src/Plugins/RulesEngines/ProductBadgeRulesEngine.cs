@@ -55,6 +55,11 @@ namespace Jalnotec.Plugins.RulesEngines
             { Core.Interfaces.EnumTypes.RuleClauseComparisonOperator.Range.ToString(), "between" },
         };
 
+        public ProductBadgeRulesEngine(IUnitOfWorkFactory unitOfWorkFactory)
+        {
+            this.UnitOfWork = unitOfWorkFactory.GetUnitOfWork();
+        }
+
         protected IUnitOfWork UnitOfWork { get; set; }
 
         public virtual bool Execute(IBusinessObject objectToValidate, List<object> context)
