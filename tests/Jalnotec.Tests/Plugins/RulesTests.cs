@@ -2,6 +2,8 @@ namespace Jalnotec.Tests.Plugins
 {
     using System;
     using System.Collections.Generic;
+    using System.Collections.ObjectModel;
+    using System.Data;
     using System.Linq;
     using Jalnotec.Core.ApplicationDictionary;
     using Jalnotec.Core.Interfaces.Data;
@@ -185,6 +187,22 @@ namespace Jalnotec.Tests.Plugins
             Assert.False(engine.Execute(group, new List<object> { this.retailer }));
             Assert.False(engine.Execute(Rules(), new List<object> { this.dealer }));
             Assert.False(engine.Execute(null, new List<object> { this.dealer }));
+        }
+
+        [Fact]
+        public void ProductBadge_MatchesRule_ComparesTheValueWithItsWildcards()
+        {
+            // The badge's batch is SQL Server's (declare, nolock): its text is read from the data provider.
+            string sql = null;
+            var dataProvider = new Mock<IDataProvider>();
+            dataProvider.Setup(o => o.SqlExecuteNonQuery(It.IsAny<string>(), It.IsAny<Collection<IDbDataParameter>>(), It.IsAny<int>(), It.IsAny<bool>()))
+                .Callback((string text, Collection<IDbDataParameter> parameters, int timeout, bool useTransaction) => sql = text);
+            var engine = new ProductBadgeRulesEngine(Mock.Of<IUnitOfWorkFactory>(o => o.GetUnitOfWork() == Mock.Of<IUnitOfWork>(u => u.DataProvider == dataProvider.Object)));
+            var badge = new Badge { Id = Guid.NewGuid(), RuleManager = Rules(Clause("Product", "ErpNumber", "Matches", "BOLT-*")) };
+            badge.RuleManager.Name = "Badge";
+
+            Assert.True(engine.Execute(badge, null));
+            Assert.Contains(" p.ErpNumber like @ValueExpression0 ", sql);
         }
 
         [Fact]

@@ -235,9 +235,10 @@ namespace Jalnotec.Plugins.RulesEngines
             {
                 RuleClause[] rulesToExecute;
 
-                // When a group holds an And custom property rule, custom property rules are moved
-                // to the front of the group and the rest keep ExecutionOrder after them.
-                if (ruleGroup.Any(x => x.CriteriaType.Equals("CustomProperty", StringComparison.InvariantCultureIgnoreCase) && x.Condition.Equals(RuleClauseConditionOperator.And.ToString(), StringComparison.InvariantCultureIgnoreCase)))
+                // When a group holds a custom property rule and every rule of it uses And, so the
+                // order cannot change the logic, custom property rules are moved to the front of
+                // the group and the rest keep ExecutionOrder after them.
+                if (ruleGroup.Any(x => x.CriteriaType.Equals("CustomProperty", StringComparison.InvariantCultureIgnoreCase)) && ruleGroup.All(x => x.Condition.Equals(RuleClauseConditionOperator.And.ToString(), StringComparison.InvariantCultureIgnoreCase)))
                 {
                     rulesToExecute = ruleGroup
                         .OrderBy(x => !x.CriteriaType.Equals("CustomProperty", StringComparison.InvariantCultureIgnoreCase))

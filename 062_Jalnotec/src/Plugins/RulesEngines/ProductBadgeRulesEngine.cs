@@ -43,7 +43,7 @@ namespace Jalnotec.Plugins.RulesEngines
         /// </summary>
         protected readonly Dictionary<string, string> SqlOperatorMappings = new Dictionary<string, string>
         {
-            { Core.Interfaces.EnumTypes.RuleClauseComparisonOperator.Matches.ToString(), "=" },
+            { Core.Interfaces.EnumTypes.RuleClauseComparisonOperator.Matches.ToString(), "like" },
             { Core.Interfaces.EnumTypes.RuleClauseComparisonOperator.EndsWith.ToString(), "like" },
             { Core.Interfaces.EnumTypes.RuleClauseComparisonOperator.StartsWith.ToString(), "like" },
             { Core.Interfaces.EnumTypes.RuleClauseComparisonOperator.Contains.ToString(), "like" },
@@ -266,8 +266,8 @@ namespace Jalnotec.Plugins.RulesEngines
             {
                 case nameof(Core.Interfaces.EnumTypes.RuleClauseComparisonOperator.Matches):
                     var nameParameter = $"@ValueExpression{parameters.Count}";
-                    // The wildcards ? and * are both turned into %. With the "=" operator, though,
-                    // % is compared as a literal character.
+                    // The wildcards ? and * are both turned into %, which the "like" operator
+                    // matches.
                     parameters.Add(new SqlParameter(nameParameter, rule.SimpleValue.Replace("?", "%").Replace("*", "%")));
                     return nameParameter;
 
