@@ -262,5 +262,44 @@ namespace Jalnotec.Tests.Plugins
             var linked = unitOfWork.GetRepository<CategoryProduct>().GetTable().Where(o => o.CategoryId == category.Id).Select(o => o.ProductId).ToList();
             Assert.Equal(new[] { cheap.Id, nut.Id }.OrderBy(o => o), linked.OrderBy(o => o));
         }
+
+        [Fact]
+        public void DynamicCategory_Rebuild_KeepsEachRulesConditionInAGroupWithACustomPropertyRule()
+        {
+            // (ErpNumber like key-* and price under 10) or the custom property Finish is Red: the cheap product and the red one.
+            var key = Guid.NewGuid().ToString("N").Substring(0, 8);
+            var unitOfWork = Jalnotec.Tests.Data.TestDatabase.UnitOfWork();
+            var website = new Website { Name = "Dynamic " + key, DomainName = key + ".example", Theme = new Theme { Name = "Dynamic " + key } };
+            var cheap = new Product { ErpNumber = key + "-A", Name = key + "-A", UrlSegment = key + "-a", BasicListPrice = 5 };
+            var red = new Product { ErpNumber = key + "-B", Name = key + "-B", UrlSegment = key + "-b", BasicListPrice = 50 };
+            var dear = new Product { ErpNumber = key + "-C", Name = key + "-C", UrlSegment = key + "-c", BasicListPrice = 40 };
+            unitOfWork.GetRepository<Product>().Insert(cheap);
+            unitOfWork.GetRepository<Product>().Insert(red);
+            unitOfWork.GetRepository<Product>().Insert(dear);
+            unitOfWork.Save();
+            unitOfWork.GetRepository<CustomProperty>().Insert(new CustomProperty { ParentId = red.Id, ParentTable = "Product", Name = "Finish" + key, Value = "Red" });
+
+            var ruleType = new RuleType { Name = "Category" };
+            var option = new RuleTypeOption { RuleType = ruleType, CriteriaType = "Object", CriteriaObject = "Product" };
+            var manager = new RuleManager { RuleType = ruleType, Name = "Category" };
+            var finish = Clause("Product", "Value", "Equals", "Red", order: 3);
+            finish.CriteriaType = "CustomProperty";
+            finish.CriteriaValue = "Finish" + key;
+            foreach (var clause in new[] { Clause("Product", "ErpNumber", "Like", key + "-*", order: 1), Clause("Product", "BasicListPrice", "LessThan", "10", "Or", order: 2), finish })
+            {
+                clause.RuleTypeOption = option;
+                manager.RuleClauses.Add(clause);
+            }
+
+            var category = new Category { Website = website, Name = "Cheap or red " + key, UrlSegment = key, IsDynamic = true, RuleManager = manager };
+            unitOfWork.GetRepository<Website>().Insert(website);
+            unitOfWork.GetRepository<Category>().Insert(category);
+            unitOfWork.Save();
+
+            Assert.True(Jalnotec.Tests.Data.TestDatabase.Locator.GetInstance<IDynamicCategoryRulesEngine>().Execute(category));
+
+            var linked = unitOfWork.GetRepository<CategoryProduct>().GetTable().Where(o => o.CategoryId == category.Id).Select(o => o.ProductId).ToList();
+            Assert.Equal(new[] { cheap.Id, red.Id }.OrderBy(o => o), linked.OrderBy(o => o));
+        }
     }
 }
