@@ -7,6 +7,7 @@ using Jalnotec.Core.Extensions;
 using Jalnotec.Core.Interfaces.Dependency;
 using Jalnotec.Core.Plugins.Search;
 using Jalnotec.Core.Plugins.Search.Dtos;
+using Jalnotec.Core.Plugins.Utilities;
 using Jalnotec.Search.GoogleCloudRetailSearch;
 using Jalnotec.Search.GoogleCloudRetailSearch.Client.Models;
 using Jalnotec.Search.GoogleCloudRetailSearch.Extensions;
@@ -22,9 +23,10 @@ namespace Jalnotec.Search.GoogleCloudRetailSearch.DocumentTypes.Product
     {
         #region Constructors
 
-        public GoogleCloudRetailSearchProductMapper(IProductSearchProvider searchProvider)
+        public GoogleCloudRetailSearchProductMapper(IProductSearchProvider searchProvider, ICookieManager cookieManager)
         {
             this.productSearchProvider = searchProvider;
+            this.cookieManager = cookieManager;
         }
 
         #endregion
@@ -101,7 +103,9 @@ namespace Jalnotec.Search.GoogleCloudRetailSearch.DocumentTypes.Product
 
             var searchProductRequest = new SearchRequest
             {
-                VisitorId = "123456",
+                // Each visitor's cache id cookie, which the site's controllers give every caller;
+                // a request without one (no web request) gets an id of its own.
+                VisitorId = this.cookieManager.Get("JalnotecCacheId") ?? Guid.NewGuid().ToString(),
                 Query = keyword ?? string.Empty,
                 Filter = filter ?? string.Empty,
                 PageSize = searchRequest.Size,
@@ -386,6 +390,8 @@ namespace Jalnotec.Search.GoogleCloudRetailSearch.DocumentTypes.Product
         #region Fields
 
         private IProductSearchProvider productSearchProvider;
+
+        private ICookieManager cookieManager;
 
         #endregion
     }
