@@ -113,9 +113,9 @@ namespace Jalnotec.ContentAdmin.Controllers
             {
                 var keyInfo = GetKeyInfo(key);
 
-                // Pages with nothing to show, or already scheduled for a future publish, are left
-                // out.
-                if (keyInfo.Page == null || keyInfo.FuturePublishedDates.Any())
+                // Pages with nothing to show are left out; a page already scheduled for a future
+                // publish stays listed with that date.
+                if (keyInfo.Page == null)
                 {
                     continue;
                 }

@@ -87,6 +87,38 @@ namespace Jalnotec.Tests.Content
         }
 
         [Fact]
+        public void ContentItemsPublishMultiple_ListsAModifiedPageWithItsScheduledPublishDate()
+        {
+            var key = new Random().Next(100000000, int.MaxValue - 2);
+            var unitOfWork = TestDatabase.UnitOfWork();
+            var website = new Website { Name = "Scheduled " + key, DomainName = key + ".example", Theme = new Theme { Name = "Scheduled " + key } };
+            unitOfWork.DataProvider.Insert(website);
+            unitOfWork.Save();
+            var items = unitOfWork.GetRepository<ContentItem>();
+            items.Insert(new ContentItem { ContentKey = key, VariantKey = key + 1, Path = (key + 1).ToString(), PageContentKey = key, WebsiteId = website.Id, Class = "ContentPage", Name = "Page" + key, IsPage = true, IsDefaultVariant = true, PublishOn = DateTimeOffset.Now.AddDays(-1) });
+            items.Insert(new ContentItem { ContentKey = key + 2, ParentKey = key, PageContentKey = key, WebsiteId = website.Id, Class = "RichContent", Zone = "Content", PublishOn = DateTimeOffset.Now.AddDays(-1) });
+            // One field already scheduled for a future publish, and a later edit still a draft.
+            var scheduledOn = new DateTimeOffset(DateTime.UtcNow.Date.AddDays(2), TimeSpan.Zero);
+            var fields = unitOfWork.GetRepository<ContentItemField>();
+            fields.Insert(new ContentItemField { ContentKey = key + 2, FieldName = "Title", FieldType = "General", DeviceType = string.Empty, StringValue = "Scheduled", PublishOn = scheduledOn });
+            fields.Insert(new ContentItemField { ContentKey = key + 2, FieldName = "Body", FieldType = "General", DeviceType = string.Empty, StringValue = "<p>Edited</p>" });
+            unitOfWork.Save();
+            var context = new Mock<IContentContextProvider>();
+            context.Setup(o => o.CurrentUserProfile).Returns(new AdminUserProfile { Id = Guid.NewGuid() });
+            context.Setup(o => o.CurrentWebsite).Returns(website);
+            context.Setup(o => o.IsUserContentApprover).Returns(true);
+            context.Setup(o => o.CurrentDateTimeProvider).Returns(Jalnotec.Common.Providers.DateTimeProvider.Current);
+            var container = TestDatabase.Locator.GetInstance<IUnityContainer>().CreateChildContainer();
+            container.RegisterInstance(context.Object);
+            var controller = (global::Jalnotec.ContentAdmin.Controllers.ContentItemsController)container.Resolve<System.Web.Mvc.IController>("contentadmin:contentitems");
+            container.Resolve<IPageStateService>().UpdateAll(key + 1);
+
+            var list = (PublishMultipleViewModel)((System.Web.Mvc.PartialViewResult)controller.PublishMultiple()).Model;
+
+            Assert.Equal(scheduledOn, list.ModifiedPages.Single(o => o.Page.ContentKey == key).ExistingPublishOn);
+        }
+
+        [Fact]
         public void TheShellsClearCache_ClearsTheApplicationsCache()
         {
             // A cache of its own: the shared one holds what the other tests have cached.
