@@ -120,8 +120,6 @@ namespace Jalnotec.ContentLibrary.Pages
 
 			var headerView = this.InitializeWidget<HeaderView>("Content", headerPage);
 
-			this.SaveItem(headerView, DateTimeProvider.Current.Now);
-
 			// The newest published DisplayCart value is carried over, with unpublished values
 			// (null PublishOn) ranking first.
 			var displayCartField = this.UnitOfWork.GetRepository<ContentItemField>().GetTable()
@@ -134,6 +132,8 @@ namespace Jalnotec.ContentLibrary.Pages
 				// Enum.Parse throws if the stored string is not a HeaderDisplayCart name.
 				headerView.DisplayCart = (HeaderDisplayCart)Enum.Parse(typeof(HeaderDisplayCart), displayCartField.StringValue);
 			}
+
+			this.SaveItem(headerView, DateTimeProvider.Current.Now);
 
 			// The new HeaderView itself is excluded, so it is not reparented under itself.
 			foreach (var widget in ContentItemRepository.GetTable().Where(o => o.PageContentKey == headerPage.ContentKey && o.ContentKey != headerView.ContentKey).ToList())
