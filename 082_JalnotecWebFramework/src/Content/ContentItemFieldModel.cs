@@ -106,19 +106,15 @@ namespace Jalnotec.WebFramework.Content
 
         public virtual void SetValue(object value)
         {
-            // Null clears every slot; the chain below then falls to the object branch and sets
-            // ObjectValue to null again.
-            if (value == null)
-            {
-                this.BooleanValue = null;
-                this.IntValue = null;
-                this.DecimalValue = null;
-                this.DateTimeValue = null;
-                this.StringValue = null;
-                this.ObjectValue = null;
-            }
+            // Every slot is cleared first, so only the matching slot below holds a value; null
+            // falls to the object branch and leaves every slot empty.
+            this.BooleanValue = null;
+            this.IntValue = null;
+            this.DecimalValue = null;
+            this.DateTimeValue = null;
+            this.StringValue = null;
+            this.ObjectValue = null;
 
-            // Setting a value fills only one slot and leaves the others as they were.
             if (value is bool)
             {
                 this.BooleanValue = (bool)value;
