@@ -9,7 +9,7 @@ WriteLiteral("<div id=\"vmiCartPopup\" class=\"reveal-modal popup-vmi-location\"
 "-reveal-init>\r\n    <div class=\"modal-wrap\">\r\n        <h2>[% translate \'Items in Cart" +
 "\' %]</h2>\r\n        <div class=\"pop-content\">\r\n            <div class=\"row\">\r\n             " +
 "   <div class=\"row\">\r\n                    <div>\r\n                        <p>{{\'[% sit" +
-"eMessage \'Vmi_Cart_Location_Changes\' %]\'.replace(\'{0}\', vm.cartLocationName)}}</p>" +
+"eMessage \'Vmi_Cart_Location_Changes\' EscapeSingleQuotes %]\'.replace(\'{0}\', vm.cartLocationName)}}</p>" +
 "\r\n                        <p>[% translate \'Would you like to continue?\' %]</p>\r\n      " +
 "              </div>\r\n                </div>\r\n                <div class=\"row btns\">" +
 "\r\n                    <a ng-click=\"vm.closeModal()\">[% translate \'Cancel\' %]</a>\r\n     " +

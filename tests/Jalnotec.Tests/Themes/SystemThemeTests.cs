@@ -7,6 +7,7 @@ namespace Jalnotec.Tests.Themes
     using System.Reflection;
     using DotLiquid;
     using Jalnotec.Core.BootStrapper;
+    using Jalnotec.Core.Providers;
     using Jalnotec.SystemResources;
     using Jalnotec.WebFramework.Templating;
     using Jalnotec.WebFramework.Theming;
@@ -112,6 +113,34 @@ namespace Jalnotec.Tests.Themes
             foreach (var widget in theme.ContentItemTemplates.Where(o => o.TemplateType == ContentItemTemplateType.Widget))
             {
                 Template.Parse(Liquid(widget.HtmlContent));
+            }
+        }
+
+        /// <summary>
+        /// The VMI cart popup writes the location-change site message into an AngularJS string literal: a message with
+        /// an apostrophe comes out escaped, so the binding stays one string.
+        /// </summary>
+        [Fact]
+        public void VmiCartPopup_WritesALocationChangeMessageWithAnApostrophe_EscapedInItsBinding()
+        {
+            var program = new ReadOnlyCollection<Assembly>(new[] { typeof(ThemeParser).Assembly });
+            var naming = Template.NamingConvention;
+            new LoadTemplateExtensionsStartupTask(new AssemblyProvider { Assemblies = program, PotentialDependencyAssemblies = program }).Run(null, null);
+            Template.NamingConvention = naming;
+            var popup = new LegacySystemResourceFileProvider().GetContent("~/SystemResources/Themes/Responsive/Views/Directives/Vmi/VmiCartPopup.cshtml");
+            var messageProvider = MessageProvider.Current;
+            var messages = new Mock<MessageProvider> { CallBase = true };
+            messages.Setup(o => o.GetMessage("Vmi_Cart_Location_Changes", It.IsAny<string>(), It.IsAny<string>())).Returns("Your cart's items are for {0}.");
+            MessageProvider.SetCurrent(messages.Object);
+            try
+            {
+                var html = Template.Parse(popup.Replace("{{", "{|{").Replace("}}", "}|}").Replace("[[", "{{").Replace("]]", "}}").Replace("[%", "{%").Replace("%]", "%}")).Render();
+
+                Assert.Contains(@"{|{'Your cart\'s items are for {0}.'.replace('{0}', vm.cartLocationName)}|}", html);
+            }
+            finally
+            {
+                MessageProvider.SetCurrent(messageProvider);
             }
         }
     }
