@@ -359,6 +359,38 @@ namespace Jalnotec.Tests.Integration
         }
 
         [Fact]
+        public void NightlyMaintenance_WhenTheTokenServiceFails_LogsItAndStillRunsTheStepsAfterIt()
+        {
+            var tokenEx = new Mock<global::Jalnotec.Core.Plugins.PaymentGateway.ITokenExUtilities>();
+            tokenEx.Setup(o => o.UseTokenExGateway).Returns(true);
+            // The token ids are read, then TokenEx cannot be reached.
+            tokenEx.Setup(o => o.DeleteTokens(It.IsAny<System.Collections.Generic.IEnumerable<string>>())).Callback<System.Collections.Generic.IEnumerable<string>>(o => o.ToList()).Throws(new System.Net.Http.HttpRequestException("TokenEx is unreachable"));
+            var restore = TestDatabase.Replace(tokenEx.Object);
+            try
+            {
+                var definition = Define(string.Empty, "NightlyMaintenance", connection => { });
+                var orphan = new CustomProperty { ParentId = Guid.NewGuid(), ParentTable = "JobDefinition", Name = "Orphan" };
+                var unitOfWork = TestDatabase.UnitOfWork();
+                unitOfWork.GetRepository<CustomProperty>().Insert(orphan);
+                unitOfWork.Save();
+                var maintenance = Queue(definition, null);
+                TestDatabase.Locator.GetInstance<ISystemSettingProvider>().ClearCache();
+
+                TestDatabase.Locator.GetInstance<IWebServiceHandler>().ProcessIntegrationJobResults(maintenance.ToString(), new DataSet());
+
+                unitOfWork = TestDatabase.UnitOfWork();
+                var logs = unitOfWork.GetRepository<IntegrationJobLog>().GetTable().Where(o => o.IntegrationJobId == maintenance).Select(o => o.Message).ToList();
+                Assert.Contains(logs, o => o == "Purging tokens failed with: TokenEx is unreachable");
+                // The orphaned custom property clean-up comes after the token step.
+                Assert.False(unitOfWork.GetRepository<CustomProperty>().GetTable().Any(o => o.Id == orphan.Id), string.Join("\n", logs));
+            }
+            finally
+            {
+                restore();
+            }
+        }
+
+        [Fact]
         public void JobStatusReport_MailsTheJobsSinceItsLookBack_AndFailsOnALookBackThatIsNoNumber()
         {
             var client = "Acme" + Guid.NewGuid().ToString("N").Substring(0, 8);

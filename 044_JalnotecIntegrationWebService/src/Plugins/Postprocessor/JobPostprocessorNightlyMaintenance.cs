@@ -91,7 +91,7 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor
       PopulateProductAlsoPurchasedWiths();
       PurgeCartOrdersWithNoLines();
       // Carts are converted after empty ones are purged, and before abandoned carts are purged.
-      // Their status change is tracked and persisted only by the Save at 112.
+      // Their status change is tracked and persisted only by the Save at the end.
       ConvertCartsToAbandonedCarts();
       PurgeAbandonedCarts();
       PurgeEmailMessages();
@@ -102,8 +102,6 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor
       PurgePunchOut();
       PurgeExperiments();
       PurgeOneTimeShipToAddresses();
-      // PurgeTokens and PurgeTemporaryPages have no handler of their own. An exception from either
-      // stops the remaining steps, the cache clear and the Save.
       PurgeTokens();
       PurgeTemporaryPages();
       PopulateMissingSearchBoostProductAttributes();
@@ -339,35 +337,51 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor
 
     private void PurgeTokens()
     {
-      if (!TokenExUtilities.UseTokenExGateway)
-        return;
-      var date = DateTimeProvider.Current.Now.AddYears(-1);
-      var selectStatement = "SELECT cct.Token1\r\n                              FROM CreditCardTransaction cct\r\n                              LEFT OUTER JOIN UserPaymentProfile upp ON upp.CardIdentifier = cct.Token1\r\n                              WHERE cct.CreatedOn < @date AND cct.Token1 <> '' AND cct.Token1 IS NOT NULL AND upp.Id IS NULL";
-      var selectParameters = new Collection<IDbDataParameter>
+      try
       {
-        new SqlParameter("date", date)
-      };
-      // Token ids are read before the update below blanks Token1. Only tokens older than a year
-      // that no payment profile references are sent to DeleteTokens.
-      var tokens = UnitOfWork.DataProvider.SqlQuery<string>(selectStatement, selectParameters);
-      TokenExUtilities.DeleteTokens(tokens);
-      // Blanks every Token1 older than a year, whether or not a profile still references it. The
-      // timeout is 90 seconds.
-      var updateStatement = "UPDATE CreditCardTransaction\r\n                              SET Token1 = ''\r\n                              FROM CreditCardTransaction cct\r\n                              WHERE cct.CreatedOn < @date AND cct.Token1 <> '' AND cct.Token1 IS NOT NULL";
-      // PostgreSQL's UPDATE ... FROM joins the table to itself, which would blank every row: the WHERE alone picks them.
-      if (!DbConnectionFactory.IsSqlServer)
-        updateStatement = "UPDATE CreditCardTransaction SET Token1 = '' WHERE CreatedOn < @date AND Token1 <> '' AND Token1 IS NOT NULL";
-      var updateParameters = new Collection<IDbDataParameter>
+        if (!TokenExUtilities.UseTokenExGateway)
+          return;
+        var date = DateTimeProvider.Current.Now.AddYears(-1);
+        var selectStatement = "SELECT cct.Token1\r\n                              FROM CreditCardTransaction cct\r\n                              LEFT OUTER JOIN UserPaymentProfile upp ON upp.CardIdentifier = cct.Token1\r\n                              WHERE cct.CreatedOn < @date AND cct.Token1 <> '' AND cct.Token1 IS NOT NULL AND upp.Id IS NULL";
+        var selectParameters = new Collection<IDbDataParameter>
+        {
+          new SqlParameter("date", date)
+        };
+        // Token ids are read before the update below blanks Token1. Only tokens older than a year
+        // that no payment profile references are sent to DeleteTokens.
+        var tokens = UnitOfWork.DataProvider.SqlQuery<string>(selectStatement, selectParameters);
+        TokenExUtilities.DeleteTokens(tokens);
+        // Blanks every Token1 older than a year, whether or not a profile still references it. The
+        // timeout is 90 seconds.
+        var updateStatement = "UPDATE CreditCardTransaction\r\n                              SET Token1 = ''\r\n                              FROM CreditCardTransaction cct\r\n                              WHERE cct.CreatedOn < @date AND cct.Token1 <> '' AND cct.Token1 IS NOT NULL";
+        // PostgreSQL's UPDATE ... FROM joins the table to itself, which would blank every row: the WHERE alone picks them.
+        if (!DbConnectionFactory.IsSqlServer)
+          updateStatement = "UPDATE CreditCardTransaction SET Token1 = '' WHERE CreatedOn < @date AND Token1 <> '' AND Token1 IS NOT NULL";
+        var updateParameters = new Collection<IDbDataParameter>
+        {
+          new SqlParameter("date", date)
+        };
+        UnitOfWork.DataProvider.SqlExecuteNonQuery(updateStatement, updateParameters, 90);
+      }
+      catch (Exception exception)
       {
-        new SqlParameter("date", date)
-      };
-      UnitOfWork.DataProvider.SqlExecuteNonQuery(updateStatement, updateParameters, 90);
+        JobLogger.Error("Purging tokens failed with: " + exception.Message);
+        this.For().Error("Purging tokens failed", exception, null, null);
+      }
     }
 
     private void PurgeTemporaryPages()
     {
-      var yesterday = DateTimeProvider.Current.Now.AddDays(-1.0);
-      UnitOfWork.GetRepository<PageTemporary>().BatchDelete(o => o.CreatedOn < yesterday, 100, batchDeleteTimeoutSeconds);
+      try
+      {
+        var yesterday = DateTimeProvider.Current.Now.AddDays(-1.0);
+        UnitOfWork.GetRepository<PageTemporary>().BatchDelete(o => o.CreatedOn < yesterday, 100, batchDeleteTimeoutSeconds);
+      }
+      catch (Exception exception)
+      {
+        JobLogger.Error("Deleting temporary pages failed with: " + exception.Message);
+        this.For().Error("Deleting temporary pages failed", exception, null, null);
+      }
     }
 
     private void TruncateCacheState()
