@@ -522,6 +522,26 @@ namespace Jalnotec.Tests.Integration
         }
 
         [Fact]
+        public void ConfigurationRefreshEpicor9_StoresTheDisplayFieldsOfAQueryThatGaveNoRows()
+        {
+            var name = "Q-" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            var dataSet = new DataSet();
+            var results = dataSet.Tables.Add("ConfigurationQueryResult");
+            results.Columns.Add("QueryName");
+            results.Columns.Add("ResultDataSet");
+            results.Rows.Add(name, "<ResultDataSet><DisplayFields><FieldLabel>Part</FieldLabel><FieldName>PartNum</FieldName></DisplayFields></ResultDataSet>");
+            var queued = Queue(Define(string.Empty, "ConfigurationRefreshEpicor9", connection => { }), null);
+
+            TestDatabase.Locator.GetInstance<IWebServiceHandler>().ProcessIntegrationJobResults(queued.ToString(), dataSet);
+
+            var job = TestDatabase.UnitOfWork().GetRepository<IntegrationJob>().Get(queued);
+            Assert.True(job.Status == IntegrationJobStatus.Success.ToString(), string.Join("\n", job.IntegrationJobLogs.Select(o => o.Message)));
+            var saved = TestDatabase.UnitOfWork().GetRepository<ConfigurationQueryResult>().GetTable().Single(o => o.QueryName == name);
+            Assert.Equal(("Part", "PartNum"), (saved.ConfigurationQueryResultFields.Single().FieldLabel, saved.ConfigurationQueryResultFields.Single().DisplayField));
+            Assert.Empty(saved.ConfigurationQueryResultValues);
+        }
+
+        [Fact]
         public void ProductFiltersRefreshSap_LinksTheProductToTheValueOfItsRowsAttribute_WhenAnotherAttributeHasTheSameText()
         {
             var key = Guid.NewGuid().ToString("N").Substring(0, 8);

@@ -327,10 +327,10 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor
                 // With no resolver, the XML reader does not fetch external entities or DTDs named
                 // in the result XML.
                 myXmlReader.XmlResolver = null;
-                // ReadXml infers tables from the XML. The lines below expect a "Results" table and
-                // a "DisplayFields" table in it.
+                // ReadXml infers tables from the XML. A "Results" or "DisplayFields" table with no
+                // rows in the XML is not inferred, and is read as empty below.
                 configuratorDataSet.ReadXml(myXmlReader);
-                foreach (DataRow resultsRow in configuratorDataSet.Tables["Results"].Rows)
+                foreach (DataRow resultsRow in configuratorDataSet.Tables["Results"]?.Rows ?? new DataTable().Rows)
                 {
                     var configurationQueryResultValue = new ConfigurationQueryResultValue();
                     configurationQueryResultValue.ConfigurationQueryResult = currentConfigurationQueryResult;
@@ -358,7 +358,7 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor
                     }
                 }
 
-                foreach (DataRow displayFieldsRow in configuratorDataSet.Tables["DisplayFields"].Rows)
+                foreach (DataRow displayFieldsRow in configuratorDataSet.Tables["DisplayFields"]?.Rows ?? new DataTable().Rows)
                 {
                     var configurationQueryResultField = new ConfigurationQueryResultField
                     {
