@@ -113,6 +113,62 @@ namespace Jalnotec.Tests.Integration
             Assert.False(TestDatabase.UnitOfWork().GetRepository<Category>().GetTable().Any(o => o.Name == "C" + key));
         }
 
+        [Fact]
+        public void DataImporter_ReadsTheParametersOfEachJob_NotThoseOfTheJobBeforeIt()
+        {
+            var key = Guid.NewGuid().ToString("N").Substring(0, 8);
+            var website = WithDefaultContent(key);
+            try
+            {
+                // Both sheets' dates are written 10:00; the first job's are in UTC+2, the second's in UTC.
+                Save(key + "-a.xlsx", new[] { "Website", "Category1.Name", "Name", "Short Description", "Activate On" }, new[] { website.Name, "A" + key, "A" + key, "Dated", "2024-01-15 10:00:00" });
+                Save(key + "-b.xlsx", new[] { "Website", "Category1.Name", "Name", "Short Description", "Activate On" }, new[] { website.Name, "B" + key, "B" + key, "Dated", "2024-01-15 10:00:00" });
+                Run(new IntegrationJob { ExportObject = "Category", DatasetFileLocation = "DataSet/ImportExport/" + key + "-a.xlsx" }, "DataImporter", ("LocalTimeOffset", "2"));
+                var imported = Run(new IntegrationJob { ExportObject = "Category", DatasetFileLocation = "DataSet/ImportExport/" + key + "-b.xlsx" }, "DataImporter", ("LocalTimeOffset", "0"));
+
+                Assert.True(imported.Status == "Success" && imported.RecordsAdded == 1, Logs(imported));
+                var category = TestDatabase.UnitOfWork().GetRepository<Category>().GetTableAsNoTracking().Single(o => o.WebsiteId == website.Id && o.Name == "B" + key);
+                Assert.Equal(new DateTime(2024, 1, 15, 10, 0, 0), category.ActivateOn.UtcDateTime);
+            }
+            finally
+            {
+                NoDefaultContent();
+            }
+        }
+
+        /// <summary>
+        /// A new website named by the key, and the default language and persona, which new categories take, in the
+        /// entity cache (the tests' container stands in for it); NoDefaultContent empties the cache's lists again.
+        /// </summary>
+        private static Website WithDefaultContent(string key)
+        {
+            var website = new Website { Name = "Import" + key, DomainName = key + ".example", Theme = new Theme { Name = "Import" + key } };
+            var unitOfWork = TestDatabase.UnitOfWork();
+            unitOfWork.GetRepository<Website>().Insert(website);
+            var language = unitOfWork.GetRepository<Language>().GetTable().FirstOrDefault(o => o.IsDefault) ?? new Language { LanguageCode = "en-us", Description = "English", CultureCode = "en-US", IsDefault = true };
+            var persona = unitOfWork.GetRepository<Persona>().GetTable().FirstOrDefault(o => o.IsDefault) ?? new Persona { Name = "Default", IsDefault = true };
+            if (language.Id == Guid.Empty)
+            {
+                unitOfWork.GetRepository<Language>().Insert(language);
+            }
+
+            if (persona.Id == Guid.Empty)
+            {
+                unitOfWork.GetRepository<Persona>().Insert(persona);
+            }
+
+            unitOfWork.Save();
+            TestDatabase.CacheManager.Setup(o => o.GetEntityListCacheValue<Language, LanguageDto>()).Returns(new[] { new LanguageDto(language) });
+            TestDatabase.CacheManager.Setup(o => o.GetEntityListCacheValue<Persona, PersonaDto>()).Returns(new[] { new PersonaDto { Id = persona.Id, Name = persona.Name, IsDefault = true } });
+            return website;
+        }
+
+        private static void NoDefaultContent()
+        {
+            TestDatabase.CacheManager.Setup(o => o.GetEntityListCacheValue<Language, LanguageDto>()).Returns(Enumerable.Empty<LanguageDto>());
+            TestDatabase.CacheManager.Setup(o => o.GetEntityListCacheValue<Persona, PersonaDto>()).Returns(Enumerable.Empty<PersonaDto>());
+        }
+
         private static string Logs(IntegrationJob job) => job.Status + "\n" + string.Join("\n", job.IntegrationJobLogs.Select(o => o.Message));
 
         private static void Save(string name, params string[][] rows)
@@ -135,12 +191,19 @@ namespace Jalnotec.Tests.Integration
             }
         }
 
-        private static IntegrationJob Run(IntegrationJob job, string postprocessor)
+        private static IntegrationJob Run(IntegrationJob job, string postprocessor, params (string Name, string Value)[] parameters)
         {
             var connectionName = "Internal" + Guid.NewGuid().ToString("N");
             job.Status = "Queued";
             job.RunStandalone = true;
             job.JobDefinition = new JobDefinition { Name = connectionName, PostProcessor = postprocessor, IntegrationConnection = new IntegrationConnection { Name = connectionName, RunsOn = "Internal" } };
+            foreach (var (name, value) in parameters)
+            {
+                var parameter = new JobDefinitionParameter { Name = name, Sequence = job.JobDefinition.JobDefinitionParameters.Count + 1 };
+                job.JobDefinition.JobDefinitionParameters.Add(parameter);
+                job.IntegrationJobParameters.Add(new IntegrationJobParameter { JobDefinitionParameter = parameter, Value = value });
+            }
+
             var unitOfWork = TestDatabase.UnitOfWork();
             unitOfWork.GetRepository<IntegrationJob>().Insert(job);
             unitOfWork.Save();

@@ -77,14 +77,11 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor.DataImportExport
             set
             {
                 this.integrationJob = value;
-                if (this.integrationJobParameters == null)
-                {
-                    // The parameters are captured from the first job assigned and are not rebuilt
-                    // on later assignments. Keys are lower-cased so GetJobDefinitionParameter can
-                    // look them up without regard to case.
-                    this.integrationJobParameters = IntegrationJob.IntegrationJobParameters.ToDictionary(
-                     o => o.JobDefinitionParameter.Name.ToLowerInvariant(), o => o.Value);
-                }
+                // The parameters are read from each job assigned: outside a request one importer
+                // serves every job its thread runs. Keys are lower-cased so GetJobDefinitionParameter
+                // can look them up without regard to case.
+                this.integrationJobParameters = IntegrationJob.IntegrationJobParameters.ToDictionary(
+                 o => o.JobDefinitionParameter.Name.ToLowerInvariant(), o => o.Value);
             }
         }
 
