@@ -136,6 +136,27 @@ namespace Jalnotec.Tests.Integration
             }
         }
 
+        [Fact]
+        public void DataImporter_WithALocalTimeOffset_StoresTheSheetsLocalDateAsItsUtcTime()
+        {
+            var key = Guid.NewGuid().ToString("N").Substring(0, 8);
+            var website = WithDefaultContent(key);
+            try
+            {
+                // The sheet's dates are in UTC+2: 10:00 there is 08:00 UTC.
+                Save(key + ".xlsx", new[] { "Website", "Category1.Name", "Name", "Short Description", "Activate On" }, new[] { website.Name, "A" + key, "A" + key, "Dated", "2024-01-15 10:00:00" });
+                var imported = Run(new IntegrationJob { ExportObject = "Category", DatasetFileLocation = "DataSet/ImportExport/" + key + ".xlsx" }, "DataImporter", ("LocalTimeOffset", "2"));
+
+                Assert.True(imported.Status == "Success" && imported.RecordsAdded == 1, Logs(imported));
+                var category = TestDatabase.UnitOfWork().GetRepository<Category>().GetTableAsNoTracking().Single(o => o.WebsiteId == website.Id);
+                Assert.Equal(new DateTime(2024, 1, 15, 8, 0, 0), category.ActivateOn.UtcDateTime);
+            }
+            finally
+            {
+                NoDefaultContent();
+            }
+        }
+
         /// <summary>
         /// A new website named by the key, and the default language and persona, which new categories take, in the
         /// entity cache (the tests' container stands in for it); NoDefaultContent empties the cache's lists again.

@@ -681,7 +681,7 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor.DataImportExport
                 {
                     var value = propertyType == typeof(DateTimeOffset)
                                 ? DateTimeOffset.TryParse(propertyModel.Value, CultureInfo.InvariantCulture, DateTimeStyles.None, out var date)
-                                    ? date.UtcDateTime.AddHours(localTimeOffset).ToString(CultureInfo.InvariantCulture)
+                                    ? date.UtcDateTime.AddHours(-localTimeOffset).ToString(CultureInfo.InvariantCulture)
                                     : null
                                 : propertyModel.Value;
 
