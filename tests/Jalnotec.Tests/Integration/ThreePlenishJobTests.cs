@@ -21,6 +21,49 @@ namespace Jalnotec.Tests.Integration
         [Fact]
         public void ThreePlenishRefresh_CreatesTheVendorAndItsPart_AndFailsWithoutTheApiToken()
         {
+            var key = Guid.NewGuid().ToString("N").Substring(0, 8);
+            WithStandIn(key, address =>
+            {
+                var run = Run(key, address, "tok");
+                Assert.True(run.Status == "Success", string.Join("\n", run.Logs));
+                var saved = TestDatabase.UnitOfWork().GetRepository<Product>().GetTable().Single(o => o.ErpNumber == "P" + key);
+                Assert.False(string.IsNullOrEmpty(saved.CustomProperties.Single(o => o.Name == "3PlenishId").Value));
+                Assert.Equal(2, saved.Vendor.CustomProperties.Count(o => o.Name.StartsWith("3Plenish") && !string.IsNullOrEmpty(o.Value)));
+
+                var refused = Run(key, address, string.Empty);
+                Assert.Equal("Failure", refused.Status);
+                Assert.Contains(refused.Logs, o => o.Contains("Token is not set."));
+            });
+        }
+
+        [Fact]
+        public void ThreePlenishRefresh_ForAProductWithoutItsPartId_AdoptsThePartThatHasItsErpNumber()
+        {
+            var key = Guid.NewGuid().ToString("N").Substring(0, 8);
+            WithStandIn(key, address =>
+            {
+                Run(key, address, "tok");
+                var unitOfWork = TestDatabase.UnitOfWork();
+                var product = unitOfWork.GetRepository<Product>().GetTable().Single(o => o.ErpNumber == "P" + key);
+                var partId = product.CustomProperties.Single(o => o.Name == "3PlenishId").Value;
+                // The product's stored part id is lost (the part stays at 3Plenish).
+                product.SetProperty("3PlenishId", string.Empty);
+                unitOfWork.Save();
+
+                var run = Run(key, address, "tok");
+
+                Assert.True(run.Status == "Success", string.Join("\n", run.Logs));
+                var saved = TestDatabase.UnitOfWork().GetRepository<Product>().GetTable().Single(o => o.ErpNumber == "P" + key);
+                Assert.Equal(partId, saved.CustomProperties.Single(o => o.Name == "3PlenishId").Value);
+            });
+        }
+
+        /// <summary>
+        /// A vendor and its product named by the key, the Product and Vendor entity configurations, and the 3Plenish
+        /// stand-in on a free port (token "tok"), whose address the test is given.
+        /// </summary>
+        private static void WithStandIn(string key, Action<string> test)
+        {
             var root = AppDomain.CurrentDomain.BaseDirectory;
             while (!Directory.Exists(Path.Combine(root, "stubs")))
             {
@@ -35,7 +78,6 @@ namespace Jalnotec.Tests.Integration
             var made = new[] { "Product", "Vendor" }.Where(o => !unitOfWork.GetRepository<EntityConfiguration>().GetTable().Any(e => e.Name == o))
                 .Select(o => new EntityConfiguration { Name = o, Label = o }).ToList();
             made.ForEach(o => unitOfWork.GetRepository<EntityConfiguration>().Insert(o));
-            var key = Guid.NewGuid().ToString("N").Substring(0, 8);
             var vendor = new Vendor { Name = "V" + key, VendorNumber = "VN" + key };
             unitOfWork.GetRepository<Product>().Insert(new Product { ErpNumber = "P" + key, ShortDescription = "Valve", ModelNumber = "M1", BasicListPrice = 12.5m, Vendor = vendor });
             unitOfWork.Save();
@@ -48,15 +90,7 @@ namespace Jalnotec.Tests.Integration
                         Thread.Sleep(100);
                     }
 
-                    var run = Run(key, $"http://127.0.0.1:{port}", "tok");
-                    Assert.True(run.Status == "Success", string.Join("\n", run.Logs));
-                    var saved = TestDatabase.UnitOfWork().GetRepository<Product>().GetTable().Single(o => o.ErpNumber == "P" + key);
-                    Assert.False(string.IsNullOrEmpty(saved.CustomProperties.Single(o => o.Name == "3PlenishId").Value));
-                    Assert.Equal(2, saved.Vendor.CustomProperties.Count(o => o.Name.StartsWith("3Plenish") && !string.IsNullOrEmpty(o.Value)));
-
-                    var refused = Run(key, $"http://127.0.0.1:{port}", string.Empty);
-                    Assert.Equal("Failure", refused.Status);
-                    Assert.Contains(refused.Logs, o => o.Contains("Token is not set."));
+                    test($"http://127.0.0.1:{port}");
                 }
                 finally
                 {

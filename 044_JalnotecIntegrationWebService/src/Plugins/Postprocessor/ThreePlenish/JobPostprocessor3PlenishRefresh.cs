@@ -244,12 +244,11 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor.ThreePlenish
                     throw new Exception("The 3PlenishSupplierId: " + supplierId + " attached to this product doesn't exist in the 3Plenish system.");
                 if (!await this.ThreePlenishService.ManufacturerIdExistsAsync(manufacturerId))
                     throw new Exception("The 3PlenishManufacturerId: " + manufacturerId + " attached to this product doesn't exist in the 3Plenish system.");
+                // With no stored id, the remote system is searched by ERP number first so an
+                // existing part is adopted instead of duplicated.
                 if (partId.IsBlank())
                 {
-                    // The id always starts empty, so a part is always created here and the update
-                    // branch below never runs; a stored PartId is required to reach
-                    // UpdatePartAsync.
-                    string id = string.Empty;
+                    string id = await this.ThreePlenishService.GetPartIdAsync(erpNumber);
                     if (id.IsBlank())
                     {
                         id = await this.ThreePlenishService.CreatePartAsync(dataRow, supplierId, manufacturerId);

@@ -190,8 +190,7 @@ namespace Jalnotec.Integration.WebService.PlugIns.Postprocessor.ThreePlenish
         /// </summary>
         public virtual async Task<string> GetPartIdAsync(string erpNumber)
         {
-            // The ERP number is appended without URL encoding.
-            string serviceUri = EndpointAddress + "/parts?ProductId=" + erpNumber;
+            string serviceUri = EndpointAddress + "/parts?ProductId=" + Uri.EscapeDataString(erpNumber ?? string.Empty);
 
             dynamic records = JsonConvert.DeserializeObject(await this.GetDataFromServiceAsync(serviceUri));
 
