@@ -51,6 +51,12 @@ namespace Jalnotec.WishLists.Services.Handlers
                 return this.CreateErrorServiceResult<WishListResult>(result, SubCode.NotFound, MessageProvider.Current.WishList_NotFound);
             }
 
+            // Zero or negative quantities are rejected before any line is added; a missing quantity is allowed.
+            if (parameter.WishListLineDtoCollection.Any(w => w.Qty <= 0))
+            {
+                return this.CreateErrorServiceResult<WishListResult>(result, SubCode.WishListServiceQtyTooSmall, MessageProvider.Current.Quantity_Too_Small);
+            }
+
             var wishListProductRepository = unitOfWork.GetRepository<WishListProduct>();
             var wishListLineDtoProductIds = parameter.WishListLineDtoCollection.Select(w => w.ProductId).ToList();
             // One query loads every requested product up front instead of one lookup per line.

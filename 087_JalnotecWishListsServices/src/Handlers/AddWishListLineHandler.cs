@@ -63,6 +63,12 @@ namespace Jalnotec.WishLists.Services.Handlers
                 return this.CreateErrorServiceResult<WishListLineResult>(result, SubCode.NotFound, MessageProvider.Current.Product_NotFound);
             }
 
+            // Zero or negative quantities are rejected; a missing quantity is allowed.
+            if (parameter.WishListLineDto.Qty <= 0)
+            {
+                return this.CreateErrorServiceResult<WishListLineResult>(result, SubCode.WishListServiceQtyTooSmall, MessageProvider.Current.Quantity_Too_Small);
+            }
+
             var replaceOnAdd = this.CartSettings.ReplaceOnAdd;
             // Product and unit of measure are matched together, so the same product in a different
             // unit becomes a separate line.
