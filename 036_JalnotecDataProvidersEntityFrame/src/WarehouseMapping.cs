@@ -28,12 +28,12 @@ namespace Jalnotec.Data.Providers.EntityFramework.EntityMappings
                     left => left.HasOne(o => o.Warehouse).WithMany().HasForeignKey(o => o.WarehouseId));
 
             // Self-referencing many-to-many: both foreign keys of the join row point at Warehouse;
-            // the owning warehouse's key is AlternateWarehouseId, as in the EF6 mapping.
+            // the owning warehouse's key is WarehouseId, as in the EF6 mapping.
             builder.HasMany(e => e.AlternateWarehouses)
                 .WithMany(e => e.AlternateOfWarehouses)
                 .UsingEntity<WarehouseAlternate>(
-                    right => right.HasOne(e => e.Warehouse).WithMany().HasForeignKey(e => e.WarehouseId),
-                    left => left.HasOne(e => e.AlternateWarehouse).WithMany().HasForeignKey(e => e.AlternateWarehouseId));
+                    right => right.HasOne(e => e.AlternateWarehouse).WithMany().HasForeignKey(e => e.AlternateWarehouseId),
+                    left => left.HasOne(e => e.Warehouse).WithMany().HasForeignKey(e => e.WarehouseId));
         }
     }
 }

@@ -119,6 +119,24 @@ namespace Jalnotec.Tests.Catalog
             Assert.Equal(new Dictionary<Guid, decimal> { [drill.Id] = 15 }, repository.GetQtyOnHand(main.Id, products, true));
         }
 
+        /// <summary>An alternate stored as the admin's warehouse alternates store it: the warehouse and its alternate.</summary>
+        [Fact]
+        public void StockOnHand_WithAlternates_TakesTheAlternatesOfTheWarehouse_NotTheWarehousesItIsAnAlternateOf()
+        {
+            var unitOfWork = TestDatabase.UnitOfWork();
+            var main = Insert(unitOfWork, new Warehouse { Name = "MAIN2-" + Key, Description = "Main" });
+            var alternate = Insert(unitOfWork, new Warehouse { Name = "ALT2-" + Key, Description = "Alternate" });
+            Insert(unitOfWork, new WarehouseAlternate { WarehouseId = main.Id, AlternateWarehouseId = alternate.Id });
+            var drill = Insert(unitOfWork, new Product { Name = "STOCK2-" + Key, ErpNumber = "STOCK2-" + Key, TrackInventory = true });
+            Insert(unitOfWork, new ProductWarehouse { ProductId = drill.Id, WarehouseId = main.Id, ErpQtyAvailable = 12 });
+            Insert(unitOfWork, new ProductWarehouse { ProductId = drill.Id, WarehouseId = alternate.Id, ErpQtyAvailable = 5 });
+
+            var repository = TestDatabase.UnitOfWork().GetTypedRepository<IProductWarehouseRepository>();
+
+            Assert.Equal(new Dictionary<Guid, decimal> { [drill.Id] = 17 }, repository.GetQtyOnHand(main.Id, new[] { drill.Id }, true));
+            Assert.Equal(new Dictionary<Guid, decimal> { [drill.Id] = 5 }, repository.GetQtyOnHand(alternate.Id, new[] { drill.Id }, true));
+        }
+
         [Fact]
         public void AKitLoadedWithoutItsSections_AsTheCatalogListsLoadIt_IsConfiguredFromTheDatabasesSections()
         {

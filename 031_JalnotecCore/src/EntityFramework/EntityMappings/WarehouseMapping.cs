@@ -15,12 +15,12 @@ namespace Jalnotec.Core.EntityFramework.EntityMappings
 			Property(e => e.Latitude).HasPrecision(18, 6);
 			Property(e => e.Longitude).HasPrecision(18, 6);
 
-			// Self-join through a view: the left key column is AlternateWarehouseId.
+			// Self-join through a view: the left key column is WarehouseId, the right its AlternateWarehouseId.
 			HasMany(e => e.AlternateWarehouses).WithMany(e => e.AlternateOfWarehouses).Map(m =>
 		  {
 			  m.ToTable("WarehouseAlternateView");
-			  m.MapLeftKey("AlternateWarehouseId");
-			  m.MapRightKey("WarehouseId");
+			  m.MapLeftKey("WarehouseId");
+			  m.MapRightKey("AlternateWarehouseId");
 		  });
 			// Website links are read through a view whose columns use the "WebSite" spelling.
 			HasMany(e => e.Websites).WithMany(e => e.Warehouses).Map(m =>
