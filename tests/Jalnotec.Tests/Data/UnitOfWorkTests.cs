@@ -2,6 +2,7 @@ namespace Jalnotec.Tests.Data
 {
     using System;
     using System.Collections.Generic;
+    using System.Linq;
     using Jalnotec.Common.Dependencies;
     using Jalnotec.Core.Interfaces.Data;
     using Jalnotec.Data;
@@ -26,7 +27,7 @@ namespace Jalnotec.Tests.Data
         }
 
         [Fact]
-        public void SaveWithoutChangeTracking_RunsUntracked_ThenDetectsSavesAndRestores_EvenWhenTheActionThrows()
+        public void SaveWithoutChangeTracking_RunsUntracked_ThenDetectsSavesAndRestores_AndOnlyRestoresWhenTheActionThrows()
         {
             var unitOfWork = new EntityFrameworkUnitOfWork(new Mock<IDependencyLocator>().Object, this.dataProvider.Object);
 
@@ -35,11 +36,27 @@ namespace Jalnotec.Tests.Data
 
             this.calls.Clear();
             Assert.Throws<InvalidOperationException>(() => unitOfWork.SaveWithoutChangeTracking(() => throw new InvalidOperationException()));
-            Assert.Equal(new[] { "tracking False", "detect", "save", "tracking True" }, this.calls);
+            Assert.Equal(new[] { "tracking False", "tracking True" }, this.calls);
 
             this.calls.Clear();
             unitOfWork.ExecuteWithoutChangeTracking(() => this.calls.Add("action"));
             Assert.Equal(new[] { "tracking False", "action", "tracking True" }, this.calls);
+        }
+
+        /// <summary>The cart's and VMI's batch adds run their lines in one SaveWithoutChangeTracking: a line that fails leaves the lines before it unsaved.</summary>
+        [Fact]
+        public void SaveWithoutChangeTracking_WhoseActionFailsPartway_SavesNothingOfIt()
+        {
+            var name = "uow_" + Guid.NewGuid().ToString("N");
+            var unitOfWork = TestDatabase.UnitOfWork();
+
+            Assert.Throws<InvalidOperationException>(() => unitOfWork.SaveWithoutChangeTracking(() =>
+            {
+                unitOfWork.GetRepository<Affiliate>().Insert(new Affiliate { Name = name });
+                throw new InvalidOperationException();
+            }));
+
+            Assert.False(TestDatabase.UnitOfWork().GetRepository<Affiliate>().GetTable().Any(o => o.Name == name));
         }
 
         [Fact]

@@ -92,21 +92,14 @@ namespace Jalnotec.Plugins.Data
             try
             {
                 action.Invoke();
+                // Only an action that completes is detected and saved; one that throws saves nothing.
+                this.DataProvider.DetectChanges();
+                this.Save();
             }
             finally
             {
-                // Runs in finally, so changes made before an exception in the action are still
-                // detected and saved.
-                try
-                {
-                    this.DataProvider.DetectChanges();
-                    this.Save();
-                }
-                finally
-                {
-                    // The earlier configuration is restored even when the save throws.
-                    this.DataProvider.SetConfiguration(configuration);
-                }
+                // The earlier configuration is restored even when the action or the save throws.
+                this.DataProvider.SetConfiguration(configuration);
             }
         }
 
