@@ -58,6 +58,30 @@ namespace Jalnotec.Tests.Plugins
             }
         }
 
+        /// <summary>A file stored under a path with capitals is read back through its public URL.</summary>
+        [Fact]
+        public void AmazonS3_OnMoto_ThePublicUrlOfAPathWithCapitals_ReadsTheStoredFile()
+        {
+            var port = FreePort();
+            using (Start("python3", $"-m moto.server -H 127.0.0.1 -p {port}", port))
+            using (var client = new WebClient())
+            {
+                // A bucket whose files anyone may read, as a site's public URLs need.
+                client.Headers.Add("x-amz-acl", "public-read");
+                client.UploadString($"http://127.0.0.1:{port}/userfiles", "PUT", string.Empty);
+                var settings = new Mock<AmazonS3StorageProviderSettings>();
+                settings.Setup(o => o.CustomDomain).Returns($"http://localhost:{port}");
+                settings.Setup(o => o.BucketName).Returns("userfiles");
+                settings.Setup(o => o.AccessKey).Returns("test");
+                settings.Setup(o => o.SecretKey).Returns("test");
+                var provider = new StorageProviderAmazonS3(settings.Object, new Mock<TroubleshootingSettings>().Object);
+
+                provider.SaveStream("Images/Logo.txt", new MemoryStream(Encoding.UTF8.GetBytes("logo")), true);
+
+                Assert.Equal("logo", client.DownloadString(provider.GetPublicUrl("Images/Logo.txt")));
+            }
+        }
+
         [Fact]
         public void Azure_OnAzurite_StoresListsReadsAndDeletes()
         {

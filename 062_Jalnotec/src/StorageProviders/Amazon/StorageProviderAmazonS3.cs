@@ -45,8 +45,8 @@ namespace Jalnotec.StorageProviders.Amazon
         public virtual string GetPublicUrl(string path)
         {
             // Backslashes are normalised and leading slashes trimmed so the result joins cleanly
-            // onto PublicPath, which ends in "/". Case is kept, unlike storage keys.
-            return string.IsNullOrEmpty(path) ? this.PublicPath : this.PublicPath + path.Replace('\\', '/').TrimStart('/');
+            // onto PublicPath, which ends in "/". The path is lower-cased, as storage keys are.
+            return string.IsNullOrEmpty(path) ? this.PublicPath : this.PublicPath + path.Replace('\\', '/').TrimStart('/').ToLower();
         }
 
         bool LogDebugButDontCatch(string message)
