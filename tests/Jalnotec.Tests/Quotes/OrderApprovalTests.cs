@@ -14,6 +14,10 @@ namespace Jalnotec.Tests.Quotes
     using Jalnotec.Core.Plugins.EntityUtilities;
     using Jalnotec.Core.SystemSetting.Groups.OrderManagement;
     using Jalnotec.OrderApproval.Services.Handlers.GetCartApprovalHandler;
+    using Jalnotec.OrderApproval.Services.Handlers.UpdateCartApprovalHandler;
+    using Jalnotec.Core.Plugins.Pipelines.Pricing;
+    using Jalnotec.Core.Plugins.Utilities;
+    using Jalnotec.Customers.Services;
     using Jalnotec.Core.Context;
     using Jalnotec.Data.Entities;
     using Jalnotec.Data.Entities.Dtos;
@@ -110,6 +114,51 @@ namespace Jalnotec.Tests.Quotes
             Assert.True(general.RequiresApproval && overBudget.RequiresApproval, overBudget.Message);
             Assert.Equal(new[] { "General Approval", "Over Budget" }, new[] { general.ApproverReason, overBudget.ApproverReason });
             Assert.False(withinBudget.RequiresApproval);
+        }
+
+        /// <summary>
+        /// An approver reopens a cart awaiting approval as a cart (004's ChangeStatusToCart, pricing updated on
+        /// approval): its line is priced anew at the product's list price, and the order total with it.
+        /// </summary>
+        [Fact]
+        public void AnApproverReopeningACart_WithPricingUpdatedOnApproval_GetsItsTotalRepriced()
+        {
+            var website = this.Saved(new Website { Name = "Reprice " + this.key, DomainName = "r" + this.key + ".example", Theme = new Theme { Name = "Reprice " + this.key } });
+            var currency = TestDatabase.UnitOfWork().GetRepository<Currency>().GetTable().FirstOrDefault(o => o.IsDefault) ?? this.Saved(new Currency { CurrencyCode = "USD", Description = "US Dollar", CurrencySymbol = "$", IsDefault = true });
+            TestDatabase.CacheManager.Setup(o => o.GetEntityListCacheValue<Currency, CurrencyDto>()).Returns(new[] { new CurrencyDto { Id = currency.Id, IsDefault = true, CurrencyCode = currency.CurrencyCode } });
+            var approver = this.Saved(new UserProfile { UserName = "reapprover" + this.key, FirstName = "Ann", LastName = "A", Email = "ann@example.com" });
+            var billTo = this.Saved(new Customer { CustomerNumber = "R" + this.key, CompanyName = "Repricing Co", IsBillTo = true, IsActive = true, CurrencyId = currency.Id });
+            var product = this.Saved(new Product { Name = "R" + this.key, ErpNumber = "R" + this.key, UrlSegment = "r" + this.key, UnitOfMeasure = "EA", BasicListPrice = 12.5m, ActivateOn = DateTimeOffset.Now.AddDays(-1) });
+            // Priced a moment ago at 10 a piece: 2 for 20.
+            var cart = new CustomerOrder { OrderNumber = "R" + this.key, Status = "AwaitingApproval", Type = "Order", CustomerId = billTo.Id, ShipToId = billTo.Id, WebsiteId = website.Id, CurrencyId = currency.Id, ApproverUserProfileId = approver.Id, OrderDate = DateTimeOffset.Now, LastPricingOn = DateTimeOffset.Now, OrderTotal = 20 };
+            cart.OrderLines.Add(new OrderLine { ProductId = product.Id, WebsiteId = website.Id, Line = 1, QtyOrdered = 2, UnitOfMeasure = "EA", UnitListPrice = 10, UnitRegularPrice = 10, UnitNetPrice = 10, TotalRegularPrice = 20, TotalNetPrice = 20, CreatedOn = DateTimeOffset.Now });
+            this.Saved(cart);
+            // The settings cached before this website hold none of its values.
+            TestDatabase.Locator.GetInstance<Jalnotec.Core.Interfaces.Plugins.SystemSetting.ISystemSettingProvider>().ClearCache();
+
+            var siteContext = new Mock<ISiteContext>();
+            siteContext.Setup(o => o.WebsiteDto).Returns(new WebsiteDto { Id = website.Id });
+            siteContext.Setup(o => o.LanguageDto).Returns(new LanguageDto { Id = Guid.NewGuid(), LanguageCode = "en-us" });
+            siteContext.Setup(o => o.CurrencyDto).Returns(new CurrencyDto { Id = currency.Id, CurrencyCode = currency.CurrencyCode });
+            siteContext.Setup(o => o.UserProfile).Returns(approver);
+            siteContext.Setup(o => o.UserProfileDto).Returns(new UserProfileDto { Id = approver.Id, UserName = approver.UserName });
+            siteContext.Setup(o => o.BillTo).Returns(billTo);
+            siteContext.Setup(o => o.ShipTo).Returns(billTo);
+            Mock.Get(TestDatabase.Locator.GetInstance<ISiteContextService>("NonHttpSiteContextService")).Setup(o => o.GetSiteContext()).Returns(siteContext.Object);
+            var unitOfWork = TestDatabase.UnitOfWork();
+            var reopened = unitOfWork.GetRepository<CustomerOrder>().Get(cart.Id);
+            var step = new ChangeStatusToCart(
+                Mock.Of<BudgetsAndOrderApprovalSettings>(o => o.UpdatePricingOnApproval),
+                new Lazy<ICustomerService>(() => TestDatabase.Locator.GetInstance<ICustomerService>()),
+                new Lazy<IPricingPipeline>(() => TestDatabase.Locator.GetInstance<IPricingPipeline>()),
+                new Lazy<ICookieManager>(() => Mock.Of<ICookieManager>()),
+                new Lazy<ICustomerOrderUtilities>(() => TestDatabase.Locator.GetInstance<ICustomerOrderUtilities>()));
+
+            var result = step.Execute(unitOfWork, new UpdateCartParameter { Status = "Cart" }, new UpdateCartResult { GetCartResult = new GetCartResult { Cart = reopened } });
+
+            Assert.True(result.ResultCode == Jalnotec.Core.Services.ResultCode.Success, result.SubCode + " " + result.Message);
+            Assert.Equal(25m, reopened.OrderLines.Single().TotalNetPrice);
+            Assert.Equal(25m, reopened.OrderTotal);
         }
 
         /// <summary>

@@ -199,13 +199,13 @@ namespace Jalnotec.OrderApproval.Services.Handlers
                         customerOrder.CurrencyId = SiteContext.Current.CurrencyDto.Id;
                     }
 
-                    // Forces promotions to be reapplied. Only line prices are recalculated; the
-                    // order total is left out.
+                    // Forces promotions to be reapplied. Line prices are recalculated, and the
+                    // order total with them.
                     customerOrder.RecalculatePromotions = true;
                     var getCartPricingParameter = new GetCartPricingParameter(customerOrder)
                     {
                         CalculateOrderLines = true,
-                        CalculateOrderTotal = false
+                        CalculateOrderTotal = true
                     };
 
                     this.PricingPipeline.GetCartPricing(getCartPricingParameter);

@@ -147,12 +147,12 @@ namespace Jalnotec.OrderApproval.Services.Handlers.UpdateCartApprovalHandler
             {
                 this.customerOrderUtilities.Value.SetCurrency(cart, SiteContext.Current.CurrencyDto.Id);
             }
-            // Forces promotions to be recomputed along with the new prices; the order total is not
-            // recalculated here.
+            // Forces promotions to be recomputed along with the new prices; the order total is
+            // recalculated with them.
             cart.RecalculatePromotions = true;
             this.pricingPipeline.Value.GetCartPricing(new GetCartPricingParameter(cart)
             {
-                CalculateOrderTotal = false
+                CalculateOrderTotal = true
             });
 
         }
