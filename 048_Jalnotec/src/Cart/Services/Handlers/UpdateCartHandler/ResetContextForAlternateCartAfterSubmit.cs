@@ -11,8 +11,8 @@ using System;
 namespace Jalnotec.Cart.Services.Handlers.UpdateCartHandler
 {
     /// <summary>
-    /// After an alternate cart is submitted, restores the session bill-to and ship-to from the
-    /// current cart order and clears the alternate cart.
+    /// After an alternate cart is submitted, clears the alternate cart and restores the session
+    /// bill-to and ship-to from the regular cart order.
     /// </summary>
     [DependencyName("ResetContextForAlternateCartAfterSubmit")]
     public sealed class ResetContextForAlternateCartAfterSubmit : HandlerBase<UpdateCartParameter, UpdateCartResult>
@@ -42,6 +42,10 @@ namespace Jalnotec.Cart.Services.Handlers.UpdateCartHandler
                 return NextHandler.Execute(unitOfWork, parameter, result);
             }
 
+            // Clearing the alternate cart first makes the lookup below, and later requests, use the
+            // regular cart again.
+            alternateCartOrderCreator.Value.SetAlternateCartOrder(null);
+
             var cart = cartOrderProviderFactory.Value.GetCartOrderProvider().GetCartOrder();
 
             // With no current cart there is nothing to restore the context from, so the chain just
@@ -55,9 +59,6 @@ namespace Jalnotec.Cart.Services.Handlers.UpdateCartHandler
             // Bill-to is set before ship-to, matching the order the session context is keyed by.
             siteContextService.SetBillTo(cart.Customer.Id);
             siteContextService.SetShipTo(cart.ShipTo.Id);
-
-            // Clearing the alternate cart makes later requests use the regular cart again.
-            alternateCartOrderCreator.Value.SetAlternateCartOrder(null);
 
             return NextHandler.Execute(unitOfWork, parameter, result);
         }
