@@ -105,7 +105,7 @@ namespace Jalnotec.Search.GoogleCloudRetailSearch.DocumentTypes.Product
             {
                 // Each visitor's cache id cookie, which the site's controllers give every caller;
                 // a request without one (no web request) gets an id of its own.
-                VisitorId = this.cookieManager.Get("JalnotecCacheId") ?? Guid.NewGuid().ToString(),
+                VisitorId = this.cookieManager.Get(Jalnotec.Core.WebApi.Constants.CacheCookieName) ?? Guid.NewGuid().ToString(),
                 Query = keyword ?? string.Empty,
                 Filter = filter ?? string.Empty,
                 PageSize = searchRequest.Size,
