@@ -36,15 +36,15 @@ namespace Jalnotec.Tests.Plugins
         }
 
         [Fact]
-        public void AmazonS3_OnMoto_StoresListsReadsAndDeletes()
+        public void AmazonS3_OnMoto_StoresListsReadsAndDeletes_AndReadsAPathWithCapitalsThroughItsPublicUrl()
         {
             var port = FreePort();
             using (Start("python3", $"-m moto.server -H 127.0.0.1 -p {port}", port))
+            using (var client = new WebClient())
             {
-                using (var client = new WebClient())
-                {
-                    client.UploadString($"http://127.0.0.1:{port}/userfiles", "PUT", string.Empty);
-                }
+                // A bucket whose files anyone may read, as a site's public URLs need.
+                client.Headers.Add("x-amz-acl", "public-read");
+                client.UploadString($"http://127.0.0.1:{port}/userfiles", "PUT", string.Empty);
 
                 var settings = new Mock<AmazonS3StorageProviderSettings>();
                 settings.Setup(o => o.CustomDomain).Returns($"http://localhost:{port}");
@@ -55,29 +55,8 @@ namespace Jalnotec.Tests.Plugins
 
                 StoreListReadDelete(provider);
                 Assert.Equal($"http://localhost:{port}/userfiles/userfiles/images/a.txt", provider.GetPublicUrl("images/a.txt"));
-            }
-        }
-
-        /// <summary>A file stored under a path with capitals is read back through its public URL.</summary>
-        [Fact]
-        public void AmazonS3_OnMoto_ThePublicUrlOfAPathWithCapitals_ReadsTheStoredFile()
-        {
-            var port = FreePort();
-            using (Start("python3", $"-m moto.server -H 127.0.0.1 -p {port}", port))
-            using (var client = new WebClient())
-            {
-                // A bucket whose files anyone may read, as a site's public URLs need.
-                client.Headers.Add("x-amz-acl", "public-read");
-                client.UploadString($"http://127.0.0.1:{port}/userfiles", "PUT", string.Empty);
-                var settings = new Mock<AmazonS3StorageProviderSettings>();
-                settings.Setup(o => o.CustomDomain).Returns($"http://localhost:{port}");
-                settings.Setup(o => o.BucketName).Returns("userfiles");
-                settings.Setup(o => o.AccessKey).Returns("test");
-                settings.Setup(o => o.SecretKey).Returns("test");
-                var provider = new StorageProviderAmazonS3(settings.Object, new Mock<TroubleshootingSettings>().Object);
 
                 provider.SaveStream("Images/Logo.txt", new MemoryStream(Encoding.UTF8.GetBytes("logo")), true);
-
                 Assert.Equal("logo", client.DownloadString(provider.GetPublicUrl("Images/Logo.txt")));
             }
         }
