@@ -5,6 +5,7 @@ namespace Jalnotec.Tests.Content
     using System.Linq;
     using CommonServiceLocator;
     using Jalnotec.ContentLibrary.Pages;
+    using Jalnotec.Core.Caching;
     using Jalnotec.Core.Context;
     using Jalnotec.Data.Entities;
     using Jalnotec.Data.Entities.Dtos;
@@ -76,12 +77,15 @@ namespace Jalnotec.Tests.Content
             siteContext.Setup(o => o.WebsiteDto).Returns(new WebsiteDto { Id = website.Id, ThemeId = website.ThemeId });
             var siteContextService = Mock.Get(TestDatabase.Locator.GetInstance<ISiteContextService>("NonHttpSiteContextService"));
             siteContextService.Setup(o => o.GetSiteContext()).Returns(siteContext.Object);
+            // The creator's request objects (kept for the thread outside a request) are built anew with the stand-ins, and dropped after.
+            FallBackCache.Clear();
             try
             {
                 Assert.Equal(key + 1, TestDatabase.Locator.GetInstance<IContentCreatorFactory>().GetCreator<Header>().GetOrCreate());
             }
             finally
             {
+                FallBackCache.Clear();
                 siteContextService.Reset();
                 restore();
             }
