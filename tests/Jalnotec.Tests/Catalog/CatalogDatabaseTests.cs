@@ -137,6 +137,22 @@ namespace Jalnotec.Tests.Catalog
             Assert.Equal(new Dictionary<Guid, decimal> { [drill.Id] = 5 }, repository.GetQtyOnHand(alternate.Id, new[] { drill.Id }, true));
         }
 
+        /// <summary>A warehouse by its id (api/v1/warehouses/{id}) through the service that the container makes for the controller.</summary>
+        [Fact]
+        public void AWarehouse_IsAnsweredByTheWarehouseService_WithItsAlternates()
+        {
+            var unitOfWork = TestDatabase.UnitOfWork();
+            var main = Insert(unitOfWork, new Warehouse { Name = "MAIN3-" + Key, Description = "Main" });
+            var alternate = Insert(unitOfWork, new Warehouse { Name = "ALT3-" + Key, Description = "Alternate" });
+            Insert(unitOfWork, new WarehouseAlternate { WarehouseId = main.Id, AlternateWarehouseId = alternate.Id });
+            TestDatabase.UnitOfWork(); // a new context, as a request starts with
+
+            var result = TestDatabase.Locator.GetInstance<Jalnotec.Catalog.Services.IWarehouseService>().GetWarehouse(new GetWarehouseParameter { WarehouseId = main.Id, GetAlternateWarehouses = true });
+
+            Assert.Equal("MAIN3-" + Key, result.WarehouseDto.Name);
+            Assert.Equal(new[] { "ALT3-" + Key }, result.WarehouseDto.AlternateWarehouses.Select(o => o.Name));
+        }
+
         [Fact]
         public void AKitLoadedWithoutItsSections_AsTheCatalogListsLoadIt_IsConfiguredFromTheDatabasesSections()
         {
