@@ -17,8 +17,10 @@ namespace Jalnotec.Tests.Content
     /// </summary>
     public class ContentLinkTests : IDisposable
     {
-        // The request's objects that these tests' child containers built with their stand-ins (kept, outside a
-        // request, for the whole thread) stay out of the later tests.
+        // The request's objects (kept, outside a request, for the whole thread) are built anew by these tests' child
+        // containers with their stand-ins, not taken from an earlier test, and stay out of the later tests.
+        public ContentLinkTests() => FallBackCache.Clear();
+
         public void Dispose() => FallBackCache.Clear();
 
         private static (int Key, Website From, Website To) Websites()
