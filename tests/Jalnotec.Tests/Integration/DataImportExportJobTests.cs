@@ -25,25 +25,7 @@ namespace Jalnotec.Tests.Integration
         public void DataImporter_ImportsTwoCategories_TheExporterWritesThemBack_AndABadColumnFails()
         {
             var key = Guid.NewGuid().ToString("N").Substring(0, 8);
-            var website = new Website { Name = "Import" + key, DomainName = key + ".example", Theme = new Theme { Name = "Import" + key } };
-            var unitOfWork = TestDatabase.UnitOfWork();
-            unitOfWork.GetRepository<Website>().Insert(website);
-            var language = unitOfWork.GetRepository<Language>().GetTable().FirstOrDefault(o => o.IsDefault) ?? new Language { LanguageCode = "en-us", Description = "English", CultureCode = "en-US", IsDefault = true };
-            var persona = unitOfWork.GetRepository<Persona>().GetTable().FirstOrDefault(o => o.IsDefault) ?? new Persona { Name = "Default", IsDefault = true };
-            if (language.Id == Guid.Empty)
-            {
-                unitOfWork.GetRepository<Language>().Insert(language);
-            }
-
-            if (persona.Id == Guid.Empty)
-            {
-                unitOfWork.GetRepository<Persona>().Insert(persona);
-            }
-
-            unitOfWork.Save();
-            // The languages and personas come from the entity cache, which the tests' container stands in for.
-            TestDatabase.CacheManager.Setup(o => o.GetEntityListCacheValue<Language, LanguageDto>()).Returns(new[] { new LanguageDto(language) });
-            TestDatabase.CacheManager.Setup(o => o.GetEntityListCacheValue<Persona, PersonaDto>()).Returns(new[] { new PersonaDto { Id = persona.Id, Name = persona.Name, IsDefault = true } });
+            var website = WithDefaultContent(key);
             try
             {
                 Save(key + ".xlsx", new[] { "Website", "Category1.Name", "Name", "Short Description" }, new[] { website.Name, "A" + key, "A" + key, "First" }, new[] { website.Name, "B" + key, "B" + key, "Second" });
@@ -69,8 +51,7 @@ namespace Jalnotec.Tests.Integration
             }
             finally
             {
-                TestDatabase.CacheManager.Setup(o => o.GetEntityListCacheValue<Language, LanguageDto>()).Returns(Enumerable.Empty<LanguageDto>());
-                TestDatabase.CacheManager.Setup(o => o.GetEntityListCacheValue<Persona, PersonaDto>()).Returns(Enumerable.Empty<PersonaDto>());
+                NoDefaultContent();
             }
         }
 
